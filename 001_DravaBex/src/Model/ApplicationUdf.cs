@@ -1,0 +1,65 @@
+using System.ComponentModel;
+using System.Timers;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Enums;
+using PuCommon.Model;
+using PuCommon.Model.Enums;
+using PuCommon.Model.Helpers;
+using PuCommon.Model.Notifications;
+using PuCommon.Views;
+
+
+namespace DravaBex.Model
+{
+    internal class ApplicationUdf : PuBaseApplication
+    {
+        /// <summary>
+        /// There is no window of its own, so all bounds report zero.
+        /// </summary>
+        public override double Width => 0;
+
+        public override double Height => 0;
+
+        public override double Top => 0;
+
+        public override double Left => 0;
+
+        public override bool IsVisible => true;        
+
+        public override int Hwnd { get; }
+
+        public override PuPoint GetNotificationPosition(double topOffset, NotificationPosition notificationPosition = NotificationPosition.TopRight)
+        {
+            double x;
+            switch (notificationPosition)
+            {                
+                case NotificationPosition.TopRight:
+                    // Right edge of the dialog area minus 297: with Left 100 and Width 800, x is
+                    // 603.
+                    x = DialogHelper.Instance.Left + DialogHelper.Instance.Width - 297;
+                    break;
+                case NotificationPosition.BottomLeft:
+                    x = DialogHelper.Instance.Left + 10;  
+                    break;
+                default:
+                    // Only TopRight and BottomLeft are placed; any other value throws rather than
+                    // returning a point.
+                    throw new InvalidEnumArgumentException();
+            }
+            // Both placements share the same y: the dialog area's top plus the caller's offset.
+            var y = DialogHelper.Instance.Top + topOffset;
+            return new PuPoint(x,y);
+        }
+
+        public override void OpenUserSettings()
+        {
+            LogHelper.Warning("Not implemented");
+        }
+
+        public override bool ShouldDelayNotifications { get; }
+        public override bool IsPowerUserUpdating { get; }
+        public override ColorHelper ColorHelper { get; }
+        public override ActionManager ActionManager { get; }
+        public override OfficeApplication OfficeApplication => OfficeApplication.Excel;
+    }
+}

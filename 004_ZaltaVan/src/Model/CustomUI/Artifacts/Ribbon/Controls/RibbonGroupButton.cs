@@ -1,0 +1,20 @@
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Office.Artifacts.Ribbon;
+
+namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
+{
+    /// <summary>
+    /// Container named after its own type, with only an id and a flag for built-in ids.
+    /// </summary>
+    public class RibbonGroupButton : ControlContainer, ISupportId, ISupportProperty
+    {
+        public RibbonGroupButton()
+        {
+            this.Name = nameof(RibbonGroupButton);
+        }
+
+        public string Id { get; set; }
+
+        public bool IsIdMso { get; set; }
+    }
+}

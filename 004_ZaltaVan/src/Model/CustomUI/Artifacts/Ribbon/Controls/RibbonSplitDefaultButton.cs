@@ -1,0 +1,45 @@
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
+using PuCommon.Model.Localization;
+
+namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
+{
+    /// <summary>
+    /// Default part of a split button; it keeps all of the base button's click and tip behaviour.
+    /// </summary>
+    public class RibbonSplitDefaultButton : RibbonButton
+    {
+        public RibbonSplitDefaultButton()
+        {
+        }
+
+        /// <summary>
+        /// Overload with no key tip; the base supplies an empty one.
+        /// </summary>
+        public RibbonSplitDefaultButton(
+            string id,
+            ILocalizedString localizedLabel,
+            ILocalizedString shortDescription,
+            ILocalizedString longDescription,
+            string imageName,
+            IPuAction action,
+            IUserSettingsManagerPu userSettings)
+            : base(id, localizedLabel, shortDescription, longDescription, imageName, action, userSettings)
+        {
+        }
+
+        public RibbonSplitDefaultButton(
+            string id,
+            ILocalizedString localizedLabel,
+            ILocalizedString shortDescription,
+            ILocalizedString longDescription,
+            string keyTip,
+            string imageName,
+            IPuAction action,
+            IUserSettingsManagerPu userSettings)
+            : base(id, localizedLabel, shortDescription, longDescription, keyTip, imageName, action, userSettings)
+        {
+        }
+    }
+}

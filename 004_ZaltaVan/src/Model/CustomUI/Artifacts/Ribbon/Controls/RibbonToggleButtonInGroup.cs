@@ -1,0 +1,51 @@
+using System;
+using ZaltaVan.Office.Artifacts.Ribbon;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
+using PuCommon.Model.Localization;
+using PuOfficeComWrapper.Office;
+
+namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
+{
+    /// <summary>
+    /// Toggle button inside a group; it adds visibility and size callbacks.
+    /// </summary>
+    public class RibbonToggleButtonInGroup : RibbonToggleButton, ISupportGetVisible, ISupportProperty, ISupportGetSize
+    {
+        public RibbonToggleButtonInGroup()
+        {
+        }
+
+        public RibbonToggleButtonInGroup(
+            string id,
+            ILocalizedString localizedLabel,
+            ILocalizedString shortDescription,
+            ILocalizedString longDescription,
+            string imageName,
+            Func<bool> funcIsPressed,
+            IPuAction action,
+            IUserSettingsManagerPu userSettings)
+            : base(id, localizedLabel, shortDescription, longDescription, imageName, funcIsPressed, action, userSettings)
+        {
+        }
+
+        public RibbonToggleButtonInGroup(
+            string id,
+            ILocalizedString localizedLabel,
+            ILocalizedString shortDescription,
+            ILocalizedString longDescription,
+            string keytip,
+            string imageName,
+            Func<bool> funcIsPressed,
+            IPuAction action,
+            IUserSettingsManagerPu userSettings)
+            : base(id, localizedLabel, shortDescription, longDescription, keytip, imageName, funcIsPressed, action, userSettings)
+        {
+        }
+
+        public Func<PuRibbonControlSize> GetSize { get; set; }
+
+        public Func<bool> GetVisible { get; set; }
+    }
+}

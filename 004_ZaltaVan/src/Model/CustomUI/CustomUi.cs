@@ -1,0 +1,21 @@
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+
+namespace ZaltaVan.Model.CustomUI
+{
+  public class CustomUi : ControlContainer, ISupportXmlns, ISupportProperty, ISupportOnLoad, ISupportLoadImage
+  {
+    public const string NAME = "customUI";
+    public CustomUi()
+    {
+      // Name differs in case from the NAME constant; both values are kept as written.
+      Name = "customUi";
+    }
+
+    public string LoadImage { get; set; }
+
+    public string OnLoad { get; set; }
+
+    public string Xmlns { get; set; }
+    public string XmlnsCustom { get; set; }
+  }
+}

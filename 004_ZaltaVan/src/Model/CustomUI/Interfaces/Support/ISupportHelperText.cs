@@ -1,0 +1,10 @@
+namespace ZaltaVan.Model.CustomUI.Interfaces.Support
+{
+	/// <summary>
+	/// Helper text of the control.
+	/// </summary>
+	public interface ISupportHelperText: ISupportProperty
+	{
+		string HelperText { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace ZaltaVan.Model.CustomUI.Interfaces.Support
+{
+	/// <summary>
+	/// Static supertip text.
+	/// </summary>
+	public interface ISupportSupertip: ISupportProperty
+	{
+		string Supertip { get; set; }
+	}
+}

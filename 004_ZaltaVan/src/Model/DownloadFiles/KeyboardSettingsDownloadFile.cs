@@ -1,0 +1,28 @@
+using System;
+using PuCommon.Model.Actions;
+using PuCommon.Model.Helpers;
+
+namespace ZaltaVan.Model.DownloadFiles
+{
+    /// <summary>
+    /// Download entry whose only effect is enabling shared shortcuts, whether or not a new file
+    /// arrived.
+    /// </summary>
+    internal class KeyboardSettingsDownloadFile : PuDownloadFile
+    {
+        private const string NAME = "Shared Keyboard Shortcuts";
+        private readonly IShortcutSettingsRegister _shortcutSettingsRegister;
+
+        /// <summary>
+        /// Shared shortcuts are enabled even when the local copy is current, so a skipped download
+        /// still turns them on.
+        /// </summary>
+        public override void CheckFileNotDownloaded() => _shortcutSettingsRegister?.UseSharedShortcutSettings(true);
+
+        public override bool CheckFileAfterDownload(string actualLocalPath, DateTime modificationDate)
+        {
+            _shortcutSettingsRegister?.UseSharedShortcutSettings(true);
+            return true;
+        }
+    }
+}

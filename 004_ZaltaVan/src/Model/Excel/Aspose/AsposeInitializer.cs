@@ -1,0 +1,56 @@
+using System.IO;
+using System.Threading.Tasks;
+using ZaltaVan.Properties;
+using PuCommon.Model.Helpers;
+using PuCommon.Model.IO;
+
+namespace ZaltaVan.Model.Excel.Aspose
+{
+    public static class AsposeInitializer
+    {
+        private const string ASPOSE_IMAGE_FILE_EXTENSION = ".emf";
+
+        /// <summary>
+        /// This is async void, so exceptions must be caught here. Otherwise they would escape to
+        /// the synchronization context.
+        /// </summary>
+        public static async void WarmupAsync()
+        {
+            try
+            {
+                // Runs off the calling thread, and callers cannot await it.
+                await Task.Run(Warmup);
+            }
+            catch (System.Exception e)
+            {
+                LogHelper.Debug("[AsposeInitializer.WarmupAsync] " + e.Message);
+            }
+        }
+
+        private static void Warmup()
+        {
+            // A new GUID name keeps concurrent warmups from colliding on the output file.
+            string imageFilePath = ApplicationPaths.GetAvailableOutputFilePath(Helper.GetNewGuid(), ASPOSE_IMAGE_FILE_EXTENSION);
+            try
+            {
+                using (var asposeFileMemoryStream = new MemoryStream(Resources.AsposeWarmup))
+                {
+                    var asposeImageCreator = new AsposeToEmfImageWorkbookExporter(new global::Aspose.Cells.Workbook(asposeFileMemoryStream));
+
+                    // Renders a small embedded workbook once so that later exports avoid first-use
+                    // cost. The result is ignored.
+                    var isExportSuccessful = asposeImageCreator.ExportRange(imageFilePath, "Sheet1", "A1:B2");
+                }
+
+
+            }
+            catch (System.Exception e)
+            {
+                LogHelper.Debug("[AsposeInitializer.WarmupAsync] " + e.Message);
+            }
+
+            // Cleanup runs even when the export threw. The deletion result is ignored.
+            var res = FileHelper.DeleteTechnicalFile(imageFilePath);
+        }
+    }
+}

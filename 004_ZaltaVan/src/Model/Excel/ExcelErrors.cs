@@ -1,0 +1,11 @@
+using PuCommon.Model.Localization;
+
+namespace ZaltaVan.Model.Excel;
+
+public static class ExcelErrors
+{
+    /// <summary>
+    /// A fixed literal, not a translated text, so it shows the same in every language.
+    /// </summary>
+    public static ILocalizedString InvalidReference = new NotLocalizedString("#REF!");
+}

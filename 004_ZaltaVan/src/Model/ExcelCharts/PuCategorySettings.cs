@@ -1,0 +1,16 @@
+using PuCommon.Model.Coloring;
+
+namespace ZaltaVan.Model.ExcelCharts
+{
+    /// <summary>
+    /// Name and total flag for one chart category.
+    /// </summary>
+    public class PuCategorySettings
+    {
+        public string Name { get; set; }
+        public bool IsTotal { get; set; }
+        public PuCategorySettings()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using PuCommon.Model.Annotations;
+
+namespace ZaltaVan.Model.Extensions
+{
+    [PublicAPI]
+    public interface IPuShapesExtension : IPuExtension
+    {
+        IEnumerable<ExtensionShape> GetExtensionShapes();
+        /// <summary>
+        /// The column count depends on the preview folder that is passed in.
+        /// </summary>
+        int GetPreviewColumnsCount(string shapesExtensionPreviewPath);
+    }
+}

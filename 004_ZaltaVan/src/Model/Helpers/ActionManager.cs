@@ -1,0 +1,69 @@
+using System.Runtime.CompilerServices;
+using Microsoft.SharePoint.Client;
+using PolyglotCore.Extension;
+using ZaltaVan.Model.Notifications;
+
+namespace ZaltaVan.Model.Helpers
+{
+    /// <summary>
+    /// Base for ribbon callbacks. Subclasses answer per control id.
+    /// </summary>
+    public abstract class ActionManager
+    {
+        public abstract bool IsPressed(string controlId);
+
+        public abstract bool GetEnabled(string controlId);
+
+        public abstract void OnToggleButtonClicked(Microsoft.Office.Core.IRibbonControl control, bool isPressed);
+
+        public abstract void OnButtonClick(string controlId);
+
+        public abstract bool GetVisible(string controlId);
+
+        public abstract Microsoft.Office.Core.RibbonControlSize GetSize(string controlId);
+
+        /// <summary>
+        /// Handles the button ids shared by all ribbons and returns false for any other id so the
+        /// subclass can handle it. Some ids share one action. Every id is logged, handled or not.
+        /// </summary>
+        protected bool OnButtonClickBase(string controlId)
+        {
+            LogHelper.Information(controlId);
+            switch (controlId)
+            {
+                case "btnActivateLicense":
+                    Actions.ActivateLicense();
+                    break;
+                case "btnVersionStatus":
+                    Actions.ShowVersionStatus();
+                    break;
+                case "btnSendEndOfValidityEmail":
+                    Actions.SendEndOfValidityEmail();
+                    break;
+                case "btnOurOffers":
+                    Actions.GoToOurOffers();
+                    break;
+                case "btnUserGuide":
+                    Actions.OpenUserGuide();
+                    break;
+                case "btnBlogs":
+                    Actions.OpenBlogs();
+                    break;
+                case "BACKSTAGE_USER_SETTINGS":
+                case "BTN_SETTINGS":
+                    Actions.OpenUserSettings();
+                    break;
+                case "btnDefaultInformation":
+                case "btnAboutYourZaltaVanLicense":
+                    Actions.OpenAboutYourLicenseView();
+                    break;
+                default:
+                    return false;
+            }
+
+            return true;
+        }
+
+
+    }
+}

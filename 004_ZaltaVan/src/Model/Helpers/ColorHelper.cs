@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using PolyglotCore.Extension;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Views;
+
+namespace ZaltaVan.Model.Helpers
+{
+    public abstract class ColorHelper
+    {
+        #region Fields
+
+        public const string NOTIFICATION_INFORMATION_HEXA = "#66CFF6";
+        public const string NOTIFICATION_SUCCESS_HEXA = "#47CC65";
+        public const string NOTIFICATION_WARNING_HEXA = "#F68B00";
+        public const string NOTIFICATION_ERROR_HEXA = "#F60019";
+        public const string BLACK_COLOR_HEXA = "#000000";
+        public const string WHITE_COLOR_HEXA = "#FFFFFF";
+        public const string ZALTAVAN_BLUE_HEXA = "#002060";
+
+        /// <summary>
+        /// A new Color is parsed on each access.
+        /// </summary>
+        public static Color ZALTAVAN_BLUE => ColorTranslator.FromHtml(ZALTAVAN_BLUE_HEXA);
+        public Color BLACK_COLOR => ColorTranslator.FromHtml(BLACK_COLOR_HEXA);
+        public Color WHITE_COLOR => ColorTranslator.FromHtml(WHITE_COLOR_HEXA);
+        #endregion
+
+        #region Properties
+
+        public abstract PuColor CurrentColor { get; set; }
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Returns null when no color was chosen, and CurrentColor then stays unchanged. With
+        /// updateCurrentColor false, the choice is returned without being stored.
+        /// </summary>
+        public PuColor GetCurrentColor(bool updateCurrentColor = true)
+        {
+            var dialog = new ColorPaletteView();
+            OfficeHelper.ShowAsOfficeDialog(dialog);
+            if(dialog.ChosenColor == null)
+                return null;
+            if(updateCurrentColor == false)
+                return dialog.ChosenColor;
+            CurrentColor = dialog.ChosenColor;
+            return CurrentColor;
+        }
+
+        /// <summary>
+        /// Writes the channels as B, G, R, so a color whose red and blue are swapped comes out as
+        /// normal hex. R=0x11, G=0x22, B=0x33 gives "#332211".
+        /// </summary>
+        public string GetHexaFromInvertedColor(Color color)
+        {
+            return $"#{color.B:X2}{color.G:X2}{color.R:X2}";
+        }
+
+        public static int GetColor(string hexa)
+        {
+            return Color.FromName(hexa).ToArgb();
+        }
+
+        /// <summary>
+        /// Swaps red and blue; the resulting alpha is always 255.
+        /// </summary>
+        public static Color GetColor(int argb)
+        {
+            var color = Color.FromArgb(argb);
+            return Color.FromArgb(color.B, color.G, color.R);
+        }
+
+        public static int GetColor(Color color)
+        {
+            return Color.FromArgb(color.B, color.G, color.R).ToArgb();
+        }
+
+        public static int GetColor(int r, int g, int b)
+        {
+            // ToOle packs the channels as 0x00BBGGRR: r=0x11, g=0x22, b=0x33 gives 0x332211.
+            return ColorTranslator.ToOle(Color.FromArgb(r, g, b));
+        }
+
+        public static String GetHexadecimal(Color color)
+        {
+            // Plain R, G, B order, unlike GetHexaFromInvertedColor.
+            return $"#{color.R:X2}{color.G:X2}{color.B:X2}";
+        }
+
+        public abstract List<PuColor> GetThemeColors();
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+namespace ZaltaVan.Model.Helpers {
+	public static class MeasureUnitsHelper {
+		private const int POINTS_PER_INCH = 72;
+		/// <summary>
+		/// 12,700 EMU make one point, so 25,400 EMU convert to 2 points.
+		/// </summary>
+		private const double EMU_POINT_FACTOR = 12700d;
+		private const int STANDARD_DPI = 96;
+
+		public static double EnglishMetricsUnitToPoint(int valueEmu) => valueEmu / EMU_POINT_FACTOR;
+
+		public static double EnglishMetricsUnitToPoint(long valueEmu) => valueEmu / EMU_POINT_FACTOR;
+
+		/// <summary>
+		/// The cast truncates toward zero, so fractions of an EMU are dropped.
+		/// </summary>
+		public static long PointToEnglishMetricsUnit(double valuePoint) => (long)(valuePoint * EMU_POINT_FACTOR);
+
+
+		public static double PixelToPoints(double pixelValue, int dpi = STANDARD_DPI) {
+			// At the default 96 dpi, 96 pixels give 72 points.
+			return (pixelValue * POINTS_PER_INCH) / dpi;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace ZaltaVan.Model.Interfaces
+{
+    /// <summary>
+    /// This adds Update to the base action; its bool result reports success.
+    /// </summary>
+    public interface IChartOrRangeExcelPptLinkerAction : IExcelPptLinkerAction
+    {
+        bool Update();
+    }
+}

@@ -1,0 +1,16 @@
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
+using System.Collections.Generic;
+
+namespace ZaltaVan.Model.Interfaces {
+    /// <summary>
+    /// Fetches Pexels results and turns them into view models for the picture library.
+    /// </summary>
+    public interface IPexelsPicturesManager {
+        List<PuImageBaseViewModel> GetPictures(SerializedLibrary serializedLibrary);
+        /// <summary>
+        /// pageIndex selects which page of search results to request.
+        /// </summary>
+        string GetPuPexelsResponse(string searchedText, int pageIndex);
+    }
+}

@@ -1,0 +1,13 @@
+using ZaltaVan.Model.Library.Images;
+using ZaltaVan.ViewModels.Images;
+
+namespace ZaltaVan.Model.Library.Pictures
+{
+    public class ConfiguredPictures : ConfiguredLocalImages
+    {
+        public ConfiguredPictures(string folderPath) : base(folderPath)
+        {
+
+        }
+    }
+}

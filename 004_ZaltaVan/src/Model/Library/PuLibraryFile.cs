@@ -1,0 +1,27 @@
+using ZaltaVan.Model.Download;
+
+namespace ZaltaVan.Model.Library
+{
+    public class PuLibraryFile : DownloadFile
+    {
+        /// <summary>
+        /// The download file name defaults to the shared library's name.
+        /// </summary>
+        public PuLibraryFile(ISharedLibrary sharedLibrary, string context) : this(sharedLibrary, context, sharedLibrary.Name) { }
+
+        public ISharedLibrary SharedLibrary { get; set; }
+
+        /// <summary>
+        /// File details are read through the shared library, so a SharedLibrary set to null makes
+        /// these getters throw.
+        /// </summary>
+        public override string FileExtension
+        {
+            get => SharedLibrary.FileExtension;
+            set => SharedLibrary.FileExtension = value;
+        }
+        public override string FileName => SharedLibrary.FileName;
+        public override string LocalFolder => SharedLibrary.LocalFolder;
+        public override string LocalPath => SharedLibrary.LocalPath;
+    }
+}

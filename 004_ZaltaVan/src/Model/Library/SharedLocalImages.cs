@@ -1,0 +1,25 @@
+using ZaltaVan.Model.Contracts;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Contracts;
+using PuCommon.Model.Extensions;
+using PuCommon.Model.Helpers;
+
+namespace ZaltaVan.Model.Library
+{
+    public abstract class SharedLocalImages : ILocalImages
+    {
+        protected SharedLocalImages(string name, string folderPath, bool showDescription)
+        {
+            Name = name;
+            // Note: Expand environment variables like %USERPROFILE%
+            FolderPath = EnvironmentVariableHelper.ExpandEnvironmentVariables(folderPath);
+            ShowDescription = showDescription;
+        }
+
+        public string Name { get; set; }
+
+        public string FolderPath { get; set; }
+
+        public bool ShowDescription { get; }
+    }
+}

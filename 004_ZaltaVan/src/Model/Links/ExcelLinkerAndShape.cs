@@ -1,0 +1,34 @@
+using Microsoft.Office.Interop.Excel;
+using PuOfficeComWrapper.Excel;
+
+namespace ZaltaVan.Model.Links
+{
+	public partial class ExcelLinkerAndShape
+	{
+		/// <summary>
+		/// Pairs a native link with its Excel shape and the workbook and sheet it belongs to.
+		/// </summary>
+		public ExcelLinkerAndShape(IExcelPptLinkerNativeLink linker, Shape excelShape, IExcelWorkbook workbook, string worksheetName, bool isProtectedSheet)
+		{
+			Linker = linker;
+			ExcelShape = excelShape;
+			Workbook = workbook;
+			WorksheetName = worksheetName;
+			IsProtectedSheet = isProtectedSheet;
+		}
+
+		public IExcelPptLinkerNativeLink Linker { get; }
+
+		public Shape ExcelShape { get; }
+
+		/// <summary>
+		/// Read from the live workbook on every access, so it reflects a Save As done after
+		/// construction.
+		/// </summary>
+		public string WorkbookFullName => Workbook.FullName;
+
+		public string WorksheetName { get; }
+
+		public bool IsProtectedSheet { get; }
+	}
+}

@@ -1,0 +1,5 @@
+namespace ZaltaVan.Model.Maps {
+	public enum RangeComparisonType {
+		Number = 0
+	}
+}

@@ -1,0 +1,44 @@
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Model.Enums;
+
+namespace ZaltaVan.Model.Notifications
+{
+    /// <summary>
+    /// General pop-up with a caller-chosen title and type, and seconds defaulting to seven. A bare
+    /// null fourth argument matches the action, button and image overloads alike and will not
+    /// compile without a cast.
+    /// </summary>
+    public class Notification : NotificationImpl
+    {
+
+        //no action.
+        public Notification(string message, string title, NotificationType type, int seconds = DEFAULT_SECONDS) :
+            base(message, title, type, seconds)
+        {
+
+        }
+
+        //external action.
+        public Notification(string message, string title, NotificationType type, NotificationAction action, int seconds = DEFAULT_SECONDS) :
+            base(message, title, type, action, seconds)
+        {
+
+        }
+
+        //image and internal action
+        public Notification(string message, string title, NotificationType type, ISupportImage btnToClick, int seconds = DEFAULT_SECONDS) :
+            base(message, title, type, btnToClick, seconds)
+        {
+
+        }
+
+        //image only.
+        public Notification(string message, string title, NotificationType type, string image, int seconds = DEFAULT_SECONDS) :
+          base(message, title, type, image, seconds)
+        {
+
+        }
+
+    }
+}

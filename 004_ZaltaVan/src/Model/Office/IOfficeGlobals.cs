@@ -1,0 +1,38 @@
+using ZaltaVan.Model.Library;
+
+namespace ZaltaVan.Model.Office
+{
+    /// <summary>
+    /// Also exposes every library folder, so one object holds the paths and service addresses.
+    /// </summary>
+    public interface IOfficeGlobals : ILibraryFolders
+    {
+        string CheckUpdatesUrl { get; }
+        string PremiumLicenseValidationUrl { get; }
+        string PremiumLicenseDeactivationUrl { get; }
+        string ResetLicenseKeyUrl { get; }
+        string TransferLicenseUrl { get; }
+        string TrialLicenseValidationUrl { get; }
+        string EmailVerificationUrl { get; }
+        string UpdateUserUrl { get; }
+        string GetLatestVersionUrl { get; }
+        string SearchPicturesUrl { get; }
+        string SearchUnsplashUrl { get; }
+        string GenerateFreepikUrl { get; }
+        string SearchLogosUrl { get; }
+        string SmartRewordingUrl { get; }
+        string SmartRewordingTranslateUrl { get; }
+        string CallDownloadLocationUnsplashUrl { get; }
+        /// <summary>
+        /// Settable so the host application can be attached once it starts.
+        /// </summary>
+        IPuOfficeApplication PuOfficeApplication { get; set; }
+        string ZaltaVanAppDataFolder { get; }
+        string UserSettingsFile { get; }
+        /// <summary>
+        /// User and shared shortcut settings live in separate files.
+        /// </summary>
+        string ShortcutSettingsFile { get; }
+        string SharedShortcutSettingsFile { get; }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using HandyControl.Controls;
+using ZaltaVan.Model.AddIn;
+using ZaltaVan.Model.Cache;
+using ZaltaVan.Model.Cache.AddinOpened.Events;
+using ZaltaVan.Model.Cache.AddinShared;
+using ZaltaVan.Model.ComDispatcher;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.ExtensionMethods;
+using ZaltaVan.Model.GalleryItemConfiguration;
+using ZaltaVan.Model.Messages;
+using ZaltaVan.Model.Progress;
+using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Windows.SlideLibraries;
+using ZaltaVan.Packages.Core;
+using PuCommon.Model.Contracts;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Tasks;
+using PuCommon.Model.UserEvents.UserMeasurement;
+using PuCommon.Views.Common;
+using PuOfficeComWrapper.Extensions;
+using PuOfficeComWrapper.Office;
+
+namespace ZaltaVan.Model.Office
+{
+    /// <summary>
+    /// Common events for Powerpoint, Word and Excel
+    /// </summary>
+    public abstract class OfficeEvents
+    {
+        private readonly IOfficeSynchronization _officeSynchronization;
+        private readonly IPuServiceProvider _serviceProvider;
+
+        protected OfficeEvents(
+            ICustomUiUpdater customUiUpdater,
+            IOfficeSynchronization officeSynchronization,
+            IPuServiceProvider serviceProvider)
+        {
+            // All three dependencies are required; construction fails on any null.
+            PuContract.RequiresNotNull(PuContract.CheckParam(customUiUpdater, nameof(customUiUpdater)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(officeSynchronization, nameof(officeSynchronization)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(serviceProvider, nameof(serviceProvider)));
+            CustomUiUpdater = customUiUpdater;
+            _officeSynchronization = officeSynchronization;
+            _serviceProvider = serviceProvider;
+        }
+
+        protected ICustomUiUpdater CustomUiUpdater { get; }
+
+        /// <summary>
+        /// Marks Office synchronization as ready; repeated calls go to the same SetIsReady.
+        /// </summary>
+        protected void SetInitializedIfNeeded()
+        {
+            _officeSynchronization.SetIsReady();
+        }
+
+        /// <summary>
+        /// Closing the last file dismisses all pending notifications.
+        /// </summary>
+        protected void OnLastFileClose()
+        {
+            INotificationManager notificationsManager = _serviceProvider.GetService<INotificationManager>();
+            notificationsManager.CloseNotifications();
+        }
+
+        protected void RequestToCloseContextualWindows()
+        {
+            try
+            {
+                // A missing messenger registration is logged instead of propagating, so closing
+                // contextual windows never aborts the caller.
+                var messanger = _serviceProvider.GetService<GalaSoft.MvvmLight.Messaging.IMessenger>();
+                messanger.Send(new CloseContextualWindowMessage());
+            }
+            catch(InvalidOperationException ex)
+            {
+                LogHelper.Error(ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Helpers;
+using PuCommon.Model;
+using ColorFormat = Microsoft.Office.Interop.PowerPoint.ColorFormat;
+using MsoColorFormat = Microsoft.Office.Core.ColorFormat;
+
+namespace ZaltaVan.Model.Ppt;
+
+/// <summary>
+/// Colour helpers for both PowerPoint and Office core colour formats.
+/// </summary>
+public static class PptColorFormatExtension
+{
+    public static bool CanGetRgb( this ColorFormat colorFormat )
+    {
+        try
+        {
+            // int.MinValue in RGB is treated as unreadable, as is a mixed colour type.
+            if ( colorFormat.RGB == int.MinValue )
+                return false;
+            return colorFormat.Type != MsoColorType.msoColorTypeMixed;
+        } catch ( System.Exception )
+        {
+            return false;
+        }
+    }
+
+    public static bool CanGetRgb( this MsoColorFormat colorFormat )
+    {
+        try
+        {
+            if ( colorFormat.RGB == int.MinValue )
+                return false;
+            return colorFormat.Type != MsoColorType.msoColorTypeMixed;
+        } catch ( System.Exception )
+        {
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// The hex string is turned into a PuColor and sent through the PowerPoint overload.
+    /// </summary>
+    public static void SetColor( this ColorFormat colorFormat, string hexaColor )
+    {
+        SetColor( colorFormat, new PuColor( hexaColor ) );
+    }
+
+    public static void SetColor( this ColorFormat colorFormat, PuColor puColor )
+    {
+        OfficeGlobals.Instance.ColorHelper.SetColorPpt( colorFormat, puColor );
+    }
+
+    public static void SetColor( this MsoColorFormat colorFormat, PuColor puColor )
+    {
+        OfficeGlobals.Instance.ColorHelper.SetColor( colorFormat, puColor );
+    }
+
+    public static void SetColor( this MsoColorFormat colorFormat, string hexaColor )
+    {
+        OfficeGlobals.Instance.ColorHelper.SetColor( colorFormat, new PuColor( hexaColor ) );
+    }
+
+    /// <summary>
+    /// Not an extension method, so a late-bound colour object can be passed without knowing its
+    /// interop type.
+    /// </summary>
+    public static void SetColor( dynamic colorFormat, PuColor puColor )
+    {
+        OfficeGlobals.Instance.ColorHelper.SetColor( colorFormat, puColor );
+    }
+}

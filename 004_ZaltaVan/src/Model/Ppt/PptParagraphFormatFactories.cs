@@ -1,0 +1,14 @@
+using Ms = Microsoft.Office.Interop.PowerPoint;
+
+namespace ZaltaVan.Model.Ppt;
+
+public static class PptParagraphFormatFactories
+{
+    /// <summary>
+    /// Uses the no-undo service, so setters do not record undo states.
+    /// </summary>
+    public static IPptParagraphFormat CreateReadOnlyParagraphFormat( Ms.ParagraphFormat paragraph )
+    {
+        return new PptParagraphFormat( paragraph, ZaltaVan.Model.Services.UndoService.NoUndo );
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZaltaVan.Model
+{
+    public class PuAffiliate
+    {
+        /// <summary>
+        /// Values are stored as given, with no null or empty check.
+        /// </summary>
+        public PuAffiliate(string name, string url, string image)
+        {
+            Name = name;
+            Url = url;
+            Image = image;
+        }
+        
+        public string Name { get; set; }
+
+        public string Url { get; set; }
+
+        public string Image { get; set; }
+    }
+}

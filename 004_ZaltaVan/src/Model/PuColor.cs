@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+using ZaltaVan.Model.Helpers;
+
+namespace ZaltaVan.Model
+{
+    public class PuColor
+    {
+        public PuColor(int rgb)
+        {
+            Color = ColorHelper.GetColor(rgb);
+        }
+
+        public PuColor(Color color)
+        {
+            Color = color;
+        }
+
+        /// <summary>
+        /// Accepts the value with or without a leading '#'; "FF8800" becomes "#FF8800" before
+        /// parsing.
+        /// </summary>
+        public PuColor(string hexaColor)
+        {
+            if (!hexaColor.StartsWith("#"))
+            {
+                hexaColor = "#" + hexaColor;
+            }
+            Color = System.Drawing.ColorTranslator.FromHtml(hexaColor);
+        }
+
+        public System.Drawing.Color Color { get; }
+
+        public string HexaColor => ColorHelper.GetHexadecimal(Color);
+
+        public int Rgb => ColorHelper.GetColor(Color);
+
+        /// <summary>
+        /// Colours count as similar when each of R, G and B differs by at most 15; alpha is
+        /// ignored. For example, (100,100,100) and (115,90,100) are similar, but (116,100,100) is
+        /// not.
+        /// </summary>
+        public static bool AreSimilarColors(PuColor color1, PuColor color2)
+        {
+            var media1 = new System.Windows.Media.Color { R = color1.Color.R, G = color1.Color.G, B = color1.Color.B };
+            var media2 = new System.Windows.Media.Color { R = color2.Color.R, G = color2.Color.G, B = color2.Color.B };
+            var differenceAcceptedR = Math.Abs(media1.R - media2.R) <= 15;
+            var differenceAcceptedG = Math.Abs(media1.G - media2.G) <= 15;
+            var differenceAcceptedB = Math.Abs(media1.B - media2.B) <= 15;
+            return differenceAcceptedR && differenceAcceptedG && differenceAcceptedB;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using ZaltaVan.Model.Serialization.Company.Options;
+using PuCommon.Model.Serialization;
+
+namespace ZaltaVan.Model.Serialization.Company
+{
+    /// <summary>
+    /// Company name plus its options; Options is null when the key is absent.
+    /// </summary>
+    [PuSerializable]
+    public class SerializedCompany
+    {
+        public SerializedCompany()
+        {
+        }
+
+        [JsonProperty(PropertyName = "Name")]
+        public string Name { get; set; }
+
+        [JsonProperty(PropertyName = "Options")]
+        public SerializedCompanyOptions Options { get; set; }
+    }
+}

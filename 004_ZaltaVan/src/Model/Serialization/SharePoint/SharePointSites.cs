@@ -1,0 +1,22 @@
+using Newtonsoft.Json;
+using PuCommon.Model.Serialization;
+
+namespace ZaltaVan.Model.Serialization.SharePoint
+{
+    /// <summary>
+    /// Wrapper for a site list response, whose items sit under the "value" key.
+    /// </summary>
+    [PuSerializable]
+    public class SharePointSites
+    {
+        public SharePointSites()
+        {
+        }
+
+        /// <summary>
+        /// Null when the key is absent, so callers must not assume an empty array.
+        /// </summary>
+        [JsonProperty(PropertyName = "value")]
+        public SharePointSite[] value { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ZaltaVan.Model.CompanyThemes;
+using PuCommon.Model.DocumentToken;
+using PuCommon.Model.Resources;
+
+namespace ZaltaVan.Model.Serialization.Themes
+{
+    /// <summary>
+    /// Adds nothing to ThemeSlides and only gives the serialized form its own type.
+    /// </summary>
+    public class SerializedMasterSlides : ThemeSlides
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using PuCommon.Model.Coloring;
+using System.Windows.Input;
+
+namespace ZaltaVan.ViewModels.Colors
+{
+    /// <summary>
+    /// Fill colour bound to a command.
+    /// </summary>
+    public interface IFillColor
+    {
+        ICommand FillColorCommand { get; }
+        PuColor FillColor { get; set; }
+    }
+}

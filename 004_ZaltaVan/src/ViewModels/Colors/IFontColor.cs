@@ -1,0 +1,14 @@
+using PuCommon.Model.Coloring;
+using System.Windows.Input;
+
+namespace ZaltaVan.ViewModels.Colors
+{
+    /// <summary>
+    /// Font colour bound to a command.
+    /// </summary>
+    public interface IFontColor
+    {
+        ICommand FontColorCommand { get; }
+        PuColor FontColor { get; set; }
+    }
+}

@@ -1,0 +1,51 @@
+using ZaltaVan.Model;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.ViewModels.DesignTime;
+using ZaltaVan.ViewModels.Interfaces;
+
+namespace ZaltaVan.ViewModels.Common
+{
+    /// <summary>
+    /// Wraps a PuCategory. Name and IsChecked pass straight through without raising
+    /// PropertyChanged, so bindings don't see changes made in code.
+    /// </summary>
+    public class PuCategoryViewModel : MainViewModel, IPuCategory
+    {
+
+        public PuCategoryViewModel(string categoryName)
+        {
+            _puCategory = new PuCategory() {Name = categoryName};
+        }
+
+        public PuCategoryViewModel()
+        {
+            _puCategory = new PuCategory();
+        }
+        private readonly PuCategory _puCategory;
+
+        /// <summary>
+        /// One shared instance, so its IsChecked is shared by everyone who uses it.
+        /// </summary>
+        public static readonly PuCategoryViewModel AllCategory = new PuCategoryViewModel() {Name = "All"};
+
+        public string Name
+        {
+            get { return _puCategory.Name; }
+            set { _puCategory.Name = value; }
+        }
+
+        public bool IsChecked
+        {
+            get { return _puCategory.IsChecked; }
+            set { _puCategory.IsChecked = value; }
+        }
+
+        public bool IsEditableCategory
+        {
+            // Any category named exactly "All", not just AllCategory, counts as non-editable. The
+            // comparison is case-sensitive.
+            get { return Name != "All"; }
+        }
+    }
+}

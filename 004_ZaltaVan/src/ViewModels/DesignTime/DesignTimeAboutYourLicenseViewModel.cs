@@ -1,0 +1,18 @@
+using GalaSoft.MvvmLight.Messaging;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.Messages;
+
+namespace ZaltaVan.ViewModels.DesignTime
+{
+	public class DesignTimeAboutYourLicenseViewModel : AboutYourLicenseViewModel
+	{
+		/// <summary>
+		/// Takes CustomUiUpdater itself, not DesignTimeCustomUiUpdater, whose members all throw.
+		/// </summary>
+		public DesignTimeAboutYourLicenseViewModel()
+			:base(new CustomUiUpdater())
+		{
+			Email = "someone@example.com";
+		}
+	}
+}

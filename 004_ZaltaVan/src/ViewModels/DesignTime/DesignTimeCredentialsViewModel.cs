@@ -1,0 +1,14 @@
+using PuCommon.Model;
+
+namespace ZaltaVan.ViewModels.DesignTime
+{
+	public class DesignTimeCredentialsViewModel : CredentialsViewModel
+	{
+		public DesignTimeCredentialsViewModel()
+		{
+			// Empty credentials plus sample link text and a sample address for the
+			// forgotten-password link.
+			Initialize(new PuCredentials(), "Forgot Password?", "https://www.google.com");
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace ZaltaVan.ViewModels.DesignTime
+{
+	internal class DesignTimePasswordViewModel : PasswordViewModel
+	{
+		public DesignTimePasswordViewModel()
+		{
+		}
+		/// <summary>
+		/// Ignores the password, so adding one in the designer has no effect.
+		/// </summary>
+		protected override void DoAddPassword(string password)
+		{
+		}
+	}
+}

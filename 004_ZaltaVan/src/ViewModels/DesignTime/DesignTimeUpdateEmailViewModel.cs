@@ -1,0 +1,14 @@
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.ViewModels.Emails;
+
+namespace ZaltaVan.ViewModels.DesignTime
+{
+    internal class DesignTimeUpdateEmailViewModel : UpdateEmailViewModel
+    {
+        public DesignTimeUpdateEmailViewModel() : base("AbCdEfG1234", new CustomUiUpdater())
+        {
+            // Shows the dialog with the not-received option already checked.
+            IsNotReceivedChecked = true;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using ZaltaVan.ViewModels.Library.Maps;
+using System.Collections.ObjectModel;
+using System.Collections.Generic;
+using PuCommon.ViewModels.Common;
+
+namespace ZaltaVan.ViewModels.DesignTime.Library
+{
+    /// <summary>
+    /// Design-time sample for the map library, with two vertical categories and no images.
+    /// </summary>
+    class DesignTimeInsertMapsViewModel : InsertMapsViewModel
+    {
+        public DesignTimeInsertMapsViewModel() : base(null)
+        {
+            PuImages = new List<PuImageBaseViewModel>();
+            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(PuImages);
+
+            var categories = new List<PuCategoryViewModel>
+            {
+                new PuCategoryViewModel("Pie"),
+                new PuCategoryViewModel("World")
+            };
+            VerticalCategories = new ObservableCollection<PuCategoryViewModel>(categories);
+            // Only the first category is checked, showing selected and unselected tabs side by
+            // side.
+            VerticalCategories[0].IsChecked = true;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using PuCommon.Model.Actions;
+using System;
+
+namespace ZaltaVan.ViewModels.DesignTime.TaskPane
+{
+    /// <summary>
+    /// Design-time action provider; both members throw, so nothing may call them while rendering
+    /// the designer.
+    /// </summary>
+    class DesignTimeActionProvider : IPuActionProvider
+    {
+        public IPuAction GetAction(string id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsRegistered(string id)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

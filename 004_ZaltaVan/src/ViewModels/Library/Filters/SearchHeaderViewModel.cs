@@ -1,0 +1,48 @@
+using ZaltaVan.Model.Library.Filters;
+using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Helpers;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZaltaVan.ViewModels.Library.Filters
+{
+    public class SearchHeaderViewModel : HeaderViewModel
+    {
+        private readonly SearchHeader _header;
+        private List<string> _data;
+
+        public SearchHeaderViewModel(SearchHeader header) : base(header)
+        {
+            _header = header;
+            _data = header.GetDistinctFilterValues();
+        }
+
+        public List<string> Data
+        {
+            get => _data;
+            set => SetProperty(ref _data, value);
+        }
+
+        public override void Reset()
+        {
+            HasFiltered = false;
+        }
+
+        /// <summary>
+        /// Returns true to hide an entry; with searching turned off nothing is hidden.
+        /// </summary>
+        public override bool Filter(FilterValue filterValue, FilterableLibrarySettings filterableLibrarySettings)
+        {
+            if (!filterableLibrarySettings.ShouldSearch)
+            {
+                return false;
+            }
+
+            // Accents are stripped only from the entry's values, not from the search text, so an
+            // accented search term may match nothing.
+            return !_header.GetValues(filterValue.Value).Any(elt =>
+                Helper.RemoveAccents(elt).ToLower().Contains(filterableLibrarySettings.SearchText.ToLower()));
+        }
+
+    }
+}

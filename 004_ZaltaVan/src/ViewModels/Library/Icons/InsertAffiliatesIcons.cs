@@ -1,0 +1,41 @@
+using ZaltaVan.Model;
+using ZaltaVan.Model.Helpers;
+using PuCommon.Model.CentralMessages;
+using PuCommon.Model.Helpers;
+using PuCommon.ViewModels.Actions;
+using PuCommon.ViewModels.Common;
+using PuCommon.ViewModels.ImagesLoaders;
+using System.Collections.Generic;
+using PuTranslations.Properties;
+
+namespace ZaltaVan.ViewModels.Library.Icons
+{
+    /// <summary>
+    /// Placeholder icon library: it loads nothing, offers no categories and inserts nothing.
+    /// </summary>
+    public class InsertAffiliatesIcons : InsertIconsImpl
+    {
+        public InsertAffiliatesIcons()
+        {
+        }
+
+        public override List<PuImageBaseViewModel> AllImages { get; set; }
+
+        internal void Initialize()
+        {
+            
+        }
+
+        public override List<PuCategoryViewModel> TryGetVerticalCategories()
+        {
+            // Always an empty list, so no vertical categories are shown.
+            return new List<PuCategoryViewModel>();
+        }
+
+        public override bool TryInsertIcons(PuImage puImage)
+        {
+            // Always reports failure, so callers never see an icon as inserted.
+            return false;
+        }
+    }
+}

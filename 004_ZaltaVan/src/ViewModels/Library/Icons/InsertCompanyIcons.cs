@@ -1,0 +1,46 @@
+using ZaltaVan.ViewModels.Interfaces;
+
+using System;
+using System.Collections.Generic;
+
+using ZaltaVan.Model;
+using PuCommon.Model.Helpers;
+
+using PuCommon.ViewModels.Common;
+
+
+
+namespace ZaltaVan.ViewModels.Library.Icons
+{
+    /// <summary>
+    /// This set has no content: it returns no categories and never inserts.
+    /// </summary>
+    public class InsertCompanyIcons : InsertIconsImpl
+    {
+        internal void Initialize()
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex);
+            }
+        }
+
+        public override List<PuCategoryViewModel> TryGetVerticalCategories(PuCategoryViewModel horizontalCategory)
+        {
+            return new List<PuCategoryViewModel>();
+        }
+
+        public override bool TryInsertIcons(PuImage puImage)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Images is null here, not an empty list, so callers must check for null.
+        /// </summary>
+        public override List<IPuImageViewModel> Images { get; } = null;
+    }
+}

@@ -1,0 +1,59 @@
+using ZaltaVan.Model;
+using PuCommon.Model;
+using PuCommon.Model.Helpers;
+using System;
+
+namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
+{
+    public class ClearbitLogoViewModel : PuImageBaseViewModel
+    {
+        const int MAX_WIDTH = 160;
+        const int MAX_HEIGHT = 160;
+
+        /// <summary>
+        /// Preview dimensions are fitted into a 160 by 160 box from the given width and height. If
+        /// anything throws, the error is logged and the object stays partly set, with Width and
+        /// Height left at their defaults.
+        /// </summary>
+        public ClearbitLogoViewModel(ClearbitLogo clearbitLogo, PuImage puImage, float width, float height)
+        {
+            try
+            {
+                ClearbitLogo = clearbitLogo;
+                PuImage = puImage;
+
+                PuSize size = new PuSize(MAX_WIDTH, MAX_HEIGHT);
+                size.SetPreviewSize(width, height);
+
+                Width = (int) size.Width;
+                Height = (int)size.Height;
+
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Warning("Consctructor: Bitmap cannot be created, broken URL?", ClassName, "Consctructor", 26, true);
+                LogHelper.Error(ex, ClassName, "Consctructor", 27, true);
+            }
+        }
+
+        public ClearbitLogo ClearbitLogo { get; set; }
+
+        public override bool IsEnabled
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        public override string Tooltip
+        {
+            get
+            {
+                // Throws if PuImage is null, which can happen when the constructor failed before
+                // assigning it.
+                return PuImage.Description;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using ZaltaVan.Model.UserSettings;
+using PuCommon.ViewModels.Common;
+using PuCommon.ViewModels.ImagesLoaders;
+
+namespace ZaltaVan.ViewModels.Library.Pictures
+{
+    /// <summary>
+    /// Placeholder picture library: it loads nothing and offers no categories.
+    /// </summary>
+    public class InsertAffiliatesPictures : InsertResourcesImpl
+    {
+        public InsertAffiliatesPictures()
+        {
+        }
+
+        public override List<PuImageBaseViewModel> AllImages { get; set; }
+
+        internal void Initialize()
+        {
+            
+        }
+
+        public override List<PuCategoryViewModel> TryGetVerticalCategories()
+        {
+            // Always an empty list, so no vertical categories are shown.
+            return new List<PuCategoryViewModel>();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace ZaltaVan.ViewModels
+{
+    using ZaltaVan.Model;
+
+    /// <summary>
+    /// Disabled image
+    /// </summary>
+    public class PuDisabledImageViewModel : PuImageViewModel
+    {
+        #region Constructors
+
+        public PuDisabledImageViewModel(PuImage puImage, int width, int height) : base(puImage, width, height)
+        {
+            // The only difference from the base view model is that the image starts out disabled.
+            DefaultEnabled = false;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,40 @@
+using ZaltaVan.ViewModels.AboutYourLicense;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using PuCommon.Model.Actions;
+using PuCommon.Model.Email;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Versions.Office.PU;
+using PuCommon.Views.Common;
+using PuCommon.Views.Resources;
+using PuTranslations.Properties;
+
+namespace ZaltaVan.Views.AboutYourLicense
+{
+	/// <summary>
+	///     Interaction logic for AboutYourLicenseView.xaml
+	/// </summary>
+	public partial class AboutYourLicenseView
+	{
+
+		/// <summary>
+		/// All services go straight to a view model built here; this view keeps no reference of its
+		/// own.
+		/// </summary>
+		public AboutYourLicenseView(ICustomUiUpdater customUiUpdater, IInstallationService installationService, IVersionManager versionManager, INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
+		{
+			InitializeComponent();
+
+			Icon = ResourcesManagerWpf.GetImageSource("Help");
+
+			var viewModel = new AboutYourLicenseViewModel(customUiUpdater, installationService, versionManager, notificationManager, emailService, emailActions);
+			DataContext = viewModel;
+			// Close is only set when empty, so any handler already in place is kept.
+			if (viewModel.Close == null)
+			{
+				viewModel.Close = Close;
+			}
+		}
+
+		protected override string PuTitle { get { return Translations.ABOUT_YOUR_ZALTAVAN_LICENSE; } }
+	}
+}

@@ -1,0 +1,29 @@
+using ZaltaVan.Model.Helpers;
+using PuCommon.Views.Resources;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ZaltaVan.Views.Common;
+
+/// <summary>
+/// Interaction logic for OpenUserSettings.xaml
+/// </summary>
+public partial class OpenUserSettings : UserControl
+{
+    public OpenUserSettings()
+    {
+        InitializeComponent();
+        SettingsImage.Source = ResourcesManagerWpf.GetImageSource("settings");
+        
+    }
+
+    /// <summary>
+    /// Opens the settings through the shared office application instance, so it needs OfficeGlobals
+    /// to be set up before the click.
+    /// </summary>
+    private void ButtonBase_OnClick(object sender, RoutedEventArgs e)
+    {
+        OfficeGlobals.Instance.PuOfficeApplication.OpenUserSettings();
+    }
+
+}

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+using A;
+
+namespace ZaltaVan.Views.Controls;
+
+public class AsyncImage : Image
+{
+    public static readonly DependencyProperty ImagePathProperty = DependencyProperty.Register(Gb.V(2034),
+        typeof(string), typeof(AsyncImage), new PropertyMetadata(async (o, e) =>
+        {
+            await ((AsyncImage)o).LoadImageAsync((string)e.NewValue);
+        }));
+
+    public string ImagePath
+    {
+        get => (string)GetValue(ImagePathProperty);
+        set => SetValue(ImagePathProperty, value);
+    }
+
+    private async Task LoadImageAsync(string imagePath)
+    {
+        // A missing or empty path clears the image instead of failing.
+        if (string.IsNullOrEmpty(imagePath) || !File.Exists(imagePath))
+        {
+            Source = null;
+            return;
+        }
+
+        var bitmapImage = await Task.Run(() =>
+        {
+            using (var stream = File.OpenRead(imagePath))
+            {
+                var bmp = new BitmapImage();
+                bmp.BeginInit();
+                // OnLoad reads the whole stream before it is disposed. Freeze lets the bitmap
+                // cross from the worker thread to the UI thread.
+                bmp.CacheOption = BitmapCacheOption.OnLoad;
+                bmp.StreamSource = stream;
+                bmp.EndInit();
+                bmp.Freeze();
+                return bmp;
+            }
+        });
+
+        Source = bitmapImage;
+    }
+}

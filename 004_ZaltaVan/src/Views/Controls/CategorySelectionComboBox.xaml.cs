@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace ZaltaVan.Views.Controls;
+
+/// <summary>
+/// Interaction logic for CategorySelectionComboBox.xaml
+/// </summary>
+public partial class CategorySelectionComboBox : UserControl
+{
+    public CategorySelectionComboBox()
+    {
+        InitializeComponent();
+    }
+}

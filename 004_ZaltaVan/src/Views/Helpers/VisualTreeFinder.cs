@@ -1,0 +1,54 @@
+namespace ZaltaVan.Views.Helpers
+{
+    using System.Windows;
+    using System.Windows.Media;
+    using System.Windows.Media.Media3D;
+
+    public static class VisualTreeFinder
+    {
+        /// <summary>
+        /// Returns the logical parent where one exists, otherwise the visual parent; null input or
+        /// an element with neither yields null.
+        /// </summary>
+        public static DependencyObject GetParent(DependencyObject child)
+        {
+            if (child is null)
+            {
+                return default;
+            }
+
+            // Content elements are not visuals, so VisualTreeHelper cannot be used on them;
+            // content and logical parents are tried instead.
+            var contentElement = child as ContentElement;
+            if (contentElement != null)
+            {
+                var parent = ContentOperations.GetParent(contentElement);
+                if (parent != null)
+                {
+                    return parent;
+                }
+
+                if (child is FrameworkContentElement fce)
+                {
+                    return fce.Parent;
+                }
+
+                return default;
+            }
+
+            if (child is FrameworkElement frameworkElement && frameworkElement.Parent != null)
+            {
+                return frameworkElement.Parent;
+            }
+
+            // Only Visual and Visual3D are accepted by VisualTreeHelper.GetParent, so other
+            // objects fall through to null.
+            if (child is Visual or Visual3D)
+            {
+                return VisualTreeHelper.GetParent(child);
+            }
+
+            return default;
+        }
+    }
+}

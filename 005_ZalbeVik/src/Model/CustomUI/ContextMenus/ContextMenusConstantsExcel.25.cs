@@ -1,0 +1,5 @@
+using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus {
+	partial class ContextMenusConstantsExcel : ContextMenusConstants {}
+}

@@ -1,0 +1,60 @@
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.CustomUI.Artifacts;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
+using ZalbeVik.Model.CustomUI.Backstage;
+using ZalbeVik.Model.CustomUI.ContextMenus;
+using ZalbeVik.Model.CustomUI.Ribbon;
+
+namespace ZalbeVik.Model.CustomUI
+{
+    /// <summary>
+    /// Puts together the Excel custom UI from the ribbon, backstage and context menu artifacts.
+    /// </summary>
+    class CustomUiCreatorExcel: CustomUiCreator
+    {
+        #region fields
+        private readonly IFileTemplatesManager _fileTemplatesManager;
+        private readonly ICustomUiControls _customUiControls;
+        #endregion
+
+        #region construction and destruction
+        public CustomUiCreatorExcel(IFileTemplatesManager fileTemplatesManager, ICustomUiControls customUiControls)
+        {
+            _fileTemplatesManager = fileTemplatesManager;
+            _customUiControls = customUiControls;
+        }
+        #endregion
+
+        #region CustomUiCreator overrides
+        /// <summary>
+        /// The ribbon is always added. The backstage and context menus are added only when the
+        /// Office version check passes.
+        /// </summary>
+        public override void BuildCustomUi(CustomUi customUi)
+        {
+            RibbonCreatorExcel ribbonCreatorExcel = new RibbonCreatorExcel(_customUiControls.RibbonConstants);
+            IControlContainer ribbon = ribbonCreatorExcel.GetArtifact(PuArtifactsManager.RibbonArtifact);
+            customUi.AddChildren(ribbon);
+
+            // The cast compares the OfficeVersion enum by its underlying number. Reordering or
+            // renumbering that enum changes which Office versions get the backstage and context
+            // menus.
+            if ((int) OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= 2)
+            {
+                // The backstage needs the file templates manager because it offers the
+                // new-from-template and set-default actions.
+                BackstageCreatorExcel backstageCreatorExcel = new BackstageCreatorExcel(_fileTemplatesManager, _customUiControls.BackstageConstants);
+                IControlContainer backstage = backstageCreatorExcel.GetArtifact(PuArtifactsManager.BackstageArtifact);
+                customUi.AddChildren(backstage);
+
+                ContextMenusCreatorExcel contextMenusCreatorExcel = new ContextMenusCreatorExcel(_customUiControls.ContextMenuConstants);
+                IControlContainer contextMenus = contextMenusCreatorExcel.GetArtifact(PuArtifactsManager.ContextMenusArtifact);
+                customUi.AddChildren(contextMenus);
+            }
+        }
+        #endregion
+    }
+}

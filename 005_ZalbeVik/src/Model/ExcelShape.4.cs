@@ -1,0 +1,480 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Excel;
+using ZaltaVan.Model.Office;
+using ZalbeVik.Model.Helpers.Extensions;
+using PuCommon.Model.Helpers;
+using Shape = Microsoft.Office.Interop.Excel.Shape;
+
+namespace ZalbeVik.Model
+{
+    internal partial class ExcelShape : OfficeShape
+    {
+        /// <summary>
+        /// Exposes the raw interop shape so other shapes can be passed back into Excel calls such
+        /// as the connector methods.
+        /// </summary>
+        public override object Shape => _shape;
+
+        public override string Name
+        {
+            get => _shape.Name;
+            set => _shape.Name = value;
+        }
+
+        public override int Id => _shape.ID;
+        public override float Left
+        {
+            get => _shape.Left;
+            set => _shape.Left = value;
+        }
+
+        /// <summary>
+        /// Reads the same Excel value as Left; Excel needs no unit conversion here.
+        /// </summary>
+        public override float LeftOffice => _shape.Left;
+
+        public override float Top
+        {
+            get => _shape.Top;
+            set => _shape.Top = value;
+        }
+
+        public override float TopOffice => _shape.Top;
+
+        public override float Width
+        {
+            get => _shape.Width;
+            set => _shape.Width = value;
+        }
+
+        public override float Height
+        {
+            get => _shape.Height;
+            set => _shape.Height = value;
+        }
+
+        public override List<OfficeShape> GroupItems
+        {
+            get
+            {
+                // Non-group shapes give an empty list rather than touching GroupItems, which only
+                // group shapes support.
+                if (!_shape.IsGroup()) return new List<OfficeShape>();
+                var groupItems = new List<OfficeShape>();
+
+                foreach (Shape shapeInsideGroup in _shape.GroupItems)
+                {
+                    // Each child is wrapped fresh on every read, so repeated reads give new
+                    // wrapper objects over the same shapes.
+                    groupItems.Add(new ExcelShape(shapeInsideGroup));
+                }
+
+                return groupItems;
+            }
+        }
+
+        public override MsoTriState Visible
+        {
+            get => _shape.Visible;
+            set => _shape.Visible = value;
+        }
+
+        public override MsoTriState LineVisible
+        {
+            get => _shape.Line.Visible;
+            set => _shape.Line.Visible = value;
+        }
+
+        public override float LineTransparency
+        {
+            get => _shape.Line.Transparency;
+            set => _shape.Line.Transparency = value;
+        }
+
+        public override float LineWeight
+        {
+            get => _shape.Line.Weight;
+            set => _shape.Line.Weight = value;
+        }
+
+        public override MsoTriState FillVisible
+        {
+            get => _shape.Fill.Visible;
+            set => _shape.Fill.Visible = value;
+        }
+
+        public override float FillTransparency
+        {
+            get => _shape.Fill.Transparency;
+            set => _shape.Fill.Transparency = value;
+        }
+
+        public override int LineForeColorRgb
+        {
+            get => _shape.Line.ForeColor.RGB;
+            set => _shape.Line.ForeColor.RGB = value;
+        }
+
+        public override int FillForeColorRgb
+        {
+            get => _shape.Fill.ForeColor.RGB;
+            set => _shape.Fill.ForeColor.RGB = value;
+        }
+
+        public override int FontFillForeColorRgb
+        {
+            // The range [-1, -1] is used here to cover the whole text, while the bold, italic and
+            // size properties use the default TextRange.
+            get => _shape.TextFrame2.TextRange[-1, -1].Font.Fill.ForeColor.RGB;
+            set => _shape.TextFrame2.TextRange[-1, -1].Font.Fill.ForeColor.RGB = value;
+        }
+
+        public override MsoTriState FontBold
+        {
+            get => _shape.TextFrame2.TextRange.Font.Bold;
+            set => _shape.TextFrame2.TextRange.Font.Bold = value;
+        }
+
+        public override MsoTriState FontItalic
+        {
+            get => _shape.TextFrame2.TextRange.Font.Italic;
+            set => _shape.TextFrame2.TextRange.Font.Italic = value;
+        }
+
+        public override float FontSize
+        {
+            get => _shape.TextFrame2.TextRange.Font.Size;
+            set => _shape.TextFrame2.TextRange.Font.Size = value;
+        }
+
+        public override MsoTextUnderlineType FontUnderlineStyle
+        {
+            get => _shape.TextFrame2.TextRange[-1, -1].Font.UnderlineStyle;
+            set => _shape.TextFrame2.TextRange[-1, -1].Font.UnderlineStyle = value;
+        }
+
+        public override int FillGradientStops1ColorRgb
+        {
+            // Gradient stops are 1-based; these stops must exist, so a solid or two-stop-less fill
+            // can make them fail.
+            get => _shape.Fill.GradientStops[1].Color.RGB;
+            set => _shape.Fill.GradientStops[1].Color.RGB = value;
+        }
+
+        public override int FillGradientStops2ColorRgb
+        {
+            get => _shape.Fill.GradientStops[2].Color.RGB;
+            set => _shape.Fill.GradientStops[2].Color.RGB = value;
+        }
+
+        public override string Text
+        {
+            get => _shape.TextFrame2.TextRange[-1, -1].Text;
+            set => _shape.TextFrame2.TextRange[-1, -1].Text = value;
+        }
+
+        public override MsoBevelType ThreeDBevelTopType
+        {
+            get => _shape.ThreeD.BevelTopType;
+            set => _shape.ThreeD.BevelTopType = value;
+        }
+
+        public override float ThreeDBevelTopDepth
+        {
+            get => _shape.ThreeD.BevelTopDepth;
+            set => _shape.ThreeD.BevelTopDepth = value;
+        }
+
+        public override float ThreeDBevelTopInset
+        {
+            get => _shape.ThreeD.BevelTopInset;
+            set => _shape.ThreeD.BevelTopInset = value;
+        }
+
+        public override MsoTriState LockAspectRatio
+        {
+            get => _shape.LockAspectRatio;
+            set => _shape.LockAspectRatio = value;
+        }
+
+        public override bool HasText()
+        {
+            return _shape.HasText();
+        }
+
+        public override MsoTriState WordWrap
+        {
+            get => _shape.TextFrame2.WordWrap;
+            set => _shape.TextFrame2.WordWrap = value;
+        }
+
+        public override MsoAutoSize AutoSize
+        {
+            get => _shape.TextFrame2.AutoSize;
+            set => _shape.TextFrame2.AutoSize = value;
+        }
+
+        public override object TextFrameAutoSize
+        {
+            get => _shape.TextFrame.AutoSize;
+            // The value must be a boxed bool; any other type throws an InvalidCastException on the
+            // cast.
+            set => _shape.TextFrame.AutoSize = (bool) value;
+        }
+
+        public override string AlternativeText
+        {
+            get => _shape.AlternativeText;
+            set => _shape.AlternativeText = value;
+        }
+
+        public override MsoParagraphAlignment ParagraphFormatAlignment
+        {
+            get => _shape.TextFrame2.TextRange.ParagraphFormat.Alignment;
+            set => _shape.TextFrame2.TextRange.ParagraphFormat.Alignment = value;
+        }
+
+        public override MsoVerticalAnchor VerticalAnchor
+        {
+            get => _shape.TextFrame2.VerticalAnchor;
+            set => _shape.TextFrame2.VerticalAnchor = value;
+        }
+
+        public override MsoHorizontalAnchor HorizontalAnchor
+        {
+            get => _shape.TextFrame2.HorizontalAnchor;
+            set => _shape.TextFrame2.HorizontalAnchor = value;
+        }
+
+        public override float Adjustments1
+        {
+            // Adjustments is 1-based, so this is the shape's first adjustment handle.
+            get => _shape.Adjustments[1];
+            set => _shape.Adjustments[1] = value;
+        }
+
+        public override MsoLineDashStyle LineDashStyle
+        {
+            get => _shape.Line.DashStyle;
+            set => _shape.Line.DashStyle = value;
+        }
+
+        public override MsoPresetLightingDirection ThreeDPresetLightingDirection
+        {
+            get => _shape.ThreeD.PresetLightingDirection;
+            set => _shape.ThreeD.PresetLightingDirection = value;
+        }
+
+        public override MsoPresetLightingSoftness ThreeDPresetLightingSoftness
+        {
+            get => _shape.ThreeD.PresetLightingSoftness;
+            set => _shape.ThreeD.PresetLightingSoftness = value;
+        }
+
+        public override MsoLightRigType ThreeDPresetLighting
+        {
+            get => _shape.ThreeD.PresetLighting;
+            set => _shape.ThreeD.PresetLighting = value;
+        }
+
+        public override float ThreeDLightAngle
+        {
+            get => _shape.ThreeD.LightAngle;
+            set => _shape.ThreeD.LightAngle = value;
+        }
+
+        public override int ShadowForeColorRgb
+        {
+            get => _shape.Shadow.ForeColor.RGB;
+            set => _shape.Shadow.ForeColor.RGB = value;
+        }
+
+        public override float ShadowTransparency
+        {
+            get => _shape.Shadow.Transparency;
+            set => _shape.Shadow.Transparency = value;
+        }
+
+        public override float ShadowSize
+        {
+            get => _shape.Shadow.Size;
+            set => _shape.Shadow.Size = value;
+        }
+
+        public override float ShadowBlur
+        {
+            get => _shape.Shadow.Blur;
+            set => _shape.Shadow.Blur = value;
+        }
+
+        public override float ShadowOffsetX
+        {
+            get => _shape.Shadow.OffsetX;
+            set => _shape.Shadow.OffsetX = value;
+        }
+
+        public override float ShadowOffsetY
+        {
+            get => _shape.Shadow.OffsetY;
+            set => _shape.Shadow.OffsetY = value;
+        }
+
+        public override object Parent => _shape.Parent;
+
+        public override OfficeApplication OfficeApplication => OfficeApplication.Excel;
+
+        public override void Delete()
+        {
+            _shape.Delete();
+        }
+
+        public override void Select(bool shouldReplace = true)
+        {
+            try
+            {
+                // Hidden shapes are skipped because Excel cannot select them; any other failure is
+                // logged and never rethrown.
+                if (Visible == MsoTriState.msoTrue)
+                {
+                    // Passing msoFalse adds the shape to the current selection instead of
+                    // replacing it.
+                    _shape.Select(shouldReplace ? MsoTriState.msoTrue : MsoTriState.msoFalse);
+                }
+            }
+            catch (Exception e)
+            {
+                LogHelper.Error(e);
+            }
+        }
+
+        public override bool HasAlternativeTextKey(string key)
+        {
+            return _shape.HasAlternativeTextKey(key);
+        }
+
+        public override void SetAlternativeTextKeyValue(string key, string value)
+        {
+            _shape.SetAlternativeTextKeyValue(key, value);
+        }
+
+        public override string GetAlternativeTextValue(string key)
+        {
+            return _shape.GetAlternativeTextValue(key);
+        }
+
+        public override void ZOrder(MsoZOrderCmd msoZOrderCmd)
+        {
+            _shape.ZOrder(msoZOrderCmd);
+        }
+
+        public override bool IsGroup()
+        {
+            return _shape.IsGroup();
+        }
+
+        public override object UnGroup()
+        {
+            return _shape.Ungroup();
+        }
+
+        public override bool HasFill()
+        {
+            return _shape.HasFill();
+        }
+
+        public override bool HasLine()
+        {
+            return _shape.HasLine();
+        }
+
+        public override void FillSolid()
+        {
+            _shape.Fill.Solid();
+        }
+
+        public override void ConnectorFormatBeginConnect(OfficeShape connectedShape, int connectionSite)
+        {
+            // A wrapper that does not hold an Excel shape becomes null here, and Excel then
+            // rejects the call.
+            _shape.ConnectorFormat.BeginConnect(connectedShape.Shape as Shape, connectionSite);
+        }
+
+        public override void ConnectorFormatEndConnect(OfficeShape connectedShape, int connectionSite)
+        {
+            _shape.ConnectorFormat.EndConnect(connectedShape.Shape as Shape, connectionSite);
+        }
+
+        public override void RemoveShapeEffects()
+        {
+            _shape.RemoveShapeEffects();
+        }
+
+        public override void RemoveMargins()
+        {
+            _shape.RemoveMargins();
+        }
+
+        /// <summary>
+        /// Only Center and Left are supported; any other value throws.
+        /// </summary>
+        public override void SetHorizontalAlignment(HorizontalAlignment horizontalAlignment)
+        {
+            switch (horizontalAlignment)
+            {
+                case HorizontalAlignment.Center:
+                    _shape.TextFrame.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                    break;
+                case HorizontalAlignment.Left:
+                    _shape.TextFrame.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+                    break;
+                default:
+                    throw new InvalidEnumArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Only Top is supported; any other value throws.
+        /// </summary>
+        public override void SetVerticalAlignment(VerticalAlignment verticalAlignment)
+        {
+            switch (verticalAlignment)
+            {
+                case VerticalAlignment.Top:
+                    _shape.TextFrame.VerticalAlignment = XlVAlign.xlVAlignTop;
+                    break;
+                default:
+                    throw new InvalidEnumArgumentException();
+            }
+        }
+
+        /// <summary>
+        /// Only Overflow is supported; any other value throws.
+        /// </summary>
+        public override void SetVerticalOverflow(VerticalOverflow overflow)
+        {
+            switch (overflow)
+            {
+                case VerticalOverflow.Overflow:
+                    _shape.TextFrame.VerticalOverflow = XlOartVerticalOverflow.xlOartVerticalOverflowOverflow;
+                    break;
+                default:
+                    throw new InvalidEnumArgumentException();
+            }
+        }
+
+        public override void Test()
+        {
+        }
+
+        public ExcelShape(Shape shape)
+        {
+            _shape = shape;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.ViewModels.Contextual;
+using System;
+using Microsoft.Office.Interop.Excel;
+
+namespace ZalbeVik.ViewModels.Contextual
+{
+    /// <summary>
+    /// Base for cell tools that act on an Excel range passed in through Initialize.
+    /// </summary>
+    abstract class BaseWindowContextualExcelViewModel : BaseWindowContextualViewModel
+    {
+        public Microsoft.Office.Interop.Excel.Range Range { get; set; }
+        public abstract void Initialize(Microsoft.Office.Interop.Excel.Range range);
+    }
+}

@@ -1,0 +1,8 @@
+using ZalbeVik.ViewModels.Contextual;
+
+namespace ZalbeVik.ViewModels.DesignTime.Contextual
+{
+    class DesignTimeCellCalendarContextualExcelViewModel : CellCalendarContextualExcelViewModel
+    {
+    }
+}

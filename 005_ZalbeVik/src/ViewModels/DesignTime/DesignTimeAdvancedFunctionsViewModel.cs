@@ -1,0 +1,21 @@
+using ZaltaVan.ViewModels.Library;
+using ZalbeVik.Model;
+using ZalbeVik.ViewModels.Settings;
+using PuCommon.Model.Helpers;
+
+namespace ZalbeVik.ViewModels.DesignTime
+{
+    /// <summary>
+    /// DataContext of the advanced functions view at design time.
+    /// </summary>
+    public class DesignTimeAdvancedFunctionsViewModel : AdvancedFunctionsViewModel
+    {
+        /// <summary>
+        /// Empty constructor.
+        /// </summary>
+        public DesignTimeAdvancedFunctionsViewModel()
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.DesignTime;
+using ZalbeVik.Model.OperationRange;
+
+namespace ZalbeVik.ViewModels.DesignTime
+{
+    /// <summary>
+    /// Sample model for the designer, with no extra data.
+    /// </summary>
+    class DesignTimeConcatenateViewModel : ConcatenateViewModel
+    {
+    }
+}

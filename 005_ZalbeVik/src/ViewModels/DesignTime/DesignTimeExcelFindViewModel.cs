@@ -1,0 +1,18 @@
+using ZalbeVik.Views.Favorites;
+using PuCommon.Model.Enums;
+using PuCommon.ViewModels.Library;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.ViewModels.Library.Favorites;
+
+namespace ZalbeVik.ViewModels.DesignTime
+{
+    /// <summary>
+    /// Empty subclass that gives the XAML designer a parameterless instance.
+    /// </summary>
+    internal class DesignTimeExcelFindViewModel : ExcelFindViewModel
+    {
+        public DesignTimeExcelFindViewModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows;
+using ZaltaVan.Model.Interfaces;
+using ZalbeVik.ViewModels.Text;
+using ZalbeVik.Model.OperationRange;
+
+namespace ZalbeVik.ViewModels.DesignTime.Text
+{
+    /// <summary>
+    /// Sample model for the designer, with no extra data.
+    /// </summary>
+    class DesignTimeCharacterAddViewModel : CharacterAddViewModel
+    {
+    }
+}

@@ -1,0 +1,55 @@
+using ZaltaVan.ViewModels;
+using ZaltaVan.Model.Library.Templates;
+using System.Collections.Generic;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.FeatureUsages;
+using System.Windows.Forms;
+using PuCommon.Model;
+using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Resources;
+using PuCommon.Model.Resources;
+using ZaltaVan.Model;
+using PuCommon.ViewModels.Common;
+using PuCommon.Model.Converters;
+using Newtonsoft.Json;
+using PuCommon.Model.REST;
+using PuCommon.Model.Interfaces.REST;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Interfaces;
+using PuCommon.Model.Enums;
+using PuTranslations.Properties;
+using System.Linq;
+using PuCommon.Model.App;
+using PuCommon.Model.Settings;
+using ZaltaVan.Model.Licence;
+using ZaltaVan.Model.Settings;
+using PuCommon.Model.Exceptions;
+using ZaltaVan.Model.SharedLibraries;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Updates;
+
+namespace ZalbeVik.ViewModels.Library.Templates
+{
+    public class InsertExcelCompanyTemplates : InsertExcelTemplatesImpl
+    {
+        public override List<PuImageBaseViewModel> Images { get; set; } = new List<PuImageBaseViewModel>();
+        protected Dictionary<string, List<PuSharedExcelTemplate>> CompanySharedExcelTemplates = new Dictionary<string, List<PuSharedExcelTemplate>>();
+
+        /// <summary>
+        /// Downloads the templates' files and previews first, then stores the list under
+        /// templateKey, replacing any earlier list for that key; failures are added to
+        /// excelTemplatesLoadFailed and the return value reports whether new files were fetched.
+        /// </summary>
+        internal bool Initialize(string templateKey, List<PuSharedExcelTemplate> puSharedExcelTemplates, ref List<ISharedLibraryWithPreview> excelTemplatesLoadFailed)
+        {
+            bool newFiles = DownloadFiles(puSharedExcelTemplates.Select(p => (ISharedLibraryWithPreview)p).ToList(), ref excelTemplatesLoadFailed);
+            CompanySharedExcelTemplates[templateKey] = puSharedExcelTemplates;
+            return newFiles;
+        }
+
+        protected override void StartProgressManager(PuImage puImageTemplate)
+        {
+            ProgressManager.Show(string.Format(Translations.INSERTING_COMPANY_EXCEL_TEMPLATE_COLON_X, puImageTemplate.Description));
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Views.Contextual;
+using ZalbeVik.ViewModels.Contextual;
+
+namespace ZalbeVik.Views.Contextual
+{
+    /// <summary>
+    /// Base for Excel pop-ups; ViewModelExcel reads the base ViewModel cast, null when it is of
+    /// another type.
+    /// </summary>
+    public abstract class BaseWindowContextualExcel : BaseWindowContextual
+    {
+        protected BaseWindowContextualExcel(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        {
+        }
+
+        internal BaseWindowContextualExcelViewModel ViewModelExcel
+        {
+            get => ViewModel as BaseWindowContextualExcelViewModel;
+            set => ViewModel = value;
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using SydaRel.Model.Analyzer;
+using SydaRel.Model.Extensions;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
+using PuOfficeComWrapper.Ppt;
+using PuOfficeComWrapper.Office;
+using SydaRel.Model.Agenda.Breadcrumb;
+using PuCommon.Model.Extensions;
+
+namespace SydaRel.Model.Agenda.Designer
+{
+    internal partial class LayoutPlaceholderBreadcrumbAgendaDesignerUpdater : BreadcrumbAgendaDesignerUpdater
+    {
+        /// <summary>
+        /// The layout name and design are captured once here, so later changes to the placeholder
+        /// or layout are not seen by this instance.
+        /// </summary>
+        public LayoutPlaceholderBreadcrumbAgendaDesignerUpdater(AgendaShapeType agendaShapeType, PptSlide slide, 
+            PptShape placeholderShape, IAgendaShapeUpdater agendaShapeUpdater, IOfficeUndoService officeUndoService, 
+            IOfficeColorManager officeColorManager, ISlideAnalyzer slideAnalyzer) 
+            : base(agendaShapeType, officeUndoService, officeColorManager, agendaShapeUpdater)
+        {
+            _agendaShapeType = agendaShapeType;
+            _slide = slide;
+            _placeholderShape = placeholderShape;
+            var breadcrumbDesignProvider = new LayoutPlaceholderBreadcrumbDesignProvider(slideAnalyzer);
+
+            _layoutName = ((IViewSlide) slide.CustomLayout).Name;
+            _agendaDesign = breadcrumbDesignProvider.GetDesignFromPlaceHolder(placeholderShape);
+        }
+
+        public override ApplyFormatMode ApplyFormatMode
+        {
+            get { return ApplyFormatMode.ApplyToLayout; }
+        }
+
+        /// <summary>
+        /// Slides match only by layout name, so every slide whose layout shares that name is
+        /// treated as supported.
+        /// </summary>
+        protected override bool SupportsBreadcrumb(PptSlide slide)
+        {
+            return ((IViewSlide) slide.CustomLayout).Name == _layoutName;
+        }
+
+        protected override BreadcrumbDesign GetBreadcrumbDesign()
+        {
+            return _agendaDesign;
+        }
+
+        protected override void Serialize(AgendaDesigner agendaDesigner)
+        {
+            // The active design is applied straight to the placeholder shape, while the inactive
+            // design is only stored as a serialized tag on that shape for later use.
+            if (_agendaShapeType == AgendaShapeType.BreadcrumbActive)
+            {
+                AgendaShapeUpdater.UpdateShape(_placeholderShape, _slide, GetShapeDesign());
+            }
+            else
+            {
+                _placeholderShape.Tags.Add("POWER_USER_AGENDA_BREADCRUMB_PLACEHOLDER_INACTIVE_DESIGN", GetShapeDesign().Serialize());
+            }
+        }
+
+        /// <summary>
+        /// Always uses index 0, so only the first active or inactive design entry is applied.
+        /// </summary>
+        private AgendaShapeDesign GetShapeDesign()
+        {
+            return _agendaShapeType == AgendaShapeType.BreadcrumbActive ? _agendaDesign.ShapeDesign.GetActiveDesign(0) : _agendaDesign.ShapeDesign.GetInactiveDesign(0);
+        }
+    }
+}

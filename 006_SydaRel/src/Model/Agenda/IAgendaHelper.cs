@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Extensions.DependencyInjection;
+using SydaRel.Model.Helpers;
+using SydaRel.ViewModels.Agenda;
+using SydaRel.Views.Interfaces.Agenda.SectionsManager;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Factories;
+using SydaRel.Model.Agenda.Breadcrumb;
+using SydaRel.Model.Agenda.Designer;
+using SydaRel.Model.Agenda.TableOfContent;
+using Font = Microsoft.Office.Interop.PowerPoint.Font;
+using PowerUser.Common.Constants;
+using SydaRel.Model.Layout;
+
+namespace SydaRel.Model.Agenda
+{
+    /// <summary>
+    /// Agenda operations over the current presentation: section ordering, level numbering,
+    /// duplicate detection, settings and designer persistence.
+    /// </summary>
+    internal interface IAgendaHelper
+    {
+        string TaskPaneTitle { get; }
+        ITextHelper TextHelper { get; }
+
+        List<PuSlideSectionViewModel> GetOrderedSections(List<PuSlideSectionViewModel> allSections,
+            List<string> expandedSectionsIds);
+
+        /// <summary>
+        /// Returns the formatted number text for a section, built from its position among its
+        /// siblings and the style of its level.
+        /// </summary>
+        string GetLevelNumber(IEnumerable<IAgendaSlide> sections, IAgendaSlide puSection,
+            List<AgendaLevel> agendaLevels);
+
+        /// <summary>
+        /// Integer overload that returns the raw level index rather than formatted text.
+        /// </summary>
+        int GetLevelNumber(IEnumerable<PuAgendaSectionViewModel> sections, IAgendaSlide puSection);
+
+        string GetAgendaLevelNumber(List<AgendaLevel> agendaLevels, int sectionLevel, int levelIndex);
+
+        /// <summary>
+        /// Detects sections repeated in the agenda and hooks the selection handler so duplicated
+        /// entries can be resolved.
+        /// </summary>
+        void TryManageDuplicates(List<PuSlideSectionViewModel> allSections,
+            EventHandler<PuSlideSectionViewModel> onIsSelectedChange);
+
+        bool HasDuplicates(List<PuSlideSectionViewModel> sections);
+
+        Dictionary<string, List<PuAgendaSectionViewModel>> GetDuplicates(List<PuSlideSectionViewModel> puSections);
+        Dictionary<string, List<int>> GetDuplicatedTableOfContent();
+
+        void Update(EventHandler<PuSlideSectionViewModel> onIsSelectedChange);
+        AgendaSettings GetAgendaSettings();
+
+        /// <summary>
+        /// Overload that uses the given settings instead of reading them from the presentation.
+        /// </summary>
+        void Update(EventHandler<PuSlideSectionViewModel> onIsSelectedChange, AgendaSettings agendaSettings);
+        AgendaCreatorBase GetAgendaCreatorBaseForCustomLayout(bool isDividers, AgendaSettings agendaSettings, IAgendaSlide sectionSlide);
+        List<PuSlideSectionViewModel> CreateAgendaSectionsViewModels(EventHandler<PuSlideSectionViewModel> onIsSelectedChange, List<AgendaLevel> agendaLevels);
+        List<PuSlideSectionViewModel> CreateAgendaSlidesAndSectionsViewModels(EventHandler<PuSlideSectionViewModel> onIsSelectedChange, List<AgendaLevel> agendaLevels);
+        List<string> GetExpandedSectionsIds(IList<PuSlideSectionViewModel> sections);
+        AgendaDesigner GetAgendaDesigner();
+        void SerializeAgendaDesigner(AgendaDesigner agendaDesigner);
+        PuCoverPageSectionViewModel GetCoverPageSection(EventHandler<PuSlideSectionViewModel> onIsSelectedChange, List<AgendaLevel> agendaLevels);
+        List<AgendaLevel> GetAgendaLevels(List<AgendaLevel> defaultAgendaLevels);
+        bool PresentationHasAgenda();
+    }
+}

@@ -1,0 +1,24 @@
+using Microsoft.Extensions.DependencyInjection;
+using PowerUser.Common.Constants;
+using ZaltaVan.Model;
+using SydaRel.Model.Agenda.Breadcrumb;
+using SydaRel.Model.Agenda.Designer;
+using SydaRel.Model.Agenda.TableOfContent;
+using SydaRel.Properties;
+using SydaRel.ViewModels.Agenda;
+using SydaRel.Views.Interfaces.Agenda.Designer;
+using SydaRel.Views.Interfaces.Agenda.SectionsManager;
+
+namespace SydaRel.Model.Agenda
+{
+    /// <summary>
+    /// Tracks whether the agenda is out of date. Registered updaters let state changes be pushed to
+    /// other parts of the add-in.
+    /// </summary>
+    internal interface IAgendaStateService
+    {
+        bool IsUpdateNeeded();
+        void SetUpdateNeeded(bool updateNeeded);
+        void Register(IAgendaStateUpdater agendaState);
+    }
+}

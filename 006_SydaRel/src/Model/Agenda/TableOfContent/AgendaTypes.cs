@@ -1,0 +1,56 @@
+using System.ComponentModel;
+using SydaRel.Model.Agenda.Breadcrumb;
+using SydaRel.Model.Agenda.Designer;
+using SydaRel.Model.Agenda.TableOfContent;
+using SydaRel.Properties;
+using SydaRel.ViewModels.Buttonless.Agenda;
+using SydaRel.Views.Interfaces.Agenda.Designer;
+using SydaRel.Views.Interfaces.Agenda.SectionsManager;
+
+namespace SydaRel.Model.Agenda.TableOfContent
+{
+    /// <summary>
+    /// Explicit values keep stored types stable. TableOfContent2Legacy is declared before
+    /// TableOfContent1 but has the value 2, so the numeric order differs from the declaration
+    /// order.
+    /// </summary>
+    public enum TableOfContentType
+    {
+        None,
+        TableOfContent2Legacy = 2,
+        TableOfContent1 = 1,
+        TableOfContent3Linear = 3,
+        TableOfContent4Circle = 4
+    }
+}
+
+namespace SydaRel.Model.Agenda.Breadcrumb
+{
+    public enum BreadcrumbOption
+    {
+        None,
+        CurrentSection,
+        AllSections
+    }
+}
+
+namespace SydaRel.Model.Agenda
+{
+    /// <summary>
+    /// Whether a designer format change applies to every agenda shape or only to those on the
+    /// current layout.
+    /// </summary>
+    internal enum ApplyFormatMode
+    {
+        ApplyToAll,
+        ApplyToLayout
+    }
+}
+
+namespace SydaRel.Model.Agenda.Designer
+{
+    internal interface IAgendaDesignerUpdater
+    {
+        ApplyFormatMode ApplyFormatMode { get; }
+    }
+}

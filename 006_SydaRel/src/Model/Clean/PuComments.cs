@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for comments; it uses only the base navigation.
+    /// </summary>
+    class PuComments : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for document properties.
+    /// </summary>
+    class PuDocumentProperties : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for repeated words.
+    /// </summary>
+    class PuDoubleWords : PuCleaner
+    {
+    }
+}

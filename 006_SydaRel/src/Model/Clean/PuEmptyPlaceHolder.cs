@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for empty placeholders.
+    /// </summary>
+    class PuEmptyPlaceHolder : PuCleaner
+    {
+    }
+}

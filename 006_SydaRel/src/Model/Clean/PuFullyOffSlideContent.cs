@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for content fully off the slide.
+    /// </summary>
+    class PuFullyOffSlideContent : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for hidden slides.
+    /// </summary>
+    class PuHiddenSlides : PuCleaner
+    {
+    }
+}

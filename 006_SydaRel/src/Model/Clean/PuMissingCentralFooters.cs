@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for missing central footers.
+    /// </summary>
+    class PuMissingCentralFooters : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for content partly off the slide.
+    /// </summary>
+    class PuPartiallyOffSlideContent : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for central footers to remove.
+    /// </summary>
+    class PuRemoveCentralFooters : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for slide numbers to remove.
+    /// </summary>
+    class PuRemoveSlideNumbers : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for slide animations.
+    /// </summary>
+    class PuSlideAnimations : PuCleaner
+    {
+    }
+}

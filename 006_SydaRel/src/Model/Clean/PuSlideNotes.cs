@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for slide notes.
+    /// </summary>
+    class PuSlideNotes : PuCleaner
+    {
+    }
+}

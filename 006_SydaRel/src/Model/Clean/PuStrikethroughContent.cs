@@ -1,0 +1,9 @@
+namespace SydaRel.Model.Clean
+{
+    /// <summary>
+    /// Issue holder for strikethrough text.
+    /// </summary>
+    class PuStrikethroughContent : PuCleaner
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using ZaltaVan.Model.Services;
+
+namespace SydaRel.Model.ContextualShapes
+{
+    /// <summary>
+    /// Builds a manager bound to the service provider passed in.
+    /// </summary>
+    public interface IContextualShapesManagerFactory
+    {
+        IContextualShapesManager Create(IPuServiceProvider serviceProviderPpt);
+    }
+}

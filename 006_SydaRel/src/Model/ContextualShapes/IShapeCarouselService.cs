@@ -1,0 +1,10 @@
+namespace SydaRel.Model.ContextualShapes
+{
+    internal interface IShapeCarouselService
+    {
+        /// <summary>
+        /// Builds a new carousel.
+        /// </summary>
+        void Create();
+    }
+}

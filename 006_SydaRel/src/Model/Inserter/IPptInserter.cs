@@ -1,0 +1,16 @@
+using ZaltaVan.ViewModels.Library;
+
+namespace SydaRel.Model.Inserter
+{
+	/// <summary>
+	/// Adds template insertion on top of the general Office inserter.
+	/// </summary>
+	public interface IPptInserter : IOfficeInserter
+	{
+		/// <summary>
+		/// Takes two indexes: slideIndex selects the slide in the template file and
+		/// destinationSlideIndex is where the copy goes.
+		/// </summary>
+		void InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId);
+	}
+}

@@ -1,0 +1,12 @@
+using ZaltaVan.Model.Inserter;
+
+namespace SydaRel.Model.Inserter
+{
+	/// <summary>
+	/// Service-level counterpart of IPptInserter, with the same template insertion signature.
+	/// </summary>
+	public interface IPptInserterService : IOfficeInserterService
+	{
+		void InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId);
+	}
+}

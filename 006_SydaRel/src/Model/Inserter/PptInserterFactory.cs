@@ -1,0 +1,24 @@
+using ZaltaVan.Model.Inserter;
+using ZaltaVan.Model.Services;
+using ZaltaVan.ViewModels.Library;
+using SydaRel.Model.Library;
+using SydaRel.ViewModels.Library;
+
+namespace SydaRel.Model.Inserter
+{
+    /// <inheritdoc />
+    class PptInserterFactory : IPptInserterFactory
+    {
+        /// <inheritdoc />
+        public IPptInserter Create(IPuServiceProvider serviceProvider)
+        {
+            var model = new PuPptInserter(serviceProvider);
+            // The proxy below receives this check together with the model. The values 50 and 150
+            // are passed to its constructor as given.
+            var inserterIPCheck = new LibraryInserterIpCheck(serviceProvider.GetService<ZaltaVan.Model.Office.IPuOfficeApplication>(), 50, 150);
+            // Callers always receive the proxy, never the bare PuPptInserter, so every insert goes
+            // through the check first.
+            return new PptLibraryInserterProxy(model, inserterIPCheck);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Microsoft.Office.Interop.PowerPoint;
+
+namespace SydaRel.Model.Layouts
+{
+	/// <summary>
+	/// Finds, creates and removes the custom layouts the add-in manages.
+	/// </summary>
+	internal interface ICustomLayoutHelper
+	{
+		CustomLayout GetCustomLayout(string layoutName);
+		List<CustomLayout> GetAllDividerLayouts();
+		List<CustomLayout> GetCustomLayouts(string name);
+		/// <summary>
+		/// Returns a string, which may differ from the name passed in.
+		/// </summary>
+		string SetAsLayout(string name);
+		void RemoveCustomLayoutsIfNeeded(string layoutName);
+		CustomLayoutType GetCustomLayoutType(string layoutTechnicalName);
+		bool AlreadyHasCustomLayout(CustomLayoutType customLayoutType, string customLayoutName);
+		/// <summary>
+		/// Builds the name used when several layouts of one type exist.
+		/// </summary>
+		string GetMultipleLayoutName(CustomLayoutType customLayoutType, string multipleLayoutName);
+		bool HasCustomLayout(string layoutName);
+		/// <summary>
+		/// Returns a cleaned functional name derived from the technical layout name.
+		/// </summary>
+		string GetCleanedFunctionalName(string customLayoutName);
+	}
+}

@@ -1,0 +1,24 @@
+using ZaltaVan.Model.Library.Charts;
+using ZaltaVan.Model.Library.Charts.Contextual;
+using PuOfficeComWrapper.Office;
+using PuCommon.Model.Notifications;
+
+namespace SydaRel.Model.Library.Charts.Contextual
+{
+    /// <summary>
+    /// Factory holding the notification, undo and colour services for chart series trend adorners.
+    /// </summary>
+    internal class ChartSeriesTrendAdornerFactory : IChartSeriesTrendAdornerFactory
+    {
+        private INotificationManager _notificationManager;
+        private IOfficeUndoService _undoService;
+        private IOfficeColorManager _colorManager;
+
+        public ChartSeriesTrendAdornerFactory(INotificationManager notificationManager, IOfficeUndoService undoService, IOfficeColorManager colorManager)
+        {
+            _notificationManager = notificationManager;
+            _undoService = undoService;
+            _colorManager = colorManager;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using PuOfficeComWrapper.Common.Slides;
+
+namespace SydaRel.Model.Library;
+
+public class PresentationNaming : ISingleSlidePresentationFileNaming
+{
+    string ISingleSlidePresentationFileNaming.GetName(int slideIndex)
+        => slideIndex.ToString("D4") + ".pptx";
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace SydaRel.Model.Library
+{
+    /// <summary>
+    /// Holds template presentation details, including section names keyed by slide id.
+    /// </summary>
+    internal class TemplatePresentationInformation
+    {
+        public DateTime Date { get; set; }
+        public Dictionary<uint, string> SectionsNameBySlideId { get; set; }
+        public List<TemplateSlideInformation> SlideInformations { get; set; }
+    }
+}

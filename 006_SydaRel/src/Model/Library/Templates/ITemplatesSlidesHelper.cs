@@ -1,0 +1,10 @@
+namespace SydaRel.Model.Library.Templates
+{
+	internal interface ITemplatesSlidesHelper
+	{
+		/// <summary>
+		/// Reverses the naming used for previews, so it must stay in step with GetImageFilePath.
+		/// </summary>
+		int GetSlideNumberFromImageFilePath(string imageFilePath);
+	}
+}

@@ -1,0 +1,18 @@
+using PuCommon.Model.Serialization;
+using PuCommon.Model.Sizes;
+
+namespace SydaRel.Model.Library.Tombstones
+{
+	using PuCommon.Model.Sizes;
+
+	/// <summary>
+	/// Preview sizes and image path for one tombstone, saved in the JSON metadata cache.
+	/// </summary>
+	[PuSerializable]
+	public class TombstoneMetadata {
+		public PuSize TombstonePreviewSize { get; set; }
+		public string TombstonePreviewImagePath { get; set; }
+
+		public PuSize TombstoneSecondPreviewSize { get; set; }
+	}
+}

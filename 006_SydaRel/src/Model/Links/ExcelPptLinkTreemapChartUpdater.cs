@@ -1,0 +1,16 @@
+using ZaltaVan.Model.Links;
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.Links
+{
+    internal class ExcelPptLinkTreemapChartUpdater : IExcelPptLinkChartUpdater
+    {
+        /// <summary>
+        /// Always reports success and leaves the chart unchanged.
+        /// </summary>
+        public bool Update(PptChart chartToUpdate, UpdateChartLinkerResult updateChartLinkerResult)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SydaRel.Model.Messages
+{
+    /// <summary>
+    /// Messages sent about slide events.
+    /// </summary>
+    internal enum SlideMessages
+    {
+        SlideSelectionChanged
+    }
+}

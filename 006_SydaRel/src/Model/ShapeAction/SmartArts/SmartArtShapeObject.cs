@@ -1,0 +1,20 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.ShapeAction.SmartArts
+{
+    internal partial class SmartArtShapeObject : IShapeObject
+    {
+        /// <summary>
+        /// Represents the SmartArt container, not its nodes.
+        /// </summary>
+        public SmartArtShapeObject(PptShape shape)
+        {
+            _shape = shape;
+        }
+
+        void IShapeObject.ExecuteShapeAction(ShapeActionBase shapeActionBase)
+        {
+            shapeActionBase.ExecuteSmartArt(_shape);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SydaRel.Model.SmartPainter
+{
+    /// <summary>
+    /// Creates a smart painter manager.
+    /// </summary>
+    public interface ISmartPainterServiceFactory
+    {
+        ISmartPainterManager Create();
+    }
+}

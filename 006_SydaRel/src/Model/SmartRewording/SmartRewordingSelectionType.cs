@@ -1,0 +1,12 @@
+namespace SydaRel.Model.SmartRewording
+{
+    /// <summary>
+    /// IncorrectSelection means nothing in the selection can be reworded.
+    /// </summary>
+    internal enum SmartRewordingSelectionType
+    {
+        IncorrectSelection,
+        Shape,
+        TextEdit
+    }
+}

@@ -1,0 +1,13 @@
+namespace SydaRel.Model.Stack
+{
+    /// <summary>
+    /// Side toward which shapes are stacked.
+    /// </summary>
+    public enum StackType
+    {
+        Left,
+        Right,
+        Bottom,
+        Top
+    }
+}

@@ -1,0 +1,11 @@
+namespace SydaRel.Model.Tools
+{
+    /// <summary>
+    /// Tools that can be inserted on a slide.
+    /// </summary>
+    public enum InsertToolType
+    {
+        Stamps,
+        ProgressTool
+    }
+}

@@ -1,0 +1,17 @@
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Contextual;
+
+namespace SydaRel.ViewModels.ContextualShapes
+{
+    /// <summary>
+    /// Adds no behaviour; it joins the slide editors to the shared contextual window base.
+    /// </summary>
+    internal abstract class PptBaseWindowContextualViewModel : BaseWindowContextualViewModel
+    {
+        protected PptBaseWindowContextualViewModel(IOfficeColorProvider colorProvider)
+            : base(colorProvider)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using SydaRel.ViewModels.Agenda;
+
+namespace SydaRel.ViewModels.DesignTime.Agenda
+{
+    /// <summary>
+    /// Designer instance with the base defaults only.
+    /// </summary>
+    class DesignTimeChooseBreadcrumbsViewModel : ChooseBreadcrumbsViewModel
+    {
+        public DesignTimeChooseBreadcrumbsViewModel()
+        {}
+    }
+}

@@ -1,0 +1,13 @@
+using SydaRel.ViewModels.Agenda.Dividers;
+
+namespace SydaRel.ViewModels.DesignTime.Agenda
+{
+    /// <summary>
+    /// Designer instance with the base defaults only.
+    /// </summary>
+    class DesignTimeChooseDividersViewModel : ChooseDividersViewModel
+    {
+        public DesignTimeChooseDividersViewModel()
+        {}
+    }
+}

@@ -1,0 +1,17 @@
+using SydaRel.Model.Agenda;
+using SydaRel.ViewModels.Agenda;
+using SydaRel.ViewModels.Agenda.SectionNumbers;
+using SydaRel.ViewModels.Agenda.SectionNumbers.Organiser;
+
+namespace SydaRel.ViewModels.DesignTime.Agenda
+{
+    /// <summary>
+    /// Design-time sample for the agenda level type dialog.
+    /// </summary>
+    class DesignTimeSelectAgendaLevelTypeViewModel : SelectAgendaLevelTypeViewModel
+    {
+        public DesignTimeSelectAgendaLevelTypeViewModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.ViewModels.Clean.Cleaner;
+using ZaltaVan.Model.ViewModels.Clean.Cleaner.Objects;
+using SydaRel.Model.Helpers;
+using SydaRel.Model.Shapes.Clean.Cleaner;
+using SydaRel.ViewModels.Clean.Cleaner;
+using PuCommon.Views.Resources;
+
+namespace SydaRel.ViewModels.DesignTime.Clean.Cleaner
+{
+    /// <summary>
+    /// Design-time sample for the cleaner task pane.
+    /// </summary>
+    class DesignTimeTaskPaneCleanerManagerViewModel : TaskPaneCleanerManagerViewModel
+    {
+        public DesignTimeTaskPaneCleanerManagerViewModel(IPuServiceProvider serviceProviderPpt) 
+            : base(serviceProviderPpt)
+        {
+            // Called here so the designer shows populated content right after construction.
+            Initialize();
+        }
+    }
+}

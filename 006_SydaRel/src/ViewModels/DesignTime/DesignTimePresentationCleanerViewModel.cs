@@ -1,0 +1,12 @@
+using SydaRel.ViewModels.Clean;
+
+namespace SydaRel.ViewModels.DesignTime 
+{
+    class DesignTimePresentationCleanerViewModel : PresentationCleanerViewModel
+    {
+        public DesignTimePresentationCleanerViewModel()
+        {
+            Initialize();
+        }
+    }
+}

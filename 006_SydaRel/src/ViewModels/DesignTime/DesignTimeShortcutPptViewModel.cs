@@ -1,0 +1,13 @@
+namespace SydaRel.ViewModels.DesignTime
+{
+    /// <summary>
+    /// Designer instance that calls Initialize itself so the designer shows data.
+    /// </summary>
+    class DesignTimeShortCutPptViewModel : ShortCutPptViewModel
+    {
+        public DesignTimeShortCutPptViewModel()
+        {
+            Initialize();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using SydaRel.ViewModels.Files;
+
+namespace SydaRel.ViewModels.DesignTime.Files
+{
+    /// <summary>
+    /// Design-time sample for the renamer dialog, built through the parameterless base constructor.
+    /// </summary>
+    class DesignTimePresentationRenamerViewModel : PresentationRenamerViewModel
+    {
+        public DesignTimePresentationRenamerViewModel()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Design-time sample for the save-and-send dialog.
+    /// </summary>
+    class DesignTimeSaveAndSendViewModel : SaveAndSendViewModel
+    {
+        public DesignTimeSaveAndSendViewModel()
+        {
+        }
+    }
+
+    
+}

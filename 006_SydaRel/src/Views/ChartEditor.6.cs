@@ -1,0 +1,13 @@
+namespace SydaRel.Views
+{
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// ChartEditor form
+    /// </summary>
+    
+    public partial class ChartEditor : Form
+    {
+        
+    }
+}

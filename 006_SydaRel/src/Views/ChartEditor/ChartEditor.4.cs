@@ -1,0 +1,98 @@
+using System;
+using System.Drawing;
+using System.Windows;
+using System.Windows.Forms;
+using ZaltaVan.Model.Office;
+using SydaRel.Model.Analyses;
+using SydaRel.Model.Bubbles;
+using SydaRel.Model.Charting.Areas;
+using SydaRel.Model.Charting.Geometry;
+using SydaRel.Model.Diagram;
+using SydaRel.Model.Diagram.Connector;
+using SydaRel.Model.Diagram.EnumerationObject;
+using SydaRel.Model.Helpers;
+using SydaRel.Model.Nodes;
+using SydaRel.Model.ObjectSelection;
+using SydaRel.Model.Presentation;
+using SydaRel.Model.Projecting.Points;
+using SydaRel.Model.Proportions;
+using SydaRel.Model.Sequences;
+using SydaRel.Model.Shapes;
+using SydaRel.Model.Tables;
+using SydaRel.Model.Waterfall;
+using SydaRel.ViewModels;
+using SydaRel.Views.RecordingPlan;
+using PuCommon.Model.Axis;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Scatters;
+using PuOfficeComWrapper.Chart;
+using PuOfficeComWrapper.Office;
+using PuOfficeComWrapper.PowerPoint;
+using PuOfficeComWrapper.Presentation;
+using PuOfficeComWrapper.Slide;
+using PuOfficeComWrapper.Table;
+using PuOfficeComWrapper.TextRange;
+using PuOfficeComWrapper.Visio;
+using static SydaRel.Model.Backgrounds.BackgroundConstructor;
+
+namespace SydaRel.Views.ChartEditor
+{
+    public partial class ChartEditor : Form
+    {
+        private void numEditSeriesFromSlide_ValueChanged(object sender, EventArgs e)
+        {
+            // The helper receives both selectors, so changing the start slide can adjust the end
+            // slide and keep the range consistent.
+            FormHelper.SetSlideSelectorFromSlideValueChange(numEditSeriesFromSlide, numEditSeriesToSlide);
+        }
+
+        private void numEditSeriesToSlide_ValueChanged(object sender, EventArgs e)
+        {
+            // This mirrors the start-slide handler, with the end selector as the one that changed.
+            FormHelper.SetSlideSelectorToSlideValueChange(numEditSeriesFromSlide, numEditSeriesToSlide);
+        }
+
+        private void panelEditSeriesHistogramsRecolor_Click(object sender, EventArgs e)
+        {
+            // SelectColor can return null, which this handler takes to mean no colour was chosen,
+            // so the swatch keeps its previous colour. The true argument's meaning is not shown
+            // here.
+            var color = _colorProvider.SelectColor(true);
+            if (color != null)
+                panelEditSeriesHistogramsRecolor.BackColor = color.Color;
+        }
+
+        private void panelEditSeriesLinesRecolor_Click(object sender, EventArgs e)
+        {
+            // As with the bar swatch, a null result leaves the line colour unchanged.
+            var color = _colorProvider.SelectColor(true);
+            if (color != null)
+                panelEditSeriesLinesRecolor.BackColor = color.Color;
+        }
+
+        private void panelEditSeriesMarkers_Click(object sender, EventArgs e)
+        {
+            var color = _colorProvider.SelectColor(true);
+            if (color != null)
+                panelEditSeriesMarkers.BackColor = color.Color;
+        }
+
+        private void panelEditSeriesPiesRecolor_Click(object sender, EventArgs e)
+        {
+            var color = _colorProvider.SelectColor(true);
+            if (color != null)
+                panelEditSeriesPiesRecolor.BackColor = color.Color;
+        }
+
+        /// <summary>
+        /// Only managed components are released when disposing is true; base.Dispose still runs on
+        /// both paths so the form's own handle is freed.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using SydaRel.ViewModels.Links;
+using PuCommon.Views.Common;
+using PuCommon.Views.Resources;
+
+namespace SydaRel.Views.Links
+{
+    /// <summary>
+    /// Interaction logic for ExcelRangeLinkSelectorView.xaml
+    /// </summary>
+    internal partial class ExcelRangeLinkSelectorView
+    {
+        public ExcelRangeLinkSelectorView(ExcelRangeLinkSelectorViewModel viewModel)
+        {
+            // The title is set before InitializeComponent, which leaves it in place for anything
+            // the base window reads while the markup loads.
+            PuTitle = PuTranslations.Properties.Translations.LINK_SOURCE_SELECTION;
+            InitializeComponent();
+            DataContext = viewModel;
+            // Handing the view model the window's Close lets it end the dialog without a reference
+            // to the view.
+            viewModel.Close = Close;
+            Icon = ResourcesManagerWpf.GetImageSource("excel_ppt_link_100x100.png");
+
+        }
+
+        protected override string PuTitle { get; }
+    }
+}

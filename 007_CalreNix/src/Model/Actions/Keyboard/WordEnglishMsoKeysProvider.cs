@@ -1,0 +1,21 @@
+using ZaltaVan.Model.Actions.Keyboard;
+using ZaltaVan.Model.Interfaces.Services;
+using PuCommon.Model.Actions;
+
+namespace CalreNix.Model.Actions.Keyboard
+{
+    /// <summary>
+    /// Word's English defaults are currently those of the shared English provider.
+    /// </summary>
+    public class WordEnglishMsoKeysProvider : EnglishMsoKeysProvider
+    {
+        public WordEnglishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        {
+        }
+
+        public override PuKeys GetDefaultKeys(string msoId)
+        {
+            return base.GetDefaultKeys(msoId);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using ZaltaVan.Model.Actions.Keyboard;
+using ZaltaVan.Model.Interfaces.Services;
+using PuCommon.Model.Actions;
+
+namespace CalreNix.Model.Actions.Keyboard
+{
+    /// <summary>
+    /// Word's French defaults are currently those of the shared French provider.
+    /// </summary>
+    public class WordFrenchMsoKeysProvider : FrenchMsoKeysProvider
+    {
+        public WordFrenchMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        {
+        }
+
+        public override PuKeys GetDefaultKeys(string msoId)
+        {
+            return base.GetDefaultKeys(msoId);
+        }
+    }
+}

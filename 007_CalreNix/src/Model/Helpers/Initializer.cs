@@ -1,0 +1,27 @@
+using ZaltaVan.Model.Helpers;
+using PuCommon.Model.IO;
+using ZaltaVan.Model.UserSettings;
+
+namespace CalreNix.Model.Helpers
+{
+    /// <summary>
+    /// Runs at startup so that logging is set up before anything else writes to the log.
+    /// </summary>
+    internal class Initializer
+    {
+        internal static void Initialize()
+        {
+            PuCommon.Model.Enums.LogLevel logLevel;
+            // The setting is matched to the log level enum by name. Any name with no match falls
+            // back to Information.
+            if (!System.Enum.TryParse(UserSettingsManagerPu.Instance.LogLevelType.ToString(), out logLevel))
+            { logLevel = PuCommon.Model.Enums.LogLevel.Information; }
+
+            PuCommon.Model.Helpers.LogHelper.Initialize(logLevel, PuCommon.Model.Helpers.VersionManager.CurrentVersion);
+            PuCommon.Model.Helpers.LogHelper.Information($"Office version: {OfficeGlobals.Instance.PuOfficeApplication.Version} ({OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion})");
+            PuCommon.Model.Helpers.LogHelper.Information("Content folder: " + ApplicationPaths.DocumentsFolderPath);
+            // This comes after logger initialization so that its outcome can be logged.
+            ZaltaVan.Model.PuOfficeApplication.CheckVersion();
+        }
+    }
+}

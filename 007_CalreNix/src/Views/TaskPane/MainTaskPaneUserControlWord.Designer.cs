@@ -1,0 +1,25 @@
+namespace CalreNix.Views.TaskPane
+{
+    partial class MainTaskPaneUserControlWord
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "MainTaskPaneUserControl";
+            this.ResumeLayout(false);
+        }
+    }
+}
