@@ -1,0 +1,16 @@
+// Stand-in for Office's Microsoft.Office.Interop.PowerPoint.FillFormat (Office type library): plain declarations, no COM; called members only.
+// Moved here from the project's own embedded copy.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface FillFormat
+    {
+        ColorFormat ForeColor
+        {
+            get;
+            set;
+        }
+    }
+}
