@@ -14,7 +14,7 @@ namespace Microsoft.Office.Core
     /// value.
     /// </summary>
     [DefaultMember("RGB")]
-    public interface ColorFormat : _IMsoDispObj
+    public partial interface ColorFormat : _IMsoDispObj
     {
         /// <summary>
         /// Packed colour as an int; setting it is expected to switch Type to RGB.

@@ -2,7 +2,7 @@
 // Merged from the project's two embedded copies (004's and 006's Pu_Runtime_Fix).
 namespace Microsoft.Office.Core
 {
-    public interface FillFormat : _IMsoDispObj
+    public partial interface FillFormat : _IMsoDispObj
     {
         /// <summary>
         /// Returns a live colour object, so changing its RGB alters the fill directly.

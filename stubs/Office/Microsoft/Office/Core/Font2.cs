@@ -2,7 +2,7 @@
 // Merged from the project's two embedded copies (004's and 006's Pu_Runtime_Fix).
 namespace Microsoft.Office.Core
 {
-    public interface Font2 : _IMsoDispObj
+    public partial interface Font2 : _IMsoDispObj
     {
         MsoTriState Bold { get; set; }
 

@@ -8,7 +8,7 @@ using System.Runtime.Versioning;
 
 namespace Microsoft.Office.Core
 {
-    public interface IRibbonUI
+    public partial interface IRibbonUI
     {
         void Invalidate();
 

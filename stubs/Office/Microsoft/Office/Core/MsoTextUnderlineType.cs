@@ -1,4 +1,8 @@
-// Stand-in for Office's Microsoft.Office.Core.MsoTextUnderlineType (Office type library): the values the code uses.
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoTextUnderlineType (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
 namespace Microsoft.Office.Core
 {
     public enum MsoTextUnderlineType

@@ -1,4 +1,8 @@
-// Stand-in for Office's Microsoft.Office.Core.ReflectionFormat (Office type library): a plain interface.
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.ReflectionFormat (Microsoft.Office.Core): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
 namespace Microsoft.Office.Core
 {
     public interface ReflectionFormat : _IMsoDispObj

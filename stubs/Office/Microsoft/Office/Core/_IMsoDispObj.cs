@@ -4,5 +4,8 @@ namespace Microsoft.Office.Core
 {
     public interface _IMsoDispObj
     {
+        object Application { get; }
+
+        int Creator { get; }
     }
 }

@@ -37,6 +37,7 @@ namespace Microsoft.Office.Core
         msoAutoSizeNone = 0,
         msoAutoSizeShapeToFitText = 1,
         msoAutoSizeTextToFitShape = 2,
+        msoAutoSizeTextToFit = 2,
     }
 
     public enum MsoHorizontalAnchor
@@ -60,7 +61,7 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// Radius and Transparency are floats; Transparency is a fraction from 0 to 1.
     /// </summary>
-    public interface GlowFormat : _IMsoDispObj
+    public partial interface GlowFormat : _IMsoDispObj
     {
         float Radius
         {
@@ -75,7 +76,7 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public interface GradientStop : _IMsoDispObj
+    public partial interface GradientStop : _IMsoDispObj
     {
         ColorFormat Color
         {
@@ -83,7 +84,7 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public interface GradientStops : _IMsoDispObj, IEnumerable
+    public partial interface GradientStops : _IMsoDispObj, IEnumerable
     {
         /// <summary>
         /// The index is passed unchanged to Office, which counts stops from 1, not 0.

@@ -1,7 +1,12 @@
-// Stand-in for Excel's Microsoft.Office.Interop.Excel.Workbook (Excel type library): plain interface, no COM.
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Workbook (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
 namespace Microsoft.Office.Interop.Excel
 {
-    public interface Workbook
+    public interface Workbook : _Workbook
     {
     }
 }

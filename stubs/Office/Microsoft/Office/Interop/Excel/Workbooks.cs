@@ -7,8 +7,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 namespace Microsoft.Office.Interop.Excel
 {
-	[DefaultMember("_Default")]
-	public interface Workbooks : IEnumerable
+	public partial interface Workbooks : IEnumerable
 	{
 		IEnumerator GetEnumerator();
 		

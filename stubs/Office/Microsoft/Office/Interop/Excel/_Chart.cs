@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public interface _Chart
+    public partial interface _Chart
     {
         void Paste([Optional] object Type);
 

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public interface _Worksheet
+    public partial interface _Worksheet
     {
         void Activate();
 
@@ -49,9 +49,11 @@ namespace Microsoft.Office.Interop.Excel
         void Paste([Optional] object Destination,
             [Optional] object Link);
 
-        [IndexerName("Range")]
-        Range this[object Cell1,
-            [Optional] object Cell2]
+        /// <summary>
+        /// Range[Cell1, Cell2]: an indexed property on the COM type; here a property whose indexer
+        /// takes Cell1 and the optional Cell2, so a single address string such as "A1:B2" is enough.
+        /// </summary>
+        RangeProperty Range
         {
             get;
         }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface ChartTitle
+    public partial interface ChartTitle
     {
         string Text
         {

@@ -1,5 +1,8 @@
-// Stand-in for PowerPoint's Microsoft.Office.Interop.PowerPoint.Collection (PowerPoint type library): plain interface, no COM.
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Collection (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.PowerPoint
 {
     [DefaultMember("RGB")]
-    public interface ColorFormat
+    public partial interface ColorFormat
     {
         int RGB
         {

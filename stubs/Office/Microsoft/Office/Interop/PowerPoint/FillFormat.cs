@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface FillFormat
+    public partial interface FillFormat
     {
         ColorFormat ForeColor
         {

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint {
-    public interface LineFormat
+    public partial interface LineFormat
     {
         ColorFormat ForeColor
         {

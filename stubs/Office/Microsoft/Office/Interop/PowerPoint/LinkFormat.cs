@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface LinkFormat {
+    public partial interface LinkFormat {
         /// <summary>
         /// Setting SourceFullName repoints the link, and Update then re-reads the linked data from
         /// that source.

@@ -1,7 +1,12 @@
-// Stand-in for PowerPoint's Microsoft.Office.Interop.PowerPoint.Presentation (PowerPoint type library): plain interface, no COM.
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Presentation (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface Presentation
+    public interface Presentation : _Presentation
     {
     }
 }

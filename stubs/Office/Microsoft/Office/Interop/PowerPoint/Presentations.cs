@@ -13,8 +13,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 	using System.Security;
 	using stdole;
 	
-[DefaultMember("Item")]
-	public interface Presentations : Collection
+
+	public partial interface Presentations : Collection
 	{
 		#region Methods
 

@@ -6,8 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint {
-    [DefaultMember("Item")]
-    public interface Shapes : IEnumerable {
+    public partial interface Shapes : IEnumerable {
         new IEnumerator GetEnumerator();
     }
 }

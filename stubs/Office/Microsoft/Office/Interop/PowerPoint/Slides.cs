@@ -8,8 +8,7 @@ using Microsoft.Office.Interop.PowerPoint;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    [DefaultMember("Item")]
-    public interface Slides : Collection
+    public partial interface Slides : Collection
     {
         new IEnumerator GetEnumerator();
     } //Slides

@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.FillFormat (Microsoft.Office.Core): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public partial interface FillFormat
+    {
+        void OneColorGradient(MsoGradientStyle Style, int Variant, float Degree);
+        void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
+        void Solid();
+        void TwoColorGradient(MsoGradientStyle Style, int Variant);
+    }
+}

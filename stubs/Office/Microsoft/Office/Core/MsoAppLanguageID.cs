@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoAppLanguageID (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoAppLanguageID
+    {
+        msoLanguageIDInstall = 1,
+        msoLanguageIDUI = 2,
+        msoLanguageIDHelp = 3,
+        msoAppLanguageIDUI = 2,
+    }
+}

@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoGradientStyle (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoGradientStyle
+    {
+        msoGradientMixed = -2,
+        msoGradientHorizontal = 1,
+        msoGradientDiagonalUp = 3,
+        msoGradientFromCorner = 5,
+        msoGradientFromCenter = 7,
+    }
+}

@@ -1,0 +1,14 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoParagraphAlignment (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoParagraphAlignment
+    {
+        msoAlignLeft = 1,
+        msoAlignCenter = 2,
+        msoAlignRight = 3,
+    }
+}

@@ -1,0 +1,13 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoVerticalAnchor (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoVerticalAnchor
+    {
+        msoAnchorTop = 1,
+        msoAnchorMiddle = 3,
+    }
+}

@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoZOrderCmd (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoZOrderCmd
+    {
+        msoBringToFront = 0,
+        msoSendToBack = 1,
+        msoBringForward = 2,
+        msoSendBackward = 3,
+    }
+}

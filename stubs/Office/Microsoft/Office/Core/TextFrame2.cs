@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.TextFrame2 (Microsoft.Office.Core): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public interface TextFrame2 : _IMsoDispObj
+    {
+        MsoAutoSize AutoSize { get; set; }
+        MsoHorizontalAnchor HorizontalAnchor { get; set; }
+        TextRange2 TextRange { get; }
+        MsoVerticalAnchor VerticalAnchor { get; set; }
+    }
+}

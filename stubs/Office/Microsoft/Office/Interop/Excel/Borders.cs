@@ -1,0 +1,18 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Borders (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface Borders : IEnumerable
+    {
+        dynamic LineStyle { get; set; }
+        dynamic Weight { get; set; }
+        dynamic Color { get; set; }
+        Border Item(XlBordersIndex Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Border this[XlBordersIndex Index] { get; }
+    }
+}

@@ -1,0 +1,18 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Chart (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface Chart : _Chart
+    {
+        dynamic Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary);
+        XlChartType ChartType { get; set; }
+        string Name { get; set; }
+        PivotLayout PivotLayout { get; }
+        Shapes Shapes { get; }
+        int Type { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Sheets (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface Sheets : IEnumerable
+    {
+        int Count { get; }
+        dynamic Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        dynamic this[object Index] { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.TextFrame (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface TextFrame
+    {
+        bool AutoSize { get; set; }
+        float MarginBottom { get; set; }
+        float MarginLeft { get; set; }
+        float MarginRight { get; set; }
+        float MarginTop { get; set; }
+    }
+}

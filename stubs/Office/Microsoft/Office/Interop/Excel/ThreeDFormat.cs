@@ -1,0 +1,20 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.ThreeDFormat (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ThreeDFormat
+    {
+        float BevelTopDepth { get; set; }
+        float BevelTopInset { get; set; }
+        MsoBevelType BevelTopType { get; set; }
+        float LightAngle { get; set; }
+        MsoLightRigType PresetLighting { get; set; }
+        MsoPresetLightingDirection PresetLightingDirection { get; set; }
+        MsoPresetLightingSoftness PresetLightingSoftness { get; set; }
+        MsoTriState Visible { get; set; }
+    }
+}

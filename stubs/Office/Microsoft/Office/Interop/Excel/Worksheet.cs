@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Worksheet (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface Worksheet : _Worksheet
+    {
+        void Delete();
+        ListObjects ListObjects { get; }
+        dynamic Parent { get; }
+        bool ProtectContents { get; }
+    }
+}

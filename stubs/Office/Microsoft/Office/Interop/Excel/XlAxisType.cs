@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.XlAxisType (Microsoft.Office.Interop.Excel): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public enum XlAxisType
+    {
+        xlCategory = 1,
+        xlValue = 2,
+        xlSeriesAxis = 3,
+    }
+}

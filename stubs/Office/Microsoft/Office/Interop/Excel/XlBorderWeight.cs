@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.XlBorderWeight (Microsoft.Office.Interop.Excel): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public enum XlBorderWeight
+    {
+        xlHairline = 1,
+        xlThin = 2,
+        xlMedium = -4138,
+        xlThick = 4,
+    }
+}

@@ -1,0 +1,13 @@
+// generated from the callers; stand-in for Outlook's type library Microsoft.Office.Interop.Outlook.OlItemType (Microsoft.Office.Interop.Outlook): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Outlook
+{
+    public enum OlItemType
+    {
+        olMailItem = 0,
+    }
+}

@@ -1,0 +1,18 @@
+// generated from the callers; stand-in for Outlook's type library Microsoft.Office.Interop.Outlook._MailItem (Microsoft.Office.Interop.Outlook): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Outlook
+{
+    public interface _MailItem
+    {
+        string To { get; set; }
+        string CC { get; set; }
+        string Body { get; set; }
+        string Subject { get; set; }
+        Attachments Attachments { get; }
+        void Display(object Modal = null);
+    }
+}

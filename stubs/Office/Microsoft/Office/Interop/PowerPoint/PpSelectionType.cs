@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.PpSelectionType (Microsoft.Office.Interop.PowerPoint): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpSelectionType
+    {
+        ppSelectionNone = 0,
+        ppSelectionSlides = 1,
+        ppSelectionShapes = 2,
+        ppSelectionText = 3,
+    }
+}

@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.SeriesCollection (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface SeriesCollection : IEnumerable
+    {
+        int Count { get; }
+        Series Item(object Index);
+        Series NewSeries();
+    }
+}

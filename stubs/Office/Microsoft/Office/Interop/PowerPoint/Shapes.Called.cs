@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Shapes (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public partial interface Shapes
+    {
+        int Count { get; }
+        Shape Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Shape this[object Index] { get; }
+    }
+}

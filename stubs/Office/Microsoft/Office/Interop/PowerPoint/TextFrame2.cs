@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.TextFrame2 (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface TextFrame2
+    {
+        MsoAutoSize AutoSize { get; set; }
+        MsoHorizontalAnchor HorizontalAnchor { get; set; }
+        TextRange2 TextRange { get; }
+        MsoVerticalAnchor VerticalAnchor { get; set; }
+    }
+}

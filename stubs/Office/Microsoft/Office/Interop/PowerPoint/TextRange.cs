@@ -1,0 +1,27 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.TextRange (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface TextRange : IEnumerable
+    {
+        ActionSettings ActionSettings { get; }
+        TextRange Copy();
+        int Count { get; }
+        Font Font { get; }
+        int IndentLevel { get; set; }
+        int Length { get; }
+        ParagraphFormat ParagraphFormat { get; }
+        TextRange Paragraphs(int Start = -1, int Length = -1);
+        dynamic Parent { get; }
+        TextRange Paste();
+        TextRange Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse);
+        TextRange Runs(int Start = -1, int Length = -1);
+        void Select();
+        int Start { get; }
+        string Text { get; set; }
+    }
+}

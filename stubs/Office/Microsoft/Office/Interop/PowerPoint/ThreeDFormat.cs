@@ -1,0 +1,19 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.ThreeDFormat (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface ThreeDFormat
+    {
+        float BevelTopDepth { get; set; }
+        float BevelTopInset { get; set; }
+        MsoBevelType BevelTopType { get; set; }
+        float LightAngle { get; set; }
+        MsoLightRigType PresetLighting { get; set; }
+        MsoPresetLightingDirection PresetLightingDirection { get; set; }
+        MsoPresetLightingSoftness PresetLightingSoftness { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint._Presentation (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface _Presentation
+    {
+        Application Application { get; }
+        void ApplyTemplate(string FileName);
+        dynamic BuiltInDocumentProperties { get; }
+        void Close();
+        string FullName { get; }
+        string Name { get; }
+        PageSetup PageSetup { get; }
+        void Save();
+        void SaveAs(string FileName, PpSaveAsFileType FileFormat = PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed);
+        SectionProperties SectionProperties { get; }
+        Slides Slides { get; }
+        Tags Tags { get; }
+    }
+}

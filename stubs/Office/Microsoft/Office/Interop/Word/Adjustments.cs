@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for Word's type library Microsoft.Office.Interop.Word.Adjustments (Microsoft.Office.Interop.Word): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Word
+{
+    public interface Adjustments
+    {
+        int Count { get; }
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        float this[int Index] { get; set; }
+    }
+}
