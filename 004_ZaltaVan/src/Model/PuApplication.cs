@@ -13,6 +13,8 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Notifications.Actions;
+using ZaltaVan.Model.Office;
+using static ZaltaVan.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model
 {

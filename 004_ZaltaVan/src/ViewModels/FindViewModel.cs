@@ -12,9 +12,10 @@ namespace ZaltaVan.ViewModels
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Model.Helpers;
 
-    using PuCommon.Model.Resources;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.Model.Resources;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
+using ZaltaVan.Properties;
 
     /// <summary>
     /// Lists ribbon commands matching the search text; subclasses decide through IsADuplicate which

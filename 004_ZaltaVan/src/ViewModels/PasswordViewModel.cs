@@ -1,9 +1,9 @@
 using ZaltaVan.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using System;
 using System.Windows.Input;

@@ -1,5 +1,6 @@
 using ZaltaVan.Model;
 using System;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels
 {

@@ -1,6 +1,7 @@
 namespace ZaltaVan.ViewModels
 {
     using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Images;
 
     /// <summary>
     /// Disabled image

@@ -4,8 +4,9 @@ namespace ZaltaVan.Views
 
     using ZaltaVan.ViewModels;
 
-    using PuCommon.Model.Resources;
-    using PuCommon.Views.Common;
+    using ZaltaVan.Model.Resources;
+    using ZaltaVan.Views.Common;
+using ZaltaVan.Properties;
 
     public partial class PasswordView : BaseWindow
     {

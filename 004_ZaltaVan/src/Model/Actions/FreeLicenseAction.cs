@@ -1,5 +1,6 @@
 using System;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Actions
 {

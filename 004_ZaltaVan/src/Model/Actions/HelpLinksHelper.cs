@@ -1,4 +1,4 @@
-using ZaltaVan.Model.Contracts;
+using PuCommon.Model.Contracts;
 using System.Windows;
 using PuTranslations.Properties;
 

@@ -1,8 +1,9 @@
 using System;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using System.Windows.Input;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Actions
 {

@@ -5,12 +5,13 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Actions
 {

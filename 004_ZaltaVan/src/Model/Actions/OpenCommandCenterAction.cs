@@ -1,7 +1,8 @@
 using ZaltaVan.Model.Services;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using System.Windows.Input;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Actions
 {

@@ -1,9 +1,10 @@
 using System;
 using ZaltaVan.Model.License;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Actions
 {

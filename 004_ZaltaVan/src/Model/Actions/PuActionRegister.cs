@@ -1,7 +1,9 @@
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.Model.Actions
 {

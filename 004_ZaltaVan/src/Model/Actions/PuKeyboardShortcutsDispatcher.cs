@@ -4,8 +4,9 @@ using System.Windows.Input;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Actions
 {

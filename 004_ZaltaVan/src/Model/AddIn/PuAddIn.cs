@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.ArchivesDownload;
 using ZaltaVan.Model.Cache;
-using ZaltaVan.Model.Contracts;
+using PuCommon.Model.Contracts;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Documents;
@@ -14,13 +14,11 @@ using ZaltaVan.Model.DownloadFiles;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.License;
-using ZaltaVan.Model.Logging;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Aspose;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
@@ -30,6 +28,7 @@ using PuTranslations.Properties;
 using StickyNotification = PuCommon.Model.Notifications.StickyNotification;
 using Notification = PuCommon.Model.Notifications.Notification;
 using NotificationType = PuCommon.Model.Notifications.NotificationType;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.AddIn
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Library;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.AddIn
 {

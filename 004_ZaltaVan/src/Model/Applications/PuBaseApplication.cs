@@ -1,5 +1,6 @@
-using PuCommon.Model.Applications;
+using ZaltaVan.Model.Applications;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Applications
 {

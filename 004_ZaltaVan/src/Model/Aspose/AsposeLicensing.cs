@@ -1,14 +1,14 @@
 using Aspose.Cells;
 using Aspose.Slides;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.Aspose;
+using ZaltaVan.Model.Aspose;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Resources;
 using PuSecurity;
 using System;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Aspose
 {

@@ -11,11 +11,13 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Charts;
 using PuCommon.Model;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using ZaltaVan.Model.ExcelCharts;
+using ZaltaVan.Model.Library.Charts.Contextual;
 
 namespace ZaltaVan.Model.Charts;
 

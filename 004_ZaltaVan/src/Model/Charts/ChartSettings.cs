@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.COM;
 using ZaltaVan.ViewModels.Charts;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZaltaVan.Model.Charts;
 

@@ -1,4 +1,4 @@
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 
 namespace ZaltaVan.Model.ClientContext
 {

@@ -18,9 +18,11 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office.Extensions;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.Model.Download
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Server;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.Model.Download
 {

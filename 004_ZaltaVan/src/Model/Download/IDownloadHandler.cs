@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Model.Download
 {

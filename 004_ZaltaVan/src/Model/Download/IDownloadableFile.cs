@@ -1,5 +1,7 @@
 using System;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Files;
+using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Model.Download
 {

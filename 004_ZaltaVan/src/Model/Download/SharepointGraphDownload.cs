@@ -17,6 +17,9 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Interop;
 using static PuCommon.GlobalStrings;
+using ZaltaVan.Model.Files;
+using ZaltaVan.Properties;
+using ZaltaVan.ViewModels.Managers;
 
 /// <summary>
 /// Chain handler that fetches SharePoint files through Graph with a brokered token; subclasses

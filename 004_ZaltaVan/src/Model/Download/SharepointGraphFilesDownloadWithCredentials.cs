@@ -1,4 +1,6 @@
 using PuCommon.Model;
+using ZaltaVan.Model.Files;
+using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Model.Download
 {

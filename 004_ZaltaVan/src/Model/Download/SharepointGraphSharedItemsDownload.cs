@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.Model.Download
 {

@@ -4,6 +4,8 @@ using PuCommon.Model.Logging;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Files;
+using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Model.Download
 {

@@ -2,6 +2,8 @@ using ZaltaVan.Model.Download;
 using ZaltaVan.Model.OfficeAddIn;
 using ZaltaVan.Model.OfficeAddIn.Models;
 using ZaltaVan.ViewModel;
+using ZaltaVan.Model.Files;
+using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

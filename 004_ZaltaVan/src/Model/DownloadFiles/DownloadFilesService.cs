@@ -11,7 +11,9 @@ using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Files;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

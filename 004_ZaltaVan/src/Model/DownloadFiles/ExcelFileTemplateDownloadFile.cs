@@ -4,6 +4,8 @@ using ZaltaVan.Resources.Language;
 using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

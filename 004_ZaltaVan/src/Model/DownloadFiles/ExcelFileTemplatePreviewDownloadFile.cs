@@ -1,4 +1,5 @@
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Resources.Language;
 using PuCommon.Model.IO;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using PuCommon.Model.Helpers;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

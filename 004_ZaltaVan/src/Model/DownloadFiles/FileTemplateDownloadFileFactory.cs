@@ -7,6 +7,7 @@ using ZaltaVan.Model.Serialization;
 using ZaltaVan.Resources.Language;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

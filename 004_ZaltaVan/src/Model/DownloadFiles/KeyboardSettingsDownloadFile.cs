@@ -1,6 +1,8 @@
 using System;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

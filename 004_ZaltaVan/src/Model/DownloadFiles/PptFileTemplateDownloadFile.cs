@@ -5,6 +5,7 @@ using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

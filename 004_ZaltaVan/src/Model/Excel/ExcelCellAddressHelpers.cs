@@ -1,5 +1,6 @@
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
+using PuCommon.Model.Enums;
 
 namespace ZaltaVan.Model.Excel;
 

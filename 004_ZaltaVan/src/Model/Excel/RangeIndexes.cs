@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.Excel;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using Range = Microsoft.Office.Interop.Excel.Range;
+using PuCommon.Model.Enums;
 
 namespace ZaltaVan.Model.Excel
 {

@@ -4,10 +4,11 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Excel;
 using System;
 using System.Drawing.Imaging;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Excel
 {

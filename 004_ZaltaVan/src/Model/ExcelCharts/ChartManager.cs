@@ -7,12 +7,12 @@ using System.Globalization;
 using System.Linq;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Serialization.Charts;
-using PuCommon.Model.Scientific.Geometry;
+using ZaltaVan.Model.Scientific.Geometry;
 using PuCommon.Model.VersionControl;
 
 namespace ZaltaVan.Model.ExcelCharts

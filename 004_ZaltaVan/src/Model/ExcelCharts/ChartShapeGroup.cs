@@ -10,6 +10,7 @@ using PuCommon.Model.Versions.Office.PU;
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.ExcelCharts
 {

@@ -2,7 +2,7 @@ using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Office;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Model.Extensions;

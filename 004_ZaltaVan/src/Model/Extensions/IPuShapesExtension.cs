@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 
 namespace ZaltaVan.Model.Extensions
 {

@@ -2,9 +2,10 @@ using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Office;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 using PuCommon.Model.IO;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.Model.Extensions;
 

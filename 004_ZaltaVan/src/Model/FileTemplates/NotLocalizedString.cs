@@ -1,8 +1,8 @@
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Localization;
 
 namespace ZaltaVan.Model.FileTemplates
 {
-    internal class NotLocalizedString : ILocalizedString
+    public class NotLocalizedString : ILocalizedString
     {
         private readonly string _value;
 

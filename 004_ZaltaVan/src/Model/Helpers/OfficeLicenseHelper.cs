@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 
 namespace ZaltaVan.Model.Helpers;

@@ -1,6 +1,10 @@
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using System;
+using System.Diagnostics;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Serialization;
 
 namespace ZaltaVan.Model.Helpers {
 	/// <summary>
@@ -14,6 +18,21 @@ namespace ZaltaVan.Model.Helpers {
 
 		public void AddNotification(INotification notification, bool canLog = true) {
 			NotificationManager.AddNotification(notification, canLog);
+		}
+
+		/// <summary>
+		/// A server notification without text is not shown; one with an address opens it when clicked.
+		/// </summary>
+		public INotification TryGetNotification(SerializedNotification serializedNotification) {
+			if (string.IsNullOrEmpty(serializedNotification?.Text)) {
+				return null;
+			}
+			var type = Enum.IsDefined(typeof(NotificationType), serializedNotification.Type) ? (NotificationType)serializedNotification.Type : NotificationType.Information;
+			if (string.IsNullOrEmpty(serializedNotification.Url)) {
+				return new Notification(serializedNotification.Text, serializedNotification.Title, type);
+			}
+			var url = serializedNotification.Url;
+			return new Notification(serializedNotification.Text, serializedNotification.Title, type, () => Process.Start(url));
 		}
 	}
 }

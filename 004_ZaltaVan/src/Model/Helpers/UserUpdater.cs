@@ -1,5 +1,5 @@
 using System.Collections.Specialized;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 
 namespace ZaltaVan.Model.Helpers
 {

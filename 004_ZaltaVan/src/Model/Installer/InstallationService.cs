@@ -15,6 +15,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Installer;
 

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.FileTemplates;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Localization;
 
 namespace ZaltaVan.Model.Interfaces
 {

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Localization;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

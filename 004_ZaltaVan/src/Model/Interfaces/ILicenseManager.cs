@@ -3,7 +3,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

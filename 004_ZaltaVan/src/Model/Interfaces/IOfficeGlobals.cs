@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Languages;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

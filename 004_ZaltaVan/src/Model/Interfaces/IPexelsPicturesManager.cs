@@ -1,6 +1,8 @@
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using System.Collections.Generic;
+using ZaltaVan.ViewModels.Images;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Interfaces {
     /// <summary>

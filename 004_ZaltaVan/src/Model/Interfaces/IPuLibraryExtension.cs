@@ -3,6 +3,7 @@ using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.ViewModels;
 using System.Collections.Generic;
 using System.Reflection;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.Model.Interfaces {
     /// <summary>

@@ -4,7 +4,7 @@ using Microsoft.Office.Tools;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Enums;
 

@@ -8,7 +8,7 @@ using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.SharedLibraries;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

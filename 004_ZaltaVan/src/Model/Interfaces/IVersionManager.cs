@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.Serialization;
 using PuCommon.Model.Enums;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

@@ -13,9 +13,12 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using GalaSoft.MvvmLight.Messaging;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Files;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Library
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using ZaltaVan.Model.Contracts;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Library;
@@ -7,7 +6,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using ZaltaVan.Views.Library;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 

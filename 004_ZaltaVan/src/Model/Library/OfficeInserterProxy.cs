@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Documents;
-using ZaltaVan.Model.Contracts;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using ZaltaVan.Views.Library;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 
 namespace ZaltaVan.Model.Library
 {

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Download;
+using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.Model.Library
 {

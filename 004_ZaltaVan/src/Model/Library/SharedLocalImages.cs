@@ -1,7 +1,6 @@
-using ZaltaVan.Model.Contracts;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 
 namespace ZaltaVan.Model.Library

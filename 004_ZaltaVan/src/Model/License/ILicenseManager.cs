@@ -1,11 +1,12 @@
 using System.Collections.Specialized;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using PuCommon.Model.Email;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Interfaces;
 
 
 namespace ZaltaVan.Model.License

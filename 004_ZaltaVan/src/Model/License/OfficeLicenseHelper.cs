@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.License

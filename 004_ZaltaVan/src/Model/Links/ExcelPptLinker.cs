@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.General;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Ppt;

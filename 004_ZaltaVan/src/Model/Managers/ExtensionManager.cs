@@ -14,12 +14,12 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.Library.Local;
 using ZaltaVan.ViewModels.Managers;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Managers;
 

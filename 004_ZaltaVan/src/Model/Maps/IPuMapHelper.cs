@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZaltaVan.Model.Maps {
 	/// <summary>

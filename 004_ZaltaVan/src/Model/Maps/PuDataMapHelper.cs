@@ -15,6 +15,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZaltaVan.Model.Maps
 {

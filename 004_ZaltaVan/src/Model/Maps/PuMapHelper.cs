@@ -19,11 +19,13 @@ using ZaltaVan.Views.Library.Maps;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Exceptions;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Library.Maps;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Maps
 {

@@ -11,7 +11,7 @@ using ZaltaVan.Model.Serialization.Company;
 using ZaltaVan.ViewModels.Managers;
 using ZaltaVan.Views.Files;
 using PuCommon.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.MasterTemplates
 {

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using Log;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -1,4 +1,5 @@
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using ZaltaVan.Model.License;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -19,8 +19,9 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

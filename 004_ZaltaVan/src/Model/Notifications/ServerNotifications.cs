@@ -1,6 +1,7 @@
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

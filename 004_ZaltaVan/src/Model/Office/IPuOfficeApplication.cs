@@ -3,10 +3,11 @@ using Microsoft.Office.Tools;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Notifications;
-using PuCommon.Model.Applications;
+using ZaltaVan.Model.Applications;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office
 {

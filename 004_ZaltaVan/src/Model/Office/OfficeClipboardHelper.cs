@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office
 {

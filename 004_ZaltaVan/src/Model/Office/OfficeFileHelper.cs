@@ -11,6 +11,8 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Word;
 using PuTranslations.Resources;
 using MessageBox = HandyControl.Controls.MessageBox;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Office
 {

@@ -3,6 +3,7 @@ using PuCommon.Model.Logging;
 using ZaltaVan.Model.PuRegistry;
 using PuOfficeComWrapper.Office;
 using Log;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office
 {

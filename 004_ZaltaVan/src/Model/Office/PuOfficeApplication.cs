@@ -8,19 +8,19 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.DataOperations;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Versions.Office;
-using PuCommon.Model.Applications;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
-using PuCommon.Model.Versions.Office;
-using PuCommon.Views.Common;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Notifications;
 using Microsoft.Office.Tools;
 using Log;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.Utils;
 using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Office
 {

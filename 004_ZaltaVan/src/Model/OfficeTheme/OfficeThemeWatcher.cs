@@ -5,6 +5,7 @@ using System.Security.Principal;
 using ZaltaVan.Model.PuRegistry;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.OfficeTheme
 {

@@ -1,5 +1,5 @@
 using DocumentFormat.OpenXml.Packaging;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 
 namespace ZaltaVan.Model.OpenXml
 {

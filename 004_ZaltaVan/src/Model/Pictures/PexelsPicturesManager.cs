@@ -4,17 +4,20 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.ProgressModel;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Enums;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using System.Reflection;
 using ZaltaVan.Model.ClientContext;
 using System.Collections.Specialized;
+using ZaltaVan.Properties;
+using ZaltaVan.ViewModels.Images;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Pictures
 {

@@ -9,7 +9,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
 using PuCommon.Model;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 
 using System;

@@ -3,7 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.COM;
 using PuCommon;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 

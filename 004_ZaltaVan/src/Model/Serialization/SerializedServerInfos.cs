@@ -4,7 +4,7 @@ using ZaltaVan.Model.Serialization.SharedLibraries;
 using PuCommon.Model.FileTemplates.FolderImages;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Versions;
+using ZaltaVan.Model.Versions;
 
 namespace ZaltaVan.Model.Serialization
 {

@@ -3,6 +3,7 @@ using System;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server
 {

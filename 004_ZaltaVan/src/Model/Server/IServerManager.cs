@@ -8,11 +8,13 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Versions.Office.PU;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Server
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.Serialization;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Server
 {

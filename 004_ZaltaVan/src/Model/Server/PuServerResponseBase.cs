@@ -4,6 +4,7 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Serialization.Company;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Server
 {

@@ -10,8 +10,10 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
-using PuCommon.Model.Versions;
+using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server
 {

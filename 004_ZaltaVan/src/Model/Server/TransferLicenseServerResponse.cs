@@ -4,6 +4,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server
 {

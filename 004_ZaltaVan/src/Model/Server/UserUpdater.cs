@@ -1,6 +1,6 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.Office;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {

@@ -1,4 +1,5 @@
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.UserSettings
 {

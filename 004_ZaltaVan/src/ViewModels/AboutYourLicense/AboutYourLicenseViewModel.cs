@@ -9,18 +9,20 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Views.Emails;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuSecurity;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.AboutYourLicense
 {

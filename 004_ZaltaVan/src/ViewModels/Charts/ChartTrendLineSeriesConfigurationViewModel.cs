@@ -1,11 +1,12 @@
 using ZaltaVan.Model.Charts;
-using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
+using ZaltaVan.Model.Library.Charts.Contextual;
 
 namespace ZaltaVan.ViewModels.Charts
 {

@@ -1,5 +1,6 @@
 using PuCommon.Model.Coloring;
 using System.Windows.Input;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors
 {

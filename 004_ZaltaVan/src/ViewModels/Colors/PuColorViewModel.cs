@@ -1,7 +1,9 @@
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors
 {

@@ -9,13 +9,15 @@ using A;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI.Mso;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using Log = PuCommon.Model.Logging.LogHelper;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -17,13 +17,13 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Throttling;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -3,10 +3,12 @@ using System.Windows.Input;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI.Mso;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.IO;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

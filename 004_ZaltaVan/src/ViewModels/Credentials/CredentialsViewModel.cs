@@ -3,7 +3,8 @@ using System.Windows.Input;
 using A;
 using GalaSoft.MvvmLight.CommandWpf;
 using PuCommon.Model;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Credentials
 {

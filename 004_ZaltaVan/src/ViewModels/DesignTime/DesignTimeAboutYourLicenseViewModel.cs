@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.Messages;
+using ZaltaVan.ViewModels.AboutYourLicense;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

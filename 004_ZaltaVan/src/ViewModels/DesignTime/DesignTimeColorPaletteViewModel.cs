@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using PuCommon.Model;
+using ZaltaVan.ViewModels.Colors.ColorPalette;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

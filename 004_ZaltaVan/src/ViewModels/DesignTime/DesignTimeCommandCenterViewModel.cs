@@ -19,6 +19,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.UserSettings.Settings;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Library.Templates;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using ZaltaVan.ViewModels.FindCommand;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

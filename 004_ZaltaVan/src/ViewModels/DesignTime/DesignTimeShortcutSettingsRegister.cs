@@ -1,7 +1,8 @@
 using ZaltaVan.Model.UserSettings;
 using System;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.ComService.Shortcut;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

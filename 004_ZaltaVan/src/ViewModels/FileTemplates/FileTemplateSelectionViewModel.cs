@@ -1,13 +1,14 @@
 using PuCommon.Model.Helpers;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
-using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using Microsoft.Win32;
 using System.IO;
 using System;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.FileTemplates
 {

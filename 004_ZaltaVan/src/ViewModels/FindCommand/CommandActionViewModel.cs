@@ -4,10 +4,10 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Mso;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuCommon.ViewModels.Actions.Editors;
 using PuCommon.Views.Resources;
 using System;
@@ -19,6 +19,7 @@ using System.Windows.Media;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight.Messaging;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

@@ -2,7 +2,7 @@ using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -20,12 +20,13 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Throttling;
-using PuCommon.Properties;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Properties;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Contracts;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

@@ -5,12 +5,14 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Inputs;
-using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;
+using PuCommon.Model.Localization;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

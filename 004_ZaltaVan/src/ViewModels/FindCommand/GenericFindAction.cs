@@ -1,7 +1,8 @@
 using System.ComponentModel;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Notifications;
 
 
 namespace ZaltaVan.ViewModels.FindCommand

@@ -12,7 +12,7 @@ using System.Windows.Media;
 using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 

@@ -1,10 +1,11 @@
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.Serialization;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.TextFormatting;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Interfaces
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Interfaces
 {

@@ -1,11 +1,13 @@
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Images;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Images;
 using System.Resources;
 using System.Linq;
 using System.Collections.Generic;
 using System;
+using ZaltaVan.Model;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Library
 {

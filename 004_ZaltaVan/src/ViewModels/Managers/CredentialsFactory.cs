@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Managers
 {

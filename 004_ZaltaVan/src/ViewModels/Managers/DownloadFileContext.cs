@@ -1,4 +1,5 @@
 using System.Threading;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Managers
 {

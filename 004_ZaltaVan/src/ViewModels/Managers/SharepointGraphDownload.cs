@@ -15,6 +15,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading;
 using System.Threading.Tasks;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Managers
 {

@@ -4,9 +4,10 @@ using System.Windows.Input;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Passwords;
 

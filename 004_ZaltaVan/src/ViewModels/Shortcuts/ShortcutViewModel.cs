@@ -1,8 +1,9 @@
 using ZaltaVan.Model.Shortcuts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.ViewModels.Shortcuts
 {

@@ -3,7 +3,7 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialog;
 using PuCommon.Views.Resources;
 using PuOfficeComWrapper.Office;

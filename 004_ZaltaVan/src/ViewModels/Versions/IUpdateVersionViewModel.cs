@@ -1,6 +1,7 @@
-using PuCommon.Model.Versions;
+using ZaltaVan.Model.Versions;
 using System.Collections.Generic;
 using System.Windows.Input;
+using ZaltaVan.Model.Serialization;
 
 namespace ZaltaVan.ViewModels.Versions
 {

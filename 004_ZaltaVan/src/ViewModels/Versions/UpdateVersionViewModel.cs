@@ -11,10 +11,12 @@ using ZaltaVan.Model.Server;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Model.Versions;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Model.Versions;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ServerManager = ZaltaVan.Model.Server.ServerManager;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Serialization;
 
 #endregion
 

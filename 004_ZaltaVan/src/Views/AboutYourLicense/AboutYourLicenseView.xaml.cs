@@ -1,12 +1,14 @@
 using ZaltaVan.ViewModels.AboutYourLicense;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Views.AboutYourLicense
 {

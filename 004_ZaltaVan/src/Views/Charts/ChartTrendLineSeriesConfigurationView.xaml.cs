@@ -1,5 +1,5 @@
 using ZaltaVan.ViewModels.Charts;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using System.Windows;

@@ -7,9 +7,9 @@ using HandyControl.Data;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.CommandCenter;
-using PuCommon.Model.Scientific;
-using PuCommon.Views.Common;
-using PuCommon.Views.Controls;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Controls;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 

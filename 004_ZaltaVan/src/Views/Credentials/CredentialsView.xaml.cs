@@ -4,9 +4,10 @@ using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.Views.Credentials
 {

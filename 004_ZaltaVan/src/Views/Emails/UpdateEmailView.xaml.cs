@@ -5,7 +5,7 @@ using ZaltaVan.ViewModels.Emails;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 

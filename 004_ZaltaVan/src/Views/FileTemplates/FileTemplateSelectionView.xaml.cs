@@ -4,7 +4,7 @@ using ZaltaVan.Model.Priorities;
 using ZaltaVan.ViewModels.FileTemplates;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 

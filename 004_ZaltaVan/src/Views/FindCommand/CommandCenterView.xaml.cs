@@ -4,7 +4,7 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using System;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -1,6 +1,8 @@
 using System.Windows.Input;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.IO;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.Model.Actions.Keyboard
 {

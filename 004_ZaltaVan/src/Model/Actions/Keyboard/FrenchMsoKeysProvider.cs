@@ -1,9 +1,11 @@
 namespace ZaltaVan.Model.Actions.Keyboard
 {
-    using PuCommon.Model.Actions;
+    using ZaltaVan.Model.Actions;
     using PuCommon.Model.Localization;
     using System.Windows.Input;
     using PuCommon.Model.IO;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
 
     /// <summary>
     /// Default shortcuts follow French Office key assignments. Derived classes supply the rest of

@@ -5,7 +5,7 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts
 {

@@ -5,7 +5,7 @@ using ZaltaVan.Model.CustomUI.Artefacts.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artefacts.Ribbon;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers._Debug;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using PuCommon.Model.Library.Charts;
+using ZaltaVan.Model.Library.Charts;
 using PuCommon.Model.Serialization;
 
 namespace ZaltaVan.Model.Library.Charts;

@@ -6,7 +6,7 @@ using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Filters;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 
 namespace ZaltaVan.Model.Library.Filters;
 

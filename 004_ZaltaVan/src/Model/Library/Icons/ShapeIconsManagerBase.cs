@@ -5,7 +5,7 @@ using System.Linq;
 using Microsoft.Office.Core;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Scientific.Geometry;
+using ZaltaVan.Model.Scientific.Geometry;
 using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Library.Icons

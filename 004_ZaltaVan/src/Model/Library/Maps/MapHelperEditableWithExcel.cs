@@ -10,7 +10,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.SheetHelpers;
 using ZaltaVan.Model.TaskPane;
 using PuCommon.Model;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
@@ -24,6 +24,8 @@ using ExcelApplication = Microsoft.Office.Interop.Excel.Application;
 using Ookii.Dialogs.Wpf;
 using ZaltaVan.ViewModel.ZaltaVan.Library.ViewModels.Dialogs;
 using ZaltaVan.Model.Windows;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Library.Maps
 {

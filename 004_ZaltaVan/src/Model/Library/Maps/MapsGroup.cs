@@ -3,6 +3,7 @@ using ZaltaVan.Model.DynamicShapes;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Library.Maps
 {

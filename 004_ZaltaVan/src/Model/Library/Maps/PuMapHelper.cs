@@ -13,17 +13,18 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library.Maps;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Library.Maps
 {

@@ -1,6 +1,7 @@
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Library.Templates;
 using System.IO;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Library.Templates
 {

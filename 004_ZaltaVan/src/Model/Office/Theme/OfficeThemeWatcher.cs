@@ -4,9 +4,10 @@ using System.Management;
 using System.Security.Principal;
 using System.Threading.Tasks;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 using ZaltaVan.Model.PuRegistry;
 using Log;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office.Theme
 {

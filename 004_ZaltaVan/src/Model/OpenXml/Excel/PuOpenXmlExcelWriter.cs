@@ -5,6 +5,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using Notification = PuCommon.Model.Notifications.Notification;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.OpenXml.Excel
 {

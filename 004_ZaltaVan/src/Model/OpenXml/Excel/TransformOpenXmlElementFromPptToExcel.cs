@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing.Spreadsheet;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 using Shape = DocumentFormat.OpenXml.Presentation.Shape;
 using GroupShape = DocumentFormat.OpenXml.Presentation.GroupShape;
 

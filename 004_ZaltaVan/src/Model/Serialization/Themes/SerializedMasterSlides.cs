@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CompanyThemes;
 using PuCommon.Model.DocumentToken;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Serialization.Themes
 {

@@ -1,5 +1,6 @@
-using PuCommon.Model.Annotations;
-using PuCommon.Model.Versions.Office;
+using JetBrains.Annotations;
+using ZaltaVan.Model.Versions.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Versions.Office
 {

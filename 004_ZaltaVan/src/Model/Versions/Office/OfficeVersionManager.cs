@@ -1,7 +1,8 @@
 using System;
 using ZaltaVan.Model.Office;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Versions.Office
 {

@@ -5,8 +5,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Versions;
+using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Serialization;
 
 #endregion
 

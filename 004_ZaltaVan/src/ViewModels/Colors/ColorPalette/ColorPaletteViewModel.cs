@@ -4,12 +4,13 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors.ColorPalette
 {

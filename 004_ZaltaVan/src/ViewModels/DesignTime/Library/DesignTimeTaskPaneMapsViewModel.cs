@@ -4,6 +4,7 @@ using ZaltaVan.ViewModels.Library.Maps;
 using ZaltaVan.ViewModels.TaskPane;
 using System.Collections.Generic;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

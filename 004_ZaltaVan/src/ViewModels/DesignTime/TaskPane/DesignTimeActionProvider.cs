@@ -1,5 +1,6 @@
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using System;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.DesignTime.TaskPane
 {

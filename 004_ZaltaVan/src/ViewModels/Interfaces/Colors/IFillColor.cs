@@ -1,5 +1,6 @@
 using PuCommon.Model;
 using System.Windows.Input;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Interfaces.Colors
 {

@@ -1,5 +1,6 @@
 using System.Windows.Input;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Interfaces.Colors
 {

@@ -25,7 +25,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Progress;
 
 namespace ZaltaVan.ViewModels.Library.Charts

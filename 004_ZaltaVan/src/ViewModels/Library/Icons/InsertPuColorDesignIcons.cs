@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Properties;
 
 
 

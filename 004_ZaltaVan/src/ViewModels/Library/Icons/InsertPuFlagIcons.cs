@@ -2,7 +2,8 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -4,8 +4,9 @@ using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -4,6 +4,7 @@ using PuCommon.Model.Categories;
 using ZaltaVan.Model.Images.InsertedItems;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

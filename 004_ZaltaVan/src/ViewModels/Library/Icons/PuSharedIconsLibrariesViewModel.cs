@@ -2,6 +2,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
 {
     using ZaltaVan.Model;
     using ZaltaVan.Model.Library.Icons;
+using ZaltaVan.ViewModels.Images;
 
     public class PuSharedIconsLibrariesViewModel : PuImageBaseViewModel
     {

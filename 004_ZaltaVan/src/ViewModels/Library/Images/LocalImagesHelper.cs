@@ -13,11 +13,12 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Resources;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Sizes;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using Svg;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Images
 {

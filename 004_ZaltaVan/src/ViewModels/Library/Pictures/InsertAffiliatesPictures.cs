@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.ImagesLoaders;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

@@ -6,12 +6,14 @@ using ZaltaVan.ViewModels.Library.AddIn;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using ZaltaVan.Model;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

@@ -13,13 +13,13 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows;
-using PuCommon.ViewModels.Library.Pictures;
+using ZaltaVan.ViewModels.Library.Pictures;
 using PuCommon.Model.Telemetry;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

@@ -1,4 +1,4 @@
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using GalaSoft.MvvmLight.Helpers;
 using ZaltaVan.Commands.Common;
 using ZaltaVan.ViewModelPowerPoint;
@@ -7,7 +7,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.ViewModels.Library;
+using ZaltaVan.ViewModels.Library;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ using System.Windows.Input;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Pictures;
 using PuCommon.ViewModels.Common.Serialization;
-using PuCommon.ViewModels.Library.Pictures;
+using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

@@ -1,9 +1,9 @@
 using GalaSoft.MvvmLight.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.ViewModels.Library.AddIn;
-using PuCommon.ViewModels.Library.Pictures;
+using ZaltaVan.ViewModels.Library.Pictures;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;

@@ -1,9 +1,10 @@
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.Views.Colors.ColorPalette
 {

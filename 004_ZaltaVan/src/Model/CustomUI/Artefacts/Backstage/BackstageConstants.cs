@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artefacts.Backstage.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts.Backstage.Properties;
 using ZaltaVan.Model.Managers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts.Backstage
 {

@@ -3,7 +3,7 @@ using ZaltaVan.Model.CustomUI.Artefacts.Backstage.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts.Backstage.Properties;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts.Backstage
 {

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.CustomUI.Artefacts.ContextMenus.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts.ContextMenus.Properties;
 using ZaltaVan.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 using System;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts.ContextMenus

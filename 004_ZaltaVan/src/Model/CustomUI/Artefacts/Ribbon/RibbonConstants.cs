@@ -4,7 +4,7 @@ using ZaltaVan.Model.Helpers;
 using System;
 using System.Collections.Generic;
 
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts.Ribbon
 {

@@ -3,7 +3,7 @@ namespace ZaltaVan.Model.CustomUI.Artefacts.Ribbon
     using System;
     using Enums;
     using Helpers;
-    using PuCommon.Properties;
+    using ZaltaVan.Properties;
 
     /// <summary>
     /// Each entry is a Func rather than a string so the tooltip text is read from Translations when

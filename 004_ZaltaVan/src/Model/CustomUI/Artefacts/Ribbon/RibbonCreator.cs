@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artefacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts.Ribbon
 {

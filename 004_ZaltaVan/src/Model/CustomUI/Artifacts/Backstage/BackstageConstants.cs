@@ -7,6 +7,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Settings;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Enums;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
 {

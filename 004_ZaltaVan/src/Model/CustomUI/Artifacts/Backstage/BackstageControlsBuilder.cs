@@ -3,7 +3,7 @@ using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
 using ZaltaVan.Model.CustomUI.Controls.Support;
 using ZaltaVan.Model.FileTemplates;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
 {

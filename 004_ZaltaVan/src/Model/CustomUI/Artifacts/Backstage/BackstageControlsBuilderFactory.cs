@@ -1,6 +1,7 @@
 using ZaltaVan.Model.FileTemplates;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
 {

@@ -9,6 +9,7 @@ using PuCommon.Model.VisualStudioManager.FunctionalityTest;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Settings;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.ContextMenus
 {

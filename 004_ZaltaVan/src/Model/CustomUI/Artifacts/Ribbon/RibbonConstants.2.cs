@@ -1,4 +1,4 @@
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.COM;
@@ -9,6 +9,8 @@ using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.TaskPane;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {

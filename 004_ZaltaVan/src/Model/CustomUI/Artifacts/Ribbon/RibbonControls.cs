@@ -7,12 +7,15 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Settings;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {

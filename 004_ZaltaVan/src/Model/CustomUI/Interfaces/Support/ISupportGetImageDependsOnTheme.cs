@@ -1,5 +1,6 @@
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 using System;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.CustomUI.Interfaces.Support
 {

@@ -11,6 +11,7 @@ using PuCommon.Model.Serialization;
 using static PuCommon.Model.Scientific.Statistics;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Library.Charts.Contextual
 {

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Excel;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using System;
 using System.Collections.Generic;
 using System.Linq;

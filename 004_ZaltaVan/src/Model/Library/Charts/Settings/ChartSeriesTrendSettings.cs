@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Library.Charts.Contextual;
 
 namespace ZaltaVan.Model.Library.Charts.Settings
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.Model.Images;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Images;
 using PuTranslations.Properties;
 using PuCommon.Model.Progress;
@@ -11,6 +11,7 @@ using ZaltaVan.Model.Office;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.ClientContext;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Library.Pictures.Pexels
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Charts

@@ -7,7 +7,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Newtonsoft.Json;
 using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Properties;
-using PuCommon.Model.Annotations;
+using JetBrains.Annotations;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Versions.Office.PU;
 using System;
@@ -32,6 +32,7 @@ using RunProperties = DocumentFormat.OpenXml.Drawing.RunProperties;
 using Run = DocumentFormat.OpenXml.Drawing.Run;
 using Text = DocumentFormat.OpenXml.Drawing.Text;
 using Table = DocumentFormat.OpenXml.Spreadsheet.Table;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Maps
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using System;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
 {

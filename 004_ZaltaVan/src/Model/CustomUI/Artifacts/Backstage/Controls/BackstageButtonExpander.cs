@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using PuCommon.Model.Versions.Office;
+using ZaltaVan.Model.Versions.Office;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Enums;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
 {

@@ -3,10 +3,11 @@ using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Actions.Keyboard;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

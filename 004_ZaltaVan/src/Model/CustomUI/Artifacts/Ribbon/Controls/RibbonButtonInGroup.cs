@@ -3,11 +3,12 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Office.Artifacts.Ribbon;
 using ZaltaVan.Model.Actions.Keyboard;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

@@ -1,8 +1,9 @@
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

@@ -2,9 +2,10 @@ using System;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

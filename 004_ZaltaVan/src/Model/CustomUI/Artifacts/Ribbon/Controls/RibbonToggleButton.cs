@@ -4,9 +4,10 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

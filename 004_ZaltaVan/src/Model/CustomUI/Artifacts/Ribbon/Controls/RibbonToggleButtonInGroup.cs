@@ -2,9 +2,10 @@ using System;
 using ZaltaVan.Office.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.Actions;
+using ZaltaVan.Model.Actions;
 using PuCommon.Model.Localization;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

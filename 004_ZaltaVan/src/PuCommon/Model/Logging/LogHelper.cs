@@ -1,0 +1,89 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace PuCommon.Model.Logging
+{
+    /// <summary>
+    /// Writes the add-in's log: one line per entry, with time, level and text, appended to a file
+    /// under the user's application data folder. Entries below the configured level are dropped;
+    /// a failure to write never reaches the caller.
+    /// </summary>
+    public static class LogHelper
+    {
+        private static readonly object Sync = new object();
+        private static LogLevel _level = LogLevel.ERROR;
+        private static string _version = string.Empty;
+
+        /// <summary>
+        /// Full path of the log file.
+        /// </summary>
+        internal static string LogFilePath =>
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zaltavan", "Logs", "log.txt");
+
+        public static void Initialize(LogLevel level, string version)
+        {
+            _level = level;
+            _version = version ?? string.Empty;
+            Write(LogLevel.INFORMATION, "Log started, version " + _version + ", level " + level);
+        }
+
+        public static void Error(string message) => Write(LogLevel.ERROR, message);
+
+        public static void Error(Exception exception) => Error(exception, null);
+
+        /// <param name="catchException">the exception was caught and handled by the caller</param>
+        public static void Error(Exception exception, string message, bool catchException = false)
+        {
+            var text = new StringBuilder();
+            if (!string.IsNullOrEmpty(message)) text.Append(message).Append(" - ");
+            if (catchException) text.Append("(handled) ");
+            text.Append(exception?.ToString() ?? "no exception");
+            Write(LogLevel.ERROR, text.ToString());
+        }
+
+        public static void Error(Exception exception, string className, string methodName, bool catchException = false)
+            => Error(exception, className + "." + methodName, catchException);
+
+        public static void Error(Exception exception, string className, string methodName, int lineNumber, bool catchException = false)
+            => Error(exception, className + "." + methodName + " line " + lineNumber, catchException);
+
+        public static void Warning(string message) => Write(LogLevel.WARNING, message);
+
+        /// <param name="withoutDebugNotification">kept in the log only</param>
+        public static void Warning(string message, bool withoutDebugNotification) => Write(LogLevel.WARNING, message);
+
+        public static void Warning(Exception exception) => Write(LogLevel.WARNING, exception?.ToString());
+
+        public static void WarningWithoutDebugNotification(string message) => Warning(message, true);
+
+        public static void Information(string message) => Write(LogLevel.INFORMATION, message);
+
+        public static void Information(string format, params object[] args)
+            => Write(LogLevel.INFORMATION, args == null || args.Length == 0 ? format : string.Format(CultureInfo.InvariantCulture, format, args));
+
+        public static void Debug(string message) => Write(LogLevel.DEBUG, message);
+
+        public static void Trace(string message) => Write(LogLevel.TRACE, message);
+
+        private static void Write(LogLevel level, string message)
+        {
+            if (level > _level) return;
+            try
+            {
+                var line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture)
+                           + " [" + level + "] " + message + Environment.NewLine;
+                lock (Sync)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(LogFilePath));
+                    File.AppendAllText(LogFilePath, line);
+                }
+            }
+            catch
+            {
+                // The log must never break the caller.
+            }
+        }
+    }
+}
