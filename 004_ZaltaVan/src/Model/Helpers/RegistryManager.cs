@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 
 namespace ZaltaVan.Model.Helpers

@@ -1,0 +1,13 @@
+using ZaltaVan.Model.Helpers;
+
+namespace PuCommon.Model.Settings
+{
+    public static partial class CompanySettingsHelper
+    {
+        /// <summary>
+        /// The server is contacted only when the program's .config names its base address
+        /// (ServerManager.SERVER_BASE_ADDRESS_SETTING); otherwise the code's offline path is taken.
+        /// </summary>
+        public static bool CanContactPuServer => ServerManager.HasServerBaseAddress;
+    }
+}
