@@ -6,6 +6,7 @@ namespace ZaltaVan.Model
 {
     public class PuResource
     {
+        public string Id { get; set; }
         public string FilePath { get; set; }
         public string Description { get; set; }
         public List<PuCategoryViewModel> HorizontalCategories { get; set; }

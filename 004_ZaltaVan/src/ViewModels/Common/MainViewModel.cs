@@ -2,6 +2,7 @@ using System;
 using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
 using System.Windows.Input;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.Views.Helpers;

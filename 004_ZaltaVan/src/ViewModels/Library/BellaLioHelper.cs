@@ -1,3 +1,4 @@
+using ZaltaVan.Model;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Images;
 using PuCommon.Model.Resources;

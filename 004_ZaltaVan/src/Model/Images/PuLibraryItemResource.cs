@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZaltaVan.Model.Library;
+using ZaltaVan.ViewModels.Common;
+
+namespace ZaltaVan.Model.Images
+{
+    /// <summary>
+    /// One item of a library (icon, picture, map, chart, template): the file it shows, its texts
+    /// and categories, and the library it comes from.
+    /// </summary>
+    public class PuLibraryItemResource : PuFilePath
+    {
+        public PuLibraryItemResource(string extensionNamespace, string contentFolder, string contentFolderAddIn, string filePath,
+            string previewFilePath, string description, PuCategoryViewModel defaultVerticalCategory,
+            List<PuCategoryViewModel> verticalCategories, List<PuCategoryViewModel> horizontalCategories, List<PuCategoryViewModel> tagCategories,
+            string source, IPuLibraryExtension libraryExtension, string contentExtension)
+            : base(filePath)
+        {
+            ExtensionNamespace = extensionNamespace;
+            ContentFolder = contentFolder;
+            ContentFolderAddIn = contentFolderAddIn;
+            PreviewFilePath = previewFilePath;
+            Description = description;
+            VerticalCategories = verticalCategories ?? new List<PuCategoryViewModel>();
+            HorizontalCategories = horizontalCategories ?? new List<PuCategoryViewModel>();
+            TagCategories = tagCategories ?? new List<PuCategoryViewModel>();
+            DefaultVerticalCategory = defaultVerticalCategory ?? VerticalCategories.Skip(1).FirstOrDefault() ?? VerticalCategories.FirstOrDefault();
+            Source = source;
+            LibraryExtension = libraryExtension;
+            ContentExtension = contentExtension;
+        }
+
+        /// <summary>
+        /// An item listed from a library extension's resources.
+        /// </summary>
+        public PuLibraryItemResource(PuResource puResource, IPuLibraryExtension libraryExtension, string source, string contentExtension)
+            : this(libraryExtension.Namespace, libraryExtension.ContentFolder, libraryExtension.ContentFolderAddIn, puResource.FilePath,
+                string.Empty, puResource.Description, null, puResource.VerticalCategories, puResource.HorizontalCategories, puResource.TagCategories,
+                source, libraryExtension, contentExtension)
+        {
+        }
+
+        public string ExtensionNamespace { get; }
+        public string ContentFolder { get; }
+        public string ContentFolderAddIn { get; }
+        public string PreviewFilePath { get; private set; }
+        public string Description { get; }
+        public PuCategoryViewModel DefaultVerticalCategory { get; }
+        public List<PuCategoryViewModel> VerticalCategories { get; }
+        public List<PuCategoryViewModel> HorizontalCategories { get; }
+        public List<PuCategoryViewModel> TagCategories { get; }
+        public string Source { get; }
+        public IPuLibraryExtension LibraryExtension { get; }
+        public string ContentExtension { get; }
+
+        /// <summary>
+        /// What the tile shows: the item's file.
+        /// </summary>
+        public object ImagePath => FilePath;
+
+        public void SetPreviewFilePath(string previewFilePath)
+        {
+            PreviewFilePath = previewFilePath;
+        }
+
+        public bool HasHorizontalCategory(PuCategoryViewModel category) => HasHorizontalCategory(category.Name);
+
+        public bool HasHorizontalCategory(string categoryName) => HorizontalCategories.Any(c => c.Name == categoryName);
+
+        public bool HasVerticalCategory(PuCategoryViewModel category) => HasVerticalCategoryName(category.Name);
+
+        public bool HasVerticalCategoryName(string categoryName) => VerticalCategories.Any(c => c.Name == categoryName);
+
+        public bool HasCategories(PuCategoryViewModel horizontalCategory, PuCategoryViewModel verticalCategory)
+            => HasHorizontalCategory(horizontalCategory) && HasVerticalCategory(verticalCategory);
+
+        /// <summary>
+        /// True when the text stands, ignoring case, in the description or in one of the tags.
+        /// </summary>
+        public bool HasTag(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return true;
+            }
+
+            return (Description ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                || TagCategories.Any(c => (c.Name ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+    }
+}
