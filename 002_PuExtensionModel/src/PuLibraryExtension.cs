@@ -1,6 +1,8 @@
+using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.ViewModels;
@@ -69,7 +71,7 @@ public abstract class PuLibraryExtension : IPuLibraryExtension
     /// <summary>
     /// Will be true only for the default extension.
     /// </summary>
-    public virtual bool IsPowerUserExtension => false;
+    public virtual bool IsZaltaVanExtension => false;
 
     /// <summary>
     /// If true images will be scaled to "NoResize".

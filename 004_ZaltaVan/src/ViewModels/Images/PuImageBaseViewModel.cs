@@ -7,7 +7,6 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using ZaltaVan.Model.Images.Tombstones;
 using System.Windows.Media;
 using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;

@@ -239,7 +239,7 @@ namespace SydaRel.ViewModels.Library.Shapes
 			{
 				// The favourite is found by comparing ids with the saved setting.
 				PuCategoryViewModel puCategoryViewModel = new PuCategoryShapesViewModel(resourceExtension.Id, resourceExtension.Name, resourceExtension.Id == favoriteCategory, _userSettingsPu);
-				if (resourceExtension.IsPowerUserExtension)
+				if (resourceExtension.IsZaltaVanExtension)
 				{
 					puCategoryViewModel.ImagePath = "power_user_logo_58x58.png";
 				}

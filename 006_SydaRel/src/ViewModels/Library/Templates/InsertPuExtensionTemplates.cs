@@ -94,7 +94,7 @@ namespace SydaRel.ViewModels.Library.Templates
             {
                 Assembly assembly = LibraryExtension.GetAssembly();
                 string pptTemplateFilePath = UnStreamPowerPointFile(puLibraryItemResourceTemplate, assembly);
-                InsertTemplate(pptTemplateFilePath, SLIDE_INDEX, LibraryExtension.IsPowerUserExtension, LibraryExtension.Name);
+                InsertTemplate(pptTemplateFilePath, SLIDE_INDEX, LibraryExtension.IsZaltaVanExtension, LibraryExtension.Name);
             }
             finally
             {
