@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using BellaLio.Properties;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using Xunit;
 
 namespace BellaLio.Tests
