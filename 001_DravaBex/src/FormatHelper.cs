@@ -5,7 +5,7 @@ namespace DravaBex
 {
     static class FormatHelper
     {
-        internal static object AsPercentageValue(string percentValue)
+        internal static object AsPercentageValue(this string percentValue)
         {
             double i;
 

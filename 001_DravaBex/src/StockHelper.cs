@@ -1,6 +1,9 @@
 using ExcelDna.Integration;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.ClientContext;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Server;
 using DravaBex.Model;
 using DravaBex.Model.Stock;
 using PuCommon.Model.Helpers;
@@ -58,7 +61,7 @@ namespace DravaBex
         {
             values.Add(Model.Stock.Method.MethodStr, method);
             values.Add("Culture", CultureInfo.CurrentCulture.Name);
-            string plainTextServerResponse = ServerManager.Instance.ContactPuServerAsZip(OfficeGlobals.Instance.SEARCH_IEXTRADING_URL, values);
+            string plainTextServerResponse = ServerManager.Instance.ContactPuServerAsZip(OfficeGlobals.Instance.SEARCH_IEXTRADING_URL, values, new UserClientContext());
             var result = plainTextServerResponse.Deserialize<T>();
             return result;
         }

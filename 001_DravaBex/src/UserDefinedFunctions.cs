@@ -4,12 +4,8 @@ using System.Linq;
 
 using ExcelDna.Integration;
 using System.Runtime.InteropServices;
-using DravaBex.Excel;
 using Microsoft.Office.Interop.Excel;
 using DravaBex;
-using PuCommon.Tools;
-using PowerUser;
-using PuCommon.Controller;
 
 namespace DravaBex
 {

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Timers;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Applications;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

@@ -1,5 +1,6 @@
 using ExcelDna.Integration;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Languages;
 
 namespace DravaBex.Model
 {
