@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Model.Server;
 using DravaBex.Model;
 using DravaBex.Model.Stock;
 using PuCommon.Model.Helpers;

@@ -23,6 +23,7 @@ namespace ZaltaVan.Model.Office
         string SmartRewordingUrl { get; }
         string SmartRewordingTranslateUrl { get; }
         string CallDownloadLocationUnsplashUrl { get; }
+        string SEARCH_IEXTRADING_URL { get; }
         /// <summary>
         /// Settable so the host application can be attached once it starts.
         /// </summary>

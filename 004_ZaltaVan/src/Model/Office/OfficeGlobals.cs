@@ -166,6 +166,12 @@ namespace ZaltaVan.Model.Office
             get { return Log.A.G.V(44125); }
         }
 
+        /// <summary>
+        /// The stock-quote address of the data server. No file holds it, so it answers its own
+        /// name, which the server manager resolves under the configured server base address.
+        /// </summary>
+        public string SEARCH_IEXTRADING_URL => nameof(SEARCH_IEXTRADING_URL);
+
 
 
         /// <summary>
