@@ -6,6 +6,7 @@ using ZaltaVan.Model.Office;
 using DravaBex.Model;
 using DravaBex.Model.Stock;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Serialization;
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
