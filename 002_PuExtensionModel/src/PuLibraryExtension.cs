@@ -1,14 +1,18 @@
+using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +73,7 @@ public abstract class PuLibraryExtension : IPuLibraryExtension
     /// <summary>
     /// Will be true only for the default extension.
     /// </summary>
-    public virtual bool IsPowerUserExtension => false;
+    public virtual bool IsZaltaVanExtension => false;
 
     /// <summary>
     /// If true images will be scaled to "NoResize".

@@ -7,12 +7,11 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using ZaltaVan.Model.Images.Tombstones;
 using System.Windows.Media;
 using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 
