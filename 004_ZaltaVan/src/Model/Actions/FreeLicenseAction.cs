@@ -1,6 +1,7 @@
 using System;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

@@ -4,6 +4,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using System.Windows.Input;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

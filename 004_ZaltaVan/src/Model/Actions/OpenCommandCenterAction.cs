@@ -3,6 +3,7 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using System.Windows.Input;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

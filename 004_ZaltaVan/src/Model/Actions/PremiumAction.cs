@@ -5,6 +5,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

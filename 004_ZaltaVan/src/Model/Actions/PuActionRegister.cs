@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

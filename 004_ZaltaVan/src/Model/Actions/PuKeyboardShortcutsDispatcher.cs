@@ -7,6 +7,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions
 {

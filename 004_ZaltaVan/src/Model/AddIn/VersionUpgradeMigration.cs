@@ -3,7 +3,6 @@ using System.IO;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.AddIn

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Forms;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Helpers;

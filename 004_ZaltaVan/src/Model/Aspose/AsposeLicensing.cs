@@ -1,9 +1,6 @@
-using Aspose.Cells;
-using Aspose.Slides;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Aspose;
 using PuCommon.Model.Logging;
-using PuSecurity;
 using System;
 using System.IO;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.ExcelChartParser;
 using ZaltaVan.Model.COM;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

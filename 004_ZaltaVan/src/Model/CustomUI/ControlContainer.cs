@@ -4,6 +4,7 @@ namespace ZaltaVan.Model.CustomUI
 {
   using System.Collections.Generic;
   using System.Linq;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
 
   public class ControlContainer : ControlBase, IControlContainer
   {

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.UserSettings;
-using PuOfficeComWrapper.Office.Implementations;
-using PuOfficeComWrapper.PowerPoint.Implementations;
 
 namespace ZaltaVan.Model.Documents
 {

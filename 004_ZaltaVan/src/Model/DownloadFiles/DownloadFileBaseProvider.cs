@@ -1,7 +1,4 @@
 using ZaltaVan.Model.Download;
-using ZaltaVan.Model.OfficeAddIn;
-using ZaltaVan.Model.OfficeAddIn.Models;
-using ZaltaVan.ViewModel;
 using ZaltaVan.Model.Files;
 using ZaltaVan.ViewModels.Managers;
 

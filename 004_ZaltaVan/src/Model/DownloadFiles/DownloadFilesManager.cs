@@ -4,15 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ZaltaVan.Model.CustomUI.DownloadFiles;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Download;
-using ZaltaVan.ViewModels.Entity;
 using ZaltaVan.ViewModels.Managers;
-using PuCommon.Model.CustomUI.Entities;
 using PuCommon.Model.Helpers;
 
 #endregion

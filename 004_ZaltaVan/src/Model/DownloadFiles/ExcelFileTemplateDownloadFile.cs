@@ -1,9 +1,6 @@
 using System;
 using ZaltaVan.Model.FileTemplates;
-using ZaltaVan.Resources.Language;
-using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Properties;
 

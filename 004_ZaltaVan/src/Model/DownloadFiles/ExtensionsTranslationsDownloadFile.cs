@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Resources.Language;
 using PuCommon.Model.IO;
 using ZaltaVan.Properties;
 

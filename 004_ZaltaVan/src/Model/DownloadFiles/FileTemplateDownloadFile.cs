@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using PuCommon.Model.Helpers;
-using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Serialization;
-using ZaltaVan.Resources.Language;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using ZaltaVan.Properties;

@@ -1,12 +1,8 @@
 using System;
 using System.Drawing.Imaging;
-using ZaltaVan.Languages.Generated;
-using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
-using PuCommon.Model.Images;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

@@ -1,4 +1,3 @@
-using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ZaltaVan.Languages.Generated;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Serialization;
 using PuCommon.Model.Helpers;

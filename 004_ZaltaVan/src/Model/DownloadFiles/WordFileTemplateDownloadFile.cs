@@ -1,10 +1,7 @@
 using System;
-using ZaltaVan.Languages.Generated;
 using ZaltaVan.Model.FileTemplates;
-using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.DownloadFiles

@@ -1,4 +1,3 @@
-using PuOfficeComWrapper.Excel;
 
 namespace ZaltaVan.Model.Excel
 {

@@ -1,4 +1,3 @@
-using PuCommon.Model.Coloring;
 
 namespace ZaltaVan.Model.ExcelCharts
 {

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Library;
-using ZaltaVan.Office;
 using PuCommon.Model.IO;
 using PuTranslations.Properties;
 

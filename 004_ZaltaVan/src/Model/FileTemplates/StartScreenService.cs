@@ -1,6 +1,5 @@
 namespace ZaltaVan.Model.FileTemplates
 {
-    using ZaltaVan.Model.PuRegistry;
     using ZaltaVan.Model.UserSettings;
     using PuCommon.Model.Logging;
     using System;

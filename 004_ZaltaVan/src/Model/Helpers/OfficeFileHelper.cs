@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.PowerPoint;
-using PowerUser.Controls.Views;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using System;

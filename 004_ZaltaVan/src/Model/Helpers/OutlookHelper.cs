@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Outlook;
 using ZaltaVan.Model.Notifications;
 using System;
 using System.Collections.Generic;

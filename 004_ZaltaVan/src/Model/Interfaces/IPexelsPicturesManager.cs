@@ -1,5 +1,4 @@
 using ZaltaVan.ViewModels;
-using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization;

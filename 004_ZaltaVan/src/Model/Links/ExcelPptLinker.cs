@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using ZaltaVan.Model.Extensions;
-using PuCommon.Model.General;
 using PuCommon.Model.Serialization;
-using PuOfficeComWrapper.Ppt;
 using System;
 using System.Globalization;
 using System.IO;

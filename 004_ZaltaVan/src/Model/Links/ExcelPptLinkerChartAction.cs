@@ -1,8 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Excel;
-using PuOfficeComWrapper.Office.Factories;
-using PuOfficeComWrapper.Ppt;
 using System;
 
 namespace ZaltaVan.Model.Links

@@ -1,4 +1,3 @@
-using PuOfficeComWrapper.Ppt;
 
 namespace ZaltaVan.Model.Links
 {

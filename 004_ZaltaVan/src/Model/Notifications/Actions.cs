@@ -3,12 +3,9 @@ using System.Diagnostics;
 using System.Windows;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
-using PolyglotCore.Extension;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Views;
-using ZaltaVan.Views.Licenses;
-using ZaltaVan.Views.UserSettings;
 
 namespace ZaltaVan.Model.Notifications
 {

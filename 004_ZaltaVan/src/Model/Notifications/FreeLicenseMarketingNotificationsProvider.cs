@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Scientific;
-using Log;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.PuRegistry;
 using PuCommon.Model.Helpers;
 using System;
 

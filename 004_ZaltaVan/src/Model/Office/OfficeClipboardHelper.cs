@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office

@@ -1,26 +1,13 @@
 using System;
-using HandyControl.Controls;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.Cache;
-using ZaltaVan.Model.Cache.AddinOpened.Events;
-using ZaltaVan.Model.Cache.AddinShared;
-using ZaltaVan.Model.ComDispatcher;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.ExtensionMethods;
-using ZaltaVan.Model.GalleryItemConfiguration;
 using ZaltaVan.Model.Messages;
-using ZaltaVan.Model.Progress;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Model.Windows.SlideLibraries;
-using ZaltaVan.Packages.Core;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Tasks;
-using PuCommon.Model.UserEvents.UserMeasurement;
 using ZaltaVan.Views.Common;
-using PuOfficeComWrapper.Extensions;
-using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Office
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.IO;
-using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Office
 {

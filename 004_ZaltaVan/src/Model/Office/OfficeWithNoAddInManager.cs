@@ -1,8 +1,5 @@
 using System;
 using PuCommon.Model.Logging;
-using ZaltaVan.Model.PuRegistry;
-using PuOfficeComWrapper.Office;
-using Log;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Management;
 using System.Security.Principal;
-using ZaltaVan.Model.PuRegistry;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Enums;

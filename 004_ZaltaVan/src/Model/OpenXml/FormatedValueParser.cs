@@ -1,4 +1,3 @@
-using ExcelNumberFormat;
 using ZaltaVan.Model.Localization;
 using System;
 using System.Text.RegularExpressions;

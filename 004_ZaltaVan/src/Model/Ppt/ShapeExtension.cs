@@ -3,7 +3,6 @@ using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 
-using ZaltaVan.Model.Exceptions;
 
 using PuCommon.Model.Helpers;
 

@@ -1,5 +1,4 @@
 using System;
-using PuCommon.Extensions;
 using PuCommon.Model.Contracts;
 
 namespace ZaltaVan.Model.Scientific

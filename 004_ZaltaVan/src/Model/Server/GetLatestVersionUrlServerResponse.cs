@@ -2,7 +2,6 @@ using ZaltaVan.Model.Serialization;
 using System;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Settings;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server

@@ -4,14 +4,11 @@ using System.Linq;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.Serialization.SharedLibraries;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.FileTemplates.FolderImages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Settings;
 using ZaltaVan.Model.Versions;
-using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;
 

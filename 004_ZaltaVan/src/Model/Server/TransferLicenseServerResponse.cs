@@ -3,7 +3,6 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Settings;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server

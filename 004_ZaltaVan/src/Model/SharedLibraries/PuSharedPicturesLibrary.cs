@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Serialization;
-using ZaltaVan.Model.Async;
 using PuCommon;
 
 namespace ZaltaVan.Model.SharedLibraries

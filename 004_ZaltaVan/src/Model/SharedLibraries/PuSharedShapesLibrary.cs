@@ -5,7 +5,6 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using System.Windows.Forms;
-using ZaltaVan.Model.Async;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 

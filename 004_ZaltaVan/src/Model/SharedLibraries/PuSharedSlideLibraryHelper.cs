@@ -4,7 +4,6 @@ using ZaltaVan.Model.Serialization.SharedLibraries;
 using ZaltaVan.Model.UserSettings;
 using System.Collections.Generic;
 using System.Linq;
-using PuCommon.Model.DateAndTime;
 
 namespace ZaltaVan.Model.SharedLibraries
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using PuTranslations.Properties;
-using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.Logging;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZaltaVan.Model.Repository;
 
 namespace ZaltaVan.Model.UserSettings
 {

@@ -1,4 +1,3 @@
-using PuCommon.Model.Coloring;
 using System.Windows.Input;
 using ZaltaVan.Model;
 

@@ -18,6 +18,7 @@ using PuTranslations.Properties;
 using Log = PuCommon.Model.Logging.LogHelper;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

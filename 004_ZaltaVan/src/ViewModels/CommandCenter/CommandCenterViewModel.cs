@@ -24,6 +24,7 @@ using PuCommon.Model.Throttling;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -9,6 +9,7 @@ using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

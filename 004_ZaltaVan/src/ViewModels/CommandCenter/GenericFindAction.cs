@@ -2,6 +2,7 @@ using System.ComponentModel;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

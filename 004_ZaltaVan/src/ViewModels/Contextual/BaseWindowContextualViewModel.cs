@@ -3,10 +3,8 @@ using A;
 using ZaltaVan.Model.Office;
 using PuCommon;
 using PuCommon.Model;
-using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
-using PuOfficeComWrapper.Office;
 using Log = PuCommon.Model.Logging.LogHelper;
 using ZaltaVan.Model;
 

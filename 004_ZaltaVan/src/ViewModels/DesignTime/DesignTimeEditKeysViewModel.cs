@@ -2,6 +2,7 @@ using System.Windows.Input;
 using ZaltaVan.ViewModels.FindCommand;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

@@ -1,8 +1,8 @@
 using ZaltaVan.Model.UserSettings;
 using System;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.ComService.Shortcut;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

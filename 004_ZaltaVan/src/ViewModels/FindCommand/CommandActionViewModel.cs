@@ -8,8 +8,6 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
-using PuCommon.ViewModels.Actions.Editors;
-using PuCommon.Views.Resources;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -20,6 +18,7 @@ using System.Collections.Generic;
 using GalaSoft.MvvmLight.Messaging;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

@@ -27,6 +27,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

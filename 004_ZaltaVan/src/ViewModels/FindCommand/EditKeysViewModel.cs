@@ -13,6 +13,7 @@ using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

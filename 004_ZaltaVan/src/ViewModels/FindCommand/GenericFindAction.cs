@@ -3,6 +3,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 
 namespace ZaltaVan.ViewModels.FindCommand

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Library;
-using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Images;
 using System.Resources;

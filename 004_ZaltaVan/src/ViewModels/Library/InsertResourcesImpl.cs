@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PowerUser.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.Library;
 using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library

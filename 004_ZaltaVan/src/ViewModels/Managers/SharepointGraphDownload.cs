@@ -1,12 +1,8 @@
 using Microsoft.Identity.Client;
-using Microsoft.Identity.Client.Broker;
-using ZaltaVan.Model.Exceptions;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Helpers;
-using ZaltaVan.Model.Settings;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Settings;
 using System;
 using System.Collections.Generic;
 using System.Linq;

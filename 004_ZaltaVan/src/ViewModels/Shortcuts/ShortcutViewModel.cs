@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Shortcuts;
 using ZaltaVan.ViewModels.Common;
-using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Enums;

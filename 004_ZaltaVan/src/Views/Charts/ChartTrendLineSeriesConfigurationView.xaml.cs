@@ -1,6 +1,5 @@
 using ZaltaVan.ViewModels.Charts;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;

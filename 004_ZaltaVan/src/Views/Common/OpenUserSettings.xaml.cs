@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Helpers;
-using PuCommon.Views.Resources;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using A;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
 
 namespace ZaltaVan.Views.Converters;
 

@@ -3,9 +3,7 @@ using System.Windows.Input;
 using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
 

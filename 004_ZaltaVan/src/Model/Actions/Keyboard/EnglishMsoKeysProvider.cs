@@ -3,6 +3,7 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.IO;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Actions.Keyboard
 {

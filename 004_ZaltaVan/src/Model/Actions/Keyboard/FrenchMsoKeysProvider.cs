@@ -6,6 +6,7 @@ namespace ZaltaVan.Model.Actions.Keyboard
     using PuCommon.Model.IO;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Actions;
 
     /// <summary>
     /// Default shortcuts follow French Office key assignments. Derived classes supply the rest of

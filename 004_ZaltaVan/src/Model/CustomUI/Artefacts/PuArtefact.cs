@@ -4,7 +4,6 @@ using ZaltaVan.Model.CustomUI.Artefacts.Backstage;
 using ZaltaVan.Model.CustomUI.Artefacts.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artefacts.Ribbon;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artefacts

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using ZaltaVan.Model.CustomUI.Entities;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 
 #endregion

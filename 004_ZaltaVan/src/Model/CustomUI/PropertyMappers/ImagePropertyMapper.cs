@@ -1,4 +1,3 @@
-using ZaltaVan.Model.CustomUI.Definitions;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Properties;
 

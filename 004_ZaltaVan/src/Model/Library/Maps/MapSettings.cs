@@ -1,4 +1,3 @@
-using PuCommon.Model.Coloring;
 using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Library.Maps

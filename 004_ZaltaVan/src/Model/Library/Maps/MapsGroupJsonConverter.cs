@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Library.Maps;

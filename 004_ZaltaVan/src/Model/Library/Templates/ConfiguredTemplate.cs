@@ -1,6 +1,5 @@
 using System.IO;
 using Newtonsoft.Json;
-using ZaltaVan.Model.CustomUI.Commands;
 
 namespace ZaltaVan.Model.Library.Templates
 {

@@ -1,4 +1,3 @@
-using PuCommon.Model.Categories;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Model.Library.Templates

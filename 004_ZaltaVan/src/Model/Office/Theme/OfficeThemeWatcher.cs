@@ -5,8 +5,6 @@ using System.Security.Principal;
 using System.Threading.Tasks;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Versions.Office;
-using ZaltaVan.Model.PuRegistry;
-using Log;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Office.Theme

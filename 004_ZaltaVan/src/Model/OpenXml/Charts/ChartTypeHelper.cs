@@ -1,4 +1,3 @@
-using ZaltaVan.E;
 
 namespace ZaltaVan.Model.OpenXml.Charts
 {

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.CompanyThemes;
-using PuCommon.Model.DocumentToken;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Properties;
 

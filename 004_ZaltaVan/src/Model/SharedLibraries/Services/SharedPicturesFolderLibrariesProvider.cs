@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Entities;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.UserSettings;
 using System.Collections.Generic;

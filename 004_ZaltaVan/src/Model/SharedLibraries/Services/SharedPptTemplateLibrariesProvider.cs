@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Entities;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Logging;
 using System;

@@ -43,6 +43,9 @@ namespace PuCommon.Model.Logging
             Write(LogLevel.ERROR, text.ToString());
         }
 
+        public static void Error(Exception exception, string message, bool catchException, string details)
+            => Error(exception, string.IsNullOrEmpty(message) ? details : message + " - " + details, catchException);
+
         public static void Error(Exception exception, string className, string methodName, bool catchException = false)
             => Error(exception, className + "." + methodName, catchException);
 

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Actions;
 using System;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime.TaskPane
 {

@@ -7,7 +7,6 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
-using PuCommon.Model.Coloring;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ookii.Dialogs.Wpf;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Notifications;

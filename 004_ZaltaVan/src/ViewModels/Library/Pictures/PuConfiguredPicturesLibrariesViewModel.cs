@@ -1,7 +1,5 @@
 using ZaltaVan.ViewModels.Common;
 using GalaSoft.MvvmLight.Helpers;
-using ZaltaVan.Commands.Common;
-using ZaltaVan.ViewModelPowerPoint;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -17,7 +15,6 @@ using System.Linq;
 using System.Windows.Input;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Pictures;
-using PuCommon.ViewModels.Common.Serialization;
 using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

@@ -2,7 +2,6 @@ using GalaSoft.MvvmLight.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.ViewModels.Library.AddIn;
 using ZaltaVan.ViewModels.Library.Pictures;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;

@@ -1,5 +1,3 @@
-using ZaltaVan.Model.StaticLanguageFunctions;
-using ZaltaVan.Model.UtilsCustomSettings;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
 {

@@ -1,10 +1,8 @@
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.UtilsCustomSettings;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Settings;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Enums;
 using ZaltaVan.Properties;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
-using ZaltaVan.Model.CustomUI.Controls.Support;
 using ZaltaVan.Model.FileTemplates;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.Versions.Office;

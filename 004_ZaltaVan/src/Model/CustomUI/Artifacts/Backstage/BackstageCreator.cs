@@ -1,5 +1,4 @@
 using System;
-using ZaltaVan.Model.CustomUI.Controls.Support;
 using PuCommon.Model.Contracts;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.StaticLanguageFunctions;
-using ZaltaVan.Model.UtilsCustomSettings;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.VisualStudioManager.FunctionalityTest;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Settings;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.ContextMenus

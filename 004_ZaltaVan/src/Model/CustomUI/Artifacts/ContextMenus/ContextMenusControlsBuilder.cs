@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.CustomUI.Controls.Support;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.ContextMenus
 {

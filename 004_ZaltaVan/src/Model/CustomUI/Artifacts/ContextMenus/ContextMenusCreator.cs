@@ -1,6 +1,5 @@
 using System;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.CustomUI.Controls.Support;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.ContextMenus
 {

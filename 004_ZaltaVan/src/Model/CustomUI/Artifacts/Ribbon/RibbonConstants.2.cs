@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Properties;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {

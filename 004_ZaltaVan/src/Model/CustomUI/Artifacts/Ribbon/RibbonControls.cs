@@ -16,6 +16,7 @@ using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Properties;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Images;
-using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Library.Pictures.Pexels

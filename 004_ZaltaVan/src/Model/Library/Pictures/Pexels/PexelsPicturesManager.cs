@@ -1,12 +1,9 @@
-using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
-using ZaltaVan.Model.Images;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Images;
 using PuTranslations.Properties;
-using PuCommon.Model.Progress;
 using ZaltaVan.Model.Office;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Server;

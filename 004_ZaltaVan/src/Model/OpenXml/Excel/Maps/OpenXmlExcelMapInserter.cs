@@ -9,7 +9,6 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Properties;
 using JetBrains.Annotations;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Versions.Office.PU;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Model.CustomUI.Skins;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 

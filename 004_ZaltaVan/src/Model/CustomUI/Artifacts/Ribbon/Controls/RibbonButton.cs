@@ -8,6 +8,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

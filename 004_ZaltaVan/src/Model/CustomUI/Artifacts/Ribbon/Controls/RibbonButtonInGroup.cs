@@ -9,6 +9,7 @@ using PuCommon.Model.Localization;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

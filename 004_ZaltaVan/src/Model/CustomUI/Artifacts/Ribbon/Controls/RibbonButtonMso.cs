@@ -2,7 +2,6 @@ using System;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Office.Artifacts.Ribbon;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

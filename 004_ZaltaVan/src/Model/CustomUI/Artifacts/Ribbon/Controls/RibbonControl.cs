@@ -1,5 +1,4 @@
 using System;
-using ZaltaVan.Office.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;

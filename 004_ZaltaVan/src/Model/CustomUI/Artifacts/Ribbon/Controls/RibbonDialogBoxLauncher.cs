@@ -1,5 +1,4 @@
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Office.Artifacts.Ribbon;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

@@ -2,7 +2,6 @@ using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Controls;
-using ZaltaVan.Office.Artifacts.Ribbon;
 using PuCommon.Model.Localization;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Localization;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {

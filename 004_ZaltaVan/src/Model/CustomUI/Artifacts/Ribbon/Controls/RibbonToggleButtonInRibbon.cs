@@ -4,6 +4,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 {
