@@ -12,9 +12,8 @@ using ZaltaVan.Model.CustomUI.Artefacts.Ribbon;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
-using ZaltaVan.Model.Notifications.Actions;
-using ZaltaVan.Model.Office;
 using static ZaltaVan.Model.Notifications.Actions;
+using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.Model
 {

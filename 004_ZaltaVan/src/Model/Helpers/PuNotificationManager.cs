@@ -34,5 +34,15 @@ namespace ZaltaVan.Model.Helpers {
 			var url = serializedNotification.Url;
 			return new Notification(serializedNotification.Text, serializedNotification.Title, type, () => Process.Start(url));
 		}
+
+		/// <summary>
+		/// A sticky notification without text is not shown.
+		/// </summary>
+		public StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification) {
+			if (string.IsNullOrEmpty(serializedStickyNotification?.Text)) {
+				return null;
+			}
+			return new StickyNotification(serializedStickyNotification.Title, serializedStickyNotification.Text, serializedStickyNotification.Url);
+		}
 	}
 }

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.Notifications.Actions;
 using static ZaltaVan.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model.Interfaces

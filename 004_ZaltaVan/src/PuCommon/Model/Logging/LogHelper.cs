@@ -6,8 +6,8 @@ using System.Text;
 namespace PuCommon.Model.Logging
 {
     /// <summary>
-    /// Writes the add-in's log: one line per entry, with time, level and text, appended to a file
-    /// under the user's application data folder. Entries below the configured level are dropped;
+    /// Writes the add-in's log: one line per entry, with time, level and text, appended to the log
+    /// file of <see cref="IO.ApplicationPaths"/> (before it is set, one under the application data folder). Entries below the configured level are dropped;
     /// a failure to write never reaches the caller.
     /// </summary>
     public static class LogHelper
@@ -19,7 +19,7 @@ namespace PuCommon.Model.Logging
         /// <summary>
         /// Full path of the log file.
         /// </summary>
-        internal static string LogFilePath =>
+        internal static string LogFilePath => IO.ApplicationPaths.LogFilePath ??
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zaltavan", "Logs", "log.txt");
 
         public static void Initialize(LogLevel level, string version)

@@ -18,5 +18,10 @@ namespace PuCommon.Model.Notifications
         /// The notification a server reply carries, or null when it carries none that can be shown.
         /// </summary>
         INotification TryGetNotification(SerializedNotification serializedNotification);
+
+        /// <summary>
+        /// The sticky notification a server reply carries, or null when it carries none that can be shown.
+        /// </summary>
+        StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification);
     }
 }

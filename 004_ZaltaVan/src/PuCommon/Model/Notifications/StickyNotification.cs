@@ -1,0 +1,24 @@
+namespace PuCommon.Model.Notifications
+{
+    /// <summary>
+    /// A notice that stays on screen until the user closes it; its address, when it has one, is
+    /// opened from it.
+    /// </summary>
+    public class StickyNotification
+    {
+        public StickyNotification(string title, string message, string url)
+        {
+            Title = title;
+            Message = message;
+            Url = url;
+        }
+
+        public string Title { get; }
+
+        public string Message { get; }
+
+        public string Url { get; }
+
+        public bool HasUrl => !string.IsNullOrEmpty(Url);
+    }
+}
