@@ -1,6 +1,5 @@
 namespace ZaltaVan.Views
 {
-    using System.Windows.Input;
 
     using ZaltaVan.ViewModels;
 

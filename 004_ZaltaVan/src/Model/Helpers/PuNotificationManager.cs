@@ -21,27 +21,27 @@ namespace ZaltaVan.Model.Helpers {
 		}
 
 		/// <summary>
-		/// A server notification without text is not shown; one with an address opens it when clicked.
+		/// The server's notification as one to show: its text, title and type (a type number
+		/// outside NotificationType reads as Information); a link becomes the click action.
 		/// </summary>
 		public INotification TryGetNotification(SerializedNotification serializedNotification) {
-			if (string.IsNullOrEmpty(serializedNotification?.Text)) {
+			if (serializedNotification == null || (string.IsNullOrEmpty(serializedNotification.Title) && string.IsNullOrEmpty(serializedNotification.Text)))
 				return null;
-			}
-			var type = Enum.IsDefined(typeof(NotificationType), serializedNotification.Type) ? (NotificationType)serializedNotification.Type : NotificationType.Information;
-			if (string.IsNullOrEmpty(serializedNotification.Url)) {
-				return new Notification(serializedNotification.Text, serializedNotification.Title, type);
-			}
+
+			var type = Enum.IsDefined(typeof(NotificationType), serializedNotification.Type)
+				? (NotificationType)serializedNotification.Type
+				: NotificationType.Information;
 			var url = serializedNotification.Url;
-			return new Notification(serializedNotification.Text, serializedNotification.Title, type, () => Process.Start(url));
+			if (string.IsNullOrEmpty(url))
+				return new Notification(serializedNotification.Text, serializedNotification.Title, type);
+
+			return new Notification(serializedNotification.Text, serializedNotification.Title, type, new Actions.NotificationAction(() => Process.Start(url)));
 		}
 
-		/// <summary>
-		/// A sticky notification without text is not shown.
-		/// </summary>
 		public StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification) {
-			if (string.IsNullOrEmpty(serializedStickyNotification?.Text)) {
+			if (serializedStickyNotification == null || (string.IsNullOrEmpty(serializedStickyNotification.Title) && string.IsNullOrEmpty(serializedStickyNotification.Text)))
 				return null;
-			}
+
 			return new StickyNotification(serializedStickyNotification.Title, serializedStickyNotification.Text, serializedStickyNotification.Url);
 		}
 	}

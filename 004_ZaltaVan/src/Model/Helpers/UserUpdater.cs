@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Helpers
 {

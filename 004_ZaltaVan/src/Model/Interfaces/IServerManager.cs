@@ -9,6 +9,7 @@ using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

@@ -8,6 +8,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Office
 {

@@ -1,7 +1,7 @@
 namespace ZaltaVan.Model.Serialization
 {
     /// <summary>
-    /// A server reply part carrying both a notification and a sticky notification.
+    /// Holder for both notices a server reply may carry: the plain one and the sticky one.
     /// </summary>
     public interface ISerializedNotifications : ISerializedNotification, ISerializedStickyNotification
     {

@@ -1,7 +1,7 @@
 namespace ZaltaVan.Model.Serialization
 {
     /// <summary>
-    /// A notice the server asks to keep on screen until the user closes it, as read from its reply.
+    /// The sticky notice of a server reply.
     /// </summary>
     public class SerializedStickyNotification
     {

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {

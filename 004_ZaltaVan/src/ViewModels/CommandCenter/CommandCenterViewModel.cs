@@ -25,6 +25,7 @@ using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -4,9 +4,7 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.ViewModels.Emails;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.Emails

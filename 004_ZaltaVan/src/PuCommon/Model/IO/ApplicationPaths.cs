@@ -58,19 +58,6 @@ namespace PuCommon.Model.IO
             InitializeTempAndLog(tempFolderPath, logFilePath, previousLogFilePath);
         }
 
-        /// <param name="technicalDocumentsFolderPath">the add-in's content folder</param>
-        /// <param name="personalDocumentsFolderPath">the user's content folder</param>
-        /// <param name="tempFolderPath">temporary folder</param>
-        /// <param name="logName">name of the log file, without extension, in the temporary folder</param>
-        public static void Initialize(string technicalDocumentsFolderPath, string personalDocumentsFolderPath, string tempFolderPath, string logName)
-        {
-            DocumentsFolderPath = technicalDocumentsFolderPath;
-            TechnicalDocumentsFolderPath = technicalDocumentsFolderPath;
-            PersonalDocumentsFolderPath = personalDocumentsFolderPath;
-            InitializeTempAndLog(tempFolderPath, Path.Combine(tempFolderPath, logName + ".txt"),
-                Path.Combine(tempFolderPath, logName + "_previous_session.txt"));
-        }
-
         private static void InitializeTempAndLog(string tempFolderPath, string logFilePath, string previousLogFilePath)
         {
             TempFolderPath = tempFolderPath;

@@ -1,8 +1,7 @@
 namespace PuCommon.Model.Notifications
 {
     /// <summary>
-    /// A notice that stays on screen until the user closes it; its address, when it has one, is
-    /// opened from it.
+    /// A notice that stays on screen until the user closes it, as a server reply sends it.
     /// </summary>
     public class StickyNotification
     {
@@ -18,7 +17,5 @@ namespace PuCommon.Model.Notifications
         public string Message { get; }
 
         public string Url { get; }
-
-        public bool HasUrl => !string.IsNullOrEmpty(Url);
     }
 }

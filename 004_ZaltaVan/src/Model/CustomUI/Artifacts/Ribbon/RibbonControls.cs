@@ -17,6 +17,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Properties;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {
