@@ -8,7 +8,6 @@ namespace ZaltaVan.ViewModels
 
     using ZaltaVan.Model;
     using ZaltaVan.Model.CustomUI;
-    using ZaltaVan.Model.CustomUI.Interfaces.Common;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Model.Helpers;
 

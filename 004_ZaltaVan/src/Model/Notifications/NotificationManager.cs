@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using Microsoft.Office.Tools;
 using PolyglotCore;
-using ZaltaVan.Model.Helpers._Debug;
+using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;

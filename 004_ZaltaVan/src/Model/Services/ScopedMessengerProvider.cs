@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using PuCommon.Model.Contracts;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Services
 {

@@ -8,11 +8,9 @@ using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using System.Windows.Media;
-using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 
 

@@ -17,6 +17,7 @@ using PuTranslations.Properties;
 using ServerManager = ZaltaVan.Model.Server.ServerManager;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
+using ZaltaVan.Model.Helpers;
 
 #endregion
 

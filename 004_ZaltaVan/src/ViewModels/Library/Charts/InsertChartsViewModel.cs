@@ -20,7 +20,6 @@ using ZaltaVan.ViewModels.Images.Extensions;
 using ZaltaVan.ViewModels.Library.Charts;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
