@@ -153,7 +153,7 @@ namespace PowerUserActivator
 			Log("License key: " + licenseKey);
 			Log("Activating with license key...");
 			// The context object is created for each call, so nothing is kept between activations.
-			ServerResponse response = LicenseManager.Instance.OnlyActivateLicense(licenseKey, userName, email, new PowerUserActivatorClientContext());
+			ServerResponse response = LicenseManager.Instance.OnlyActivateLicense(licenseKey, userName, email, new ZaltaVanActivatorClientContext());
 			if (response.IsManaged)
 			{
 				if (response.Notification != null)
@@ -195,7 +195,7 @@ namespace PowerUserActivator
 
 			Log("License key: " + licenseKey);
 			Log("Deactivating user with license key...");
-			ServerResponse response = LicenseManager.Instance.OnlyDeactivateLicense(licenseKey, userName, new PowerUserActivatorClientContext());
+			ServerResponse response = LicenseManager.Instance.OnlyDeactivateLicense(licenseKey, userName, new ZaltaVanActivatorClientContext());
 			if (response.IsManaged)
 			{
 				if (response.Notification != null)

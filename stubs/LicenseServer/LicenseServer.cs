@@ -118,12 +118,17 @@ namespace LicenseServer
     public static class Program
     {
         /// <summary>
+        /// The port the activator's .config names.
+        /// </summary>
+        public const int DEFAULT_PORT = 8765;
+
+        /// <summary>
         /// LicenseServer [PORT]: serves until stopped (Ctrl+C), printing its base address first
-        /// and then one line per request.
+        /// and then one line per request. PORT 0 takes a free port.
         /// </summary>
         public static void Main(string[] args)
         {
-            var port = args.Length > 0 ? int.Parse(args[0]) : 0;
+            var port = args.Length > 0 ? int.Parse(args[0]) : DEFAULT_PORT;
             using (var server = new LicenseServer(port))
             {
                 server.RequestAnswered += line => Console.WriteLine(line);

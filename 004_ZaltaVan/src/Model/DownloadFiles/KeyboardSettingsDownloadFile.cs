@@ -1,6 +1,7 @@
 using System;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.Model.DownloadFiles
 {
@@ -12,6 +13,12 @@ namespace ZaltaVan.Model.DownloadFiles
     {
         private const string NAME = "Shared Keyboard Shortcuts";
         private readonly IShortcutSettingsRegister _shortcutSettingsRegister;
+
+        public KeyboardSettingsDownloadFile(string serverPath, string localPath, string modificationDate, IShortcutSettingsRegister shortcutSettingsRegister)
+            : base(NAME, serverPath, localPath, modificationDate)
+        {
+            _shortcutSettingsRegister = shortcutSettingsRegister;
+        }
 
         /// <summary>
         /// Shared shortcuts are enabled even when the local copy is current, so a skipped download

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using ZaltaVan.Model.Serialization.SharedLibraries;
-using PuCommon.Model.FileTemplates.FolderImages;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 

@@ -72,7 +72,7 @@ namespace ZaltaVan.Model.Server
         /// <summary>
         /// Takes both the extension service and the extension loader.
         /// </summary>
-        void SetExtensionsService(IExtensionsService extensionsService, PowerUser.Model.Library.IExtensionsLoaderService loaderService);
+        void SetExtensionsService(IExtensionsService extensionsService, IExtensionsLoaderService loaderService);
         void ManageExtensionsTranslations(SerializedExtensionsTranslations translationsExtensions);
     }
 }

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Application;
 
 namespace ZaltaVan.Model.Server
 {

@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.License;

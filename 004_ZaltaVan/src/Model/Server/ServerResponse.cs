@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.Serialization.SharedLibraries;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.FileTemplates.FolderImages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
