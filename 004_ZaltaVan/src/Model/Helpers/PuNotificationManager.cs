@@ -1,4 +1,3 @@
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using System;
 using System.Diagnostics;
@@ -22,27 +21,27 @@ namespace ZaltaVan.Model.Helpers {
 		}
 
 		/// <summary>
-		/// The server's notification as one to show: its text, title and type (a type number
-		/// outside NotificationType reads as Information); a link becomes the click action.
+		/// A server notification without text is not shown; one with an address opens it when clicked.
 		/// </summary>
 		public INotification TryGetNotification(SerializedNotification serializedNotification) {
-			if (serializedNotification == null || (string.IsNullOrEmpty(serializedNotification.Title) && string.IsNullOrEmpty(serializedNotification.Text)))
+			if (string.IsNullOrEmpty(serializedNotification?.Text)) {
 				return null;
-
-			var type = Enum.IsDefined(typeof(NotificationType), serializedNotification.Type)
-				? (NotificationType)serializedNotification.Type
-				: NotificationType.Information;
-			var url = serializedNotification.Url;
-			if (string.IsNullOrEmpty(url))
+			}
+			var type = Enum.IsDefined(typeof(NotificationType), serializedNotification.Type) ? (NotificationType)serializedNotification.Type : NotificationType.Information;
+			if (string.IsNullOrEmpty(serializedNotification.Url)) {
 				return new Notification(serializedNotification.Text, serializedNotification.Title, type);
-
-			return new Notification(serializedNotification.Text, serializedNotification.Title, type, new Actions.NotificationAction(() => Process.Start(url)));
+			}
+			var url = serializedNotification.Url;
+			return new Notification(serializedNotification.Text, serializedNotification.Title, type, () => Process.Start(url));
 		}
 
+		/// <summary>
+		/// A sticky notice without text is not shown.
+		/// </summary>
 		public StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification) {
-			if (serializedStickyNotification == null || (string.IsNullOrEmpty(serializedStickyNotification.Title) && string.IsNullOrEmpty(serializedStickyNotification.Text)))
+			if (string.IsNullOrEmpty(serializedStickyNotification?.Text)) {
 				return null;
-
+			}
 			return new StickyNotification(serializedStickyNotification.Title, serializedStickyNotification.Text, serializedStickyNotification.Url);
 		}
 	}

@@ -5,7 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Text;
-using PuCommon.Model.ClientContext;
+using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Helpers

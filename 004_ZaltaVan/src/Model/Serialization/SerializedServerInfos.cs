@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using ZaltaVan.Model.Serialization.SharedLibraries;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Versions;
+using ZaltaVan.Model.Versions;
 
 namespace ZaltaVan.Model.Serialization
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Serialization.Company;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Server
 {
