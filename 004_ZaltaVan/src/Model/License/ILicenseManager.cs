@@ -6,7 +6,6 @@ using PuCommon.Model.Email;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.Interfaces;
 
 
 namespace ZaltaVan.Model.License

@@ -13,7 +13,6 @@ using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Versions.Office.PU;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Server

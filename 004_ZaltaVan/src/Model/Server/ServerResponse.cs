@@ -12,7 +12,6 @@ using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
-using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server
