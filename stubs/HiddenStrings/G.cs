@@ -7,3 +7,12 @@ namespace A
         public static string V(int id) => "G.V(" + id + ")";
     }
 }
+
+// The same table as the code also names it (Log.A.G.V, in OfficeGlobals and OfficeLicense).
+namespace Log.A
+{
+    public static class G
+    {
+        public static string V(int id) => global::A.G.V(id);
+    }
+}
