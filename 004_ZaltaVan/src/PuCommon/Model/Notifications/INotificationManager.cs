@@ -5,23 +5,20 @@ using ZaltaVan.Model.Serialization;
 namespace PuCommon.Model.Notifications
 {
     /// <summary>
-    /// Shows notifications to the user; the instance form of the static NotificationManager, for
-    /// callers that receive it as a service.
+    /// Shows notifications, and turns the notifications a server reply carries into ones it can
+    /// show.
     /// </summary>
     public interface INotificationManager
     {
-        void AddNotification(INotification notification, bool canLog = true);
-
         void AddErrorNotification(Exception exception, bool canLog = true);
 
+        void AddNotification(INotification notification, bool canLog = true);
+
         /// <summary>
-        /// The notification a server reply carries, or null when it carries none that can be shown.
+        /// Null when the reply's notification holds nothing to show.
         /// </summary>
         INotification TryGetNotification(SerializedNotification serializedNotification);
 
-        /// <summary>
-        /// The sticky notice a server reply carries, or null when it carries none that can be shown.
-        /// </summary>
         StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification);
     }
 }
