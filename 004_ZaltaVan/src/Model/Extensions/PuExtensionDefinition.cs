@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Office;
 using JetBrains.Annotations;
 using PuCommon.Model.IO;
 using PuTranslations.Properties;

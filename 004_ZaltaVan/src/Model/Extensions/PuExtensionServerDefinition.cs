@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Library;
-using ZaltaVan.Office;
 
 namespace ZaltaVan.Model.Extensions;
 

@@ -1,4 +1,3 @@
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using System;
 using System.Diagnostics;

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Images;
 using ZaltaVan.Model.Office;

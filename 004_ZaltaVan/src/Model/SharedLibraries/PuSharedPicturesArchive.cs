@@ -1,5 +1,4 @@
 using System;
-using ZaltaVan.Model.Compression;
 using System.IO;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Serialization;

@@ -130,11 +130,11 @@ namespace ZaltaVan.Model.UserSettings
         bool OpenTaskPaneLibraryAtStartup { get; set; }
         PexelPhotoFormat PexelsDefaultPhotoFormatType { get; set; }
         PuUnsplashPhotoFormat UnsplashDefaultPhotoFormatType { get; set; }
-        PowerUser.Model.Library.Pictures.Freepik.Parameters.FreepikImageSizeType FreepikDefaultImageSizeType { get; set; }
-        PowerUser.Model.Library.Pictures.Freepik.Parameters.FreepikImageStyleType FreepikDefaultImageStyleType { get; set; }
-        PowerUser.Model.Library.Pictures.Freepik.Parameters.FreepikImageColorType FreepikDefaultImageColorType { get; set; }
-        PowerUser.Model.Library.Pictures.Freepik.Parameters.FreepikImageLightningType FreepikDefaultImageLightningType { get; set; }
-        PowerUser.Model.Library.Pictures.Freepik.Parameters.FreepikImageFramingType FreepikDefaultImageFramingType { get; set; }
+        ZaltaVan.Model.Library.Pictures.Freepik.Parameters.FreepikImageSizeType FreepikDefaultImageSizeType { get; set; }
+        ZaltaVan.Model.Library.Pictures.Freepik.Parameters.FreepikImageStyleType FreepikDefaultImageStyleType { get; set; }
+        ZaltaVan.Model.Library.Pictures.Freepik.Parameters.FreepikImageColorType FreepikDefaultImageColorType { get; set; }
+        ZaltaVan.Model.Library.Pictures.Freepik.Parameters.FreepikImageLightningType FreepikDefaultImageLightningType { get; set; }
+        ZaltaVan.Model.Library.Pictures.Freepik.Parameters.FreepikImageFramingType FreepikDefaultImageFramingType { get; set; }
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZaltaVan.Model.Repository;
 
 namespace ZaltaVan.Model.UserSettings
 {

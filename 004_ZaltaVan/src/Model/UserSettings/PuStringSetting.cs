@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Repository;
 
 namespace ZaltaVan.Model.UserSettings
 {

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.License;
-using ZaltaVan.Model.OrderBy;
 using PuCommon.Model.Localization;
 
 namespace ZaltaVan.Model.UserSettings
