@@ -6,7 +6,6 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.ClientContext;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
