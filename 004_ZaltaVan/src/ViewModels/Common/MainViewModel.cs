@@ -1,6 +1,7 @@
 using System;
 using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Helpers;
@@ -74,6 +75,14 @@ namespace ZaltaVan.ViewModels.Common
         protected bool SetProperty<TProperty>(Expression<Func<TProperty>> property, ref TProperty fieldRef, TProperty newValue)
         {
             string propertyName = PropertyHelper.GetPropertyName(property);
+            return SetProperty(propertyName, ref fieldRef, newValue);
+        }
+
+        /// <summary>
+        /// Takes the name of the calling property.
+        /// </summary>
+        protected bool SetProperty<TProperty>(ref TProperty fieldRef, TProperty newValue, [CallerMemberName] string propertyName = null)
+        {
             return SetProperty(propertyName, ref fieldRef, newValue);
         }
 
