@@ -8,7 +8,6 @@ using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using System.Windows.Media;
-using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
