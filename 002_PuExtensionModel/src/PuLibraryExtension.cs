@@ -4,7 +4,6 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
-using ZaltaVan.Model.Managers;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
@@ -162,7 +161,7 @@ public abstract class PuLibraryExtension : IPuLibraryExtension
     {
         try
         {
-            List<Header> headers = ExtensionManager.GetHeaders(GetFiltersStr());
+            List<Header> headers = HeaderFactory.GetHeaders(GetFiltersStr());
             // In order to prevent compatibility with previous extensions, we need to add the search headers from the resource file.
             headers = AddSearchHeaders(headers);
             return headers;
@@ -213,7 +212,7 @@ public abstract class PuLibraryExtension : IPuLibraryExtension
             return headers;
         }
         
-        ExtensionType extensionType = ExtensionManager.GetExtensionType(Namespace);
+        ExtensionType extensionType = ExtensionsHelper.GetExtensionType(Namespace);
         ResourceManager? resourceManager = GetResourceManager(extensionType);
         List<PuResource> bellaLio = BellaLioHelper.GetBellaLio(this, resourceManager);
 

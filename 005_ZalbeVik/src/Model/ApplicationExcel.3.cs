@@ -12,6 +12,7 @@ using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserModel;
 using ZalbeVik.Model.CustomUI;

@@ -9,6 +9,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using CalreNix.Model.CustomUI;
 using CalreNix.Model.CustomUI.Backstage;
 using CalreNix.Model.CustomUI.ContextMenus;

@@ -5,6 +5,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using CalreNix.Model.FeatureUsages;
 using CalreNix.Model.Helpers;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 
+using ZaltaVan.Model.Library.Icons;
 namespace ZaltaVan.Model.Enums
 {
     public static class ShapeIconStyleExtension

@@ -43,5 +43,10 @@ namespace ZaltaVan.Model.FileTemplates
         bool IsSupportedFile(string fileTemplatePath);
         void CheckDefaultFileTemplate();
         bool HasDefaultPuTheme();
+        /// <summary>
+        /// The modification date arrives here as a string, unlike the DateTime taken by
+        /// ChangeDefaultFileTemplate.
+        /// </summary>
+        void SetLastDefaultFileTemplateFromServer(string localPath, string modificationDate);
     }
 }

@@ -10,6 +10,7 @@ using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.ClientContext;
 
+using ZaltaVan.Model.FileTemplates;
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>
 	/// Holds what the server sent: affiliates, extensions, downloads and team libraries.

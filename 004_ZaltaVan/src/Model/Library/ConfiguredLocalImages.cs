@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library.Images;
 
 namespace ZaltaVan.Model.Library;
 

@@ -65,7 +65,7 @@ namespace ZaltaVan.Model.Library
 
         LibraryUserControl IOfficeInserter.TombstonesLibraryUserControl => _pptInserter.TombstonesLibraryUserControl;
 
-        Model.Enums.LibraryType IOfficeInserter.DefaultLibrary => _pptInserter.DefaultLibrary;
+        Model.Library.LibraryType IOfficeInserter.DefaultLibrary => _pptInserter.DefaultLibrary;
 
         List<PexelsPhotoFormatCategory> IOfficeInserter.GetSpecificPexelsPicturesFormat()
         {
@@ -77,7 +77,7 @@ namespace ZaltaVan.Model.Library
             return _pptInserter.GetSpecificUnsplashPicturesFormat();
         }
 
-        Model.Enums.LibraryType IOfficeInserter.GetStartupLibrary()
+        Model.Library.LibraryType IOfficeInserter.GetStartupLibrary()
         {
             return _pptInserter.GetStartupLibrary();
         }
@@ -174,12 +174,12 @@ namespace ZaltaVan.Model.Library
             _pptInserter.InsertPictureFromComputer();
         }
 
-        void IOfficeInserter.OpenLibraryPane(Model.Enums.LibraryType libraryType)
+        void IOfficeInserter.OpenLibraryPane(Model.Library.LibraryType libraryType)
         {
             _pptInserter.OpenLibraryPane(libraryType);
         }
 
-        void IOfficeInserter.SetStartupLibrary(Model.Enums.LibraryType libraryType)
+        void IOfficeInserter.SetStartupLibrary(Model.Library.LibraryType libraryType)
         {
             _pptInserter.SetStartupLibrary(libraryType);
         }

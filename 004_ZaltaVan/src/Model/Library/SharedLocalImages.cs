@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library.Images;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;

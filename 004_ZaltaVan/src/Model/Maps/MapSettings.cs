@@ -3,6 +3,7 @@ using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 
+using ZaltaVan.Model.Library.Maps;
 namespace ZaltaVan.Model.Maps
 {
     /// <summary>

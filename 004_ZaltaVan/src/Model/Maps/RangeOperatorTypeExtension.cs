@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using PuTranslations.Properties;
 
+using ZaltaVan.Model.Library.Maps;
 namespace ZaltaVan.Model.Maps;
 
 public static class RangeOperatorTypeExtension

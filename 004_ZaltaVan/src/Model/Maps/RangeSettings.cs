@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Library.Maps;
 namespace ZaltaVan.Model.Maps;
 
 public class RangeSettings : IEquatable<RangeSettings>

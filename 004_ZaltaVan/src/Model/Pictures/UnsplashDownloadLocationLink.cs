@@ -2,6 +2,7 @@ using System.Collections.Specialized;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library.Pictures.Unsplash;
 
 namespace ZaltaVan.Model.Pictures
 {

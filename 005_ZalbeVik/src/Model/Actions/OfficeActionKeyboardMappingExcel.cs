@@ -4,6 +4,7 @@ using ZaltaVan.Model.Actions.Keyboard;
 using ZalbeVik.Model.Interfaces.Services;
 using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZalbeVik.Model.Enums;

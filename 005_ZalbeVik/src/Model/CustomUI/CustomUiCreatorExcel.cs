@@ -4,6 +4,7 @@ using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZalbeVik.Model.CustomUI.Backstage;
 using ZalbeVik.Model.CustomUI.ContextMenus;
 using ZalbeVik.Model.CustomUI.Ribbon;

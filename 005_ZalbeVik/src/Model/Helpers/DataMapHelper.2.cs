@@ -6,6 +6,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZalbeVik.Model.Charts;

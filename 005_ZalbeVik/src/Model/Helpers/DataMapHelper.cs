@@ -6,6 +6,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;

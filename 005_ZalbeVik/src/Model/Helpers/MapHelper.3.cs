@@ -3,6 +3,7 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.DynamicShapes;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Helpers;
@@ -274,7 +275,7 @@ namespace ZalbeVik.Model.Helpers
         {
             UpdateMapShapeCommon(mapShape, mapSettings, mapsGroup);
 
-            Dictionary<string, ZaltaVan.Model.Library.PuMapArea> areasDict = GetAreaDictionary(mapsGroup);
+            Dictionary<string, ZaltaVan.Model.Library.Maps.PuMapArea> areasDict = GetAreaDictionary(mapsGroup);
             foreach (OfficeShape subShape in mapShape.GroupItems)
             {
                 // Names are compared in lower case, so the prefix constants are lowered too, and
@@ -290,7 +291,7 @@ namespace ZalbeVik.Model.Helpers
                     // exempt, so every other sub-shape name must appear in the area dictionary,
                     // otherwise the indexer throws KeyNotFoundException and the rest of the loop
                     // is abandoned.
-                    ZaltaVan.Model.Library.PuMapArea area = areasDict[shapeName];
+                    ZaltaVan.Model.Library.Maps.PuMapArea area = areasDict[shapeName];
 
                     subShape.AlternativeText = area.Serialize();
                 }
@@ -301,11 +302,11 @@ namespace ZalbeVik.Model.Helpers
         /// Gets the area dictionnary
         /// </summary>
         /// <returns>A dictionnary with shape names as the keys and (value, formula, text)</returns>
-        internal Dictionary<string, ZaltaVan.Model.Library.PuMapArea> GetAreaDictionary(MapsGroup mapsGroup)
+        internal Dictionary<string, ZaltaVan.Model.Library.Maps.PuMapArea> GetAreaDictionary(MapsGroup mapsGroup)
         {
             PuRange headerRange = ExcelChart.Instance.GetRange(mapsGroup.RangeName, out string sheetName);
             Worksheet worksheet = ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets[sheetName];
-            Dictionary<string, ZaltaVan.Model.Library.PuMapArea> areasDict = new Dictionary<string, ZaltaVan.Model.Library.PuMapArea>();
+            Dictionary<string, ZaltaVan.Model.Library.Maps.PuMapArea> areasDict = new Dictionary<string, ZaltaVan.Model.Library.Maps.PuMapArea>();
             int startRow = headerRange.StartRow + 1;
             // The range's first row is a header, so data runs from the row after it to the range's
             // last row. For example, StartRow 3 with 10 rows reads rows 4 to 12.
@@ -337,7 +338,7 @@ namespace ZalbeVik.Model.Helpers
                 // after it are not read.
                 if (string.IsNullOrEmpty(text)) { break; }
 
-                ZaltaVan.Model.Library.PuMapArea area = new ZaltaVan.Model.Library.PuMapArea(ZaltaVan.Model.Enums.OfficeApplication.Excel, text, currentRangeValueCell.Value, currentRangeValueCell.FormulaLocal, currentRangeValueCell.Text);
+                ZaltaVan.Model.Library.Maps.PuMapArea area = new ZaltaVan.Model.Library.Maps.PuMapArea(ZaltaVan.Model.Enums.OfficeApplication.Excel, text, currentRangeValueCell.Value, currentRangeValueCell.FormulaLocal, currentRangeValueCell.Text);
                 // Entries are added through CreateDictEntries rather than by direct insertion, so
                 // duplicate area names go through its own handling.
                 CreateDictEntries(areasDict, area);

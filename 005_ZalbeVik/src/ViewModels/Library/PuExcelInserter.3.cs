@@ -12,6 +12,7 @@ using ZalbeVik.Model.Maps;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;

@@ -6,6 +6,7 @@ using ZalbeVik.ViewModels.Library;
 using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
 using System.Reflection;

@@ -6,6 +6,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;

@@ -12,6 +12,7 @@ using SydaRel.ViewModels.Links;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Settings;

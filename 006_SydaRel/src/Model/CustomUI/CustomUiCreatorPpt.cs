@@ -2,6 +2,7 @@ using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.CustomUI.Backstage;
 using SydaRel.Model.CustomUI.ContextMenus;

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.TaskPane;

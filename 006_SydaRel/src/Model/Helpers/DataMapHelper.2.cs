@@ -9,6 +9,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;

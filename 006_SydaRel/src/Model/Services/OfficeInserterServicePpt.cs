@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;

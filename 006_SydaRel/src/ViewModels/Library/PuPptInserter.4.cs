@@ -8,6 +8,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;

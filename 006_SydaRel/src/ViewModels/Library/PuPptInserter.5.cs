@@ -11,6 +11,7 @@ using System.Reflection;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Interfaces.Services;

@@ -4,6 +4,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using PowerUser;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Maps;

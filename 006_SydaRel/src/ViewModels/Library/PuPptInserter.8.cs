@@ -7,6 +7,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Ppt;

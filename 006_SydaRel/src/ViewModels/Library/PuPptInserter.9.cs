@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Ppt;

@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.CustomUI.Interfaces;

@@ -3,6 +3,7 @@ using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using CalreNix.Model.CustomUI.Backstage;
 using CalreNix.Model.CustomUI.ContextMenus;
 using CalreNix.Model.CustomUI.Ribbon;

@@ -1,5 +1,6 @@
 using System;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.TaskPane;

@@ -11,6 +11,7 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels;

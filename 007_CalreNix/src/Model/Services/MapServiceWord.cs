@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using CalreNix.Model.Factories;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
 using CalreNix.Model.Library.Maps;

@@ -9,6 +9,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
@@ -35,7 +36,7 @@ namespace CalreNix.ViewModels.Library
 		public PuWordInserter(IPuServiceProvider serviceProvider)
 		{
 			_serviceProvider = serviceProvider;
-			CurrentLibrary = ZaltaVan.Model.Enums.LibraryType.LibraryWord;
+			CurrentLibrary = ZaltaVan.Model.Library.LibraryType.LibraryWord;
 		}
 
 		public override bool IsWord => true;
@@ -55,7 +56,7 @@ namespace CalreNix.ViewModels.Library
 
 		public override LibraryUserControl TemplatesLibraryUserControl => new InsertWordTemplatesView();
 
-		public override void OpenLibraryPane(ZaltaVan.Model.Enums.LibraryType libraryType)
+		public override void OpenLibraryPane(ZaltaVan.Model.Library.LibraryType libraryType)
 		{
 			ActionsWord.ToggleLibraryPane(true, libraryType, _serviceProvider);
 		}

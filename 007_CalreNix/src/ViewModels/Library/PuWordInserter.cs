@@ -6,6 +6,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library;

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Library;
 
 namespace ZaltaVan.Model.Interfaces.Services {

@@ -26,6 +26,7 @@ using ZaltaVan.Model.Settings;
 using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using PuCommon.Model.Updates;
 
 namespace ZalbeVik.ViewModels.Library.Templates

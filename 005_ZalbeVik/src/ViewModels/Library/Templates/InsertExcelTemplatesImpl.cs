@@ -2,6 +2,7 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library.Templates;
 using ZalbeVik.Model.Helpers;

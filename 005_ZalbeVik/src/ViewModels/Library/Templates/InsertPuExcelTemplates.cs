@@ -1,5 +1,6 @@
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.SharedLibraries;

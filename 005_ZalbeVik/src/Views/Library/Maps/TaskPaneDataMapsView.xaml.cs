@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZalbeVik.ViewModels.Maps;
 

@@ -1,6 +1,7 @@
 using System.Windows.Controls;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Views.Interfaces;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZalbeVik.ViewModels;

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 
 namespace SydaRel.Model.CustomUI.Backstage {
     /// <summary>

@@ -3,6 +3,7 @@ namespace SydaRel.Model.Interfaces.Services
     #region using
 
     using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
     using ZaltaVan.ViewModels.Library;
 
     #endregion

@@ -4,6 +4,7 @@ using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 
 namespace CalreNix.Model.CustomUI.Backstage
 {

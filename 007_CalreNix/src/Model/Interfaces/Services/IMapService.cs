@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using System;

@@ -2,6 +2,7 @@ using ZaltaVan.Model.Maps;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 
 namespace CalreNix.Model.Library.Maps
 {

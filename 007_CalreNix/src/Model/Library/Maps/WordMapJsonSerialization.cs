@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 
 namespace CalreNix.Model.Library.Maps
 {

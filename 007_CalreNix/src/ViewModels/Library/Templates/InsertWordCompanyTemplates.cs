@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;

@@ -12,6 +12,7 @@ using PuCommon.Model;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 
 namespace CalreNix.ViewModels.Library.Templates
 {

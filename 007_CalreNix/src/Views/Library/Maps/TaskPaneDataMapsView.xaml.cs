@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using CalreNix.ViewModels.Library.Maps;
 

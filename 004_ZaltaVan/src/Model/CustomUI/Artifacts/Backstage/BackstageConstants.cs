@@ -4,6 +4,7 @@ using ZaltaVan.Model.UtilsCustomSettings;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Settings;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Enums;
