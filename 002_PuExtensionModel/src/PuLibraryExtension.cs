@@ -4,6 +4,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
+using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;

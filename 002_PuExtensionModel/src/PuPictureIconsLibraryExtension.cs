@@ -1,6 +1,4 @@
 using ZaltaVan.Model;
-using ZaltaVan.Model.PuCommon;
-using ZaltaVan.Model.Painting;
 
 namespace PuExtension.Model
 {
