@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library.Pictures.Pexels;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
 using ZaltaVan.Model.Resources;
