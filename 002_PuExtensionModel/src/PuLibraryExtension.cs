@@ -8,7 +8,7 @@ using ZaltaVan.ViewModels.Library;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

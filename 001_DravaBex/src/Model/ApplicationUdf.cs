@@ -7,6 +7,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 
 namespace DravaBex.Model

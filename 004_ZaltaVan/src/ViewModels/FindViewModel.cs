@@ -13,8 +13,8 @@ namespace ZaltaVan.ViewModels
     using ZaltaVan.Model.Helpers;
 
     using PuCommon.Model.Resources;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
 
     /// <summary>
     /// Lists ribbon commands matching the search text; subclasses decide through IsADuplicate which

@@ -1,6 +1,6 @@
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Shortcuts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Input;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 
 namespace ZaltaVan.ViewModels
 {

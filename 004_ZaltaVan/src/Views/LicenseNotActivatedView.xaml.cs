@@ -2,7 +2,7 @@ using System.Windows;
 
 using ZaltaVan.ViewModels;
 
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Views
 {

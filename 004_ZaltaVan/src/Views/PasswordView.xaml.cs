@@ -5,7 +5,7 @@ namespace ZaltaVan.Views
     using ZaltaVan.ViewModels;
 
     using PuCommon.Model.Resources;
-    using PuCommon.Views.Common;
+    using ZaltaVan.Views.Common;
 
     public partial class PasswordView : BaseWindow
     {

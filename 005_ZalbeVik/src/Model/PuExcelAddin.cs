@@ -32,6 +32,7 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using GalaSoft.MvvmLight.Messaging;
 
 using ZalbeVik.Model.Actions;

@@ -11,6 +11,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -18,6 +18,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -15,6 +15,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Notifications;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

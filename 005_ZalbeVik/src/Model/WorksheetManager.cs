@@ -15,6 +15,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -15,9 +15,9 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using Range = Microsoft.Office.Interop.Excel.Range;
 
@@ -31,7 +31,7 @@ namespace ZalbeVik.ViewModels
     {
         private ConcatenateView _concatenateView;        
 
-        public System.Windows.Media.ImageSource RangeImage { get; } = ResourcesManagerWpf.GetImageSource("format_date_32x32.png");
+        public System.Windows.Media.ImageSource RangeImage { get; } = ResourcesManager.GetImageSource("format_date_32x32.png");
 
         private bool _ignoreEmptyCells;
         public bool IgnoreEmptyCells

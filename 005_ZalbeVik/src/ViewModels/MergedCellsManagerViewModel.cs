@@ -8,8 +8,8 @@ using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 
 namespace ZalbeVik.ViewModels
 {

@@ -1,8 +1,8 @@
 using System.Windows;
 using System.Windows.Input;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using ZalbeVik.ViewModels;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using PuCommon.Model.Resources;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
@@ -10,7 +10,7 @@ using PuCommon.Model.Constants;
 using PuCommon.Model.Constants.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Properties;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZalbeVik.Views
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 #pragma warning disable CS8601
 

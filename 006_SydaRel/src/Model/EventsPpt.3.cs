@@ -18,6 +18,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 namespace SydaRel.Model
 {

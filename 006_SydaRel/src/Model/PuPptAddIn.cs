@@ -22,6 +22,7 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Actions;
 using SydaRel.Model.CustomUI;

@@ -10,6 +10,7 @@ using SydaRel.Properties;
 using SydaRel.Views.Clean;
 using PuCommon.Model.Helpers;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 namespace SydaRel.Model {
     /// <summary>

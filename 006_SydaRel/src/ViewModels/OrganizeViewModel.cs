@@ -10,8 +10,8 @@ namespace SydaRel.ViewModels
     using PuCommon.Model.FeatureUsages;
     using PuCommon.Model.Interfaces;
     using PuCommon.Model.Helpers;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
     using ZaltaVan.Model.Ppt;
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;

@@ -24,7 +24,7 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.UserSettings;
 using PuCommon.Model.UserSettings.Resolvers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels
 {
@@ -117,12 +117,12 @@ namespace SydaRel.ViewModels
         {
             if (idMso == "Bold")
             {
-                return ResourcesManagerWpf.GetImageSource("bold_32x32.png");
+                return ResourcesManager.GetImageSource("bold_32x32.png");
             }
 
             if (idMso == "SelectionPane")
             {
-                return ResourcesManagerWpf.GetImageSource("selection_pane_101x115.png");
+                return ResourcesManager.GetImageSource("selection_pane_101x115.png");
             }
 
             // This dialog borrows the rotate-right icon; the remapped ID is then in the default
@@ -136,7 +136,7 @@ namespace SydaRel.ViewModels
             {
                 // When no bundled image exists for the ID, the null result falls through to the
                 // base class image.
-                return ResourcesManagerWpf.GetImageSource($"PuCommon.Resources.Images.MSO.Dark.{idMso}.png") ??
+                return ResourcesManager.GetImageSource($"PuCommon.Resources.Images.MSO.Dark.{idMso}.png") ??
                        base.GetMsoImageSource(idMso, commandSearch);
             }
 

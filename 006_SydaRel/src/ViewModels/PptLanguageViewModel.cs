@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using SydaRel.Model.Languages;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.ViewModels
 {

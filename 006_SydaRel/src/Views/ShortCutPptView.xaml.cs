@@ -1,6 +1,6 @@
 using SydaRel.ViewModels;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views
 {
@@ -14,7 +14,7 @@ namespace SydaRel.Views
         {
             InitializeComponent();
             // ReSharper disable once PossibleNullReferenceException
-            Icon = ResourcesManagerWpf.GetImageSource("help_keyboard_shortcuts_100x89.png");
+            Icon = ResourcesManager.GetImageSource("help_keyboard_shortcuts_100x89.png");
 
             _viewModel = new ShortCutPptViewModel();
 

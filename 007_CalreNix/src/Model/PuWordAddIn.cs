@@ -40,6 +40,7 @@ using CalreNix.Model.UserSettings;
 using CalreNix.Model.Services;
 using CalreNix.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using CalreNix.Model.CustomUI;
 using PuCommon.Model.Enums;
 

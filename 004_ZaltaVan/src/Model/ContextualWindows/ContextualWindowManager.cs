@@ -1,5 +1,5 @@
 using ZaltaVan.Views.Contextual;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Model.ContextualWindows
 {

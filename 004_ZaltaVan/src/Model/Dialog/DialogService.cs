@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Forms;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Model.Dialog
 {

@@ -11,7 +11,7 @@ using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

@@ -3,7 +3,7 @@ using ZaltaVan.ViewModels.FileTemplates;
 using ZaltaVan.Views.FileTemplates;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 using MessageBox = HandyControl.Controls.MessageBox;
 

@@ -19,7 +19,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Model.Notifications

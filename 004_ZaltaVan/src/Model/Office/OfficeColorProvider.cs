@@ -1,6 +1,6 @@
 using ZaltaVan.Views.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.ExtensionMethods;

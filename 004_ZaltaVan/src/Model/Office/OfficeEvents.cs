@@ -18,7 +18,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Tasks;
 using PuCommon.Model.UserEvents.UserMeasurement;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Extensions;
 using PuOfficeComWrapper.Office;
 

@@ -14,7 +14,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Model.Versions.Office;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuCommon.Views.Notifications;
 using Microsoft.Office.Tools;
 using Log;

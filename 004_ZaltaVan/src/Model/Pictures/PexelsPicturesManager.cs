@@ -9,7 +9,7 @@ using PuCommon.Model.ProgressModel;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Enums;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using System.Reflection;

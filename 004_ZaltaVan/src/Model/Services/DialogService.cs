@@ -1,6 +1,7 @@
 using System.Windows;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 namespace ZaltaVan.Model.Services;
 

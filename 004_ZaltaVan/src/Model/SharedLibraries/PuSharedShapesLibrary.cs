@@ -3,7 +3,7 @@ using ZaltaVan.Model.Serialization;
 using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Windows.Forms;
 using ZaltaVan.Model.Async;
 using Application = System.Windows.Application;

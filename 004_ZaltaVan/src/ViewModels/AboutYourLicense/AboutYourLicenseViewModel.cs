@@ -16,9 +16,10 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuSecurity;
 using PuTranslations.Properties;
 
@@ -106,20 +107,20 @@ namespace ZaltaVan.ViewModels.AboutYourLicense
 
         #region Properties
 
-        public ImageSource CopyImage { get; } = ResourcesManagerWpf.GetImageSource("copy_icon.png");
+        public ImageSource CopyImage { get; } = ResourcesManager.GetImageSource("copy_icon.png");
 
-        public ImageSource DownloadImage { get; } = ResourcesManagerWpf.GetImageSource("download_icon.png");
-        public ImageSource WebSiteImage { get; } = ResourcesManagerWpf.GetImageSource("web_site_icon.png");
+        public ImageSource DownloadImage { get; } = ResourcesManager.GetImageSource("download_icon.png");
+        public ImageSource WebSiteImage { get; } = ResourcesManager.GetImageSource("web_site_icon.png");
 
-        public ImageSource ContactUsImage { get; } = ResourcesManagerWpf.GetImageSource("contact_us_icon.png");
+        public ImageSource ContactUsImage { get; } = ResourcesManager.GetImageSource("contact_us_icon.png");
 
-        public ImageSource FacebookImage { get; } = ResourcesManagerWpf.GetImageSource("facebook_icon.png");
+        public ImageSource FacebookImage { get; } = ResourcesManager.GetImageSource("facebook_icon.png");
 
-        public ImageSource LinkedInImage { get; } = ResourcesManagerWpf.GetImageSource("linked_in_icon.png");
+        public ImageSource LinkedInImage { get; } = ResourcesManager.GetImageSource("linked_in_icon.png");
 
-        public ImageSource TwitterImage { get; } = ResourcesManagerWpf.GetImageSource("twitter_icon.png");
+        public ImageSource TwitterImage { get; } = ResourcesManager.GetImageSource("twitter_icon.png");
 
-        public ImageSource YoutubeImage { get; } = ResourcesManagerWpf.GetImageSource("youtube_icon.png");
+        public ImageSource YoutubeImage { get; } = ResourcesManager.GetImageSource("youtube_icon.png");
 
         public bool UpdatesAreAvailable => _versionManager.HasSerializedVersions;
 

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Charts;
 using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,7 +13,7 @@ using PuCommon.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using Log = PuCommon.Model.Logging.LogHelper;
 

@@ -22,8 +22,8 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Throttling;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {
@@ -297,7 +297,7 @@ namespace ZaltaVan.ViewModels.CommandCenter
             // without an icon.
             if (imagePath != null && imagePath.EndsWith(".png"))
             {
-                imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                imageSource = ResourcesManager.GetImageSource(imagePath);
             }
 
             IPuAction? action = null;

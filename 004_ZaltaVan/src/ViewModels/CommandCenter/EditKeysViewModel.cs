@@ -5,7 +5,7 @@ using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI.Mso;
 using PuCommon.Model.Actions;
 using PuCommon.Model.IO;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.CommandCenter

@@ -5,7 +5,7 @@ using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using Log = PuCommon.Model.Logging.LogHelper;
 

@@ -3,7 +3,7 @@ using System.Windows.Input;
 using A;
 using GalaSoft.MvvmLight.CommandWpf;
 using PuCommon.Model;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Credentials
 {

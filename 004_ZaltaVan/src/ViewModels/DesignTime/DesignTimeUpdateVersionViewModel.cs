@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.ViewModels.Interfaces;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Collections.Generic;
 using System.Windows.Input;
 

@@ -5,7 +5,7 @@ using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Server;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Notifications;
@@ -13,8 +13,9 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.Views.Licenses;
 using PuCommon.Model.Dispatching;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.License;
 using PuTranslations.Properties;
 
@@ -47,7 +48,7 @@ namespace ZaltaVan.ViewModels.Emails
             _email = string.Empty;
             _activationCode = string.Empty;
             _canSendCode = true;
-            ArrowActivationHelpImage = ResourcesManagerWpf.GetImageSource("arrow");
+            ArrowActivationHelpImage = ResourcesManager.GetImageSource("arrow");
             SendActivationCodeAgainEmail = string.Empty;
         }
 
@@ -241,7 +242,7 @@ namespace ZaltaVan.ViewModels.Emails
         {
             get
             {
-                return ResourcesManagerWpf.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
+                return ResourcesManager.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
             }
         }
 

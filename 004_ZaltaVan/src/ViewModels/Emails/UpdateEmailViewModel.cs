@@ -11,7 +11,7 @@ using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Emails

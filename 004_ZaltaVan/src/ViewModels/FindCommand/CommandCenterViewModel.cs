@@ -21,10 +21,10 @@ using ZaltaVan.ViewModels.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Throttling;
 using PuCommon.Properties;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Contracts;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.FindCommand
@@ -297,7 +297,7 @@ namespace ZaltaVan.ViewModels.FindCommand
                 // icon.
                 if (imagePath.EndsWith(".svg"))
                 {
-                    imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                    imageSource = ResourcesManager.GetImageSource(imagePath);
                 }
             }
 

@@ -8,7 +8,7 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Inputs;
 using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;
 

@@ -12,8 +12,8 @@ using System.Windows.Media;
 using PuCommon.Model.Configuration;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 
@@ -29,9 +29,9 @@ namespace ZaltaVan.ViewModels.Images
         protected const int DEFAULT_MAX_HEIGHT = 160;
 
         protected bool DefaultEnabled = true;
-        public ImageSource LockImage { get; } = ResourcesManagerWpf.GetImageSource("lock");
+        public ImageSource LockImage { get; } = ResourcesManager.GetImageSource("lock");
 
-        public ImageSource DynamicDiagramImage { get; } = ResourcesManagerWpf.GetImageSource("dynamic-diagram-icon");
+        public ImageSource DynamicDiagramImage { get; } = ResourcesManager.GetImageSource("dynamic-diagram-icon");
 
         public PuLibraryItemResource PuLibraryItemResource { get; protected set; }
 

@@ -1,6 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.Serialization;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;

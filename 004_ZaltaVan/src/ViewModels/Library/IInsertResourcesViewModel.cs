@@ -1,5 +1,5 @@
 using ZaltaVan.ViewModels.Images;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

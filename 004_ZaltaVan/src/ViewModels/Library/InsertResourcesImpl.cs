@@ -8,7 +8,7 @@ using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.Library;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library
 {

@@ -5,7 +5,8 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Passwords;

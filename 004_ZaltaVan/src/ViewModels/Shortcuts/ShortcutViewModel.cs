@@ -1,5 +1,5 @@
 using ZaltaVan.Model.Shortcuts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;

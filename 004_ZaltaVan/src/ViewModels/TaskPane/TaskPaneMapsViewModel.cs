@@ -3,9 +3,9 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialog;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System;
@@ -33,10 +33,10 @@ namespace ZaltaVan.ViewModels.TaskPane
         private bool _isRangesChecked;
         private ObservableCollection<RangeSettingsViewModel> _rangesSettings;
 
-        public ImageSource GradientImage { get; } = ResourcesManagerWpf.GetImageSource("ZaltaVan.PuImageGuide.Map.ColorMap.png");
-        public ImageSource RangesImage { get; } = ResourcesManagerWpf.GetImageSource("ZaltaVan.PuImageGuide.Map.RangeMap.png");
-        public ImageSource EqualizeRangesImage { get; } = ResourcesManagerWpf.GetImageSource("ZaltaVan.PuImageGuide.Map.EqualizeRanges.png");
-        public ImageSource EditMapDataImage { get; } = ResourcesManagerWpf.GetImageSource("ZaltaVan.PuImageGuide.Map.EditMapData.png");
+        public ImageSource GradientImage { get; } = ResourcesManager.GetImageSource("ZaltaVan.PuImageGuide.Map.ColorMap.png");
+        public ImageSource RangesImage { get; } = ResourcesManager.GetImageSource("ZaltaVan.PuImageGuide.Map.RangeMap.png");
+        public ImageSource EqualizeRangesImage { get; } = ResourcesManager.GetImageSource("ZaltaVan.PuImageGuide.Map.EqualizeRanges.png");
+        public ImageSource EditMapDataImage { get; } = ResourcesManager.GetImageSource("ZaltaVan.PuImageGuide.Map.EditMapData.png");
 
         private bool _isGradientChecked = true;
         private string _newHexaColor = "#FFFFFF";

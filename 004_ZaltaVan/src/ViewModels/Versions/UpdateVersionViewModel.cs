@@ -12,7 +12,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using PuCommon.Model.Versions;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ServerManager = ZaltaVan.Model.Server.ServerManager;
 

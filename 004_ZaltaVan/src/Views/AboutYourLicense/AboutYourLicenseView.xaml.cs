@@ -4,8 +4,8 @@ using PuCommon.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.AboutYourLicense
@@ -24,7 +24,7 @@ namespace ZaltaVan.Views.AboutYourLicense
 		{
 			InitializeComponent();
 
-			Icon = ResourcesManagerWpf.GetImageSource("Help");
+			Icon = ResourcesManager.GetImageSource("Help");
 
 			var viewModel = new AboutYourLicenseViewModel(customUiUpdater, installationService, versionManager, notificationManager, emailService, emailActions);
 			DataContext = viewModel;

@@ -1,6 +1,6 @@
 using ZaltaVan.ViewModels.Charts;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;
@@ -19,7 +19,7 @@ public partial class ChartTrendLineSeriesConfigurationView : BaseWindow
     public ChartTrendLineSeriesConfigurationView(ChartTrendLineSeriesConfigurationViewModel viewModel)
     {
         InitializeComponent();
-        Icon = ResourcesManagerWpf.GetImageSource("trend_line_series");
+        Icon = ResourcesManager.GetImageSource("trend_line_series");
         viewModel.Close = Close;
         DataContext = viewModel;
     }

@@ -8,9 +8,9 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.CommandCenter;
 using PuCommon.Model.Scientific;
-using PuCommon.Views.Common;
-using PuCommon.Views.Controls;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Controls;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 #endregion
@@ -35,7 +35,7 @@ namespace ZaltaVan.Views.CommandCenter
 		{
 			InitializeComponent();
 
-			Icon = ResourcesManagerWpf.GetImageSource("App_16x16");
+			Icon = ResourcesManager.GetImageSource("App_16x16");
 			_viewModel = viewModel;
 			_userSettings = userSettings;
 			DataContext = _viewModel;

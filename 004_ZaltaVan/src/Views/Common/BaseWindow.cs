@@ -12,6 +12,16 @@ namespace ZaltaVan.Views.Common
     {
         protected abstract string PuTitle { get; }
 
+        /// <summary>
+        /// Address of the window's help page; null when it has none.
+        /// </summary>
+        protected virtual string HelpLink => null;
+
+        /// <summary>
+        /// False keeps the height the window's layout gives.
+        /// </summary>
+        public virtual bool ShouldOverrideHeight => true;
+
         protected BaseWindow()
         {
             try

@@ -1,5 +1,5 @@
 using ZaltaVan.Model.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -13,7 +13,7 @@ public partial class OpenUserSettings : UserControl
     public OpenUserSettings()
     {
         InitializeComponent();
-        SettingsImage.Source = ResourcesManagerWpf.GetImageSource("settings");
+        SettingsImage.Source = ResourcesManager.GetImageSource("settings");
         
     }
 

@@ -3,7 +3,7 @@ using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Messages;
 using ZaltaVan.ViewModels.Contextual;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 using A;
 using PuCommon.Model.Notifications;

@@ -8,7 +8,7 @@ namespace ZaltaVan.Views.Controls
     using ZaltaVan.Views.Helpers;
     using ZaltaVan.Views.Interfaces;
 
-    using PuCommon.Views.Controls;
+    using ZaltaVan.Views.Controls;
 
     public class TaskPaneSplitButton : SplitButton
     {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Data;
 using A;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace ZaltaVan.Views.Converters;
 
@@ -12,7 +12,7 @@ public class ExpanderToggleImageConverter : IValueConverter
     {
         // For a non-bool value the exception is returned as the value, not thrown.
         if (value is not bool isExpanded) return new ArgumentException(Gb.V(72), Gb.V(260));
-        return ResourcesManagerWpf.GetImageSource(isExpanded ? Gp.kpngMinionsup : Gp.kpngMinionsdown);
+        return ResourcesManager.GetImageSource(isExpanded ? Gp.kpngMinionsup : Gp.kpngMinionsdown);
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

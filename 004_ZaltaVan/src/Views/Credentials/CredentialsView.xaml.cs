@@ -4,8 +4,8 @@ using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.Credentials
@@ -21,7 +21,7 @@ namespace ZaltaVan.Views.Credentials
         {
             InitializeComponent();
             _viewModel = new CredentialsViewModel();
-            Icon = ResourcesManagerWpf.GetImageSource(Gp.pngImport);
+            Icon = ResourcesManager.GetImageSource(Gp.pngImport);
             DataContext = _viewModel;
 
             if (_viewModel.Close == null) _viewModel.Close = Close;

@@ -5,8 +5,8 @@ using ZaltaVan.ViewModels.Emails;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.Emails
@@ -24,7 +24,7 @@ namespace ZaltaVan.Views.Emails
             IEmailService emailService)
         {
             InitializeComponent();
-            Icon = ResourcesManagerWpf.GetImageSource(Gp.pngEmail);
+            Icon = ResourcesManager.GetImageSource(Gp.pngEmail);
             // The view model is built here from the constructor arguments and is not shared with
             // other views.
             _viewModel = new UpdateEmailViewModel(email, customUiUpdater, notificationManager, emailService);

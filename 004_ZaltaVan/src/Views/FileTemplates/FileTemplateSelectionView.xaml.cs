@@ -4,8 +4,8 @@ using ZaltaVan.Model.Priorities;
 using ZaltaVan.ViewModels.FileTemplates;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.FileTemplates;
@@ -18,7 +18,7 @@ public partial class FileTemplateSelectionView : BaseWindow
     {
         _viewModel = viewModel;
         DataContext = viewModel;
-        Icon = ResourcesManagerWpf.GetImageSource(Gp.pngImport);
+        Icon = ResourcesManager.GetImageSource(Gp.pngImport);
 
         // Only fills Close when the view model has none, so a close action set beforehand wins.
         // Runs before InitializeComponent.

@@ -1,10 +1,10 @@
 using ZaltaVan.ViewModels.FindCommand;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -36,7 +36,7 @@ public partial class CommandCenterView : BaseWindow
     public CommandCenterView(CommandCenterViewModel viewModel, IApplicationUserSettingsManager userSettings)
     {
         InitializeComponent();
-        Icon = ResourcesManagerWpf.GetImageSource("app_icon");
+        Icon = ResourcesManager.GetImageSource("app_icon");
         _viewModel = viewModel;
         _userSettings = userSettings;
         DataContext = _viewModel;

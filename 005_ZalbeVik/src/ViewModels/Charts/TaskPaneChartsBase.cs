@@ -10,9 +10,9 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
@@ -161,12 +161,12 @@ namespace ZalbeVik.ViewModels.Charts
 
         #region View Properties
 
-        public ImageSource SelectSourceImage { get; } = ResourcesManagerWpf.GetImageSource("chart_edit_data_source_32x32.png");
-        public ImageSource BoldImage { get; } = ResourcesManagerWpf.GetImageSource("bold_32x32.png");
-        public ImageSource ItalicImage { get; } = ResourcesManagerWpf.GetImageSource("italic_32x32.png");
+        public ImageSource SelectSourceImage { get; } = ResourcesManager.GetImageSource("chart_edit_data_source_32x32.png");
+        public ImageSource BoldImage { get; } = ResourcesManager.GetImageSource("bold_32x32.png");
+        public ImageSource ItalicImage { get; } = ResourcesManager.GetImageSource("italic_32x32.png");
 
-        public ImageSource ChartsImage { get; } = ResourcesManagerWpf.GetImageSource("excel_charts_is_checked_110x110.png");
-        public ImageSource SeriesImage { get; } = ResourcesManagerWpf.GetImageSource("chart_series_is_checked_110x111.png");
+        public ImageSource ChartsImage { get; } = ResourcesManager.GetImageSource("excel_charts_is_checked_110x110.png");
+        public ImageSource SeriesImage { get; } = ResourcesManager.GetImageSource("chart_series_is_checked_110x111.png");
 
         /// <summary>
         /// True if the Charts tab is selected

@@ -1,7 +1,7 @@
 using System;
 using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.ViewModels.Contextual;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers.Extensions;
 using PuCommon.Model.Helpers;
@@ -17,7 +17,7 @@ namespace ZalbeVik.ViewModels.Contextual
     {
         public CellCalendarContextualExcelViewModel()
         {
-            CalendarImage = ResourcesManagerWpf.GetImageSource("calendar_41x42.png");
+            CalendarImage = ResourcesManager.GetImageSource("calendar_41x42.png");
         }
 
         public System.Windows.Media.ImageSource CalendarImage { get; } 

@@ -3,8 +3,8 @@ using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.TabExplorer;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using System.IO;
 using System.Windows.Input;
 

@@ -9,8 +9,8 @@ using ZalbeVik.ViewModels.Maps;
 using ZaltaVan.ViewModels.Interfaces.Colors;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Views.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZalbeVik.ViewModels.Maps
 {

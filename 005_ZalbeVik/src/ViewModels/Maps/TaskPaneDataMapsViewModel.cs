@@ -18,7 +18,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace ZalbeVik.ViewModels.Maps
 {

@@ -13,9 +13,9 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZalbeVik.ViewModels.Move
@@ -138,7 +138,7 @@ namespace ZalbeVik.ViewModels.Move
             set => SetProperty(ref _puRangeDestination, value);
         }
 
-        public ImageSource RangeImage { get; } = ResourcesManagerWpf.GetImageSource("format_date_32x32.png");
+        public ImageSource RangeImage { get; } = ResourcesManager.GetImageSource("format_date_32x32.png");
 
         #region --COMMANDS--
 

@@ -11,9 +11,9 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using Range = Microsoft.Office.Interop.Excel.Range;
 
@@ -212,7 +212,7 @@ namespace ZalbeVik.ViewModels.Text
             }
         }
 
-        public ImageSource RangeImage { get; } = ResourcesManagerWpf.GetImageSource("format_date_32x32.png");
+        public ImageSource RangeImage { get; } = ResourcesManager.GetImageSource("format_date_32x32.png");
 
         /// <summary>
         /// Proposes a destination the same size as the source range, using the empty block that

@@ -8,15 +8,15 @@ using ZalbeVik.ViewModels.Dialogs.Newer.OkCancelWindow;
 using ZalbeVik.Views.Text;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZalbeVik.Model;
 using ZalbeVik.Model.Formula;
 using ZalbeVik.Model.Helpers.Extensions;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Views.Dialogs;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialogs;
 using PuCommon.Model.Enums;
 using Newtonsoft.Json.Linq;
@@ -244,6 +244,6 @@ namespace ZalbeVik.ViewModels.Text
                 PuRange = t;
         }
 
-        public ImageSource RangeImage { get; } = ResourcesManagerWpf.GetImageSource("format_date_32x32.png");
+        public ImageSource RangeImage { get; } = ResourcesManager.GetImageSource("format_date_32x32.png");
     }
 }

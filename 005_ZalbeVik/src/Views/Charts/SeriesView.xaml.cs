@@ -1,4 +1,4 @@
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using System;
 using System.Windows.Controls;
 

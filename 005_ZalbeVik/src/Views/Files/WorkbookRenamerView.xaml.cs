@@ -1,5 +1,5 @@
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using ZalbeVik.ViewModels.Files;
 
 namespace ZalbeVik.Views.Files
@@ -14,7 +14,7 @@ namespace ZalbeVik.Views.Files
             // The view model is initialized before the text box is filled, so WorkbookName is
             // ready to read.
             var viewModel = new WorkbookRenamerViewModel();
-            Icon = ResourcesManagerWpf.GetImageSource("edit_100x100.png");
+            Icon = ResourcesManager.GetImageSource("edit_100x100.png");
             viewModel.Initialize();
             DataContext = viewModel;
             TextBoxWorkbookName.Focus();

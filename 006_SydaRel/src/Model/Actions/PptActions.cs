@@ -42,7 +42,7 @@ using SydaRel.Views.Shortcuts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;

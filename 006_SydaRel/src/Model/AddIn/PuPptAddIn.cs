@@ -50,7 +50,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Screens;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office.Factories;
 using PuOfficeComWrapper.Ppt;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;

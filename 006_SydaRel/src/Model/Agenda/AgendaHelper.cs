@@ -35,7 +35,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;

@@ -34,7 +34,7 @@ using PuCommon.Model.Scientific;
 using PuCommon.Model.Scientific.Geometry;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Sizes;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;

@@ -19,7 +19,7 @@ using SydaRel.Views.ContextualShapes.Organize;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt.Extensions;
 using System;

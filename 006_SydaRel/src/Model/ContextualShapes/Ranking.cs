@@ -1,7 +1,7 @@
 using System.Windows.Media;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Model.ContextualShapes
 {
@@ -24,20 +24,20 @@ namespace SydaRel.Model.ContextualShapes
         /// <summary>
         /// Every instance loads all six images, whatever its Type is.
         /// </summary>
-        private readonly ImageSource _rankingStar = ResourcesManagerWpf.GetImageSource("favorites_full_42x40.png");
+        private readonly ImageSource _rankingStar = ResourcesManager.GetImageSource("favorites_full_42x40.png");
 
         private readonly ImageSource _rankingStarDisabled =
-            ResourcesManagerWpf.GetImageSource("favorites_empty_45x42.png");
+            ResourcesManager.GetImageSource("favorites_empty_45x42.png");
 
-        private readonly ImageSource _rankingHeart = ResourcesManagerWpf.GetImageSource("ranking_heart_83x81.png");
+        private readonly ImageSource _rankingHeart = ResourcesManager.GetImageSource("ranking_heart_83x81.png");
 
         private readonly ImageSource _rankingHeartDisabled =
-            ResourcesManagerWpf.GetImageSource("ranking_heart_disabled_83x81.png");
+            ResourcesManager.GetImageSource("ranking_heart_disabled_83x81.png");
 
-        private readonly ImageSource _rankingCircle = ResourcesManagerWpf.GetImageSource("ranking_circle_77x77.png");
+        private readonly ImageSource _rankingCircle = ResourcesManager.GetImageSource("ranking_circle_77x77.png");
 
         private readonly ImageSource _rankingCircleDisabled =
-            ResourcesManagerWpf.GetImageSource("ranking_circle_disabled_77x76.png");
+            ResourcesManager.GetImageSource("ranking_circle_disabled_77x76.png");
 
         internal Ranking(RankingType type)
         {

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Abstract;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model.Coloring;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using System;
 using System.ComponentModel;
 using System.Windows.Media;
@@ -114,12 +114,12 @@ namespace SydaRel.Model.ContextualShapes
         /// The pictures are loaded once per type and shared by every Rating instance, so all items
         /// of one kind point to the same ImageSource objects.
         /// </summary>
-        private static readonly ImageSource _ratingCircle = ResourcesManagerWpf.GetImageSource("rating_circle_77x77.png");
-        private static readonly ImageSource _ratingCircleDisabled = ResourcesManagerWpf.GetImageSource("rating_circle_disabled_77x76.png");
-        private static readonly ImageSource _ratingHeart = ResourcesManagerWpf.GetImageSource("rating_heart_83x81.png");
-        private static readonly ImageSource _ratingHeartDisabled = ResourcesManagerWpf.GetImageSource("rating_heart_disabled_83x81.png");
-        private static readonly ImageSource _ratingStar = ResourcesManagerWpf.GetImageSource("favorites_full_42x40.png");
-        private static readonly ImageSource _ratingStarDisabled = ResourcesManagerWpf.GetImageSource("favorites_empty_45x42.png");
+        private static readonly ImageSource _ratingCircle = ResourcesManager.GetImageSource("rating_circle_77x77.png");
+        private static readonly ImageSource _ratingCircleDisabled = ResourcesManager.GetImageSource("rating_circle_disabled_77x76.png");
+        private static readonly ImageSource _ratingHeart = ResourcesManager.GetImageSource("rating_heart_83x81.png");
+        private static readonly ImageSource _ratingHeartDisabled = ResourcesManager.GetImageSource("rating_heart_disabled_83x81.png");
+        private static readonly ImageSource _ratingStar = ResourcesManager.GetImageSource("favorites_full_42x40.png");
+        private static readonly ImageSource _ratingStarDisabled = ResourcesManager.GetImageSource("favorites_empty_45x42.png");
         #endregion Private Vars
     }
 }

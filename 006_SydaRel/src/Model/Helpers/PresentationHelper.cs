@@ -19,6 +19,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

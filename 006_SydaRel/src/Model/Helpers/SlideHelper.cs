@@ -26,6 +26,7 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System.Windows;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Notifications;
 using SydaRel.Views.Clean.SelectiveFormatting;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers

@@ -24,7 +24,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Images;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.ProgressBarTask;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Microsoft.Office.Core;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using System;
 using System.Windows.Media;
 
@@ -33,6 +33,6 @@ namespace SydaRel.Model.Languages
         /// <summary>
         /// Loaded on first access and cached; only the large image is loaded here.
         /// </summary>
-        public ImageSource Image => _image ?? (_image = ResourcesManagerWpf.GetImageSource("PuCommon.Resources.Images.Flags." + LargeImageFileName));
+        public ImageSource Image => _image ?? (_image = ResourcesManager.GetImageSource("PuCommon.Resources.Images.Flags." + LargeImageFileName));
     }
 }

@@ -18,6 +18,7 @@ using SydaRel.Model.UserSettings;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Views;
+using ZaltaVan.Views;
 
 namespace SydaRel.Model.Managers
 {

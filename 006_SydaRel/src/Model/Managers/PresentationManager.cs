@@ -30,6 +30,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuCommon.Views.Colors;
 using MessageBox = System.Windows.Forms.MessageBox;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;

@@ -23,6 +23,7 @@ using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Pipette;

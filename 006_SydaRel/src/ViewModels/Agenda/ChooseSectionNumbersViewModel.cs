@@ -9,9 +9,10 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Views;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views;
+using ZaltaVan.Views.Helpers;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
 
 namespace SydaRel.ViewModels.Agenda

@@ -1,8 +1,8 @@
 using System.Windows.Input;
 using SydaRel.Model.Agenda;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 
 namespace SydaRel.ViewModels.Agenda
 {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Media.Imaging;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels.Agenda
 {
@@ -22,7 +22,7 @@ namespace SydaRel.ViewModels.Agenda
             }
             else
             {
-                Image = ResourcesManagerWpf.GetImageSource(imagePath);
+                Image = ResourcesManager.GetImageSource(imagePath);
             }
 
             IsFavorite = isFavorite;

@@ -9,7 +9,7 @@ using SydaRel.Model.Exceptions;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
@@ -475,7 +475,7 @@ namespace SydaRel.ViewModels.Agenda
     /// Common base for tree entries. Construction attaches the entry to its parent, so an entry is
     /// never created without a parent.
     /// </summary>
-    internal abstract class PuSlideSectionViewModel : PuCommon.ViewModels.Common.MainViewModel
+    internal abstract class PuSlideSectionViewModel : ZaltaVan.ViewModels.Common.MainViewModel
     {
         protected readonly System.EventHandler<PuSlideSectionViewModel> OnIsSelectedChange;
         protected readonly SydaRel.Model.COM.IPresentationHelper PresentationHelper;
@@ -613,10 +613,10 @@ namespace SydaRel.ViewModels.Agenda
             set => SetProperty(ref _setIsFocus, value);
         }
 
-        public static System.Windows.Media.ImageSource IncreaseImage { get; } = ResourcesManagerWpf.GetImageSource("indent_increase_32x32.png");
-        public static System.Windows.Media.ImageSource DecreaseImage { get; } = ResourcesManagerWpf.GetImageSource("indent_decrease_32x32.png");
-        public static System.Windows.Media.ImageSource MoveUpImage { get; } = ResourcesManagerWpf.GetImageSource("arrow_up_74x89.png");
-        public static System.Windows.Media.ImageSource MoveDownImage { get; } = ResourcesManagerWpf.GetImageSource("arrow_down_74x89.png");
+        public static System.Windows.Media.ImageSource IncreaseImage { get; } = ResourcesManager.GetImageSource("indent_increase_32x32.png");
+        public static System.Windows.Media.ImageSource DecreaseImage { get; } = ResourcesManager.GetImageSource("indent_decrease_32x32.png");
+        public static System.Windows.Media.ImageSource MoveUpImage { get; } = ResourcesManager.GetImageSource("arrow_up_74x89.png");
+        public static System.Windows.Media.ImageSource MoveDownImage { get; } = ResourcesManager.GetImageSource("arrow_down_74x89.png");
         public abstract bool CanRemove { get; }
         public abstract bool CanIncrease { get; }
         public abstract bool CanDecrease { get; }

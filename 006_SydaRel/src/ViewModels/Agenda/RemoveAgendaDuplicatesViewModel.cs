@@ -1,7 +1,7 @@
 using SydaRel.Model.Agenda;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -34,9 +34,9 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Throttling;
 using PuCommon.Model.Versions.Office.PU;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -985,37 +985,37 @@ namespace SydaRel.ViewModels.Agenda
         }
 
         public ImageSource AlignTopImage { get; } =
-            ResourcesManagerWpf.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignTopSmart.png");
+            ResourcesManager.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignTopSmart.png");
 
         public ImageSource AlignCenterImage { get; } =
-            ResourcesManagerWpf.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignMiddleVerticalSmart.png");
+            ResourcesManager.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignMiddleVerticalSmart.png");
 
         public static ImageSource TableImage { get; } =
-            ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+            ResourcesManager.GetImageSource("agenda_110x110.png");
 
         public static ImageSource DesignImage { get; } =
-            ResourcesManagerWpf.GetImageSource("agenda_design_is_checked_90x110.png");
+            ResourcesManager.GetImageSource("agenda_design_is_checked_90x110.png");
 
         public ImageSource ShowAllSectionsImage { get; } =
-            ResourcesManagerWpf.GetImageSource("show_all_sections_25x20.png");
+            ResourcesManager.GetImageSource("show_all_sections_25x20.png");
 
         public ImageSource ShowCurrentSectionImage { get; } =
-            ResourcesManagerWpf.GetImageSource("show_current_section_25x20.png");
+            ResourcesManager.GetImageSource("show_current_section_25x20.png");
 
         public ImageSource BreadcrumbsCurrentSectionImage { get; } =
-            ResourcesManagerWpf.GetImageSource("breadcrumbs_current_section_25x20.png");
+            ResourcesManager.GetImageSource("breadcrumbs_current_section_25x20.png");
 
         public ImageSource BreadcrumbsAllSectionsImage { get; } =
-            ResourcesManagerWpf.GetImageSource("breadcrumbs_all_sections_25x20.png");
+            ResourcesManager.GetImageSource("breadcrumbs_all_sections_25x20.png");
 
         public ImageSource TableOfContentsTabularImage { get; } =
-            ResourcesManagerWpf.GetImageSource("show_all_sections_25x20.png");
+            ResourcesManager.GetImageSource("show_all_sections_25x20.png");
 
         public ImageSource TableOfContentsDiagonalImage { get; } =
-            ResourcesManagerWpf.GetImageSource("toc_diagonal_25x20.png");
+            ResourcesManager.GetImageSource("toc_diagonal_25x20.png");
 
         public ImageSource TableOfContentsArcImage { get; } =
-            ResourcesManagerWpf.GetImageSource("toc_arc_25x20.png");
+            ResourcesManager.GetImageSource("toc_arc_25x20.png");
 
         public bool IsDesignChecked
         {

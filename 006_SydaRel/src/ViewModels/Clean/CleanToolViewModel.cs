@@ -1,8 +1,8 @@
 namespace SydaRel.ViewModels.Clean
 {
     using Model.Enums;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
 
     /// <summary>

@@ -6,7 +6,7 @@ using SydaRel.Model.Clean;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Managers;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

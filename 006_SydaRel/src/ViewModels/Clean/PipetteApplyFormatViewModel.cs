@@ -16,13 +16,13 @@ using PuCommon.Model.Extensions;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels.Clean
 {
@@ -74,83 +74,83 @@ namespace SydaRel.ViewModels.Clean
                 {
                     new ApplyOption
                     {
-                        Name = Translations.SELECTED_SHAPES, Type = ApplyType.Selection,Image= ResourcesManagerWpf.GetImageSource("select_objects_32x32.png")
+                        Name = Translations.SELECTED_SHAPES, Type = ApplyType.Selection,Image= ResourcesManager.GetImageSource("select_objects_32x32.png")
                     },
                     new ApplyOption
                     {
                         Name = Translations.ALL_SHAPES,
-                        Type = ApplyType.AllShapes,Image=ResourcesManagerWpf.GetImageSource("multiple_pages_32x32.png")
+                        Type = ApplyType.AllShapes,Image=ResourcesManager.GetImageSource("multiple_pages_32x32.png")
                     },
                     new ApplyOption
                     {
                         Name = Translations.SLIDES_TITLES,
-                        Type = ApplyType.SlideTitles,Image=ResourcesManagerWpf.GetImageSource("apply_to_titles_42x41.png")
+                        Type = ApplyType.SlideTitles,Image=ResourcesManager.GetImageSource("apply_to_titles_42x41.png")
                     },
                     new ApplyOption
                     {
                         Name = Translations.SHAPES_WITH_SAME_FILL_COLOR,
-                        Type = ApplyType.SameFillColor,Image=ResourcesManagerWpf.GetImageSource("color_picker_comment_fill_32x32.png")
+                        Type = ApplyType.SameFillColor,Image=ResourcesManager.GetImageSource("color_picker_comment_fill_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_TYPE, Type = ApplyType.SameType,Image=ResourcesManagerWpf.GetImageSource("shape_freeform_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_TYPE, Type = ApplyType.SameType,Image=ResourcesManager.GetImageSource("shape_freeform_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_NAME, Type = ApplyType.SameName,Image=ResourcesManagerWpf.GetImageSource("selection_pane_101x115.png")
+                        Name = Translations.SHAPES_WITH_SAME_NAME, Type = ApplyType.SameName,Image=ResourcesManager.GetImageSource("selection_pane_101x115.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_HEIGHT, Type = ApplyType.SameHeight,Image=ResourcesManagerWpf.GetImageSource("shape_height_40x40.png")
+                        Name = Translations.SHAPES_WITH_SAME_HEIGHT, Type = ApplyType.SameHeight,Image=ResourcesManager.GetImageSource("shape_height_40x40.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_WIDTH, Type = ApplyType.SameWidth,Image=ResourcesManagerWpf.GetImageSource("shape_width_40x40.png")
+                        Name = Translations.SHAPES_WITH_SAME_WIDTH, Type = ApplyType.SameWidth,Image=ResourcesManager.GetImageSource("shape_width_40x40.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_SIZE, Type = ApplyType.SameSize,Image=ResourcesManagerWpf.GetImageSource("select_same_size_41x40.png")
+                        Name = Translations.SHAPES_WITH_SAME_SIZE, Type = ApplyType.SameSize,Image=ResourcesManager.GetImageSource("select_same_size_41x40.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_FONT_COLOR, Type = ApplyType.SameFontColor,Image=ResourcesManagerWpf.GetImageSource("font_dialog_power_point_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_FONT_COLOR, Type = ApplyType.SameFontColor,Image=ResourcesManager.GetImageSource("font_dialog_power_point_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_FONT_NAME, Type = ApplyType.SameFontName,Image=ResourcesManagerWpf.GetImageSource("one_font_37x40.png")
+                        Name = Translations.SHAPES_WITH_SAME_FONT_NAME, Type = ApplyType.SameFontName,Image=ResourcesManager.GetImageSource("one_font_37x40.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_FONT_SIZE, Type = ApplyType.SameFontSize,Image=ResourcesManagerWpf.GetImageSource("font_size_increase_50x40.png")
+                        Name = Translations.SHAPES_WITH_SAME_FONT_SIZE, Type = ApplyType.SameFontSize,Image=ResourcesManager.GetImageSource("font_size_increase_50x40.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_TEXT, Type = ApplyType.SameText,Image=ResourcesManagerWpf.GetImageSource("select_same_text_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_TEXT, Type = ApplyType.SameText,Image=ResourcesManager.GetImageSource("select_same_text_32x32.png")
                     },
                     new ApplyOption
                     {
                         Name = Translations.SHAPES_WITH_SAME_LINE_COLOR,
-                        Type = ApplyType.SameLineColor,Image=ResourcesManagerWpf.GetImageSource("shape_outline_color_picker_32x32.png")
+                        Type = ApplyType.SameLineColor,Image=ResourcesManager.GetImageSource("shape_outline_color_picker_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_LINE_WEIGHT, Type = ApplyType.SameLineWeight,Image=ResourcesManagerWpf.GetImageSource("outline_weight_gallery_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_LINE_WEIGHT, Type = ApplyType.SameLineWeight,Image=ResourcesManager.GetImageSource("outline_weight_gallery_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_LINE_DASH_STYLE, Type = ApplyType.SameLineDashStyle,Image=ResourcesManagerWpf.GetImageSource("outline_dashes_gallery_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_LINE_DASH_STYLE, Type = ApplyType.SameLineDashStyle,Image=ResourcesManager.GetImageSource("outline_dashes_gallery_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_STYLE, Type = ApplyType.SameLineArrowBeginStyle,Image=ResourcesManagerWpf.GetImageSource("outline_demote_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_STYLE, Type = ApplyType.SameLineArrowBeginStyle,Image=ResourcesManager.GetImageSource("outline_demote_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_END_STYLE, Type = ApplyType.SameLineArrowEndStyle,Image=ResourcesManagerWpf.GetImageSource("outline_promote_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_END_STYLE, Type = ApplyType.SameLineArrowEndStyle,Image=ResourcesManager.GetImageSource("outline_promote_32x32.png")
                     },
                     new ApplyOption
                     {
-                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_AND_END_STYLE, Type = ApplyType.SameLineArrowBeginAndEndStyle,Image=ResourcesManagerWpf.GetImageSource("diagram_reverse_classic_32x32.png")
+                        Name = Translations.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_AND_END_STYLE, Type = ApplyType.SameLineArrowBeginAndEndStyle,Image=ResourcesManager.GetImageSource("diagram_reverse_classic_32x32.png")
                     }
                 };
             // The first option, selected shapes, is the default target. Setting it also raises

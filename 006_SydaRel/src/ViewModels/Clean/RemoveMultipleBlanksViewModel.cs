@@ -5,8 +5,8 @@ namespace SydaRel.ViewModels.Clean
     using Model.Managers;
     using PuCommon.Model;
     using PuCommon.Model.Interfaces;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
     using Interfaces;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using Model.Helpers;

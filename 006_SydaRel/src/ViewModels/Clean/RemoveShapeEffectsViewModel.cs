@@ -4,8 +4,8 @@ namespace SydaRel.ViewModels.Clean
     using Model.Managers;
     using PuCommon.Model;
     using PuCommon.Model.Helpers;
-    using PuCommon.ViewModels.Common;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.ViewModels.Common;
+    using ZaltaVan.Views.Helpers;
     using Interfaces;
     using Model.Enums;
     using Model.Helpers;

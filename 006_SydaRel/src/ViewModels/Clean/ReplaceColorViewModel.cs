@@ -20,8 +20,8 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Clean

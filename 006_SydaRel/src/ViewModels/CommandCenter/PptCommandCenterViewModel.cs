@@ -14,7 +14,7 @@ using SydaRel.Model.Actions;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Actions;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
@@ -136,11 +136,11 @@ namespace SydaRel.ViewModels.CommandCenter
         {
             if (idMso == "Bold")
             {
-                return ResourcesManagerWpf.GetImageSource("bold_32x32.png");
+                return ResourcesManager.GetImageSource("bold_32x32.png");
             }
             if (idMso == "SelectionPane")
             {
-                return ResourcesManagerWpf.GetImageSource("selection_pane_101x115.png");
+                return ResourcesManager.GetImageSource("selection_pane_101x115.png");
             }
             // NOTE : ObjectRotationOptionsDialog has a bug with image, let's use ObjectRotateRight90 image
             if (idMso == "ObjectRotationOptionsDialog")
@@ -150,7 +150,7 @@ namespace SydaRel.ViewModels.CommandCenter
             // Order of lookup: commands in the default list use the base image; other commands use
             // the dark resource image, and fall back to the base image when that resource returns
             // null.
-            return _commandsWithDefaultMsoImages.Contains(idMso) ? base.GetMsoImageSource(idMso, commandSearch) : (ResourcesManagerWpf.GetImageSource($"PuCommon.Resources.Images.MSO.Dark.{idMso}.png") ?? base.GetMsoImageSource(idMso, commandSearch));
+            return _commandsWithDefaultMsoImages.Contains(idMso) ? base.GetMsoImageSource(idMso, commandSearch) : (ResourcesManager.GetImageSource($"PuCommon.Resources.Images.MSO.Dark.{idMso}.png") ?? base.GetMsoImageSource(idMso, commandSearch));
         }
 
         protected override void AddAdditionalMsoCommands(List<CommandActionViewModel> sortedCommands, MsoCommandsSearch msoCommandsSearch

@@ -1,5 +1,6 @@
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;
 using System.Windows.Input;
 using SydaRel.Model.COM;

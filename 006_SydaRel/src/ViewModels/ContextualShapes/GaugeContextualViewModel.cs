@@ -2,7 +2,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 using System;
 using System.Windows.Input;
 

@@ -15,7 +15,7 @@ using SydaRel.Model.COM;
 using SydaRel.ViewModels.ContextualShapes;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
@@ -43,27 +43,27 @@ namespace SydaRel.ViewModels.ContextualShapes
         public ImageSource HarveyImage0
         {
             get;
-        } = ResourcesManagerWpf.GetImageSource("harvey_0_42x41.png");
+        } = ResourcesManager.GetImageSource("harvey_0_42x41.png");
 
         public ImageSource HarveyImage25
         {
             get;
-        } = ResourcesManagerWpf.GetImageSource("harvey_25_41x41.png");
+        } = ResourcesManager.GetImageSource("harvey_25_41x41.png");
 
         public ImageSource HarveyImage50
         {
             get;
-        } = ResourcesManagerWpf.GetImageSource("harvey_50_41x41.png");
+        } = ResourcesManager.GetImageSource("harvey_50_41x41.png");
 
         public ImageSource HarveyImage75
         {
             get;
-        } = ResourcesManagerWpf.GetImageSource("harvey_75_41x41.png");
+        } = ResourcesManager.GetImageSource("harvey_75_41x41.png");
 
         public ImageSource HarveyImage100
         {
             get;
-        } = ResourcesManagerWpf.GetImageSource("harvey_100_41x41.png");
+        } = ResourcesManager.GetImageSource("harvey_100_41x41.png");
 
         private int _percentage;
         private bool _isFeatureUsageEnabled;

@@ -10,7 +10,7 @@ using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

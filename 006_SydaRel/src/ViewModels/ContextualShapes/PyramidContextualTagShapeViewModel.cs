@@ -11,7 +11,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Utility;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
@@ -41,7 +41,7 @@ namespace SydaRel.ViewModels.ContextualShapes
              , IContextualShapesManagerService contextualShapesManagerService
             ) : base(colorProvider, shapeHelper)
         {
-            Delete2Image = ResourcesManagerWpf.GetImageSource("delete2_67x76.png");
+            Delete2Image = ResourcesManager.GetImageSource("delete2_67x76.png");
             _undoService = undoService;
             _colorManager = colorManager;
             _slideHelper = slideHelper;

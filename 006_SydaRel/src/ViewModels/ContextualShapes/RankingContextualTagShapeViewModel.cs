@@ -5,8 +5,8 @@ using SydaRel.Tools;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,9 +28,9 @@ namespace SydaRel.ViewModels.ContextualShapes
         private CustomRelayCommand<RankingType> _updateRankingCommand;
         private CustomRelayCommand<Ranking> _rankingCommand;
 
-        public ImageSource StarImage { get; } = ResourcesManagerWpf.GetImageSource("favorites_full_42x40.png");
-        public ImageSource HeartImage { get; } = ResourcesManagerWpf.GetImageSource("ranking_heart_83x81.png");
-        public ImageSource CircleImage { get; } = ResourcesManagerWpf.GetImageSource("ranking_circle_77x77.png");
+        public ImageSource StarImage { get; } = ResourcesManager.GetImageSource("favorites_full_42x40.png");
+        public ImageSource HeartImage { get; } = ResourcesManager.GetImageSource("ranking_heart_83x81.png");
+        public ImageSource CircleImage { get; } = ResourcesManager.GetImageSource("ranking_circle_77x77.png");
 
         protected override string ContextualShapeTag => "POWER_USER_CONTEXTUAL_SHAPES_RANKING";
 

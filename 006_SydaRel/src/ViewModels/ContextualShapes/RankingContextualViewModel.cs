@@ -13,7 +13,7 @@ using PuCommon.Model;
 using PuCommon.Model.Extension;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -13,7 +13,7 @@ using System.Windows.Media;
 using Microsoft.Office.Core;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.ViewModels.ContextualShapes
@@ -36,9 +36,9 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         #region Properties
         #region Read-Only
-        public ImageSource StarImage { get; } = ResourcesManagerWpf.GetImageSource("favorites_full_42x40.png");
-        public ImageSource HeartImage { get; } = ResourcesManagerWpf.GetImageSource("rating_heart_83x81.png");
-        public ImageSource CircleImage { get; } = ResourcesManagerWpf.GetImageSource("rating_circle_77x77.png");
+        public ImageSource StarImage { get; } = ResourcesManager.GetImageSource("favorites_full_42x40.png");
+        public ImageSource HeartImage { get; } = ResourcesManager.GetImageSource("rating_heart_83x81.png");
+        public ImageSource CircleImage { get; } = ResourcesManager.GetImageSource("rating_circle_77x77.png");
 
         /// <summary>
         /// One preset for each kind, holding the colour used for it. A colour change is stored on

@@ -7,7 +7,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
@@ -46,9 +46,9 @@ namespace SydaRel.ViewModels.ContextualShapes
         private ObservableCollection<ShapeCarouselPreviewItem> _previewItems = new ObservableCollection<ShapeCarouselPreviewItem>();
         private string _badgeText;
 
-        public ImageSource PreviousImage { get; } = ResourcesManagerWpf.GetImageSource("move_previous_29x52.png");
-        public ImageSource NextImage { get; } = ResourcesManagerWpf.GetImageSource("move_next_30x52.png");
-        public ImageSource ShapeCarouselImage { get; } = ResourcesManagerWpf.GetImageSource("shape_carousel_neutral_48x48.png");
+        public ImageSource PreviousImage { get; } = ResourcesManager.GetImageSource("move_previous_29x52.png");
+        public ImageSource NextImage { get; } = ResourcesManager.GetImageSource("move_next_30x52.png");
+        public ImageSource ShapeCarouselImage { get; } = ResourcesManager.GetImageSource("shape_carousel_neutral_48x48.png");
 
         public ShapeCarouselContextualTagShapeViewModel(
             IOfficeColorProvider colorProvider,

@@ -3,7 +3,7 @@ using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using System.Windows.Input;
@@ -37,8 +37,8 @@ namespace SydaRel.ViewModels.ContextualShapes
         private const string TRAFFIC_LIGHT_ORANGE = "POWER_USER_CONTEXTUAL_SHAPES_TRAFIC_LIGHTS_ORANGE";
         private const string TRAFFIC_LIGHT_RED = "POWER_USER_CONTEXTUAL_SHAPES_TRAFIC_LIGHTS_RED";
 
-        private ImageSource TrafficLight { get; } = ResourcesManagerWpf.GetImageSource("traffic_light_122x334.png");
-        private ImageSource TrafficLightCrossRoads { get; } = ResourcesManagerWpf.GetImageSource("traffic_light_crossroads_218x334.png");
+        private ImageSource TrafficLight { get; } = ResourcesManager.GetImageSource("traffic_light_122x334.png");
+        private ImageSource TrafficLightCrossRoads { get; } = ResourcesManager.GetImageSource("traffic_light_crossroads_218x334.png");
 
         public TrafficLightsContextualTagShapeViewModel(IOfficeColorProvider colorProvider, IShapeHelper shapeHelper)
             : base(colorProvider, shapeHelper)

@@ -13,7 +13,7 @@ namespace SydaRel.ViewModels.ContextualShapes
     using PuCommon.Model;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Resources;
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.Views.Helpers;
 
     /// <summary>
     /// Panel for the grouped traffic-light graphic. It finds lamps by their group item names, so

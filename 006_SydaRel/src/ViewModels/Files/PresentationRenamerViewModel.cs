@@ -6,7 +6,7 @@ using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.SaveAndSend.PresentationNaming;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.IO;
 using System.Windows.Input;
 

@@ -1,9 +1,9 @@
 using SydaRel.Model.Actions;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Windows.Input;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 using PuCommon.Model.FeatureUsages;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using System.Windows.Media;
 
 namespace SydaRel.ViewModels.Files
@@ -25,15 +25,15 @@ namespace SydaRel.ViewModels.Files
         private CustomRelayCommand _saveCommand;
         private CustomRelayCommand _sendCommand;
 
-        public ImageSource SendImage { get; } = ResourcesManagerWpf.GetImageSource("contact_us_40x40.png");
+        public ImageSource SendImage { get; } = ResourcesManager.GetImageSource("contact_us_40x40.png");
 
-        public ImageSource PptImage { get; } = ResourcesManagerWpf.GetImageSource("power_point_31x32.png");
+        public ImageSource PptImage { get; } = ResourcesManager.GetImageSource("power_point_31x32.png");
 
-        public ImageSource PdfImage { get; } = ResourcesManagerWpf.GetImageSource("pdf_41x41.png");
+        public ImageSource PdfImage { get; } = ResourcesManager.GetImageSource("pdf_41x41.png");
 
-        public ImageSource PpsxImage { get; } = ResourcesManagerWpf.GetImageSource("ppsx_32x32.png");
+        public ImageSource PpsxImage { get; } = ResourcesManager.GetImageSource("ppsx_32x32.png");
 
-        public ImageSource PngImage { get; } = ResourcesManagerWpf.GetImageSource("pictures_125x110.png");
+        public ImageSource PngImage { get; } = ResourcesManager.GetImageSource("pictures_125x110.png");
 
         public bool IsAllSlideSelectionChecked
         {

@@ -7,8 +7,9 @@ using SydaRel.Model.COM;
 using SydaRel.Model.Links;
 using PuCommon.Model.Contracts;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Links
@@ -30,7 +31,7 @@ namespace SydaRel.ViewModels.Links
         {
             _applyForAll = true;
 
-            TargetImage = ResourcesManagerWpf.GetImageSource(@"target_43x42.png");
+            TargetImage = ResourcesManager.GetImageSource(@"target_43x42.png");
             _presentationHelper = presentationHelper;
             _excelPptLinkHelper = excelPptLinkHelper;
             LinkersAndShapes = linkersAndShapes;

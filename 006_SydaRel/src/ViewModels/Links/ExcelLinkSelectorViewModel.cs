@@ -7,13 +7,13 @@ using ZaltaVan.Model.Links;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Links;
 using PuCommon.Model.Interfaces;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Links
 {
-    internal partial class ExcelLinkSelectorViewModel : PuCommon.ViewModels.Common.MainViewModel, IOkCancelCommand
+    internal partial class ExcelLinkSelectorViewModel : ZaltaVan.ViewModels.Common.MainViewModel, IOkCancelCommand
     {
         private bool _applyForAll;
 
@@ -33,7 +33,7 @@ namespace SydaRel.ViewModels.Links
             get => _applyForAll;
             set => SetProperty(nameof(ApplyForAll), ref _applyForAll, value);
         }
-        public ImageSource TargetImage => ResourcesManagerWpf.GetImageSource("target_43x42.png");
+        public ImageSource TargetImage => ResourcesManager.GetImageSource("target_43x42.png");
 
         /// <summary>
         /// Reads the selection, so it fails if SelectedExcelLinkerAndShape has been set to null.

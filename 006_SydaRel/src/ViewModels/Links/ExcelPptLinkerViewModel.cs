@@ -4,9 +4,9 @@ using System.Windows.Media;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialogs;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.Links;
@@ -49,9 +49,9 @@ namespace SydaRel.ViewModels.Links
         };
         public ImageSource TypeImage => Model.ExcelPptLinker.Type switch
         {
-            ExcelPptLinkType.RangeName => ResourcesManagerWpf.GetImageSource(@"excel_ranges_32x32.png"),
-            ExcelPptLinkType.Text => ResourcesManagerWpf.GetImageSource(@"excel_text_32x32.png"),
-            _ => ResourcesManagerWpf.GetImageSource(@"chart_insert_33x32.png")
+            ExcelPptLinkType.RangeName => ResourcesManager.GetImageSource(@"excel_ranges_32x32.png"),
+            ExcelPptLinkType.Text => ResourcesManager.GetImageSource(@"excel_text_32x32.png"),
+            _ => ResourcesManager.GetImageSource(@"chart_insert_33x32.png")
         };
         public ExcelPptLinkType LinkType => Model.ExcelPptLinker.Type;
 
@@ -81,9 +81,9 @@ namespace SydaRel.ViewModels.Links
         /// </summary>
         public ImageSource? StatusImage => Model.Status switch
         {
-            ExcelPptLinkResultType.UpdateSuccess => ResourcesManagerWpf.GetImageSource(@"success_40x40.png"),
+            ExcelPptLinkResultType.UpdateSuccess => ResourcesManager.GetImageSource(@"success_40x40.png"),
             ExcelPptLinkResultType.Undefined or ExcelPptLinkResultType.UpdateCancelled => null,
-            _ => ResourcesManagerWpf.GetImageSource(@"error_32x32.png")
+            _ => ResourcesManager.GetImageSource(@"error_32x32.png")
         };
 
         // This property is necessary since the DataGrid sort on the image column with the Image property asks for the image bitmap but the bitmap is async and could be null.

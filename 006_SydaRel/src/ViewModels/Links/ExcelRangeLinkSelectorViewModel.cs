@@ -6,8 +6,9 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Links
@@ -25,7 +26,7 @@ namespace SydaRel.ViewModels.Links
         /// </summary>
         private bool _applyForAll = true;
 
-        public ImageSource TargetImage { get; } = ResourcesManagerWpf.GetImageSource(@"target_43x42.png");
+        public ImageSource TargetImage { get; } = ResourcesManager.GetImageSource(@"target_43x42.png");
 
         public ExcelRangeLinkSelectorViewModel(
             IExcelPptLinkerAction linkerAction,

@@ -10,8 +10,9 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Excel;
 using PuTranslations.Properties;
 
@@ -30,7 +31,7 @@ namespace SydaRel.ViewModels.Links
         /// </summary>
         public ExcelRangeNameLinkSelectorViewModel(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, IExcelWorkbook workbook, INotificationManager notificationManager, IExcelPptLinkManagerFactory excelPptLinkManagerFactory)
         {
-            TargetImage = ResourcesManagerWpf.GetImageSource(@"target_43x42.png");
+            TargetImage = ResourcesManager.GetImageSource(@"target_43x42.png");
             LinkerAction = linkerAction;
             ExcelNames = new List<ExcelName>(excelNames);
             _workbook = workbook;

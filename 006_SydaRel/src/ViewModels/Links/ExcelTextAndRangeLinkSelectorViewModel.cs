@@ -9,9 +9,9 @@ using System.Windows.Media;
 using GalaSoft.MvvmLight;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Links;
@@ -64,7 +64,7 @@ internal partial class ExcelTextAndRangeLinkSelectorViewModel
 
     public bool IsCancelled { get; private set; }
 
-    public ImageSource TargetImage => ResourcesManagerWpf.GetImageSource("target_43x42.png");
+    public ImageSource TargetImage => ResourcesManager.GetImageSource("target_43x42.png");
 
     public string SelectionDescription => string.Format(
         Translations.IN_SLIDE_X_TO_UPDATE_SELECT_THE_APPROPRIATE_SOURCE_TO_USE_FOR_THE_UPDATE_COLON, LinkerAction.SlideNumber);

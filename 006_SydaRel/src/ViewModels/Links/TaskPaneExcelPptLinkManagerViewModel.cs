@@ -19,8 +19,8 @@ using SydaRel.Model.Memento;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -69,9 +69,9 @@ namespace SydaRel.ViewModels.Links
         {
             // The first toggle hides underlines.
             _shouldHideUnderline = true;
-            TargetImage = ResourcesManagerWpf.GetImageSource("target_43x42.png");
-            BreakLinkImage = ResourcesManagerWpf.GetImageSource("break_excel_ppt_link_36x42.png");
-            SelectDataSourceImage = ResourcesManagerWpf.GetImageSource("chart_edit_data_source_32x32.png");
+            TargetImage = ResourcesManager.GetImageSource("target_43x42.png");
+            BreakLinkImage = ResourcesManager.GetImageSource("break_excel_ppt_link_36x42.png");
+            SelectDataSourceImage = ResourcesManager.GetImageSource("chart_edit_data_source_32x32.png");
             _undoService = undoService;
             _pptApplication = pptApplicationProvider.PptApplication;
             _notificationManager = notificationManager;
@@ -249,13 +249,13 @@ namespace SydaRel.ViewModels.Links
             {
                 if (!HasTextLinks)
                 {
-                    return ResourcesManagerWpf.GetImageSource("show_underline_grey_41x42.png");
+                    return ResourcesManager.GetImageSource("show_underline_grey_41x42.png");
                 }
                 if (!ShouldHideUnderline)
                 {
-                    return ResourcesManagerWpf.GetImageSource("hide_underline_41x41.png");
+                    return ResourcesManager.GetImageSource("hide_underline_41x41.png");
                 }
-                return ResourcesManagerWpf.GetImageSource("show_underline_41x42.png");
+                return ResourcesManager.GetImageSource("show_underline_41x42.png");
             }
         }
 

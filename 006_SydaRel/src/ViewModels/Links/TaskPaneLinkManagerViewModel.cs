@@ -23,8 +23,8 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using Color = System.Drawing.Color;
 
 namespace SydaRel.ViewModels.Links

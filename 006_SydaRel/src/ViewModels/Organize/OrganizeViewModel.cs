@@ -8,8 +8,9 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
 
@@ -55,8 +56,8 @@ namespace SydaRel.ViewModels.Organize
             ISlideHelper slideHelper,
             IOrganizeManager organizeManager)
         {
-            RowsImage = ResourcesManagerWpf.GetImageSource("rows_43x42.png");
-            ColumnsImage = ResourcesManagerWpf.GetImageSource("columns_42x42.png");
+            RowsImage = ResourcesManager.GetImageSource("rows_43x42.png");
+            ColumnsImage = ResourcesManager.GetImageSource("columns_42x42.png");
             // Default grid of 4 by 4, replaced by the manager's estimate when shapes are selected.
             _rowsQuantity = 4;
             _columnsQuantity = 4;

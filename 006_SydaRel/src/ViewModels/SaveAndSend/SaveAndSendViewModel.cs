@@ -3,10 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Input;
 using ZaltaVan.Model.FeatureUsages;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.SaveAndSend;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.SaveAndSend
@@ -32,9 +32,9 @@ namespace SydaRel.ViewModels.SaveAndSend
             ISendService sendService
         )
         {
-            SaveSendAllSlides = ResourcesManagerWpf.GetImageSource("all_slides_158x125.png");
-            SaveSendSelectedSlides = ResourcesManagerWpf.GetImageSource("selected_slides_142x108.png");
-            SendImage = ResourcesManagerWpf.GetImageSource("contact_us_40x40.png");
+            SaveSendAllSlides = ResourcesManager.GetImageSource("all_slides_158x125.png");
+            SaveSendSelectedSlides = ResourcesManager.GetImageSource("selected_slides_142x108.png");
+            SendImage = ResourcesManager.GetImageSource("contact_us_40x40.png");
 
             _saveService = saveService;
             _sendService = sendService;
@@ -48,25 +48,25 @@ namespace SydaRel.ViewModels.SaveAndSend
                 new ExportFormatOption
                 {
                     Name = Translations.PRESENTATION_PPTX,
-                    Image = ResourcesManagerWpf.GetImageSource("power_point_32x32.png"),
+                    Image = ResourcesManager.GetImageSource("power_point_32x32.png"),
                     ExportFormat = ExportFormat.Pptx,
                 },
                 new ExportFormatOption
                 {
                     Name = Translations.PDF_FILE_PDF,
-                    Image = ResourcesManagerWpf.GetImageSource("pdf_41x41.png"),
+                    Image = ResourcesManager.GetImageSource("pdf_41x41.png"),
                     ExportFormat = ExportFormat.Pdf,
                 },
                 new ExportFormatOption
                 {
                     Name = Translations.SLIDE_SHOW_PPSX,
-                    Image = ResourcesManagerWpf.GetImageSource("ppsx_32x32.png"),
+                    Image = ResourcesManager.GetImageSource("ppsx_32x32.png"),
                     ExportFormat = ExportFormat.Ppsx,
                 },
                 new ExportFormatOption
                 {
                     Name = Translations.PICTURES_PNG,
-                    Image = ResourcesManagerWpf.GetImageSource("pictures_125x110.png"),
+                    Image = ResourcesManager.GetImageSource("pictures_125x110.png"),
                     ExportFormat = ExportFormat.Png,
                 }
             };

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using ZaltaVan.Model.Shortcuts;
 using ZaltaVan.ViewModels.Shortcuts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using Shortcut = ZaltaVan.Model.Shortcuts.Shortcut;
 

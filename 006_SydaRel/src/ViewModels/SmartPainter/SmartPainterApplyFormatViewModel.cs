@@ -15,7 +15,8 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using FeatureUsageHelper = ZaltaVan.Model.FeatureUsages.FeatureUsageHelper;
 using PuOfficeComWrapper.Office;
 using PptBulletFormat = PuOfficeComWrapper.Ppt.PptBulletFormat;
@@ -23,7 +24,7 @@ using PptParagraphFormat = PuOfficeComWrapper.Ppt.PptParagraphFormat;
 using PptShape = PuOfficeComWrapper.Ppt.PptShape;
 using PuOfficeComWrapper.Ppt;
 using n = PuTranslations.Properties.Translations;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
 using Notification = PuCommon.Model.Notifications.Notification;
 
@@ -94,98 +95,98 @@ namespace SydaRel.ViewModels.SmartPainter
                 new ApplyOption
                 {
                     Name = n.SELECTED_SHAPES, Type = ApplyType.Selection,
-                    Image = ResourcesManagerWpf.GetImageSource("select_objects_32x32.png")
+                    Image = ResourcesManager.GetImageSource("select_objects_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.ALL_SHAPES, Type = ApplyType.AllShapes,
-                    Image = ResourcesManagerWpf.GetImageSource("multiple_pages_32x32.png")
+                    Image = ResourcesManager.GetImageSource("multiple_pages_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SLIDES_TITLES, Type = ApplyType.SlideTitles,
-                    Image = ResourcesManagerWpf.GetImageSource("apply_to_titles_42x41.png")
+                    Image = ResourcesManager.GetImageSource("apply_to_titles_42x41.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_FILL_COLOR, Type = ApplyType.SameFillColor,
-                    Image = ResourcesManagerWpf.GetImageSource("color_picker_comment_fill_32x32.png")
+                    Image = ResourcesManager.GetImageSource("color_picker_comment_fill_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_TYPE, Type = ApplyType.SameType,
-                    Image = ResourcesManagerWpf.GetImageSource("shape_freeform_32x32.png")
+                    Image = ResourcesManager.GetImageSource("shape_freeform_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_NAME, Type = ApplyType.SameName,
-                    Image = ResourcesManagerWpf.GetImageSource("selection_pane_101x115.png")
+                    Image = ResourcesManager.GetImageSource("selection_pane_101x115.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_HEIGHT, Type = ApplyType.SameHeight,
-                    Image = ResourcesManagerWpf.GetImageSource("shape_height_40x40.png")
+                    Image = ResourcesManager.GetImageSource("shape_height_40x40.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_WIDTH, Type = ApplyType.SameWidth,
-                    Image = ResourcesManagerWpf.GetImageSource("shape_width_40x40.png")
+                    Image = ResourcesManager.GetImageSource("shape_width_40x40.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_SIZE, Type = ApplyType.SameSize,
-                    Image = ResourcesManagerWpf.GetImageSource("select_same_size_41x40.png")
+                    Image = ResourcesManager.GetImageSource("select_same_size_41x40.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_FONT_COLOR, Type = ApplyType.SameFontColor,
-                    Image = ResourcesManagerWpf.GetImageSource("font_dialog_power_point_32x32.png")
+                    Image = ResourcesManager.GetImageSource("font_dialog_power_point_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_FONT_NAME, Type = ApplyType.SameFontName,
-                    Image = ResourcesManagerWpf.GetImageSource("one_font_37x40.png")
+                    Image = ResourcesManager.GetImageSource("one_font_37x40.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_FONT_SIZE, Type = ApplyType.SameFontSize,
-                    Image = ResourcesManagerWpf.GetImageSource("font_size_increase_50x40.png")
+                    Image = ResourcesManager.GetImageSource("font_size_increase_50x40.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_TEXT, Type = ApplyType.SameText,
-                    Image = ResourcesManagerWpf.GetImageSource("select_same_text_32x32.png")
+                    Image = ResourcesManager.GetImageSource("select_same_text_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_COLOR, Type = ApplyType.SameLineColor,
-                    Image = ResourcesManagerWpf.GetImageSource("shape_outline_color_picker_32x32.png")
+                    Image = ResourcesManager.GetImageSource("shape_outline_color_picker_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_WEIGHT, Type = ApplyType.SameLineWeight,
-                    Image = ResourcesManagerWpf.GetImageSource("outline_weight_gallery_32x32.png")
+                    Image = ResourcesManager.GetImageSource("outline_weight_gallery_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_DASH_STYLE, Type = ApplyType.SameLineDashStyle,
-                    Image = ResourcesManagerWpf.GetImageSource("outline_dashes_gallery_32x32.png")
+                    Image = ResourcesManager.GetImageSource("outline_dashes_gallery_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_STYLE, Type = ApplyType.SameLineArrowBeginStyle,
-                    Image = ResourcesManagerWpf.GetImageSource("outline_demote_32x32.png")
+                    Image = ResourcesManager.GetImageSource("outline_demote_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_ARROW_END_STYLE, Type = ApplyType.SameLineArrowEndStyle,
-                    Image = ResourcesManagerWpf.GetImageSource("outline_promote_32x32.png")
+                    Image = ResourcesManager.GetImageSource("outline_promote_32x32.png")
                 },
                 new ApplyOption
                 {
                     Name = n.SHAPES_WITH_SAME_LINE_ARROW_BEGIN_AND_END_STYLE,
                     Type = ApplyType.SameLineArrowBeginAndEndStyle,
-                    Image = ResourcesManagerWpf.GetImageSource("diagram_reverse_classic_32x32.png")
+                    Image = ResourcesManager.GetImageSource("diagram_reverse_classic_32x32.png")
                 }
             };
 

@@ -1,5 +1,5 @@
 using SydaRel.Model.Library.Tombstones;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 

@@ -7,7 +7,8 @@ using SydaRel.Model.Tools;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 

@@ -15,7 +15,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -8,7 +8,7 @@ using SydaRel.ViewModels.Agenda.TableOfContent;
 using PuCommon.Model.Contracts;
 using PuCommon.Utils;
 using PuCommon.Views.Agenda;
-using PuCommon.Views.Converters;
+using ZaltaVan.Views.Converters;
 
 namespace SydaRel.Views.Agenda
 {

@@ -5,8 +5,8 @@ using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
 using PuCommon.Utils;
 using PuCommon.Views.Agenda;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations;
 
 namespace SydaRel.Views.Agenda
@@ -22,7 +22,7 @@ namespace SydaRel.Views.Agenda
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+            Icon = ResourcesManager.GetImageSource("agenda_110x110.png");
 
             // Initialize runs before the view model becomes the DataContext, so bindings see the
             // loaded settings.

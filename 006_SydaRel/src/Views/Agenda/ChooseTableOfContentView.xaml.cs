@@ -1,7 +1,7 @@
 using SydaRel.ViewModels.Agenda.TableOfContents;
 using SydaRel.Model.UserSettings;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using SydaRel.Model.Agenda.TableOfContent;
 
 namespace SydaRel.Views.Agenda
@@ -14,7 +14,7 @@ namespace SydaRel.Views.Agenda
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+            Icon = ResourcesManager.GetImageSource("agenda_110x110.png");
 
             _viewModel = new ChooseTableOfContentViewModel(userSettingsPpt);
             _viewModel.Initialize();

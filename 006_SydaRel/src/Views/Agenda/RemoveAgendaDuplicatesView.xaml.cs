@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.Agenda;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.Views.Agenda
@@ -15,7 +15,7 @@ namespace SydaRel.Views.Agenda
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+            Icon = ResourcesManager.GetImageSource("agenda_110x110.png");
 
             // Initialize runs before DataContext is set, so bindings attach to a view model whose
             // state is already loaded.

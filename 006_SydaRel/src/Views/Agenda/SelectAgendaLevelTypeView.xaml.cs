@@ -1,8 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.Views.Agenda
@@ -16,7 +16,7 @@ namespace SydaRel.Views.Agenda
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+            Icon = ResourcesManager.GetImageSource("agenda_110x110.png");
 
             // No Initialize call is made here, unlike the other agenda dialogs.
             _viewModel = new SelectAgendaLevelTypeViewModel();

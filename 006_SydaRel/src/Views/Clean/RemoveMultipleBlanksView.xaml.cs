@@ -5,7 +5,7 @@ namespace SydaRel.Views.Clean
     using ViewModels.Clean;
     using ZaltaVan.Model.CustomUI.Artefacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
-    using PuCommon.Views.Common;
+    using ZaltaVan.Views.Common;
 
     /// <summary>
     /// Interaction logic for RemoveMultipleBlanksView.xaml

@@ -1,8 +1,8 @@
 using ZaltaVan.Model.Actions;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.Content;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -23,7 +23,7 @@ namespace SydaRel.Views.Content
         {
             InitializeComponent();
             
-            Icon = ResourcesManagerWpf.GetImageSource("slide_pic_100x100.png");
+            Icon = ResourcesManager.GetImageSource("slide_pic_100x100.png");
 
             InsertSlidePicViewModel _viewModel = new InsertSlidePicViewModel(pptApplication, colorManager, slideHelper);
             // Initialized before becoming the DataContext, so bindings never see an uninitialized

@@ -6,7 +6,7 @@ using SydaRel.ViewModels.ContextualShapes;
 using SydaRel.Views;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;
 using UserControl=System.Windows.Controls.UserControl;
 using Window=System.Windows.Window;

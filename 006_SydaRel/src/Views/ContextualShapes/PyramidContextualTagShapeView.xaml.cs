@@ -6,8 +6,8 @@ using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using PuCommon.Messengers;
-using PuCommon.Views.Controls;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Views.Controls;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Constants;
 

@@ -2,7 +2,7 @@ using System.Windows.Controls;
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes;
 using Microsoft.Office.Interop.PowerPoint;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 
 namespace SydaRel.Views.ContextualShapes
 {

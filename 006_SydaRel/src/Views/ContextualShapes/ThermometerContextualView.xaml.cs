@@ -5,7 +5,7 @@ using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes;
 using SydaRel.Views;
 using PuCommon.Properties;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;
 using UserControl=System.Windows.Controls.UserControl;
 

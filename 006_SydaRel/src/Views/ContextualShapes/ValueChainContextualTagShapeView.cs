@@ -7,9 +7,9 @@ using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.ViewModels.Interfaces;
 using PuCommon.Messengers;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using PuOfficeComWrapper.Office;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Screens;
 
 namespace SydaRel.Views.ContextualShapes

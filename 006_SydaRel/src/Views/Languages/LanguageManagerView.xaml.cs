@@ -2,9 +2,9 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Languages;
-using PuCommon.Views.Common;
-using PuCommon.Views.Controls;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Controls;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Languages
 {
@@ -21,7 +21,7 @@ namespace SydaRel.Views.Languages
 
             // The window icon is the flag of the first chosen language. This needs at least one
             // chosen language; an empty list throws here.
-            Icon = ResourcesManagerWpf.GetImageSource($"PuCommon.Resources.Images.Flags.{pptLanguageService.GetChosenLanguages(userSettingsPpt)[0].LargeImageFileName}");
+            Icon = ResourcesManager.GetImageSource($"PuCommon.Resources.Images.Flags.{pptLanguageService.GetChosenLanguages(userSettingsPpt)[0].LargeImageFileName}");
 
             var viewModel = new LanguageManagerViewModel(customUiUpdater, userSettingsPpt, pptLanguageService);
 

@@ -1,6 +1,6 @@
 using SydaRel.ViewModels.Links;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Links
 {
@@ -19,7 +19,7 @@ namespace SydaRel.Views.Links
             // Handing the view model the window's Close lets it end the dialog without a reference
             // to the view.
             viewModel.Close = Close;
-            Icon = ResourcesManagerWpf.GetImageSource("excel_ppt_link_100x100.png");
+            Icon = ResourcesManager.GetImageSource("excel_ppt_link_100x100.png");
         }
 
         protected override string PuTitle { get; }

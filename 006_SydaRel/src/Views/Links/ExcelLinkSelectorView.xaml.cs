@@ -14,7 +14,7 @@ namespace SydaRel.Views.Links
             InitializeComponent();
             DataContext = viewModel;
             viewModel.Close = Close;
-            Icon = PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource("excel_ppt_link_100x100.png");
+            Icon = ZaltaVan.Model.Resources.ResourcesManager.GetImageSource("excel_ppt_link_100x100.png");
         }
 
         protected override string PuTitle { get; } = PuTranslations.Properties.Translations.LINK_SOURCE_SELECTION;

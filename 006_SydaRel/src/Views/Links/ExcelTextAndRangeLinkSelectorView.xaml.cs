@@ -1,7 +1,7 @@
 using System.Windows;
 using SydaRel.ViewModels.Links;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Links;
 
@@ -17,7 +17,7 @@ internal partial class ExcelTextAndRangeLinkSelectorView : BaseWindow
         // The view model closes the dialog through this delegate, so it never needs a reference to
         // the window.
         viewModel.Close = Close;
-        Icon = ResourcesManagerWpf.GetImageSource("excel_ppt_link_100x100.png");
+        Icon = ResourcesManager.GetImageSource("excel_ppt_link_100x100.png");
     }
 
     protected override string PuTitle { get; }

@@ -9,7 +9,7 @@ using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Messages;
 using SydaRel.ViewModels.Links;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 
 namespace SydaRel.Views.Links
 {

@@ -3,8 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using SydaRel.ViewModels.Organize;
 using SydaRel.Model.Organize;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using Application = System.Windows.Application;
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
 using SydaRel.Model.COM;
@@ -28,7 +28,7 @@ namespace SydaRel.Views.Organize
         internal OrganizeView(IUserSettingsManagerPpt userSettingsPpt, IPptApplication pptApplication, ISlideHelper slideHelper, IOrganizeManager organizeManager)
         {
             InitializeComponent();
-            Icon = ResourcesManagerWpf.GetImageSource("organize_thumbnails_100x100.png");
+            Icon = ResourcesManager.GetImageSource("organize_thumbnails_100x100.png");
             _viewModel = new OrganizeViewModel(userSettingsPpt, pptApplication, slideHelper, organizeManager);
             DataContext = _viewModel;
             if (_viewModel.Close == null)

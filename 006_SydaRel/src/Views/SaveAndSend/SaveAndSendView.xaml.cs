@@ -1,8 +1,8 @@
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Services;
 using SydaRel.ViewModels.SaveAndSend;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System.Windows;
@@ -14,7 +14,7 @@ namespace SydaRel.Views.SaveAndSend
         public SaveAndSendView(IPuServiceProvider serviceProvider, bool isSelectedSlideSelectionForced)
         {
             InitializeComponent();
-            Icon = ResourcesManagerWpf.GetImageSource("contact_us_100x100.png");
+            Icon = ResourcesManager.GetImageSource("contact_us_100x100.png");
             SaveAndSendViewModel viewModel = new SaveAndSendViewModel(
                 serviceProvider.GetService<SydaRel.Model.SaveAndSend.ISaveService>(),
                 serviceProvider.GetService<SydaRel.Model.SaveAndSend.ISendService>());

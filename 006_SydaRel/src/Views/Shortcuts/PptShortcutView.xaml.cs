@@ -1,7 +1,7 @@
 using System.Windows;
 using SydaRel.ViewModels.Shortcuts;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.Views.Shortcuts
@@ -11,7 +11,7 @@ namespace SydaRel.Views.Shortcuts
         public PptShortcutView()
         {
             InitializeComponent();
-            Icon = ResourcesManagerWpf.GetImageSource("help_keyboard_shortcuts_100x89.png");
+            Icon = ResourcesManager.GetImageSource("help_keyboard_shortcuts_100x89.png");
             // Initialization runs before binding, so the list exists on first display.
             PptShortcutViewModel viewModel = new PptShortcutViewModel();
             viewModel.Initialize();

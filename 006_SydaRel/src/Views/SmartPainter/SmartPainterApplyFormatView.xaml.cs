@@ -3,8 +3,8 @@ using ZaltaVan.Model.Services;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.SmartPainter;
 using SydaRel.ViewModels.SmartPainter;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -20,7 +20,7 @@ namespace SydaRel.Views.SmartPainter
         public SmartPainterApplyFormatView(IPptSmartPainterService pptSmartPainterService, IPuServiceProvider serviceProvider)
         {
             InitializeComponent();
-            Icon = ResourcesManagerWpf.GetImageSource("paste_apply_style_100x100.png");
+            Icon = ResourcesManager.GetImageSource("paste_apply_style_100x100.png");
             SmartPainterApplyFormatViewModel viewModel = new SmartPainterApplyFormatViewModel(pptSmartPainterService.GetCopyFormatInformation(), 
                 serviceProvider.GetService<IOfficeUndoService>(), serviceProvider.GetService<IPptApplicationProvider>().PptApplication, 
                 serviceProvider.GetService<IOfficeColorManager>(), serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(),

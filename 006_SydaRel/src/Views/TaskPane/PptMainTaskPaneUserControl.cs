@@ -21,7 +21,7 @@ using SydaRel.Views.Links;
 using PuCommon.Model.EventArgs;
 using PuCommon.Model.Events;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Views.Utilities;
 using PuOfficeComWrapper.Office;
 using System;

@@ -21,6 +21,7 @@ using CalreNix.ViewModels;
 using CalreNix.Views;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model;

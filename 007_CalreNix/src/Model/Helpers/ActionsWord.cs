@@ -11,6 +11,7 @@ using PuCommon.Properties;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using ZaltaVan.ViewModels.TaskPane;
 
 namespace CalreNix.Model.Helpers

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
@@ -44,7 +44,7 @@ namespace ZaltaVan.ViewModels.Colors.ColorPalette
         #endregion
 
         #region Properties
-        public ImageSource MoreColorsImage { get; } = ResourcesManagerWpf.GetImageSource("copy_icon.png");
+        public ImageSource MoreColorsImage { get; } = ResourcesManager.GetImageSource("copy_icon.png");
         public PuColor ChosenColor { get; set; }
         
         #region Vertical Theme and Sub-Theme Colors

@@ -1,5 +1,5 @@
 using ZaltaVan.ViewModels.Interfaces;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Windows.Input;
 
 namespace ZaltaVan.ViewModels.DesignTime.Common

@@ -1,7 +1,7 @@
 using ZaltaVan.ViewModels.Library.Charts;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using ZaltaVan.ViewModels.Library.Icons;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -2,7 +2,7 @@ using ZaltaVan.Model.Pictures;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using ZaltaVan.ViewModels.Library.Pictures;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

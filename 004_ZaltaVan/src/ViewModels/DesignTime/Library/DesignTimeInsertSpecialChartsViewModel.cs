@@ -4,7 +4,7 @@ using ZaltaVan.Model.PowerPoint;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Icons;
 using ZaltaVan.ViewModels.Library.SpecialCharts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -25,7 +25,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Progress;
 
 namespace ZaltaVan.ViewModels.Library.Charts
@@ -357,9 +357,9 @@ namespace ZaltaVan.ViewModels.Library.Charts
                 // shows the source-formatting icon.
                 if (!_userSettingsPu.ShouldInsertWithSourceFormatting)
                 {
-                    return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-source-formatting-sm.png");
+                    return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-source-formatting-sm.png");
                 }
-                return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-destination-formatting-sm.png");
+                return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-destination-formatting-sm.png");
             }
         }
 

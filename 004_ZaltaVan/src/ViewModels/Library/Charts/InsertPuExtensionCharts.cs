@@ -13,7 +13,7 @@ using ZaltaVan.Model.Images.Charts;
 using ZaltaVan.Model.Serialization.Charts;
 using ZaltaVan.ViewModels.Images.ImageLoading;
 using ZaltaVan.Model.Images;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Charts
 {

@@ -1,7 +1,7 @@
 using System;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Charts
 {

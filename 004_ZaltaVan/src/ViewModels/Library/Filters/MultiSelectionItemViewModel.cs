@@ -1,4 +1,4 @@
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 
 namespace ZaltaVan.ViewModels.Library.Filters

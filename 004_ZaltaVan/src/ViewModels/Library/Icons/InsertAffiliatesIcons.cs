@@ -3,7 +3,7 @@ using ZaltaVan.Model.Helpers;
 using PuCommon.Model.CentralMessages;
 using PuCommon.Model.Helpers;
 using PuCommon.ViewModels.Actions;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.ImagesLoaders;
 using System.Collections.Generic;
 using PuTranslations.Properties;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 
 

@@ -6,7 +6,7 @@ using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 
 

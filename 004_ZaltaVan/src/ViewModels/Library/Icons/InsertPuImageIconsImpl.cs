@@ -5,7 +5,7 @@ using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 
 

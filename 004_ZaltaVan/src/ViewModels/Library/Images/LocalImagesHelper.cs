@@ -16,7 +16,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Resources;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using Svg;
 
 namespace ZaltaVan.ViewModels.Library.Images

@@ -8,7 +8,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using ZaltaVan.ViewModels.Images;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

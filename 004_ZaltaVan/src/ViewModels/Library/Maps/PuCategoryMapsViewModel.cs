@@ -1,5 +1,5 @@
 using ZaltaVan.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 
 namespace ZaltaVan.ViewModels.Library.Maps

@@ -9,7 +9,7 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System.Windows.Media;
 using System.Windows.Input;

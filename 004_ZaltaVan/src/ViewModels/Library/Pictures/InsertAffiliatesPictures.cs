@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.ImagesLoaders;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

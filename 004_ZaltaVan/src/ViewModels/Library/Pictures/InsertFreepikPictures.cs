@@ -17,7 +17,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

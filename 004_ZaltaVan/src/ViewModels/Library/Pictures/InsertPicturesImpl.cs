@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

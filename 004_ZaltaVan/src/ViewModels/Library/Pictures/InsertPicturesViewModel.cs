@@ -25,9 +25,9 @@ using PuCommon.Model.Settings;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
@@ -114,15 +114,15 @@ namespace ZaltaVan.ViewModels.Library.Pictures
 
         private readonly Dictionary<string, InsertResourcesImpl> _publishedPicturesInsertion;
 
-        public ImageSource FromComputerImage { get; } = ResourcesManagerWpf.GetImageSource(Constants.IMAGE_FILE_FREE_PATH);
+        public ImageSource FromComputerImage { get; } = ResourcesManager.GetImageSource(Constants.IMAGE_FILE_FREE_PATH);
 
-        public ImageSource FromBingImage { get; } = ResourcesManagerWpf.GetImageSource(Constants.IMAGE_FILE_FREE_BING_PATH);
+        public ImageSource FromBingImage { get; } = ResourcesManager.GetImageSource(Constants.IMAGE_FILE_FREE_BING_PATH);
 
-        public ImageSource DeleteWhiteImage { get; } = ResourcesManagerWpf.GetImageSource(Constants.IMAGE_DELETE_WHITE_PATH);
+        public ImageSource DeleteWhiteImage { get; } = ResourcesManager.GetImageSource(Constants.IMAGE_DELETE_WHITE_PATH);
 
-        public ImageSource ReloadImage { get; } = ResourcesManagerWpf.GetImageSource(Constants.RELOAD_FREEPIK_PATH);
+        public ImageSource ReloadImage { get; } = ResourcesManager.GetImageSource(Constants.RELOAD_FREEPIK_PATH);
 
-        public ImageSource ReloadWhiteImage { get; } = ResourcesManagerWpf.GetImageSource(Constants.RELOAD_WHITE_FREEPIK_PATH);
+        public ImageSource ReloadWhiteImage { get; } = ResourcesManager.GetImageSource(Constants.RELOAD_WHITE_FREEPIK_PATH);
 
         public InsertPicturesViewModel(IPexelsPicturesManager pexelsPicturesManager, IUnsplashDownloadLocationLink unsplashDownloadLocationLink, ITaskPaneLibrarySettings taskPaneLibrarySettings, IUserSettingsManagerPu userSettingsPu, IOfficeVersionManager officeVersionManager, ISharedLibrariesService sharedLibrariesService, IDownloadFilesService downloadFilesService, INotificationManager notificationManager, IExtensionsLoaderService extensionsLoaderService)
         {

@@ -1,4 +1,4 @@
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using GalaSoft.MvvmLight.Helpers;
 using ZaltaVan.Commands.Common;
 using ZaltaVan.ViewModelPowerPoint;

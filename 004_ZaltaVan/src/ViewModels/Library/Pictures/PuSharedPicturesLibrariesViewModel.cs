@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.ViewModels.Library.AddIn;

@@ -1,7 +1,7 @@
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 
@@ -22,7 +22,7 @@ namespace ZaltaVan.Views.Colors.ColorPalette
 			InitializeComponent();
 			_viewModel = new ColorPaletteViewModel(colorManager, backgroundStyle);
 
-			Icon = ResourcesManagerWpf.GetImageSource("ColorPalette");
+			Icon = ResourcesManager.GetImageSource("ColorPalette");
 			DataContext = _viewModel;
 			// Close is only set when empty, so any handler already in place is kept.
 			if (_viewModel.Close == null)

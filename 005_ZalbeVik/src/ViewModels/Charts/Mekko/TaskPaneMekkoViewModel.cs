@@ -13,7 +13,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Mekko;
 using PuCommon.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 using PuTranslations;
 using System;
 using System.Windows.Input;

@@ -18,7 +18,7 @@ using ZaltaVan.ViewModels.Interfaces;
 using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace ZalbeVik.ViewModels.Charts.Tornado
 {

@@ -20,7 +20,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Waterfall;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace ZalbeVik.ViewModels.Charts.Waterfall
 {

@@ -9,7 +9,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Resources;
 using ZaltaVan.Model;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Converters;
 using Newtonsoft.Json;
 using PuCommon.Model.REST;

@@ -1,5 +1,5 @@
 using ZalbeVik.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 
 namespace ZalbeVik.ViewModels.Library.Templates
@@ -21,7 +21,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
         /// <summary>
         /// Only a check is stored; unchecking leaves the saved favourite category as it was.
         /// </summary>
-        private void OnIsFavoriteChecked(object sender, PuCommon.ViewModels.Common.PuCategoryViewModel e)
+        private void OnIsFavoriteChecked(object sender, ZaltaVan.ViewModels.Common.PuCategoryViewModel e)
         {
             if (e.IsFavorite)
             {
@@ -29,7 +29,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
             }
         }
 
-        public event EventHandler<PuCommon.ViewModels.Common.PuCategoryViewModel> IsFavoriteChecked;
+        public event EventHandler<ZaltaVan.ViewModels.Common.PuCategoryViewModel> IsFavoriteChecked;
         
         private readonly IUserSettingsManagerExcel _userSettingsExcel;
     }

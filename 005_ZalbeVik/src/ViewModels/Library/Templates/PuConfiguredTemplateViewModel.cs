@@ -2,7 +2,7 @@ using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library.Templates;
 using ZalbeVik.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 

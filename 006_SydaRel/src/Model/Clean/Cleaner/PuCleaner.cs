@@ -1,5 +1,5 @@
 using SydaRel.Model.Clean.Cleaner;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System.Collections.Generic;
 using System.Linq;
 

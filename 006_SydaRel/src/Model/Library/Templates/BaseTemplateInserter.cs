@@ -5,7 +5,7 @@ using SydaRel.Model.Library.Filters;
 using SydaRel.Model.Library.Filters.LayoutsSupported.Query;
 using SydaRel.ViewModels.Library.Tombstones;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Factories;

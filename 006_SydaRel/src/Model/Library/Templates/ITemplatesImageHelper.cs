@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Images;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.Model.Library.Templates
 {

@@ -10,7 +10,7 @@ using ZaltaVan.ViewModels.Images;
 using PuCommon.Model.DateAndTime;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.Model.Library.Templates
 {

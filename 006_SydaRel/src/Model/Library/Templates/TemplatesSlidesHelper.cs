@@ -1,5 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System;

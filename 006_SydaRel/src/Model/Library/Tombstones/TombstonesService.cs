@@ -21,7 +21,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System;

@@ -9,9 +9,9 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.UserSettings;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Resources;
 using SelectAgendaLevelTypeView = SydaRel.Views.Agenda.SelectAgendaLevelTypeView;
 
 namespace SydaRel.ViewModels.Agenda.SectionNumbers;
@@ -179,40 +179,40 @@ public class PuAgendaLevelViewModel
         switch (type)
         {
             case AgendaLevelType.None:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_none_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_none_82x82.png");
 
             case AgendaLevelType.Numbers:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_1_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_1_82x82.png");
 
             case AgendaLevelType.NumbersDot:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_1_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_1_dot_82x82.png");
 
             case AgendaLevelType.NumbersParenthesis:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_1_parenthesis_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_1_parenthesis_82x82.png");
 
             case AgendaLevelType.NumbersTwoDigits:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_01_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_01_82x82.png");
 
             case AgendaLevelType.NumbersDotTwoDigits:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_01_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_01_dot_82x82.png");
 
             case AgendaLevelType.NumbersParenthesisTwoDigits:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_01_parenthesis_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_01_parenthesis_82x82.png");
 
             case AgendaLevelType.RomanMaj:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_roman_maj_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_roman_maj_dot_82x82.png");
 
             case AgendaLevelType.LettersMajDot:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_a_maj_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_a_maj_dot_82x82.png");
 
             case AgendaLevelType.LettersMinParenthesis:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_a_min_parenthesis_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_a_min_parenthesis_82x82.png");
 
             case AgendaLevelType.LettersMinDot:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_a_min_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_a_min_dot_82x82.png");
 
             case AgendaLevelType.RomanMin:
-                return ResourcesManagerWpf.GetImageSource("agenda_section_number_roman_min_dot_82x82.png");
+                return ResourcesManager.GetImageSource("agenda_section_number_roman_min_dot_82x82.png");
 
             default:
                 throw new ArgumentOutOfRangeException();
@@ -227,18 +227,18 @@ public class PuAgendaLevelViewModel
 public class SelectAgendaLevelTypeViewModel : MainViewModel
 {
     #region Images
-    public ImageSource NoneImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_none_82x82.png");
-    public ImageSource NumbersImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_1_82x82.png");
-    public ImageSource NumbersDotImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_1_dot_82x82.png");
-    public ImageSource NumbersParenthesisImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_1_parenthesis_82x82.png");
-    public ImageSource NumbersTwoDigitsImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_01_82x82.png");
-    public ImageSource NumbersDotTwoDigitsImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_01_dot_82x82.png");
-    public ImageSource NumbersParenthesisTwoDigitsImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_01_parenthesis_82x82.png");
-    public ImageSource RomanMajImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_roman_maj_dot_82x82.png");
-    public ImageSource LettersMajDotImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_a_maj_dot_82x82.png");
-    public ImageSource LettersMinParenthesisImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_a_min_parenthesis_82x82.png");
-    public ImageSource LettersMinDotImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_a_min_dot_82x82.png");
-    public ImageSource RomanMinImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_section_number_roman_min_dot_82x82.png");
+    public ImageSource NoneImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_none_82x82.png");
+    public ImageSource NumbersImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_1_82x82.png");
+    public ImageSource NumbersDotImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_1_dot_82x82.png");
+    public ImageSource NumbersParenthesisImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_1_parenthesis_82x82.png");
+    public ImageSource NumbersTwoDigitsImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_01_82x82.png");
+    public ImageSource NumbersDotTwoDigitsImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_01_dot_82x82.png");
+    public ImageSource NumbersParenthesisTwoDigitsImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_01_parenthesis_82x82.png");
+    public ImageSource RomanMajImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_roman_maj_dot_82x82.png");
+    public ImageSource LettersMajDotImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_a_maj_dot_82x82.png");
+    public ImageSource LettersMinParenthesisImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_a_min_parenthesis_82x82.png");
+    public ImageSource LettersMinDotImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_a_min_dot_82x82.png");
+    public ImageSource RomanMinImage { get; } = ResourcesManager.GetImageSource("agenda_section_number_roman_min_dot_82x82.png");
     #endregion
     
     private ICommand? _selectAgendaLevelTypeCommand;

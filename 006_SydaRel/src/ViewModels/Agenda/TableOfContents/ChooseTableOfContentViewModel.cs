@@ -4,8 +4,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using SydaRel.Model.Agenda.TableOfContent;
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels.Agenda.TableOfContents;
 
@@ -19,10 +19,10 @@ internal class ChooseTableOfContentViewModel : MainViewModel
     private ICommand? _selectTableOfContentTypeCommand;
     private ICommand? _selectFavoritesTableOfContentTypeCommand;
     #region Images
-    public ImageSource FavoritesImage { get; } = ResourcesManagerWpf.GetImageSource("favorites_full_42x40.png");
-    public ImageSource FavoritesDisabledImage { get; } = ResourcesManagerWpf.GetImageSource("favorites_empty_45x42.png");
+    public ImageSource FavoritesImage { get; } = ResourcesManager.GetImageSource("favorites_full_42x40.png");
+    public ImageSource FavoritesDisabledImage { get; } = ResourcesManager.GetImageSource("favorites_empty_45x42.png");
     
-    public ImageSource PowerPointImage { get; } = ResourcesManagerWpf.GetImageSource("power_point_32x32.png");
+    public ImageSource PowerPointImage { get; } = ResourcesManager.GetImageSource("power_point_32x32.png");
     #endregion
 
     /// <summary>

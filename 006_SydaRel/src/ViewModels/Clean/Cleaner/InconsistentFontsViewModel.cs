@@ -7,7 +7,7 @@ using SydaRel.Model.Helpers;
 
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -20,8 +20,8 @@ using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.InputCommands;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -50,31 +50,31 @@ namespace SydaRel.ViewModels.Clean.Cleaner
 
         public TaskPaneCleanerManagerViewModel(IPuServiceProvider serviceProviderPpt)
         {
-			ExportOneImage                  = ResourcesManagerWpf.GetImageSource("export_slide_40x40.png");
-			ExportAllImage                  = ResourcesManagerWpf.GetImageSource("export_slides_76x76.png");
-			FixImage                        = ResourcesManagerWpf.GetImageSource("clean2_53x54.png");
-			FixAllImage                     = ResourcesManagerWpf.GetImageSource("clean2_all_75x75.png");
-			Delete2Image                    = ResourcesManagerWpf.GetImageSource("delete2_67x76.png");
-			DeleteAllImage                  = ResourcesManagerWpf.GetImageSource("delete2_all_40x40.png");
-			CleanedImage                    = ResourcesManagerWpf.GetImageSource("clean_done_40x40.png");
-			ShowImage                       = ResourcesManagerWpf.GetImageSource("show_32x32.png");
-			ShowAllImage                    = ResourcesManagerWpf.GetImageSource("show_32x32.png");
-			HideImage                       = ResourcesManagerWpf.GetImageSource("hide_50x50.png");
-			HideAllImage                    = ResourcesManagerWpf.GetImageSource("hide_50x50.png");
-			EditThemeFontsImage             = ResourcesManagerWpf.GetImageSource("theme_fonts_create_new_34x32.png");
-			ReplaceFontsImage               = ResourcesManagerWpf.GetImageSource("fonts_replace_fonts_64x64.png");
-			MovePreviousImage               = ResourcesManagerWpf.GetImageSource("move_previous_29x52.png");
-			MoveNextImage                   = ResourcesManagerWpf.GetImageSource("move_next_30x52.png");
-			SearchImage                     = ResourcesManagerWpf.GetImageSource("clean_search_42x42.png");
-			CheckAccessibilityImage         = ResourcesManagerWpf.GetImageSource("check_accessibility_64x64.png");
-			AltTextImage                    = ResourcesManagerWpf.GetImageSource("alt_text_64x64.png");
-            ReadingOrderPaneImage           = ResourcesManagerWpf.GetImageSource("reading_order_pane_64x64.png");
-            OptionsAccessibilityImage       = ResourcesManagerWpf.GetImageSource("check_accessibility_64x64.png");
-			AccessibilityHelpImage          = ResourcesManagerWpf.GetImageSource("accessibility_help_64x64.png");
-			SpellingImage                   = ResourcesManagerWpf.GetImageSource("spelling_64x64.png");
-			ReplaceColorImage               = ResourcesManagerWpf.GetImageSource("smart_art_change_colors_gallery_40x40.png");
-			SlideNumbersImage               = ResourcesManagerWpf.GetImageSource("number_insert_32x32.png");
-			ApplySelectiveFormatImage       = ResourcesManagerWpf.GetImageSource("bold_32x32.png");
+			ExportOneImage                  = ResourcesManager.GetImageSource("export_slide_40x40.png");
+			ExportAllImage                  = ResourcesManager.GetImageSource("export_slides_76x76.png");
+			FixImage                        = ResourcesManager.GetImageSource("clean2_53x54.png");
+			FixAllImage                     = ResourcesManager.GetImageSource("clean2_all_75x75.png");
+			Delete2Image                    = ResourcesManager.GetImageSource("delete2_67x76.png");
+			DeleteAllImage                  = ResourcesManager.GetImageSource("delete2_all_40x40.png");
+			CleanedImage                    = ResourcesManager.GetImageSource("clean_done_40x40.png");
+			ShowImage                       = ResourcesManager.GetImageSource("show_32x32.png");
+			ShowAllImage                    = ResourcesManager.GetImageSource("show_32x32.png");
+			HideImage                       = ResourcesManager.GetImageSource("hide_50x50.png");
+			HideAllImage                    = ResourcesManager.GetImageSource("hide_50x50.png");
+			EditThemeFontsImage             = ResourcesManager.GetImageSource("theme_fonts_create_new_34x32.png");
+			ReplaceFontsImage               = ResourcesManager.GetImageSource("fonts_replace_fonts_64x64.png");
+			MovePreviousImage               = ResourcesManager.GetImageSource("move_previous_29x52.png");
+			MoveNextImage                   = ResourcesManager.GetImageSource("move_next_30x52.png");
+			SearchImage                     = ResourcesManager.GetImageSource("clean_search_42x42.png");
+			CheckAccessibilityImage         = ResourcesManager.GetImageSource("check_accessibility_64x64.png");
+			AltTextImage                    = ResourcesManager.GetImageSource("alt_text_64x64.png");
+            ReadingOrderPaneImage           = ResourcesManager.GetImageSource("reading_order_pane_64x64.png");
+            OptionsAccessibilityImage       = ResourcesManager.GetImageSource("check_accessibility_64x64.png");
+			AccessibilityHelpImage          = ResourcesManager.GetImageSource("accessibility_help_64x64.png");
+			SpellingImage                   = ResourcesManager.GetImageSource("spelling_64x64.png");
+			ReplaceColorImage               = ResourcesManager.GetImageSource("smart_art_change_colors_gallery_40x40.png");
+			SlideNumbersImage               = ResourcesManager.GetImageSource("number_insert_32x32.png");
+			ApplySelectiveFormatImage       = ResourcesManager.GetImageSource("bold_32x32.png");
 
             _serviceProviderPpt = serviceProviderPpt;
 			// A placeholder cleaner with no action is created so the bindings are not null before

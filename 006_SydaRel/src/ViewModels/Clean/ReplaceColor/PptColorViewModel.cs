@@ -1,6 +1,6 @@
 using PuCommon.Model.Coloring;
 using ZaltaVan.ViewModels.Colors;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using SydaRel.Model;
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Messages;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
@@ -38,9 +38,9 @@ namespace SydaRel.ViewModels.ContextualShapes.Agenda
         private string _applyToButtonText;
         private ICommand _openAgendaPaneCommand;
         private ICommand _applyFormatToAllCommand;
-        public ImageSource ApplyFormatToAllImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_apply_format_to_all_108x108.png");
-        public ImageSource NumberFormatImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_number_format_37x36.png");
-        public ImageSource OpenAgendaPaneImage { get; } = ResourcesManagerWpf.GetImageSource("agenda_110x110.png");
+        public ImageSource ApplyFormatToAllImage { get; } = ResourcesManager.GetImageSource("agenda_apply_format_to_all_108x108.png");
+        public ImageSource NumberFormatImage { get; } = ResourcesManager.GetImageSource("agenda_number_format_37x36.png");
+        public ImageSource OpenAgendaPaneImage { get; } = ResourcesManager.GetImageSource("agenda_110x110.png");
 
         public AgendaDesignerContextualTagShapeViewModel(IOfficeColorProvider colorProvider, IShapeHelper shapeHelper, IMessenger messenger, IOfficeUndoService undoService,
             IAgendaHelper agendaHelper, IAgendaDesignerUpdaterProvider agendaDesignerUpdaterProvider, INotificationManager notificationManager,

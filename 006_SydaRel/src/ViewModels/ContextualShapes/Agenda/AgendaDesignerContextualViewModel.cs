@@ -14,7 +14,7 @@ using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
 namespace SydaRel.ViewModels.ContextualShapes.Agenda

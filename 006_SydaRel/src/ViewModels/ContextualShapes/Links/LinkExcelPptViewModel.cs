@@ -1,6 +1,6 @@
 using SydaRel.Model.COM;
 using SydaRel.Model.Links;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Windows.Input;
@@ -17,7 +17,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
         private readonly IExcelPptLinkCreator _excelPptLinkCreator;
         private ICommand _createLinkCommand;
 
-        public ImageSource ExcelImage { get; } = ResourcesManagerWpf.GetImageSource("excel_32x32.png");
+        public ImageSource ExcelImage { get; } = ResourcesManager.GetImageSource("excel_32x32.png");
 
         public LinkExcelPptViewModel(IOfficeColorProvider colorProvider, IShapeHelper shapeHelper, IExcelPptLinkCreator excelPptLinkCreator) : base(colorProvider, shapeHelper)
         {

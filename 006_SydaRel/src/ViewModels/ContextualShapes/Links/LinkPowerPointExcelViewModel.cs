@@ -15,7 +15,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.Views.Helpers;
+using ZaltaVan.Views.Helpers;
 
 namespace SydaRel.ViewModels.ContextualShapes.Links
 {

@@ -17,8 +17,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Inputs;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Helpers;
-using PuCommon.Views.Resources;
+using ZaltaVan.Views.Helpers;
+using ZaltaVan.Model.Resources;
 using PuSecurity.Model.Interfaces;
 using SydaRel.Model.Actions;
 using SydaRel.Model.Helpers;
@@ -51,9 +51,9 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
         private bool _hasMultipleLinks;
         private bool _shouldHideUnderline = false;
 
-        public ImageSource LinkImage { get; } = ResourcesManagerWpf.GetImageSource("excel_ppt_link_40x40.png");
+        public ImageSource LinkImage { get; } = ResourcesManager.GetImageSource("excel_ppt_link_40x40.png");
 
-        public ImageSource TargetImage { get; } = ResourcesManagerWpf.GetImageSource("target_43x42.png");
+        public ImageSource TargetImage { get; } = ResourcesManager.GetImageSource("target_43x42.png");
 
         public ManageExcelPptLinkViewModel(IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
         {
@@ -120,8 +120,8 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
         }
 
         public ImageSource ShowHideUnderlineImage => ShouldHideUnderline
-            ? ResourcesManagerWpf.GetImageSource("show_underline_41x42.png")
-            : ResourcesManagerWpf.GetImageSource("hide_underline_41x41.png");
+            ? ResourcesManager.GetImageSource("show_underline_41x42.png")
+            : ResourcesManager.GetImageSource("hide_underline_41x41.png");
 
         public override void Initialize(Shape shape)
         {

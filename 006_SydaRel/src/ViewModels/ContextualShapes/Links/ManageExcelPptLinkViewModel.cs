@@ -31,7 +31,7 @@ using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.Contextuals;
 using NotificationType = PuCommon.Model.Notifications.NotificationType;
 using PuCommon.Model.Tasks;
@@ -83,8 +83,8 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
             ITaskPaneManagerService taskPaneManagerService) 
             : base(colorProvider, shapeHelper)
         {
-            LinkImage = ResourcesManagerWpf.GetImageSource("excel_ppt_link_40x40.png");
-            TargetImage = ResourcesManagerWpf.GetImageSource("target_43x42.png");
+            LinkImage = ResourcesManager.GetImageSource("excel_ppt_link_40x40.png");
+            TargetImage = ResourcesManager.GetImageSource("target_43x42.png");
             _actionRegister = actionRegister;
             _pptApplication = pptApplication;
             _userSettingsPu = userSettingsPu;
@@ -162,8 +162,8 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
             get
             {
                 return ShouldHideUnderline
-                    ? ResourcesManagerWpf.GetImageSource("show_underline_41x42.png")
-                    : ResourcesManagerWpf.GetImageSource("hide_underline_41x41.png");
+                    ? ResourcesManager.GetImageSource("show_underline_41x42.png")
+                    : ResourcesManager.GetImageSource("hide_underline_41x41.png");
             }
         }
 

@@ -4,7 +4,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Scientific;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Windows.Media;
 using ZaltaVan.Model.Office;
@@ -17,9 +17,9 @@ namespace SydaRel.ViewModels.ContextualShapes.Organize
     /// </summary>
     internal class OrganizeContextualMultipleShapeViewModel : PptBaseWindowContextualMultipleShapeViewModel, IOrganizeSettings
     {
-        public ImageSource OrganizeImage { get; } = ResourcesManagerWpf.GetImageSource("organize_thumbnails_40x40.png");
-        public ImageSource RowsImage { get; } = ResourcesManagerWpf.GetImageSource("rows_43x42.png");
-        public ImageSource ColumnsImage { get; } = ResourcesManagerWpf.GetImageSource("columns_42x42.png");
+        public ImageSource OrganizeImage { get; } = ResourcesManager.GetImageSource("organize_thumbnails_40x40.png");
+        public ImageSource RowsImage { get; } = ResourcesManager.GetImageSource("rows_43x42.png");
+        public ImageSource ColumnsImage { get; } = ResourcesManager.GetImageSource("columns_42x42.png");
 
         private readonly IUserSettingsManagerPpt _userSettingsPpt;
         private ICommand _organizeCommand;

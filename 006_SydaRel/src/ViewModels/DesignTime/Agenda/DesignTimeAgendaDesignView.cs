@@ -3,7 +3,7 @@ using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.TableOfContent;
 using SydaRel.ViewModels.Agenda;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
@@ -52,13 +52,13 @@ internal class DesignTimeAgendaDesignView : IAgendaDesignViewModel
     public bool IsAllSectionsDividerChecked { get; set; } = true;
 
 
-    public ImageSource ShowAllSectionsImage { get; } = ResourcesManagerWpf.GetImageSource("show_all_sections_25x20.png");
-    public ImageSource ShowCurrentSectionImage { get; } = ResourcesManagerWpf.GetImageSource("show_current_section_25x20.png");
+    public ImageSource ShowAllSectionsImage { get; } = ResourcesManager.GetImageSource("show_all_sections_25x20.png");
+    public ImageSource ShowCurrentSectionImage { get; } = ResourcesManager.GetImageSource("show_current_section_25x20.png");
 
-    public ImageSource BreadcrumbsCurrentSectionImage { get; } = ResourcesManagerWpf.GetImageSource("breadcrumbs_current_section_25x20.png");
-    public ImageSource BreadcrumbsAllSectionsImage { get; } = ResourcesManagerWpf.GetImageSource("breadcrumbs_all_sections_25x20.png");
-    public ImageSource AlignTopImage { get; } = ResourcesManagerWpf.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignTopSmart.png");
-    public ImageSource AlignCenterImage { get; } = ResourcesManagerWpf.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignMiddleVerticalSmart.png");
+    public ImageSource BreadcrumbsCurrentSectionImage { get; } = ResourcesManager.GetImageSource("breadcrumbs_current_section_25x20.png");
+    public ImageSource BreadcrumbsAllSectionsImage { get; } = ResourcesManager.GetImageSource("breadcrumbs_all_sections_25x20.png");
+    public ImageSource AlignTopImage { get; } = ResourcesManager.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignTopSmart.png");
+    public ImageSource AlignCenterImage { get; } = ResourcesManager.GetImageSource("PuCommon.Resources.Images.MSO.Dark.ObjectsAlignMiddleVerticalSmart.png");
     public float MarginLeft { get; set; } = 10;
     public float MarginRightPosition { get; set; } = 10;
     public float MarginTop { get; set; } = 10;
@@ -73,7 +73,7 @@ internal class DesignTimeAgendaDesignView : IAgendaDesignViewModel
     public AgendaAlignment AgendaAlignment { get; set; } = AgendaAlignment.Center;
     public TableOfContentType TableOfContentsStyle { get; set; } = TableOfContentType.TableOfContent1;
 
-    public ImageSource TableOfContentsTabularImage { get; } = ResourcesManagerWpf.GetImageSource("show_all_sections_25x20.png");
-    public ImageSource TableOfContentsDiagonalImage { get; } = ResourcesManagerWpf.GetImageSource("toc_diagonal_25x20.png");
-    public ImageSource TableOfContentsArcImage { get; } = ResourcesManagerWpf.GetImageSource("toc_arc_25x20.png");
+    public ImageSource TableOfContentsTabularImage { get; } = ResourcesManager.GetImageSource("show_all_sections_25x20.png");
+    public ImageSource TableOfContentsDiagonalImage { get; } = ResourcesManager.GetImageSource("toc_diagonal_25x20.png");
+    public ImageSource TableOfContentsArcImage { get; } = ResourcesManager.GetImageSource("toc_arc_25x20.png");
 }

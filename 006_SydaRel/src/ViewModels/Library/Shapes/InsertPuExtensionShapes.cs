@@ -11,7 +11,7 @@ using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Library.Shapes

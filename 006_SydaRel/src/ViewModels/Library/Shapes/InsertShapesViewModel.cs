@@ -15,7 +15,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Resources;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Library.Shapes
@@ -47,8 +47,8 @@ namespace SydaRel.ViewModels.Library.Shapes
 		public List<InsertPuExtensionShapes> PuExtensionsShapes = new List<InsertPuExtensionShapes>();
 
 		public ImageSource ShapesShowDescriptionsImage => !ShowDescription
-			? ResourcesManagerWpf.GetImageSource("icons_hide_descriptions_112x110.png")
-			: ResourcesManagerWpf.GetImageSource("icons_show_descriptions_110x110.png");
+			? ResourcesManager.GetImageSource("icons_hide_descriptions_112x110.png")
+			: ResourcesManager.GetImageSource("icons_show_descriptions_110x110.png");
 
 		public ICommand ShapesShowDescriptionsSwitchCommand =>
 			_shapesShowDescriptionsSwitchCommand ?? (_shapesShowDescriptionsSwitchCommand = RelayCommandFactory.CreateRelayCommand(

@@ -1,6 +1,6 @@
 using System;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.ViewModels.Library.Shapes
 {

@@ -18,7 +18,7 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Helpers;
 using PuCommon;

@@ -8,7 +8,7 @@ using myModel;
 using PuOfficeComWrapper.Interfaces;
 using ZaltaVan.Model.Constants;
 using GalaSoft.MvvmLight.Command;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Model.Properties;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.Model.Cloud.Trade;

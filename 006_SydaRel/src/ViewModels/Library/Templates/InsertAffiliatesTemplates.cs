@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ZaltaVan.ViewModels;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model;
 

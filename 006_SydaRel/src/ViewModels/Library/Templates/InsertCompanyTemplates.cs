@@ -28,7 +28,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using SydaRel.View.Pages.Library.Insert;
     using SydaRel.View.Pages.Library.Insert.Templates.CompanyTemplate;
     using SydaRel.View.Wpf.Management.Controls.TemplatesSimpleList;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.IO;
     using PuCommon.Model.Logging;
     using PuCommon.Model.Progress;

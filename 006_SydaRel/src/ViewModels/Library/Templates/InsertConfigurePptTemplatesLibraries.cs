@@ -14,7 +14,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;
     using SydaRel.Model.UserSettings;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
     using PuTranslations.Properties;
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using SydaRel.View.Pages.Library.Insert;
     using SydaRel.View.Pages.Library.Insert.Templates.ConfiguredTemplate;
     using SydaRel.View.Wpf.Management.Controls.TemplatesSimpleList;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.Logging;
     using PuTranslations.Properties;
     using SydaRel.View.Wpf.Controls;

@@ -16,7 +16,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model.Database;
     using SydaRel.Model.Cache;
     using SydaRel.Model.UserSettings;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.Logging;
     using SydaRel.View.UserDialogs;
 

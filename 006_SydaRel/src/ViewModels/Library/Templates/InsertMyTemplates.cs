@@ -232,7 +232,7 @@ namespace SydaRel.ViewModels.Library.Templates
         {
             return base.UpdateIsLazyLoaded(images);
         }
-        List<PuImageBaseViewModel> IInsertMyTemplates.OnlyGetImagesInCategory(PuCommon.ViewModels.Common.PuCategoryViewModel horizontalCategory, PuCommon.ViewModels.Common.PuCategoryViewModel verticalCategory, ImageSortOrder sortOrder)
+        List<PuImageBaseViewModel> IInsertMyTemplates.OnlyGetImagesInCategory(ZaltaVan.ViewModels.Common.PuCategoryViewModel horizontalCategory, ZaltaVan.ViewModels.Common.PuCategoryViewModel verticalCategory, ImageSortOrder sortOrder)
         {
             return base.OnlyGetImagesInCategory(horizontalCategory, verticalCategory, sortOrder);
         }

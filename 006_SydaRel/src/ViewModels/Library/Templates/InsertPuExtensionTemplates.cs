@@ -18,7 +18,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model.Logging;
     using PuCommon.Model.Progress;
     using PuCommon.Model.Resources;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,5 +1,5 @@
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 
 namespace SydaRel.ViewModels.Library.Templates

@@ -20,8 +20,8 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.TypedEventHandlers;
-using PuCommon.ViewModels.Common;
-using PuCommon.Views.Resources;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System;
@@ -77,9 +77,9 @@ namespace SydaRel.ViewModels.Library.Tombstones
             _dictDataLinks       = new Dictionary<string, int>();
             _stylesIndexesOpened = new HashSet<int>();
             SelectedTombstones   = [];
-            SelectAllImage       = ResourcesManagerWpf.GetImageSource("select_all_97x113.png");
+            SelectAllImage       = ResourcesManager.GetImageSource("select_all_97x113.png");
             _tombstoneErrors     = [];
-            LayoutImage          = ResourcesManagerWpf.GetImageSource("agenda_design_is_checked_90x110.png");
+            LayoutImage          = ResourcesManager.GetImageSource("agenda_design_is_checked_90x110.png");
             PuContract.RequiresNotNull(PuContract.CheckParam(tombstonesService, nameof(tombstonesService)));
             _tombstonesService  = tombstonesService;
             _userSettingsPpt    = userSettingsPpt;
@@ -654,7 +654,7 @@ namespace SydaRel.ViewModels.Library.Tombstones
         {
             get
             {
-                return IsMultiTombstonesInsertion ? ResourcesManagerWpf.GetImageSource("tombstones_multi_insert_57x65.png") : ResourcesManagerWpf.GetImageSource("tombstones_insert_58x70.png");
+                return IsMultiTombstonesInsertion ? ResourcesManager.GetImageSource("tombstones_multi_insert_57x65.png") : ResourcesManager.GetImageSource("tombstones_insert_58x70.png");
             }
         }
 

@@ -9,7 +9,7 @@ namespace SydaRel.ViewModels.Library.Tombstones
     /// Base for the column-header view models of the library table; each wraps one Header and
     /// reports whether the user has touched its filter.
     /// </summary>
-    public abstract class HeaderViewModel : PuCommon.ViewModels.Common.MainViewModel
+    public abstract class HeaderViewModel : ZaltaVan.ViewModels.Common.MainViewModel
     {
         private Header _header;
         public Header Header
@@ -132,7 +132,7 @@ namespace SydaRel.ViewModels.Library.Tombstones
             RaisePropertyChangedMvvmLight("IsSelectAll");
         }
     }
-    public class MultiSelectionItemViewModel : PuCommon.ViewModels.Common.MainViewModel
+    public class MultiSelectionItemViewModel : ZaltaVan.ViewModels.Common.MainViewModel
     {
         private readonly EventHandler<MultiSelectionItemViewModel> _onIsCheckedChange;
         private string _value;

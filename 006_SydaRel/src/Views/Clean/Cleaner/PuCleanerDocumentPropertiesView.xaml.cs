@@ -1,5 +1,5 @@
 using SydaRel.Model.Clean.Cleaner;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Services;
 using ZaltaVan.Views.TaskPane;
 using SydaRel.ViewModels.Clean.Cleaner;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using System.Windows;
 using System.Windows.Controls;
 

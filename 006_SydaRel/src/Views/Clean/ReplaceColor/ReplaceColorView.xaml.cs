@@ -2,12 +2,12 @@ using System.Windows;
 using System.Windows.Controls;
 using SydaRel.ViewModels.Clean.ReplaceColor;
 using PuCommon.Model.Settings;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Services;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.Details;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Settings;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
@@ -34,7 +34,7 @@ namespace SydaRel.Views.Clean.ReplaceColor
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("smart_art_change_colors_gallery_100x100.png");
+            Icon = ResourcesManager.GetImageSource("smart_art_change_colors_gallery_100x100.png");
 
             _viewModel = new ReplaceColorViewModel(serviceProvider);
             this.DataContext = _viewModel;

@@ -5,8 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using PuCommon.Model.Notifications;
 using SydaRel.Model.Helpers;
-using PuCommon.Views.Resources;
-using PuCommon.Views.Common;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 
 namespace SydaRel.Views.Clean.SelectiveFormatting
@@ -26,7 +26,7 @@ namespace SydaRel.Views.Clean.SelectiveFormatting
         {
             InitializeComponent();
 
-            Icon = ResourcesManagerWpf.GetImageSource("bold_100x100.png");
+            Icon = ResourcesManager.GetImageSource("bold_100x100.png");
 
             _viewModel = new SelectiveFormattingViewModel(colorManager, colorProvider, notificationManager, allSlideCheckerHelper);
             this.DataContext = _viewModel;

@@ -3,7 +3,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Charts;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace SydaRel.Views.ContextualShapes.Charts

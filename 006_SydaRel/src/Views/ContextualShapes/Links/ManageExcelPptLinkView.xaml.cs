@@ -4,7 +4,7 @@ using System;
 using PowerUser.Shell.Cache;
 using GalaSoft.MvvmLight;
 using PuOfficeComWrapper.Ppt;
-using PuCommon.Views.Controls;
+using ZaltaVan.Views.Controls;
 using PuCommon.Messengers;
 using PuOfficeComWrapper.Office;
 using SydaRel.ViewModels.Library;

@@ -4,7 +4,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Links;
 using PuCommon.Properties;
-using PuCommon.Views.Common;
+using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;
 using UserControl=System.Windows.Controls.UserControl;
 

@@ -18,9 +18,9 @@ namespace CalreNix.ViewModels.Library.Maps
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;
     using PuCommon.Model.Resources;
-    using PuCommon.ViewModels.Common;
+    using ZaltaVan.ViewModels.Common;
 
-    using PuCommon.Views.Helpers;
+    using ZaltaVan.Views.Helpers;
 
     public class TaskPaneDataMapsViewModel : MainViewModel, IButtonColorPalette, IButtonColorPalette2
     {

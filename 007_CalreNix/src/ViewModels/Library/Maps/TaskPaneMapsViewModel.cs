@@ -24,9 +24,8 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.ViewModels.Common;
-using PuCommon.ViewModels.Interfaces;
-using PuCommon.Views.Helpers;
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Helpers;
 using Color = System.Drawing.Color;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
 

@@ -6,7 +6,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Library.Templates;

@@ -15,7 +15,7 @@ using PuCommon.Model;
 using PuCommon.Model.Context.Word;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers.Extensions;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Common.PowerUser;
 using PuCommon.ViewModels.Context.Word;
 

@@ -5,7 +5,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library.Templates;
 using PuCommon;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.Model.Images;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Images;
 using PuTranslations.Properties;
 using PuCommon.Model.Progress;

@@ -5,8 +5,9 @@ using System.Windows.Input;
 using ZaltaVan.Model.Library.Charts.Contextual;
 using GalaSoft.MvvmLight;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels;
+using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Charts.Contextual

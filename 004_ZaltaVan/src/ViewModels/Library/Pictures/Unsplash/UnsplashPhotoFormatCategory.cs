@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Library.Pictures.Unsplash

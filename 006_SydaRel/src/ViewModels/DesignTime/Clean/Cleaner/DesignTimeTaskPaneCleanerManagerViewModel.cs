@@ -4,7 +4,7 @@ using ZaltaVan.Model.ViewModels.Clean.Cleaner.Objects;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Shapes.Clean.Cleaner;
 using SydaRel.ViewModels.Clean.Cleaner;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels.DesignTime.Clean.Cleaner
 {

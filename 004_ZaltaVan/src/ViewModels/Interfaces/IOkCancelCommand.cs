@@ -1,0 +1,9 @@
+namespace ZaltaVan.ViewModels.Interfaces
+{
+    /// <summary>
+    /// A dialog view model with both an OK and a Cancel command.
+    /// </summary>
+    public interface IOkCancelCommand : IOkCommand, ICancelCommand
+    {
+    }
+}
