@@ -35,6 +35,35 @@ namespace ZaltaVan.Model
 
         public int Rgb => ColorHelper.GetColor(Color);
 
+        public static PuColor CreateFromHtmlColor(string hexaColor) => new PuColor(hexaColor);
+
+        public static PuColor CreateFromGdi(Color color) => new PuColor(color);
+
+        public static PuColor CreateFromRgb(int r, int g, int b) => new PuColor(Color.FromArgb(r, g, b));
+
+        /// <summary>
+        /// From Office's colour value, 0x00BBGGRR.
+        /// </summary>
+        public static PuColor CreateFromWin32(int win32Color) => new PuColor(ColorTranslator.FromWin32(win32Color));
+
+        /// <summary>
+        /// Office's colour value, 0x00BBGGRR.
+        /// </summary>
+        public int ToWin32Color() => ColorTranslator.ToWin32(Color);
+
+        /// <summary>
+        /// True when each of R, G and B differs by at most tolerance; alpha is ignored.
+        /// </summary>
+        public bool AlmostEquals(PuColor other, int tolerance)
+        {
+            return other != null
+                   && Math.Abs(Color.R - other.Color.R) <= tolerance
+                   && Math.Abs(Color.G - other.Color.G) <= tolerance
+                   && Math.Abs(Color.B - other.Color.B) <= tolerance;
+        }
+
+        public override string ToString() => HexaColor;
+
         /// <summary>
         /// Colours count as similar when each of R, G and B differs by at most 15; alpha is
         /// ignored. For example, (100,100,100) and (115,90,100) are similar, but (116,100,100) is

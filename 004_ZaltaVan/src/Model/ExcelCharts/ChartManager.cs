@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Serialization;

@@ -1,4 +1,5 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.Model.ExcelCharts
 {

@@ -1,4 +1,5 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Office

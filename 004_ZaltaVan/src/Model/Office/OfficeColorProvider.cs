@@ -1,5 +1,6 @@
 using ZaltaVan.Views.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

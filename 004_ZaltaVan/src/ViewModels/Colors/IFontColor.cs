@@ -1,4 +1,5 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using System.Windows.Input;
 
 namespace ZaltaVan.ViewModels.Colors

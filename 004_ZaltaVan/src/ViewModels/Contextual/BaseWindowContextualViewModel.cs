@@ -4,6 +4,7 @@ using ZaltaVan.Model.Office;
 using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

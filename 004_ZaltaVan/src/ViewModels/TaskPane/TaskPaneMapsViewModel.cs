@@ -2,6 +2,7 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialog;

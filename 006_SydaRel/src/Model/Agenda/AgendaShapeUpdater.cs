@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.COM;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;

@@ -7,6 +7,7 @@ using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.Tools;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 

@@ -25,6 +25,7 @@ using SydaRel.Model.Tools;
 using SydaRel.Views.Content.Tools;
 using SydaRel.Views.SmartPainter;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;

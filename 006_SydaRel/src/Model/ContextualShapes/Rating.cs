@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Abstract;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Resources;
 using System;
 using System.ComponentModel;

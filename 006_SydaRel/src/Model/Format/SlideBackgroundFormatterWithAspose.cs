@@ -3,6 +3,7 @@ using System.Linq;
 using Aspose.Slides;
 using Aspose.Slides.Effects;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;

@@ -1,6 +1,8 @@
 using Aspose.Slides;
 using Aspose.Slides.Theme;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using PuCommon.Model.IO;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Select

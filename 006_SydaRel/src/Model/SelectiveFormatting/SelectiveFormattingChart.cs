@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Clean;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.SelectiveFormatting

@@ -4,6 +4,7 @@ using Microsoft.Office.Core;
 using SydaRel.Model.Clean;
 using SydaRel.Model.ShapeAction;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 

@@ -3,6 +3,7 @@ using System;
 using Microsoft.Office.Core;
 using SydaRel.Model.Clean;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;

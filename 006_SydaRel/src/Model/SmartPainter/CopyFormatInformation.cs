@@ -6,6 +6,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.SmartPainter.Properties;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.IO;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -1,5 +1,6 @@
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.StickyNotes

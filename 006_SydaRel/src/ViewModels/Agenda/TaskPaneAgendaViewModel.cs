@@ -28,6 +28,7 @@ using SydaRel.Model.Messages;
 using SydaRel.Model.UserSettings;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -8,6 +8,7 @@ using SydaRel.Model.COM;
 using SydaRel.Model.ContextualShapes;
 using SydaRel.Model.Library.Shapes;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Utility;

@@ -1,6 +1,7 @@
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;

@@ -12,6 +12,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Tools;
 
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;

@@ -1,4 +1,5 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Library.Maps

@@ -15,6 +15,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;

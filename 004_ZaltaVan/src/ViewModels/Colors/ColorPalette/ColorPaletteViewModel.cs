@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;

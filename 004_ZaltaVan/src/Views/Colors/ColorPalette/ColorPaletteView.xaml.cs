@@ -1,5 +1,6 @@
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;

@@ -1,6 +1,7 @@
 using Microsoft.Office.Core;
 using Newtonsoft.Json;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;

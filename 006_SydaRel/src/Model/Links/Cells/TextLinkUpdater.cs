@@ -7,6 +7,7 @@ using ZaltaVan.Model.Pivot;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Properties;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Extensions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;

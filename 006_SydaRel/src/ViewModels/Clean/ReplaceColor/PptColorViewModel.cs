@@ -1,4 +1,6 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Colors;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

@@ -1,5 +1,7 @@
 using SydaRel.Model;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;

@@ -14,6 +14,8 @@ using SydaRel.Model.Clean.Cleaner.ReplaceColor;
 using SydaRel.Model.COM.Extensions;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
 using PuCommon.ViewModels;

@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Agenda.Designer;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using System.Collections.Generic;
 using System.Windows;
 

@@ -5,6 +5,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.COM.Extensions;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.SlideChecking;
 using PuOfficeComWrapper.Office;
