@@ -1,6 +1,7 @@
 using System;
 using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Interfaces;
@@ -26,9 +27,18 @@ namespace ZaltaVan.ViewModels.Common
                     () =>
                     {
                         LogHelper.Information("Cancel pressed");
+                        DoCancel();
                         Close();
                     }));
             }
+        }
+
+        /// <summary>
+        /// Runs on Cancel before the view closes, so a caller reading the view model afterwards can
+        /// tell a cancelled dialog.
+        /// </summary>
+        protected virtual void DoCancel()
+        {
         }
 
         #region cambios en propiedades de vm
@@ -64,6 +74,14 @@ namespace ZaltaVan.ViewModels.Common
             RaisePropertyChanged(propertyName, oldValue, newValue);
             return true;
 
+        }
+
+        /// <summary>
+        /// Takes the name of the calling property.
+        /// </summary>
+        protected bool SetProperty<TProperty>(ref TProperty fieldRef, TProperty newValue, [CallerMemberName] string propertyName = null)
+        {
+            return SetProperty(propertyName, ref fieldRef, newValue);
         }
 
         /// <summary>
