@@ -12,6 +12,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
+using PuCommon.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.Generic;

@@ -26,6 +26,7 @@ using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Resources;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {
@@ -299,7 +300,7 @@ namespace ZaltaVan.ViewModels.CommandCenter
             // without an icon.
             if (imagePath != null && imagePath.EndsWith(".png"))
             {
-                imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                imageSource = ResourcesManager.GetImageSource(imagePath);
             }
 
             IPuAction? action = null;

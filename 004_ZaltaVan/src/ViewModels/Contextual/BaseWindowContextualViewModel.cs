@@ -5,6 +5,9 @@ using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
+using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
+using PuOfficeComWrapper.Office;
 using Log = PuCommon.Model.Logging.LogHelper;
 using ZaltaVan.Model;
 

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Server;
 using ZaltaVan.Views.Common;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -11,6 +12,10 @@ using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Server;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Licenses;
+using PuCommon.Model.Dispatching;
+using PuCommon.ViewModels;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.License;
 using PuTranslations.Properties;
 
@@ -43,7 +48,7 @@ namespace ZaltaVan.ViewModels.Emails
             _email = string.Empty;
             _activationCode = string.Empty;
             _canSendCode = true;
-            ArrowActivationHelpImage = ResourcesManagerWpf.GetImageSource("arrow");
+            ArrowActivationHelpImage = ResourcesManager.GetImageSource("arrow");
             SendActivationCodeAgainEmail = string.Empty;
         }
 
@@ -237,7 +242,7 @@ namespace ZaltaVan.ViewModels.Emails
         {
             get
             {
-                return ResourcesManagerWpf.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
+                return ResourcesManager.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
             }
         }
 

@@ -6,6 +6,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
@@ -26,7 +27,7 @@ namespace ZaltaVan.Views.AboutYourLicense
 		{
 			InitializeComponent();
 
-			Icon = ResourcesManagerWpf.GetImageSource("Help");
+			Icon = ResourcesManager.GetImageSource("Help");
 
 			var viewModel = new AboutYourLicenseViewModel(customUiUpdater, installationService, versionManager, notificationManager, emailService, emailActions);
 			DataContext = viewModel;

@@ -11,6 +11,8 @@ using ZaltaVan.Model.Scientific;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Controls;
 using PuCommon.Views.Resources;
+using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 #endregion
@@ -35,7 +37,7 @@ namespace ZaltaVan.Views.CommandCenter
 		{
 			InitializeComponent();
 
-			Icon = ResourcesManagerWpf.GetImageSource("App_16x16");
+			Icon = ResourcesManager.GetImageSource("App_16x16");
 			_viewModel = viewModel;
 			_userSettings = userSettings;
 			DataContext = _viewModel;

@@ -6,6 +6,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Views.FileTemplates;
@@ -18,7 +19,7 @@ public partial class FileTemplateSelectionView : BaseWindow
     {
         _viewModel = viewModel;
         DataContext = viewModel;
-        Icon = ResourcesManagerWpf.GetImageSource(Gp.pngImport);
+        Icon = ResourcesManager.GetImageSource(Gp.pngImport);
 
         // Only fills Close when the view model has none, so a close action set beforehand wins.
         // Runs before InitializeComponent.
