@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Names : IEnumerable
     {
+        Name Add(object Name = null, object RefersTo = null, object Visible = null, object MacroType = null, object ShortcutKey = null, object Category = null, object NameLocal = null, object RefersToLocal = null, object CategoryLocal = null, object RefersToR1C1 = null, object RefersToR1C1Local = null);
         int Count { get; }
         Name Item(object Index = null, object IndexLocal = null, object RefersTo = null);
     }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Windows : IEnumerable
     {
+        Window this[object Index] { get; }
     }
 }

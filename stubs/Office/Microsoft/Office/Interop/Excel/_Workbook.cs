@@ -8,6 +8,16 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Workbook
     {
+        // Members the add-ins' workbook wrapper reads.
+        void Activate();
+        XlFileFormat FileFormat { get; }
+        string Password { get; set; }
+        string Path { get; }
+        bool ReadOnlyRecommended { get; set; }
+        void Save();
+        bool Saved { get; set; }
+        Microsoft.Office.Core.OfficeTheme Theme { get; }
+        Windows Windows { get; }
         Chart ActiveChart { get; }
         dynamic ActiveSheet { get; }
         Application Application { get; }
