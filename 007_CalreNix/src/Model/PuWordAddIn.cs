@@ -56,11 +56,13 @@ namespace CalreNix.Model
         private OfficeActionManagerWord _officeActionManager;
         private IUserSettingsManagerWord _applicationUserSettings;
         private PuCustomUiControls _customUiControls;
+        private ApplicationWord _puApplicationWord;
+        private FileTemplates.WordFileTemplatesManager _fileTemplatesManager;
 
         #endregion
 
         public PuWordAddIn() 
-            : base("Word")
+            : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.Syncronous))
         {
 
         }

@@ -106,6 +106,7 @@ namespace PuTranslations.Properties
         public static string BELOW => ResourceManager.GetString("BELOW", Culture);
         public static string BEST_FIT => ResourceManager.GetString("BEST_FIT", Culture);
         public static string BEST_KEYBOARD_SHORTCUTS_FOR_POWERPOINT => ResourceManager.GetString("BEST_KEYBOARD_SHORTCUTS_FOR_POWERPOINT", Culture);
+        public static string BEST_KEYBOARD_SHORTCUTS_FOR_WORD => ResourceManager.GetString("BEST_KEYBOARD_SHORTCUTS_FOR_WORD", Culture);
         public static string BILLIONS => ResourceManager.GetString("BILLIONS", Culture);
         public static string BLACK_AND_WHITE => ResourceManager.GetString("BLACK_AND_WHITE", Culture);
         public static string BLACK_B => ResourceManager.GetString("BLACK_B", Culture);

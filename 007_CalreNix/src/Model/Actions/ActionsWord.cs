@@ -68,6 +68,12 @@ namespace CalreNix.Model.Actions
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 
+        public static void Find()
+        {
+            var view = new WordFindView();
+            DialogHelper.Instance.ShowAsOfficeDialog(view);
+        }
+
         public static void OpenShortCuts()
         {
             var view = new ShortCutWordView();

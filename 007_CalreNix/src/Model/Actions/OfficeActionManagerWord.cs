@@ -14,6 +14,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using CalreNix.Model.Actions.Keyboard;
+using ZaltaVan.Model.TaskPane;
+using ZaltaVan.ViewModels.TaskPane;
 
 namespace CalreNix.Model.Actions
 {
@@ -167,6 +169,11 @@ namespace CalreNix.Model.Actions
                     {
                         switch (controlId)
                         {
+                            case "btnDefaultHelp":
+                            case "btnFind":
+                                ActionsWord.Find();
+                                break;
+
                             case "btnWordShortcuts":
                                 ActionsWord.OpenShortCuts();
                                 break;
@@ -211,6 +218,79 @@ namespace CalreNix.Model.Actions
             catch (Exception ex)
             {
                 NotificationManager.AddErrorNotification(ex, true);
+            }
+        }
+
+        /// <summary>
+        /// No button shows as pressed while the document is protected or in slide show. The Tab
+        /// Explorer pane, once loaded and visible, is shown again for the current document.
+        /// </summary>
+        public override bool IsPressed(string controlId)
+        {
+            try
+            {
+                if (OfficeGlobals.Instance.PuOfficeApplication.IsProtectedOrInSlideShow)
+                {
+                    return false;
+                }
+
+                var taskPaneManagerService = ServiceProvider.GetService<ITaskPaneManagerService>();
+
+                switch (controlId)
+                {
+                    case "btnDefaultLibrary":
+                        return taskPaneManagerService.IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.Library);
+
+                    case "btnTabExplorer":
+                        // Tab Explorer taskpane needs to be actively loaded
+                        if (!taskPaneManagerService.IsTaskPanePresent(TaskPaneEnum.TabExplorer))
+                        {
+                            return false;
+                        }
+                        break;
+
+                    default:
+                        return false;
+                }
+
+                var isVisible = taskPaneManagerService.IsTaskPaneVisible(TaskPaneEnum.TabExplorer, TaskPaneTabExplorerViewModel.TaskPaneTitle);
+
+                if (isVisible)
+                {
+                    ActionsWord.ToggleTabExplorerPane(true, ServiceProvider);
+                }
+
+                return isVisible;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The Tab Explorer button is regular size with a valid licence and large otherwise.
+        /// </summary>
+        public override Microsoft.Office.Core.RibbonControlSize GetSize(string controlId)
+        {
+            var freeVersion = ZaltaVan.Model.Helpers.LicenseManager.Instance.IsValidLicense && !ConstantsForDebug.ForDebugIsFreeVersion;
+            switch (controlId)
+            {
+                case "btnTabExplorer":
+                    if (freeVersion)
+                    {
+                        return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
+                    }
+
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+
+                case "splitButtonLibrary":
+                case "btnOurOffers":
+                case "FREE_VERSION_btnInsertLicenseKey":
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+
+                default:
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
             }
         }
 

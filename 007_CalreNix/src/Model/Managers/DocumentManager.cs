@@ -157,6 +157,33 @@ namespace CalreNix.Model.Managers
             return idOfficeShapes;
         }
 
+        /// <summary>
+        /// Ungroups the selected group and returns its former members; an empty list when the
+        /// selection is not a group.
+        /// </summary>
+        internal List<IOfficeShape> UnGroupShape()
+        {
+            var shapes = ConstantsWord.Instance.Application.ActiveWindow.Selection.ShapeRange;
+            if (shapes.Type == MsoShapeType.msoGroup)
+            {
+                var unGroupedShapes = shapes.Ungroup();
+                return GetShapes(unGroupedShapes);
+            }
+
+            return new List<IOfficeShape>();
+        }
+
+        private static List<IOfficeShape> GetShapes(ShapeRange unGroupedShapes)
+        {
+            var shapeList = new List<IOfficeShape>();
+            foreach (Shape shape in unGroupedShapes)
+            {
+                shapeList.Add(new WordShape(shape));
+            }
+
+            return shapeList;
+        }
+
         internal void SendAsAttachment()
         {
             ConstantsWord.Instance.Application.CommandBars.ExecuteMso("FileSendAsAttachment");
