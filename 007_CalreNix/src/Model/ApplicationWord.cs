@@ -23,6 +23,12 @@ namespace CalreNix.Model
 {
 	partial class ApplicationWord : PuOfficeApplication, IDisposable, IApplicationWordProvider
 	{
+		private readonly EventsWord _eventsWord;
+		private IFileTemplatesManager _fileTemplatesManager;
+		private bool _disposedValue;
+
+		public IApplicationWord Application_Word { get; }
+
 		public ApplicationWord(WordServicesProviderManager serviceProvider, IApplicationWord applicationWord, ICustomUiUpdater customUiUpdater,
 			ZaltaVan.Model.AddIn.IOfficeSynchronization officeSynchronization) : base(serviceProvider, customUiUpdater)
 		{

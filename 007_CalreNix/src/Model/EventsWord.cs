@@ -53,6 +53,27 @@ namespace CalreNix.Model
         
         #endregion
 
+        /// <summary>
+        /// Hooks the document handlers below onto the Word application's events. A failure is
+        /// logged, so the add-in still starts.
+        /// </summary>
+        private void SubscribeToWordEvents(IApplicationWordProvider applicationWordProvider)
+        {
+            try
+            {
+                var application = applicationWordProvider.Application_Word;
+                application.DocumentBeforeSave += Application_WordOnDocumentBeforeSave;
+                application.DocumentBeforeClose += ApplicationOnDocumentBeforeClose;
+                application.WindowActivate += ApplicationOnWindowActivate;
+                application.DocumentOpen += DocumentOpen;
+                application.NewDocument += NewDocument;
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception);
+            }
+        }
+
         #region Word Events
 
         /// <summary>

@@ -18,6 +18,14 @@ namespace CalreNix.Model.Helpers
   internal partial class DataMapHelper : PuDataMapHelper
   {
     #region Singleton Pattern
+    private static volatile DataMapHelper _instance;
+    private static readonly object Lock = new object();
+    private Application _application;
+    private Worksheet _worksheet;
+    private Application _excelApplication;
+    private Microsoft.Office.Interop.Word.Shape _mapShape;
+    private MapSettings _mapSettings;
+
     /// <summary>
     /// Fields start null; Initialize must provide the Excel application and worksheet before use.
     /// </summary>

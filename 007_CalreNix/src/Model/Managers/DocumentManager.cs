@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Managers;
+using ZaltaVan.Model.Services;
 using CalreNix.Model.COM;
 using CalreNix.Model.Helpers;
 
@@ -57,7 +58,7 @@ namespace CalreNix.Model.Managers
             float height)
         {
             return new WordShape(AddShape(msoAutoShapeType, left, top, width,
-                height));
+                height), UndoService.NoUndo);
         }
 
       /// <summary>
@@ -110,7 +111,7 @@ namespace CalreNix.Model.Managers
             // when several windows are open.
             foreach (Shape shape in ConstantsWord.Instance.Application.ActiveWindow.Selection.ShapeRange)
             {
-                shapes.Add(new WordShape(shape));
+                shapes.Add(new WordShape(shape, UndoService.NoUndo));
             }
 
             return shapes;
@@ -126,7 +127,7 @@ namespace CalreNix.Model.Managers
             {
                 if (shape.ID == shapeId)
                 {
-                    return new WordShape(shape);
+                    return new WordShape(shape, UndoService.NoUndo);
                 }
             }
 
@@ -178,7 +179,7 @@ namespace CalreNix.Model.Managers
             var shapeList = new List<IOfficeShape>();
             foreach (Shape shape in unGroupedShapes)
             {
-                shapeList.Add(new WordShape(shape));
+                shapeList.Add(new WordShape(shape, UndoService.NoUndo));
             }
 
             return shapeList;

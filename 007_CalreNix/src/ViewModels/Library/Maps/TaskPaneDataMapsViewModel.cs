@@ -11,6 +11,7 @@ namespace CalreNix.ViewModels.Library.Maps
     using ZaltaVan.ViewModels.Library.Maps;
 
     using CalreNix.Model;
+    using CalreNix.Model.COM;
     using CalreNix.Model.Helpers;
 
     using PuCommon;
@@ -318,7 +319,7 @@ namespace CalreNix.ViewModels.Library.Maps
             // Only the first shape of the selection is used.
             foreach (Microsoft.Office.Interop.Word.Shape shape in selection)
             {
-                _officeShape = new WordShape(shape);
+                _officeShape = new WordShape(shape, ZaltaVan.Model.Services.UndoService.NoUndo);
                 break;
             }
 

@@ -7,7 +7,7 @@ namespace CalreNix.ViewModels.DesignTime.Library.Maps
 	/// Designer preview: shows range colouring with all label kinds available, without touching a
 	/// document.
 	/// </summary>
-	internal class DesignTimeTaskPaneMapsViewModel : ViewModels.Library.Maps.TaskPaneMapsViewModel
+	internal class DesignTimeTaskPaneMapsViewModel : ViewModels.Library.Maps.WordTaskPaneMapsViewModel
 	{
 		public DesignTimeTaskPaneMapsViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider)
 		{
