@@ -48,7 +48,7 @@ namespace CalreNix.Model.Actions
                 // The startup library is set before the pane is toggled, so the pane opens on the
                 // requested library.
                 serviceProvider.GetService<IWordInserterService>().SetStartupLibrary(libraryType);
-                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPane.TaskPaneEnum.Libraries, isPressed);
+                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.Library, isPressed);
             }
             finally
             {
@@ -59,7 +59,7 @@ namespace CalreNix.Model.Actions
         }
         public static void ToggleTabExplorerPane(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPane.TaskPaneEnum.TabExplorer, true);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.TabExplorer, true);
         }
 
         public static void OpenCommandCenter(ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, IPuServiceProvider serviceProvider)

@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Word;
-using CalreNix.Helper;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Eventing;
 using System.Drawing;

@@ -4,7 +4,6 @@ using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Interfaces;
-using CalreNix.Model.Contracts;
 using CalreNix.Model.COM;
 using ZaltaVan.Model.COM;
 

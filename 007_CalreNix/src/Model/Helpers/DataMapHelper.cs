@@ -73,7 +73,7 @@ namespace CalreNix.Model.Helpers
       // Without a valid licence the design pane is not shown; only a warning is logged.
       if (LicenseManager.Instance.IsValidLicense)
       {
-        TaskPaneManagerWord.Instance.ShowTaskPane(TaskPaneEnum.MapDesign);
+        TaskPaneManagerWord.Instance.ShowTaskPane(TaskPaneEnum.Maps);
       }
       else
       {

@@ -17,7 +17,6 @@ using ZaltaVan.Model.Messages;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.TaskPane;
-using ZaltaVan.Views.Library.Maps;
 using ZaltaVan.Views.TaskPane;
 using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels.TaskPane;

@@ -4,12 +4,10 @@ using System.Windows;
 using System.Windows.Forms.Integration;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Tools;
-using ZaltaVan.Model.Enum;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.TaskPane;
-using ZaltaVan.Views.Library.Maps;
 using ZaltaVan.Views.TaskPane;
 using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.UserSettings;
@@ -79,7 +77,7 @@ namespace CalreNix.Views.TaskPane
             // focus handler onto it.
             switch (_taskPaneEnum)
             {
-                case TaskPaneEnum.TaskPaneLibrary:
+                case TaskPaneEnum.Library:
                     TaskPaneLibrary = new TaskPaneLibraryView(_serviceProvider.GetService<IWordInserterService>().OfficeInserter,
                                                               _serviceProvider.GetService<IMessenger>(),
                                                               _serviceProvider.GetService<INotificationManager>(),
@@ -90,13 +88,13 @@ namespace CalreNix.Views.TaskPane
                     // therefore moves keyboard focus to the host.
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.TaskPaneMaps:
+                case TaskPaneEnum.Maps:
                     var libraryMaps = new WordTaskPaneMapsViewModel(_serviceProvider);
                     TaskPaneMaps = new TaskPaneMapsView(libraryMaps);
                     WpfHost.Child = TaskPaneMaps;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.TaskPaneTabExplorer:
+                case TaskPaneEnum.TabExplorer:
                     TaskPaneTabExplorer = new TaskPaneTabExplorerView(_serviceProvider.GetService<IUserSettingsManagerWord>());
                     WpfHost.Child = TaskPaneTabExplorer;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);

@@ -8,7 +8,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.CustomItems;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.Actions;
-using CalreNix.Model.Artifacts;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.Managers;
