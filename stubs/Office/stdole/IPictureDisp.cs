@@ -1,7 +1,13 @@
-// Stand-in for OLE Automation's stdole.IPictureDisp (stdole type library): a plain interface, no COM.
+// generated from the callers; stand-in for OLE Automation's type library stdole.IPictureDisp (stdole): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
 namespace stdole
 {
     public interface IPictureDisp
     {
+        int Handle { get; }
+        int hPal { get; }
     }
 }

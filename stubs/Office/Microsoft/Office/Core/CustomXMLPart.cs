@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
 {
     public interface CustomXMLPart : _IMsoDispObj
     {
+        dynamic DocumentElement { get; }
     }
 }

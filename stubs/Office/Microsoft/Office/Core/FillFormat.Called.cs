@@ -7,6 +7,9 @@ namespace Microsoft.Office.Core
 {
     public partial interface FillFormat
     {
+        float Transparency { get; set; }
+        GradientStops GradientStops { get; }
+        MsoFillType Type { get; }
         void OneColorGradient(MsoGradientStyle Style, int Variant, float Degree);
         void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
         void Solid();

@@ -7,6 +7,7 @@ namespace Microsoft.Office.Core
 {
     public partial interface Font2
     {
+        MsoTriState Italic { get; set; }
         LineFormat Line { get; }
     }
 }

@@ -7,5 +7,7 @@ namespace Microsoft.Office.Core
 {
     public interface OfficeTheme : _IMsoDispObj
     {
+        ThemeColorScheme ThemeColorScheme { get; }
+        ThemeFontScheme ThemeFontScheme { get; }
     }
 }

@@ -7,6 +7,10 @@ namespace Microsoft.Office.Core
 {
     public interface ParagraphFormat2 : _IMsoDispObj
     {
+        float FirstLineIndent { get; set; }
+        int IndentLevel { get; set; }
+        float LeftIndent { get; set; }
+        float RightIndent { get; set; }
         MsoParagraphAlignment Alignment { get; set; }
     }
 }

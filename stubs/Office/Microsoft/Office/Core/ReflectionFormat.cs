@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
 {
     public interface ReflectionFormat : _IMsoDispObj
     {
+        MsoReflectionType Type { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
 {
     public interface ShadowFormat : _IMsoDispObj
     {
+        MsoTriState Visible { get; set; }
     }
 }

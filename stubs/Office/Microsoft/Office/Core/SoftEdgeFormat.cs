@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
 {
     public interface SoftEdgeFormat : _IMsoDispObj
     {
+        MsoSoftEdgeType Type { get; set; }
     }
 }

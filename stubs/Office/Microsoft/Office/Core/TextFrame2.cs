@@ -7,6 +7,7 @@ namespace Microsoft.Office.Core
 {
     public interface TextFrame2 : _IMsoDispObj
     {
+        MsoTriState HasText { get; }
         MsoAutoSize AutoSize { get; set; }
         MsoHorizontalAnchor HorizontalAnchor { get; set; }
         TextRange2 TextRange { get; }

@@ -7,6 +7,8 @@ namespace Microsoft.Office.Core
 {
     public interface TextRange2 : _IMsoDispObj, IEnumerable
     {
+        int Count { get; }
+        MsoLanguageID LanguageID { get; set; }
         TextRange2 Characters(int Start = -1, int Length = -1);
         Font2 Font { get; }
         ParagraphFormat2 ParagraphFormat { get; }

@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Chart : _Chart
     {
+        ChartTitle ChartTitle { get; }
+        bool HasTitle { get; set; }
         dynamic Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary);
         XlChartType ChartType { get; set; }
         string Name { get; set; }

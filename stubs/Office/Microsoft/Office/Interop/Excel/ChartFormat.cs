@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface ChartFormat
     {
+        LineFormat Line { get; }
+        TextFrame2 TextFrame2 { get; }
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface FormatConditions : IEnumerable
     {
+        dynamic Add(XlFormatConditionType Type, object Operator = null, object Formula1 = null, object Formula2 = null);
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface LinkFormat
     {
+        void Update();
         string SourceFullName { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface ListObject
     {
+        Range Range { get; }
         string Name { get; set; }
     }
 }

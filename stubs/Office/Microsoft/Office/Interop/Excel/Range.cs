@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Range : IEnumerable
     {
+        dynamic Delete(object Shift = null);
         dynamic Activate();
         AddressProperty Address { get; }
         Areas Areas { get; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Shapes : IEnumerable
     {
+        Shape AddLine(float BeginX, float BeginY, float EndX, float EndY);
         Shape AddConnector(MsoConnectorType Type, float BeginX, float BeginY, float EndX, float EndY);
         Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1, float Height = -1);
         Shape AddShape(MsoAutoShapeType Type, float Left, float Top, float Width, float Height);

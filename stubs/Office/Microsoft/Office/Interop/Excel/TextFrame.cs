@@ -8,6 +8,10 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface TextFrame
     {
+        Characters Characters(object Start = null, object Length = null);
+        XlHAlign HorizontalAlignment { get; set; }
+        XlVAlign VerticalAlignment { get; set; }
+        XlOartVerticalOverflow VerticalOverflow { get; set; }
         bool AutoSize { get; set; }
         float MarginBottom { get; set; }
         float MarginLeft { get; set; }

@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface TextFrame2
     {
+        ThreeDFormat ThreeD { get; }
+        MsoWarpFormat WarpFormat { get; set; }
         MsoAutoSize AutoSize { get; set; }
         MsoTriState HasText { get; }
         MsoHorizontalAnchor HorizontalAnchor { get; set; }

@@ -8,6 +8,11 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface ThreeDFormat
     {
+        float RotationX { get; set; }
+        float RotationY { get; set; }
+        float RotationZ { get; set; }
+        float Z { get; set; }
+        MsoBevelType BevelBottomType { get; set; }
         float BevelTopDepth { get; set; }
         float BevelTopInset { get; set; }
         MsoBevelType BevelTopType { get; set; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Workbook
     {
+        SlicerCaches SlicerCaches { get; }
         Chart ActiveChart { get; }
         dynamic ActiveSheet { get; }
         Application Application { get; }

@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ActionSetting
     {
+        PpActionType Action { get; set; }
+        Hyperlink Hyperlink { get; }
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ActionSettings
     {
+        int Count { get; }
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         ActionSetting this[PpMouseActivation Index] { get; }
         ActionSetting Item(PpMouseActivation Index);

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface AxisTitle
     {
+        ChartFormat Format { get; }
         dynamic Select();
     }
 }

@@ -8,6 +8,10 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Chart
     {
+        DataTable DataTable { get; }
+        HasAxisProperty HasAxis { get; }
+        bool HasDataTable { get; set; }
+        string Name { get; set; }
         dynamic Axes(object Type, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary);
         ChartArea ChartArea { get; }
         ChartData ChartData { get; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ChartArea
     {
+        ChartFormat Format { get; }
         double Height { get; set; }
         double Left { get; set; }
         double Top { get; set; }

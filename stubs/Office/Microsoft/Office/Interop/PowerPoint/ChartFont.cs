@@ -8,6 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ChartFont
     {
+        dynamic Color { get; set; }
+        dynamic Italic { get; set; }
+        dynamic Underline { get; set; }
         dynamic Bold { get; set; }
         dynamic Name { get; set; }
         dynamic Size { get; set; }

@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ChartFormat
     {
+        FillFormat Fill { get; }
+        LineFormat Line { get; }
+        TextFrame2 TextFrame2 { get; }
     }
 }

@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public partial interface ColorFormat
     {
+        float Brightness { get; set; }
+        float TintAndShade { get; set; }
         MsoThemeColorIndex ObjectThemeColor { get; set; }
         MsoColorType Type { get; }
     }

@@ -8,5 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface CustomLayouts : Collection
     {
+        int Count { get; }
+        CustomLayout Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        CustomLayout this[object Index] { get; }
     }
 }

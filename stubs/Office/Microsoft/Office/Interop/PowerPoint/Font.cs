@@ -8,6 +8,14 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Font
     {
+        MsoTriState Bold { get; set; }
+        ColorFormat Color { get; }
+        MsoTriState Italic { get; set; }
+        MsoTriState Shadow { get; set; }
+        float Size { get; set; }
+        MsoTriState Subscript { get; set; }
+        MsoTriState Superscript { get; set; }
+        MsoTriState Underline { get; set; }
         string Name { get; set; }
         string NameAscii { get; set; }
         string NameComplexScript { get; set; }

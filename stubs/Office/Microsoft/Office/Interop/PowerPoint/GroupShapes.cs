@@ -8,5 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface GroupShapes : IEnumerable
     {
+        int Count { get; }
+        Shape Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Shape this[object Index] { get; }
     }
 }

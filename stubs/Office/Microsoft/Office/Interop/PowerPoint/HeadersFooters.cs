@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface HeadersFooters
     {
+        void Clear();
+        HeaderFooter SlideNumber { get; }
     }
 }

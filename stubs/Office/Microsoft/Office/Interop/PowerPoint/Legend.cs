@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Legend
     {
+        ChartFont Font { get; }
+        ChartFormat Format { get; }
+        XlLegendPosition Position { get; set; }
     }
 }

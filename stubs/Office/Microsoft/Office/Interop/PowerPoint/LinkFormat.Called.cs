@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public partial interface LinkFormat
     {
+        void BreakLink();
         PpUpdateOption AutoUpdate { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Master
     {
+        CustomLayouts CustomLayouts { get; }
+        CustomerData CustomerData { get; }
+        void Delete();
+        OfficeTheme Theme { get; }
     }
 }

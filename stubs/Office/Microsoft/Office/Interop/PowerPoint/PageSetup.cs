@@ -8,5 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface PageSetup
     {
+        float SlideHeight { get; set; }
+        MsoOrientation SlideOrientation { get; set; }
+        PpSlideSizeType SlideSize { get; set; }
+        float SlideWidth { get; set; }
     }
 }

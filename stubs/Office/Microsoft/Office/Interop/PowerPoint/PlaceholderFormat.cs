@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface PlaceholderFormat
     {
+        MsoShapeType ContainedType { get; }
         PpPlaceholderType Type { get; }
     }
 }

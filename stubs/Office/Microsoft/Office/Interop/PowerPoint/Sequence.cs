@@ -8,6 +8,10 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Sequence
     {
+        int Count { get; }
+        Effect Item(int Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Effect this[int Index] { get; }
         Effect FindFirstAnimationFor(Shape Shape);
     }
 }

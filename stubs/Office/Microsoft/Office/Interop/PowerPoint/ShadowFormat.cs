@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ShadowFormat
     {
+        MsoTriState Visible { get; set; }
         float Blur { get; set; }
         ColorFormat ForeColor { get; }
         float OffsetX { get; set; }

@@ -8,6 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ShapeRange : IEnumerable
     {
+        void Select(MsoTriState Replace = MsoTriState.msoTrue);
+        string AlternativeText { get; set; }
+        FillFormat Fill { get; }
         void Copy();
         int Count { get; }
         void Delete();

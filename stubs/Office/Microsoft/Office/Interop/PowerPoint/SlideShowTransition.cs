@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface SlideShowTransition
     {
+        PpEntryEffect EntryEffect { get; set; }
     }
 }

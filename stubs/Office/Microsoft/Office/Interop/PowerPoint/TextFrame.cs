@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface TextFrame
     {
+        MsoTriState HasText { get; }
+        Ruler Ruler { get; }
         PpAutoSize AutoSize { get; set; }
         MsoHorizontalAnchor HorizontalAnchor { get; set; }
         float MarginBottom { get; set; }

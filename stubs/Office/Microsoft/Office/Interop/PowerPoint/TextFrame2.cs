@@ -8,6 +8,13 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface TextFrame2
     {
+        float MarginBottom { get; set; }
+        float MarginLeft { get; set; }
+        float MarginRight { get; set; }
+        float MarginTop { get; set; }
+        ThreeDFormat ThreeD { get; }
+        MsoWarpFormat WarpFormat { get; set; }
+        MsoTriState HasText { get; }
         MsoAutoSize AutoSize { get; set; }
         MsoHorizontalAnchor HorizontalAnchor { get; set; }
         TextRange2 TextRange { get; }

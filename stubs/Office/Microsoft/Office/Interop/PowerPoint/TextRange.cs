@@ -8,6 +8,9 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface TextRange : IEnumerable
     {
+        TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse);
+        TextRange InsertAfter(string NewText = "");
+        MsoLanguageID LanguageID { get; set; }
         ActionSettings ActionSettings { get; }
         TextRange Copy();
         int Count { get; }

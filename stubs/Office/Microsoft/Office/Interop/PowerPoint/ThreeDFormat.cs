@@ -8,6 +8,12 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ThreeDFormat
     {
+        MsoBevelType BevelBottomType { get; set; }
+        float RotationX { get; set; }
+        float RotationY { get; set; }
+        float RotationZ { get; set; }
+        MsoTriState Visible { get; set; }
+        float Z { get; set; }
         float BevelTopDepth { get; set; }
         float BevelTopInset { get; set; }
         MsoBevelType BevelTopType { get; set; }

@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface TickLabels
     {
+        Font Font { get; }
+        dynamic NumberFormat { get; set; }
         dynamic Select();
     }
 }

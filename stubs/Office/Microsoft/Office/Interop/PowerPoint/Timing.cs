@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Timing
     {
+        float Duration { get; set; }
+        float TriggerDelayTime { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface View
     {
+        dynamic Slide { get; set; }
     }
 }

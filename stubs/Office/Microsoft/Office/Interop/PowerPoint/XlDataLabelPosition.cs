@@ -9,5 +9,13 @@ namespace Microsoft.Office.Interop.PowerPoint
     public enum XlDataLabelPosition
     {
         xlLabelPositionCenter = -4108,
+        xlLabelPositionAbove = 0,
+        xlLabelPositionBelow = 1,
+        xlLabelPositionOutsideEnd = 2,
+        xlLabelPositionInsideEnd = 3,
+        xlLabelPositionInsideBase = 4,
+        xlLabelPositionBestFit = 5,
+        xlLabelPositionLeft = -4131,
+        xlLabelPositionRight = -4152,
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface _Application
     {
+        CommandBars CommandBars { get; }
         Presentations Presentations { get; }
         void Quit();
     }

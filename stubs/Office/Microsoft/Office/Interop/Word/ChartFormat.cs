@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface ChartFormat
     {
+        Microsoft.Office.Core.LineFormat Line { get; }
+        Microsoft.Office.Core.TextFrame2 TextFrame2 { get; }
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface FillFormat
     {
+        void Solid();
         ColorFormat ForeColor { get; set; }
         GradientStops GradientStops { get; }
         float Transparency { get; set; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Font
     {
+        WdColor Color { get; set; }
         Microsoft.Office.Core.FillFormat Fill { get; }
         int Bold { get; set; }
         float Size { get; set; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Range
     {
+        ParagraphFormat ParagraphFormat { get; }
         dynamic EnhMetaFileBits { get; }
         Font Font { get; }
         ShapeRange ShapeRange { get; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface TextFrame
     {
+        int HasText { get; }
         Range TextRange { get; }
     }
 }

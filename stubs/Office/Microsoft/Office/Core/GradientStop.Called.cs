@@ -1,0 +1,13 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.GradientStop (Microsoft.Office.Core): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public partial interface GradientStop
+    {
+        float Position { get; set; }
+        float Transparency { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoWarpFormat (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoWarpFormat
+    {
+        msoWarpFormat1 = 0,
+    }
+}

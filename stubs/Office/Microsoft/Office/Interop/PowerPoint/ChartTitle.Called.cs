@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.ChartTitle (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public partial interface ChartTitle
+    {
+        string Caption { get; set; }
+        ChartFont Font { get; }
+        ChartFormat Format { get; }
+    }
+}

@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Hyperlink (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface Hyperlink
+    {
+        string Address { get; set; }
+        string SubAddress { get; set; }
+        string ScreenTip { get; set; }
+        string TextToDisplay { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Placeholders (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface Placeholders : IEnumerable
+    {
+        int Count { get; }
+        Shape Item(int Index);
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Shape this[int Index] { get; }
+    }
+}

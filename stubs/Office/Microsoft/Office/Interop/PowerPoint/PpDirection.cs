@@ -1,0 +1,14 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.PpDirection (Microsoft.Office.Interop.PowerPoint): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpDirection
+    {
+        ppDirectionLeftToRight = 1,
+        ppDirectionRightToLeft = 2,
+    }
+}

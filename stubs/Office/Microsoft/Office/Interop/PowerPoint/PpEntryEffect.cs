@@ -1,0 +1,13 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.PpEntryEffect (Microsoft.Office.Interop.PowerPoint): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpEntryEffect
+    {
+        ppEffectNone = 0,
+    }
+}

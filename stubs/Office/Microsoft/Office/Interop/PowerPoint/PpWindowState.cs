@@ -1,0 +1,15 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.PpWindowState (Microsoft.Office.Interop.PowerPoint): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpWindowState
+    {
+        ppWindowNormal = 1,
+        ppWindowMinimized = 2,
+        ppWindowMaximized = 3,
+    }
+}

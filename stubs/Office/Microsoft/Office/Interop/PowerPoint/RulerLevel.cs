@@ -1,0 +1,14 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.RulerLevel (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface RulerLevel
+    {
+        float FirstMargin { get; set; }
+        float LeftMargin { get; set; }
+    }
+}

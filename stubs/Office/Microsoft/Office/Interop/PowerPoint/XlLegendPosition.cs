@@ -1,0 +1,16 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.XlLegendPosition (Microsoft.Office.Interop.PowerPoint): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum XlLegendPosition
+    {
+        xlLegendPositionBottom = -4107,
+        xlLegendPositionLeft = -4131,
+        xlLegendPositionRight = -4152,
+        xlLegendPositionTop = -4160,
+    }
+}

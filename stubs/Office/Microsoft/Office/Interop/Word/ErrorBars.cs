@@ -1,0 +1,14 @@
+// generated from the callers; stand-in for Word's type library Microsoft.Office.Interop.Word.ErrorBars (Microsoft.Office.Interop.Word): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Word
+{
+    public interface ErrorBars
+    {
+        XlEndStyleCap EndStyle { get; set; }
+        ChartFormat Format { get; }
+    }
+}

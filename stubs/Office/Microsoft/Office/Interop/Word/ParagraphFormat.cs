@@ -1,0 +1,13 @@
+// generated from the callers; stand-in for Word's type library Microsoft.Office.Interop.Word.ParagraphFormat (Microsoft.Office.Interop.Word): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.Word
+{
+    public interface ParagraphFormat
+    {
+        WdParagraphAlignment Alignment { get; set; }
+    }
+}
