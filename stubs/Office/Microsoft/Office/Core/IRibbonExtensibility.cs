@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
 {
     public interface IRibbonExtensibility
     {
+        string GetCustomUI(string RibbonID);
     }
 }

@@ -10,12 +10,14 @@ namespace Microsoft.Office.Core
         msoAutoShape = 1,
         msoCallout = 2,
         msoGroup = 6,
+        msoLine = 9,
         msoEmbeddedOLEObject = 7,
         msoLinkedOLEObject = 10,
         msoOLEControlObject = 12,
         msoPicture = 13,
         msoPlaceholder = 14,
         msoMedia = 16,
+        msoTextBox = 17,
         msoWebVideo = 26,
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Window
     {
+        string Caption { get; set; }
     }
 }

@@ -8,6 +8,15 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Application
     {
+        Range ActiveCell { get; }
+        Window ActiveWindow { get; }
+        XlCalculation Calculation { get; set; }
+        bool DisplayAlerts { get; set; }
+        bool EnableEvents { get; set; }
+        string Name { get; }
+        bool ScreenUpdating { get; set; }
+        dynamic Selection { get; }
+        string Version { get; }
         dynamic ActiveSheet { get; }
         Workbook ActiveWorkbook { get; }
         MsoAutomationSecurity AutomationSecurity { get; set; }

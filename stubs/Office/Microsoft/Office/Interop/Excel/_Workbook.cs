@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Workbook
     {
+        Windows Windows { get; }
         SlicerCaches SlicerCaches { get; }
         Chart ActiveChart { get; }
         dynamic ActiveSheet { get; }

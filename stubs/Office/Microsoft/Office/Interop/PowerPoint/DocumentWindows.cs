@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface DocumentWindows : Collection
     {
+        int Count { get; }
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        DocumentWindow this[int Index] { get; }
     }
 }

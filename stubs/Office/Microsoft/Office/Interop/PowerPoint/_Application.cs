@@ -8,6 +8,11 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface _Application
     {
+        Presentation ActivePresentation { get; }
+        DocumentWindow ActiveWindow { get; }
+        string Name { get; }
+        string Version { get; }
+        DocumentWindows Windows { get; }
         CommandBars CommandBars { get; }
         Presentations Presentations { get; }
         void Quit();

@@ -8,6 +8,9 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Application
     {
+        string Name { get; }
+        bool ScreenUpdating { get; set; }
+        string Version { get; }
         Document ActiveDocument { get; }
         Documents Documents { get; }
         Selection Selection { get; }

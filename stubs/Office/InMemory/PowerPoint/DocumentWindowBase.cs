@@ -1,0 +1,13 @@
+// generated from the interface; part of the in-memory stand-in for Office's objects: every member of Microsoft.Office.Interop.PowerPoint.DocumentWindow
+// (and the interfaces it extends) as a virtual member that throws NotSupportedException, so the classes
+// of the stand-in override only what the jobs reach. Events are plain events.
+using System;
+
+namespace OfficeStandIn.PowerPoint
+{
+    public abstract class DocumentWindowBase : Microsoft.Office.Interop.PowerPoint.DocumentWindow
+    {
+        public virtual Microsoft.Office.Interop.PowerPoint.Selection Selection { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.View View { get => throw new NotSupportedException(); }
+    }
+}

@@ -1,0 +1,599 @@
+// In-memory stand-in for PowerPoint's objects (Microsoft.Office.Interop.PowerPoint): a plain application
+// holding presentations, slides, shapes with their text, fill and line, tags and the selection. Only
+// what the jobs reach is modelled; every other member comes from the generated *Base classes and
+// throws NotSupportedException.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Office.Core;
+using PP = Microsoft.Office.Interop.PowerPoint;
+
+namespace OfficeStandIn.PowerPoint
+{
+    public class PowerPointApplication : ApplicationBase
+    {
+        public PowerPointApplication()
+        {
+            PresentationList = new PresentationsObject(this);
+            Window = new DocumentWindowObject(this);
+        }
+
+        public PresentationsObject PresentationList { get; }
+
+        public DocumentWindowObject Window { get; }
+
+        public PresentationObject Active { get; set; }
+
+        public override PP.Presentations Presentations => PresentationList;
+
+        public override PP.Presentation ActivePresentation => Active;
+
+        public override PP.DocumentWindow ActiveWindow => Window;
+
+        public override string Name => "Microsoft PowerPoint";
+
+        public override string Version => "16.0";
+
+        public override void Quit()
+        {
+        }
+    }
+
+    public class PresentationsObject : PresentationsBase
+    {
+        private readonly PowerPointApplication _application;
+
+        public PresentationsObject(PowerPointApplication application)
+        {
+            _application = application;
+        }
+
+        public List<PresentationObject> Items { get; } = new List<PresentationObject>();
+
+        public override int Count => Items.Count;
+
+        public PresentationObject AddPresentation(string name)
+        {
+            var presentation = new PresentationObject(_application, name);
+            Items.Add(presentation);
+            _application.Active = presentation;
+            return presentation;
+        }
+
+        public override PP.Presentation Add(MsoTriState WithWindow = MsoTriState.msoTrue) => AddPresentation("Presentation" + (Items.Count + 1));
+
+        public override PP.Presentation Item(object Index) => Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+
+        public override PP.Presentation this[object Index] => Item(Index);
+
+        public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+    }
+
+    public class PresentationObject : PresentationBase
+    {
+        private readonly string _name;
+
+        public PresentationObject(PowerPointApplication application, string name)
+        {
+            App = application;
+            _name = name;
+            SlideList = new SlidesObject(this);
+        }
+
+        public PowerPointApplication App { get; }
+
+        public SlidesObject SlideList { get; }
+
+        public PageSetupObject Page { get; } = new PageSetupObject();
+
+        public TagsObject TagList { get; } = new TagsObject();
+
+        public override PP.Application Application => App;
+
+        public override string Name => _name;
+
+        public override string FullName => _name;
+
+        public override PP.Slides Slides => SlideList;
+
+        public override PP.PageSetup PageSetup => Page;
+
+        public override PP.Tags Tags => TagList;
+
+        public override void Save()
+        {
+        }
+
+        public override void Close()
+        {
+            App.PresentationList.Items.Remove(this);
+            if (App.Active == this) App.Active = App.PresentationList.Items.LastOrDefault();
+        }
+    }
+
+    public class PageSetupObject : PageSetupBase
+    {
+        public override float SlideWidth { get; set; } = 960;
+
+        public override float SlideHeight { get; set; } = 540;
+    }
+
+    public class SlidesObject : SlidesBase
+    {
+        private readonly PresentationObject _presentation;
+        private int _nextId = 256;
+
+        public SlidesObject(PresentationObject presentation)
+        {
+            _presentation = presentation;
+        }
+
+        public List<SlideObject> Items { get; } = new List<SlideObject>();
+
+        public SlideObject AddSlide(string name)
+        {
+            var slide = new SlideObject(_presentation, _nextId++) { Name = name ?? "Slide" + (Items.Count + 1) };
+            Items.Add(slide);
+            return slide;
+        }
+
+        public int IndexOf(SlideObject slide) => Items.IndexOf(slide) + 1;
+
+        public override int Count => Items.Count;
+
+        public override PP.Slide Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+
+        public override PP.Slide this[object Index] => Item(Index);
+
+        public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+    }
+
+    public class SlideObject : SlideBase
+    {
+        private readonly PresentationObject _presentation;
+        private readonly int _id;
+
+        public SlideObject(PresentationObject presentation, int id)
+        {
+            _presentation = presentation;
+            _id = id;
+            ShapeList = new ShapesObject(this);
+        }
+
+        public ShapesObject ShapeList { get; }
+
+        public TagsObject TagList { get; } = new TagsObject();
+
+        public override string Name { get; set; }
+
+        public override int SlideID => _id;
+
+        public override int SlideIndex => _presentation.SlideList.IndexOf(this);
+
+        public override int SlideNumber => SlideIndex;
+
+        public override PP.Shapes Shapes => ShapeList;
+
+        public override PP.Tags Tags => TagList;
+
+        public override dynamic Parent => _presentation;
+
+        public override void Select()
+        {
+            _presentation.App.Window.SelectSlide(this);
+        }
+
+        public override void Delete()
+        {
+            _presentation.SlideList.Items.Remove(this);
+        }
+    }
+
+    public class ShapesObject : ShapesBase
+    {
+        private readonly SlideObject _slide;
+        private int _nextId = 2;
+
+        public ShapesObject(SlideObject slide)
+        {
+            _slide = slide;
+        }
+
+        public List<ShapeObject> Items { get; } = new List<ShapeObject>();
+
+        public ShapeObject AddNew(MsoShapeType type, MsoAutoShapeType autoShapeType, float left, float top, float width, float height, string name = null)
+        {
+            var id = _nextId++;
+            var shape = new ShapeObject(_slide, this, id, type)
+            {
+                AutoShapeType = autoShapeType,
+                Left = left,
+                Top = top,
+                Width = width,
+                Height = height,
+                Name = name ?? (type == MsoShapeType.msoTextBox ? "TextBox " : "Rectangle ") + id,
+            };
+            Items.Add(shape);
+            return shape;
+        }
+
+        public override int Count => Items.Count;
+
+        public override PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+
+        public override PP.Shape this[object Index] => Item(Index);
+
+        public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        public override PP.Shape AddShape(MsoAutoShapeType Type, float Left, float Top, float Width, float Height) => AddNew(MsoShapeType.msoAutoShape, Type, Left, Top, Width, Height);
+
+        public override PP.Shape AddTextbox(MsoTextOrientation Orientation, float Left, float Top, float Width, float Height) => AddNew(MsoShapeType.msoTextBox, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width, Height);
+
+        public override PP.Shape AddLine(float BeginX, float BeginY, float EndX, float EndY) => AddNew(MsoShapeType.msoLine, MsoAutoShapeType.msoShapeNotPrimitive, BeginX, BeginY, EndX - BeginX, EndY - BeginY, "Straight Connector " + _nextId);
+
+        public override PP.ShapeRange Range(object Index = null)
+        {
+            if (Index == null) return new ShapeRangeObject(Items);
+            var keys = Index is Array array ? array.Cast<object>() : new[] { Index };
+            return new ShapeRangeObject(keys.Select(k => (ShapeObject)Item(k)).ToList());
+        }
+    }
+
+    public class ShapeObject : ShapeBase
+    {
+        private readonly SlideObject _slide;
+        private readonly ShapesObject _shapes;
+        private readonly int _id;
+        private readonly MsoShapeType _type;
+
+        public ShapeObject(SlideObject slide, ShapesObject shapes, int id, MsoShapeType type)
+        {
+            _slide = slide;
+            _shapes = shapes;
+            _id = id;
+            _type = type;
+            Frame = new TextFrameObject(this);
+        }
+
+        public TextFrameObject Frame { get; }
+
+        public FillFormatObject FillFormat { get; } = new FillFormatObject();
+
+        public LineFormatObject LineFormat { get; } = new LineFormatObject();
+
+        public TagsObject TagList { get; } = new TagsObject();
+
+        public override string Name { get; set; }
+
+        public override int Id => _id;
+
+        public override MsoShapeType Type => _type;
+
+        public override MsoAutoShapeType AutoShapeType { get; set; }
+
+        public override float Left { get; set; }
+
+        public override float Top { get; set; }
+
+        public override float Width { get; set; }
+
+        public override float Height { get; set; }
+
+        public override float Rotation { get; set; }
+
+        public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
+        public override MsoTriState LockAspectRatio { get; set; } = MsoTriState.msoFalse;
+
+        public override string AlternativeText { get; set; } = "";
+
+        public override MsoTriState HasTextFrame => _type == MsoShapeType.msoLine ? MsoTriState.msoFalse : MsoTriState.msoTrue;
+
+        public override MsoTriState HasChart => MsoTriState.msoFalse;
+
+        public override MsoTriState HasTable => MsoTriState.msoFalse;
+
+        public override MsoTriState HasSmartArt => MsoTriState.msoFalse;
+
+        public override PP.TextFrame TextFrame => Frame;
+
+        public override PP.FillFormat Fill => FillFormat;
+
+        public override PP.LineFormat Line => LineFormat;
+
+        public override PP.Tags Tags => TagList;
+
+        public override dynamic Parent => _slide;
+
+        public override int ZOrderPosition => _shapes.Items.IndexOf(this) + 1;
+
+        public override void Delete()
+        {
+            _shapes.Items.Remove(this);
+        }
+
+        public override void Select(MsoTriState Replace = MsoTriState.msoTrue)
+        {
+            Window.SelectShape(this, Replace != MsoTriState.msoFalse);
+        }
+
+        private DocumentWindowObject Window => ((PresentationObject)_slide.Parent).App.Window;
+
+        public override void ZOrder(MsoZOrderCmd ZOrderCmd)
+        {
+            var items = _shapes.Items;
+            var index = items.IndexOf(this);
+            items.RemoveAt(index);
+            switch (ZOrderCmd)
+            {
+                case MsoZOrderCmd.msoBringToFront: items.Add(this); break;
+                case MsoZOrderCmd.msoSendToBack: items.Insert(0, this); break;
+                case MsoZOrderCmd.msoBringForward: items.Insert(Math.Min(index + 1, items.Count), this); break;
+                default: items.Insert(Math.Max(index - 1, 0), this); break;
+            }
+        }
+    }
+
+    public class ShapeRangeObject : ShapeRangeBase
+    {
+        public ShapeRangeObject(IList<ShapeObject> shapes)
+        {
+            Items = shapes.ToList();
+        }
+
+        public List<ShapeObject> Items { get; }
+
+        public override int Count => Items.Count;
+
+        public override PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+
+        public override PP.Shape this[object Index] => Item(Index);
+
+        public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        public override string Name
+        {
+            get => Items.Count == 1 ? Items[0].Name : throw new NotSupportedException();
+            set { foreach (var shape in Items) shape.Name = value; }
+        }
+
+        public override void Delete()
+        {
+            foreach (var shape in Items.ToList()) shape.Delete();
+        }
+    }
+
+    public class SlideRangeObject : SlideRangeBase
+    {
+        public SlideRangeObject(IList<SlideObject> slides)
+        {
+            Items = slides.ToList();
+        }
+
+        public List<SlideObject> Items { get; }
+
+        public override int Count => Items.Count;
+
+        public override PP.Slide Item(object Index) => Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+
+        public override PP.Slide this[object Index] => Item(Index);
+
+        public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+    }
+
+    public class TextFrameObject : TextFrameBase
+    {
+        private readonly ShapeObject _shape;
+
+        public TextFrameObject(ShapeObject shape)
+        {
+            _shape = shape;
+            Range = new TextRangeObject(this);
+        }
+
+        public TextRangeObject Range { get; }
+
+        public override PP.TextRange TextRange => Range;
+
+        public override MsoTriState HasText => string.IsNullOrEmpty(Range.Text) ? MsoTriState.msoFalse : MsoTriState.msoTrue;
+
+        public override dynamic Parent => _shape;
+
+        public override MsoTriState WordWrap { get; set; } = MsoTriState.msoTrue;
+
+        public override float MarginLeft { get; set; } = 7.2f;
+
+        public override float MarginRight { get; set; } = 7.2f;
+
+        public override float MarginTop { get; set; } = 3.6f;
+
+        public override float MarginBottom { get; set; } = 3.6f;
+
+        public override MsoVerticalAnchor VerticalAnchor { get; set; } = MsoVerticalAnchor.msoAnchorTop;
+
+        public override MsoHorizontalAnchor HorizontalAnchor { get; set; } = MsoHorizontalAnchor.msoAnchorNone;
+    }
+
+    public class TextRangeObject : TextRangeBase
+    {
+        private readonly TextFrameObject _frame;
+
+        public TextRangeObject(TextFrameObject frame)
+        {
+            _frame = frame;
+        }
+
+        public FontObject FontFormat { get; } = new FontObject();
+
+        public override string Text { get; set; } = "";
+
+        public override int Length => Text.Length;
+
+        public override int Start => 1;
+
+        public override PP.Font Font => FontFormat;
+
+        public override dynamic Parent => _frame;
+
+        public override PP.TextRange InsertAfter(string NewText = "")
+        {
+            Text += NewText;
+            return this;
+        }
+
+        public override PP.TextRange Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse)
+        {
+            var index = Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
+            if (index < 0) return null;
+            Text = Text.Substring(0, index) + ReplaceWhat + Text.Substring(index + FindWhat.Length);
+            return this;
+        }
+    }
+
+    public class FontObject : FontBase
+    {
+        public ColorFormatObject ColorFormat { get; } = new ColorFormatObject();
+
+        public override string Name { get; set; } = "Calibri";
+
+        public override float Size { get; set; } = 18;
+
+        public override MsoTriState Bold { get; set; } = MsoTriState.msoFalse;
+
+        public override MsoTriState Italic { get; set; } = MsoTriState.msoFalse;
+
+        public override MsoTriState Underline { get; set; } = MsoTriState.msoFalse;
+
+        public override PP.ColorFormat Color => ColorFormat;
+    }
+
+    public class ColorFormatObject : ColorFormatBase
+    {
+        private int _rgb;
+
+        public override int RGB
+        {
+            get => _rgb;
+            set
+            {
+                _rgb = value;
+                ObjectThemeColor = MsoThemeColorIndex.msoNotThemeColor;
+            }
+        }
+
+        public override MsoThemeColorIndex ObjectThemeColor { get; set; }
+
+        public override MsoColorType Type => MsoColorType.msoColorTypeRGB;
+    }
+
+    public class FillFormatObject : FillFormatBase
+    {
+        public ColorFormatObject Fore { get; } = new ColorFormatObject();
+
+        public override PP.ColorFormat ForeColor { get => Fore; set => Fore.RGB = value.RGB; }
+
+        public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
+        public override float Transparency { get; set; }
+
+        public override MsoFillType Type => MsoFillType.msoFillSolid;
+
+        public override void Solid()
+        {
+            Visible = MsoTriState.msoTrue;
+        }
+    }
+
+    public class LineFormatObject : LineFormatBase
+    {
+        public ColorFormatObject Fore { get; } = new ColorFormatObject();
+
+        public override PP.ColorFormat ForeColor { get => Fore; set => Fore.RGB = value.RGB; }
+
+        public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
+        public override float Weight { get; set; } = 0.75f;
+
+        public override float Transparency { get; set; }
+
+        public override MsoLineDashStyle DashStyle { get; set; } = MsoLineDashStyle.msoLineSolid;
+    }
+
+    public class TagsObject : TagsBase
+    {
+        public List<KeyValuePair<string, string>> Items { get; } = new List<KeyValuePair<string, string>>();
+
+        public override int Count => Items.Count;
+
+        public override void Add(string Name, string Value)
+        {
+            Delete(Name);
+            Items.Add(new KeyValuePair<string, string>(Name.ToUpperInvariant(), Value));
+        }
+
+        public override void Delete(string Name)
+        {
+            Items.RemoveAll(t => string.Equals(t.Key, Name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public override string Name(int Index) => Items[Index - 1].Key;
+
+        public override string Value(int Index) => Items[Index - 1].Value;
+
+        /// <summary>PowerPoint answers an empty string for a tag that is not there.</summary>
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public override string this[string Name] => Items.FirstOrDefault(t => string.Equals(t.Key, Name, StringComparison.OrdinalIgnoreCase)).Value ?? "";
+    }
+
+    public class DocumentWindowObject : DocumentWindowBase
+    {
+        private readonly PowerPointApplication _application;
+
+        public DocumentWindowObject(PowerPointApplication application)
+        {
+            _application = application;
+            Current = new SelectionObject();
+        }
+
+        public SelectionObject Current { get; private set; }
+
+        public override PP.Selection Selection => Current;
+
+        public void SelectSlide(SlideObject slide)
+        {
+            Current = new SelectionObject { Slides = new List<SlideObject> { slide } };
+        }
+
+        public void SelectShape(ShapeObject shape, bool replace)
+        {
+            var shapes = replace || Current.Shapes == null ? new List<ShapeObject>() : Current.Shapes.ToList();
+            shapes.Add(shape);
+            Current = new SelectionObject { Slides = new List<SlideObject> { (SlideObject)shape.Parent }, Shapes = shapes };
+        }
+    }
+
+    public class SelectionObject : SelectionBase
+    {
+        public List<SlideObject> Slides { get; set; }
+
+        public List<ShapeObject> Shapes { get; set; }
+
+        public override PP.PpSelectionType Type => Shapes != null && Shapes.Count > 0 ? PP.PpSelectionType.ppSelectionShapes
+            : Slides != null && Slides.Count > 0 ? PP.PpSelectionType.ppSelectionSlides : PP.PpSelectionType.ppSelectionNone;
+
+        public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
+
+        public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
+    }
+}

@@ -1,0 +1,13 @@
+// generated from the interface; part of the in-memory stand-in for Office's objects: every member of Microsoft.Office.Interop.Word.Documents
+// (and the interfaces it extends) as a virtual member that throws NotSupportedException, so the classes
+// of the stand-in override only what the jobs reach. Events are plain events.
+using System;
+
+namespace OfficeStandIn.Word
+{
+    public abstract class DocumentsBase : Microsoft.Office.Interop.Word.Documents
+    {
+        public virtual int Count { get => throw new NotSupportedException(); }
+        public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+    }
+}

@@ -1,0 +1,116 @@
+// Office's side of a custom ribbon: reads the add-in's ribbon XML (GetCustomUI), calls its onLoad with the
+// ribbon object, lists the controls with their label, visible and enabled state, and presses a control by
+// calling its onAction, each callback found by name on the add-in's ribbon object as Office finds it.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Microsoft.Office.Core;
+using OfficeStandIn.Core;
+
+namespace OfficeHost
+{
+    internal sealed class RibbonDriver
+    {
+        private readonly IRibbonExtensibility _ribbon;
+        private readonly XDocument _xml;
+
+        private RibbonDriver(IRibbonExtensibility ribbon, XDocument xml)
+        {
+            _ribbon = ribbon;
+            _xml = xml;
+        }
+
+        public RibbonUIObject RibbonUI { get; } = new RibbonUIObject();
+
+        public static RibbonDriver Load(IRibbonExtensibility ribbon, string ribbonId)
+        {
+            var text = ribbon.GetCustomUI(ribbonId);
+            if (string.IsNullOrEmpty(text))
+            {
+                Console.Error.WriteLine("The add-in's ribbon XML is empty.");
+                return null;
+            }
+            var driver = new RibbonDriver(ribbon, XDocument.Parse(text));
+            var onLoad = (string)driver._xml.Root?.Attribute("onLoad");
+            if (onLoad != null) driver.Call(onLoad, driver.RibbonUI);
+            return driver;
+        }
+
+        public void ListControls(TextWriter output)
+        {
+            foreach (var element in _xml.Descendants().Where(e => e.Attribute("id") != null))
+            {
+                var control = new RibbonControlObject((string)element.Attribute("id"), (string)element.Attribute("tag"));
+                var label = Text(element, "label", control) ?? "";
+                var visible = Flag(element, "visible", control);
+                var enabled = Flag(element, "enabled", control);
+                output.WriteLine($"{control.Id}\t{element.Name.LocalName}\t{label}\tvisible={visible}\tenabled={enabled}");
+            }
+        }
+
+        public void Press(string id, TextWriter errors)
+        {
+            var element = _xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
+            if (element == null)
+            {
+                errors.WriteLine($"{id}: no such control in the ribbon.");
+                return;
+            }
+            var control = new RibbonControlObject(id, (string)element.Attribute("tag"));
+            var onAction = (string)element.Attribute("onAction");
+            if (onAction == null)
+            {
+                errors.WriteLine($"{id}: the control has no onAction.");
+                return;
+            }
+            var kind = element.Name.LocalName;
+            if (kind == "toggleButton" || kind == "checkBox")
+            {
+                var getPressed = (string)element.Attribute("getPressed");
+                var pressed = getPressed != null && Call(getPressed, control) is bool b && b;
+                Call(onAction, control, !pressed);
+            }
+            else
+            {
+                Call(onAction, control);
+            }
+        }
+
+        private string Text(XElement element, string name, RibbonControlObject control)
+        {
+            var getter = (string)element.Attribute("get" + char.ToUpperInvariant(name[0]) + name.Substring(1));
+            return getter != null ? Call(getter, control) as string : (string)element.Attribute(name);
+        }
+
+        private bool Flag(XElement element, string name, RibbonControlObject control)
+        {
+            var getter = (string)element.Attribute("get" + char.ToUpperInvariant(name[0]) + name.Substring(1));
+            if (getter != null) return !(Call(getter, control) is bool b) || b;
+            var value = (string)element.Attribute(name);
+            return value == null || value == "true" || value == "1";
+        }
+
+        /// <summary>Calls a ribbon callback by name, as Office does through the add-in's ribbon object.</summary>
+        private object Call(string name, params object[] args)
+        {
+            var method = _ribbon.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+            if (method == null)
+            {
+                Console.Error.WriteLine($"callback {name} with {args.Length} argument(s) not found on {_ribbon.GetType().FullName}");
+                return null;
+            }
+            try
+            {
+                return method.Invoke(_ribbon, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.Error.WriteLine($"callback {name} failed: {e.InnerException}");
+                return null;
+            }
+        }
+    }
+}
