@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.Excel
     public interface Window
     {
         bool Visible { get; set; }
+        string Caption { get; set; }
     }
 }

@@ -18,6 +18,7 @@ namespace Microsoft.Office.Interop.Excel
         bool Saved { get; set; }
         Microsoft.Office.Core.OfficeTheme Theme { get; }
         Windows Windows { get; }
+        SlicerCaches SlicerCaches { get; }
         Chart ActiveChart { get; }
         dynamic ActiveSheet { get; }
         Application Application { get; }
