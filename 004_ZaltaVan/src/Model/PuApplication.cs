@@ -12,7 +12,7 @@ using ZaltaVan.Model.CustomUI.Artefacts.Ribbon;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.Model

@@ -131,13 +131,15 @@ namespace ZaltaVan.Model.CustomUI
 				{
 					case "Microsoft.Excel.Workbook":
 					case "Microsoft.Excel.Worksheet":
+					case "Microsoft.PowerPoint.Presentation":
+					case "Microsoft.Word.Document":
 					{
 						var customUi = GetMainCustomUi();
 						return _xmlInitialization + ControlXmlSerializer.ToXml(customUi);
 					}
 				}
 
-				// Reached for every ribbon id other than the two handled above.
+				// Reached for every ribbon id other than the ones handled above.
 				return string.Empty;
 			}
 			catch (Exception ex)

@@ -35,7 +35,7 @@ namespace ZaltaVan.Model.Helpers {
 			if (string.IsNullOrEmpty(url))
 				return new Notification(serializedNotification.Text, serializedNotification.Title, type);
 
-			return new Notification(serializedNotification.Text, serializedNotification.Title, type, new Actions.NotificationAction(() => Process.Start(url)));
+			return new Notification(serializedNotification.Text, serializedNotification.Title, type, () => Process.Start(url));
 		}
 
 		public StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification) {

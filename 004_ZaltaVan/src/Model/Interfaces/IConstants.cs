@@ -38,8 +38,8 @@ namespace ZaltaVan.Model.Interfaces
         string IMAGES_FLAGS_FOLDER_ADDIN { get; }
         string PU_SHAPE_ICONS_FOLDER_ADDIN { get; }
         string PU_SHAPE_ICONS_ADDIN { get; }
-        string POWER_USER_FOLDER { get; }
-        string POWER_USER_APPDATA_FOLDER { get; }
+        string ZALTAVAN_FOLDER { get; }
+        string ZALTAVAN_APPDATA_FOLDER { get; }
         string USER_SETTINGS_FILE { get; }
         string ICONS_FOLDER { get; }
         string ICONS_FOLDER_ADDIN { get; }
@@ -53,14 +53,14 @@ namespace ZaltaVan.Model.Interfaces
         string TEMPLATES_PREVIEW_FOLDER { get; }
         VBComponent Module { get; set; }
         string LOG_FILE { get; }
-        string PowerUserMainTempFolder { get; }
-        string GetPowerUserTempFolder(bool startNewDirectory);
+        string ZaltaVanMainTempFolder { get; }
+        string GetZaltaVanTempFolder(bool startNewDirectory);
 
         string UpdatedVersion { get; set; }
         /// <summary>
         /// Read-only, unlike UpdatedVersion: callers can see update state but cannot change it
         /// here.
         /// </summary>
-        bool IsPowerUserUpdating { get; }
+        bool IsZaltaVanUpdating { get; }
     }
 }

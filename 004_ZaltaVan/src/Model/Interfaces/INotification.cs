@@ -1,5 +1,5 @@
 using ZaltaVan.Model.Enums;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model.Interfaces
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Library
 {

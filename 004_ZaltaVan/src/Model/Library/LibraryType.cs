@@ -13,6 +13,9 @@ namespace ZaltaVan.Model.Library
         Pictures,
         Maps,
         Charts,
-        Tombstones
+        Tombstones,
+        SharedExcelTemplates,
+        LocalPictures,
+        LocalCharts
     }
 }

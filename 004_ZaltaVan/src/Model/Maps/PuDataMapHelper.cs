@@ -14,7 +14,7 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Library.Maps;
 
 namespace ZaltaVan.Model.Maps

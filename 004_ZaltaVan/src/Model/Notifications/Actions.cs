@@ -15,8 +15,6 @@ namespace ZaltaVan.Model.Notifications
     /// </summary>
     public class Actions
     {
-        public delegate void NotificationAction();
-
         /// <summary>
         ///     Open the zaltavan web site
         /// </summary>

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Enums;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model.Notifications
 {

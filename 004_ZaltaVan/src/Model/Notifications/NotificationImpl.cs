@@ -4,7 +4,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using System;
 using System.ComponentModel;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -1,3 +1,6 @@
+using PuCommon.Model;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Languages;
 using ZaltaVan.Model.Library;
 
 namespace ZaltaVan.Model.Office
@@ -35,5 +38,8 @@ namespace ZaltaVan.Model.Office
         /// </summary>
         string ShortcutSettingsFile { get; }
         string SharedShortcutSettingsFile { get; }
+        OfficeColorHelper ColorHelper { get; set; }
+        IOfficeActionManager ActionManager { get; set; }
+        OfficeLanguageManager LanguageManager { get; set; }
     }
 }

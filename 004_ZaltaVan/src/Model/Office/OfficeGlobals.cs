@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using PuCommon.Model;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Languages;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.IO;
 
@@ -89,6 +92,12 @@ namespace ZaltaVan.Model.Office
         #endregion
 
         public IPuOfficeApplication PuOfficeApplication { get; set; }
+
+        public OfficeColorHelper ColorHelper { get; set; }
+
+        public IOfficeActionManager ActionManager { get; set; }
+
+        public OfficeLanguageManager LanguageManager { get; set; }
         public string CheckUpdatesUrl
         {
             // Each address is resolved on every read rather than cached; callers that need a

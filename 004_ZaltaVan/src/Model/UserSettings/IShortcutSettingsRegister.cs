@@ -23,5 +23,9 @@ namespace ZaltaVan.Model.UserSettings
         PuKeys RestoreDefaultShortcut(string commandId);
         bool IsDefaultShortcutAssigned(string commandId);
         bool IsDefaultShortcut(string commandId, string shortcutInvariant);
+        /// <summary>
+        /// Reads the company's shared shortcuts again (after they were downloaded), or stops using them.
+        /// </summary>
+        void UseSharedShortcutSettings(bool useShared);
     }
 }

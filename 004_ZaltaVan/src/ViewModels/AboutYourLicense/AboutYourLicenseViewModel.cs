@@ -23,6 +23,7 @@ using PuSecurity;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.AboutYourLicense
 {

@@ -57,5 +57,10 @@ namespace ZaltaVan.ViewModels.DesignTime
         {
             throw new NotImplementedException();
         }
+
+        public void UseSharedShortcutSettings(bool useShared)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -14,6 +14,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
+using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.ViewModels.TaskPane
 {

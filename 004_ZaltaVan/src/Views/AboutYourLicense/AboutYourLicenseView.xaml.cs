@@ -9,6 +9,7 @@ using PuCommon.Views.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Views.AboutYourLicense
 {

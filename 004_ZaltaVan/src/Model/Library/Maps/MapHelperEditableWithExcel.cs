@@ -26,6 +26,7 @@ using ZaltaVan.ViewModel.ZaltaVan.Library.ViewModels.Dialogs;
 using ZaltaVan.Model.Windows;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Model.Library.Maps
 {

@@ -25,6 +25,8 @@ using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Actions;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Library.Maps
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using ZaltaVan.ViewModels.Library.Pictures;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -5,6 +5,7 @@ using ZaltaVan.Model.Images.InsertedItems;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

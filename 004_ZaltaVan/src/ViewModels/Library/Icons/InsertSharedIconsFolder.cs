@@ -5,6 +5,7 @@ using ZaltaVan.Model.Images.InsertedItems;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -14,6 +14,8 @@ using System.ComponentModel;
 using System.IO;
 using ZaltaVan.Model;
 using ZaltaVan.Properties;
+using ZaltaVan.Model.Library.Pictures;
+using ZaltaVan.Model.SharedLibraries;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {
