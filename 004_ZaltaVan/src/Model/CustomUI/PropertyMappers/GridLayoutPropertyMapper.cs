@@ -8,7 +8,7 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
     /// </summary>
     internal class GridLayoutPropertyMapper : IPropertyMapper
     {
-        public void Map(Definitions.ControlBase control, Definitions.ControlPropertyCollection properties)
+        public void Map(ControlBase control, ControlPropertyCollection properties)
         {
             if (control is ISupportRows rows)
             {
