@@ -10,6 +10,7 @@ using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.Views.AboutYourLicense
 {
