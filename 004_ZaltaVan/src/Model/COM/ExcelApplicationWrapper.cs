@@ -3,6 +3,7 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

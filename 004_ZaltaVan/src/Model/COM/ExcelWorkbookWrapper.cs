@@ -6,6 +6,7 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using ERRORS = ZaltaVan.Helpers.Objects.Constants.ERRORS;
 
@@ -63,7 +64,7 @@ internal sealed class ExcelWorkbookWrapper : IWorkbookExcel
 
     public XlFileFormat FileFormat => _workbookWrapper.ComObject.FileFormat;
 
-    public OfficeTheme Theme => _workbookWrapper.ComObject.Theme;
+    public Microsoft.Office.Core.OfficeTheme Theme => _workbookWrapper.ComObject.Theme;
 
     /// <summary>
     /// This tracks the wrapper's disposal, not whether Excel really closed the file.

@@ -56,7 +56,7 @@ namespace ZaltaVan.Model.Interfaces
         /// </summary>
         Range GetRange(string rangeName);
 
-        Window ActiveWindow { get; }
+        Microsoft.Office.Interop.Excel.Window ActiveWindow { get; }
         int WindowHandle { get; }
 
         /// <summary>

@@ -67,6 +67,10 @@ namespace PuCommon.Model.Logging
 
         public static void Trace(string message) => Write(LogLevel.TRACE, message);
 
+        public static void Error(string message, string className, string methodName) => Write(LogLevel.ERROR, className + "." + methodName + ": " + message);
+
+        public static void Warning(string message, string className, string methodName) => Write(LogLevel.WARNING, className + "." + methodName + ": " + message);
+
         private static void Write(LogLevel level, string message)
         {
             if (level > _level) return;
