@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Windows : IEnumerable
     {
+        int Count { get; }
     }
 }

@@ -8,6 +8,17 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Application
     {
+        // Members the add-ins' application wrapper reads.
+        string Build { get; }
+        CommandBars CommandBars { get; }
+        float Height { get; set; }
+        LanguageSettings LanguageSettings { get; }
+        float Left { get; set; }
+        bool ScreenUpdating { get; set; }
+        float Top { get; set; }
+        bool Visible { get; set; }
+        float Width { get; set; }
+        WdWindowState WindowState { get; set; }
         Document ActiveDocument { get; }
         Documents Documents { get; }
         Selection Selection { get; }
