@@ -42,7 +42,7 @@ namespace ZaltaVan.Model.Interfaces
         IDocumentWord GetDocument(string documentName);
         IDocumentWordCollection Documents { get; }
 
-        Window ActiveWindow { get; }
+        Microsoft.Office.Interop.Word.Window ActiveWindow { get; }
 
         /// <summary>
         /// ScreenUpdating is read-write, so code that turns it off has to turn it back on.

@@ -19,7 +19,7 @@ namespace ZaltaVan.Model.Interfaces
         bool ShowRevisions { get; set; }
         bool ShowSpellingErrors { get; set; }
 
-        OfficeTheme DocumentTheme { get; }
+        Microsoft.Office.Core.OfficeTheme DocumentTheme { get; }
 
         Shapes Shapes { get; }
         PageSetup PageSetup { get; }
