@@ -8,7 +8,6 @@ namespace ZaltaVan.ViewModels
 
     using ZaltaVan.Model;
     using ZaltaVan.Model.CustomUI;
-    using ZaltaVan.Model.CustomUI.Interfaces.Common;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Model.Helpers;
 
@@ -16,6 +15,7 @@ namespace ZaltaVan.ViewModels
     using ZaltaVan.ViewModels.Common;
     using ZaltaVan.Views.Helpers;
 using ZaltaVan.Properties;
+    using PuCommon.Model.Resources;
 
     /// <summary>
     /// Lists ribbon commands matching the search text; subclasses decide through IsADuplicate which

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.ClientContext
 {

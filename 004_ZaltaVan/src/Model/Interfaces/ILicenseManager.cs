@@ -4,6 +4,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

@@ -7,6 +7,7 @@ using PuCommon.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Enums;
+using PuCommon.Model.Applications;
 
 namespace ZaltaVan.Model.Interfaces {
     /// <summary>

@@ -7,6 +7,7 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.ClientContext;
 
 
 namespace ZaltaVan.Model.License

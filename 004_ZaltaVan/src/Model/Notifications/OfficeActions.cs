@@ -22,6 +22,7 @@ using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -12,6 +12,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
+using PuCommon.Model.Resources;
+using PuCommon.Model.Versions.Office;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Notifications;
 using Microsoft.Office.Tools;
@@ -21,6 +23,8 @@ using ZaltaVan.Model.Utils;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Properties;
+using PuCommon.Model.Applications;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Office
 {

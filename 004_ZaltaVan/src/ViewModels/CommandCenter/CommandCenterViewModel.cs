@@ -24,6 +24,9 @@ using PuCommon.Model.Throttling;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Resources;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {
@@ -297,7 +300,7 @@ namespace ZaltaVan.ViewModels.CommandCenter
             // without an icon.
             if (imagePath != null && imagePath.EndsWith(".png"))
             {
-                imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                imageSource = ResourcesManager.GetImageSource(imagePath);
             }
 
             IPuAction? action = null;

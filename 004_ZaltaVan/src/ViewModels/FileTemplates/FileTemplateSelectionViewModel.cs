@@ -1,6 +1,7 @@
 using PuCommon.Model.Helpers;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
+using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

@@ -12,11 +12,13 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Versions;
+using PuCommon.Model.Versions;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ServerManager = ZaltaVan.Model.Server.ServerManager;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
+using ZaltaVan.Model.Helpers;
 
 #endregion
 

@@ -3,9 +3,9 @@ using System.Windows.Input;
 using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
+using PuCommon.Utils.Storage;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
 
@@ -22,7 +22,7 @@ namespace ZaltaVan.Views.Credentials
         {
             InitializeComponent();
             _viewModel = new CredentialsViewModel();
-            Icon = ResourcesManagerWpf.GetImageSource(Gp.pngImport);
+            Icon = ResourcesManager.GetImageSource(Gp.pngImport);
             DataContext = _viewModel;
 
             if (_viewModel.Close == null) _viewModel.Close = Close;

@@ -12,10 +12,11 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Tools;
 
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

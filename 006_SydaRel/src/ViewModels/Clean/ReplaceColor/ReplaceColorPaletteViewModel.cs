@@ -1,6 +1,8 @@
 using SydaRel.Model;
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

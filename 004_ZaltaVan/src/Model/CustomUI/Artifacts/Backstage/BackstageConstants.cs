@@ -1,9 +1,9 @@
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.UtilsCustomSettings;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Settings;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Enums;

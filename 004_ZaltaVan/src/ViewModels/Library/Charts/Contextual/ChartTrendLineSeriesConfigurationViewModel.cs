@@ -6,6 +6,7 @@ using ZaltaVan.Model.Library.Charts.Contextual;
 using GalaSoft.MvvmLight;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.ViewModels.Common;
+using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
 
