@@ -11,5 +11,6 @@ namespace Microsoft.Office.Core
         void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
         void Solid();
         void TwoColorGradient(MsoGradientStyle Style, int Variant);
+        float Transparency { get; set; }
     }
 }

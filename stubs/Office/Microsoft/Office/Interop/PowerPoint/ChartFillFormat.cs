@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ChartFillFormat
     {
+        ChartColorFormat ForeColor { get; }
     }
 }

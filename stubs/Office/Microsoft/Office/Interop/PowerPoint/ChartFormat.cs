@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ChartFormat
     {
+        Microsoft.Office.Core.FillFormat Fill { get; }
+        Microsoft.Office.Core.LineFormat Line { get; }
+        Microsoft.Office.Core.TextFrame2 TextFrame2 { get; }
     }
 }

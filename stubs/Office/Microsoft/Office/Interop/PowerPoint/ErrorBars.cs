@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ErrorBars
     {
+        XlEndStyleCap EndStyle { get; set; }
+        ChartFormat Format { get; }
     }
 }
