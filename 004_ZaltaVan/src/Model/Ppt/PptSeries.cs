@@ -6,6 +6,7 @@ using ZaltaVan.Model.Charts.Enums;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model;
+using XlChartType = Microsoft.Office.Core.XlChartType;
 
 namespace ZaltaVan.Model.Ppt
 {
