@@ -9,6 +9,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Excel.Extensions;
 using PuOfficeComWrapper.Office.Factories;
 using PuTranslations.Properties;
@@ -59,7 +60,7 @@ namespace ZaltaVan.Model.Excel
         /// Adds the sheet to the active workbook, not to any workbook passed in. The final name may
         /// differ from sheetName, and the caller gets no notice of it here.
         /// </summary>
-        public static OfficeBase.Worksheet CreateSheet(IExcelApplication excelApplication, string sheetName)
+        public static OfficeBase.Worksheet CreateSheet(IApplicationExcel excelApplication, string sheetName)
         {
             var result = (OfficeBase.Worksheet)excelApplication.ActiveWorkbook.Sheets.Add();
 
@@ -72,7 +73,7 @@ namespace ZaltaVan.Model.Excel
         /// Returns the name actually applied. It differs from desiredName when characters were
         /// stripped, the name was cut, or a "_PU" index had to be added to avoid a clash.
         /// </summary>
-        public static string SetSheetName(IExcelApplication excelApplication, OfficeBase.Worksheet worksheet, string desiredName)
+        public static string SetSheetName(IApplicationExcel excelApplication, OfficeBase.Worksheet worksheet, string desiredName)
         {
             foreach (var forbiddenCharacter in SheetNameForbiddenCharacters)
             {
@@ -116,7 +117,7 @@ namespace ZaltaVan.Model.Excel
         /// Only worksheets of the active workbook are compared. The comparison is exact and
         /// case-sensitive.
         /// </summary>
-        public static bool IsSheetNameUsed(IExcelApplication excelApplication, string sheetName)
+        public static bool IsSheetNameUsed(IApplicationExcel excelApplication, string sheetName)
         {
             try
             {
@@ -136,7 +137,7 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        public static void Activate(IExcelWorkbook workbook)
+        public static void Activate(IWorkbookExcel workbook)
         {
             // The Excel window is brought to the foreground first, so that activating the workbook
             // is visible to the user.
@@ -144,7 +145,7 @@ namespace ZaltaVan.Model.Excel
             workbook.Activate();
         }
 
-        public static void SaveWorkbook(PuWorkbook puWorkbook, IExcelApplication excelApplication)
+        public static void SaveWorkbook(PuWorkbook puWorkbook, IApplicationExcel excelApplication)
         {
             LogHelper.Information("Saving workbook " + puWorkbook.Name);
 
@@ -215,7 +216,7 @@ namespace ZaltaVan.Model.Excel
             return false;
         }
 
-        public static bool TryRenameExcelFile(IExcelApplication excelApplication, PuWorkbook puWorkbook, string newFileName, INotificationManager notificationManager)
+        public static bool TryRenameExcelFile(IApplicationExcel excelApplication, PuWorkbook puWorkbook, string newFileName, INotificationManager notificationManager)
         {
             LogHelper.Information("Saving workbook " + puWorkbook.Name);
 
@@ -329,7 +330,7 @@ namespace ZaltaVan.Model.Excel
         /// <param name="shapeExcel">Forme excel</param>
         /// <param name="linkersAndShapes">Dictionnaire de stockage des linkers et de leur forme</param>
         private static void TryAddLinkerAndShapeInDictionary(
-            IExcelWorkbook workbook,
+            IWorkbookExcel workbook,
             string worksheetName,
             bool protectContents,
             Microsoft.Office.Interop.Excel.Shape shapeExcel,
@@ -589,7 +590,7 @@ namespace ZaltaVan.Model.Excel
         /// Returns false when Excel is absent or hidden, or when it has no workbooks. On success,
         /// the list holds only visible workbooks.
         /// </summary>
-        public static bool TryGetAllOpenedWorkbooks(out IList<IExcelWorkbook> workbooks, out IExcelApplication excelApplication)
+        public static bool TryGetAllOpenedWorkbooks(out IList<IWorkbookExcel> workbooks, out IApplicationExcel excelApplication)
         {
             excelApplication = OfficeApplicationHandlerFactory.GetFirstExcelApplication();
 
@@ -605,7 +606,7 @@ namespace ZaltaVan.Model.Excel
             return false;
         }
 
-        public static string CopyWorkbook(IExcelWorkbook workbook, bool mustSupportOpenXml)
+        public static string CopyWorkbook(IWorkbookExcel workbook, bool mustSupportOpenXml)
         {
             // Ext standard from Excel: https://support.microsoft.com/en-us/office/file-formats-that-are-supported-in-excel-0943ff2c-6014-4e8d-aaea-b83d51d46247
             var standardExtension = Path.GetExtension(workbook.FullName);
@@ -672,7 +673,7 @@ namespace ZaltaVan.Model.Excel
         /// its 1-based position in the collection.
         /// </summary>
         public static Dictionary<string, List<ExcelName>> GetExcelNames(
-            IExcelWorkbook workbook,
+            IWorkbookExcel workbook,
             IExcelNameFilter excelNameFilter,
             CancellationToken cancellationToken)
         {
@@ -712,7 +713,7 @@ namespace ZaltaVan.Model.Excel
         /// Tries the reference first and falls back to the name itself when the reference cannot be
         /// resolved.
         /// </summary>
-        public static OfficeBase.Range GetRange(IExcelApplication excelApplication, ExcelName selectedName)
+        public static OfficeBase.Range GetRange(IApplicationExcel excelApplication, ExcelName selectedName)
         {
             try
             {
@@ -731,7 +732,7 @@ namespace ZaltaVan.Model.Excel
         /// <param name="workbook">Le classeur Excel dans lequel sont présents les noms à supprimer</param>
         /// <param name="nameComparer">Comparateur de noms appliqué</param>
         /// <param name="cancellationToken">Jeton pour effectuer une annulation</param>
-        public static void DeleteDefinedNames(List<ExcelName> namesToDelete, IExcelWorkbook workbook, IComparer<string> nameComparer, CancellationToken cancellationToken)
+        public static void DeleteDefinedNames(List<ExcelName> namesToDelete, IWorkbookExcel workbook, IComparer<string> nameComparer, CancellationToken cancellationToken)
         {
             if (namesToDelete.Count == 0)
             {
@@ -795,7 +796,7 @@ namespace ZaltaVan.Model.Excel
         /// Returns an empty string when the workbook has no full name. A random file name prevents
         /// clashes between copies in the session links folder.
         /// </summary>
-        private static string SaveLocalCopyToDealWithWebLinks(IExcelWorkbook workbook)
+        private static string SaveLocalCopyToDealWithWebLinks(IWorkbookExcel workbook)
         {
             if (string.IsNullOrEmpty(workbook.FullName))
             {
@@ -821,10 +822,10 @@ namespace ZaltaVan.Model.Excel
         /// </summary>
         public static void OpenSource(ExcelPptLinker excelPptLinker)
         {
-            IExcelApplication excelApp = null;
+            IApplicationExcel excelApp = null;
             try
             {
-                using (IExcelWorkbook workbook = GetWorkbook(excelPptLinker.FilePath, out excelApp))
+                using (IWorkbookExcel workbook = GetWorkbook(excelPptLinker.FilePath, out excelApp))
                 {
                     if (workbook == null)
                     {
@@ -854,7 +855,7 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        public static void OpenSource(IExcelWorkbook workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape excelShape)
+        public static void OpenSource(IWorkbookExcel workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape excelShape)
         {
             Activate(workbook);
 
@@ -869,10 +870,10 @@ namespace ZaltaVan.Model.Excel
 
         public static void OpenSource(ExcelRangeLinkData linkerAndShape)
         {
-            IExcelApplication excelApp = null;
+            IApplicationExcel excelApp = null;
             try
             {
-                using (IExcelWorkbook workbook = GetWorkbook(linkerAndShape.OpenedWorkbookFullName, out excelApp))
+                using (IWorkbookExcel workbook = GetWorkbook(linkerAndShape.OpenedWorkbookFullName, out excelApp))
                 {
                     if (workbook == null)
                     {
@@ -895,14 +896,14 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        public static bool TryOpenSource(IExcelWorkbook workbook, string excelRangeAddress)
+        public static bool TryOpenSource(IWorkbookExcel workbook, string excelRangeAddress)
         {
             Activate(workbook);
 
             return TrySelectRange(workbook, excelRangeAddress);
         }
 
-        private static bool TrySelectChartShape(IExcelWorkbook workbook, ExcelPptLinker excelPptLinker)
+        private static bool TrySelectChartShape(IWorkbookExcel workbook, ExcelPptLinker excelPptLinker)
         {
             if (excelPptLinker.Type != ExcelPptLinkType.Chart)
             {
@@ -914,7 +915,7 @@ namespace ZaltaVan.Model.Excel
             return TrySelectShape(workbook, cs);
         }
 
-        private static bool TrySelectChartShape(IExcelWorkbook workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape shape)
+        private static bool TrySelectChartShape(IWorkbookExcel workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape shape)
         {
             if (excelPptLinker.Type != ExcelPptLinkType.Chart)
             {
@@ -924,7 +925,7 @@ namespace ZaltaVan.Model.Excel
             return TrySelectShape(workbook, shape);
         }
 
-        private static bool TrySelectShape(IExcelWorkbook workbook, Microsoft.Office.Interop.Excel.Shape shape)
+        private static bool TrySelectShape(IWorkbookExcel workbook, Microsoft.Office.Interop.Excel.Shape shape)
         {
             // Chart sheets have no worksheet parent, so activation is skipped for them.
             var worksheet = shape.Parent as OfficeBase.Worksheet;
@@ -938,7 +939,7 @@ namespace ZaltaVan.Model.Excel
             return true;
         }
 
-        private static bool TrySelectRange(IExcelWorkbook workbook, ExcelPptLinker excelPptLinker)
+        private static bool TrySelectRange(IWorkbookExcel workbook, ExcelPptLinker excelPptLinker)
         {
             if (excelPptLinker.Type != ExcelPptLinkType.Range && excelPptLinker.Type != ExcelPptLinkType.Text)
             {
@@ -963,7 +964,7 @@ namespace ZaltaVan.Model.Excel
             return true;
         }
 
-        private static bool TrySelectRange(IExcelWorkbook workbook, string rangeAddress)
+        private static bool TrySelectRange(IWorkbookExcel workbook, string rangeAddress)
         {
             var range = workbook.Application.GetRange(rangeAddress);
 
@@ -989,7 +990,7 @@ namespace ZaltaVan.Model.Excel
         /// Lookup order: a workbook already open at that path, then the first or active Excel
         /// instance, then a new Excel instance. Opening is read-write.
         /// </summary>
-        public static IExcelWorkbook GetWorkbook(string filePath, out IExcelApplication excelApplication)
+        public static IWorkbookExcel GetWorkbook(string filePath, out IApplicationExcel excelApplication)
         {
             if (OfficeApplicationHandlerFactory.TryGetOpenedWorkbook(filePath, out excelApplication, out var workbook))
             {
@@ -1008,7 +1009,7 @@ namespace ZaltaVan.Model.Excel
             return excelApplication.OpenWorkbook(filePath, readOnly: false);
         }
 
-        public static bool TryGetOpenedWorkbookFromName(string workbookName, out IExcelApplication excelApplication, out IExcelWorkbook foundWorkbook)
+        public static bool TryGetOpenedWorkbookFromName(string workbookName, out IApplicationExcel excelApplication, out IWorkbookExcel foundWorkbook)
         {
             excelApplication = OfficeApplicationHandlerFactory.GetActiveExcelApplication();
 
@@ -1035,11 +1036,11 @@ namespace ZaltaVan.Model.Excel
         /// When hidden is true, the workbook stays open but invisible, and the caller has to close
         /// it.
         /// </summary>
-        public static IExcelWorkbook OpenWorkbook(string filePath, bool hidden, out IExcelApplication excelApplication)
+        public static IWorkbookExcel OpenWorkbook(string filePath, bool hidden, out IApplicationExcel excelApplication)
         {
             excelApplication = OfficeApplicationHandlerFactory.GetActiveExcelApplication() ?? OfficeApplicationHandlerFactory.CreateApplicationExcel();
 
-            IExcelWorkbook workbook = excelApplication.OpenWorkbook(filePath, readOnly: false);
+            IWorkbookExcel workbook = excelApplication.OpenWorkbook(filePath, readOnly: false);
 
             if (hidden && workbook != null)
             {
@@ -1052,7 +1053,7 @@ namespace ZaltaVan.Model.Excel
         /// <summary>
         /// The match is on the exact full path. Then the sheet name is looked up in that workbook.
         /// </summary>
-        public static bool TryGetWorksheet(string filePath, string worksheetName, IEnumerable<IExcelWorkbook> workbooks, out IExcelWorkbook workbook, out OfficeBase.Worksheet worksheet)
+        public static bool TryGetWorksheet(string filePath, string worksheetName, IEnumerable<IWorkbookExcel> workbooks, out IWorkbookExcel workbook, out OfficeBase.Worksheet worksheet)
         {
             workbook = workbooks.FirstOrDefault(w => w.FullName == filePath);
 
@@ -1069,7 +1070,7 @@ namespace ZaltaVan.Model.Excel
             return false;
         }
 
-        public static void CloseWorkbooks(IEnumerable<IExcelWorkbook> workbooks)
+        public static void CloseWorkbooks(IEnumerable<IWorkbookExcel> workbooks)
         {
             foreach (var workbook in workbooks)
             {
@@ -1078,7 +1079,7 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        public static void ReleaseWorkbooks(IEnumerable<IExcelWorkbook> workbooks)
+        public static void ReleaseWorkbooks(IEnumerable<IWorkbookExcel> workbooks)
         {
             foreach (var workbookTmp in workbooks)
             {
@@ -1086,7 +1087,7 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        private static Microsoft.Office.Interop.Excel.Shape GetShape(IExcelWorkbook workbook, ExcelPptLinker excelPptLinkerVm)
+        private static Microsoft.Office.Interop.Excel.Shape GetShape(IWorkbookExcel workbook, ExcelPptLinker excelPptLinkerVm)
         {
             foreach (OfficeBase.Worksheet sheet in workbook.Sheets)
             {
@@ -1127,8 +1128,8 @@ namespace ZaltaVan.Model.Excel
             var sheetName = splittedSourcePath[1];
             var excelRangeAdress = splittedSourcePath[2];
 
-            IExcelWorkbook workbook;
-            IExcelApplication excelApp;
+            IWorkbookExcel workbook;
+            IApplicationExcel excelApp;
 
             workbook = GetWorkbook(filePath, out excelApp);
             if (workbook == null)
@@ -1200,7 +1201,7 @@ namespace ZaltaVan.Model.Excel
             }
         }
 
-        private static OfficeBase.Range GetRange(IExcelApplication excelApplication, ExcelPptLinker excelPptLinker)
+        private static OfficeBase.Range GetRange(IApplicationExcel excelApplication, ExcelPptLinker excelPptLinker)
         {
             var splittedSourcePath = excelPptLinker.SourceFullName.Split(new[] { ExcelPptLinker.EXCEL_RANGE_LINK_SEPARATOR }, StringSplitOptions.RemoveEmptyEntries);
 

@@ -1,4 +1,4 @@
-using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using System;
 using System.Threading;
 
@@ -17,11 +17,12 @@ namespace ZaltaVan.Model.Excel
       /// </summary>
       private static bool _screenFrozen = false;
 
+      private readonly IApplicationExcel _application;
       private readonly bool _initialScreenUpdatingState;
       private bool _isDisposed;
 
       private event EventHandler Disposed;
-      private ScreenFreezer(IExcelApplication excelApplication)
+      private ScreenFreezer(IApplicationExcel excelApplication)
       {
          _application = excelApplication;
          // Saved so Dispose puts back whatever state was there before, not simply true.
@@ -65,7 +66,7 @@ namespace ZaltaVan.Model.Excel
       /// Returns a handle that restores redrawing when disposed, or a do-nothing handle if a freeze
       /// is already in effect.
       /// </summary>
-      public static IDisposable FreezeScreen(IExcelApplication excelApplication)
+      public static IDisposable FreezeScreen(IApplicationExcel excelApplication)
       {
          if (_screenFrozen) return _screenAlreadyFrozen;
          _screenFrozen = true;

@@ -5,7 +5,7 @@ using ZaltaVan.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
-using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using System;
 using System.Drawing.Imaging;
 using ZaltaVan.Properties;
@@ -16,7 +16,7 @@ namespace ZaltaVan.Model.Excel
    {
       private const string IMAGE_FORMAT = "PNG";
 
-      public static void ExportToPNG(IExcelWorkbook excelWorkbook, Worksheet worksheet, Range usedRange, string destinationFile, int scaleHeight)
+      public static void ExportToPNG(IWorkbookExcel excelWorkbook, Worksheet worksheet, Range usedRange, string destinationFile, int scaleHeight)
       {
          // Areas of ten rows or fewer get the stock picture scaled to scaleHeight instead of a
          // snapshot of the sheet.
@@ -31,7 +31,7 @@ namespace ZaltaVan.Model.Excel
             bool retryResult = ExportToPNG(excelWorkbook, worksheet, usedRange, destinationFile, scaleHeight, 5);
          }
       }
-      private static bool ExportToPNG(IExcelWorkbook excelWorkbook, Worksheet worksheet, Range range, string destinationFile, int scaleHeight, int retry)
+      private static bool ExportToPNG(IWorkbookExcel excelWorkbook, Worksheet worksheet, Range range, string destinationFile, int scaleHeight, int retry)
       {
          try
          {
@@ -55,7 +55,7 @@ namespace ZaltaVan.Model.Excel
       /// Snapshots the range by pasting a picture of it into a chart on a throwaway sheet,
       /// exporting that chart as PNG and scaling it to destinationFile.
       /// </summary>
-      public static bool DoExportToPNG(IExcelWorkbook excelWorkbook, Worksheet userWorksheet, Range range, string destinationFile, int scaleHeight)
+      public static bool DoExportToPNG(IWorkbookExcel excelWorkbook, Worksheet userWorksheet, Range range, string destinationFile, int scaleHeight)
       {
          using (ScreenFreezer.FreezeScreen(excelWorkbook.Application))
          {

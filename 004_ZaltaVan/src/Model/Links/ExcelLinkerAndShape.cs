@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Links
 {
@@ -8,7 +9,7 @@ namespace ZaltaVan.Model.Links
 		/// <summary>
 		/// Pairs a native link with its Excel shape and the workbook and sheet it belongs to.
 		/// </summary>
-		public ExcelLinkerAndShape(IExcelPptLinkerNativeLink linker, Shape excelShape, IExcelWorkbook workbook, string worksheetName, bool isProtectedSheet)
+		public ExcelLinkerAndShape(IExcelPptLinkerNativeLink linker, Shape excelShape, IWorkbookExcel workbook, string worksheetName, bool isProtectedSheet)
 		{
 			Linker = linker;
 			ExcelShape = excelShape;

@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces;
 using System;
 
 namespace ZaltaVan.Model.Links
@@ -66,8 +67,8 @@ namespace ZaltaVan.Model.Links
 			// update is not turned into a failure.
 			try
 			{
-				IExcelApplication firstExcelApplication = OfficeApplicationHandlerFactory.GetFirstExcelApplication();
-				foreach (IExcelWorkbook item in firstExcelApplication.Workbooks)
+				IApplicationExcel firstExcelApplication = OfficeApplicationHandlerFactory.GetFirstExcelApplication();
+				foreach (IWorkbookExcel item in firstExcelApplication.Workbooks)
 				{
 					if (item.FullName == tempFile)
 					{

@@ -6,6 +6,7 @@ using PuCommon.Constants.Const;
 using PuCommon.Model.CommonModel.Constants;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.ExtensionMethods;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Word;
@@ -86,7 +87,7 @@ namespace ZaltaVan.Model.Office
             return saved;
         }
 
-        public static bool TrySaveWorkbook(IExcelWorkbook workbook, string message, string title)
+        public static bool TrySaveWorkbook(IWorkbookExcel workbook, string message, string title)
         {
             var saved = false;
             if (!IsSaved(workbook.Path))

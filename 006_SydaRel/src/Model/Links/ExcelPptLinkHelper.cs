@@ -20,6 +20,7 @@ using System.Threading.Tasks;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Factories;
 using PuOfficeComWrapper.Ppt;
@@ -570,7 +571,7 @@ namespace SydaRel.Model.Links
         /// <param name="excelPptLinkerAction">The excel PowerPoint linker action.</param>
         /// <param name="excelPptLinker">The excel PowerPoint linker.</param>
         /// <param name="excelShape">The excel shape.</param>
-        public void OpenSource(IExcelWorkbook excelPptLinkerAction, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape excelShape)
+        public void OpenSource(IWorkbookExcel excelPptLinkerAction, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape excelShape)
         {
             PuWorkbookManager.OpenSource(excelPptLinkerAction, excelPptLinker, excelShape);
         }

@@ -12,6 +12,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office.Factories;
 using PuTranslations.Properties;
 
@@ -51,7 +52,7 @@ namespace SydaRel.Model.Links
         /// </summary>
         private static ExcelNumberSeparators GetExcelNumberSeparators()
         {
-            IExcelApplication excelApplication = null;
+            IApplicationExcel excelApplication = null;
             var excelWasInvisible = false;
 
             try

@@ -12,6 +12,7 @@ using SydaRel.Views.Links;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Links
 {
@@ -78,7 +79,7 @@ namespace SydaRel.Model.Links
             return ExcelPptLinkerFilterResult.ApplyForAll;
         }
 
-        public bool TryFilterExcelNames(IExcelWorkbook workbook, IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, out ExcelName selectedExcelName, out bool shouldContinue)
+        public bool TryFilterExcelNames(IWorkbookExcel workbook, IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, out ExcelName selectedExcelName, out bool shouldContinue)
         {
             // The sheet from the source name is preferred, with the stored worksheet name as
             // fallback.
@@ -166,7 +167,7 @@ namespace SydaRel.Model.Links
             return ExcelPptLinkerFilterResult.ApplyForAll;
         }
 
-        private CancelMode AskUserToSelectExcelName(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, IExcelWorkbook workbook,
+        private CancelMode AskUserToSelectExcelName(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, IWorkbookExcel workbook,
             out ExcelName excelName)
         {
             ExcelRangeNameLinkSelectorViewModel viewModel = new ExcelRangeNameLinkSelectorViewModel(

@@ -14,6 +14,7 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 
 namespace SydaRel.ViewModels.Links
@@ -29,7 +30,7 @@ namespace SydaRel.ViewModels.Links
         /// entries that turn out to be unlinked can be removed locally. The list needs at least one
         /// name.
         /// </summary>
-        public ExcelRangeNameLinkSelectorViewModel(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, IExcelWorkbook workbook, INotificationManager notificationManager, IExcelPptLinkManagerFactory excelPptLinkManagerFactory)
+        public ExcelRangeNameLinkSelectorViewModel(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelName> excelNames, IWorkbookExcel workbook, INotificationManager notificationManager, IExcelPptLinkManagerFactory excelPptLinkManagerFactory)
         {
             TargetImage = ResourcesManager.GetImageSource(@"target_43x42.png");
             LinkerAction = linkerAction;

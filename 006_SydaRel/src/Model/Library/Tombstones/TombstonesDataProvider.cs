@@ -7,6 +7,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Factories;
 using PuTranslations.Properties;
@@ -104,7 +105,7 @@ namespace SydaRel.Model.Library.Tombstones
                 LogHelper.Information("Excel application found.");
             }
 
-            IExcelWorkbook xlWorkbook = null;
+            IWorkbookExcel xlWorkbook = null;
             try
             {
                 xlWorkbook = xlApp.OpenWorkbook(excelTombstonePath, true);
@@ -367,7 +368,7 @@ namespace SydaRel.Model.Library.Tombstones
             }
         }
         
-        private static bool SheetExists(IExcelWorkbook workbook, string refSheetName, out string sheetName)
+        private static bool SheetExists(IWorkbookExcel workbook, string refSheetName, out string sheetName)
         {
             foreach (Microsoft.Office.Interop.Excel.Worksheet sheet in workbook.Worksheets)
             {

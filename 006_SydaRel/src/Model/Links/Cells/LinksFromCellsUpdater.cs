@@ -10,6 +10,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office.Factories;
 using PuTranslations.Properties;
 using System;
@@ -92,7 +93,7 @@ namespace SydaRel.Model.Links.Cells
             out string worksheetName,
             out bool isWorksheetProtected)
         {
-            if (!PuWorkbookManager.TryGetAllOpenedWorkbooks(out IList<IExcelWorkbook> openedWorkbooks, out IExcelApplication activeApplication))
+            if (!PuWorkbookManager.TryGetAllOpenedWorkbooks(out IList<IWorkbookExcel> openedWorkbooks, out IApplicationExcel activeApplication))
             {
                 workbookFullName = null;
                 worksheetName = null;
@@ -111,7 +112,7 @@ namespace SydaRel.Model.Links.Cells
             if (string.IsNullOrEmpty(sheetName))
                 sheetName = ExcelPptLinkHelper.TryGetSheetNameFromLinkSourceFullName(linkerAction.ExcelPptLinker.SourceFullName);
 
-            if (!PuWorkbookManager.TryGetWorksheet(linkerAction.ExcelPptLinker.FilePath, sheetName, openedWorkbooks, out IExcelWorkbook foundWorkbook, out var worksheet))
+            if (!PuWorkbookManager.TryGetWorksheet(linkerAction.ExcelPptLinker.FilePath, sheetName, openedWorkbooks, out IWorkbookExcel foundWorkbook, out var worksheet))
             {
                 found = TryGetWorksheetFromUnknownSource(openedWorkbooks, linkerAction, out workbookFullName, out worksheetName, out isWorksheetProtected,
                     out Dictionary<string, List<ExcelName>> rangeNamesToDeletePerWorkbook, out Dictionary<string, int> totalNamesCountPerWorkbook);
@@ -134,7 +135,7 @@ namespace SydaRel.Model.Links.Cells
         }
 
         private bool TryGetWorksheetFromUnknownSource(
-            IList<IExcelWorkbook> workbookExcels,
+            IList<IWorkbookExcel> workbookExcels,
             IExcelPptLinkerAction linkerAction,
             out string workbookFullName,
             out string worksheetName,
@@ -157,7 +158,7 @@ namespace SydaRel.Model.Links.Cells
             }
             try
             {
-                IExcelWorkbook workbook = workbookExcels.First(w => w.FullName == excelData[linkerAction].OpenedWorkbookFullName);
+                IWorkbookExcel workbook = workbookExcels.First(w => w.FullName == excelData[linkerAction].OpenedWorkbookFullName);
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = workbook.Worksheets[excelData[linkerAction].WorksheetName];
                 workbookFullName = workbook.FullName;
                 worksheetName = worksheet.Name;
@@ -186,7 +187,7 @@ namespace SydaRel.Model.Links.Cells
             List<string> selectedSources,
             CancellationToken cancellationToken)
         {
-            if (!PuWorkbookManager.TryGetAllOpenedWorkbooks(out IList<IExcelWorkbook> openedWorkbooks, out IExcelApplication activeApplication))
+            if (!PuWorkbookManager.TryGetAllOpenedWorkbooks(out IList<IWorkbookExcel> openedWorkbooks, out IApplicationExcel activeApplication))
             {
                 var linkNotFoundResults = new Dictionary<IExcelPptLinkerAction, UpdateRangeLinkerResult>();
                 AddLinksNotFoundResults(linkNotFoundResults, linkerActions);
@@ -225,7 +226,7 @@ namespace SydaRel.Model.Links.Cells
         /// </summary>
         public UpdateRangeLinkerResult UpdateSingleLinkFromKnownWorkbook(IExcelPptLinkerAction linkerAction)
         {
-            if(!PuWorkbookManager.TryGetOpenedWorkbookFromName(linkerAction.ExcelPptLinker.FileName, out IExcelApplication activeApplication, out IExcelWorkbook workbook))
+            if(!PuWorkbookManager.TryGetOpenedWorkbookFromName(linkerAction.ExcelPptLinker.FileName, out IApplicationExcel activeApplication, out IWorkbookExcel workbook))
             {
                 activeApplication?.Dispose();
                 return new UpdateRangeLinkerResult(linkerAction, UpdateRangeLinkerResultType.NAMED_RANGE_NOT_FOUND);
@@ -254,13 +255,13 @@ namespace SydaRel.Model.Links.Cells
         /// on, with reopened instances in place of the closed ones. Workbooks that are skipped or
         /// cancelled are passed through unchanged.
         /// </summary>
-        private List<IExcelWorkbook> CleanWorkbooksNames(
-            IList<IExcelWorkbook> workbooks, 
+        private List<IWorkbookExcel> CleanWorkbooksNames(
+            IList<IWorkbookExcel> workbooks, 
             Dictionary<string, List<ExcelName>> rangeNamesToDeletePerWorkbook, 
             Dictionary<string, int> totalNamesCountPerWorkbook, 
             CancellationToken cancellationToken)
         {
-            List<IExcelWorkbook> result = new List<IExcelWorkbook>();
+            List<IWorkbookExcel> result = new List<IWorkbookExcel>();
 
             foreach (var workbook in workbooks)
             {
@@ -341,7 +342,7 @@ namespace SydaRel.Model.Links.Cells
         /// returned for the later cleaning step.
         /// </summary>
         private Dictionary<IExcelPptLinkerAction, ExcelRangeLinkData> GetExcelData(
-            IEnumerable<IExcelWorkbook> workbooks,
+            IEnumerable<IWorkbookExcel> workbooks,
             IExcelPptLinkerAction[] linkerActions,
             Dictionary<IExcelPptLinkerAction, UpdateRangeLinkerResult> results,
             CancellationToken cancellationToken,
@@ -356,7 +357,7 @@ namespace SydaRel.Model.Links.Cells
         }
 
         private List<WorkbookData> GetWorkbooksData(
-            IEnumerable<IExcelWorkbook> workbooks,
+            IEnumerable<IWorkbookExcel> workbooks,
             IEnumerable<IExcelPptLinkerAction> linkerActions,
             Dictionary<IExcelPptLinkerAction, UpdateRangeLinkerResult> results,
             CancellationToken cancellationToken)
@@ -397,7 +398,7 @@ namespace SydaRel.Model.Links.Cells
         /// filter asks to stop, so the map can be partial.
         /// </summary>
         private Dictionary<IExcelPptLinkerAction, ExcelName> GetNamesByLinkerAction(
-            IExcelWorkbook clientWorkbook,
+            IWorkbookExcel clientWorkbook,
             IEnumerable<IExcelPptLinkerAction> excelPptLinkerActions, 
             Dictionary<string, List<ExcelName>> workbookNames,
             CancellationToken cancellationToken,
@@ -425,7 +426,7 @@ namespace SydaRel.Model.Links.Cells
         }
 
         private Dictionary<IExcelPptLinkerAction, RangeInformation> ExtractRangeAndTextData(
-            IExcelWorkbook clientWorkbook,
+            IWorkbookExcel clientWorkbook,
             AsposeRangeReader asposeRangeReader, 
             IEnumerable<IExcelPptLinkerAction> excelPptLinkerActions, 
             Dictionary<string, List<ExcelName>> workbookNames,
@@ -470,7 +471,7 @@ namespace SydaRel.Model.Links.Cells
         }
 
         private bool SelectExcelName(
-            IExcelWorkbook clientWorkbook, 
+            IWorkbookExcel clientWorkbook, 
             Dictionary<string, List<ExcelName>> workbookNames,
             IExcelPptLinkerAction linkerAction, 
             out ExcelName selectedName, 
@@ -508,8 +509,8 @@ namespace SydaRel.Model.Links.Cells
         /// Opens each temporary copy only once per pass. Copies already in the dictionary return a
         /// null application, so the caller disposes only applications it actually got back.
         /// </summary>
-        protected bool TryOpenWorkbookCopy(Dictionary<string, IExcelWorkbook> workbooksDictionary, ExcelRangeLinkData rangeData, out IExcelWorkbook workbook,
-            out IExcelApplication excelApplication)
+        protected bool TryOpenWorkbookCopy(Dictionary<string, IWorkbookExcel> workbooksDictionary, ExcelRangeLinkData rangeData, out IWorkbookExcel workbook,
+            out IApplicationExcel excelApplication)
         {
             if (workbooksDictionary.TryGetValue(rangeData.CopyFullName, out workbook))
             {

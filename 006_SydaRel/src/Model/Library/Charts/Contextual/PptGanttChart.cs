@@ -3,6 +3,7 @@ using ZaltaVan.Model.Library.Charts.Contextual;
 using SydaRel.Model.COM;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Excel;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using Microsoft.Office.Interop.PowerPoint;
 using System;
@@ -53,7 +54,7 @@ namespace SydaRel.Model.Library.Charts.Contextual
         {
             LogHelper.Debug("Gantt chart: start update categories");
             // The wrapper is disposed by the using block once the categories are updated.
-            IExcelApplication application = PuOfficeComWrapper.Office.Factories.OfficeApplicationHandlerFactory.CreateApplicationExcel(wb.Application);
+            IApplicationExcel application = PuOfficeComWrapper.Office.Factories.OfficeApplicationHandlerFactory.CreateApplicationExcel(wb.Application);
 
             using (application)
             {
