@@ -12,5 +12,9 @@ namespace Microsoft.Office.Core
         void Solid();
         void TwoColorGradient(MsoGradientStyle Style, int Variant);
         float Transparency { get; set; }
+        MsoFillType Type { get; }
+        MsoGradientStyle GradientStyle { get; }
+        int GradientVariant { get; }
+        GradientStops GradientStops { get; }
     }
 }

@@ -78,6 +78,8 @@ namespace Microsoft.Office.Core
 
     public partial interface GradientStop : _IMsoDispObj
     {
+        float Position { get; set; }
+        float Transparency { get; set; }
         ColorFormat Color
         {
             get;
@@ -86,6 +88,9 @@ namespace Microsoft.Office.Core
 
     public partial interface GradientStops : _IMsoDispObj, IEnumerable
     {
+        int Count { get; }
+        void Delete(int Index = -1);
+        void Insert(int RGB, float Position, float Transparency = 0f, int Index = -1);
         /// <summary>
         /// The index is passed unchanged to Office, which counts stops from 1, not 0.
         /// </summary>

@@ -11,6 +11,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         ColorFormat BackColor { get; }
         float GradientAngle { get; set; }
         GradientStops GradientStops { get; }
+        MsoGradientStyle GradientStyle { get; }
+        int GradientVariant { get; }
         void OneColorGradient(MsoGradientStyle Style, int Variant, float Degree);
         void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
         void Solid();

@@ -11,6 +11,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         void Copy();
         int Count { get; }
         void Delete();
+        void Distribute(Microsoft.Office.Core.MsoDistributeCmd DistributeCmd, Microsoft.Office.Core.MsoTriState RelativeTo);
         Shape Group();
         GroupShapes GroupItems { get; }
         MsoTriState HasChart { get; }
