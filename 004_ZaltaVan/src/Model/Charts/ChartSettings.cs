@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using ZaltaVan.Model.COM;
 using ZaltaVan.ViewModels.Charts;

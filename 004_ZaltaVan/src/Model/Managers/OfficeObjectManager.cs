@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using Microsoft.Office.Core;
 using PowerUser.Helpers;
 using PowerUser.Managers.OfficeImplementation;

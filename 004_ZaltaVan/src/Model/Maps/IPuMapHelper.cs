@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;

@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Adapters;

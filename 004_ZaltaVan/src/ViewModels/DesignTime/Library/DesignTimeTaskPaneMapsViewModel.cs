@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Office;
 using System;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;

@@ -1,0 +1,53 @@
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Ppt;
+
+namespace ZaltaVan.Model.COM.Ppt
+{
+    /// <summary>
+    /// A PowerPoint shape range whose shapes come back wrapped as PptShape; the indexer is
+    /// 1-based as Office's is. Changes record an undo state first.
+    /// </summary>
+    public class ShapeRangeWrapper : IEnumerable<PptShape>
+    {
+        private readonly ShapeRange _shapeRange;
+        private readonly IOfficeUndoService _undoService;
+
+        public ShapeRangeWrapper(ShapeRange shapeRange, IOfficeUndoService undoService)
+        {
+            _shapeRange = shapeRange;
+            _undoService = undoService;
+        }
+
+        public ShapeRange InteropShapeRange => _shapeRange;
+
+        public int Count => _shapeRange.Count;
+
+        public PptShape this[int index] => new PptShape(_shapeRange[index], _undoService);
+
+        public PptShape Group()
+        {
+            _undoService.SaveState();
+            return new PptShape(_shapeRange.Group(), _undoService);
+        }
+
+        public void Distribute(MsoDistributeCmd distributeCmd, MsoTriState relativeTo)
+        {
+            _undoService.SaveState();
+            _shapeRange.Distribute(distributeCmd, relativeTo);
+        }
+
+        public IEnumerator<PptShape> GetEnumerator()
+        {
+            for (int i = 1; i <= _shapeRange.Count; i++)
+            {
+                yield return this[i];
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
