@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ConnectorFormat
     {
+        void BeginConnect(Shape ConnectedShape, int ConnectionSite);
+        void EndConnect(Shape ConnectedShape, int ConnectionSite);
     }
 }

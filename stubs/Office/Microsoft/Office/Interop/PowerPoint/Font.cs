@@ -8,6 +8,11 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Font
     {
+        Microsoft.Office.Core.MsoTriState Bold { get; set; }
+        ColorFormat Color { get; }
+        Microsoft.Office.Core.MsoTriState Italic { get; set; }
+        float Size { get; set; }
+        Microsoft.Office.Core.MsoTriState Underline { get; set; }
         string Name { get; set; }
         string NameAscii { get; set; }
         string NameComplexScript { get; set; }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface PlaceholderFormat
     {
+        Microsoft.Office.Core.MsoShapeType ContainedType { get; }
         PpPlaceholderType Type { get; }
     }
 }

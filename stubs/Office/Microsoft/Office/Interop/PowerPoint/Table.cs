@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Table
     {
+        Cell Cell(int Row, int Column);
+        Columns Columns { get; }
+        Rows Rows { get; }
     }
 }
