@@ -1,7 +1,6 @@
 using PuOfficeComWrapper.Office;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.Model.Adapters;
 using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.COM.Ppt.Gradients;
 using ZaltaVan.Model.Enums;
@@ -12,6 +11,7 @@ using PuCommon.Model;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 using System;
 using System.Collections.Generic;
@@ -1667,9 +1667,9 @@ namespace ZaltaVan.Model.Ppt {
             }
             else {
                 // With the aspect ratio locked, this shape's current size is fitted into the
-                // reference size through PuSize.SetPreviewSize, so the proportions are kept.
-                var size = new PuSize(referenceShape.Width, referenceShape.Height);
-                size.SetPreviewSize(Width, Height);
+                // reference size through PuSize.GetPreviewSize, so the proportions are kept.
+                var size = new PuSize((int)referenceShape.Width, (int)referenceShape.Height);
+                size.GetPreviewSize(Width, Height);
                 Width = size.Width;
                 Height = size.Height;
             }
