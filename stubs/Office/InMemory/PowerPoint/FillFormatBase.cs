@@ -19,5 +19,7 @@ namespace OfficeStandIn.PowerPoint
         public virtual void UserPicture(string PictureFile) { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Core.MsoTriState Visible { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.ColorFormat ForeColor { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoGradientStyle GradientStyle { get => throw new NotSupportedException(); }
+        public virtual int GradientVariant { get => throw new NotSupportedException(); }
     }
 }

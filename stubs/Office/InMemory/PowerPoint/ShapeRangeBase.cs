@@ -31,5 +31,6 @@ namespace OfficeStandIn.PowerPoint
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual Microsoft.Office.Interop.PowerPoint.Shape this[object Index] { get => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+        public virtual void Distribute(Microsoft.Office.Core.MsoDistributeCmd DistributeCmd, Microsoft.Office.Core.MsoTriState RelativeTo) { throw new NotSupportedException(); }
     }
 }

@@ -8,6 +8,6 @@ namespace Microsoft.Office.Core
     public enum MsoDistributeCmd
     {
         msoDistributeHorizontally = 0,
-        msoDistributeVertically = 1,
+        msoDistributeVertically = 1
     }
 }

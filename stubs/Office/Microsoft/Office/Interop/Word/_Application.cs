@@ -11,6 +11,16 @@ namespace Microsoft.Office.Interop.Word
         string Name { get; }
         bool ScreenUpdating { get; set; }
         string Version { get; }
+        // Members the add-ins' application wrapper reads.
+        string Build { get; }
+        CommandBars CommandBars { get; }
+        float Height { get; set; }
+        LanguageSettings LanguageSettings { get; }
+        float Left { get; set; }
+        float Top { get; set; }
+        bool Visible { get; set; }
+        float Width { get; set; }
+        WdWindowState WindowState { get; set; }
         Document ActiveDocument { get; }
         Documents Documents { get; }
         Selection Selection { get; }
