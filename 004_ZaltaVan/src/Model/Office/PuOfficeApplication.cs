@@ -21,6 +21,8 @@ using ZaltaVan.Model.Utils;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Properties;
+using PuCommon.Model.Applications;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Office
 {

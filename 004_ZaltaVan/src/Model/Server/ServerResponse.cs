@@ -9,7 +9,6 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Settings;
 using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Properties;

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.TaskPane
 {

@@ -24,6 +24,8 @@ using PuCommon.Model.Throttling;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

@@ -9,11 +9,8 @@ using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Server;
-using ZaltaVan.Views.Licenses;
-using PuCommon.Model.Dispatching;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.License;
 using PuTranslations.Properties;
 

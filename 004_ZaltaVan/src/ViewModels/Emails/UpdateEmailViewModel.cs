@@ -6,7 +6,6 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.License;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.Serialization;
-using ZaltaVan.Views.Licenses;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;

@@ -1,6 +1,5 @@
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library;
-using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Images;
 using System.Resources;
