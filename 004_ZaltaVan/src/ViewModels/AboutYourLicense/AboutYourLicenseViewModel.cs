@@ -19,6 +19,8 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
+using PuCommon.ViewModels;
+using ZaltaVan.Model.Resources;
 using PuSecurity;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
@@ -108,20 +110,20 @@ namespace ZaltaVan.ViewModels.AboutYourLicense
 
         #region Properties
 
-        public ImageSource CopyImage { get; } = ResourcesManagerWpf.GetImageSource("copy_icon.png");
+        public ImageSource CopyImage { get; } = ResourcesManager.GetImageSource("copy_icon.png");
 
-        public ImageSource DownloadImage { get; } = ResourcesManagerWpf.GetImageSource("download_icon.png");
-        public ImageSource WebSiteImage { get; } = ResourcesManagerWpf.GetImageSource("web_site_icon.png");
+        public ImageSource DownloadImage { get; } = ResourcesManager.GetImageSource("download_icon.png");
+        public ImageSource WebSiteImage { get; } = ResourcesManager.GetImageSource("web_site_icon.png");
 
-        public ImageSource ContactUsImage { get; } = ResourcesManagerWpf.GetImageSource("contact_us_icon.png");
+        public ImageSource ContactUsImage { get; } = ResourcesManager.GetImageSource("contact_us_icon.png");
 
-        public ImageSource FacebookImage { get; } = ResourcesManagerWpf.GetImageSource("facebook_icon.png");
+        public ImageSource FacebookImage { get; } = ResourcesManager.GetImageSource("facebook_icon.png");
 
-        public ImageSource LinkedInImage { get; } = ResourcesManagerWpf.GetImageSource("linked_in_icon.png");
+        public ImageSource LinkedInImage { get; } = ResourcesManager.GetImageSource("linked_in_icon.png");
 
-        public ImageSource TwitterImage { get; } = ResourcesManagerWpf.GetImageSource("twitter_icon.png");
+        public ImageSource TwitterImage { get; } = ResourcesManager.GetImageSource("twitter_icon.png");
 
-        public ImageSource YoutubeImage { get; } = ResourcesManagerWpf.GetImageSource("youtube_icon.png");
+        public ImageSource YoutubeImage { get; } = ResourcesManager.GetImageSource("youtube_icon.png");
 
         public bool UpdatesAreAvailable => _versionManager.HasSerializedVersions;
 

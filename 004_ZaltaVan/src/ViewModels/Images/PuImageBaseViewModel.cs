@@ -11,6 +11,7 @@ using System.Windows.Media;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 
@@ -26,9 +27,9 @@ namespace ZaltaVan.ViewModels.Images
         protected const int DEFAULT_MAX_HEIGHT = 160;
 
         protected bool DefaultEnabled = true;
-        public ImageSource LockImage { get; } = ResourcesManagerWpf.GetImageSource("lock");
+        public ImageSource LockImage { get; } = ResourcesManager.GetImageSource("lock");
 
-        public ImageSource DynamicDiagramImage { get; } = ResourcesManagerWpf.GetImageSource("dynamic-diagram-icon");
+        public ImageSource DynamicDiagramImage { get; } = ResourcesManager.GetImageSource("dynamic-diagram-icon");
 
         public PuLibraryItemResource PuLibraryItemResource { get; protected set; }
 

@@ -2,6 +2,7 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
@@ -18,6 +19,14 @@ namespace CalreNix.Model.Helpers
   internal partial class DataMapHelper : PuDataMapHelper
   {
     #region Singleton Pattern
+    private static volatile DataMapHelper _instance;
+    private static readonly object Lock = new object();
+    private Application _application;
+    private Worksheet _worksheet;
+    private Application _excelApplication;
+    private Microsoft.Office.Interop.Word.Shape _mapShape;
+    private MapSettings _mapSettings;
+
     /// <summary>
     /// Fields start null; Initialize must provide the Excel application and worksheet before use.
     /// </summary>
@@ -65,7 +74,7 @@ namespace CalreNix.Model.Helpers
       // Without a valid licence the design pane is not shown; only a warning is logged.
       if (LicenseManager.Instance.IsValidLicense)
       {
-        TaskPaneManagerWord.Instance.ShowTaskPane(TaskPaneEnum.MapDesign);
+        TaskPaneManagerWord.Instance.ShowTaskPane(TaskPaneEnum.Maps);
       }
       else
       {

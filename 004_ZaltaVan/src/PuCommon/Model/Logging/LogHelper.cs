@@ -43,14 +43,14 @@ namespace PuCommon.Model.Logging
             Write(LogLevel.ERROR, text.ToString());
         }
 
+        public static void Error(Exception exception, string message, bool catchException, string details)
+            => Error(exception, string.IsNullOrEmpty(message) ? details : message + " - " + details, catchException);
         /// <param name="source">where the message comes from, such as the class name</param>
         public static void Error(string message, string source) => Write(LogLevel.ERROR, source + ": " + message);
 
         /// <param name="showMessage">the user was also told</param>
         /// <param name="content">what was being done</param>
         public static void Error(Exception exception, bool showMessage = false, string content = null) => Error(exception, content);
-        public static void Error(Exception exception, string message, bool catchException, string details)
-            => Error(exception, string.IsNullOrEmpty(message) ? details : message + " - " + details, catchException);
 
         public static void Error(Exception exception, string className, string methodName, bool catchException = false)
             => Error(exception, className + "." + methodName, catchException);

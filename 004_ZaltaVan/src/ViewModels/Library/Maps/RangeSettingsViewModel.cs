@@ -8,6 +8,8 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
 using ZaltaVan.Model.Scientific;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System.Windows.Media;

@@ -1,6 +1,8 @@
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Colors;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;
