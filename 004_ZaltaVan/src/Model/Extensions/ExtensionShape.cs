@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Office;
+using System.Collections.Generic;
 using JetBrains.Annotations;
 using PuTranslations.Properties;
 

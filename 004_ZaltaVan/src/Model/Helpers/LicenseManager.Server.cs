@@ -35,12 +35,6 @@ namespace ZaltaVan.Model.Helpers
         private INotificationManager _notificationManager = new PuNotificationManager();
         private IEmailService _emailService;
 
-        public bool? IsFirstTrial { get; private set; }
-
-        public bool PreFillEmail { get; private set; }
-
-        public bool IsCompanyDomainKnown { get; private set; }
-
         public void Initialize(IVersionManager versionManager, IApplicationUserSettingsManager applicationUserSettings, IUserSettingsManagerPu userSettingsManagerPu, INotificationManager notificationManager, IEmailService emailService)
         {
             _versionManager = versionManager;

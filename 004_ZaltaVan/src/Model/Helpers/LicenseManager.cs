@@ -82,6 +82,21 @@ namespace ZaltaVan.Model.Helpers
 
         public bool CanDisplayLibraryProviders => IsValidLicense;
 
+        /// <summary>
+        /// The add-ins' limited mode is the free version: no valid licence.
+        /// </summary>
+        public bool IsLimitedLicense => IsFreeVersionLicense;
+
+        /// <summary>
+        /// Whether the user may still start a first trial, as the last server answer said; null
+        /// before any answer.
+        /// </summary>
+        public bool? IsFirstTrial { get; private set; }
+
+        public bool PreFillEmail { get; private set; }
+
+        public bool IsCompanyDomainKnown { get; private set; }
+
         public void InitializeUserIfNeeded()
         {
             if (User == null)

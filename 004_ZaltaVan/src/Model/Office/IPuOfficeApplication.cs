@@ -2,11 +2,9 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.TaskPane;
-using ZaltaVan.ViewModels.Notifications;
 using ZaltaVan.Model.Applications;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Versions.Office;
-using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Applications;
 
