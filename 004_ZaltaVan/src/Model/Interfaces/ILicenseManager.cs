@@ -4,7 +4,6 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.ClientContext;
-using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>

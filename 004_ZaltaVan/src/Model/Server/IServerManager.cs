@@ -14,7 +14,6 @@ using PuCommon.Model.Versions.Office.PU;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Notifications;
-using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {

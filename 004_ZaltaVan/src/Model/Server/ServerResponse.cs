@@ -10,7 +10,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Versions;
-using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Properties;
 

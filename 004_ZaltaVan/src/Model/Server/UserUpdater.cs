@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.ClientContext;
-using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {
