@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Images;
-using ZaltaVan.Model.License;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;

@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Images;
-using ZaltaVan.Model.License;
 using ZaltaVan.Model.Notifications;
 using GalaSoft.MvvmLight.Command;
 
