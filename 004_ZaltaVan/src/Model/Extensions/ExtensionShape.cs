@@ -1,7 +1,7 @@
+using System.Collections.Generic;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Office;
 using JetBrains.Annotations;
 using PuTranslations.Properties;
 
