@@ -40,6 +40,7 @@ using CalreNix.Model.UserSettings;
 using CalreNix.Model.Services;
 using CalreNix.Model.Notifications;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using CalreNix.Model.CustomUI;
 using PuCommon.Model.Enums;
 
@@ -56,11 +57,13 @@ namespace CalreNix.Model
         private OfficeActionManagerWord _officeActionManager;
         private IUserSettingsManagerWord _applicationUserSettings;
         private PuCustomUiControls _customUiControls;
+        private ApplicationWord _puApplicationWord;
+        private FileTemplates.WordFileTemplatesManager _fileTemplatesManager;
 
         #endregion
 
         public PuWordAddIn() 
-            : base("Word")
+            : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.Syncronous))
         {
 
         }

@@ -3,6 +3,8 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;
 using System.Windows.Input;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Actions
 {

@@ -8,6 +8,7 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Versions.Office;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
+using PuCommon.Model.Applications;
 
 namespace ZaltaVan.Model.Office
 {

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;

@@ -8,11 +8,13 @@ using PuCommon.Model;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Inputs;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

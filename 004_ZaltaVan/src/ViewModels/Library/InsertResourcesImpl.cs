@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PowerUser.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;

@@ -4,8 +4,11 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library.Icons;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.Library.Icons;
 using PuCommon.Model;
@@ -14,6 +17,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using CalreNix.Model.Actions.Keyboard;
+using ZaltaVan.Model.TaskPane;
+using ZaltaVan.ViewModels.TaskPane;
 
 namespace CalreNix.Model.Actions
 {
@@ -167,6 +172,11 @@ namespace CalreNix.Model.Actions
                     {
                         switch (controlId)
                         {
+                            case "btnDefaultHelp":
+                            case "btnFind":
+                                ActionsWord.Find();
+                                break;
+
                             case "btnWordShortcuts":
                                 ActionsWord.OpenShortCuts();
                                 break;
@@ -211,6 +221,79 @@ namespace CalreNix.Model.Actions
             catch (Exception ex)
             {
                 NotificationManager.AddErrorNotification(ex, true);
+            }
+        }
+
+        /// <summary>
+        /// No button shows as pressed while the document is protected or in slide show. The Tab
+        /// Explorer pane, once loaded and visible, is shown again for the current document.
+        /// </summary>
+        public override bool IsPressed(string controlId)
+        {
+            try
+            {
+                if (OfficeGlobals.Instance.PuOfficeApplication.IsProtectedOrInSlideShow)
+                {
+                    return false;
+                }
+
+                var taskPaneManagerService = ServiceProvider.GetService<ITaskPaneManagerService>();
+
+                switch (controlId)
+                {
+                    case "btnDefaultLibrary":
+                        return taskPaneManagerService.IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.Library);
+
+                    case "btnTabExplorer":
+                        // Tab Explorer taskpane needs to be actively loaded
+                        if (!taskPaneManagerService.IsTaskPanePresent(TaskPaneEnum.TabExplorer))
+                        {
+                            return false;
+                        }
+                        break;
+
+                    default:
+                        return false;
+                }
+
+                var isVisible = taskPaneManagerService.IsTaskPaneVisible(TaskPaneEnum.TabExplorer, TaskPaneTabExplorerViewModel.TaskPaneTitle);
+
+                if (isVisible)
+                {
+                    ActionsWord.ToggleTabExplorerPane(true, ServiceProvider);
+                }
+
+                return isVisible;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The Tab Explorer button is regular size with a valid licence and large otherwise.
+        /// </summary>
+        public override Microsoft.Office.Core.RibbonControlSize GetSize(string controlId)
+        {
+            var freeVersion = ZaltaVan.Model.Helpers.LicenseManager.Instance.IsValidLicense && !ConstantsForDebug.ForDebugIsFreeVersion;
+            switch (controlId)
+            {
+                case "btnTabExplorer":
+                    if (freeVersion)
+                    {
+                        return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
+                    }
+
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+
+                case "splitButtonLibrary":
+                case "btnOurOffers":
+                case "FREE_VERSION_btnInsertLicenseKey":
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+
+                default:
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
             }
         }
 

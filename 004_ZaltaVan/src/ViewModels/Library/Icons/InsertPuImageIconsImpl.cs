@@ -7,6 +7,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Properties;
+using PuCommon.Model.Resources;
 
 
 

@@ -9,7 +9,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Resources;
 using ZaltaVan.Model;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Converters;
 using Newtonsoft.Json;
 using PuCommon.Model.REST;
@@ -26,6 +26,7 @@ using ZaltaVan.Model.Settings;
 using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library;
 using PuCommon.Model.Updates;
 
 namespace ZalbeVik.ViewModels.Library.Templates

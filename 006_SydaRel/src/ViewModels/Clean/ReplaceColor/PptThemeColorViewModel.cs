@@ -1,5 +1,7 @@
 using PuCommon.Model.Coloring;
-using PuCommon.ViewModels.Common;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;
