@@ -8,5 +8,10 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface WorksheetFunction
     {
+        double Count(object Arg1, object Arg2 = null);
+        double Round(object Arg1, object Arg2);
+        double Sum(object Arg1, object Arg2 = null);
+        double SumProduct(object Arg1, object Arg2 = null);
+        double SumSq(object Arg1, object Arg2 = null);
     }
 }

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Workbook
     {
+        SlicerCaches SlicerCaches { get; }
         // Members the add-ins' workbook wrapper reads.
         void Activate();
         XlFileFormat FileFormat { get; }
