@@ -3,7 +3,8 @@
 // arguments converted to its parameter types: a reference (A1, A1:B3, Sheet1!A1, 'My sheet'!A1)
 // arrives as an ExcelReference where the argument has AllowReference, else as the cells' value(s);
 // numbers, "text" and TRUE/FALSE as values. Only literal arguments and references are read, no
-// nested formulas.
+// nested formulas. As in Excel, an unknown function or name gives "#NAME?", a value of the wrong kind
+// "#VALUE!"; what the function throws comes out of Evaluate.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -27,11 +28,11 @@ namespace ExcelDna.Loader
         public static object Evaluate(Assembly addIn, string formula)
         {
             var match = Call.Match(formula);
-            if (!match.Success) throw new ArgumentException("Not a function call: " + formula);
+            if (!match.Success) return "#NAME?";
             var name = match.Groups[1].Value;
             var method = addIn.GetTypes().SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static))
-                .FirstOrDefault(m => string.Equals(m.GetCustomAttribute<ExcelFunctionAttribute>()?.Name ?? (m.IsDefined(typeof(ExcelFunctionAttribute)) ? m.Name : null), name, StringComparison.OrdinalIgnoreCase));
-            if (method == null) throw new ArgumentException("No worksheet function " + name);
+                .FirstOrDefault(m => string.Equals(FunctionName(m), name, StringComparison.OrdinalIgnoreCase));
+            if (method == null) return "#NAME?";
 
             var texts = SplitArguments(match.Groups[2].Value);
             var parameters = method.GetParameters();
@@ -46,10 +47,17 @@ namespace ExcelDna.Loader
                     continue;
                 }
                 var allowReference = parameters[i].GetCustomAttribute<ExcelArgumentAttribute>()?.AllowReference ?? false;
-                var value = Read(text, allowReference && parameters[i].ParameterType == typeof(object));
+                if (!TryRead(text, allowReference && parameters[i].ParameterType == typeof(object), out var value)) return "#NAME?";
                 if (!TryConvert(value, parameters[i].ParameterType, out arguments[i])) return "#VALUE!";
             }
             return method.Invoke(null, arguments);
+        }
+
+        /// <summary>The name a method is registered under: its ExcelFunction Name, else its own; null when not a worksheet function.</summary>
+        private static string FunctionName(MethodInfo method)
+        {
+            var attribute = method.GetCustomAttribute<ExcelFunctionAttribute>();
+            return attribute == null ? null : attribute.Name ?? method.Name;
         }
 
         /// <summary>Writes a result as Excel shows it: TRUE/FALSE, numbers in the invariant form, text as is.</summary>
@@ -87,23 +95,26 @@ namespace ExcelDna.Loader
             return result;
         }
 
-        private static object Read(string text, bool asReference)
+        private static bool TryRead(string text, bool asReference, out object value)
         {
+            value = null;
             if (text.Length >= 2 && text[0] == '"' && text[text.Length - 1] == '"')
-                return text.Substring(1, text.Length - 2).Replace("\"\"", "\"");
-            if (string.Equals(text, "TRUE", StringComparison.OrdinalIgnoreCase)) return true;
-            if (string.Equals(text, "FALSE", StringComparison.OrdinalIgnoreCase)) return false;
-            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var number)) return number;
+                value = text.Substring(1, text.Length - 2).Replace("\"\"", "\"");
+            else if (string.Equals(text, "TRUE", StringComparison.OrdinalIgnoreCase)) value = true;
+            else if (string.Equals(text, "FALSE", StringComparison.OrdinalIgnoreCase)) value = false;
+            else if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var number)) value = number;
+            if (value != null) return true;
 
             var match = Reference.Match(text);
-            if (!match.Success) throw new ArgumentException("Cannot read argument " + text);
+            if (!match.Success) return false;
             var sheet = match.Groups["sheet"].Success ? match.Groups["sheet"].Value : null;
             if (sheet != null && sheet.StartsWith("'")) sheet = sheet.Substring(1, sheet.Length - 2).Replace("''", "'");
             int r1 = int.Parse(match.Groups["r1"].Value) - 1, c1 = Column(match.Groups["c1"].Value);
             int r2 = match.Groups["r2"].Success ? int.Parse(match.Groups["r2"].Value) - 1 : r1;
             int c2 = match.Groups["c2"].Success ? Column(match.Groups["c2"].Value) : c1;
             var reference = new ExcelReference(Math.Min(r1, r2), Math.Max(r1, r2), Math.Min(c1, c2), Math.Max(c1, c2), sheet);
-            return asReference ? reference : ValueOf(reference);
+            value = asReference ? reference : ValueOf(reference);
+            return true;
         }
 
         /// <summary>The value Excel passes for a reference: one cell's value, or the values of the cells as rows x columns.</summary>
