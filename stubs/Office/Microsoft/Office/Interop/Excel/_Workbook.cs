@@ -8,7 +8,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface _Workbook
     {
-        SlicerCaches SlicerCaches { get; }
         // Members the add-ins' workbook wrapper reads.
         void Activate();
         XlFileFormat FileFormat { get; }
@@ -19,6 +18,7 @@ namespace Microsoft.Office.Interop.Excel
         bool Saved { get; set; }
         Microsoft.Office.Core.OfficeTheme Theme { get; }
         Windows Windows { get; }
+        SlicerCaches SlicerCaches { get; }
         Chart ActiveChart { get; }
         dynamic ActiveSheet { get; }
         Application Application { get; }
