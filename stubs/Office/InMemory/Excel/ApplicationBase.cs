@@ -73,5 +73,30 @@ namespace OfficeStandIn.Excel
         public virtual event Microsoft.Office.Interop.Excel.AppEvents_SheetTableUpdateEventHandler SheetTableUpdate;
         public virtual event Microsoft.Office.Interop.Excel.AppEvents_WorkbookModelChangeEventHandler WorkbookModelChange;
         public virtual event Microsoft.Office.Interop.Excel.AppEvents_SheetBeforeDeleteEventHandler SheetBeforeDelete;
+        public virtual Microsoft.Office.Interop.Excel.Chart ActiveChart { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.AddIns AddIns { get => throw new NotSupportedException(); }
+        public virtual int Build { get => throw new NotSupportedException(); }
+        public virtual void Calculate() { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.CommandBars CommandBars { get => throw new NotSupportedException(); }
+        public virtual dynamic ConvertFormula(object Formula, Microsoft.Office.Interop.Excel.XlReferenceStyle FromReferenceStyle, object ToReferenceStyle = null, object ToAbsolute = null, object RelativeTo = null) { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.XlCutCopyMode CutCopyMode { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual string DecimalSeparator { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual bool EditDirectlyInCell { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual void Goto(object Reference = null, object Scroll = null) { throw new NotSupportedException(); }
+        public virtual double Height { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual int Hwnd { get => throw new NotSupportedException(); }
+        public virtual double Left { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual void OnKey(string Key, object Procedure = null) { throw new NotSupportedException(); }
+        public virtual string ProductCode { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.RangeProperty Range { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.XlReferenceStyle ReferenceStyle { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual string StartupPath { get => throw new NotSupportedException(); }
+        public virtual string ThousandsSeparator { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual double Top { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.Range Union(Microsoft.Office.Interop.Excel.Range Arg1, Microsoft.Office.Interop.Excel.Range Arg2, object Arg3 = null, object Arg4 = null, object Arg5 = null, object Arg6 = null, object Arg7 = null, object Arg8 = null, object Arg9 = null, object Arg10 = null, object Arg11 = null, object Arg12 = null, object Arg13 = null, object Arg14 = null, object Arg15 = null, object Arg16 = null, object Arg17 = null, object Arg18 = null, object Arg19 = null, object Arg20 = null, object Arg21 = null, object Arg22 = null, object Arg23 = null, object Arg24 = null, object Arg25 = null, object Arg26 = null, object Arg27 = null, object Arg28 = null, object Arg29 = null, object Arg30 = null) { throw new NotSupportedException(); }
+        public virtual bool UseSystemSeparators { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual bool Visible { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual double Width { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.XlWindowState WindowState { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }

@@ -22,5 +22,13 @@ namespace OfficeStandIn.Excel
         public virtual void SaveCopyAs(object Filename = null) { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Excel.Sheets Sheets { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Excel.Sheets Worksheets { get => throw new NotSupportedException(); }
+        public virtual void Activate() { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.XlFileFormat FileFormat { get => throw new NotSupportedException(); }
+        public virtual string Password { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual string Path { get => throw new NotSupportedException(); }
+        public virtual bool ReadOnlyRecommended { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual void Save() { throw new NotSupportedException(); }
+        public virtual bool Saved { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.OfficeTheme Theme { get => throw new NotSupportedException(); }
     }
 }
