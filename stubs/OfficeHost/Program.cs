@@ -27,7 +27,7 @@ namespace OfficeHost
 
             if (application == "Excel" && rest.Count == 1 && rest[0].StartsWith("="))
             {
-                Console.WriteLine(WorksheetFunctions.Call(rest[0]));
+                Console.WriteLine(WorksheetFunctions.Call(rest[0], document.Application));
                 return 0;
             }
 

@@ -12,7 +12,7 @@ using XL = Microsoft.Office.Interop.Excel;
 
 namespace OfficeStandIn.Excel
 {
-    public class ExcelApplication : ApplicationBase
+    public partial class ExcelApplication : ApplicationBase
     {
         public ExcelApplication()
         {
@@ -43,7 +43,7 @@ namespace OfficeStandIn.Excel
 
         public override XL.XlCalculation Calculation { get; set; }
 
-        public override XL.Range get_Range(object Cell1, object Cell2 = null) => Active.ActiveWorksheet.Range[Cell1, Cell2];
+        public override XL.Range get_Range(object Cell1, object Cell2 = null) => ResolveRange(Cell1, Cell2);
 
         public override void Quit()
         {
@@ -85,7 +85,7 @@ namespace OfficeStandIn.Excel
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    public class WorkbookObject : WorkbookBase
+    public partial class WorkbookObject : WorkbookBase
     {
         private readonly ExcelApplication _application;
         private readonly string _name;
@@ -152,7 +152,7 @@ namespace OfficeStandIn.Excel
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    public class WorksheetObject : WorksheetBase
+    public partial class WorksheetObject : WorksheetBase
     {
         private readonly WorkbookObject _workbook;
 
@@ -175,9 +175,9 @@ namespace OfficeStandIn.Excel
 
         public override XL.Range Cells => new RangeObject(this, 1, 1, 1048576, 16384);
 
-        public override XL.Range Rows => Cells;
+        public override XL.Range Rows => new RangeRowsObject(this, 1, 1, 1048576, 16384);
 
-        public override XL.Range Columns => Cells;
+        public override XL.Range Columns => new RangeColumnsObject(this, 1, 1, 1048576, 16384);
 
         public override XL.Range UsedRange
         {
@@ -210,6 +210,7 @@ namespace OfficeStandIn.Excel
 
         private RangeObject Parse(string address)
         {
+            if (!IsCellAddress(address)) return NamedRange(address);
             var parts = address.Replace("$", "").Split(':');
             var (r1, c1) = RangeObject.ParseCell(parts[0]);
             var (r2, c2) = parts.Length > 1 ? RangeObject.ParseCell(parts[1]) : (r1, c1);
@@ -226,7 +227,7 @@ namespace OfficeStandIn.Excel
         public string NumberFormat { get; set; } = "General";
     }
 
-    public class RangeObject : RangeBase
+    public partial class RangeObject : RangeBase
     {
         public RangeObject(WorksheetObject sheet, int firstRow, int firstColumn, int lastRow, int lastColumn)
         {
@@ -301,9 +302,9 @@ namespace OfficeStandIn.Excel
 
         public override XL.Range Cells => this;
 
-        public override XL.Range Rows => this;
+        public override XL.Range Rows => new RangeRowsObject(Sheet, FirstRow, FirstColumn, LastRow, LastColumn);
 
-        public override XL.Range Columns => this;
+        public override XL.Range Columns => new RangeColumnsObject(Sheet, FirstRow, FirstColumn, LastRow, LastColumn);
 
         public override XL.Worksheet Worksheet => Sheet;
 
