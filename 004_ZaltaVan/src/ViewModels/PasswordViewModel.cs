@@ -1,6 +1,6 @@
 using ZaltaVan.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;

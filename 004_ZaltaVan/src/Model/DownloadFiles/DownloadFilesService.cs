@@ -12,6 +12,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Files;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

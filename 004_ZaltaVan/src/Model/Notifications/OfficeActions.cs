@@ -21,6 +21,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -4,7 +4,7 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.ProgressModel;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
@@ -15,6 +15,9 @@ using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using System.Reflection;
 using ZaltaVan.Model.ClientContext;
 using System.Collections.Specialized;
+using ZaltaVan.Properties;
+using ZaltaVan.ViewModels.Images;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Pictures
 {

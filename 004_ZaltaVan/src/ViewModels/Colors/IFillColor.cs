@@ -1,6 +1,7 @@
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using System.Windows.Input;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors
 {

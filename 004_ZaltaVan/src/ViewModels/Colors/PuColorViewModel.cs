@@ -4,6 +4,8 @@ using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors
 {

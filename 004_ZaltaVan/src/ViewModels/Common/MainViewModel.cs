@@ -3,6 +3,7 @@ using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.Views.Helpers;

@@ -9,6 +9,7 @@ using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using Log = PuCommon.Model.Logging.LogHelper;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Contextual
 {

@@ -4,6 +4,7 @@ using A;
 using GalaSoft.MvvmLight.CommandWpf;
 using PuCommon.Model;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Credentials
 {

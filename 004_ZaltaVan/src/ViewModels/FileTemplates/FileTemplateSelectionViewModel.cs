@@ -1,7 +1,6 @@
 using PuCommon.Model.Helpers;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
@@ -9,6 +8,7 @@ using Microsoft.Win32;
 using System.IO;
 using System;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.FileTemplates
 {

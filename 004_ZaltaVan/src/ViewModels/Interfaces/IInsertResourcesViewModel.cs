@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.TextFormatting;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Interfaces
 {

@@ -3,6 +3,7 @@ using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.ViewModels.Shortcuts
 {

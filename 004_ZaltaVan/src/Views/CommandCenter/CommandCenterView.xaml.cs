@@ -7,10 +7,10 @@ using HandyControl.Data;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.CommandCenter;
-using PuCommon.Model.Scientific;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Controls;
 using ZaltaVan.Model.Resources;
+using ZaltaVan.Model.Scientific;
 using PuTranslations.Properties;
 
 #endregion

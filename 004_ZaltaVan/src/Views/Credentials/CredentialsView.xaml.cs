@@ -7,6 +7,7 @@ using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.Views.Credentials
 {

@@ -1,11 +1,10 @@
 using System;
-using GalaSoft.MvvmLight.CommandWpf;
+using GalaSoft.MvvmLight.Command;
 
 namespace ZaltaVan.Views.Helpers
 {
     /// <summary>
-    /// The view models' command: runs an action, enabled as canExecute says (always when none is given),
-    /// re-queried by WPF's command manager.
+    /// The view models' command: runs the given action, when the optional condition allows it.
     /// </summary>
     public class CustomRelayCommand : RelayCommand
     {
@@ -15,7 +14,7 @@ namespace ZaltaVan.Views.Helpers
     }
 
     /// <summary>
-    /// The same with the command parameter passed to the action.
+    /// The view models' command taking the bound parameter.
     /// </summary>
     public class CustomRelayCommand<T> : RelayCommand<T>
     {

@@ -51,5 +51,5 @@ namespace SydaRel.Views.Clean
     /// <summary>
     /// Gives XAML resources outside the visual tree access to the pane's view model.
     /// </summary>
-    internal class TaskPaneCleanManagerViewModelBindingProxy : PuCommon.Views.Controls.BindingProxy<TaskPaneCleanManagerViewModel> {}
+    internal class TaskPaneCleanManagerViewModelBindingProxy : ZaltaVan.Views.Controls.BindingProxy<TaskPaneCleanManagerViewModel> {}
 }

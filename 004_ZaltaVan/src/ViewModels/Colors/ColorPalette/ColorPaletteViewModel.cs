@@ -12,6 +12,7 @@ using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors.ColorPalette
 {

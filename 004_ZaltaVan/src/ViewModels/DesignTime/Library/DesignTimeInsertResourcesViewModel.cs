@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

@@ -5,6 +5,7 @@ using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Icons;
 using ZaltaVan.ViewModels.Library.SpecialCharts;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

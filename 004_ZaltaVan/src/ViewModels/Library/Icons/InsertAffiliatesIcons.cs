@@ -7,6 +7,7 @@ using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.ImagesLoaders;
 using System.Collections.Generic;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -8,6 +8,7 @@ using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Library.Maps
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.ImagesLoaders;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

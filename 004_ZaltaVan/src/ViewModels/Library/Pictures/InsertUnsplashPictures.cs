@@ -19,7 +19,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows;
-using PuCommon.ViewModels.Library.Pictures;
+using ZaltaVan.ViewModels.Library.Pictures;
 using PuCommon.Model.Telemetry;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

@@ -5,6 +5,7 @@ using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.Views.Colors.ColorPalette
 {

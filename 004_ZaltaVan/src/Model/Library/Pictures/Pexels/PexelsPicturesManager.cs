@@ -11,6 +11,7 @@ using ZaltaVan.Model.Office;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.ClientContext;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 
 namespace ZaltaVan.Model.Library.Pictures.Pexels
 {
