@@ -12,6 +12,7 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 using Debug = System.Diagnostics.Debug;
 using MessageBox = System.Windows.Forms.MessageBox;
 using NotificationType = PuCommon.Model.Enums.NotificationType;

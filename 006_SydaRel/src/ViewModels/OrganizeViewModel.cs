@@ -15,6 +15,7 @@ namespace SydaRel.ViewModels
     using ZaltaVan.Model.Ppt;
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
+    using ZaltaVan.ViewModels.Interfaces;
 
     public class OrganizeViewModel : MainViewModel, IOkCancelCommand
     {

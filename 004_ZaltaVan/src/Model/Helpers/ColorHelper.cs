@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using PolyglotCore.Extension;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Views;
 

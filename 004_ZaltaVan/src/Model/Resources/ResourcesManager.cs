@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using PolyglotCore.Exceptions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using Image = System.Drawing.Image;

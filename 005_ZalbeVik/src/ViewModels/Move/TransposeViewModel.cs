@@ -17,6 +17,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZalbeVik.ViewModels.Move
 {

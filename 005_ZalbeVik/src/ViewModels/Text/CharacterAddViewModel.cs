@@ -15,6 +15,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace ZalbeVik.ViewModels.Text

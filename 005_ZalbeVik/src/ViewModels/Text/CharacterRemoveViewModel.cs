@@ -20,6 +20,7 @@ using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialogs;
 using PuCommon.Model.Enums;
 using Newtonsoft.Json.Linq;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZalbeVik.ViewModels.Text
 {

@@ -23,6 +23,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Clean
 {

@@ -10,6 +10,7 @@ namespace SydaRel.ViewModels.Clean
     using Interfaces;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using Model.Helpers;
+    using ZaltaVan.ViewModels.Interfaces;
 
     /// <summary>
     /// Its range is fixed at open time, because SlidesCount is captured once in the constructor.

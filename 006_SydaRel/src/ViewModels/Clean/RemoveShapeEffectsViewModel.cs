@@ -9,6 +9,7 @@ namespace SydaRel.ViewModels.Clean
     using Interfaces;
     using Model.Enums;
     using Model.Helpers;
+    using ZaltaVan.ViewModels.Interfaces;
 
     class RemoveShapeEffectsViewModel : MainViewModel, IFromSlideToSlideToSelection
     {

@@ -23,6 +23,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Clean
 {

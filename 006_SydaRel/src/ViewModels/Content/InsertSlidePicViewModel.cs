@@ -10,6 +10,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;
 using PuOfficeComWrapper.Ppt.Extensions;
 using Microsoft.Office.Core;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Content
 {

@@ -10,6 +10,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Languages;
 

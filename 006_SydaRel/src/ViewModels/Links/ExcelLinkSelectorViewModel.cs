@@ -10,6 +10,7 @@ using PuCommon.Model.Interfaces;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

@@ -15,6 +15,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Excel;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

@@ -13,6 +13,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links;
 internal partial class ExcelTextAndRangeLinkSelectorViewModel

@@ -13,6 +13,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Organize
 {

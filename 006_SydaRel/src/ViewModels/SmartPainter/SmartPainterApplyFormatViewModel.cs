@@ -26,6 +26,7 @@ using PuOfficeComWrapper.Ppt;
 using n = PuTranslations.Properties.Translations;
 using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
+using ZaltaVan.ViewModels.Interfaces;
 using Notification = PuCommon.Model.Notifications.Notification;
 
 // ReSharper disable once CheckNamespace

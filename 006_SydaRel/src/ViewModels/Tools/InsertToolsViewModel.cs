@@ -11,6 +11,7 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Tools
 {

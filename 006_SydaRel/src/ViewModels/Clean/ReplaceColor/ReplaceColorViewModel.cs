@@ -26,6 +26,7 @@ using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 using IAllSlideCheckerHelper = SydaRel.Model.Helpers.IAllSlideCheckerHelper;
 using IFromSlideToSlideHelper = SydaRel.Model.Helpers.IFromSlideToSlideHelper;
 using IFromSlideToSlide = SydaRel.ViewModels.Interfaces.IFromSlideToSlide;

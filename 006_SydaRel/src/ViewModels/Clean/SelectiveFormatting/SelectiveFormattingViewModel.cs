@@ -16,6 +16,7 @@ using PuOfficeComWrapper.Ppt;
 using System.Collections.Generic;
 using System.Windows.Input;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Clean.SelectiveFormatting
 {
