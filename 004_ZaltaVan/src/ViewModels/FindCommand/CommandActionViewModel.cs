@@ -8,7 +8,6 @@ using ZaltaVan.Model.Actions;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
-using PuCommon.ViewModels.Actions.Editors;
 using ZaltaVan.Model.Resources;
 using System;
 using System.ComponentModel;

@@ -38,7 +38,6 @@ using PuCommon.Model.Models;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using PuCommon.Views;
 using ZaltaVan.Views;

@@ -3,7 +3,6 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using PuCommon.Model.Logging;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using System;

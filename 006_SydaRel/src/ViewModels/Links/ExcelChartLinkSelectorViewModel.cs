@@ -6,7 +6,6 @@ using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
 using SydaRel.Model.Links;
 using PuCommon.Model.Contracts;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;

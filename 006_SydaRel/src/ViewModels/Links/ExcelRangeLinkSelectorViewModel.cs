@@ -5,7 +5,6 @@ using System.Windows.Media;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;

@@ -7,7 +7,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;

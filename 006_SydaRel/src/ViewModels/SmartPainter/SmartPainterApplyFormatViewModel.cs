@@ -14,7 +14,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using FeatureUsageHelper = ZaltaVan.Model.FeatureUsages.FeatureUsageHelper;

@@ -6,7 +6,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Tools;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

@@ -18,7 +18,6 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

@@ -8,7 +8,6 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
