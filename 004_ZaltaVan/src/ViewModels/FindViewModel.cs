@@ -8,14 +8,14 @@ namespace ZaltaVan.ViewModels
 
     using ZaltaVan.Model;
     using ZaltaVan.Model.CustomUI;
-    using ZaltaVan.Model.CustomUI.Interfaces.Common;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Model.Helpers;
 
+    using ZaltaVan.Model.Resources;
     using ZaltaVan.ViewModels.Common;
     using ZaltaVan.Views.Helpers;
-    using ZaltaVan.Model.Resources;
 using ZaltaVan.Properties;
+    using PuCommon.Model.Resources;
 
     /// <summary>
     /// Lists ribbon commands matching the search text; subclasses decide through IsADuplicate which

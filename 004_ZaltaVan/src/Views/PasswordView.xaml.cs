@@ -1,12 +1,12 @@
 namespace ZaltaVan.Views
 {
-    using System.Windows.Input;
 
     using ZaltaVan.ViewModels;
 
-    using ZaltaVan.Views.Common;
     using ZaltaVan.Model.Resources;
+    using ZaltaVan.Views.Common;
 using ZaltaVan.Properties;
+    using PuCommon.Model.Resources;
 
     public partial class PasswordView : BaseWindow
     {

@@ -12,6 +12,7 @@ using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.Actions
 {

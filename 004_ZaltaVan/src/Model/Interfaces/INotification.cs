@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.Notifications.Actions;
-using static ZaltaVan.Model.Notifications.Actions;
+using PuCommon.Model.Notifications.Actions;
 
 namespace ZaltaVan.Model.Interfaces
 {

@@ -9,7 +9,9 @@ using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
+using ZaltaVan.Model.FileTemplates;
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>
 	/// Holds what the server sent: affiliates, extensions, downloads and team libraries.

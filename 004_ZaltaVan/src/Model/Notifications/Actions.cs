@@ -3,12 +3,9 @@ using System.Diagnostics;
 using System.Windows;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
-using PolyglotCore.Extension;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Views;
-using ZaltaVan.Views.Licenses;
-using ZaltaVan.Views.UserSettings;
 
 namespace ZaltaVan.Model.Notifications
 {
@@ -18,8 +15,6 @@ namespace ZaltaVan.Model.Notifications
     /// </summary>
     public class Actions
     {
-        public delegate void NotificationAction();
-
         /// <summary>
         ///     Open the zaltavan web site
         /// </summary>

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.TaskPane
 {

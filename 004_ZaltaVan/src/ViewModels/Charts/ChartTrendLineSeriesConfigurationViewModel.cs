@@ -1,7 +1,8 @@
 using ZaltaVan.Model.Charts;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
-using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;

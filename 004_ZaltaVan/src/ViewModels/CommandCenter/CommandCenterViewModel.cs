@@ -22,8 +22,10 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Throttling;
 using ZaltaVan.ViewModels.Common;
-using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Resources;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {

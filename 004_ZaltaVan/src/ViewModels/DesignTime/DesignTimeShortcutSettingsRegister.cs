@@ -1,8 +1,8 @@
 using ZaltaVan.Model.UserSettings;
 using System;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.ComService.Shortcut;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {
@@ -54,6 +54,11 @@ namespace ZaltaVan.ViewModels.DesignTime
         }       
 
         public bool IsDefaultShortcut(string commandId, string shortcut)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UseSharedShortcutSettings(bool useShared)
         {
             throw new NotImplementedException();
         }

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Server;
 using ZaltaVan.Views.Common;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.CustomUI.Interfaces;

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using GalaSoft.MvvmLight.Messaging;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

@@ -20,13 +20,15 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Throttling;
+using ZaltaVan.Properties;
+using PuCommon.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
-using ZaltaVan.Properties;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

@@ -7,12 +7,14 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Model;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Inputs;
-using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;
 using PuCommon.Model.Localization;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {

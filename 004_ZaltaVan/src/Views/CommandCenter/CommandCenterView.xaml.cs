@@ -9,8 +9,9 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Controls;
-using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Scientific;
+using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 
 #endregion

@@ -4,8 +4,8 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.ViewModels.Emails;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
+using PuCommon.Utils.Storage;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 

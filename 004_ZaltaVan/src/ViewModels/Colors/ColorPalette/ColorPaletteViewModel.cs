@@ -4,15 +4,14 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using PuCommon.Model.Coloring;
-using ZaltaVan.Model.Enums;
-using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
-using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors.ColorPalette
 {

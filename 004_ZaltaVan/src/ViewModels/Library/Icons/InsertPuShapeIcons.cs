@@ -4,9 +4,10 @@ using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Properties;
+using PuCommon.Model.Resources;
 
 namespace ZaltaVan.ViewModels.Library.Icons
 {

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;

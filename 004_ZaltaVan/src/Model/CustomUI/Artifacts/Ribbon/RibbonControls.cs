@@ -16,6 +16,8 @@ using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Properties;
+using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 {

@@ -1,0 +1,20 @@
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint._Application (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface _Application
+    {
+        Presentation ActivePresentation { get; }
+        DocumentWindow ActiveWindow { get; }
+        string Name { get; }
+        string Version { get; }
+        DocumentWindows Windows { get; }
+        CommandBars CommandBars { get; }
+        Presentations Presentations { get; }
+        void Quit();
+    }
+}
