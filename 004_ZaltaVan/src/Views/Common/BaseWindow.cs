@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 using ZaltaVan.Views.Interfaces;
 
 namespace ZaltaVan.Views.Common
