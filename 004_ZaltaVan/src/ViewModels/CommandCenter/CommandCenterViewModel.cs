@@ -22,7 +22,6 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Throttling;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
 using ZaltaVan.Model.Interfaces.Services;

@@ -4,11 +4,11 @@ using System.Windows.Input;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.Passwords;
 

@@ -5,7 +5,6 @@ using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;

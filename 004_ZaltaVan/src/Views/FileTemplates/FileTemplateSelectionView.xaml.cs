@@ -5,7 +5,6 @@ using ZaltaVan.ViewModels.FileTemplates;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 

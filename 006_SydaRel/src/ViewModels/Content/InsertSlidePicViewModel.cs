@@ -1,4 +1,3 @@
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;
@@ -10,6 +9,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;
 using PuOfficeComWrapper.Ppt.Extensions;
 using Microsoft.Office.Core;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Content
 {

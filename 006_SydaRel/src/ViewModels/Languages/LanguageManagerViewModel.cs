@@ -3,13 +3,13 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using PuCommon.Model.Logging;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Languages;
 

@@ -6,11 +6,11 @@ using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
 using SydaRel.Model.Links;
 using PuCommon.Model.Contracts;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

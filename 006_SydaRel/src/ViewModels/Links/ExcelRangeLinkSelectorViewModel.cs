@@ -5,11 +5,11 @@ using System.Windows.Media;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

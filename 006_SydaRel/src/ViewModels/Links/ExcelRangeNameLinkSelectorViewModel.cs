@@ -9,13 +9,13 @@ using SydaRel.Model.Links;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

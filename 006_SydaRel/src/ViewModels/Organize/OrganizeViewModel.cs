@@ -7,12 +7,12 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Organize
 {

@@ -14,7 +14,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using FeatureUsageHelper = ZaltaVan.Model.FeatureUsages.FeatureUsageHelper;
@@ -26,6 +25,7 @@ using PuOfficeComWrapper.Ppt;
 using n = PuTranslations.Properties.Translations;
 using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
+using ZaltaVan.ViewModels.Interfaces;
 using Notification = PuCommon.Model.Notifications.Notification;
 
 // ReSharper disable once CheckNamespace

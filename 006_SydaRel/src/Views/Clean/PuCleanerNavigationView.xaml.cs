@@ -44,5 +44,5 @@ namespace SydaRel.Views.Clean
    /// <summary>
    /// Lets XAML elements outside the visual tree reach a cleaner through a resource.
    /// </summary>
-   internal class PuCleanerBindingProxy : PuCommon.Views.Controls.BindingProxy<PuCleaner> {}
+   internal class PuCleanerBindingProxy : ZaltaVan.Views.Controls.BindingProxy<PuCleaner> {}
 }

@@ -6,14 +6,12 @@ using System.Windows.Media;
 using PuCommon.Model.Coloring;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
-using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors.ColorPalette
 {

@@ -27,7 +27,6 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System;

@@ -1,12 +1,10 @@
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
-using ZaltaVan.Model;
 
 namespace ZaltaVan.Views.Colors.ColorPalette
 {

@@ -8,7 +8,6 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
@@ -16,6 +15,7 @@ using PuOfficeComWrapper.Ppt;
 using System.Collections.Generic;
 using System.Windows.Input;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.Clean.SelectiveFormatting
 {

@@ -6,9 +6,9 @@ using ZaltaVan.Model.Library.Charts.Contextual;
 using GalaSoft.MvvmLight;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.Library.Charts.Contextual
 {
