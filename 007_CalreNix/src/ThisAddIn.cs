@@ -8,17 +8,16 @@ namespace CalreNix
 {
     /// <summary>
     /// The add-in's start: the class Office's VSTO runtime creates. The host hands it the Word
-    /// application and the task pane collection; the ribbon is asked for first, then Startup and
-    /// Shutdown follow.
+    /// application and the task pane collection, raises Startup, asks for the ribbon and, at the
+    /// end, raises Shutdown.
     /// </summary>
     public sealed class ThisAddIn : AddInBase
     {
         private PuWordAddIn _addIn;
 
         internal Word.Application Application;
-        internal CustomTaskPaneCollection CustomTaskPanes;
 
-        public ThisAddIn(IServiceProvider hostContext) : base(hostContext)
+        public ThisAddIn()
         {
             Startup += ThisAddIn_Startup;
             Shutdown += ThisAddIn_Shutdown;
@@ -28,7 +27,6 @@ namespace CalreNix
         {
             base.Initialize();
             Application = GetHostItem<Word.Application>(typeof(Word.Application), "Application");
-            CustomTaskPanes = GetHostItem<CustomTaskPaneCollection>(typeof(CustomTaskPaneCollection), "CustomTaskPanes");
         }
 
         // Office asks for the ribbon before Startup, so the add-in is built on the first of the two.
