@@ -1,5 +1,4 @@
 using ZaltaVan.Model.ClientContext;
-using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.ClientContext
 {

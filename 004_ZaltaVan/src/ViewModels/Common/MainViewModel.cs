@@ -95,14 +95,6 @@ namespace ZaltaVan.ViewModels.Common
             return SetProperty(propertyName, ref fieldRef, newValue);
         }
 
-        /// <summary>
-        /// Takes the name of the calling property.
-        /// </summary>
-        protected bool SetProperty<TProperty>(ref TProperty fieldRef, TProperty newValue, [CallerMemberName] string propertyName = null)
-        {
-            return SetProperty(propertyName, ref fieldRef, newValue);
-        }
-
         #endregion
     }
 }
