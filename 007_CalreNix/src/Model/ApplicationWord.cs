@@ -15,6 +15,7 @@ using CalreNix.Model.Services;
 using PuCommon.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuCommon.Model.Native;
 using System;
 using System.Runtime.InteropServices;

@@ -20,11 +20,11 @@ using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels;
 using CalreNix.Views;
-using PuCommon.Model.FeatureUsages;
-using PuCommon.Views;
+using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuCommon.Model;
 
 namespace CalreNix.Model.Actions

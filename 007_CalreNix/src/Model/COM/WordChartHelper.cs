@@ -1,6 +1,7 @@
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 
 using WORD = Microsoft.Office.Interop.Word;

@@ -6,6 +6,7 @@ using CalreNix.Model.Helpers;
 using CalreNix.Model.Helpers.Extensions;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

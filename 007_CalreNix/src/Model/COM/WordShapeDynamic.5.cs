@@ -5,6 +5,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuCommon.Model.Office;
 using ShapeFormat = ZaltaVan.Model.COM.ShapeFormat;
 

@@ -5,6 +5,7 @@ using Microsoft.Office.Interop.Word;
 using ZaltaVan.Model;
 using ZaltaVan.Model.COM;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace CalreNix.Model.COM;
 

@@ -3,7 +3,7 @@ using Microsoft.Office.Interop.Word;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Notifications;
 using CalreNix.Model.COM;
 using ZaltaVan.Model.COM;
 

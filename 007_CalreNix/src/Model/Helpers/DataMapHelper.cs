@@ -8,6 +8,7 @@ using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 using System.Collections.Generic;
 

@@ -22,6 +22,7 @@ using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels.TaskPane;
 using CalreNix.Views.TaskPane;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 #endregion
 

@@ -18,9 +18,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Services;
 using PuTranslations.Properties;
 
 namespace CalreNix.Model.Services
@@ -103,7 +101,7 @@ namespace CalreNix.Model.Services
             _serviceScopeDictionary.Remove(oldId);
         }
 
-        T? IPuServiceProvider.GetService<T>()
+        T? IPuServiceProvider.GetService<T>() where T : class
         {
             // Scope is chosen by the active document at call time, so results depend on which
             // window has focus.
@@ -124,7 +122,7 @@ namespace CalreNix.Model.Services
         /// <summary>
         /// Unlike the parameterless overload, an unknown scope gives null instead of an exception.
         /// </summary>
-        T? IPuServiceProvider.GetService<T>(string scopeIdentifier)
+        T? IPuServiceProvider.GetService<T>(string scopeIdentifier) where T : class
         {
             if (!_serviceScopeDictionary.TryGetValue(scopeIdentifier, out var scope))
             {

@@ -13,7 +13,8 @@ using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels.Library.Maps;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
 
 namespace CalreNix.Views.TaskPane
 {

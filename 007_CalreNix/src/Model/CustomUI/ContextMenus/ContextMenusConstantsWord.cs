@@ -14,6 +14,7 @@ using CalreNix.Model.Managers;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 #pragma warning disable 618
 

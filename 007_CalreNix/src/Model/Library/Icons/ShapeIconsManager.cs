@@ -6,7 +6,7 @@ using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Services;
 using CalreNix.Model.Helpers;
 using System.Collections.Generic;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using Office = Microsoft.Office.Interop.Word;
 
 namespace CalreNix.Model.Library.Icons

@@ -17,8 +17,9 @@ namespace CalreNix.ViewModels.Library.Maps
     using PuCommon;
     using PuCommon.Model;
     using PuCommon.Model.Helpers;
+    using PuCommon.Model.Logging;
     using PuCommon.Model.Notifications;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ZaltaVan.ViewModels.Common;
 
     using ZaltaVan.Views.Helpers;

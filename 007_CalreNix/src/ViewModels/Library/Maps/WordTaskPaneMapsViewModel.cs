@@ -8,6 +8,7 @@ using ZaltaVan.ViewModels.TaskPane;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Word;

@@ -9,8 +9,9 @@ using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Library.Templates;
 using CalreNix.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
 

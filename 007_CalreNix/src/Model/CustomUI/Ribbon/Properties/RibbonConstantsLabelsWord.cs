@@ -1,7 +1,7 @@
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Localization;
 using PuCommon.Model.Settings;
 using System;
 using Translations = PuTranslations.Properties.Translations;

@@ -1,5 +1,5 @@
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Localization;
 using System;
 
 namespace CalreNix.Model.CustomUI.Ribbon.Properties

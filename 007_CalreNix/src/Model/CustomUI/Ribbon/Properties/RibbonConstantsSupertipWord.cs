@@ -1,5 +1,5 @@
 using System;
-using PuCommon.Model.Interfaces;
+using PuCommon.Model.Localization;
 using PuCommon.Model;
 using PuTranslations.Properties;
 
