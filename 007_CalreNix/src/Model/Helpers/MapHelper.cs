@@ -241,5 +241,7 @@ namespace CalreNix.Model.Helpers
         void IMapHelper.UpdateMapShapeCommon(IOfficeShape mapsGroupShape, MapSettings mapSettings, MapsGroup mapsGroup) { base.UpdateMapShapeCommon(mapsGroupShape, mapSettings, mapsGroup); }
 
         void IMapHelper.CleanMapWorkbook() { base.CleanMapWorkbook(); }
+
+        List<PuMapArea> IMapHelper.GetAreasWithPptShape(Microsoft.Office.Interop.PowerPoint.Shape shapeToCopy, bool randomizeValue) { return base.GetAreasWithPptShape(shapeToCopy, randomizeValue); }
     }
 }
