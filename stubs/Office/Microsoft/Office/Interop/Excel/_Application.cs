@@ -41,6 +41,8 @@ namespace Microsoft.Office.Interop.Excel
         bool Visible { get; set; }
         double Width { get; set; }
         XlWindowState WindowState { get; set; }
+        Range ActiveCell { get; }
+        string Name { get; }
         dynamic ActiveSheet { get; }
         Workbook ActiveWorkbook { get; }
         MsoAutomationSecurity AutomationSecurity { get; set; }
