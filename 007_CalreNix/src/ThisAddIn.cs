@@ -8,8 +8,8 @@ namespace CalreNix
 {
     /// <summary>
     /// The add-in's start: the class Office's VSTO runtime creates. The host hands it the Word
-    /// application and the task pane collection; the ribbon is asked for first, then Startup and
-    /// Shutdown follow.
+    /// application and the task pane collection, raises Startup, asks for the ribbon and, at the
+    /// end, raises Shutdown.
     /// </summary>
     public sealed class ThisAddIn : AddInBase
     {

@@ -11,8 +11,9 @@ using ZaltaVan.Model.UserSettings;
 using CalreNix.Model.Interfaces;
 using CalreNix.Model.Library.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System.Collections.Generic;
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -240,5 +241,7 @@ namespace CalreNix.Model.Helpers
         void IMapHelper.UpdateMapShapeCommon(IOfficeShape mapsGroupShape, MapSettings mapSettings, MapsGroup mapsGroup) { base.UpdateMapShapeCommon(mapsGroupShape, mapSettings, mapsGroup); }
 
         void IMapHelper.CleanMapWorkbook() { base.CleanMapWorkbook(); }
+
+        List<PuMapArea> IMapHelper.GetAreasWithPptShape(Microsoft.Office.Interop.PowerPoint.Shape shapeToCopy, bool randomizeValue) { return base.GetAreasWithPptShape(shapeToCopy, randomizeValue); }
     }
 }
