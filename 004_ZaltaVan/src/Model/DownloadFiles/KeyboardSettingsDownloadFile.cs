@@ -15,6 +15,12 @@ namespace ZaltaVan.Model.DownloadFiles
         private const string NAME = "Shared Keyboard Shortcuts";
         private readonly IShortcutSettingsRegister _shortcutSettingsRegister;
 
+        public KeyboardSettingsDownloadFile(string serverPath, string localPath, string modificationDate, IShortcutSettingsRegister shortcutSettingsRegister)
+            : base(NAME, serverPath, localPath, modificationDate)
+        {
+            _shortcutSettingsRegister = shortcutSettingsRegister;
+        }
+
         /// <summary>
         /// Shared shortcuts are enabled even when the local copy is current, so a skipped download
         /// still turns them on.

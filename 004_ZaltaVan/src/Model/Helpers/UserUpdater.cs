@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.ClientContext;
-using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Helpers
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.Serialization.SharedLibraries;
 using ZaltaVan.Model.UserSettings;
@@ -10,6 +11,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Versions;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server

@@ -11,6 +11,9 @@ using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Server;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Views.Licenses;
+using PuCommon.Model.Dispatching;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.License;
 using PuTranslations.Properties;
 
@@ -43,7 +46,7 @@ namespace ZaltaVan.ViewModels.Emails
             _email = string.Empty;
             _activationCode = string.Empty;
             _canSendCode = true;
-            ArrowActivationHelpImage = ResourcesManagerWpf.GetImageSource("arrow");
+            ArrowActivationHelpImage = ResourcesManager.GetImageSource("arrow");
             SendActivationCodeAgainEmail = string.Empty;
         }
 
@@ -237,7 +240,7 @@ namespace ZaltaVan.ViewModels.Emails
         {
             get
             {
-                return ResourcesManagerWpf.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
+                return ResourcesManager.GetImageSource(CanConfirmCode ? "valid-mark" : "valid-mark-grey");
             }
         }
 

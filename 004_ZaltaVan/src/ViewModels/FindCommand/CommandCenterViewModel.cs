@@ -24,7 +24,7 @@ using ZaltaVan.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Contracts;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
@@ -299,7 +299,7 @@ namespace ZaltaVan.ViewModels.FindCommand
                 // icon.
                 if (imagePath.EndsWith(".svg"))
                 {
-                    imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                    imageSource = ResourcesManager.GetImageSource(imagePath);
                 }
             }
 

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
+using PuCommon.Library;
 using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library

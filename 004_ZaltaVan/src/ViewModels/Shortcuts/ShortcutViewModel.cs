@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Shortcuts;
 using ZaltaVan.ViewModels.Common;
+using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Enums;

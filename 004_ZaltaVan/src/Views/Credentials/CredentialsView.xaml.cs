@@ -4,6 +4,8 @@ using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
 using ZaltaVan.Views.Common;
+using PuCommon.Utils.Storage;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
 
@@ -20,7 +22,7 @@ namespace ZaltaVan.Views.Credentials
         {
             InitializeComponent();
             _viewModel = new CredentialsViewModel();
-            Icon = ResourcesManagerWpf.GetImageSource(Gp.pngImport);
+            Icon = ResourcesManager.GetImageSource(Gp.pngImport);
             DataContext = _viewModel;
 
             if (_viewModel.Close == null) _viewModel.Close = Close;

@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
@@ -21,6 +22,7 @@ using CalreNix.ViewModels;
 using CalreNix.Views;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model;
@@ -48,7 +50,7 @@ namespace CalreNix.Model.Actions
                 // The startup library is set before the pane is toggled, so the pane opens on the
                 // requested library.
                 serviceProvider.GetService<IWordInserterService>().SetStartupLibrary(libraryType);
-                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPane.TaskPaneEnum.Libraries, isPressed);
+                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.Library, isPressed);
             }
             finally
             {
@@ -59,12 +61,18 @@ namespace CalreNix.Model.Actions
         }
         public static void ToggleTabExplorerPane(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPane.TaskPaneEnum.TabExplorer, true);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.TabExplorer, true);
         }
 
         public static void OpenCommandCenter(ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, IPuServiceProvider serviceProvider)
         {
             var view = new CommandCenterView(new WordCommandCenterViewModel(customUiControls, ConstantsWord.Instance.Application.CommandBars, customUiUpdater, serviceProvider), serviceProvider.GetService<IUserSettingsManagerWord>());
+            DialogHelper.Instance.ShowAsOfficeDialog(view);
+        }
+
+        public static void Find()
+        {
+            var view = new WordFindView();
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 

@@ -7,6 +7,9 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using Forms = System.Windows.Forms;
@@ -45,7 +48,7 @@ namespace ZaltaVan.ViewModels.Colors.ColorPalette
         #endregion
 
         #region Properties
-        public ImageSource MoreColorsImage { get; } = ResourcesManagerWpf.GetImageSource("copy_icon.png");
+        public ImageSource MoreColorsImage { get; } = ResourcesManager.GetImageSource("copy_icon.png");
         public PuColor ChosenColor { get; set; }
         
         #region Vertical Theme and Sub-Theme Colors

@@ -356,9 +356,9 @@ namespace ZaltaVan.ViewModels.Library.Charts
                 // shows the source-formatting icon.
                 if (!_userSettingsPu.ShouldInsertWithSourceFormatting)
                 {
-                    return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-source-formatting-sm.png");
+                    return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-source-formatting-sm.png");
                 }
-                return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-destination-formatting-sm.png");
+                return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-destination-formatting-sm.png");
             }
         }
 

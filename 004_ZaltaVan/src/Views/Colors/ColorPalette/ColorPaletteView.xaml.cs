@@ -2,6 +2,8 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Views.Common;
 using PuCommon.Views.Resources;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
@@ -23,7 +25,7 @@ namespace ZaltaVan.Views.Colors.ColorPalette
 			InitializeComponent();
 			_viewModel = new ColorPaletteViewModel(colorManager, backgroundStyle);
 
-			Icon = ResourcesManagerWpf.GetImageSource("ColorPalette");
+			Icon = ResourcesManager.GetImageSource("ColorPalette");
 			DataContext = _viewModel;
 			// Close is only set when empty, so any handler already in place is kept.
 			if (_viewModel.Close == null)

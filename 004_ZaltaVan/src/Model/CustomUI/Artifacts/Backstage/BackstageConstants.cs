@@ -3,6 +3,8 @@ using ZaltaVan.Model.Enums;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
+using PuCommon.Model.Settings;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Enums;
 using ZaltaVan.Properties;
