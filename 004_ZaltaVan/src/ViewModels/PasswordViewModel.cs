@@ -9,6 +9,7 @@ using System;
 using System.Windows.Input;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Office;
 using JetBrains.Annotations;
 using PuTranslations.Properties;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Extensions;
 

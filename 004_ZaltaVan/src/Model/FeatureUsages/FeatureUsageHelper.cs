@@ -2,6 +2,7 @@ using PuCommon.Model.DateAndTime;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.FeatureUsages;
 

@@ -20,6 +20,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Managers;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Maps;
+using PuCommon.Model;
 
 namespace ZaltaVan.Model.Maps {
 	/// <summary>

@@ -16,6 +16,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Library.Maps;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Maps
 {

@@ -8,6 +8,7 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.Passwords;
 

@@ -1,4 +1,5 @@
 using JetBrains.Annotations;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Extensions.Services;
 

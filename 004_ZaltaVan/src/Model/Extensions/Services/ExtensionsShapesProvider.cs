@@ -1,5 +1,6 @@
 using JetBrains.Annotations;
 using ZaltaVan.Model.Library;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Extensions.Services;
 

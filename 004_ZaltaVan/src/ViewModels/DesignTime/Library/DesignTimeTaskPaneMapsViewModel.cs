@@ -5,6 +5,7 @@ using ZaltaVan.ViewModels.TaskPane;
 using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library.Maps;
+using ZaltaVan.Properties;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {

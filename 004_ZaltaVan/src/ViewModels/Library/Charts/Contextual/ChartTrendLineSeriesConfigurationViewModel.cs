@@ -8,6 +8,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Interfaces;
 
 namespace ZaltaVan.ViewModels.Library.Charts.Contextual
 {
