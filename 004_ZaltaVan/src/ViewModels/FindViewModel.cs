@@ -15,7 +15,6 @@ namespace ZaltaVan.ViewModels
     using ZaltaVan.ViewModels.Common;
     using ZaltaVan.Views.Helpers;
 using ZaltaVan.Properties;
-    using PuCommon.Model.Resources;
 
     /// <summary>
     /// Lists ribbon commands matching the search text; subclasses decide through IsADuplicate which

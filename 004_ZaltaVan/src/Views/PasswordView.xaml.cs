@@ -6,7 +6,6 @@ namespace ZaltaVan.Views
     using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Common;
 using ZaltaVan.Properties;
-    using PuCommon.Model.Resources;
 
     public partial class PasswordView : BaseWindow
     {

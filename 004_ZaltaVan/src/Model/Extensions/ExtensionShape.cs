@@ -5,6 +5,7 @@ using ZaltaVan.Model.Office;
 using System.Collections.Generic;
 using JetBrains.Annotations;
 using PuTranslations.Properties;
+using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Extensions;
 

@@ -6,6 +6,7 @@ using PuCommon.Model.Email;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Interfaces;
 
 
 namespace ZaltaVan.Model.License

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Server;
 using ZaltaVan.Views.Common;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.Model.CustomUI.Interfaces;

@@ -21,7 +21,6 @@ using ZaltaVan.ViewModels.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Throttling;
 using ZaltaVan.Properties;
-using PuCommon.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Contracts;

@@ -8,7 +8,6 @@ using PuCommon.Model;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Inputs;
 using ZaltaVan.Model.Interfaces;
-using PuCommon.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI.Mso;

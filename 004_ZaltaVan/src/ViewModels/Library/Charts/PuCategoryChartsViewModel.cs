@@ -1,6 +1,5 @@
 using System;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Model.UserSettings;
 using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Charts

@@ -7,7 +7,6 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Properties;
-using PuCommon.Model.Resources;
 
 
 

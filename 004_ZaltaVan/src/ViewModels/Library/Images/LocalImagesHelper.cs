@@ -13,8 +13,6 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Scientific;
-using PuCommon.Model.Resources;
-using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
 using ZaltaVan.ViewModels.Common;
 using Svg;
