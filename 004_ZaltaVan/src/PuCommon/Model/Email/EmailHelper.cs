@@ -6,7 +6,7 @@ namespace PuCommon.Model.Email
     /// <summary>
     /// E-mail address checks.
     /// </summary>
-    public class EmailHelper
+    public partial class EmailHelper
     {
         private static readonly object Lock = new object();
         private static volatile EmailHelper _instance;
