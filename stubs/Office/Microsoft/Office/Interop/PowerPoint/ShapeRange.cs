@@ -8,9 +8,13 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface ShapeRange : IEnumerable
     {
+        void Select(MsoTriState Replace = MsoTriState.msoTrue);
+        string AlternativeText { get; set; }
+        FillFormat Fill { get; }
         void Copy();
         int Count { get; }
         void Delete();
+        void Distribute(Microsoft.Office.Core.MsoDistributeCmd DistributeCmd, Microsoft.Office.Core.MsoTriState RelativeTo);
         Shape Group();
         GroupShapes GroupItems { get; }
         MsoTriState HasChart { get; }
