@@ -167,8 +167,10 @@ namespace OfficeHost
                 if (s["numberFormats"] is JObject formats)
                     foreach (var format in formats.Properties())
                         sheet.GetRange(format.Name, null).NumberFormat = (string)format.Value;
+                WorkbookPartsJson.ReadSheet(sheet, s);
             }
             if (workbook.SheetList.Count == 0) workbook.SheetList.AddSheet("Sheet1");
+            WorkbookPartsJson.ReadBook(workbook, root);
             return new LoadedDocument { Kind = "Excel", Application = application, Root = workbook };
         }
 
