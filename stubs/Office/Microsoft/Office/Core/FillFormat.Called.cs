@@ -14,5 +14,7 @@ namespace Microsoft.Office.Core
         void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
         void Solid();
         void TwoColorGradient(MsoGradientStyle Style, int Variant);
+        MsoGradientStyle GradientStyle { get; }
+        int GradientVariant { get; }
     }
 }

@@ -7,7 +7,5 @@ namespace Microsoft.Office.Core
 {
     public partial interface GradientStop
     {
-        float Position { get; set; }
-        float Transparency { get; set; }
     }
 }
