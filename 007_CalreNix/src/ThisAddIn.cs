@@ -16,9 +16,8 @@ namespace CalreNix
         private PuWordAddIn _addIn;
 
         internal Word.Application Application;
-        internal CustomTaskPaneCollection CustomTaskPanes;
 
-        public ThisAddIn(IServiceProvider hostContext) : base(hostContext)
+        public ThisAddIn()
         {
             Startup += ThisAddIn_Startup;
             Shutdown += ThisAddIn_Shutdown;
@@ -28,7 +27,6 @@ namespace CalreNix
         {
             base.Initialize();
             Application = GetHostItem<Word.Application>(typeof(Word.Application), "Application");
-            CustomTaskPanes = GetHostItem<CustomTaskPaneCollection>(typeof(CustomTaskPaneCollection), "CustomTaskPanes");
         }
 
         // Office asks for the ribbon before Startup, so the add-in is built on the first of the two.

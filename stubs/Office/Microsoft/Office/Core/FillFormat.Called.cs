@@ -7,14 +7,14 @@ namespace Microsoft.Office.Core
 {
     public partial interface FillFormat
     {
+        float Transparency { get; set; }
+        GradientStops GradientStops { get; }
+        MsoFillType Type { get; }
         void OneColorGradient(MsoGradientStyle Style, int Variant, float Degree);
         void PresetGradient(MsoGradientStyle Style, int Variant, MsoPresetGradientType PresetGradientType);
         void Solid();
         void TwoColorGradient(MsoGradientStyle Style, int Variant);
-        float Transparency { get; set; }
-        MsoFillType Type { get; }
         MsoGradientStyle GradientStyle { get; }
         int GradientVariant { get; }
-        GradientStops GradientStops { get; }
     }
 }

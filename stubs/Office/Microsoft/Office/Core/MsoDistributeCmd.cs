@@ -1,4 +1,8 @@
-// Stand-in for Office's Microsoft.Office.Core.MsoDistributeCmd: plain enum with Office's values, no COM.
+// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.MsoDistributeCmd (Microsoft.Office.Core): plain enum, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
 namespace Microsoft.Office.Core
 {
     public enum MsoDistributeCmd

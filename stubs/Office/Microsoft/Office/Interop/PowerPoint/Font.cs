@@ -8,11 +8,14 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Font
     {
-        Microsoft.Office.Core.MsoTriState Bold { get; set; }
+        MsoTriState Bold { get; set; }
         ColorFormat Color { get; }
-        Microsoft.Office.Core.MsoTriState Italic { get; set; }
+        MsoTriState Italic { get; set; }
+        MsoTriState Shadow { get; set; }
         float Size { get; set; }
-        Microsoft.Office.Core.MsoTriState Underline { get; set; }
+        MsoTriState Subscript { get; set; }
+        MsoTriState Superscript { get; set; }
+        MsoTriState Underline { get; set; }
         string Name { get; set; }
         string NameAscii { get; set; }
         string NameComplexScript { get; set; }

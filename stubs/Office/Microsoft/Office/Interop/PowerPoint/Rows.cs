@@ -1,7 +1,12 @@
-// Stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Rows: plain interface, no COM; the members the code uses.
+// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Rows (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    public interface Rows
+    public interface Rows : IEnumerable
     {
         int Count { get; }
     }

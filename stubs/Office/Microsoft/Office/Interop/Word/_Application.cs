@@ -8,13 +8,15 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Application
     {
+        string Name { get; }
+        bool ScreenUpdating { get; set; }
+        string Version { get; }
         // Members the add-ins' application wrapper reads.
         string Build { get; }
         CommandBars CommandBars { get; }
         float Height { get; set; }
         LanguageSettings LanguageSettings { get; }
         float Left { get; set; }
-        bool ScreenUpdating { get; set; }
         float Top { get; set; }
         bool Visible { get; set; }
         float Width { get; set; }
