@@ -8,9 +8,9 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Documents : IEnumerable
     {
+        Microsoft.Office.Interop.Word.Document Add(object Template = null, object NewTemplate = null, object DocumentType = null, object Visible = null);
+        Microsoft.Office.Interop.Word.Document Open(object FileName, object ConfirmConversions = null, object ReadOnly = null, object AddToRecentFiles = null, object PasswordDocument = null, object PasswordTemplate = null, object Revert = null, object WritePasswordDocument = null, object WritePasswordTemplate = null, object Format = null, object Encoding = null, object Visible = null, object OpenAndRepair = null, object DocumentDirection = null, object NoEncodingDialog = null, object XMLTransform = null);
+        Microsoft.Office.Interop.Word.Document this[object Index] { get; }
         int Count { get; }
-        Document Add(object Template = null, object NewTemplate = null, object DocumentType = null, object Visible = null);
-        Document Open(object FileName, object ConfirmConversions = null, object ReadOnly = null, object AddToRecentFiles = null, object PasswordDocument = null, object PasswordTemplate = null, object Revert = null, object WritePasswordDocument = null, object WritePasswordTemplate = null, object Format = null, object Encoding = null, object Visible = null, object OpenAndRepair = null, object DocumentDirection = null, object NoEncodingDialog = null, object XMLTransform = null);
-        Document this[object Index] { get; }
     }
 }

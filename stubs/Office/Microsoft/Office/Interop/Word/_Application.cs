@@ -8,19 +8,18 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Application
     {
-        string Name { get; }
-        bool ScreenUpdating { get; set; }
-        string Version { get; }
-        // Members the add-ins' application wrapper reads.
         string Build { get; }
-        CommandBars CommandBars { get; }
+        Microsoft.Office.Core.CommandBars CommandBars { get; }
         float Height { get; set; }
-        LanguageSettings LanguageSettings { get; }
+        Microsoft.Office.Core.LanguageSettings LanguageSettings { get; }
         float Left { get; set; }
         float Top { get; set; }
         bool Visible { get; set; }
         float Width { get; set; }
-        WdWindowState WindowState { get; set; }
+        Microsoft.Office.Interop.Word.WdWindowState WindowState { get; set; }
+        string Name { get; }
+        bool ScreenUpdating { get; set; }
+        string Version { get; }
         Document ActiveDocument { get; }
         Documents Documents { get; }
         Selection Selection { get; }

@@ -8,19 +8,18 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Document
     {
-        // Members the add-ins' document wrapper reads.
-        void Activate();
-        CommandBars CommandBars { get; }
+        Microsoft.Office.Core.CommandBars CommandBars { get; }
         Microsoft.Office.Core.OfficeTheme DocumentTheme { get; }
         string Path { get; }
-        Range Range(object Start = null, object End = null);
-        void Save();
-        void SaveAs2(object FileName = null, object FileFormat = null, object LockComments = null, object Password = null, object AddToRecentFiles = null, object WritePassword = null, object ReadOnlyRecommended = null, object EmbedTrueTypeFonts = null, object SaveNativePictureFormat = null, object SaveFormsData = null, object SaveAsAOCELetter = null, object Encoding = null, object InsertLineBreaks = null, object AllowSubstitutions = null, object LineEnding = null, object AddBiDiMarks = null, object CompatibilityMode = null);
         bool Saved { get; set; }
         bool ShowGrammaticalErrors { get; set; }
         bool ShowRevisions { get; set; }
         bool ShowSpellingErrors { get; set; }
-        Windows Windows { get; }
+        Microsoft.Office.Interop.Word.Windows Windows { get; }
+        void Activate();
+        void Save();
+        void SaveAs2(object FileName = null, object FileFormat = null, object LockComments = null, object Password = null, object AddToRecentFiles = null, object WritePassword = null, object ReadOnlyRecommended = null, object EmbedTrueTypeFonts = null, object SaveNativePictureFormat = null, object SaveFormsData = null, object SaveAsAOCELetter = null, object Encoding = null, object InsertLineBreaks = null, object AllowSubstitutions = null, object LineEnding = null, object AddBiDiMarks = null, object CompatibilityMode = null);
+        Microsoft.Office.Interop.Word.Range Range(object Start = null, object End = null);
         dynamic BuiltInDocumentProperties { get; }
         void Close(object SaveChanges = null, object OriginalFormat = null, object RouteDocument = null);
         Range Content { get; }
