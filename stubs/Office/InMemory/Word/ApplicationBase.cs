@@ -59,14 +59,5 @@ namespace OfficeStandIn.Word
         public virtual event Microsoft.Office.Interop.Word.ApplicationEvents4_ProtectedViewWindowSizeEventHandler ProtectedViewWindowSize;
         public virtual event Microsoft.Office.Interop.Word.ApplicationEvents4_ProtectedViewWindowActivateEventHandler ProtectedViewWindowActivate;
         public virtual event Microsoft.Office.Interop.Word.ApplicationEvents4_ProtectedViewWindowDeactivateEventHandler ProtectedViewWindowDeactivate;
-        public virtual string Build { get => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Core.CommandBars CommandBars { get => throw new NotSupportedException(); }
-        public virtual float Height { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Core.LanguageSettings LanguageSettings { get => throw new NotSupportedException(); }
-        public virtual float Left { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual float Top { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual bool Visible { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual float Width { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Interop.Word.WdWindowState WindowState { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }

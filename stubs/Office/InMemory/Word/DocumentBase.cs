@@ -28,17 +28,5 @@ namespace OfficeStandIn.Word
         public virtual Microsoft.Office.Interop.Word.Shapes Shapes { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.InlineShapes InlineShapes { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Variables Variables { get => throw new NotSupportedException(); }
-        public virtual void Activate() { throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Core.CommandBars CommandBars { get => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Core.OfficeTheme DocumentTheme { get => throw new NotSupportedException(); }
-        public virtual string Path { get => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Interop.Word.Range Range(object Start = null, object End = null) { throw new NotSupportedException(); }
-        public virtual void Save() { throw new NotSupportedException(); }
-        public virtual void SaveAs2(object FileName = null, object FileFormat = null, object LockComments = null, object Password = null, object AddToRecentFiles = null, object WritePassword = null, object ReadOnlyRecommended = null, object EmbedTrueTypeFonts = null, object SaveNativePictureFormat = null, object SaveFormsData = null, object SaveAsAOCELetter = null, object Encoding = null, object InsertLineBreaks = null, object AllowSubstitutions = null, object LineEnding = null, object AddBiDiMarks = null, object CompatibilityMode = null) { throw new NotSupportedException(); }
-        public virtual bool Saved { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual bool ShowGrammaticalErrors { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual bool ShowRevisions { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual bool ShowSpellingErrors { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Interop.Word.Windows Windows { get => throw new NotSupportedException(); }
     }
 }
