@@ -1,6 +1,7 @@
 // Starts an add-in as Office's VSTO loader would: finds the add-in assembly's ThisAddIn (the class the VSTO
-// runtime creates, derived from Microsoft.Office.Tools.AddInBase), hands it the application and the task
-// panes, raises its Startup, and asks it for its ribbon. The add-ins are reached by reflection only.
+// runtime creates, derived from Microsoft.Office.Tools.AddInBase), creates it with a host context that answers
+// the host items (the application, the task pane collection), runs Initialize, asks for the ribbon, reads the
+// ribbon XML, raises Startup, then loads the ribbon (onLoad). The add-ins are reached by reflection only.
 using System;
 using System.IO;
 using System.Linq;
@@ -13,13 +14,13 @@ namespace OfficeHost
 {
     internal sealed class AddInHost
     {
-        private readonly AddInBase _addIn;
-        private readonly string _ribbonId;
+        private readonly IAddInExtension _addIn;
+        private readonly RibbonDriver _ribbon;
 
-        private AddInHost(AddInBase addIn, string ribbonId)
+        private AddInHost(IAddInExtension addIn, RibbonDriver ribbon)
         {
             _addIn = addIn;
-            _ribbonId = ribbonId;
+            _ribbon = ribbon;
         }
 
         /// <summary>The add-in assembly of each application.</summary>
@@ -58,9 +59,17 @@ namespace OfficeHost
                 Console.Error.WriteLine($"{assemblyName} has no ThisAddIn yet: the add-in is not started.");
                 return null;
             }
-            var addIn = (AddInBase)Activator.CreateInstance(type, nonPublic: true);
-            addIn.HostStart(officeApplication, new CustomTaskPaneCollectionObject());
-            return new AddInHost(addIn, "Microsoft." + application + "." + (application == "PowerPoint" ? "Presentation" : application == "Excel" ? "Workbook" : "Document"));
+            var context = new HostContext(officeApplication, new CustomTaskPaneCollectionObject());
+            var addIn = (IAddInExtension)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { context }, null);
+            addIn.Initialize();
+            // Office asks for the ribbon before Startup.
+            var extensibility = addIn.CreateRibbonExtensibilityObject();
+            var ribbonId = "Microsoft." + application + "." + (application == "PowerPoint" ? "Presentation" : application == "Excel" ? "Workbook" : "Document");
+            var ribbon = extensibility == null ? null : RibbonDriver.Read(extensibility, ribbonId);
+            if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
+            addIn.OnStartup();
+            ribbon?.Load();
+            return new AddInHost(addIn, ribbon);
         }
 
         private static Type[] SafeTypes(Assembly assembly)
@@ -75,17 +84,21 @@ namespace OfficeHost
             }
         }
 
-        public RibbonDriver LoadRibbon()
-        {
-            var extensibility = _addIn.HostRibbon();
-            if (extensibility == null)
-            {
-                Console.Error.WriteLine("The add-in gives no ribbon.");
-                return null;
-            }
-            return RibbonDriver.Load(extensibility, _ribbonId);
-        }
+        public RibbonDriver Ribbon => _ribbon;
 
-        public void Shutdown() => _addIn.HostShutdown();
+        public void Shutdown() => _addIn.OnShutdown();
+
+        /// <summary>What the VSTO runtime answers to GetHostItem: the application and the task pane collection.</summary>
+        private sealed class HostContext : IServiceProvider
+        {
+            private readonly object[] _items;
+
+            public HostContext(params object[] items)
+            {
+                _items = items;
+            }
+
+            public object GetService(Type serviceType) => _items.FirstOrDefault(serviceType.IsInstanceOfType);
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace OfficeHost
             var addIn = AddInHost.Start(application, document.Application);
             if (addIn != null)
             {
-                var ribbon = addIn.LoadRibbon();
+                var ribbon = addIn.Ribbon;
                 if (ribbon != null)
                 {
                     if (rest.Count == 0) ribbon.ListControls(Console.Out);

@@ -24,7 +24,8 @@ namespace OfficeHost
 
         public RibbonUIObject RibbonUI { get; } = new RibbonUIObject();
 
-        public static RibbonDriver Load(IRibbonExtensibility ribbon, string ribbonId)
+        /// <summary>Reads the add-in's ribbon XML (GetCustomUI).</summary>
+        public static RibbonDriver Read(IRibbonExtensibility ribbon, string ribbonId)
         {
             var text = ribbon.GetCustomUI(ribbonId);
             if (string.IsNullOrEmpty(text))
@@ -32,10 +33,14 @@ namespace OfficeHost
                 Console.Error.WriteLine("The add-in's ribbon XML is empty.");
                 return null;
             }
-            var driver = new RibbonDriver(ribbon, XDocument.Parse(text));
-            var onLoad = (string)driver._xml.Root?.Attribute("onLoad");
-            if (onLoad != null) driver.Call(onLoad, driver.RibbonUI);
-            return driver;
+            return new RibbonDriver(ribbon, XDocument.Parse(text));
+        }
+
+        /// <summary>Loads the ribbon: calls its onLoad with the ribbon object.</summary>
+        public void Load()
+        {
+            var onLoad = (string)_xml.Root?.Attribute("onLoad");
+            if (onLoad != null) Call(onLoad, RibbonUI);
         }
 
         public void ListControls(TextWriter output)

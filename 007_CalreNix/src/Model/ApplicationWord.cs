@@ -5,6 +5,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using CalreNix.Model.FeatureUsages;
 using CalreNix.Model.Helpers;
@@ -23,6 +24,12 @@ namespace CalreNix.Model
 {
 	partial class ApplicationWord : PuOfficeApplication, IDisposable, IApplicationWordProvider
 	{
+		private readonly EventsWord _eventsWord;
+		private IFileTemplatesManager _fileTemplatesManager;
+		private bool _disposedValue;
+
+		public IApplicationWord Application_Word { get; }
+
 		public ApplicationWord(WordServicesProviderManager serviceProvider, IApplicationWord applicationWord, ICustomUiUpdater customUiUpdater,
 			ZaltaVan.Model.AddIn.IOfficeSynchronization officeSynchronization) : base(serviceProvider, customUiUpdater)
 		{

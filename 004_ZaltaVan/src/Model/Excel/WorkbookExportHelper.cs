@@ -1,7 +1,7 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;

@@ -13,8 +13,8 @@ using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Versions.Office.PU;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {
@@ -74,7 +74,7 @@ namespace ZaltaVan.Model.Server
         /// <summary>
         /// Takes both the extension service and the extension loader.
         /// </summary>
-        void SetExtensionsService(IExtensionsService extensionsService, PowerUser.Model.Library.IExtensionsLoaderService loaderService);
+        void SetExtensionsService(IExtensionsService extensionsService, IExtensionsLoaderService loaderService);
         void ManageExtensionsTranslations(SerializedExtensionsTranslations translationsExtensions);
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.ClientContext;
+using PuCommon.Model.ClientContext;
 
 namespace ZaltaVan.Model.Server
 {

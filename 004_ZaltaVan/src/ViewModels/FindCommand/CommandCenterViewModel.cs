@@ -21,12 +21,14 @@ using ZaltaVan.ViewModels.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Throttling;
 using ZaltaVan.Properties;
+using PuCommon.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Contracts;
-using PuCommon.Views.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.FindCommand
 {
@@ -298,7 +300,7 @@ namespace ZaltaVan.ViewModels.FindCommand
                 // icon.
                 if (imagePath.EndsWith(".svg"))
                 {
-                    imageSource = ResourcesManagerWpf.GetImageSource(imagePath);
+                    imageSource = ResourcesManager.GetImageSource(imagePath);
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.TaskPane;
@@ -11,6 +12,7 @@ using PuCommon.Properties;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Views;
+using ZaltaVan.Views;
 using ZaltaVan.ViewModels.TaskPane;
 
 namespace CalreNix.Model.Helpers

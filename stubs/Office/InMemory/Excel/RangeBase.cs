@@ -7,6 +7,7 @@ namespace OfficeStandIn.Excel
 {
     public abstract class RangeBase : Microsoft.Office.Interop.Excel.Range
     {
+        public virtual dynamic Show() { throw new NotSupportedException(); }
         public virtual dynamic Delete(object Shift = null) { throw new NotSupportedException(); }
         public virtual dynamic Activate() { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Excel.AddressProperty Address { get => throw new NotSupportedException(); }

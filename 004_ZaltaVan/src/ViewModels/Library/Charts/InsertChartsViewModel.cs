@@ -20,7 +20,6 @@ using ZaltaVan.ViewModels.Images.Extensions;
 using ZaltaVan.ViewModels.Library.Charts;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Images;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -357,9 +356,9 @@ namespace ZaltaVan.ViewModels.Library.Charts
                 // shows the source-formatting icon.
                 if (!_userSettingsPu.ShouldInsertWithSourceFormatting)
                 {
-                    return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-source-formatting-sm.png");
+                    return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-source-formatting-sm.png");
                 }
-                return PuCommon.Views.Resources.ResourcesManagerWpf.GetImageSource(@"Images/use-destination-formatting-sm.png");
+                return ZaltaVan.Model.Resources.ResourcesManager.GetImageSource(@"Images/use-destination-formatting-sm.png");
             }
         }
 

@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Excel
         ChartTitle ChartTitle { get; }
         bool HasTitle { get; set; }
         dynamic Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary);
-        XlChartType ChartType { get; set; }
+        Microsoft.Office.Core.XlChartType ChartType { get; set; }
         string Name { get; set; }
         PivotLayout PivotLayout { get; }
         Shapes Shapes { get; }

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
     public interface Series
     {
         XlAxisGroup AxisGroup { get; set; }
-        XlChartType ChartType { get; set; }
+        Microsoft.Office.Core.XlChartType ChartType { get; set; }
         dynamic DataLabels(object Index = null);
         dynamic Delete();
         dynamic ErrorBar(XlErrorBarDirection Direction, XlErrorBarInclude Include, XlErrorBarType Type, object Amount = null, object MinusValues = null);

@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.Excel
     public interface Window
     {
         string Caption { get; set; }
+        bool Visible { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface Windows : IEnumerable
     {
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        Window this[object Index] { get; }
     }
 }

@@ -23,5 +23,13 @@ namespace Microsoft.Office.Interop.Excel
         void SaveCopyAs(object Filename = null);
         Sheets Sheets { get; }
         Sheets Worksheets { get; }
+        void Activate();
+        XlFileFormat FileFormat { get; }
+        string Password { get; set; }
+        string Path { get; }
+        bool ReadOnlyRecommended { get; set; }
+        void Save();
+        bool Saved { get; set; }
+        Microsoft.Office.Core.OfficeTheme Theme { get; }
     }
 }

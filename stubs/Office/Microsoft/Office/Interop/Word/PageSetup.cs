@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface PageSetup
     {
+        float LeftMargin { get; set; }
+        float TopMargin { get; set; }
         float PageHeight { get; set; }
         float PageWidth { get; set; }
     }

@@ -1,4 +1,4 @@
-namespace PuCommon.Model.ClientContext
+namespace ZaltaVan.Model.ClientContext
 {
     /// <summary>
     /// Tells the server on whose behalf a request is made. GetValue is the value sent with each
