@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for OLE Automation's type library stdole.IPictureDisp (stdole): plain interface, no COM; the members the code uses.
+// Stand-in for OLE Automation's type library stdole.IPictureDisp (stdole), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// generated from the interface; part of the in-memory stand-in for Office's objects: every member of Microsoft.Office.Interop.PowerPoint.SlideRange
+// Part of the in-memory stand-in for Office's objects: every member of Microsoft.Office.Interop.PowerPoint.SlideRange
 // (and the interfaces it extends) as a virtual member that throws NotSupportedException, so the classes
 // of the stand-in override only what the jobs reach. Events are plain events.
 using System;

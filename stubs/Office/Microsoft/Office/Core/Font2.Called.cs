@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Office's shared type library Microsoft.Office.Core.Font2 (Microsoft.Office.Core): plain interface, no COM; the members the code uses.
+// Stand-in for Office's shared type library Microsoft.Office.Core.Font2 (Microsoft.Office.Core), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

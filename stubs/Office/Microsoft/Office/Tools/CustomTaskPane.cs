@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for VSTO runtime Microsoft.Office.Tools.CustomTaskPane (Microsoft.Office.Tools): plain interface, no COM; the members the code uses.
+// Stand-in for VSTO runtime Microsoft.Office.Tools.CustomTaskPane (Microsoft.Office.Tools), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for the VBA extensibility type library Microsoft.Vbe.Interop.VBProject (Microsoft.Vbe.Interop): plain interface, no COM; the members the code uses.
+// Stand-in for the VBA extensibility type library Microsoft.Vbe.Interop.VBProject (Microsoft.Vbe.Interop), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Names (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+// Stand-in for Excel's type library Microsoft.Office.Interop.Excel.Names (Microsoft.Office.Interop.Excel), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

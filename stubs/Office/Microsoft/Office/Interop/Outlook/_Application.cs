@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Outlook's type library Microsoft.Office.Interop.Outlook._Application (Microsoft.Office.Interop.Outlook): plain interface, no COM; the members the code uses.
+// Stand-in for Outlook's type library Microsoft.Office.Interop.Outlook._Application (Microsoft.Office.Interop.Outlook), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

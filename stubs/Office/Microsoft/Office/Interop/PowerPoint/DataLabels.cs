@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.DataLabels (Microsoft.Office.Interop.PowerPoint): plain interface, no COM; the members the code uses.
+// Stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.DataLabels (Microsoft.Office.Interop.PowerPoint), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

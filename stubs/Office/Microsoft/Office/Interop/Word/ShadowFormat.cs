@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Word's type library Microsoft.Office.Interop.Word.ShadowFormat (Microsoft.Office.Interop.Word): plain interface, no COM; the members the code uses.
+// Stand-in for Word's type library Microsoft.Office.Interop.Word.ShadowFormat (Microsoft.Office.Interop.Word), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for VSTO runtime Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs (Microsoft.Office.Tools.Ribbon): plain interface, no COM; the members the code uses.
+// Stand-in for VSTO runtime Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs (Microsoft.Office.Tools.Ribbon), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;

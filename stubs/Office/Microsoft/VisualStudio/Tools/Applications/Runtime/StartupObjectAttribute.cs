@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for VSTO runtime Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute (Microsoft.VisualStudio.Tools.Applications.Runtime): plain class, no COM; the members the code uses.
+// Stand-in for VSTO runtime Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute (Microsoft.VisualStudio.Tools.Applications.Runtime), written from its callers: plain class, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;
