@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Excel's type library Microsoft.Office.Interop.Excel.Series (Microsoft.Office.Interop.Excel): plain interface, no COM; the members the code uses.
+// Stand-in for Excel's type library Microsoft.Office.Interop.Excel.Series (Microsoft.Office.Interop.Excel), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
     public interface Series
     {
         XlAxisGroup AxisGroup { get; set; }
-        XlChartType ChartType { get; set; }
+        Microsoft.Office.Core.XlChartType ChartType { get; set; }
         dynamic DataLabels(object Index = null);
         dynamic Delete();
         dynamic ErrorBar(XlErrorBarDirection Direction, XlErrorBarInclude Include, XlErrorBarType Type, object Amount = null, object MinusValues = null);

@@ -1,4 +1,4 @@
-// generated from the callers; stand-in for Word's type library Microsoft.Office.Interop.Word.PageSetup (Microsoft.Office.Interop.Word): plain interface, no COM; the members the code uses.
+// Stand-in for Word's type library Microsoft.Office.Interop.Word.PageSetup (Microsoft.Office.Interop.Word), written from its callers: plain interface, no COM; the members the code uses.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface PageSetup
     {
+        float LeftMargin { get; set; }
+        float TopMargin { get; set; }
         float PageHeight { get; set; }
         float PageWidth { get; set; }
     }
