@@ -6,6 +6,7 @@ using System.Windows;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 using Window = System.Windows.Window;
 
 namespace ZaltaVan.Model
@@ -259,7 +260,7 @@ namespace ZaltaVan.Model
 
                 _progressForm.Shown += ProgressFormShown;
 
-                OfficeHelper.ShowForm(_progressForm, window);
+                DialogHelper.Instance.ShowForm(_progressForm, window);
             }
             catch (ThreadAbortException)
             {

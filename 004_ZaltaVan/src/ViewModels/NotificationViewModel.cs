@@ -17,6 +17,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.DesignTime;
 using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Helpers;
 using Timer = System.Windows.Forms.Timer;
 
@@ -247,13 +248,13 @@ namespace ZaltaVan.ViewModels
         {
             // 297 px in from the host's right edge, moved 5 px right when not maximized. For
             // example, Left 100 and Width 1000, not maximized, gives 808.
-            return OfficeHelper.Left + OfficeHelper.Width - 297d + (Constants.Instance.Application.WindowState != System.Windows.WindowState.Maximized ? 5 : 0);
+            return DialogHelper.Instance.Left + DialogHelper.Instance.Width - 297d + (Constants.Instance.Application.WindowState != System.Windows.WindowState.Maximized ? 5 : 0);
         }
 
         private double GetTop()
         {
             // Uses the offset given to Initialize, moved 5 px up when not maximized.
-            return OfficeHelper.Top + _topOffset - (Constants.Instance.Application.WindowState != System.Windows.WindowState.Maximized ? 5 : 0);
+            return DialogHelper.Instance.Top + _topOffset - (Constants.Instance.Application.WindowState != System.Windows.WindowState.Maximized ? 5 : 0);
         }
 
         /// <summary>

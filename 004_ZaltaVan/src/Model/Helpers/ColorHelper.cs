@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Model.Helpers
 {
@@ -41,7 +42,7 @@ namespace ZaltaVan.Model.Helpers
         public PuColor GetCurrentColor(bool updateCurrentColor = true)
         {
             var dialog = new ColorPaletteView();
-            OfficeHelper.ShowAsOfficeDialog(dialog);
+            DialogHelper.Instance.ShowAsOfficeDialog(dialog);
             if(dialog.ChosenColor == null)
                 return null;
             if(updateCurrentColor == false)
