@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
+using PuCommon.Model.Logging;
 using System.Windows;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;

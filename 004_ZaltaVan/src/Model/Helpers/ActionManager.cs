@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
-using Microsoft.SharePoint.Client;
-using PolyglotCore.Extension;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.Helpers
