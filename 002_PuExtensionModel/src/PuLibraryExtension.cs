@@ -13,7 +13,6 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using System;
 using ZaltaVan.ViewModels.Images;
 
@@ -8,7 +9,7 @@ namespace ZaltaVan.ViewModels
   {
     private readonly EventHandler<PuCheckBoxImageViewModel> _tombstonesSelectionChanged;
     private bool _isChecked;
-    public PuCheckBoxImageViewModel(PuImage puImage, int width, int height, int widthSecondImage, int heightSecondImage, EventHandler<PuCheckBoxImageViewModel> tombstonesSelectionChanged) : base(puImage, width, height)
+    public PuCheckBoxImageViewModel(PuLibraryItemResource puImage, int width, int height, int widthSecondImage, int heightSecondImage, EventHandler<PuCheckBoxImageViewModel> tombstonesSelectionChanged) : base(puImage, width, height)
     {
       WidthX2 = widthSecondImage;
       HeightX2 = heightSecondImage;

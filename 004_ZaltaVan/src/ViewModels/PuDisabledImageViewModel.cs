@@ -1,6 +1,7 @@
 namespace ZaltaVan.ViewModels
 {
     using ZaltaVan.Model;
+    using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Images;
 
     /// <summary>
@@ -10,7 +11,7 @@ using ZaltaVan.ViewModels.Images;
     {
         #region Constructors
 
-        public PuDisabledImageViewModel(PuImage puImage, int width, int height) : base(puImage, width, height)
+        public PuDisabledImageViewModel(PuLibraryItemResource puImage, int width, int height) : base(puImage, width, height)
         {
             // The only difference from the base view model is that the image starts out disabled.
             DefaultEnabled = false;

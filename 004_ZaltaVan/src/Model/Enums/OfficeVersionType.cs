@@ -11,7 +11,8 @@ namespace ZaltaVan.Model.Enums
         Office2010,
         Office2013,
         Office2016,
-        Office2019
-
+        Office2019,
+        Office365,
+        PowerUser2025
     }
 }

@@ -33,6 +33,18 @@ namespace ZaltaVan.Model.Images
         }
 
         /// <summary>
+        /// An item with no default category nor source (the user's own icons and templates).
+        /// </summary>
+        public PuLibraryItemResource(string extensionNamespace, string contentFolder, string contentFolderAddIn, string filePath,
+            string previewFilePath, string description, List<PuCategoryViewModel> verticalCategories,
+            List<PuCategoryViewModel> horizontalCategories, List<PuCategoryViewModel> tagCategories,
+            IPuLibraryExtension libraryExtension, string contentExtension)
+            : this(extensionNamespace, contentFolder, contentFolderAddIn, filePath, previewFilePath, description, null,
+                verticalCategories, horizontalCategories, tagCategories, null, libraryExtension, contentExtension)
+        {
+        }
+
+        /// <summary>
         /// An item listed from a library extension's resources.
         /// </summary>
         public PuLibraryItemResource(PuResource puResource, IPuLibraryExtension libraryExtension, string source, string contentExtension)
@@ -72,6 +84,20 @@ namespace ZaltaVan.Model.Images
         public bool HasVerticalCategory(PuCategoryViewModel category) => HasVerticalCategoryName(category.Name);
 
         public bool HasVerticalCategoryName(string categoryName) => VerticalCategories.Any(c => c.Name == categoryName);
+
+        public bool HasVerticalCategory(string categoryName) => HasVerticalCategoryName(categoryName);
+
+        public void AddVerticalCategory(PuCategoryViewModel category)
+        {
+            VerticalCategories.Add(category);
+        }
+
+        public void RemoveVerticalCategory(PuCategoryViewModel category) => RemoveVerticalCategory(category.Name);
+
+        public void RemoveVerticalCategory(string categoryName)
+        {
+            VerticalCategories.RemoveAll(c => c.Name == categoryName);
+        }
 
         public bool HasCategories(PuCategoryViewModel horizontalCategory, PuCategoryViewModel verticalCategory)
             => HasHorizontalCategory(horizontalCategory) && HasVerticalCategory(verticalCategory);

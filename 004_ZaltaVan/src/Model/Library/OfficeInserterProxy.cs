@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ZaltaVan.Model.Images;
 using System.Reflection;
 using System.Windows.Documents;
 using ZaltaVan.Model.Interfaces;
@@ -87,7 +88,7 @@ namespace ZaltaVan.Model.Library
             _pptInserter.InsertBasedOnClipboard();
         }
 
-        bool IOfficeInserter.InsertChart(PuImage puImage, Assembly assembly)
+        bool IOfficeInserter.InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             // Counting happens before insertion, so a failed or refused insertion (false return)
             // still counts toward the threshold. puImage must not be null here, since its
@@ -101,46 +102,46 @@ namespace ZaltaVan.Model.Library
         /// Logo, picture, shared-folder, local and stock-photo insertions bypass the check and are
         /// never counted.
         /// </summary>
-        bool IOfficeInserter.InsertLogoDevLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        bool IOfficeInserter.InsertLogoDevLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             return _pptInserter.InsertLogoDevLogo(puImage, canRecolorIcons, insertFactor);
         }
 
-        bool IOfficeInserter.InsertPicture(PuImage puImage, float insertFactor)
+        bool IOfficeInserter.InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             return _pptInserter.InsertPicture(puImage, insertFactor);
         }
 
-        bool IOfficeInserter.InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        bool IOfficeInserter.InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             _ipCheck.CheckIcons(puImage.LibraryExtension);
 
             return _pptInserter.InsertExtensionIcon(puImage, canRecolorIcons, insertFactor);
         }
 
-        bool IOfficeInserter.InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        bool IOfficeInserter.InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             return _pptInserter.InsertLocalSharedFolderIcon(puImage, canRecolorIcons, insertFactor);
         }
 
-        bool IOfficeInserter.InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        bool IOfficeInserter.InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             return _pptInserter.InsertLocalConfiguredIcon(puImage, canRecolorIcons, insertFactor);
         }
 
-        bool IOfficeInserter.InsertLocalPicture(PuImage puImage, float insertFactor)
+        bool IOfficeInserter.InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             return _pptInserter.InsertLocalPicture(puImage, insertFactor);
         }
 
-        bool IOfficeInserter.InsertMap(PuImage puImage, Assembly assembly)
+        bool IOfficeInserter.InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             _ipCheck.CheckMaps(puImage.LibraryExtension);
 
             return _pptInserter.InsertMap(puImage, assembly);
         }
 
-        bool IOfficeInserter.InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        bool IOfficeInserter.InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             // The extension is passed explicitly, not taken from puImage, so it alone decides
             // whether this icon counts.
@@ -149,17 +150,17 @@ namespace ZaltaVan.Model.Library
             return _pptInserter.InsertExtensionPuDesignIcon(puImage, libraryExtension);
         }
 
-        bool IOfficeInserter.InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        bool IOfficeInserter.InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             return _pptInserter.InsertPexelsImage(puImage, format);
         }
 
-        bool IOfficeInserter.InsertUnsplashImage(PuImage puImage, PuUnsplashPhotoFormat format)
+        bool IOfficeInserter.InsertUnsplashImage(PuLibraryItemResource puImage, PuUnsplashPhotoFormat format)
         {
             return _pptInserter.InsertUnsplashImage(puImage, format);
         }
 
-        bool IOfficeInserter.InsertFreepikImage(PuImage puImage)
+        bool IOfficeInserter.InsertFreepikImage(PuLibraryItemResource puImage)
         {
             return _pptInserter.InsertFreepikImage(puImage);
         }

@@ -1,4 +1,5 @@
 using System;
+using ZaltaVan.Model.Images;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Interfaces;
@@ -93,7 +94,7 @@ namespace ZaltaVan.Model.Pictures
                 }
                 else
                 {
-                    var puImage = new PuImage(String.Empty, "", "", localPreviewPath, "", "", null,
+                    var puImage = new PuLibraryItemResource(String.Empty, "", "", localPreviewPath, "", "", null,
                         new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(),
                         null, null, String.Empty);
                     pictures.Add(new PexelPictureViewModel(PexelsPicture.Create(picture), puImage, picture.width, picture.height));

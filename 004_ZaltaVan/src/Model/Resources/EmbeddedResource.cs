@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Resources
 {

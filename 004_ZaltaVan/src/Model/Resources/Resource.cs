@@ -1,4 +1,5 @@
 using System.Collections;
+using ZaltaVan.Model.Images;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -22,7 +23,7 @@ namespace ZaltaVan.Model.Resources
         /// The output name comes from the image's base name with its original extension, placed at
         /// the first free path.
         /// </summary>
-        public string UnStreamFile(PuImage puImage)
+        public string UnStreamFile(PuLibraryItemResource puImage)
         {
             var extension = Path.GetExtension(puImage.FilePath);
             var fileOutPut = GetAvailableOutputFilePath(puImage.FileNameWithoutExtension, extension);

@@ -6,6 +6,7 @@ using System.Resources;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Notifications;
 using Image = System.Drawing.Image;
 

@@ -1,10 +1,11 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 
 namespace ZaltaVan.ViewModels.Interfaces
 {
     public interface IPuImageViewModel
     {
-        PuImage PuImage { get; set; }
+        PuLibraryItemResource PuLibraryItemResource { get; set; }
 
         /// <summary>
         /// Enabled images are listed before disabled ones in the icons view.

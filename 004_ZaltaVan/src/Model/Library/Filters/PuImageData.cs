@@ -1,7 +1,7 @@
 namespace ZaltaVan.Model.Library.Filters;
 
 /// <summary>
-/// Class containing data of a <see cref="PuImage"/>.
+/// Class containing data of a <see cref="PuLibraryItemResource"/>.
 /// </summary>
 public class PuImageData
 {

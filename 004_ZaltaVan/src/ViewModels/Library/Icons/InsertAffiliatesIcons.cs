@@ -1,4 +1,5 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.CentralMessages;
 using PuCommon.Model.Helpers;
@@ -33,7 +34,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
             return new List<PuCategoryViewModel>();
         }
 
-        public override bool TryInsertIcons(PuImage puImage)
+        public override bool TryInsertIcons(PuLibraryItemResource puImage)
         {
             // Always reports failure, so callers never see an icon as inserted.
             return false;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
@@ -42,7 +43,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
         /// </summary>
         private List<IPuImageViewModel> SortImages(List<IPuImageViewModel> images)
         {
-            images.Sort((x, y) => String.Compare(x.PuImage.Description, y.PuImage.Description, StringComparison.Ordinal));
+            images.Sort((x, y) => String.Compare(x.PuLibraryItemResource.Description, y.PuLibraryItemResource.Description, StringComparison.Ordinal));
             // OrderByDescending is stable, so enabled images come first and each group keeps its
             // name order. For example, enabled b, disabled a, enabled c gives b, c, a.
             return images.OrderByDescending(x => x.IsEnabled).ToList();
@@ -58,13 +59,13 @@ namespace ZaltaVan.ViewModels.Library.Icons
 
         public override List<PuCategoryViewModel> TryGetVerticalCategories(PuCategoryViewModel horizontalCategory)
         {
-            return InsertResourcesViewModel.GetVerticalCategories(AllImages.Where(p => p.PuImage.HasHorizontalCategory(horizontalCategory.Name)).ToList());
+            return InsertResourcesViewModel.GetVerticalCategories(AllImages.Where(p => p.PuLibraryItemResource.HasHorizontalCategory(horizontalCategory.Name)).ToList());
         }
 
         /// <summary>
         /// A file deleted since loading returns false instead of reaching the inserter.
         /// </summary>
-        public override bool TryInsertIcons(PuImage puImage)
+        public override bool TryInsertIcons(PuLibraryItemResource puImage)
         {
             if (File.Exists(puImage.FilePath))
                 return _officeInserter.InsertIcon(puImage.FilePath, false);
@@ -95,7 +96,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
                     // Equal names in different folders are kept as separate entries.
                     var iconName = Path.GetFileNameWithoutExtension(iconPath);
                     customImages.Add(new PuImageViewModel(
-                        new PuImage("BellaLio", "", "", iconPath, "", iconName,
+                        new PuLibraryItemResource("BellaLio", "", "", iconPath, "", iconName,
                             new List<PuCategoryViewModel>(), iconCategories, new List<PuCategoryViewModel>(), null, string.Empty), 0, 0));
                 }
 
@@ -114,7 +115,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
                     {
                         var iconName = Path.GetFileNameWithoutExtension(iconPath);
                         customImages.Add(new PuImageViewModel(
-                            new PuImage("BellaLio", "", "", iconPath, "", iconName,
+                            new PuLibraryItemResource("BellaLio", "", "", iconPath, "", iconName,
                                 iconSubFolderCategories, iconCategories, new List<PuCategoryViewModel>(), null, string.Empty), 0, 0));
                     }
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
@@ -33,7 +34,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
             return new List<PuCategoryViewModel>();
         }
 
-        public override bool TryInsertIcons(PuImage puImage)
+        public override bool TryInsertIcons(PuLibraryItemResource puImage)
         {
             return false;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
@@ -49,7 +50,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
             return InsertResourcesViewModel.GetVerticalCategories(_puImages);
         }
 
-        public override bool TryInsertIcons(PuImage puImage)
+        public override bool TryInsertIcons(PuLibraryItemResource puImage)
         {
             // Only an icon whose name lacks the prefix and whose file is absent on disk is
             // unstreamed from resources and inserted. Any other icon returns false.

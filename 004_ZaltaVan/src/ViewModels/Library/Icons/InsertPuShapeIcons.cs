@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
@@ -47,7 +48,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
         /// Exceptions are logged and turned into false, so they never reach callers. This includes
         /// a call before Initialize, while the inserter is null.
         /// </summary>
-        public override bool TryInsertIcons(PuImage puImage)
+        public override bool TryInsertIcons(PuLibraryItemResource puImage)
         {
             try
             {

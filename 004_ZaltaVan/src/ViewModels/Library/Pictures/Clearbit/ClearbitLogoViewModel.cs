@@ -1,4 +1,5 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.Images;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using System;
@@ -16,12 +17,12 @@ namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
         /// anything throws, the error is logged and the object stays partly set, with Width and
         /// Height left at their defaults.
         /// </summary>
-        public ClearbitLogoViewModel(ClearbitLogo clearbitLogo, PuImage puImage, float width, float height)
+        public ClearbitLogoViewModel(ClearbitLogo clearbitLogo, PuLibraryItemResource puImage, float width, float height)
         {
             try
             {
                 ClearbitLogo = clearbitLogo;
-                PuImage = puImage;
+                PuLibraryItemResource = puImage;
 
                 PuSize size = new PuSize(MAX_WIDTH, MAX_HEIGHT);
                 size.SetPreviewSize(width, height);
@@ -51,9 +52,9 @@ namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
         {
             get
             {
-                // Throws if PuImage is null, which can happen when the constructor failed before
+                // Throws if PuLibraryItemResource is null, which can happen when the constructor failed before
                 // assigning it.
-                return PuImage.Description;
+                return PuLibraryItemResource.Description;
             }
         }
     }
