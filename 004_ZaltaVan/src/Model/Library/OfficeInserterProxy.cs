@@ -50,6 +50,8 @@ namespace ZaltaVan.Model.Library
 
         bool IOfficeInserter.CanInsertTemplates => _pptInserter.CanInsertTemplates;
 
+        bool IOfficeInserter.CanInsertShapes => _pptInserter.CanInsertShapes;
+
         bool IOfficeInserter.CanInsertTombstones => _pptInserter.CanInsertTombstones;
 
         bool IOfficeInserter.CanInsertWordTemplates => _pptInserter.CanInsertWordTemplates;
@@ -63,6 +65,8 @@ namespace ZaltaVan.Model.Library
         string IOfficeInserter.MapsTitle => _pptInserter.MapsTitle;
 
         LibraryUserControl IOfficeInserter.TemplatesLibraryUserControl => _pptInserter.TemplatesLibraryUserControl;
+
+        LibraryUserControl IOfficeInserter.ShapesLibraryUserControl => _pptInserter.ShapesLibraryUserControl;
 
         LibraryUserControl IOfficeInserter.TombstonesLibraryUserControl => _pptInserter.TombstonesLibraryUserControl;
 
@@ -86,6 +90,14 @@ namespace ZaltaVan.Model.Library
         void IOfficeInserter.InsertBasedOnClipboard()
         {
             _pptInserter.InsertBasedOnClipboard();
+        }
+
+        /// <summary>
+        /// Library shapes are not counted by the check.
+        /// </summary>
+        bool IOfficeInserter.InsertLibraryShape(PuLibraryItemResource puImage, Assembly assembly)
+        {
+            return _pptInserter.InsertLibraryShape(puImage, assembly);
         }
 
         bool IOfficeInserter.InsertChart(PuLibraryItemResource puImage, Assembly assembly)

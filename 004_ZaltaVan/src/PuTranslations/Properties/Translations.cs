@@ -1015,6 +1015,7 @@ namespace PuTranslations.Properties
         public static string LANGUAGE_DESCRIPTION_YIDDISH => ResourceManager.GetString("LANGUAGE_DESCRIPTION_YIDDISH", Culture);
         public static string LANGUAGE_DESCRIPTION_YORUBA => ResourceManager.GetString("LANGUAGE_DESCRIPTION_YORUBA", Culture);
         public static string LANGUAGE_DESCRIPTION_ZULU => ResourceManager.GetString("LANGUAGE_DESCRIPTION_ZULU", Culture);
+        public static string LANDSCAPE => ResourceManager.GetString("LANDSCAPE", Culture);
         public static string LARGE => ResourceManager.GetString("LARGE", Culture);
         public static string LAST => ResourceManager.GetString("LAST", Culture);
         public static string LAYOUT => ResourceManager.GetString("LAYOUT", Culture);

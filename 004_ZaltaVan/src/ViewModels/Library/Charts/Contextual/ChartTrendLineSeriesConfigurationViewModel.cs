@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
+using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Library.Charts.Contextual;
 using GalaSoft.MvvmLight;
 using ZaltaVan.Model.CustomUI.Interfaces;

@@ -13,13 +13,13 @@ namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
             switch (clearbitLogoFormat)
             {
                 case ClearbitLogoFormat.Large:
-                    return PuCommon.Properties.Translations.LARGE;
+                    return PuTranslations.Properties.Translations.LARGE;
 
                 case ClearbitLogoFormat.Medium:
-                    return PuCommon.Properties.Translations.MEDIUM;
+                    return PuTranslations.Properties.Translations.MEDIUM;
 
                 case ClearbitLogoFormat.Small:
-                    return PuCommon.Properties.Translations.SMALL;
+                    return PuTranslations.Properties.Translations.SMALL;
 
                 default:
                     throw new InvalidEnumArgumentException();
