@@ -14,6 +14,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 

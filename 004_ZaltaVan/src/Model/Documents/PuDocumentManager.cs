@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TabExplorer;
 using ZaltaVan.ViewModels.TabExplorer;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuOfficeComWrapper.Office.Factories;
-using PuOfficeComWrapper.Word;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.Model.Documents
@@ -28,10 +27,10 @@ namespace ZaltaVan.Model.Documents
     /// Documents that were never saved have no folder path, so the user is asked for a location
     /// instead of a plain save.
     /// </summary>
-    public void SaveDocument(PuDocument puDocument, IWordApplication wordApplication)
+    public void SaveDocument(PuDocument puDocument, IApplicationWord wordApplication)
     {
       LogHelper.Information("Save document '" + puDocument.Name + "'");
-      IWordDocument wordDocument = wordApplication.GetDocument(puDocument.Name);
+      IDocumentWord wordDocument = wordApplication.GetDocument(puDocument.Name);
       if (OfficeFileHelper.IsSaved(wordDocument.Path))
       {
         wordDocument.Save();
@@ -49,7 +48,7 @@ namespace ZaltaVan.Model.Documents
     /// </summary>
     public bool TryRenameWordFile(PuOfficeObjectViewModel puOfficeObject, string newFileName, INotificationManager notificationManager)
     {
-      IWordApplication wordApplication = OfficeApplicationHandlerFactory.GetActiveWordApplication();
+      IApplicationWord wordApplication = OfficeApplicationHandlerFactory.GetActiveWordApplication();
       foreach (var puDocument in GetWordDocuments())
       {
         if (puDocument.Name == puOfficeObject.Name)
@@ -61,10 +60,10 @@ namespace ZaltaVan.Model.Documents
       return false;
     }
 
-    private bool TryRenameWordFile(string newFileName, PuDocument puDocument, IWordApplication wordApplication, INotificationManager notificationManager)
+    private bool TryRenameWordFile(string newFileName, PuDocument puDocument, IApplicationWord wordApplication, INotificationManager notificationManager)
     {
       LogHelper.Information("Renaming the word document '" + puDocument.Name + "'");
-      IWordDocument wordDocument = wordApplication.GetDocument(puDocument.Name);
+      IDocumentWord wordDocument = wordApplication.GetDocument(puDocument.Name);
       string oldFileFullName = wordDocument.FullName;
 
       string folderPath = wordDocument.Path;
@@ -115,10 +114,10 @@ namespace ZaltaVan.Model.Documents
       List<PuDocument> documents = new List<PuDocument>();
       try
       {
-        IWordApplication wordApplication = OfficeApplicationHandlerFactory.GetActiveWordApplication();
+        IApplicationWord wordApplication = OfficeApplicationHandlerFactory.GetActiveWordApplication();
         if (wordApplication is null) return documents;
 
-        foreach (IWordDocument wordDocument in wordApplication.Documents)
+        foreach (IDocumentWord wordDocument in wordApplication.Documents)
         {
           documents.Add(new PuDocument
           {
@@ -136,7 +135,7 @@ namespace ZaltaVan.Model.Documents
       }
     }
 
-    public static void Activate(IWordDocument document)
+    public static void Activate(IDocumentWord document)
     {
       IntPtr hWnd = new IntPtr(document.Application.WindowHandle);
       bool done = PuCommon.Model.Helpers.Helper.SetForegroundWindow(hWnd);

@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using Newtonsoft.Json;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Serialization;

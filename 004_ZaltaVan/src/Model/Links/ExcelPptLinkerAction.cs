@@ -1,4 +1,6 @@
 
+using PuOfficeComWrapper.Ppt;
+
 namespace ZaltaVan.Model.Links
 {
 	public abstract partial class ExcelPptLinkerAction : IExcelPptLinkerAction

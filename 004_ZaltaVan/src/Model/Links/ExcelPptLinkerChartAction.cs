@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces;

@@ -1,4 +1,6 @@
 
+using PuOfficeComWrapper.Ppt;
+
 namespace ZaltaVan.Model.Links
 {
 	/// <summary>

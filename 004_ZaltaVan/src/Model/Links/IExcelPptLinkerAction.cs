@@ -1,3 +1,5 @@
+using PuOfficeComWrapper.Ppt;
+
 namespace ZaltaVan.Model.Links
 {
     /// <summary>
@@ -5,6 +7,7 @@ namespace ZaltaVan.Model.Links
     /// </summary>
     public interface IExcelPptLinkerAction
     {
+        PptShape Shape { get; }
         ExcelPptLinker ExcelPptLinker { get; }
 
         int SlideIndex { get; }

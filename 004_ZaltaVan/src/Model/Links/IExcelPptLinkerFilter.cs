@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using ZaltaVan.Model.Excel;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Links
 {
@@ -9,6 +11,13 @@ namespace ZaltaVan.Model.Links
     public interface IExcelPptLinkerFilter
     {
         ExcelPptLinkerFilterResult TryFilterShapesLinkers(IEnumerable<ExcelLinkerAndShape> linkersAndShapes, out ExcelLinkerAndShape selectedLinkerAndShape);
+        /// <summary>
+        /// The bool reports whether a name was chosen; shouldContinue tells the caller separately
+        /// whether to go on.
+        /// </summary>
+        bool TryFilterExcelNames(IWorkbookExcel workbook, IExcelPptLinkerAction linkerAction,
+            IEnumerable<ExcelName> excelNames,
+            out ExcelName selectedExcelName, out bool shouldContinue);
         ExcelPptLinkerFilterResult TryFilterRangesLinkers(IExcelPptLinkerAction linkerAction, IEnumerable<ExcelRangeLinkData> possibleRangeLinks, out ExcelRangeLinkData selectedRangeLink);
     }
 }

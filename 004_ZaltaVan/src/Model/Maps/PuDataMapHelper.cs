@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

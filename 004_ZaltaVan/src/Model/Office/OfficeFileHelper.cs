@@ -9,7 +9,6 @@ using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.ExtensionMethods;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Word;
 using PuTranslations.Resources;
 using MessageBox = HandyControl.Controls.MessageBox;
 using ZaltaVan.Model.Helpers;
@@ -119,7 +118,7 @@ namespace ZaltaVan.Model.Office
             return saved;
         }
 
-        public static bool TrySaveDocument(IWordDocument document, string message, string title)
+        public static bool TrySaveDocument(IDocumentWord document, string message, string title)
         {
             var saved = false;
             if (!IsSaved(document.Path))

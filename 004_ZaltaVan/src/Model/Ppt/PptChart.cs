@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

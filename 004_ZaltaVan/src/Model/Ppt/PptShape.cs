@@ -13,6 +13,7 @@ using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 
+using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,7 +21,7 @@ using System.Linq;
 using System.Windows;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
-namespace ZaltaVan.Model.Ppt {
+namespace PuOfficeComWrapper.Ppt {
     /// <summary>
     /// Wrapper for PowerPoint Shape
     /// Provides easier access to frequently used values and methods

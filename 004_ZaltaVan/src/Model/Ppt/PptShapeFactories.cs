@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Services;
 

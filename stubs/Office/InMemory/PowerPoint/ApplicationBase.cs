@@ -47,5 +47,16 @@ namespace OfficeStandIn.PowerPoint
         public virtual event Microsoft.Office.Interop.PowerPoint.EApplication_PresentationCloseFinalEventHandler PresentationCloseFinal;
         public virtual event Microsoft.Office.Interop.PowerPoint.EApplication_AfterDragDropOnSlideEventHandler AfterDragDropOnSlide;
         public virtual event Microsoft.Office.Interop.PowerPoint.EApplication_AfterShapeSizeChangeEventHandler AfterShapeSizeChange;
+        public virtual string Build { get => throw new NotSupportedException(); }
+        public virtual int HWND { get => throw new NotSupportedException(); }
+        public virtual float Height { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.LanguageSettings LanguageSettings { get => throw new NotSupportedException(); }
+        public virtual float Left { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual object Run(string MacroName, params object[] safeArrayOfParams) { throw new NotSupportedException(); }
+        public virtual void StartNewUndoEntry() { throw new NotSupportedException(); }
+        public virtual float Top { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoTriState Visible { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual float Width { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.PpWindowState WindowState { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }

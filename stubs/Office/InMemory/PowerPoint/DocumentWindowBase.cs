@@ -9,5 +9,7 @@ namespace OfficeStandIn.PowerPoint
     {
         public virtual Microsoft.Office.Interop.PowerPoint.Selection Selection { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.View View { get => throw new NotSupportedException(); }
+        public virtual void Activate() { throw new NotSupportedException(); }
+        public virtual int HWND { get => throw new NotSupportedException(); }
     }
 }

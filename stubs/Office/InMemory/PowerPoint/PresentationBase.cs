@@ -19,5 +19,19 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.SectionProperties SectionProperties { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Slides Slides { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Tags Tags { get => throw new NotSupportedException(); }
+        public virtual bool AutoSaveOn { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.CommandBars CommandBars { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoLanguageID DefaultLanguageID { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Designs Designs { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Master HandoutMaster { get => throw new NotSupportedException(); }
+        public virtual string Password { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual string Path { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.PrintOptions PrintOptions { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoTriState ReadOnlyRecommended { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual void RemoveDocumentInformation(Microsoft.Office.Interop.PowerPoint.PpRemoveDocInfoType Type) { throw new NotSupportedException(); }
+        public virtual void SaveCopyAs(string FileName, Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType FileFormat = Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState EmbedTrueTypeFonts = Microsoft.Office.Core.MsoTriState.msoTriStateMixed) { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Master SlideMaster { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Vbe.Interop.VBProject VBProject { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.DocumentWindows Windows { get => throw new NotSupportedException(); }
     }
 }

@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

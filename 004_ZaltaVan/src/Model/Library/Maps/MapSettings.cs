@@ -1,5 +1,6 @@
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Helpers;
 using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Library.Maps

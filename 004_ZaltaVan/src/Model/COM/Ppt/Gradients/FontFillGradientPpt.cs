@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using FillFormat = Microsoft.Office.Core.FillFormat;

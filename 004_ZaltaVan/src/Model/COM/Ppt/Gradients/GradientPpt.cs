@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;

@@ -10,5 +10,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         Selection Selection { get; }
         View View { get; }
+        void Activate();
+        int HWND { get; }
     }
 }

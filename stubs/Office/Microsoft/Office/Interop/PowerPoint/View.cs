@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface View
     {
         dynamic Slide { get; set; }
+        void GotoSlide(int Index);
     }
 }

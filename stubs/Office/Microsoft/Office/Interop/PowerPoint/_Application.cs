@@ -16,5 +16,16 @@ namespace Microsoft.Office.Interop.PowerPoint
         CommandBars CommandBars { get; }
         Presentations Presentations { get; }
         void Quit();
+        string Build { get; }
+        float Width { get; set; }
+        float Height { get; set; }
+        float Top { get; set; }
+        float Left { get; set; }
+        MsoTriState Visible { get; set; }
+        PpWindowState WindowState { get; set; }
+        int HWND { get; }
+        LanguageSettings LanguageSettings { get; }
+        object Run(string MacroName, params object[] safeArrayOfParams);
+        void StartNewUndoEntry();
     }
 }

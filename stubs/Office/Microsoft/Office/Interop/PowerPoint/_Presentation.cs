@@ -20,5 +20,19 @@ namespace Microsoft.Office.Interop.PowerPoint
         SectionProperties SectionProperties { get; }
         Slides Slides { get; }
         Tags Tags { get; }
+        string Path { get; }
+        Designs Designs { get; }
+        Master SlideMaster { get; }
+        Master HandoutMaster { get; }
+        string Password { get; set; }
+        PrintOptions PrintOptions { get; }
+        Microsoft.Vbe.Interop.VBProject VBProject { get; }
+        MsoLanguageID DefaultLanguageID { get; set; }
+        MsoTriState ReadOnlyRecommended { get; set; }
+        bool AutoSaveOn { get; set; }
+        DocumentWindows Windows { get; }
+        CommandBars CommandBars { get; }
+        void SaveCopyAs(string FileName, PpSaveAsFileType FileFormat = PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed);
+        void RemoveDocumentInformation(PpRemoveDocInfoType Type);
     }
 }
