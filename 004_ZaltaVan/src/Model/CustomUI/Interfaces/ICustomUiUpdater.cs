@@ -18,6 +18,6 @@ namespace ZaltaVan.Model.CustomUI.Interfaces
 		/// <summary>
 		/// Brings the Power-user tab to the front.
 		/// </summary>
-		void ActivatePowerUserTab();
+		void ActivateZaltaVanTab();
 	}
 }
