@@ -5,6 +5,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
+using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Office.Core;
 using ZaltaVan.Model.CommandCenter;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -8,6 +9,7 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -42,7 +44,7 @@ namespace ZaltaVan.Model.Actions
         /// Sends Alt, P, Alt as keystrokes to switch to the tab. It does nothing when no file
         /// templates exist.
         /// </summary>
-        public void SelectPowerUserTab()
+        public void SelectZaltaVanTab()
         {
             if (_fileTemplatesManager.FileTemplatesCount > 0)
             {
@@ -69,17 +71,33 @@ namespace ZaltaVan.Model.Actions
             return false;
         }
 
-        public abstract bool GetEnabled(string controlId);
+        public abstract override bool GetEnabled(string controlId);
 
         public abstract void OnToggleButtonClicked(string controlId, bool isPressed);
 
         public abstract void OnGalleryButtonClicked(string controlId, int selectedIndex);
 
-        public abstract void OnButtonClick(string controlId);
+        public abstract override void OnButtonClick(string controlId);
 
-        public abstract bool GetVisible(string controlId);
+        public abstract override bool GetVisible(string controlId);
+
+        /// <summary>
+        /// The ribbon's toggle callback of the older form, by control: answered by the form by id.
+        /// </summary>
+        public override void OnToggleButtonClicked(IRibbonControl control, bool isPressed)
+        {
+            OnToggleButtonClicked(control.Id, isPressed);
+        }
 
         protected override bool OnGalleryButtonClickBase()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// No gallery clicks are handled at this level.
+        /// </summary>
+        protected override bool OnGalleryButtonClickBase(string controlId)
         {
             return false;
         }

@@ -21,40 +21,44 @@ namespace ZaltaVan.Model.Helpers
 
         public abstract Microsoft.Office.Core.RibbonControlSize GetSize(string controlId);
 
+        protected abstract bool OnGalleryButtonClickBase();
+
+        protected abstract bool OnGalleryButtonClickBase(string controlId);
+
         /// <summary>
         /// Handles the button ids shared by all ribbons and returns false for any other id so the
         /// subclass can handle it. Some ids share one action. Every id is logged, handled or not.
         /// </summary>
-        protected bool OnButtonClickBase(string controlId)
+        protected virtual bool OnButtonClickBase(string controlId)
         {
             LogHelper.Information(controlId);
             switch (controlId)
             {
                 case "btnActivateLicense":
-                    Actions.ActivateLicense();
+                    Notifications.Actions.ActivateLicense();
                     break;
                 case "btnVersionStatus":
-                    Actions.ShowVersionStatus();
+                    Notifications.Actions.ShowVersionStatus();
                     break;
                 case "btnSendEndOfValidityEmail":
-                    Actions.SendEndOfValidityEmail();
+                    Notifications.Actions.SendEndOfValidityEmail();
                     break;
                 case "btnOurOffers":
-                    Actions.GoToOurOffers();
+                    Notifications.Actions.GoToOurOffers();
                     break;
                 case "btnUserGuide":
-                    Actions.OpenUserGuide();
+                    Notifications.Actions.OpenUserGuide();
                     break;
                 case "btnBlogs":
-                    Actions.OpenBlogs();
+                    Notifications.Actions.OpenBlogs();
                     break;
                 case "BACKSTAGE_USER_SETTINGS":
                 case "BTN_SETTINGS":
-                    Actions.OpenUserSettings();
+                    Notifications.Actions.OpenUserSettings();
                     break;
                 case "btnDefaultInformation":
                 case "btnAboutYourZaltaVanLicense":
-                    Actions.OpenAboutYourLicenseView();
+                    Notifications.Actions.OpenAboutYourLicenseView();
                     break;
                 default:
                     return false;

@@ -1,7 +1,7 @@
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Office.Artifacts.Ribbon;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Contracts;

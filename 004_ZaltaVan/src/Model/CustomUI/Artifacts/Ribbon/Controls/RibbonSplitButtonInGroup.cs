@@ -1,5 +1,5 @@
 using System;
-using ZaltaVan.Office.Artifacts.Ribbon;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using PuOfficeComWrapper.Office;
 
