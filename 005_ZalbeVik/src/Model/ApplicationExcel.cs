@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Forms;
@@ -15,6 +17,7 @@ using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using ZalbeVik.Model.PuExtensions;
+using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using WindowState = System.Windows.WindowState;
 
@@ -22,6 +25,12 @@ namespace ZalbeVik.Model
 {
     internal partial class ApplicationExcel : PuOfficeApplication, IDisposable, IApplicationExcelProvider
     {
+        private readonly EventsExcel _eventsExcel;
+
+        private bool _disposedValue;
+
+        public IApplicationExcel Application_Excel { get; }
+
         #region Constructors
 
         public ApplicationExcel(IPuServiceProvider serviceProvider,
@@ -187,10 +196,32 @@ namespace ZalbeVik.Model
         #region Protected methods
 
         /// <summary>
-        /// Nothing to release for Excel at add-in shutdown.
+        /// Removes the worksheet functions' add-in (and its IntelliSense add-in) from the registry,
+        /// so no function keeps running in the Excel process.
         /// </summary>
         protected override void AddInShutdown()
         {
+            try
+            {
+                var fileName = UdfHelper.GetUdfXll();
+                var assemblyDirectoryPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
+                if (assemblyDirectoryPath == null)
+                {
+                    LogHelper.Warning("Local path of executing assembly was not found");
+                    return;
+                }
+
+                UdfHelper.RemoveUdfAddInFromRegistry(Path.Combine(assemblyDirectoryPath, fileName));
+
+                if (ServiceProvider.GetService<IUserSettingsManagerExcel>().ShouldUseIntellisense)
+                {
+                    UdfHelper.RemoveUdfIntellisenseAddInFromRegistry(assemblyDirectoryPath);
+                }
+            }
+            catch (Exception e)
+            {
+                LogHelper.Error(e);
+            }
         }
 
         #endregion

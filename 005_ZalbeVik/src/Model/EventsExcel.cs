@@ -6,7 +6,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using ZalbeVik.Model.ContextualWindows;
 using ZalbeVik.Model.Enums;
@@ -17,7 +17,7 @@ using Chart = Microsoft.Office.Interop.Excel.Chart;
 
 namespace ZalbeVik.Model
 {
-    internal partial class EventsExcel : ZaltaVan.Model.OfficeEvents
+    internal partial class EventsExcel : ZaltaVan.Model.Office.OfficeEvents
     {
         private readonly IPuServiceProvider _puServiceProvider;
         /// <summary>
@@ -587,6 +587,8 @@ namespace ZalbeVik.Model
             try
             {
                 LogHelper.Information("ApplicationOnWorkbookActivate: '" + GetWorkbookName(wb) + "'");
+                // The worksheet functions are loaded once, when the first workbook is activated.
+                UdfHelper.TryLoad(_puServiceProvider.GetService<IUserSettingsManagerExcel>().ShouldUseIntellisense);
                 // Switching workbooks does not raise SheetActivate for the target sheet, so its
                 // charts are subscribed here.
                 SubscribeChartsToSelectEvent(wb.ActiveSheet);
@@ -720,6 +722,128 @@ namespace ZalbeVik.Model
             catch
             {
                 return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Hooks the handlers of this class onto the Excel application's events. A failure is
+        /// logged, so the add-in still starts.
+        /// </summary>
+        private void SubscribeToExcelEvents(IApplicationExcelProvider applicationExcelProvider)
+        {
+            try
+            {
+                var application = applicationExcelProvider.Application_Excel;
+                application.WorkbookSync += ApplicationOnWorkbookSync;
+                application.WorkbookRowsetComplete += ApplicationOnWorkbookRowsetComplete;
+                application.WorkbookPivotTableOpenConnection += ApplicationOnWorkbookPivotTableOpenConnection;
+                application.WorkbookPivotTableCloseConnection += ApplicationOnWorkbookPivotTableCloseConnection;
+                application.WorkbookNewSheet += ApplicationOnWorkbookNewSheet;
+                application.WorkbookNewChart += ApplicationOnWorkbookNewChart;
+                application.WorkbookModelChange += ApplicationOnWorkbookModelChange;
+                application.WorkbookBeforeXmlImport += ApplicationOnWorkbookBeforeXmlImport;
+                application.WorkbookBeforeXmlExport += ApplicationOnWorkbookBeforeXmlExport;
+                application.WorkbookBeforePrint += ApplicationOnWorkbookBeforePrint;
+                application.WorkbookAfterXmlImport += ApplicationOnWorkbookAfterXmlImport;
+                application.WorkbookAfterXmlExport += ApplicationOnWorkbookAfterXmlExport;
+                application.WorkbookBeforeSave += ApplicationOnWorkbookBeforeSave;
+                application.WorkbookAfterSave += ApplicationOnWorkbookAfterSave;
+                application.WorkbookAddinUninstall += ApplicationOnWorkbookAddinUninstall;
+                application.WorkbookAddinInstall += ApplicationOnWorkbookAddinInstall;
+                application.WindowResize += ApplicationOnWindowResize;
+                application.WindowDeactivate += ApplicationOnWindowDeactivate;
+                application.WindowActivate += ApplicationOnWindowActivate;
+                application.SheetTableUpdate += ApplicationOnSheetTableUpdate;
+                application.SheetPivotTableUpdate += ApplicationOnSheetPivotTableUpdate;
+                application.SheetPivotTableBeforeDiscardChanges += ApplicationOnSheetPivotTableBeforeDiscardChanges;
+                application.SheetPivotTableBeforeCommitChanges += ApplicationOnSheetPivotTableBeforeCommitChanges;
+                application.SheetPivotTableBeforeAllocateChanges += ApplicationOnSheetPivotTableBeforeAllocateChanges;
+                application.SheetPivotTableAfterValueChange += ApplicationOnSheetPivotTableAfterValueChange;
+                application.SheetLensGalleryRenderComplete += ApplicationOnSheetLensGalleryRenderComplete;
+                application.SheetFollowHyperlink += ApplicationOnSheetFollowHyperlink;
+                application.SheetChange += ApplicationOnSheetChange;
+                application.SheetCalculate += ApplicationOnSheetCalculate;
+                application.SheetBeforeRightClick += ApplicationOnSheetBeforeRightClick;
+                application.SheetBeforeDoubleClick += ApplicationOnSheetBeforeDoubleClick;
+                application.SheetBeforeDelete += ApplicationOnSheetBeforeDelete;
+                application.SheetActivate += ApplicationOnSheetActivate;
+                application.SheetDeactivate += ApplicationOnSheetDeactivate;
+                application.ProtectedViewWindowResize += ApplicationOnProtectedViewWindowResize;
+                application.AfterCalculate += ApplicationOnAfterCalculate;
+                application.NewWorkbook += Application_NewWorkbook;
+                application.SheetSelectionChange += Application_SheetSelectionChange;
+                application.WorkbookOpen += Application_WorkbookOpen;
+                application.WorkbookActivate += ApplicationOnWorkbookActivate;
+                application.WorkbookDeactivate += ApplicationOnWorkbookDeactivate;
+                application.ProtectedViewWindowActivate += ProtectedViewWindowActivate;
+                application.ProtectedViewWindowBeforeClose += ProtectedViewWindowBeforeClose;
+                application.ProtectedViewWindowBeforeEdit += ProtectedViewWindowBeforeEdit;
+                application.ProtectedViewWindowDeactivate += ProtectedViewWindowDeactivate;
+                application.ProtectedViewWindowOpen += ProtectedViewWindowOpen;
+                application.CustomWorkbookBeforeClose += ApplicationOnWorkbookBeforeClose;
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception);
+            }
+        }
+
+        private void UnsubscribeToExcelEvents(IApplicationExcelProvider applicationExcelProvider)
+        {
+            try
+            {
+                var application = applicationExcelProvider.Application_Excel;
+                application.WorkbookSync -= ApplicationOnWorkbookSync;
+                application.WorkbookRowsetComplete -= ApplicationOnWorkbookRowsetComplete;
+                application.WorkbookPivotTableOpenConnection -= ApplicationOnWorkbookPivotTableOpenConnection;
+                application.WorkbookPivotTableCloseConnection -= ApplicationOnWorkbookPivotTableCloseConnection;
+                application.WorkbookNewSheet -= ApplicationOnWorkbookNewSheet;
+                application.WorkbookNewChart -= ApplicationOnWorkbookNewChart;
+                application.WorkbookModelChange -= ApplicationOnWorkbookModelChange;
+                application.WorkbookBeforeXmlImport -= ApplicationOnWorkbookBeforeXmlImport;
+                application.WorkbookBeforeXmlExport -= ApplicationOnWorkbookBeforeXmlExport;
+                application.WorkbookBeforePrint -= ApplicationOnWorkbookBeforePrint;
+                application.WorkbookAfterXmlImport -= ApplicationOnWorkbookAfterXmlImport;
+                application.WorkbookAfterXmlExport -= ApplicationOnWorkbookAfterXmlExport;
+                application.WorkbookBeforeSave -= ApplicationOnWorkbookBeforeSave;
+                application.WorkbookAfterSave -= ApplicationOnWorkbookAfterSave;
+                application.WorkbookAddinUninstall -= ApplicationOnWorkbookAddinUninstall;
+                application.WorkbookAddinInstall -= ApplicationOnWorkbookAddinInstall;
+                application.WindowResize -= ApplicationOnWindowResize;
+                application.WindowDeactivate -= ApplicationOnWindowDeactivate;
+                application.WindowActivate -= ApplicationOnWindowActivate;
+                application.SheetTableUpdate -= ApplicationOnSheetTableUpdate;
+                application.SheetPivotTableUpdate -= ApplicationOnSheetPivotTableUpdate;
+                application.SheetPivotTableBeforeDiscardChanges -= ApplicationOnSheetPivotTableBeforeDiscardChanges;
+                application.SheetPivotTableBeforeCommitChanges -= ApplicationOnSheetPivotTableBeforeCommitChanges;
+                application.SheetPivotTableBeforeAllocateChanges -= ApplicationOnSheetPivotTableBeforeAllocateChanges;
+                application.SheetPivotTableAfterValueChange -= ApplicationOnSheetPivotTableAfterValueChange;
+                application.SheetLensGalleryRenderComplete -= ApplicationOnSheetLensGalleryRenderComplete;
+                application.SheetFollowHyperlink -= ApplicationOnSheetFollowHyperlink;
+                application.SheetChange -= ApplicationOnSheetChange;
+                application.SheetCalculate -= ApplicationOnSheetCalculate;
+                application.SheetBeforeRightClick -= ApplicationOnSheetBeforeRightClick;
+                application.SheetBeforeDoubleClick -= ApplicationOnSheetBeforeDoubleClick;
+                application.SheetBeforeDelete -= ApplicationOnSheetBeforeDelete;
+                application.SheetActivate -= ApplicationOnSheetActivate;
+                application.SheetDeactivate -= ApplicationOnSheetDeactivate;
+                application.ProtectedViewWindowResize -= ApplicationOnProtectedViewWindowResize;
+                application.AfterCalculate -= ApplicationOnAfterCalculate;
+                application.NewWorkbook -= Application_NewWorkbook;
+                application.SheetSelectionChange -= Application_SheetSelectionChange;
+                application.WorkbookOpen -= Application_WorkbookOpen;
+                application.WorkbookActivate -= ApplicationOnWorkbookActivate;
+                application.WorkbookDeactivate -= ApplicationOnWorkbookDeactivate;
+                application.ProtectedViewWindowActivate -= ProtectedViewWindowActivate;
+                application.ProtectedViewWindowBeforeClose -= ProtectedViewWindowBeforeClose;
+                application.ProtectedViewWindowBeforeEdit -= ProtectedViewWindowBeforeEdit;
+                application.ProtectedViewWindowDeactivate -= ProtectedViewWindowDeactivate;
+                application.ProtectedViewWindowOpen -= ProtectedViewWindowOpen;
+                application.CustomWorkbookBeforeClose -= ApplicationOnWorkbookBeforeClose;
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception);
             }
         }
 

@@ -62,10 +62,12 @@ namespace ZalbeVik.Model
         private OfficeActionManagerExcel _officeActionManager;
 
         private IUserSettingsManagerExcel _applicationUserSettings;
+        private ApplicationExcel _puApplicationExcel;
+        private ExcelFileTemplatesManager _fileTemplatesManager;
 
 
         public PuExcelAddin()
-            : base("Excel")
+            : base("Excel", new AddInInitializationSetting(ThirdPartyElements.AsposeCells, ThirdPartyInitializationMode.Asynchronous))
         {
         }
 

@@ -84,6 +84,21 @@ namespace ZalbeVik.Model
             return worksheet.Shapes.AddShape(msoAutoShapeType, left, top, width, height);
         }
 
+        public ChartObject AddChart(Worksheet worksheet, double left, double top, double width, double height)
+        {
+            return ((ChartObjects)worksheet.ChartObjects()).Add(left, top, width, height);
+        }
+
+        public Shape AddTextBox(MsoTextOrientation msoTextOrientation, float left, float top, float width, float height)
+        {
+            return AddTextBox(ConstantsExcel.Instance.ActiveSheet, msoTextOrientation, left, top, width, height);
+        }
+
+        public Shape AddConnector(MsoConnectorType msoConnectorType, float left, float top, float width, float height)
+        {
+            return AddConnector(ConstantsExcel.Instance.ActiveSheet, msoConnectorType, left, top, width, height);
+        }
+
         public IOfficeShape CreateTextBox(Worksheet worksheet, MsoTextOrientation msoTextOrientation, float left, float top, float width, float height)
         {
             return new ExcelShape(AddTextBox(worksheet, msoTextOrientation, left, top, width, height));
@@ -369,6 +384,27 @@ namespace ZalbeVik.Model
         {
             var sheetName = ConstantsExcel.Instance.ActiveSheet.Name;
             return GetCellStringValue(sheetName, colIndex, rowIndex);
+        }
+
+        /// <summary>
+        /// Reads from the active sheet. The value is 0 whenever false is returned.
+        /// </summary>
+        internal static bool GetCellNumberValue(int colIndex, int rowIndex, out double value)
+        {
+            return GetCellNumberValue(ConstantsExcel.Instance.ActiveSheet.Name, colIndex, rowIndex, out value);
+        }
+
+        internal static bool GetCellNumberValue(string sheetName, int colIndex, int rowIndex, out double value)
+        {
+            value = 0;
+            var cellValue = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName).Cells[rowIndex, colIndex].Value;
+            if (cellValue is double number)
+            {
+                value = number;
+                return true;
+            }
+
+            return false;
         }
 
         internal string GetCellStringValue(string sheetName, int colIndex, int rowIndex)
@@ -878,6 +914,20 @@ namespace ZalbeVik.Model
             }
             var excelShape = shape.UnGroup() as ShapeRange;
             return GetShapes(excelShape);
+        }
+
+        /// <summary>
+        /// Ungroups the selected shape; returns an empty list if it is not a group
+        /// </summary>
+        public List<IOfficeShape> UnGroupShape()
+        {
+            var shape = ConstantsExcel.Instance.Application.ActiveWindow.Selection.ShapeRange;
+            if (shape.Type == MsoShapeType.msoGroup)
+            {
+                return GetShapes(shape.Ungroup());
+            }
+
+            return new List<IOfficeShape>();
         }
 
         /// <summary>

@@ -365,7 +365,7 @@ namespace ZalbeVik.Model.Actions
         }
         internal static void AddPassword()
         {
-            var addPasswordView = new AddPasswordView(
+            var addPasswordView = new PasswordView(
                 new ExcelAddPasswordViewModel());
             DialogHelper.Instance.ShowAsOfficeDialog(addPasswordView);
         }

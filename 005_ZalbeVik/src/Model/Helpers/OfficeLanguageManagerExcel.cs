@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Languages;
 using ZaltaVan.Model.UserSettings;
 
 namespace ZalbeVik.Model.Helpers
@@ -21,7 +22,7 @@ namespace ZalbeVik.Model.Helpers
         /// <summary>
         /// Re-initialising the settings lets values that depend on the language be rebuilt.
         /// </summary>
-        protected override void TriggerLanguageCodeChange()
+        protected override void TriggerLanguageCodeChange(string languageCode)
         {
             _userSettings.Initialize();
         }

@@ -102,7 +102,7 @@ namespace ZalbeVik.Model.Helpers
         {
             switch (taskPaneObject.Type)
             {
-                case TaskPaneEnum.TaskPaneLibrary:
+                case TaskPaneEnum.Library:
                 {
                     // ActiveTaskPane must already be set to the newly created pane when this runs,
                     // because its control is cast to the Excel main pane control to reach the WPF
@@ -114,42 +114,42 @@ namespace ZalbeVik.Model.Helpers
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneMaps:
+                case TaskPaneEnum.Maps:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneMaps;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneMapsSizeChanged;
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneTabExplorer:
+                case TaskPaneEnum.TabExplorer:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneTabExplorer;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneTabExplorerSizeChanged;
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneMekkoChart:
+                case TaskPaneEnum.ExcelMekkoChart:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneMekkoChart;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneMekkoChartSizeChanged;
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneSankeyChart:
+                case TaskPaneEnum.ExcelSankeyChart:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneSankeyChart;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneSankeyChartSizeChanged;
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneTornadoChart:
+                case TaskPaneEnum.ExcelTornadoChart:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneTornadoChart;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneTornadoChartSizeChanged;
 
                     break;
                 }
-                case TaskPaneEnum.TaskPaneWaterfallChart:
+                case TaskPaneEnum.ExcelWaterfallChart:
                 {
                     taskPaneObject.WpfUserControl = ((MainTaskPaneUserControlExcel)ActiveTaskPane.Control).TaskPaneWaterfallChart;
                     taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneWaterfallChartSizeChanged;
@@ -165,37 +165,37 @@ namespace ZalbeVik.Model.Helpers
         {
             switch (taskPaneObject.Type)
             {
-                case TaskPaneEnum.TaskPaneLibrary:
+                case TaskPaneEnum.Library:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneLibraryView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneMaps:
+                case TaskPaneEnum.Maps:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneMapsView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneTabExplorer:
+                case TaskPaneEnum.TabExplorer:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneTabExplorerView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneMekkoChart:
+                case TaskPaneEnum.ExcelMekkoChart:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneMekkoView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneSankeyChart:
+                case TaskPaneEnum.ExcelSankeyChart:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneSankeyView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneTornadoChart:
+                case TaskPaneEnum.ExcelTornadoChart:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneTornadoView)?.Initialize();
                     break;
                 }
-                case TaskPaneEnum.TaskPaneWaterfallChart:
+                case TaskPaneEnum.ExcelWaterfallChart:
                 {
                     (taskPaneObject.WpfUserControl as TaskPaneWaterfallView)?.Initialize();
                     break;
@@ -303,7 +303,7 @@ namespace ZalbeVik.Model.Helpers
 
                 switch (taskPaneEnum)
                 {
-                    case TaskPaneEnum.TaskPaneLibrary:
+                    case TaskPaneEnum.Library:
                     {
                         title = TaskPaneLibraryViewModel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -317,7 +317,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneMaps:
+                    case TaskPaneEnum.Maps:
                     {
                         title = PuMapHelper.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -326,7 +326,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneTabExplorer:
+                    case TaskPaneEnum.TabExplorer:
                     {
                         title = TaskPaneTabExplorerViewModel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
@@ -335,7 +335,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneMekkoChart:
+                    case TaskPaneEnum.ExcelMekkoChart:
                     {
                         title = MekkoManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -344,7 +344,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneSankeyChart:
+                    case TaskPaneEnum.ExcelSankeyChart:
                     {
                         title = SankeyManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -353,7 +353,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneTornadoChart:
+                    case TaskPaneEnum.ExcelTornadoChart:
                     {
                         title = TornadoManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -362,7 +362,7 @@ namespace ZalbeVik.Model.Helpers
 
                         break;
                     }
-                    case TaskPaneEnum.TaskPaneWaterfallChart:
+                    case TaskPaneEnum.ExcelWaterfallChart:
                     {
                         title = WaterfallManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
@@ -576,7 +576,7 @@ namespace ZalbeVik.Model.Helpers
             var workbook = TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle)
                 .Key;
 
-            if (!TaskPaneStorage[workbook].TryGetValue(TaskPaneEnum.TaskPaneTabExplorer,
+            if (!TaskPaneStorage[workbook].TryGetValue(TaskPaneEnum.TabExplorer,
                 out var taskPaneObject))
             {
                 return false;
@@ -600,19 +600,19 @@ namespace ZalbeVik.Model.Helpers
             {
                 // For chart panes the hosted WPF view must also be of the matching chart view
                 // type, otherwise the result is false even though the pane is visible.
-                case TaskPaneEnum.TaskPaneMekkoChart:
+                case TaskPaneEnum.ExcelMekkoChart:
                     returnValue &= taskPaneObject?.WpfUserControl is TaskPaneMekkoView;
 
                     break;
-                case TaskPaneEnum.TaskPaneSankeyChart:
+                case TaskPaneEnum.ExcelSankeyChart:
                     returnValue &= taskPaneObject?.WpfUserControl is TaskPaneSankeyView;
 
                     break;
-                case TaskPaneEnum.TaskPaneWaterfallChart:
+                case TaskPaneEnum.ExcelWaterfallChart:
                     returnValue &= taskPaneObject?.WpfUserControl is TaskPaneWaterfallView;
 
                     break;
-                case TaskPaneEnum.TaskPaneTornadoChart:
+                case TaskPaneEnum.ExcelTornadoChart:
                     returnValue &= taskPaneObject?.WpfUserControl is TaskPaneTornadoView;
 
                     break;

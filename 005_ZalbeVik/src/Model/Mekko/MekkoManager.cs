@@ -79,7 +79,7 @@ namespace ZalbeVik.Model.Mekko
         }
 
         internal override ExcelChartType ExcelChartType => ExcelChartType.Mekko;
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.MekkoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelMekkoChart;
 
         internal override string ChartShapeName => "POWER_USER_MEKKO_CHART";
         internal override string TotalChartShapeName => "POWER_USER_MEKKO_CHART_TOTAL_SHAPE";

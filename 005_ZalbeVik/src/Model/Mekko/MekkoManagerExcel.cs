@@ -70,7 +70,7 @@ namespace ZalbeVik.Model.Mekko
 
         public override ChartType ChartType => ChartType.MekkoChart;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.MekkoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelMekkoChart;
         /// <summary>
         /// Size in points of the data area. Block widths add up to TOTAL_WIDTH and each column's
         /// block heights add up to TOTAL_HEIGHT.

@@ -71,7 +71,7 @@ namespace ZalbeVik.Model.Sankey
 
         internal override ExcelChartType ExcelChartType => ExcelChartType.Sankey;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.Sankey;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelSankeyChart;
 
         internal override string ChartShapeName => "POWER_USER_SANKEY_CHART";
 

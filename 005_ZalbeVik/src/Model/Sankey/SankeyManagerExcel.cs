@@ -69,7 +69,7 @@ namespace ZalbeVik.Model.Sankey
         #region ChartManager Inherited Properties
         public static string TaskPaneTitle => Translations.SANKEY_CHART;
         public override ChartType ChartType => ChartType.SANKEY;
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.SANKEY_CHART_SETTINGS;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelSankeyChart;
         public override string ChartShapeName => "POWER_USER_SANKEY_CHART";
         public override string TotalChartShapeName => "POWER_USER_SANKEY_CHART_TOTAL_SHAPE";
         public override bool IsBorderShape(string shapeName)
@@ -148,7 +148,7 @@ namespace ZalbeVik.Model.Sankey
                     Translations.NOTIFICATION_TEXT_THE_DATA_AREA_IS_NOT_VALID,
                     Translations.NOTIFICATION_TITLE_THE_DATA_AREA_IS_NOT_VALID,
                     NotificationType.Warning,
-                    TaskPaneEnum.SANKEY_CHART_SETTINGS));
+                    TaskPaneEnum.ExcelSankeyChart));
                 return false;
             }
 
@@ -182,7 +182,7 @@ namespace ZalbeVik.Model.Sankey
                     Translations.NOTIFICATION_TEXT_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
                     Translations.NOTIFICATION_TITLE_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
                     NotificationType.Warning,
-                    TaskPaneEnum.SANKEY_CHART_SETTINGS));
+                    TaskPaneEnum.ExcelSankeyChart));
                 return false;
             }
 
@@ -248,7 +248,7 @@ namespace ZalbeVik.Model.Sankey
                                        Translations.NOTIFICATION_TEXT_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
                                        Translations.NOTIFICATION_TITLE_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
                                        NotificationType.Success,
-                                       TaskPaneEnum.SANKEY_CHART_SETTINGS)
+                                       TaskPaneEnum.ExcelSankeyChart)
                                    );
             }
 
@@ -760,7 +760,7 @@ namespace ZalbeVik.Model.Sankey
                             {
                                 ZaltaVan.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater);
                             },
-                            TaskPaneEnum.SANKEY_CHART_SETTINGS));
+                            TaskPaneEnum.ExcelSankeyChart));
             }
             var inputRange = ExcelChartHelper.GetRange(shapeVersion.RangeName, out var sheetName);
             sankeyChartSettings.RangeAddress = "'" + sheetName + "'!" + inputRange.Address;

@@ -51,7 +51,7 @@ namespace ZalbeVik.Model.Tornado
 
         internal override ExcelChartType ExcelChartType => ExcelChartType.Tornado;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
         #region Shapes positions
         private const float DataShapeEtiquetteWidth = 80;

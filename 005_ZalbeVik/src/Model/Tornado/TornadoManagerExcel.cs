@@ -78,7 +78,7 @@ namespace ZalbeVik.Model.Tornado
 
         public override ChartType ChartType => ChartType.TornadoExcel;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoExcel;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
         public override string ChartShapeName => "POWER_USER_TORNADO_CHART";
 

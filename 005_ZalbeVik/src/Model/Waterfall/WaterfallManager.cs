@@ -77,7 +77,7 @@ namespace ZalbeVik.Model.Waterfall
 
         protected override TaskPaneEnum ChartTaskPaneEnum
         {
-            get { return TaskPaneEnum.Waterfall; }
+            get { return TaskPaneEnum.ExcelWaterfallChart; }
         }
 
         internal override string ChartShapeName

@@ -116,7 +116,7 @@ namespace ZalbeVik.Model.Waterfall
         /// Gets the chart task pane enum.
         /// </summary>
         /// <value>The chart task pane enum.</value>
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelWaterfallChart;
 
         /// <summary>
         /// Gets the name of the chart shape.

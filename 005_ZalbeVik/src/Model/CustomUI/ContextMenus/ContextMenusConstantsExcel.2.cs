@@ -75,7 +75,7 @@ internal class ContextMenusConstantsExcel : ContextMenusConstants
                         // Unlicensed users get only a log warning; the panel stays closed.
                         if (LicenseManager.Instance.IsValidLicense)
                         {
-                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.MekkoChart);
+                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelMekkoChart);
                         }
                         else
                         {

@@ -68,7 +68,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                             // Unlicensed users get only a log warning and no pane opens.
                             if (LicenseManager.Instance.IsValidLicense)
                             {
-                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallChart);
+                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelWaterfallChart);
                             }
                             else
                             {

@@ -65,7 +65,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                     // warning.
                     if (LicenseManager.Instance.IsValidLicense)
                     {
-                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.Tornado);
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelTornadoChart);
                     }
                     else
                     {

@@ -1,0 +1,27 @@
+using System.Windows.Controls;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.ViewModels.TaskPane;
+using ZaltaVan.Views.TaskPane;
+
+namespace ZalbeVik.Views.TaskPane
+{
+    /// <summary>
+    /// The tab explorer pane: the open documents, one line per application when the setting asks.
+    /// </summary>
+    public partial class TaskPaneTabExplorerView : UserControl, ITaskPane
+    {
+        private readonly ITabExplorerSettings _tabExplorerSettings;
+
+        public TaskPaneTabExplorerView(ITabExplorerSettings tabExplorerSettings)
+        {
+            InitializeComponent();
+            _tabExplorerSettings = tabExplorerSettings;
+
+            DataContext = new TaskPaneTabExplorerViewModel();
+        }
+
+        public void Initialize()
+        {
+        }
+    }
+}
