@@ -17,6 +17,7 @@ using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
 using Application = ZaltaVan.Model.PuOfficeApplication;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

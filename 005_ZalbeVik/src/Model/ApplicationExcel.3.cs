@@ -27,12 +27,13 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Parsing;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Windows;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

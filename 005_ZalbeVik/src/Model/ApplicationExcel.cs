@@ -20,6 +20,7 @@ using ZalbeVik.Model.PuExtensions;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using WindowState = System.Windows.WindowState;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

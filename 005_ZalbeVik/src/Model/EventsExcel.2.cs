@@ -5,7 +5,7 @@ namespace ZalbeVik.Model
     using ZaltaVan.Model.Helpers;
     using ZalbeVik.Model.Helpers;
     using Microsoft.Office.Interop.Excel;
-    using PuCommon.Model.FeatureUsages;
+    using ZaltaVan.Model.FeatureUsages;
     using PuCommon.Model.Helpers;
     using Microsoft.Office.Core;
     using ZalbeVik.Model.Interfaces;

@@ -9,6 +9,7 @@ using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using Excel = Microsoft.Office.Interop.Excel;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

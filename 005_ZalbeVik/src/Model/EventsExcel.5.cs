@@ -8,6 +8,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers.Extensions;
 using ZaltaVan.Model.Interfaces;
 using ZalbeVik.Model.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Interfaces;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

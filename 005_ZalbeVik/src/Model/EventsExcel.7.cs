@@ -5,9 +5,10 @@ using ZaltaVan.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers.Enums;
+using PuCommon.Model.Logging;
 
 
 namespace ZalbeVik.Model

@@ -4,6 +4,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZalbeVik.Model.Helpers;
 using Application = Microsoft.Office.Interop.Excel.Application;
+using PuCommon.Model.Logging;
 
 #pragma warning disable 67
 

@@ -10,6 +10,7 @@ using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

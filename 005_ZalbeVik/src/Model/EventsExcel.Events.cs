@@ -9,6 +9,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using ZalbeVik.Model.Managers;
 using ZalbeVik.Model.Enums;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

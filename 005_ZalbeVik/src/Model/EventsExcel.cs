@@ -14,6 +14,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using ZalbeVik.Model.UserSettings;
 using Chart = Microsoft.Office.Interop.Excel.Chart;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -10,6 +10,7 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Ppt;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

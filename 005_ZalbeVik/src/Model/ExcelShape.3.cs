@@ -8,6 +8,7 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Office;
 using ZalbeVik.Model.Helpers.Extensions;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

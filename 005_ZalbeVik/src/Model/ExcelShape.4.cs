@@ -10,6 +10,7 @@ using ZaltaVan.Model.Office;
 using ZalbeVik.Model.Helpers.Extensions;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -7,6 +7,7 @@ using ZalbeVik.Model.Helpers.Extensions;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

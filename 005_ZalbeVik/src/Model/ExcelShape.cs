@@ -22,6 +22,7 @@ using ShadowFormat = Microsoft.Office.Interop.Excel.ShadowFormat;
 using Enums = ZaltaVan.Model.Enums;
 using DynamicData = ZaltaVan.Model.DynamicDocument.DynamicData;
 using ValueType = ZaltaVan.Model.Excel.ValueType;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -7,6 +7,7 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

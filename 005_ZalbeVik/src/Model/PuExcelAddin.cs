@@ -28,10 +28,8 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
 using ZaltaVan.Views;
 using GalaSoft.MvvmLight.Messaging;
 
@@ -45,6 +43,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Notifications;
 using ZalbeVik.Model.Services;
 using ZalbeVik.Model.UserSettings;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -8,6 +8,7 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using XlReferenceStyle = Microsoft.Office.Interop.Excel.XlReferenceStyle;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

@@ -7,16 +7,16 @@ using ZalbeVik.Model.Formula;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Files;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Excel = Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model
 {

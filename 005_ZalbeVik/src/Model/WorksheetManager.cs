@@ -12,9 +12,8 @@ using ZalbeVik.Views.Move;
 using ZalbeVik.Views.Text;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
@@ -391,13 +390,8 @@ namespace ZalbeVik.Model
         /// </summary>
         internal static bool GetCellNumberValue(int colIndex, int rowIndex, out double value)
         {
-            return GetCellNumberValue(ConstantsExcel.Instance.ActiveSheet.Name, colIndex, rowIndex, out value);
-        }
-
-        internal static bool GetCellNumberValue(string sheetName, int colIndex, int rowIndex, out double value)
-        {
             value = 0;
-            var cellValue = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName).Cells[rowIndex, colIndex].Value;
+            var cellValue = ConstantsExcel.Instance.ActiveSheet.Cells[rowIndex, colIndex].Value;
             if (cellValue is double number)
             {
                 value = number;

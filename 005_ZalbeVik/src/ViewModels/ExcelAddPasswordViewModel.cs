@@ -1,6 +1,6 @@
 using ZaltaVan.ViewModels;
 using ZalbeVik.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZalbeVik.ViewModels
 {

@@ -13,6 +13,7 @@ using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using Action = System.Action;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels
 {

@@ -6,10 +6,11 @@ using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels
 {

@@ -3,13 +3,13 @@ using System.Windows.Input;
 using ZaltaVan.Views.Common;
 using ZalbeVik.ViewModels;
 using ZaltaVan.Views.Controls;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using PuCommon.Model.Constants;
 using PuCommon.Model.Constants.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 using ZaltaVan.ViewModels.Common;
 
 namespace ZalbeVik.Views

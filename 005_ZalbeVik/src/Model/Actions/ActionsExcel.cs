@@ -39,14 +39,13 @@ using ZalbeVik.ViewModels;
 using ZalbeVik.Views;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
 using PuTranslations.Properties;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Actions
 {

@@ -3,6 +3,7 @@ using Microsoft.VisualStudio.Shell.Interop;
 using PuCommon.Model.Helpers;
 using System;
 using System.Runtime.InteropServices;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.COM
 {

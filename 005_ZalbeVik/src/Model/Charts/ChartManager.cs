@@ -14,6 +14,7 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Charts
 {

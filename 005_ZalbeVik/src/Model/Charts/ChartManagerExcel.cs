@@ -16,6 +16,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using Convert = System.Convert;
 using Range = Microsoft.Office.Interop.Excel.Range;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Charts
 {

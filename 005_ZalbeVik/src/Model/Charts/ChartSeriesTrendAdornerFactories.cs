@@ -6,7 +6,6 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Services;
 using ZalbeVik.Model.COM;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Interfaces;
 
 namespace ZalbeVik.Model.Charts
 {

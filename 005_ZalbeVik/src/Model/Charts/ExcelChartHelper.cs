@@ -8,6 +8,7 @@ using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Charts
 {

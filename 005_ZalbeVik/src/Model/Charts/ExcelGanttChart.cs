@@ -5,9 +5,9 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Charts
 {

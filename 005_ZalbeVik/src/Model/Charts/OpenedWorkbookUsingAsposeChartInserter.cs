@@ -13,6 +13,7 @@ using PuCommon.Model.Helpers.Exception;
 using System.Collections.Generic;
 using System.Linq;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Charts
 {

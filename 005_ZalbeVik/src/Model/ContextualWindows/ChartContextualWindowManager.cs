@@ -12,6 +12,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using System;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.ContextualWindows
 {

@@ -1,7 +1,6 @@
 using ZalbeVik.Views.Contextual;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
 using ZaltaVan.Views;
 
 namespace ZalbeVik.Model.ContextualWindows

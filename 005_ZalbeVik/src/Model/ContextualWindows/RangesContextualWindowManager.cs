@@ -6,6 +6,7 @@ using ZalbeVik.Model.UserSettings;
 using ZalbeVik.Views.Contextual;
 using PuCommon.Model.Contracts;
 using System;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.ContextualWindows
 {

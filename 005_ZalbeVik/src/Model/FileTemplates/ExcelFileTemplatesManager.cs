@@ -19,12 +19,12 @@ using ZaltaVan.Model.PuRegistry;
 using ZaltaVan.Model.UserSettings;
 
 using PuCommon.Model.Contracts;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.FileTemplates
 {

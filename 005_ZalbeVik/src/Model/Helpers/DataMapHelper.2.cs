@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

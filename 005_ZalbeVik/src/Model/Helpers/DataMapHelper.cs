@@ -21,6 +21,7 @@ using System.Windows.Forms;
 using ZalbeVik.Model.Charts;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.UserSettings;
 
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

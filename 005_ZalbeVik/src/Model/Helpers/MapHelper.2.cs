@@ -15,8 +15,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using ZalbeVik.Model;
 using ZalbeVik.Model.Helpers;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

@@ -7,7 +7,7 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model.Helpers;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 using PuCommon.Model;
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ using System.Windows;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

@@ -13,7 +13,7 @@ using ZaltaVan.ViewModels.Library.Maps;
 using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using IOfficeShape = ZaltaVan.Model.IOfficeShape;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.DynamicShapes;
@@ -24,6 +24,7 @@ using PuCommon.Model.CustomUi;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuTranslations;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

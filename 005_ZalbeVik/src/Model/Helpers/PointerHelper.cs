@@ -4,7 +4,6 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;

@@ -38,6 +38,7 @@ using ZalbeVik.Views.Charts.Tornado;
 using ZalbeVik.Views.Charts.Waterfall;
 using PuCommon.Model.Helpers;
 using CustomTaskPane = Microsoft.Office.Tools.CustomTaskPane;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers
 {

@@ -2,7 +2,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.UserSettings;
-using PuCommon.Properties;
+using ZaltaVan.Properties;
 using System.Linq;
 using System.Xml;
 

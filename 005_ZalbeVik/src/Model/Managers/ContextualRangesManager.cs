@@ -5,6 +5,7 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Windows;
 using Excel = Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Managers
 {

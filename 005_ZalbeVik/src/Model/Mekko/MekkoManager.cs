@@ -17,6 +17,7 @@ using PuCommon.Model.Notifications.Actions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Mekko
 {

@@ -19,14 +19,15 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.Extensions;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 
 using NotificationManager = PuCommon.Model.Notifications.NotificationManager;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Mekko
 {

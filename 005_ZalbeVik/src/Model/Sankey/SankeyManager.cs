@@ -18,9 +18,10 @@ using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Sankey
 {

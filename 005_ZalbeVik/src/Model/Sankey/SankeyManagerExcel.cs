@@ -16,13 +16,14 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 #pragma warning disable HAA0301
 
 namespace ZalbeVik.Model.Sankey

@@ -15,7 +15,6 @@ using ZalbeVik.Model.Interfaces;
 using ZalbeVik.Model.Interfaces.Services;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 

@@ -15,6 +15,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Exception = System.Exception;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Tornado
 {

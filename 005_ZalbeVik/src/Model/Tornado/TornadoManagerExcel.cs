@@ -14,15 +14,16 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Charts;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Tornado
 {

@@ -14,11 +14,11 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Range = Microsoft.Office.Interop.Excel.Range;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Waterfall
 {

@@ -20,11 +20,12 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.Extensions;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 /// <summary>
 /// The Excel Waterfall chart.

@@ -19,10 +19,11 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using Application = Microsoft.Office.Interop.Excel.Application;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Charts
 {

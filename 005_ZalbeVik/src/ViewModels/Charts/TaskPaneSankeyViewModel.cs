@@ -14,15 +14,16 @@ using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZalbeVik.Model.Interfaces;
 using ColorHelper = PuCommon.Model.ColorHelper;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 using ShapeRange = Microsoft.Office.Interop.Excel.ShapeRange;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -2,11 +2,12 @@ using System;
 using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.ViewModels.Contextual;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers.Extensions;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Contextual
 {

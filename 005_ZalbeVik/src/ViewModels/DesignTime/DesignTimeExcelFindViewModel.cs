@@ -1,6 +1,6 @@
 using ZalbeVik.Views.Favorites;
 using PuCommon.Model.Enums;
-using PuCommon.ViewModels.Library;
+using ZaltaVan.ViewModels.Library;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.ViewModels.Library.Favorites;
 

@@ -23,8 +23,8 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
-using PuCommon.Properties;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Properties;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -33,6 +33,7 @@ using Shape = Microsoft.Office.Interop.Excel.Shape;
 using XlChartType = Microsoft.Office.Core.XlChartType;
 using XlHAlign = Microsoft.Office.Interop.Excel.XlHAlign;
 using XlVAlign = Microsoft.Office.Interop.Excel.XlVAlign;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Library
 {

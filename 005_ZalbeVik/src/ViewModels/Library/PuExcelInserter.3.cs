@@ -19,11 +19,12 @@ using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Library
 {

@@ -12,7 +12,7 @@ using System.Linq;
 using System.Reflection;
 using ZalbeVik.Model.Helpers;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using Microsoft.Office.Core;
 using PuCommon.Model.Enums;
 using PuTranslations.Properties;
@@ -21,7 +21,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Converters;
 using ZaltaVan.Views.Library;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using ZalbeVik.Model.Charts;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
@@ -33,6 +33,7 @@ using ZalbeVik.Model;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Library;
 using ZalbeVik.Views.Library;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Library
 {

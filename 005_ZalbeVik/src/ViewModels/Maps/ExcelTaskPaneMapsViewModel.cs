@@ -12,6 +12,7 @@ using ZalbeVik.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
 using System;
 using System.Collections.Generic;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Maps
 {

@@ -13,10 +13,10 @@ using ZalbeVik.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
-using PuCommon.Properties;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Properties;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Views.Extensions;
 using ZaltaVan.Views.Helpers;
@@ -28,6 +28,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Maps
 {

@@ -9,15 +9,16 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Helpers.Extensions;
 using ZalbeVik.Views.Move;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Move
 {

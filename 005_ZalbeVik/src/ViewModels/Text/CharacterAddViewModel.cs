@@ -8,15 +8,16 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Helpers.Extensions;
 using ZalbeVik.Views.Text;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using Range = Microsoft.Office.Interop.Excel.Range;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Text
 {

@@ -7,20 +7,21 @@ using ZaltaVan.Model.Excel;
 using ZalbeVik.ViewModels.Dialogs.Newer.OkCancelWindow;
 using ZalbeVik.Views.Text;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZalbeVik.Model;
 using ZalbeVik.Model.Formula;
 using ZalbeVik.Model.Helpers.Extensions;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Views.Dialogs;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Dialogs;
 using PuCommon.Model.Enums;
 using Newtonsoft.Json.Linq;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Text
 {

@@ -8,8 +8,9 @@ using ZaltaVan.Views.Library;
 using ZalbeVik.ViewModels.Library.Templates;
 using ZalbeVik.Model.UserSettings;
 using ZalbeVik.Model.Interfaces.Services;
-using PUCommon.Views.Converters;
+using ZaltaVan.Views.Converters;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Views.Library
 {

@@ -5,6 +5,7 @@ using ZaltaVan.Model.Helpers;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -15,6 +15,7 @@ using System.Windows.Controls;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -14,6 +14,7 @@ using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using Action = System.Action;
 using Shapes = Microsoft.Office.Interop.Excel.Shapes;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -5,6 +5,7 @@ using PuCommon.Model.Helpers;
 using System;
 using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 #nullable enable
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

@@ -13,6 +13,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using cm = ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.ContextMenusConstants;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -11,6 +11,7 @@ using ZalbeVik.Model.TagMarker;
 using ZalbeVik.View;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

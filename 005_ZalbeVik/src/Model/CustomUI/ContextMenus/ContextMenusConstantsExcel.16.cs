@@ -3,6 +3,7 @@ using System.Resources;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using PuCommon.Model.Helpers;
 using ZalbeVik.Model.Sankey;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

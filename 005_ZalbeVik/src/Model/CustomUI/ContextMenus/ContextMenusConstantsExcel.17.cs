@@ -6,6 +6,7 @@ using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using System;
 using System.Drawing.Imaging;
+using PuCommon.Model.Logging;
 #endregion
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

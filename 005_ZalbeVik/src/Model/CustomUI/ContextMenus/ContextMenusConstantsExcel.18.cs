@@ -11,6 +11,7 @@ using PuCommon.View;
 using PuTranslations.Properties;
 using System;
 using static PuCommon.Model.Helpers.CommonHelper;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

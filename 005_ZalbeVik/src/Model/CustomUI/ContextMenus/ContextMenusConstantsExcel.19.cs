@@ -9,6 +9,7 @@ using PuCommon.Model.Helpers;
 using office = Microsoft.Office.Core;
 #else
 using Aspose.Cells;
+using PuCommon.Model.Logging;
 #endif
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

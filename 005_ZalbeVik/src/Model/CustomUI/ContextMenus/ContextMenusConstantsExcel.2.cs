@@ -10,6 +10,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Mekko;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 #endregion
 

@@ -12,6 +12,7 @@ using PuCommon.Model.Styles;
 using ZalbeVik.Model.Tornado;
 using ZaltaVan.Model.Elements;
 using ZaltaVan.Model.Tornado.Artifacts;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -4,6 +4,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Tornado;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

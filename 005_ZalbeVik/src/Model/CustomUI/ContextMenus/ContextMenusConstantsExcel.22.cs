@@ -4,6 +4,7 @@ using ZalbeVik.Model.Tornado;
 using PuTranslations.Properties;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using ZalbeVik.Model.Helpers;
 using PuTranslations.Properties;
 using System;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

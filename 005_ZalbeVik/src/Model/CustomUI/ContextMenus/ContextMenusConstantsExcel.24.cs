@@ -1,6 +1,7 @@
 using System;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

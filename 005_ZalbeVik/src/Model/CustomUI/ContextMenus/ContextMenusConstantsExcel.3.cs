@@ -8,6 +8,7 @@ using ZalbeVik.Model.Sankey;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using ContextMenusConstants = ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.ContextMenusConstants;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

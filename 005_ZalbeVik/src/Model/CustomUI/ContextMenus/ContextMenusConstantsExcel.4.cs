@@ -8,6 +8,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Waterfall;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

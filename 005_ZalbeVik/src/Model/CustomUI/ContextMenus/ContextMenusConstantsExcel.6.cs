@@ -8,6 +8,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.TaskPane;
 using ZalbeVik.Model.Tornado;
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

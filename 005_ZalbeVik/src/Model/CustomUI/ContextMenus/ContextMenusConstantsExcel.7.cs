@@ -8,6 +8,7 @@ using Menu = ZaltaVan.Model.CustomUI.Controls.Menu;
 using ContextMenuMenu = ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.ContextMenuMenu;
 using ContextMenuButton = ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls.ContextMenuButton;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

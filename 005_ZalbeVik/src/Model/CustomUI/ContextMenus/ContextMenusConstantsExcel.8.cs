@@ -5,6 +5,7 @@ using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using System;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -19,9 +19,10 @@ using ZalbeVik.Model.Services;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using Range = Microsoft.Office.Interop.Excel.Range;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

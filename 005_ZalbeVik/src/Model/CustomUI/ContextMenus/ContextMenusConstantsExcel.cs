@@ -28,7 +28,8 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -5,6 +5,7 @@ using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Helpers.Extensions
 {

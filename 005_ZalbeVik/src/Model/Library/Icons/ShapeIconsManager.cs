@@ -5,7 +5,7 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library.Icons;
 
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 
 namespace ZalbeVik.Model.Library.Icons
 {

@@ -20,6 +20,7 @@ using System.Windows.Input;
 using Ex = Microsoft.Office.Interop.Excel;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Charts.Mekko
 {

@@ -19,6 +19,7 @@ using PuCommon;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Charts.Sankey
 {

@@ -21,6 +21,7 @@ using ZalbeVik.Model.Waterfall;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Charts.Waterfall
 {

@@ -6,7 +6,6 @@ using PuCommon.Model;
 using System.IO;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.Resources;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Converters;
@@ -14,12 +13,11 @@ using Newtonsoft.Json;
 using PuCommon.Model.REST;
 using PuCommon.Model.Interfaces.REST;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Enums;
 using PuTranslations.Properties;
 using PuCommon.Model.Updates;
-using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Settings;
+using PuCommon.Model.Settings;
 using ZaltaVan.Model.Library;
 
 namespace ZalbeVik.ViewModels.Library.Templates

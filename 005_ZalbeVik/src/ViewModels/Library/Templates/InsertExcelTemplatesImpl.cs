@@ -8,11 +8,12 @@ using ZaltaVan.ViewModels.Library.Templates;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces.Services;
 using PuCommon.Model;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using System;
 using System.IO;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

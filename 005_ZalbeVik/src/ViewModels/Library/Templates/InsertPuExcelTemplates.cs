@@ -13,7 +13,6 @@ using ZaltaVan.ViewModels.TabExplorer;
 using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Model.Managers;
-using PuCommon.Model.Interfaces;
 using ZalbeVik.Model.Managers;
 using PuTranslations.Properties;
 

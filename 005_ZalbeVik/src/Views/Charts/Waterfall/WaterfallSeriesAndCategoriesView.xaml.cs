@@ -2,6 +2,7 @@ using ZalbeVik.ViewModels.Charts.Waterfall;
 using System;
 using PuCommon.Model.Helpers;
 using System.Windows.Controls;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Views.Charts.Waterfall
 {

@@ -3,7 +3,7 @@
 using System;
 using System.Globalization;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 
 #endregion

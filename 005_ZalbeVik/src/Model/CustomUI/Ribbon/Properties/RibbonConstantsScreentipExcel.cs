@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 
 // ReSharper disable once CheckNamespace

@@ -1,7 +1,7 @@
 using System;
 using PuTranslations.Properties;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZalbeVik.Model.CustomUI.Ribbon.Properties
 {
