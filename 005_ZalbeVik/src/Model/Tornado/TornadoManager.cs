@@ -15,6 +15,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Exception = System.Exception;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.Tornado
 {
@@ -51,7 +52,7 @@ namespace ZalbeVik.Model.Tornado
 
         internal override ExcelChartType ExcelChartType => ExcelChartType.Tornado;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
         #region Shapes positions
         private const float DataShapeEtiquetteWidth = 80;

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.TaskPane;
 using ZalbeVik.Model.Tornado;
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -65,7 +66,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                     // warning.
                     if (LicenseManager.Instance.IsValidLicense)
                     {
-                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.Tornado);
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelTornadoChart);
                     }
                     else
                     {
