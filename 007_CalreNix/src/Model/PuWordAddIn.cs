@@ -41,6 +41,7 @@ using CalreNix.Model.UserSettings;
 using CalreNix.Model.Services;
 using CalreNix.Model.Notifications;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 using CalreNix.Model.CustomUI;
 using PuCommon.Model.Enums;
 

@@ -22,6 +22,7 @@ using CalreNix.ViewModels;
 using CalreNix.Views;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;

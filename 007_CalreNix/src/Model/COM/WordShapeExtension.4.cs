@@ -2,7 +2,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using System;
-using envdte = EnvDTE;
 using word = Microsoft.Office.Interop.Word;
 
 namespace CalreNix.Model.COM
@@ -49,7 +48,7 @@ namespace CalreNix.Model.COM
             {
                 // A failing property logs and returns whatever was found so far, so bevels cleared
                 // before the failure still count as removed.
-                PuCommon.Model.Helpers.LogHelper.Error(e);
+                PuCommon.Model.Logging.LogHelper.Error(e);
                 return foundBevel;
             }
         }

@@ -6,6 +6,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.COM;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 
 namespace CalreNix.Model.COM;
 

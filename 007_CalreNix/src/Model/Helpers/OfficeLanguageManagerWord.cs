@@ -1,5 +1,5 @@
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Languages;
 using ZaltaVan.Model.UserSettings;
 using GalaSoft.MvvmLight.Messaging;
 
@@ -13,7 +13,7 @@ namespace CalreNix.Model.Helpers
         /// Re-initialising the user settings lets settings that depend on the language follow the
         /// new language code.
         /// </summary>
-        protected override void TriggerLanguageCodeChange()
+        protected override void TriggerLanguageCodeChange(string languageCode)
         {
             _userSettings.Initialize();
         }
