@@ -102,6 +102,30 @@ namespace CalreNix.Model.Helpers
             ConstantsWord.Instance.Application.Selection.EndOf();
         }
 
+        /// <summary>
+        /// Groups the shapes through the selection, as Word groups a selection; an empty list gives
+        /// null and a single shape comes back as it is.
+        /// </summary>
+        internal static IOfficeShape GroupShapes(List<IOfficeShape> shapes, IOfficeUndoService undoService)
+        {
+            if (shapes.Count == 0)
+            {
+                return null;
+            }
+            if (shapes.Count == 1)
+            {
+                return shapes[0];
+            }
+            UnSelectShapes();
+            foreach (var shape in shapes)
+            {
+                shape.Select(false);
+            }
+            Shape group = ConstantsWord.Instance.Application.ActiveWindow.Selection.ShapeRange.Group();
+            UnSelectShapes();
+            return new WordShape(group, undoService);
+        }
+
         internal static List<IOfficeShape> GetSelectedShapes(IOfficeUndoService undoService)
         {
             var officeShapes = new List<IOfficeShape>();

@@ -34,6 +34,14 @@ namespace OfficeStandIn.Word
         public override void Quit(object SaveChanges = null, object OriginalFormat = null, object RouteDocument = null)
         {
         }
+
+        public OfficeStandIn.Core.CommandBarsObject CommandBarsObject { get; } = new OfficeStandIn.Core.CommandBarsObject();
+
+        public override Microsoft.Office.Core.CommandBars CommandBars => CommandBarsObject;
+
+        public override WD.Window ActiveWindow => Active?.WordWindowObject;
+
+        public override WD.Selection Selection => Active?.WordSelectionObject;
     }
 
     public class DocumentsObject : DocumentsBase
@@ -85,6 +93,18 @@ namespace OfficeStandIn.Word
             _application.DocumentList.Items.Remove(this);
             if (_application.Active == this) _application.Active = _application.DocumentList.Items.LastOrDefault();
         }
+
+        private WordShapesObject _shapes;
+        private WordSelectionObject _selection;
+        private WordWindowObject _window;
+
+        public WordShapesObject ShapesList => _shapes ??= new WordShapesObject(this);
+
+        public WordSelectionObject WordSelectionObject => _selection ??= new WordSelectionObject(this);
+
+        public WordWindowObject WordWindowObject => _window ??= new WordWindowObject(this);
+
+        public override WD.Shapes Shapes => ShapesList;
     }
 
     public class RangeObject : RangeBase

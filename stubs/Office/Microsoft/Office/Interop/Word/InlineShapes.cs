@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface InlineShapes : IEnumerable
     {
+        int Count { get; }
     }
 }

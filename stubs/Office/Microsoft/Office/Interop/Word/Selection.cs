@@ -8,5 +8,10 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Selection
     {
+        ShapeRange ShapeRange { get; }
+        int EndOf(object Unit = null, object Extend = null);
+        WdSelectionType Type { get; }
+        InlineShapes InlineShapes { get; }
+        void Paste();
     }
 }

@@ -11,5 +11,6 @@ namespace Microsoft.Office.Interop.Word
         int Count { get; }
         MsoShapeType Type { get; }
         ShapeRange Ungroup();
+        Shape Group();
     }
 }

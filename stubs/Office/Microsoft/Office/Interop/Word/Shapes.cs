@@ -11,5 +11,7 @@ namespace Microsoft.Office.Interop.Word
         Shape AddPicture(string FileName, ref object LinkToFile, ref object SaveWithDocument, ref object Left, ref object Top, ref object Width, ref object Height, ref object Anchor);
         Shape AddShape(int Type, float Left, float Top, float Width, float Height, ref object Anchor);
         int Count { get; }
+        Shape AddShape(int Type, float Left, float Top, float Width, float Height, object Anchor = null);
+        Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null, object Top = null, object Width = null, object Height = null, object Anchor = null);
     }
 }

@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.Word
     {
         wdSelectionInlineShape = 7,
         wdSelectionShape = 8,
+        wdSelectionIP = 1,
     }
 }

@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.Word
     public interface Window
     {
         int Hwnd { get; }
+        Selection Selection { get; }
     }
 }
