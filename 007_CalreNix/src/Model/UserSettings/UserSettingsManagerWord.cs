@@ -5,7 +5,6 @@ using PuCommon.Model;
 using ZaltaVan.Model.Library.Pictures.Freepik.Parameters;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
-using PowerUser.Controls.Maps;
 
 namespace CalreNix.Model.UserSettings
 {
@@ -15,7 +14,7 @@ namespace CalreNix.Model.UserSettings
     /// setter changes the in-memory value and then calls Serialize, so every single assignment
     /// persists the whole settings set at once.
     /// </summary>
-    internal class UserSettingsManagerWord : ZaltaVan.Model.UserSettings.UserSettingsManager, IUserSettingsManagerWord
+    internal class UserSettingsManagerWord : ZaltaVan.Model.Helpers.UserSettingsManager, IUserSettingsManagerWord
     {
         /// <summary>
         /// The constant names and the stored keys differ, for example
@@ -415,11 +414,11 @@ namespace CalreNix.Model.UserSettings
         /// only the settings whose Type matches it. Changing it would move the values out of the
         /// "Word" node.
         /// </summary>
-        protected override ZaltaVan.Model.Enums.SettingType Type
+        protected override ZaltaVan.Model.UserSettings.SettingType Type
         {
             get
             {
-                return ZaltaVan.Model.Enums.SettingType.WORD;
+                return ZaltaVan.Model.UserSettings.SettingType.Word;
             }
         }
 
