@@ -29,6 +29,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library
 {
@@ -95,7 +96,7 @@ namespace CalreNix.ViewModels.Library
 			}
 		}
 
-		public override bool InsertMap(PuImage puImage, Assembly assembly)
+		public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
 		{
 			// Work runs through the progress manager; the true return only means the insertion was
 			// started, not that a map was inserted.
@@ -103,7 +104,7 @@ namespace CalreNix.ViewModels.Library
 			return true;
 		}
 
-		private void InsertMapImpl(PuImage puImage, Assembly assembly)
+		private void InsertMapImpl(PuLibraryItemResource puImage, Assembly assembly)
 		{
 			// The map arrives through the clipboard paste; the method only continues when exactly
 			// one group shape ends up in the shape context, otherwise it stops without title,
@@ -197,7 +198,7 @@ namespace CalreNix.ViewModels.Library
 			storageShape.Select(ref select);
 		}
 
-		public override bool InsertChart(PuImage puImage, Assembly assembly)
+		public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
 		{
 			ProgressManager.Start(Translations.INSERTING_CHART, () =>
 			{
@@ -208,7 +209,7 @@ namespace CalreNix.ViewModels.Library
 			return true;
 		}
 
-		protected List<PuMapArea> InsertPptMapShape(PuImage puImage, Assembly assembly)
+		protected List<PuMapArea> InsertPptMapShape(PuLibraryItemResource puImage, Assembly assembly)
 		{
 			IApplicationPpt pptApp = null;
 			IPresentationPpt presentation = null;
@@ -238,7 +239,7 @@ namespace CalreNix.ViewModels.Library
 			return areas;
 		}
 
-		protected void InsertPptChartShape(PuImage puImage, Assembly assembly)
+		protected void InsertPptChartShape(PuLibraryItemResource puImage, Assembly assembly)
 		{
 			IApplicationPpt pptApp = null;
 			IPresentationPpt presentation = null;
@@ -259,7 +260,7 @@ namespace CalreNix.ViewModels.Library
 			}
 		}
 
-		protected Microsoft.Office.Interop.PowerPoint.Shape GetPptShape(out IApplicationPpt pptApp, out IPresentationPpt presentation, PuImage puImage, Assembly assembly)
+		protected Microsoft.Office.Interop.PowerPoint.Shape GetPptShape(out IApplicationPpt pptApp, out IPresentationPpt presentation, PuLibraryItemResource puImage, Assembly assembly)
 		{
 			// Resource name is namespace, content folder and file name joined; the content folder
 			// is expected to end with its own separator, because none is added before the file
@@ -290,7 +291,7 @@ namespace CalreNix.ViewModels.Library
 			return shape;
 		}
 
-		public override bool InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+		public override bool InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
 		{
 			var inserted = base.InsertPuDesignIconImpl(puImage, libraryExtension);
 			if (inserted)
@@ -324,7 +325,7 @@ namespace CalreNix.ViewModels.Library
 
 		#region images
 
-		public override bool InsertPexelsImage(PuImage puImage, ZaltaVan.ViewModels.Library.Pictures.Pexels.PexelPhotoFormat format)
+		public override bool InsertPexelsImage(PuLibraryItemResource puImage, ZaltaVan.ViewModels.Library.Pictures.Pexels.PexelPhotoFormat format)
 		{
 			// A factor of 1 inserts at full fitted size; the format argument is not used.
 			if (Insert(puImage, 1))
@@ -335,7 +336,7 @@ namespace CalreNix.ViewModels.Library
 			return false;
 		}
 
-		public override bool InsertUnsplashImage(PuImage puImage, ZaltaVan.ViewModels.Library.Pictures.Unsplash.PuUnsplashPhotoFormat format)
+		public override bool InsertUnsplashImage(PuLibraryItemResource puImage, ZaltaVan.ViewModels.Library.Pictures.Unsplash.PuUnsplashPhotoFormat format)
 		{
 			if (Insert(puImage, 1))
 			{
@@ -345,7 +346,7 @@ namespace CalreNix.ViewModels.Library
 			return false;
 		}
 
-		public override bool InsertFreepikImage(PuImage puImage)
+		public override bool InsertFreepikImage(PuLibraryItemResource puImage)
 		{
 			if (Insert(puImage, 1))
 			{
@@ -355,7 +356,7 @@ namespace CalreNix.ViewModels.Library
 			return false;
 		}
 
-		public override bool InsertPicture(PuImage puImage, float insertFactor)
+		public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
 		{
 			// Usage is counted before the insert, so a failed insert is still recorded, unlike the
 			// stock photo methods above.
@@ -363,31 +364,31 @@ namespace CalreNix.ViewModels.Library
 			return Insert(puImage, insertFactor);
 		}
 
-		public override bool InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+		public override bool InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
 		{
 			FeatureUsageHelper.Update("WORD.LIBRARY.ICONS.EXTENSION.INSERT");
 			return InsertIcon(puImage, insertFactor);
 		}
 
-		public override bool InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+		public override bool InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
 		{
 			FeatureUsageHelper.Update("WORD.LIBRARY.ICONS.SHARED_FOLDER.INSERT");
 			return InsertIcon(puImage, insertFactor);
 		}
 
-		public override bool InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+		public override bool InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
 		{
 			FeatureUsageHelper.Update("WORD.LIBRARY.ICONS.CONFIGURED.INSERT");
 			return InsertIcon(puImage, insertFactor);
 		}
 
-		public override bool InsertLogoDevLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+		public override bool InsertLogoDevLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
 		{
 			FeatureUsageHelper.Update("WORD.LIBRARY.LOGO_DEV_LOGOS.INSERT");
 			return InsertIcon(puImage, insertFactor);
 		}
 
-		public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+		public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
 		{
 			FeatureUsageHelper.Update("WORD.LIBRARY.LOCAL_PICTURES.INSERT");
 			return Insert(puImage, insertFactor);
@@ -397,7 +398,7 @@ namespace CalreNix.ViewModels.Library
 		/// Icons are inserted at their own size, then fitted into a 60 by 60 box and scaled by the
 		/// insert factor.
 		/// </summary>
-		private static bool InsertIcon(PuImage puImage, float insertFactor)
+		private static bool InsertIcon(PuLibraryItemResource puImage, float insertFactor)
 		{
 			try
 			{
@@ -428,7 +429,7 @@ namespace CalreNix.ViewModels.Library
 		/// Pictures are fitted into the page width less the left margin and the page height less
 		/// the top margin, then scaled by the insert factor.
 		/// </summary>
-		private static bool Insert(PuImage puImage, float insertFactor)
+		private static bool Insert(PuLibraryItemResource puImage, float insertFactor)
 		{
 			try
 			{

@@ -9,6 +9,7 @@ using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -26,7 +27,7 @@ namespace CalreNix.ViewModels.Library.Templates
         }
         #endregion
 
-        protected override void StartProgressManager(ZaltaVan.Model.PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(Translations.LOADING_CONFIGURE_LIBRARIES);
         }

@@ -20,6 +20,7 @@ using System.IO;
 using System.Windows;
 using System.Windows.Forms;
 using MessageBox = System.Windows.Forms.MessageBox;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -89,7 +90,7 @@ namespace CalreNix.ViewModels.Library.Templates
             }
 
             return new PuImageViewModel(
-                new PuImage(string.Empty,
+                new PuLibraryItemResource(string.Empty,
                     "",
                     "",
                     sharedTemplate.LocalPath,
@@ -127,7 +128,7 @@ namespace CalreNix.ViewModels.Library.Templates
             return localSharedTemplates;
         }
 
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(string.Format(Translations.INSERTING_CONFIGURED_WORD_TEMPLATE_COLON_X, puImageTemplate.Description));
         }

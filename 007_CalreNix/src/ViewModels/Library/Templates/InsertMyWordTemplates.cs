@@ -18,6 +18,7 @@ using PuCommon.Model.Helpers.Extensions;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.ViewModels.Common.PowerUser;
 using PuCommon.ViewModels.Context.Word;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -62,7 +63,7 @@ namespace CalreNix.ViewModels.Library.Templates
         }
         Images.Add(
           new PuImageViewModel(
-            new PuImage("BellaLio", "", "", puMyWordTemplateFile.PreviewLocalPath, puMyWordTemplateFile.Name,
+            new PuLibraryItemResource("BellaLio", "", "", puMyWordTemplateFile.PreviewLocalPath, puMyWordTemplateFile.Name,
               new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(), null,
               puMyWordTemplateFile.Extension), (int) size.Width, (int) size.Height));
       }
@@ -94,7 +95,7 @@ namespace CalreNix.ViewModels.Library.Templates
     /// </summary>
     internal bool HasWordTemplates => MyWordTemplates.Count > 0;
 
-    protected override void StartProgressManager(PuImage puImageTemplate)
+    protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
     {
       ProgressManager.Show($"Inserting My Word template: {puImageTemplate.Description}");
     }

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -34,7 +35,7 @@ namespace CalreNix.ViewModels.Library.Templates
 
         internal bool HasWordTemplates => PowerUserPuSharedWordTemplates.Count > 0;
 
-        protected override void StartProgressManager(ZaltaVan.Model.PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(string.Format(Translations.INSERTING_CALRENIX_TEMPLATE_COLON_X, puImageTemplate.Description));
         }

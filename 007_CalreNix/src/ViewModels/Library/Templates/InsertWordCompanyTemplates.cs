@@ -6,6 +6,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -28,7 +29,7 @@ namespace CalreNix.ViewModels.Library.Templates
             return downloadResult;
         }
 
-        protected override void StartProgressManager(ZaltaVan.Model.PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(string.Format(Translations.INSERTING_COMPANY_WORD_TEMPLATE_COLON_X, puImageTemplate.Description));
         }

@@ -14,12 +14,13 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
     public abstract class InsertWordTemplatesImpl : InsertSharedTemplatesImpl
     {
-        protected abstract void StartProgressManager(ZaltaVan.Model.PuImage puImageTemplate);
+        protected abstract void StartProgressManager(PuLibraryItemResource puImageTemplate);
 
         #region Properties
         protected override string DefaultImage => "word_720x340.png";
@@ -61,7 +62,7 @@ namespace CalreNix.ViewModels.Library.Templates
         /// Returns false when the template file is missing; the progress window and screen updating
         /// are restored in every case.
         /// </summary>
-        public bool TryInsertTemplateImpl(ZaltaVan.Model.PuImage puImageTemplate, IWordInserterService inserterService, bool isPowerUserLibrary)
+        public bool TryInsertTemplateImpl(PuLibraryItemResource puImageTemplate, IWordInserterService inserterService, bool isPowerUserLibrary)
         {
             // Remember the caller's setting so it is put back as it was, not forced on.
             bool screenUpdating = ConstantsWord.Instance.Application.ScreenUpdating;
