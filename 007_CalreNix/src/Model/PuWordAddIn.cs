@@ -104,7 +104,7 @@ namespace CalreNix.Model
             // the previous session.
             ApplicationPaths.Initialize(PowerUserFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Word.txt"), Path.Combine(powerUserTempFolderPath, "Log_Word_previous_session.txt"));
 
-            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), applicationWord, _serviceProvider.GetService<PuCommon.Model.Interfaces.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
+            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), applicationWord, _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
 
             OfficeVersionType officeVersion = OfficeVersionManager.Instance.GetStrictOfficeVersionType(calreNix.Version);
 
@@ -129,7 +129,7 @@ namespace CalreNix.Model
             // through OnNext.
             _unsubscriber = watcher.Subscribe(this);
 
-            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Interfaces.INotificationManager>();
+            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
             // The UI is marked ready only after the custom UI and theme watcher are in place.
             notificationManager.ApplicationUiStateChanged(ApplicationUiState.Ready);
             notificationManager.SetApplicationWindowState(calreNix);
@@ -190,7 +190,7 @@ namespace CalreNix.Model
             }
             catch (Exception ex)
             {
-                PuCommon.Model.Notifications.NotificationManager.AddErrorNotification(ex);
+                ZaltaVan.Model.Notifications.NotificationManager.AddErrorNotification(ex);
             }
 
             try

@@ -202,7 +202,7 @@ namespace CalreNix.Model.FileTemplates
             string userTemplateLocation;
             // The user templates folder is looked up for the running Office version. If it is not
             // found, the fixed AppData path is used.
-            bool userTemplateLocationFound = OfficeRegistry.TryGetUserTemplatesFolderLocation(out userTemplateLocation, ZaltaVan.Model.Helpers.OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion);
+            bool userTemplateLocationFound = OfficeRegistry.TryGetUserTemplatesFolderLocation(out userTemplateLocation, ZaltaVan.Model.Office.OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion);
 
             return userTemplateLocationFound ? Path.Combine(userTemplateLocation, NORMAL_DOTM) : DefaultTemplateLocation;
         }

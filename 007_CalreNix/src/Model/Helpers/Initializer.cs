@@ -17,9 +17,9 @@ namespace CalreNix.Model.Helpers
             if (!System.Enum.TryParse(UserSettingsManagerPu.Instance.LogLevelType.ToString(), out logLevel))
             { logLevel = PuCommon.Model.Enums.LogLevel.Information; }
 
-            PuCommon.Model.Helpers.LogHelper.Initialize(logLevel, PuCommon.Model.Helpers.VersionManager.CurrentVersion);
-            PuCommon.Model.Helpers.LogHelper.Information($"Office version: {OfficeGlobals.Instance.PuOfficeApplication.Version} ({OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion})");
-            PuCommon.Model.Helpers.LogHelper.Information("Content folder: " + ApplicationPaths.DocumentsFolderPath);
+            PuCommon.Model.Logging.LogHelper.Initialize(logLevel, PuCommon.Model.Helpers.VersionManager.CurrentVersion);
+            PuCommon.Model.Logging.LogHelper.Information($"Office version: {OfficeGlobals.Instance.PuOfficeApplication.Version} ({OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion})");
+            PuCommon.Model.Logging.LogHelper.Information("Content folder: " + ApplicationPaths.DocumentsFolderPath);
             // This comes after logger initialization so that its outcome can be logged.
             ZaltaVan.Model.PuOfficeApplication.CheckVersion();
         }

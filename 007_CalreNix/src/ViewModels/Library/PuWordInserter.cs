@@ -122,9 +122,9 @@ namespace CalreNix.ViewModels.Library
 			var mapService = _serviceProvider.GetService<IMapService>();
 			mapService.StoreNewMap(new WordShape(titleShape, _serviceProvider.GetService<IOfficeUndoService>()), mapsGroup, areas);
 			mapService.EditMapDesign();
-			PuCommon.Model.Notifications.NotificationManager.AddNotification(new LeftPositionNotification(
+			ZaltaVan.Model.Notifications.NotificationManager.AddNotification(new LeftPositionNotification(
 				string.Format(Translations.NOTIFICATION_TEXT_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, puImage.Description),
-				Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, PuCommon.Model.Enums.NotificationType.Information, 7));
+				Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, ZaltaVan.Model.Enums.NotificationType.Information, 7));
 			// Runs after the map is stored, since the map was unpacked from an embedded
 			// presentation into the temp folder.
 			ApplicationPaths.CleanTempFolder();
@@ -284,7 +284,7 @@ namespace CalreNix.ViewModels.Library
 			{
 				NotificationManager.AddNotification(new Notification(
 					Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
-					Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION, PuCommon.Model.Enums.NotificationType.Error, 7));
+					Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION, ZaltaVan.Model.Enums.NotificationType.Error, 7));
 				// Returns null after notifying the user; callers must handle a null shape.
 				return null;
 			}

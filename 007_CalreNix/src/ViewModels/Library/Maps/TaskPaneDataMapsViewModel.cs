@@ -269,7 +269,7 @@ namespace CalreNix.ViewModels.Library.Maps
         public ICommand NewColorCommand
             => _newColorCommand ?? (_newColorCommand = new CustomRelayCommand(() =>
                                                                                   {
-                                                                                      var pc = ZaltaVan.Model.Helpers.OfficeGlobals.Instance.ColorHelper.GetCurrentColor(true);
+                                                                                      var pc = ZaltaVan.Model.Office.OfficeGlobals.Instance.ColorHelper.GetCurrentColor(true);
                                                                                       if (pc != null)
                                                                                           NewHexaColor =
                                                                                               ColorHelper
@@ -280,7 +280,7 @@ namespace CalreNix.ViewModels.Library.Maps
             => _newColorCommand2 ?? (_newColorCommand2 = new CustomRelayCommand(() =>
                                                                                     {
                                                                                         var pc =
-                                                                                            ZaltaVan.Model.Helpers.OfficeGlobals.Instance
+                                                                                            ZaltaVan.Model.Office.OfficeGlobals.Instance
                                                                                                 .ColorHelper
                                                                                                 .GetCurrentColor(true);
                                                                                         if (pc != null)
