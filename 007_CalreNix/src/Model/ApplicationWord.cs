@@ -16,7 +16,6 @@ using PuCommon.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Native;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;

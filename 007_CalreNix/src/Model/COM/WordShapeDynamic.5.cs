@@ -6,8 +6,6 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Office;
-using ShapeFormat = ZaltaVan.Model.COM.ShapeFormat;
 
 namespace CalreNix.Model.COM
 {
