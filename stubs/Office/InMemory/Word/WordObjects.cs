@@ -105,6 +105,10 @@ namespace OfficeStandIn.Word
         public WordWindowObject WordWindowObject => _window ??= new WordWindowObject(this);
 
         public override WD.Shapes Shapes => ShapesList;
+
+        public WordPageSetupObject PageSetupObject { get; } = new WordPageSetupObject();
+
+        public override WD.PageSetup PageSetup => PageSetupObject;
     }
 
     public class RangeObject : RangeBase

@@ -315,4 +315,16 @@ namespace OfficeStandIn.Word
 
         public override MsoColorType Type => MsoColorType.msoColorTypeRGB;
     }
+
+    /// <summary>A page of Letter size (612 by 792 points) with one-inch margins, as a new Word document has.</summary>
+    public class WordPageSetupObject : PageSetupBase
+    {
+        public override float PageWidth { get; set; } = 612f;
+
+        public override float PageHeight { get; set; } = 792f;
+
+        public override float LeftMargin { get; set; } = 72f;
+
+        public override float TopMargin { get; set; } = 72f;
+    }
 }
