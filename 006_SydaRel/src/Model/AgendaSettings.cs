@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces.Services;
-using SydaRel.Interfaces;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.Designer;
-using SydaRel.Model.Agenda.Designer.Presets;
 
 namespace SydaRel.Model
 {

@@ -25,7 +25,7 @@ using SydaRel.Model.Messages;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 
 namespace SydaRel.Model

@@ -17,7 +17,7 @@ using SydaRel.Model.Managers;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 
 namespace SydaRel.Model

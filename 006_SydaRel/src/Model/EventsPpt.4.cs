@@ -107,7 +107,7 @@ namespace SydaRel.Model
             if (ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_ADDITIONAL_LICENSE_POPUP)
             {
                 var aiw = new AdditionalUserInformationView(true, true, true, new UserEmailInfos("First name", "Last name", "Organization name", "Job title", "Company web site", "France"));
-                PuCommon.Views.DialogHelper.Instance.ShowAsOfficeDialog(aiw);
+                ZaltaVan.Views.Common.DialogHelper.Instance.ShowAsOfficeDialog(aiw);
             }
 
             ActivatePowerUserTab(ConstantsPpt.Instance.UserSettingsManager.IsPowerUserDefaultTab);

@@ -20,7 +20,6 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
-using SydaRel.Model.Helpers.Enums;
 using ZaltaVan.Model.Ppt.Enums;
 using PuCommon.Model.Enums;
 

@@ -21,7 +21,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Actions;

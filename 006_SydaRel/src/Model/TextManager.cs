@@ -6,10 +6,9 @@ using ZaltaVan.Model.Pipette.Interfaces;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Pipette;
-using SydaRel.Properties;
 using SydaRel.Views.Clean;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 
 namespace SydaRel.Model {

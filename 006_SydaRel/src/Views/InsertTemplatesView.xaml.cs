@@ -6,7 +6,6 @@ using ZaltaVan.Model.CustomUI.Artefacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
-using SydaRel.Views.Common;
 using SydaRel.ViewModels;
 
 namespace SydaRel.Views

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using SydaRel.Models;
 
 namespace SydaRel.Views
 {

@@ -33,14 +33,13 @@ using SydaRel.ViewModels;
 using SydaRel.ViewModels.Links;
 using SydaRel.Views;
 using SydaRel.Views.Content;
-using SydaRel.Views.Files;
 using SydaRel.Views.Organize;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 
 namespace SydaRel.Model.Actions

@@ -2,7 +2,6 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
-using SydaRel.Model.CustomUI.CommandCenter;
 
 namespace SydaRel.Model.Actions
 {

@@ -24,8 +24,6 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TaskPane;
-using SydaRel.Model.Animations;
-using SydaRel.Model.Colors;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Inserter;

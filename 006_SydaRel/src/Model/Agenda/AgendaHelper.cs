@@ -23,7 +23,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.Memento;
 using SydaRel.Model.UserSettings;
-using SydaRel.Properties;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Helpers;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Extensions.DependencyInjection;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Agenda;
-using SydaRel.Views.Interfaces.Agenda.SectionsManager;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Factories;
 using SydaRel.Model.Agenda.Breadcrumb;
@@ -11,7 +10,6 @@ using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
 using Font = Microsoft.Office.Interop.PowerPoint.Font;
 using PowerUser.Common.Constants;
-using SydaRel.Model.Layout;
 
 namespace SydaRel.Model.Agenda
 {

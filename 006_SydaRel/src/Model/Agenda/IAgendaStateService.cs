@@ -4,10 +4,7 @@ using ZaltaVan.Model;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
-using SydaRel.Properties;
 using SydaRel.ViewModels.Agenda;
-using SydaRel.Views.Interfaces.Agenda.Designer;
-using SydaRel.Views.Interfaces.Agenda.SectionsManager;
 
 namespace SydaRel.Model.Agenda
 {

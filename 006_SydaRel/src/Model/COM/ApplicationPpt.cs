@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using tso = Microsoft.Office.Core;
-using SydaRel.Model.Extensions;
 using SydaRel.Model.FeatureUsages;
 using SydaRel.Model.Helpers;
 using ZaltaVan.Model.CustomUI.Interfaces;

@@ -7,7 +7,6 @@ using SydaRel.Model.Inserter;
 using SydaRel.Model.Library.Templates;
 using SydaRel.Views.ChartEditor;
 using SydaRel.Views.Clean.ReplaceColor;
-using SydaRel.Views.Files;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -59,7 +58,7 @@ namespace SydaRel.Model.COM
         public void CreateChartEditor(IOfficeColorManager colorManager, ZaltaVan.Model.Office.IOfficeColorProvider colorProvider, INotificationManager notificationManager)
         {
             var chartEditor = new ChartEditor(colorManager, colorProvider, notificationManager);
-            PuCommon.Views.Common.DialogHelper.Instance.ShowForm(chartEditor);
+            ZaltaVan.Views.Common.DialogHelper.Instance.ShowForm(chartEditor);
         }
 
         public List<string> ExportSlideRangeAsPng(SlideRange slideRange, string destinationFolder, string userFileName)
@@ -290,7 +289,7 @@ namespace SydaRel.Model.COM
                 }
 
                 var presentationRenamerView = new PresentationRenamerView(notificationManager);
-                PuCommon.Views.Common.DialogHelper.Instance.ShowAsOfficeDialog(presentationRenamerView);
+                ZaltaVan.Views.Common.DialogHelper.Instance.ShowAsOfficeDialog(presentationRenamerView);
                 return;
             }
 

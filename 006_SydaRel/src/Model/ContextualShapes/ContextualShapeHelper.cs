@@ -1,6 +1,4 @@
 using Microsoft.Office.Interop.PowerPoint;
-using SydaRel.Model.ContextualShapes.Properties;
-using SydaRel.Model.Extensions;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 

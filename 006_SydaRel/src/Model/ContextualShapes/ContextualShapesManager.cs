@@ -8,7 +8,6 @@ using SydaRel.Model.Exceptions;
 using SydaRel.Model.Library.Charts.Contextual;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
-using SydaRel.Properties;
 using SydaRel.ViewModels.ContextualShapes;
 using SydaRel.ViewModels.ContextualShapes.Charts;
 using SydaRel.Views.ContextualShapes;

@@ -6,7 +6,6 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Shapes;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
-using SydaRel.Model.Shapes;
 using TextRangeExtensions = ZaltaVan.Model.Office.TextRangeExtensions;
 
 namespace SydaRel.Model.FileTemplates

@@ -10,14 +10,13 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.Managers;
 using SydaRel.Views;
 using SydaRel.Views.Content;
-using SydaRel.Views.Files;
 using SydaRel.Views.Organize;
 using SydaRel.ViewModels;
 using System;
 using PuCommon.Model;
 using PuCommon.Model.Notifications;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using PuCommon.Model.Helpers;
 
 namespace SydaRel.Model.Helpers

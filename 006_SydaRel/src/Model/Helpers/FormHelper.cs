@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SydaRel.Model.Constants;
 
 namespace SydaRel.Model.Helpers
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using SydaRel.Model.Constants;
 using PuOfficeComWrapper.Ppt.Extensions;
 using Slide = PuOfficeComWrapper.Ppt.IPptSlide;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;

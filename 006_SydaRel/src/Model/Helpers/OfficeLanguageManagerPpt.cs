@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Languages;
 using ZaltaVan.Model.UserSettings;
 
 namespace SydaRel.Model.Helpers
@@ -23,7 +24,7 @@ namespace SydaRel.Model.Helpers
         /// Triggers the language code change.
         /// Reinitialize the UserSettingsManager.
         /// </summary>
-        protected override void TriggerLanguageCodeChange()
+        protected override void TriggerLanguageCodeChange(string languageCode)
         {
             // Reloads the user settings whenever the interface language changes, so that settings
             // depending on the language are read again.

@@ -25,7 +25,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.License;
-using SydaRel.Model.Constants;
 using SydaRel.Model.Languages;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.UserSettings;

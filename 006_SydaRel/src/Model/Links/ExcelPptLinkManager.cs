@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
-using SydaRel.Model.ExcelApi;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Links;
-using SydaRel.Model.ExcelApi;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 

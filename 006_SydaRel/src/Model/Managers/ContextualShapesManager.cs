@@ -17,7 +17,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 
 namespace SydaRel.Model.Managers

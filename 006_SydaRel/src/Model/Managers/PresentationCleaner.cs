@@ -11,7 +11,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Views.Clean;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;

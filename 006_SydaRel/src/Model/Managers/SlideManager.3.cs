@@ -22,7 +22,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;

@@ -27,7 +27,7 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;

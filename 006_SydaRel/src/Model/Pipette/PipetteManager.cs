@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Ppt;
-using SydaRel.Settings;
 
 namespace SydaRel.Model.Pipette
 {

@@ -3,7 +3,6 @@ using ZaltaVan.ViewModels.Pipette;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Pipette;
-using SydaRel.ViewModels.Pipette;
 
 namespace SydaRel.Model.Services
 {

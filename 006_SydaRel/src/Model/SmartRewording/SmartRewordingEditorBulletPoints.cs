@@ -1,5 +1,4 @@
 using ZaltaVan.Model.FeatureUsages;
-using SydaRel.Ribbon;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 

@@ -9,7 +9,6 @@ using ZaltaVan.Model.PowerPoint.PowerPointPackages;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.OpenXml;
-using SydaRel.Model.Tombstones.SingleLayout;
 using SydaRel.ViewModels.Library.Tombstones;
 using SharpCompress;
 using ExceptionHandler = ZaltaVan.Model.ExceptionHandler;

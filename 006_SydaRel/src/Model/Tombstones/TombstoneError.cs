@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls;
 using SydaRel.Model.Interfaces;
-using SydaRel.Model.Serialization;
 
 namespace SydaRel.Model.Tombstones
 {

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
-using SydaRel.Model.Serialization;
-using SydaRel.ViewModels.Library.Tombstones.SharedTombstones.PptTombstones;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;

@@ -10,7 +10,7 @@ using SydaRel.Model.Managers;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Resources;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Helpers;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;

@@ -1,6 +1,3 @@
-using SydaRel.Helpers;
-using SydaRel.ViewModels.Agenda.Base;
-using SydaRel.ViewModels.Help;
 using PuCommon.Model.FloatingToolbar;
 using PuTranslations;
 using System.Collections.ObjectModel;

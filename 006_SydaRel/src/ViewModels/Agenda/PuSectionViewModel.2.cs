@@ -1,8 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Services;
 using PowerUser.Office;
-using SydaRel.Models;
-using SydaRel.Views.Tiles;
 using System;
 using System.Windows;
 

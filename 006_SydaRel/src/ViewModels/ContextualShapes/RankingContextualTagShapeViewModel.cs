@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.ContextualShapes;
-using SydaRel.Tools;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;

@@ -2,7 +2,6 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Helpers;
-using SydaRel.ViewModels.Base;
 using SydaRel.ViewModels.ContextualShapes;
 using PuTranslations.Properties;
 using System;

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using SydaRel.Model;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Interfaces;
 
 namespace SydaRel.ViewModels.DesignTime

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.ViewModels.Common;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
 

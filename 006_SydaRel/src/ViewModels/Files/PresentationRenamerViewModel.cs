@@ -1,9 +1,7 @@
 using ZaltaVan.Model.PptSaveAndSend.PresentationNamer;
 using ZaltaVan.Model.TabExplorer;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.PowerPointPresentations;
 using SydaRel.Model.UserSettings;
-using SydaRel.ViewModels.SaveAndSend.PresentationNaming;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;

@@ -7,7 +7,6 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
 using System;

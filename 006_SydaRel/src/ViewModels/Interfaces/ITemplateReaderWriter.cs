@@ -3,7 +3,6 @@ using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Model.Preferences;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.Wrappers;
 using System.Collections.Generic;
 
 namespace SydaRel.ViewModels.Interfaces

@@ -25,7 +25,6 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.Library;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

@@ -21,7 +21,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SydaRel.Model.Interfaces.Services;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

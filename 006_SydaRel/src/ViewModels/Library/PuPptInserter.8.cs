@@ -20,7 +20,6 @@ using PuCommon.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 
 namespace SydaRel.ViewModels.Library

@@ -18,7 +18,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
-using SydaRel.Model.Ppt;
 using SydaRel.Views.Library;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;

@@ -35,7 +35,6 @@ using SydaRel.Model.Layouts;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
 using SydaRel.Views.Library.Shapes;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;

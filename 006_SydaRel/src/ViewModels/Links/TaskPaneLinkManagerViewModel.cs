@@ -11,7 +11,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Links;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.ViewModels.Interfaces;
-using SydaRel.Model.Extensions;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Links;

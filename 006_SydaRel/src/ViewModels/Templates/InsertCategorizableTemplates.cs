@@ -13,7 +13,6 @@ using SydaRel.ViewModels.Interfaces;
 using SydaRel.Model;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Helpers;
-using SydaRel.ViewModels.Application;
 using SydaRel.Model.Managers;
 
 namespace SydaRel.ViewModels.Templates

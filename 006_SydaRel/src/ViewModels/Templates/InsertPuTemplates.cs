@@ -2,7 +2,6 @@ using System;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Managers;
-using SydaRel.ViewModels.Ribbon.Templates;
 
 namespace SydaRel.ViewModels.Templates
 {

@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.FeatureUsages;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.Ribbon;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Interfaces;
 using PuCommon.Model.Coloring;

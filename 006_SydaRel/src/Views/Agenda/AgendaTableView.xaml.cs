@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using SydaRel.Model;
-using SydaRel.Utils.Enum;
-using SydaRel.ViewModels.Agenda.TableOfContent;
 using PuCommon.Model.Contracts;
 using PuCommon.Utils;
 using PuCommon.Views.Agenda;

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using SydaRel.Utils.Enum;
 using PuCommon.Model.Contracts;
 using System.Windows;
 using System.Windows.Controls;

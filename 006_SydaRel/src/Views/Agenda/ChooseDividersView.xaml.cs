@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts;
-using SydaRel.ViewModels.Agenda.Dividers;
 using PuCommon.Model.Resources;
 
 namespace SydaRel.Views.Agenda

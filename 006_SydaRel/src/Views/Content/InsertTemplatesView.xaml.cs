@@ -10,7 +10,6 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model;
 using SydaRel.ViewModels;
 using SydaRel.ViewModels.Templates;
-using SydaRel.Views.Common;
 
 namespace SydaRel.Views.Content
 {

@@ -3,7 +3,6 @@ using PowerUser.Shell.Cache;
 using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.Interfaces;
-using SydaRel.ViewModels.Shapes;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using PuCommon.Messengers;

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using SydaRel.Services;
 using SydaRel.ViewModels.ContextualShapes;
 using PuCommon;
 using PuCommon.Properties;

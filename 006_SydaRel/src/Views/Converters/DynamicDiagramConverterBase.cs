@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using ZaltaVan.ViewModels.Images;
-using SydaRel.Views.Common;
 
 namespace SydaRel.Views.Converters
 {

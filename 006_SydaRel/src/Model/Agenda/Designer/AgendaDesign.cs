@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using SydaRel.Model.Agenda.Designer.Exceptions;
 using PuCommon.Model.Serialization;
 
 namespace SydaRel.Model.Agenda.Designer;

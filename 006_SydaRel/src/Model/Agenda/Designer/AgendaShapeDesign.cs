@@ -3,8 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using Newtonsoft.Json;
-using SydaRel.Model.Agenda.Helpers;
-using SydaRel.Model.Agenda.SectionNumberArgs;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.EnumsConversion;

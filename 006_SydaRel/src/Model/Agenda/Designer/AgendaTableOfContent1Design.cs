@@ -1,10 +1,7 @@
 using System;
 using System.Windows;
 using Newtonsoft.Json;
-using SydaRel.Model.Agenda.DividerSection;
-using SydaRel.Model.Agenda.Helpers;
 using SydaRel.Model.Agenda.TableOfContent;
-using SydaRel.View.Agenda.Designer.Content;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 

@@ -1,5 +1,4 @@
 using SydaRel.Model.Analyzer;
-using SydaRel.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Ppt;

@@ -2,10 +2,6 @@ using System.ComponentModel;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
-using SydaRel.Properties;
-using SydaRel.ViewModels.Buttonless.Agenda;
-using SydaRel.Views.Interfaces.Agenda.Designer;
-using SydaRel.Views.Interfaces.Agenda.SectionsManager;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

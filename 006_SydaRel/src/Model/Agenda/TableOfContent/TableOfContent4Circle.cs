@@ -5,7 +5,6 @@ using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;
 using SydaRel.ViewModels.Agenda;
-using SydaRel.Views.Dialogs;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using IOfficeColorManager = PuOfficeComWrapper.Office.IOfficeColorManager;

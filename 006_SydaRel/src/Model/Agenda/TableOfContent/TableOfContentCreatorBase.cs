@@ -1,6 +1,5 @@
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.COM;
-using SydaRel.Model.Design.DesignElements;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;
 using SydaRel.ViewModels.Agenda;

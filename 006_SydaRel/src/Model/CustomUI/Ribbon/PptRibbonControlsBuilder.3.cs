@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
-using SydaRel.Properties;
 using PuCommon.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;

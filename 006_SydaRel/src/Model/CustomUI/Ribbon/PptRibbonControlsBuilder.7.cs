@@ -4,7 +4,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.UserSettings;
-using SydaRel.Extensions;
 using SydaRel.Model.COM;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
 

@@ -18,7 +18,6 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.Languages;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Enums;
-using SydaRel.Properties;
 using ZaltaVan.Model.CustomUI.Model.Controls;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;

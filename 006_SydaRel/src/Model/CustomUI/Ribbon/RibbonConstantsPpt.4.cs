@@ -34,15 +34,12 @@ using ZaltaVan.Model.PowerPoint.Slides;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.Translations;
 using ZaltaVan.Model.Search;
-using SydaRel.Model.CustomUI.Artifacts.Managers;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
-using SydaRel.Model.Presentations;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.Languages;
 using ZaltaVan.Model.CustomUI.Controls;
 using Button = ZaltaVan.Model.CustomUI.Controls.Button;
 using Group = ZaltaVan.Model.CustomUI.Controls.Group;
-using SydaRel.Model.CustomUI.Ribbon.CommandHandlers;
 using ZaltaVan.Model.PowerPoint.ShapeStates;
 using ZaltaVan.Model.Utils;
 #if !CONSOLE_TEST

@@ -31,7 +31,6 @@ using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
-using SydaRel.Model.FileDesigns;
 using PuCommon.Model.XlsmAction;
 using ZaltaVan.Model.Library.Tags;
 

@@ -1,8 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
-using SydaRel.Convertors;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.Library.Filters;
-using SydaRel.Model.Library.Filters.LayoutsSupported.Query;
 using SydaRel.ViewModels.Library.Tombstones;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;

@@ -1,4 +1,3 @@
-using SydaRel.Properties;
 using System;
 
 namespace SydaRel.Model.Library.Tombstones

@@ -1144,7 +1144,7 @@ namespace SydaRel.ViewModels.Clean.ReplaceColor
             // slide background used in the constructor.
             var themeType = _colorManager.GetThemePalette(ColorBackgroundStyle.WhiteBackground)
                 .IsInTheme(newColor);
-            if (themeType == ThemeColorType.NotATheme)
+            if (themeType == ThemeColorType.None)
             {
                 LogHelper.Trace("Replace color: theme colors tints applied but color not in theme. Color to apply = " + newColor);
                 return newColor;

@@ -1,4 +1,3 @@
-using SydaRel.ViewModels.Agenda.Dividers;
 
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
-using SydaRel.ViewModels.DesignTime.Model;
 
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {

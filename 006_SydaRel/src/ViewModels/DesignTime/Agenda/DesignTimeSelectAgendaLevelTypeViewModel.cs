@@ -1,7 +1,6 @@
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
-using SydaRel.ViewModels.Agenda.SectionNumbers.Organiser;
 
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {

@@ -1,5 +1,4 @@
 using SydaRel.Model.Enums;
-using SydaRel.ViewModels.Content.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

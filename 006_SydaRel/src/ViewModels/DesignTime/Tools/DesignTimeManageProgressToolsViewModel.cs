@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Services;
-using SydaRel.ViewModels.Content.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

@@ -1,4 +1,3 @@
-using SydaRel.ViewModels.Content.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Templates;
-using SydaRel.Preferences.PreferencesManagement;
 using System.Collections.Generic;
 using System.Windows;
 using myModel;

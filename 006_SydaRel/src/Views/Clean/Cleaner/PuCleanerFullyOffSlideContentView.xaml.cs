@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using SydaRel.Model.Clean.Cleaner;
-using SydaRel.Resources;
 
 namespace SydaRel.Views.Clean.Cleaner
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using SydaRel.Model.Clean.Cleaner;
-using SydaRel.Resources;
 using PuCommon;
 
 namespace SydaRel.Views.Clean.Cleaner

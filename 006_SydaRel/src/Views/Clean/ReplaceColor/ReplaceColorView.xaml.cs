@@ -6,7 +6,6 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Services;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
-using SydaRel.Model.Details;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Settings;
 using PuCommon.Model.Notifications;
@@ -14,7 +13,6 @@ using PuTranslations.Properties;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;
 using ZaltaVan.Model.Actions;
-using SydaRel.Model.Colors;
 
 namespace SydaRel.Views.Clean.ReplaceColor
 {

@@ -1,5 +1,4 @@
 using SydaRel.Model.COM;
-using SydaRel.Model.Globals;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Clean.Cleaner.SlideNotes

@@ -1,6 +1,5 @@
 using Microsoft.Office.Core;
 using SydaRel.Model.COM;
-using SydaRel.Model.Globals;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Clean.Cleaner.StrikethroughContent

@@ -2,7 +2,6 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.ViewModels.Clean.Cleaner;
 using ZaltaVan.Model.ViewModels.Clean.Cleaner.Objects;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.Shapes.Clean.Cleaner;
 using SydaRel.ViewModels.Clean.Cleaner;
 using ZaltaVan.Model.Resources;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Interop;
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.Charts;
-using SydaRel.Model.Resources;
 using SydaRel.ViewModels.ContextualShapes.Charts;
 
 namespace SydaRel.ViewModels.DesignTime.ContextualShapes.Charts

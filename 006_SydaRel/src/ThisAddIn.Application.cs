@@ -1,0 +1,12 @@
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+
+namespace SydaRel
+{
+    public sealed partial class ThisAddIn
+    {
+        /// <summary>
+        /// The PowerPoint application, set in Initialize; the legacy screens and view models read it.
+        /// </summary>
+        internal static PowerPoint.Application application;
+    }
+}
