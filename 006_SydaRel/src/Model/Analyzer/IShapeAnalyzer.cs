@@ -1,0 +1,8 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.Analyzer;
+
+internal interface IShapeAnalyzer
+{
+    string GetShapeSignature(PptShape shape);
+}

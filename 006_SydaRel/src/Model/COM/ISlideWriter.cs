@@ -1,0 +1,10 @@
+using SydaRel.Model.Layouts;
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.COM
+{
+    internal interface ISlideWriter
+    {
+        PptShape AddPlaceholderInSelectedSlide(ILayoutPlaceholder placeholder);
+    }
+}

@@ -1,0 +1,9 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.Clean.Cleaner.StickyNotes
+{
+    internal interface IStickyNotesManager
+    {
+        bool TryManageStickyNotes(PuPresentationCleaner presentationCleaner, CleanElement cleanElement, int slideIndex, PptShape pptShape);
+    }
+}

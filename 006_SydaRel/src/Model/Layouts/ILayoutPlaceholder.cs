@@ -1,0 +1,9 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.Layouts
+{
+    internal interface ILayoutPlaceholder
+    {
+        PptShape AddPlaceholder(IViewSlide slide);
+    }
+}
