@@ -30,6 +30,9 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Properties;
 using PptColorHelper = SydaRel.Model.Helpers.OfficeColorHelperPpt;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Languages;
 
 namespace SydaRel.Model
 {

@@ -16,6 +16,8 @@ using PuCommon.Model.Helpers;
 using SydaRel.Model.Services;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 
 namespace SydaRel.Model
 {

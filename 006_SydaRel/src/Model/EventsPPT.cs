@@ -27,6 +27,8 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Common;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 
 namespace SydaRel.Model
 {

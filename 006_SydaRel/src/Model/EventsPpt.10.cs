@@ -14,6 +14,7 @@ using SydaRel.Views.Library;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using ProtectedViewWindow = Microsoft.Office.Interop.PowerPoint.ProtectedViewWindow;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

@@ -9,6 +9,7 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
 using SlideRange = Microsoft.Office.Interop.PowerPoint.SlideRange;
 using Table = Microsoft.Office.Interop.PowerPoint.Table;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

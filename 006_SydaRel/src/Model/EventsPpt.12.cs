@@ -5,6 +5,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

@@ -20,6 +20,7 @@ using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 #pragma warning disable CS8601
 

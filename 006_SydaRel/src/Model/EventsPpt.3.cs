@@ -19,6 +19,7 @@ using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

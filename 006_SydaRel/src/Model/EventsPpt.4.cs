@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 namespace SydaRel.Model
 {
     #region Using directives

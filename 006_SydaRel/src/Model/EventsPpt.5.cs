@@ -22,6 +22,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Ppt.Enums;
 using PuCommon.Model.Enums;
+using PuCommon.Model.Logging;
 
 #endregion
 

@@ -12,6 +12,7 @@ using SydaRel.Model.Managers;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using DataFormat = Microsoft.Office.Interop.PowerPoint.DataFormat;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

@@ -13,6 +13,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using DateTime = System.DateTime;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

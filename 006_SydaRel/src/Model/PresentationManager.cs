@@ -15,6 +15,7 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using NetApp = System.Windows.Forms.Application;
 using System.Windows.Forms;
 using GalaSoft.MvvmLight;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

@@ -36,6 +36,7 @@ using SydaRel.Model.Services;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.FileTemplates;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

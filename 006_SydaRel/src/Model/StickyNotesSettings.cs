@@ -1,5 +1,6 @@
 using SydaRel.Model.Helpers;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model
 {

@@ -10,6 +10,7 @@ using SydaRel.Views.Clean;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model {
     /// <summary>

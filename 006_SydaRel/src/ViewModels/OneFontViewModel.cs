@@ -10,6 +10,7 @@ using System.Linq;
 using System.Windows.Input;
 using GalaSoft.MvvmLight.Command;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels
 {

@@ -25,6 +25,7 @@ using PuCommon.Model.Actions;
 using PuCommon.Model.UserSettings;
 using PuCommon.Model.UserSettings.Resolvers;
 using ZaltaVan.Model.Resources;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels
 {

@@ -13,6 +13,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels
 {

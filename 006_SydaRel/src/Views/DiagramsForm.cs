@@ -17,6 +17,7 @@ using Microsoft.Office.Core;
 using Microsoft.Vbe.Interop;
 using SydaRel.Model;
 using SydaRel.Model.Helpers.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

@@ -7,6 +7,7 @@ using ZaltaVan.Model.Helpers.Enums;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.ViewModels;
+using ZaltaVan.ViewModels;
 
 namespace SydaRel.Views
 {

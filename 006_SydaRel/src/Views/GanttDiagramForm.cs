@@ -12,6 +12,7 @@ using SydaRel.Model;
 using SydaRel.Model.Helpers.Extensions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

@@ -7,6 +7,8 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Interfaces;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
+using SydaRel.ViewModels.Icons;
 
 namespace SydaRel.Views
 {

@@ -4,6 +4,8 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace SydaRel.Views
 {

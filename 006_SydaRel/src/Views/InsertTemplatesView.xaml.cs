@@ -7,6 +7,8 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
+using SydaRel.ViewModels.Templates;
 
 namespace SydaRel.Views
 {

@@ -5,6 +5,7 @@ using SydaRel.ViewModels;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Controls;
 using ZaltaVan.Model.Resources;
+using SydaRel.ViewModels.Languages;
 
 namespace SydaRel.Views
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

@@ -11,6 +11,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SysForms = System.Windows.Forms;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

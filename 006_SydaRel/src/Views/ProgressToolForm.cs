@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model;
 using SydaRel.Model.Enums;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

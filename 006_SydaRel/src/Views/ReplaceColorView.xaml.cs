@@ -5,6 +5,7 @@ using System.Windows;
 using ZaltaVan.Model.CustomUI.Artefacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

@@ -7,6 +7,7 @@ using ZaltaVan.Model.Helpers;
 using SydaRel.Model;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views
 {

@@ -41,6 +41,7 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Actions
 {

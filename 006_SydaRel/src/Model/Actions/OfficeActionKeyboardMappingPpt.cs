@@ -17,6 +17,7 @@ using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Settings;
 using System;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Actions
 {

@@ -28,6 +28,7 @@ using SydaRel.Model.Helpers;
 using ConstantsPpt = SydaRel.Model.Helpers.ConstantsPpt;
 using SydaRel.Model.Interfaces.Services;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Actions
 {

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using ZaltaVan.Model.Actions.Keyboard;
 using PuCommon.Model.Actions;
 using PuCommon.Model.IO;
+using ZaltaVan.Model.UserSettings;
 
 namespace SydaRel.Model.Actions
 {

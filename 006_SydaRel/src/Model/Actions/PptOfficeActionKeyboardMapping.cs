@@ -32,6 +32,7 @@ using SydaRel.Model.SmartRewording;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.ContextualShapes;
 using PuTranslations.Utils.Extensions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

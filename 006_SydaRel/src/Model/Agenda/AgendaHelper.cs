@@ -39,6 +39,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Dialog;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda
 {

@@ -5,6 +5,7 @@ using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Agenda;
 using PuCommon.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Agenda
 {

@@ -9,6 +9,7 @@ using SydaRel.ViewModels.Agenda;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Agenda
 {

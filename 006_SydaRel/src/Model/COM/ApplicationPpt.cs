@@ -14,6 +14,7 @@ using PuCommon.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.COM
 {

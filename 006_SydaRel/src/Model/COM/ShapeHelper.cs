@@ -14,6 +14,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

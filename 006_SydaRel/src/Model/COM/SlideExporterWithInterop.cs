@@ -4,6 +4,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.COM
 {

@@ -41,6 +41,9 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.COM
 {

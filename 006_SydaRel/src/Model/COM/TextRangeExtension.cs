@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Interfaces;
 using PuCommon.Model.Interfaces;
+using PuCommon.Model.Notifications;
 
 namespace SydaRel.Model.COM
 {

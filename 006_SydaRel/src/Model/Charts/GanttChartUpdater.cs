@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Chart = Microsoft.Office.Interop.PowerPoint.Chart;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Charts
 {

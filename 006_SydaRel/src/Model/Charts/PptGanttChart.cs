@@ -15,6 +15,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using Excel = Microsoft.Office.Interop.Excel;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Charts
 {

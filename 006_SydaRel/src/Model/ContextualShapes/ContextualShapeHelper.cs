@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

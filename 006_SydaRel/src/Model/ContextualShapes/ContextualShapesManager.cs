@@ -23,6 +23,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt.Extensions;
 using System;
 using System.Linq;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

@@ -2,6 +2,7 @@ using System.Windows.Media;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using ZaltaVan.Model.Resources;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.ContextualShapes
 {

@@ -8,6 +8,7 @@ using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

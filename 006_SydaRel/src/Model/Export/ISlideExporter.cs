@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.Export
 {

@@ -6,6 +6,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Images;
 using PuOfficeComWrapper.Office;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.Export;
 

@@ -20,6 +20,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.FileTemplates
 {

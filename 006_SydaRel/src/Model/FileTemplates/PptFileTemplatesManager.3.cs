@@ -15,6 +15,7 @@ using ZaltaVan.Model.OpenXml.Packages;
 using PuCommon.Model.FeatureUsages;
 using ZaltaVan.Model.AddIn;
 using SydaRel.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.FileTemplates
 {

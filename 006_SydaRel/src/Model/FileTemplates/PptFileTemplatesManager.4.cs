@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.FileTemplates
 {

@@ -12,6 +12,7 @@ using ZaltaVan.Model.Notifications;
 using SydaRel.Model.Languages;
 using SydaRel.Model.Managers;
 using ZaltaVan.Model.CustomUI.Artefacts;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

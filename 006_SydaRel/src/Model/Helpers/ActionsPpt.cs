@@ -18,6 +18,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

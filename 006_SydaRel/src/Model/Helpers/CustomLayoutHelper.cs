@@ -11,6 +11,7 @@ using System.Linq;
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Core;
 using PuCommon.Model.Enums;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

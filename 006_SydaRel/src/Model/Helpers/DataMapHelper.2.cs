@@ -21,6 +21,8 @@ using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Notifications;
 using Helper = PuCommon.Model.Helpers.Helper;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Helpers
 {

@@ -14,6 +14,8 @@ using ZaltaVan.ViewModels.Library.Maps;
 using SydaRel.Model.Managers;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace SydaRel.Model.Helpers
 {

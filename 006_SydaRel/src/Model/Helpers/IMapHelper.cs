@@ -3,6 +3,8 @@ using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {

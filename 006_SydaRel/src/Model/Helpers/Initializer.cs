@@ -11,6 +11,7 @@ using ZaltaVan.Model;
 using Aspose.Cells;
 using PuCommon.Model;
 using SydaRel.Model.Helpers.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

@@ -5,6 +5,8 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using PuCommon.Model.Logging;
+using SydaRel.Model.Library.Templates;
 
 namespace SydaRel.Model.Helpers
 {

@@ -15,6 +15,8 @@ using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Managers;
 using System;
 using System.Collections.Generic;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace SydaRel.Model.Helpers
 {

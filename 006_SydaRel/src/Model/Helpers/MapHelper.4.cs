@@ -31,6 +31,8 @@ using System.Windows.Media;
 using MessageBox = System.Windows.MessageBox;
 using OfficeRange = Microsoft.Office.Interop.Excel.Range;
 using Point = System.Drawing.Point;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace SydaRel.Model.Helpers
 {

@@ -13,6 +13,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {

@@ -29,6 +29,7 @@ using Core = Microsoft.Office.Core;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Interop.PowerPoint;
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

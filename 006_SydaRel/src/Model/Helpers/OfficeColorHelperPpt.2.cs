@@ -7,6 +7,7 @@ using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Managers;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Helpers
 {

@@ -4,6 +4,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
 using Color = System.Drawing.Color;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Helpers
 {

@@ -25,6 +25,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

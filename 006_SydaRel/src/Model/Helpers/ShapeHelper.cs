@@ -16,6 +16,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.Helpers
 {

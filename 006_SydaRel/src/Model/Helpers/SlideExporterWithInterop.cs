@@ -6,6 +6,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Helpers;
 using powerpoint = Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 
 
 namespace SydaRel.Model.Helpers

@@ -38,6 +38,8 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Path = System.IO.Path;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {

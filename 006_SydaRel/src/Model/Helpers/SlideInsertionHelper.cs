@@ -7,6 +7,7 @@ using SydaRel.Model.UserSettings;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuOfficeComWrapper.Ppt;
 using IPPTLanguageService = SydaRel.Model.Languages.IPptLanguageService;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

@@ -31,6 +31,8 @@ using System.Linq;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using Color = System.Drawing.Color;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Images;
 
 
 namespace SydaRel.Model.Helpers

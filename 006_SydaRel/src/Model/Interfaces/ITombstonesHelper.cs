@@ -5,6 +5,7 @@ using ZaltaVan.ViewModels;
 using SydaRel.Model.Tombstones;
 using SydaRel.ViewModels.Library.Tombstones;
 using SydaRel.ViewModels.Tombstones;
+using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.Model.Interfaces
 {

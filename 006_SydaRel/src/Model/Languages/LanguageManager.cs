@@ -16,6 +16,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Languages
 {

@@ -4,6 +4,7 @@ using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Inserter;
 using SydaRel.Model.Library.Templates;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Library;
 
 namespace SydaRel.Model.Library;
 

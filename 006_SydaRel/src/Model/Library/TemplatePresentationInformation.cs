@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SydaRel.Model.Library.Templates;
 
 namespace SydaRel.Model.Library
 {

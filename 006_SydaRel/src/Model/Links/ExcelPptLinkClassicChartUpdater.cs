@@ -5,6 +5,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using System.Collections.Generic;
 using exPpt = Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

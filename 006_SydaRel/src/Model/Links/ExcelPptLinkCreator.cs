@@ -22,6 +22,8 @@ using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

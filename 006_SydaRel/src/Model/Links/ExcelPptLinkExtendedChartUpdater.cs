@@ -1,3 +1,6 @@
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using ZaltaVan.Model.Links;
 namespace SydaRel.Model.Links
 {
     using Microsoft.Office.Interop.Excel;

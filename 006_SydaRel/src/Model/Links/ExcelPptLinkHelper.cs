@@ -25,6 +25,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Factories;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Links
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

@@ -2,6 +2,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;
 using PuCommon.Model.Contracts;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Links
 {

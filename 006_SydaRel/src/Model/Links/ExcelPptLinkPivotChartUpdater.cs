@@ -2,6 +2,7 @@ using ZaltaVan.Model.Links;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using System;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

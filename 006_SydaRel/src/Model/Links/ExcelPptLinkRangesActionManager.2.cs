@@ -12,6 +12,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.UserSettings;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Links
 {

@@ -28,6 +28,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
+using ZaltaVan.Model.COM.Ppt;
 
 namespace SydaRel.Model.Links
 {

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Links;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

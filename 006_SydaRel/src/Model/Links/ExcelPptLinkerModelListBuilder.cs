@@ -9,6 +9,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using Button = System.Windows.Forms.Button;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Links
 {

@@ -9,6 +9,7 @@ using SydaRel.Model.Managers;
 using SydaRel.Model.Pipette;
 using SydaRel.ViewModels.Clean;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Links
 {

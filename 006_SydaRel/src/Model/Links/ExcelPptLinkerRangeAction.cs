@@ -10,6 +10,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Links
 {

@@ -13,6 +13,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.Links
 {

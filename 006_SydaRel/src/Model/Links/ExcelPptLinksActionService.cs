@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Links
 {

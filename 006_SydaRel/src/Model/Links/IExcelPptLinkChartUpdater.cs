@@ -1,4 +1,6 @@
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
+using ZaltaVan.Model.Links;
 
 namespace SydaRel.Model.Links
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Links
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -9,6 +9,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers {
 

@@ -15,6 +15,7 @@ using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

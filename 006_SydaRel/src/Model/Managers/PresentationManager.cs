@@ -31,6 +31,7 @@ using ZaltaVan.Views;
 using PuCommon.Views.Colors;
 using MessageBox = System.Windows.Forms.MessageBox;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -56,6 +56,7 @@ using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
 using SlideRange = Microsoft.Office.Interop.PowerPoint.SlideRange;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -32,6 +32,7 @@ using SydaRel.Views.Content;
 using SydaRel.Views.Content.Tools;
 using SydaRel.Model.Helpers.Extensions;
 using Excel = Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

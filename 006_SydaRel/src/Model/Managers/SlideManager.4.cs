@@ -32,6 +32,7 @@ using ZaltaVan.Views;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
 using Window = System.Windows.Window;
+using PuCommon.Model.Logging;
 
 #endregion
 

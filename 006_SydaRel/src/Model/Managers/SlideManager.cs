@@ -5,6 +5,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Managers
 {

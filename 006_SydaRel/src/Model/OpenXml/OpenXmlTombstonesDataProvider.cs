@@ -11,6 +11,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ExcelNumberFormat;
 using SydaRel.Model.Enums;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.OpenXml
 {

@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Interfaces.Services;
+using PuOfficeComWrapper.Office;
 namespace SydaRel.Model.Organize
 {
     using System;

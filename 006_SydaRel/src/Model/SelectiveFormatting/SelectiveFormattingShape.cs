@@ -7,6 +7,7 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.SelectiveFormatting
 {

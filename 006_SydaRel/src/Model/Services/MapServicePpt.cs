@@ -10,6 +10,8 @@ using ZaltaVan.ViewModels.Library.Maps;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
+using ZaltaVan.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Services
 {

@@ -5,6 +5,8 @@ using SydaRel.Model.ShapeAction.Groups;
 using SydaRel.Model.ShapeAction.SmartArts;
 using SydaRel.Model.ShapeAction.Tables;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 
 namespace SydaRel.Model.ShapeAction
 {

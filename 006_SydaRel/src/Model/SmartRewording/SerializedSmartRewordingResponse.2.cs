@@ -1,4 +1,5 @@
 using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Serialization;
 
 namespace SydaRel.Model.SmartRewording
 {

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Serialization;
 
 namespace SydaRel.Model.SmartRewording
 {

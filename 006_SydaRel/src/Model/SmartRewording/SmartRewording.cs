@@ -10,6 +10,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using SharpCompress;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.SmartRewording
 {

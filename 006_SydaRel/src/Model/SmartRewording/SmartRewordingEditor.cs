@@ -1,3 +1,4 @@
+using PuCommon.Model.Notifications;
 namespace SydaRel.Model.SmartRewording;
 
 /// <summary>

@@ -1,6 +1,10 @@
 using ZaltaVan.Model.FeatureUsages;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces.Services;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.SmartRewording;
 

@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Notifications;
 namespace SydaRel.Model.SmartRewording;
 
 /// <summary>

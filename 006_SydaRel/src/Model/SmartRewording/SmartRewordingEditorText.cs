@@ -1,4 +1,7 @@
 using ZaltaVan.Model.FeatureUsages;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Notifications;
 
 namespace SydaRel.Model.SmartRewording;
 

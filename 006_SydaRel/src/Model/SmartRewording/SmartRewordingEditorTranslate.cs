@@ -1,6 +1,9 @@
 using ZaltaVan.Model.Localization;
 using SydaRel.Model.Languages;
 using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Ppt;
+using PuCommon.Model.Notifications;
 
 namespace SydaRel.Model.SmartRewording;
 

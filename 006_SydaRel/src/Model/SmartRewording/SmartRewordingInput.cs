@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Ppt;
 namespace SydaRel.Model.SmartRewording;
 
 /// <summary>

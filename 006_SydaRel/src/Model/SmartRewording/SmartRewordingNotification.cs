@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Notifications;
 namespace SydaRel.Model.SmartRewording;
 
 internal class SmartRewordingNotification

@@ -33,6 +33,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using EventHandler = System.EventHandler;
+using ZaltaVan.Model.Helpers;
 
 namespace SydaRel.Model.TaskPanes
 {

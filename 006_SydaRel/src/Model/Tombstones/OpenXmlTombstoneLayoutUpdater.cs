@@ -17,6 +17,8 @@ using FileHelper = PuCommon.Model.Helpers.FileHelper;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
 using Path = System.IO.Path;
 using TempFileHelper = PuCommon.Model.Helpers.TempFileHelper;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Tombstones
 {

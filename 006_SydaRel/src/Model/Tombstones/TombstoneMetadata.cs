@@ -5,6 +5,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using Path = System.IO.Path;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Tombstones
 {

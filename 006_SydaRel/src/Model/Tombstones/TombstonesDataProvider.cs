@@ -12,6 +12,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Tombstones
 {

@@ -18,6 +18,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Versions.Office.PU;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.TableOfContent;
+using ZaltaVan.Model.Helpers;
 
 namespace SydaRel.Model.UserSettings
 {

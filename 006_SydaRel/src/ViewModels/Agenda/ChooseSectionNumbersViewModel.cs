@@ -14,6 +14,7 @@ using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Helpers;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Agenda
 {

@@ -43,6 +43,7 @@ using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Exception = System.Exception;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Agenda
 {

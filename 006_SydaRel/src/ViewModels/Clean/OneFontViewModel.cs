@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Clean
 {

@@ -24,6 +24,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Clean
 {

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.Clean
 {
     using System.Windows.Input;

@@ -24,6 +24,8 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
+using SydaRel.ViewModels.Clean.ReplaceColor;
 
 namespace SydaRel.ViewModels.Clean
 {

@@ -9,6 +9,7 @@ using PuOfficeComWrapper.Ppt.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
+using ZaltaVan.Model;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes;
 

@@ -29,6 +29,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -5,6 +5,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Helpers;
 using System;
 using System.Windows.Input;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -11,6 +11,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -24,6 +24,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Resources;
 using RowDetail = SydaRel.Model.Library.Shapes.PyramidDynamicDiagram.RowDetail;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows.Media;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

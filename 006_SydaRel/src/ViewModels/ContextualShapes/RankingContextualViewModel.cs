@@ -14,6 +14,8 @@ using PuCommon.Model.Extension;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

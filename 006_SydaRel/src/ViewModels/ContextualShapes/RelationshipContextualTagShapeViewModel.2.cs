@@ -7,6 +7,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -13,6 +13,7 @@ using PppShape = Microsoft.Office.Interop.PowerPoint.Shape;
 using PppSlide = Microsoft.Office.Interop.PowerPoint.Slide;
 using PppSelection = Microsoft.Office.Interop.PowerPoint.Selection;
 using SydaRel.Model.ContextualShapes;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

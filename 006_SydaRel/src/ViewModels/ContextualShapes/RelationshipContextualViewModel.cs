@@ -8,6 +8,7 @@ using SydaRel.Model.Managers;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

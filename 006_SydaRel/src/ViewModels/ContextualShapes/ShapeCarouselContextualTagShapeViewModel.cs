@@ -17,6 +17,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Media;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

@@ -4,6 +4,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

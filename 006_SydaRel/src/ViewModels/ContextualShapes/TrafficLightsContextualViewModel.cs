@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.ContextualShapes
 {
     using System.Windows;

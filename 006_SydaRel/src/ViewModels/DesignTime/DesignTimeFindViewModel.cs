@@ -2,6 +2,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using SydaRel.Model;
 using SydaRel.ViewModels.Interfaces;
+using ZaltaVan.ViewModels;
 
 namespace SydaRel.ViewModels.DesignTime
 {

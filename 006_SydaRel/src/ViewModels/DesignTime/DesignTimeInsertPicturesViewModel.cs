@@ -4,6 +4,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.ViewModels.Common;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
+using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace SydaRel.ViewModels.DesignTime
 {

@@ -1,4 +1,5 @@
 using ZaltaVan.ViewModels.DesignTime;
+using SydaRel.ViewModels.Languages;
 
 namespace SydaRel.ViewModels.DesignTime
 {

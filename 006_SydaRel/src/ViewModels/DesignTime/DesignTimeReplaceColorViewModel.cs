@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using ZaltaVan.Model;
 using SydaRel.ViewModels.Interfaces;
+using SydaRel.ViewModels.Clean.ReplaceColor;
 
 namespace SydaRel.ViewModels.DesignTime
 {

@@ -11,6 +11,9 @@ using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.Views.Helpers;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model;
+using SydaRel.ViewModels.Templates;
 
 namespace SydaRel.ViewModels.Icons
 {

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Icons
 {

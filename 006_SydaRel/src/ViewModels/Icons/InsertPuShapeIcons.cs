@@ -12,6 +12,7 @@ using SydaRel.ViewModels.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Icons
 {

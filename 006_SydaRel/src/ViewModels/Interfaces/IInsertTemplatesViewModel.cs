@@ -3,6 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
 using System.Windows.Media;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.ViewModels.Interfaces
 {

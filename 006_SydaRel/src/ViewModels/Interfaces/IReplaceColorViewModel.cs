@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using ZaltaVan.ViewModels.Interfaces;
 using SydaRel.ViewModels;
+using SydaRel.ViewModels.Clean.ReplaceColor;
 
 namespace SydaRel.ViewModels.Interfaces
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -17,6 +17,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -41,6 +41,7 @@ using PuTranslations.Properties;
 using Application = System.Windows.Forms.Application;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ShapeRange = Microsoft.Office.Interop.PowerPoint.ShapeRange;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library {
     internal partial class PuPptInserter : OfficeInserter, IPptInserter {

@@ -37,6 +37,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using SelectionExtension = SydaRel.Model.Helpers.Extensions.SelectionExtension;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -37,6 +37,7 @@ using Point = System.Drawing.Point;
 using PuTranslations = PuTranslations.Properties.Translations;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ZaltaVan.Model.Maps;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

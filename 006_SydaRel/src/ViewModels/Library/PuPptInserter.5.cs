@@ -29,6 +29,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

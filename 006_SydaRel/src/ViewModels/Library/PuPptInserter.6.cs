@@ -34,6 +34,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -26,6 +26,7 @@ using PuCommon.Properties;
 using ZaltaVan.Views.Library.Pictures;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.Views.Library.Icons;
+using PuCommon.Model.Logging;
 
 
 namespace SydaRel.ViewModels.Library

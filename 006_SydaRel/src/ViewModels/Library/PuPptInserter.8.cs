@@ -21,6 +21,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SydaRel.Views.Library.Tombstones;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

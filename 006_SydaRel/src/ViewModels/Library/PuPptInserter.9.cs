@@ -26,6 +26,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using PuCommon.Model;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

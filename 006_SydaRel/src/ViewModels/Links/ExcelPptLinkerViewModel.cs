@@ -10,6 +10,7 @@ using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.Links;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {

@@ -16,6 +16,7 @@ using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.ViewModels.Links
 {

@@ -14,6 +14,7 @@ using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Links;
 internal partial class ExcelTextAndRangeLinkSelectorViewModel

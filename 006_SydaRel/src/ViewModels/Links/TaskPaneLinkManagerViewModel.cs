@@ -25,6 +25,7 @@ using PuCommon.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using Color = System.Drawing.Color;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Links
 {

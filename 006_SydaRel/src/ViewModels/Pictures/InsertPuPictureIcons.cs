@@ -7,6 +7,7 @@ using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
 using System;
 using System.Collections.Generic;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Pictures
 {

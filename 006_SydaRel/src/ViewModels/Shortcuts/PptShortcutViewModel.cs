@@ -5,6 +5,7 @@ using ZaltaVan.ViewModels.Shortcuts;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using Shortcut = ZaltaVan.Model.Shortcuts.Shortcut;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.ViewModels.Shortcuts
 {

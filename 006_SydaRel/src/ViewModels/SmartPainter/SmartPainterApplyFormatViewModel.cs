@@ -27,6 +27,7 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
 using ZaltaVan.ViewModels.Interfaces;
 using Notification = PuCommon.Model.Notifications.Notification;
+using ZaltaVan.Model.Interfaces.Services;
 
 // ReSharper disable once CheckNamespace
 

@@ -14,6 +14,7 @@ using SydaRel.Model;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Managers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

@@ -9,6 +9,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.SharedLibraries;
 using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

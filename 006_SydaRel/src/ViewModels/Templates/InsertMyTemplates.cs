@@ -16,6 +16,8 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Interfaces;
 using Task = System.Threading.Tasks.Task;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.ViewModels.Templates
 {

@@ -2,6 +2,7 @@ using System;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Managers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

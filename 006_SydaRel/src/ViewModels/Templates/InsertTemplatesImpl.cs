@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Helpers;
 using PuImage = ZaltaVan.Model.PuImage;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

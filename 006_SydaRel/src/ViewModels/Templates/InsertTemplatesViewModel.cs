@@ -15,6 +15,9 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Images;
+using SydaRel.ViewModels.Library.Templates;
 
 namespace SydaRel.ViewModels.Templates
 {

@@ -5,6 +5,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using SydaRel.ViewModels.Interfaces;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

@@ -11,6 +11,7 @@ using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.ViewModels.Interfaces;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Tools
 {

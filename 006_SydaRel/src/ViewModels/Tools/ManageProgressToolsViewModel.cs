@@ -27,6 +27,7 @@ using GalaSoft.MvvmLight;
 using Microsoft.Office.Interop.PowerPoint;
 
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Tools
 {

@@ -22,6 +22,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Media.Imaging;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Tools
 {

@@ -21,6 +21,7 @@ using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using MsoAutoShapeType = Microsoft.Office.Core.MsoAutoShapeType;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Vbe = Microsoft.Vbe.Interop;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.Content
 {

@@ -16,6 +16,7 @@ using SydaRel.Model.Helpers;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Logging;
 
 
 

@@ -8,6 +8,7 @@ using ZaltaVan.Views.Common;
 using SydaRel.Model;
 using SydaRel.ViewModels.Content;
 using Control = System.Windows.Controls.Control;
+using ZaltaVan.ViewModels.Library.Maps;
 
 namespace SydaRel.Views.Content
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.Model;
 using SydaRel.ViewModels.Content;
+using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace SydaRel.Views.Content
 {

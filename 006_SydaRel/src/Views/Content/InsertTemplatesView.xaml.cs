@@ -10,6 +10,7 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model;
 using SydaRel.ViewModels;
 using SydaRel.ViewModels.Templates;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.Content
 {

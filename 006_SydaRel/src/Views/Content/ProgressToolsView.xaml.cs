@@ -1,3 +1,4 @@
+using ZaltaVan.Views.Common;
 namespace SydaRel.Views.Content
 {
     using System.Windows;

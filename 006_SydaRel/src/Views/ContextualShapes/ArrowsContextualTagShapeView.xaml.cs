@@ -17,6 +17,7 @@ using PuCommon.Model.Screens;
 using System.Windows.Media.Animation;
 using PuTranslations.ResourcesManager;
 using ZaltaVan.Model.Constants;
+using ZaltaVan.Model.Interfaces.Services;
 
 
 namespace SydaRel.Views.ContextualShapes

@@ -5,6 +5,7 @@ using PuCommon.Model.Helpers;
 using SydaRel.Model.Helpers;
 using Microsoft.Office.Interop.PowerPoint;
 using ShapeExtension = SydaRel.Model.Helpers.Extensions.ShapeExtension;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.ContextualShapes
 {

@@ -5,6 +5,7 @@ using PuCommon.Model.Screens;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes
 {

@@ -10,6 +10,7 @@ using ZaltaVan.Views.Controls;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Constants;
+using ZaltaVan.Model.Interfaces.Services;
 
 
 namespace SydaRel.Views.ContextualShapes

@@ -12,6 +12,7 @@ using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Screens;
 using System.Windows.Controls;
 using PuCommon.WindowsManagement;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes
 {

@@ -11,6 +11,7 @@ using ZaltaVan.Views.Controls;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Screens;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes
 {

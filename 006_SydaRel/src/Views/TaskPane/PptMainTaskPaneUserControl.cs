@@ -32,6 +32,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using UserControl = System.Windows.Forms.UserControl;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.TaskPane
 {

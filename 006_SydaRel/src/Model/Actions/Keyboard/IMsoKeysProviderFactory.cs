@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Actions.Keyboard;
 using System.Security.Cryptography;
+using PuCommon.Model.Actions;
 
 namespace SydaRel.Model.Actions.Keyboard
 {

@@ -1,4 +1,5 @@
 using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Agenda.Designer;
 
 namespace SydaRel.Model.Agenda.Breadcrumb
 {

@@ -3,6 +3,7 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using System;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer
 {

@@ -1,6 +1,7 @@
 using SydaRel.Model.Agenda.Designer;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer
 {

@@ -5,6 +5,7 @@ using PuCommon.Model.Scientific;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer
 {

@@ -5,6 +5,7 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 using SydaRel.Model.Agenda.Breadcrumb;
 using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer
 {

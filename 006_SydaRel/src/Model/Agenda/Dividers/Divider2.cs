@@ -4,6 +4,7 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Managers;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Agenda.Dividers
 {

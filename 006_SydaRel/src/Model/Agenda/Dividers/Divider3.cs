@@ -3,6 +3,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Managers;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Agenda.Dividers
 {

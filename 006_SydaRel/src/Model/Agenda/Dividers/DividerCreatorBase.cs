@@ -13,6 +13,8 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Agenda.Dividers
 {

@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Agenda.Dividers
 {

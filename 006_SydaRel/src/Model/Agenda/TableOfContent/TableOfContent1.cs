@@ -5,6 +5,7 @@ using SydaRel.ViewModels.Agenda;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

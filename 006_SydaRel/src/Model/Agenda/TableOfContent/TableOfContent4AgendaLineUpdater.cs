@@ -4,6 +4,7 @@ using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Scientific.Geometry;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Scientific.Geometry;
 
 
 namespace SydaRel.Model.Agenda.TableOfContent

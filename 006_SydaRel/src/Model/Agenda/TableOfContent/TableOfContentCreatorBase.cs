@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Microsoft.Office.Core;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

@@ -5,6 +5,7 @@ using SydaRel.ViewModels.Agenda;
 using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using System.ComponentModel;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

@@ -7,6 +7,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Agenda;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

@@ -2,6 +2,7 @@ using System;
 using ZaltaVan.Model.Formulas;
 using ZaltaVan.Model.Links;
 using PuOfficeComWrapper.Excel.Extensions;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.COM.Extensions
 {

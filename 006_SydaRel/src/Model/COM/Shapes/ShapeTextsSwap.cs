@@ -8,6 +8,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.COM.Shapes
 {

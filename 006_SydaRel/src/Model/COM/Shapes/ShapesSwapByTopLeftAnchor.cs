@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.COM.Shapes
 {

@@ -7,6 +7,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.COM.Shapes
 {

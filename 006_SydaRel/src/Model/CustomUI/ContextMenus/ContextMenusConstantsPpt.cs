@@ -34,6 +34,7 @@ using System;
 using System.Collections.Generic;
 using Action = System.Action;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.CustomUI.ContextMenus
 {

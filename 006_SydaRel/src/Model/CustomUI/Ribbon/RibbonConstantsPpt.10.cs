@@ -8,6 +8,7 @@ using SydaRel.Model.Helpers;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.CustomUI.Ribbon
 {

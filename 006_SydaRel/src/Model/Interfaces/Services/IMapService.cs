@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
+using ZaltaVan.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Interfaces.Services
 {

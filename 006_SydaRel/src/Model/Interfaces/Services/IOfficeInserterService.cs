@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Library;
 namespace SydaRel.Model.Interfaces.Services
 {
     #region using

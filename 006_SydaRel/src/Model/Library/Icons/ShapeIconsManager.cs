@@ -7,6 +7,7 @@ using ZaltaVan.Model.FeatureUsages;
 using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Library.Icons
 {

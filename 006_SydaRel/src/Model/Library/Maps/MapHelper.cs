@@ -33,6 +33,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PuCommon.Model.XlsmAction;
 using ZaltaVan.Model.Library.Tags;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Library.Maps
 {

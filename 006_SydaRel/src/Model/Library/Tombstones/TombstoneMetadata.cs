@@ -1,5 +1,6 @@
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Sizes;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Library.Tombstones
 {

@@ -32,6 +32,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Library.Tombstones
 {

@@ -11,6 +11,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Links.Cells
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using SydaRel.Model.Enums;
 using PuCommon;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Pipette.Properties {
 

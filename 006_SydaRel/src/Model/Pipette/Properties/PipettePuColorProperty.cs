@@ -1,6 +1,7 @@
 using SydaRel.Model.Enums;
 using PuCommon;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Pipette.Properties {
     /// <summary>

@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.ShapeAction.Charts
 {

@@ -1,4 +1,5 @@
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 
 namespace SydaRel.Model.ShapeAction.Tables
 {

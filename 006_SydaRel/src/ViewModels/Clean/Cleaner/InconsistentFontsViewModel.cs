@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Clean.Cleaner
 {

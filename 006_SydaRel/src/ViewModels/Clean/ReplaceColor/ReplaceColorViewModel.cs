@@ -37,6 +37,8 @@ using DataLabel = Microsoft.Office.Interop.PowerPoint.DataLabel;
 using ChartBorder = Microsoft.Office.Interop.PowerPoint.ChartBorder;
 using XlAxisType = Microsoft.Office.Interop.PowerPoint.XlAxisType;
 using XlAxisGroup = Microsoft.Office.Interop.PowerPoint.XlAxisGroup;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.COM.Ppt;
 
 #nullable enable
 namespace SydaRel.ViewModels.Clean.ReplaceColor

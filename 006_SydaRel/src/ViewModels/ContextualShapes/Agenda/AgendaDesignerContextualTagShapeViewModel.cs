@@ -16,6 +16,7 @@ using System.Windows.Media;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.ContextualShapes.Agenda
 {

@@ -16,6 +16,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes.Agenda
 {

@@ -16,6 +16,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes.Links
 {

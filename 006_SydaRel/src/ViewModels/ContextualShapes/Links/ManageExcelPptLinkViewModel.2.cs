@@ -32,6 +32,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using SydaRel.Views.Links;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes.Links
 {

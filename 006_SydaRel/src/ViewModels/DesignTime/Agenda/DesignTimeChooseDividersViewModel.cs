@@ -1,4 +1,5 @@
 
+using SydaRel.ViewModels.Agenda;
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {
     /// <summary>

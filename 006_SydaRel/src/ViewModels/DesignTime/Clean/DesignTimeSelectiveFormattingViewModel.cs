@@ -1,4 +1,5 @@
 using SydaRel.ViewModels.Clean;
+using SydaRel.ViewModels.Clean.SelectiveFormatting;
 
 namespace SydaRel.ViewModels.DesignTime.Clean
 {

@@ -1,4 +1,5 @@
 using SydaRel.Model.Enums;
+using SydaRel.ViewModels.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Services;
+using SydaRel.ViewModels.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

@@ -1,4 +1,5 @@
 
+using SydaRel.ViewModels.Tools;
 namespace SydaRel.ViewModels.DesignTime.Tools
 {
     class DesignTimeManageStampsViewModel : ManageStampsViewModel

@@ -9,6 +9,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt.Extensions;
 using System;
 using System.Collections.Generic;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library.Maps
 {

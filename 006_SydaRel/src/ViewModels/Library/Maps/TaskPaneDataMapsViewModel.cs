@@ -20,6 +20,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace SydaRel.ViewModels.Library.Maps
 {

@@ -23,6 +23,7 @@ using ZaltaVan.ViewModels.Preferences.ManageTemplates;
 using PowerUser.Shell.KeyboardAndMouse;
 using PuTranslations.Iso639;
 using ZaltaVan.ViewModels.Newsletters;
+using ZaltaVan.Model.Images;
 
 namespace SydaRel.ViewModels.Library.Templates
 {

@@ -3,6 +3,7 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.ViewModels.Library.Templates
 {

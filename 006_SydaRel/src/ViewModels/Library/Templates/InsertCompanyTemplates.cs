@@ -1,3 +1,8 @@
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.ViewModels.Images;
+using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Download;
+using ZaltaVan.Model.SharedLibraries;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

@@ -1,3 +1,5 @@
+using ZaltaVan.ViewModels.Images;
+using ZaltaVan.Model.Images;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Images;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

@@ -23,6 +23,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.ViewModels.Library.Templates
 {

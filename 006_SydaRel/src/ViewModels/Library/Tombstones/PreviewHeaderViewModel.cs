@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SydaRel.Model.Library.Tombstones;
+using ZaltaVan.Model.Library.Filters;
 
 namespace SydaRel.ViewModels.Library.Tombstones
 {

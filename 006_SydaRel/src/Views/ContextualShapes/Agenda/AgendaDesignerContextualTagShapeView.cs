@@ -8,6 +8,7 @@ using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
+using ZaltaVan.Model.Interfaces.Services;
 
 
 namespace SydaRel.Views.ContextualShapes.Agenda

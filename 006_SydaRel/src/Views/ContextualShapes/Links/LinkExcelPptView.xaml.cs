@@ -6,6 +6,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using SydaRel.Model.COM.Extensions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes.Links
 {

@@ -8,6 +8,7 @@ using ZaltaVan.Views.Controls;
 using PuCommon.Messengers;
 using PuOfficeComWrapper.Office;
 using SydaRel.ViewModels.Library;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes.Links
 {

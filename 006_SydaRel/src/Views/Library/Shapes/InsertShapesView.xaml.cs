@@ -6,6 +6,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.Views.Library;
 using SydaRel.ViewModels.Library.Shapes;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.Library.Shapes
 {

@@ -6,6 +6,7 @@ using PuOfficeComWrapper;
 using PuOfficeComWrapper.Ppt;
 using Point = System.Windows.Point;
 using PuCommon.Model.Scientific.Geometry;
+using ZaltaVan.Model.Scientific.Geometry;
 
 namespace SydaRel.Model.Agenda.TableOfContent.Sections
 {

@@ -5,6 +5,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using System.Collections.Generic;
 using SydaRel.Model.COM;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Clean.Cleaner.Highlights
 {

@@ -11,6 +11,7 @@ using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Collections.Generic;
 using System.Linq;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Clean.Cleaner.LargeMedia
 {

@@ -15,6 +15,9 @@ using PuOfficeComWrapper.Ppt.Extensions;
 using FillFormat = Microsoft.Office.Core.FillFormat;
 using ColorFormat = Microsoft.Office.Core.ColorFormat;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.COM.Ppt;
+using ZaltaVan.Model.COM;
 
 namespace SydaRel.Model.Clean.Cleaner.ReplaceColor
 {

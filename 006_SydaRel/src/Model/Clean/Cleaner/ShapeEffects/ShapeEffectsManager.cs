@@ -2,6 +2,7 @@ using SydaRel.Model.COM;
 using SydaRel.Model.ShapeAction;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Clean.Cleaner.ShapeEffects
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 namespace SydaRel.Model.CustomUI.ContextMenus.Properties
 {

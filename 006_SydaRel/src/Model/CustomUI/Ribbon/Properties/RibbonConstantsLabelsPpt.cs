@@ -4,6 +4,7 @@ using ZaltaVan.Model.Localization;
 using PuCommon.Model;
 using PuCommon.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 namespace SydaRel.Model.CustomUI.Ribbon.Properties
 {

@@ -2,6 +2,7 @@ using PuCommon.Model;
 using PuCommon.Model.Interfaces;
 using PuTranslations.Properties;
 using System;
+using PuCommon.Model.Localization;
 
 namespace SydaRel.Model.CustomUI.Ribbon.Properties
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model.Library.Charts;
 using ZaltaVan.Model.Library.Charts.Contextual;
 using PuOfficeComWrapper.Office;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Library.Charts.Contextual
 {

@@ -9,6 +9,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using System;
 using System.Runtime.InteropServices;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Library.Charts.Contextual
 {

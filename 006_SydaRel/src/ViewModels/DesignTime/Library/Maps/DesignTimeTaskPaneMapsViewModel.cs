@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Services;
 using SydaRel.ViewModels.Library.Maps;
+using ZaltaVan.ViewModels.TaskPane;
 
 namespace SydaRel.ViewModels.DesignTime.Library.Maps
 {
