@@ -6,8 +6,9 @@ using ZaltaVan.Model.CustomUI.Artefacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
-using SydaRel.Views.Common;
 using SydaRel.ViewModels;
+using PuCommon.Model.Logging;
+using SydaRel.ViewModels.Templates;
 
 namespace SydaRel.Views
 {

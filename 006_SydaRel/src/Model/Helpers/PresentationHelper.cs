@@ -9,7 +9,6 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Library;
 using SydaRel.Views.Clean;
-using SydaRel.Views.Files;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Exceptions;
@@ -18,7 +17,7 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
@@ -26,6 +25,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

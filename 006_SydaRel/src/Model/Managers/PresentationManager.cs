@@ -18,9 +18,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Library;
 using SydaRel.Views.Clean;
-using SydaRel.Views.Files;
-using SydaRel.Views.Insert;
-using SydaRel.Views.Share;
 using PuCommon.Model;
 using PuCommon.Model.Email;
 using PuCommon.Model.Enums;
@@ -29,11 +26,12 @@ using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using PuCommon.Views.Colors;
 using MessageBox = System.Windows.Forms.MessageBox;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -21,15 +21,11 @@ using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
-using SydaRel.Properties;
 using SydaRel.ViewModels.Clean;
 using SydaRel.ViewModels.Content;
-using SydaRel.ViewModels.Content.Tools.Update;
-using SydaRel.ViewModels.Utilities;
 using SydaRel.Views.Clean;
 using SydaRel.Views.Content;
 using SydaRel.Views.Content.Tools;
-using SydaRel.Views.Utilities.SlideNote;
 using PuCommon.Model;
 using PuCommon.Model.Contextual.SlideNote;
 using PuCommon.Model.Enums;
@@ -39,7 +35,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
 using ZaltaVan.ViewModels;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using System;
 using System.Collections.Generic;
@@ -60,6 +56,7 @@ using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
 using SlideRange = Microsoft.Office.Interop.PowerPoint.SlideRange;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -22,7 +22,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;
@@ -32,6 +32,7 @@ using SydaRel.Views.Content;
 using SydaRel.Views.Content.Tools;
 using SydaRel.Model.Helpers.Extensions;
 using Excel = Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -10,10 +10,11 @@ using SydaRel.Model.Managers;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Resources;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Helpers;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Agenda
 {
