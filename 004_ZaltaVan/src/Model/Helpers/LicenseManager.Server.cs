@@ -9,6 +9,7 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Helpers
 {

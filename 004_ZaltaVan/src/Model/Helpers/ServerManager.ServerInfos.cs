@@ -12,6 +12,7 @@ using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Helpers
 {

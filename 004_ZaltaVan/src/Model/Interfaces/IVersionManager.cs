@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.Serialization;
 using PuCommon.Model.Enums;
 using ZaltaVan.Model.Enums;
+using PuCommon.Model.Versions.Office.PU;
 
 namespace ZaltaVan.Model.Interfaces {
 	/// <summary>
@@ -16,7 +17,7 @@ namespace ZaltaVan.Model.Interfaces {
 
 		string TargetVersion { get; set; }
 
-		string TargetVersionUrl { get; }
+		string TargetVersionUrl { get; set; }
 
 		/// <summary>
 		/// isCriticalVersion tells whether the new version must be installed.
@@ -35,5 +36,15 @@ namespace ZaltaVan.Model.Interfaces {
 		bool IsMenuFocusCellVersion(string officeVersion);
 
 		void SetTargetVersionUrl(string url);
+
+		string CurrentVersion { get; }
+
+		string DisplayVersion { get; }
+
+		string TargetVersionMd5 { get; set; }
+
+		bool IsMoreRecentVersion(SerializedVersion serializedVersion);
+
+		void TryUpdateVersion(IInstallationService installationService);
 	}
 }

@@ -7,6 +7,7 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Enums;
 
 
 namespace ZaltaVan.Model.License
@@ -20,6 +21,10 @@ namespace ZaltaVan.Model.License
         bool IsValidLicense { get; }
         bool CanDisplayLibraryProviders { get; }
         bool IsPremiumLicense { get; }
+        bool IsTrialLicense { get; }
+        bool IsFreeVersionLicense { get; }
+        bool HasLocalValidity { get; }
+        bool HasWebValidity { get; }
         /// <summary>
         /// A null value means the answer is not yet known, typically because the server has not
         /// replied.
@@ -61,5 +66,6 @@ namespace ZaltaVan.Model.License
         /// </summary>
         bool? IsFirstTrialLicense(bool fromFreeVersionRibbon, bool shouldNotify, out bool hasNotified, out bool preFillEmail);
         bool InvalidateLicense();
+        string GenerateLicense(LicenseType licenseType);
     }
 }

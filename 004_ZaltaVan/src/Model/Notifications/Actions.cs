@@ -6,6 +6,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 
 namespace ZaltaVan.Model.Notifications
 {
@@ -140,7 +141,7 @@ namespace ZaltaVan.Model.Notifications
                 LogHelper.Information("Opening trial license pop up");
                 var view = new TrialLicenseActivationView();
                 view.Initialize(fromLimitedRibbon);
-                OfficeHelper.ShowAsOfficeDialog(view);
+                DialogHelper.Instance.ShowAsOfficeDialog(view);
                 // After the dialog, ribbon visibility is queried again and the add-in tab is
                 // brought forward, because the licence state shown may have changed.
                 Constants.Instance.Application.OfficeEvents.InvalidateControls<ISupportGetVisible>();
@@ -149,17 +150,17 @@ namespace ZaltaVan.Model.Notifications
         }
         public static void OpenUserSettings()
         {
-            OfficeHelper.ShowAsOfficeDialog(new UserSettingsView());
+            DialogHelper.Instance.ShowAsOfficeDialog(new UserSettingsView());
         }
 
         public static void OpenAboutYourLicenseView()
         {
-            OfficeHelper.ShowAsOfficeDialog(new AboutYourLicenseView());
+            DialogHelper.Instance.ShowAsOfficeDialog(new AboutYourLicenseView());
         }
 
         public static void ShowVersionStatus()
         {
-            OfficeHelper.ShowDialog(new LicenseNotActivatedView());
+            DialogHelper.Instance.ShowDialog(new LicenseNotActivatedView());
         }
 
         public static void ActivateLicense()
@@ -169,7 +170,7 @@ namespace ZaltaVan.Model.Notifications
             if(LicenseManager.Instance.IsLimitedLicense && LicenseManager.Instance.IsFirstTrial)
                 OpenTrialLicensePopUp(true);
             else
-                OfficeHelper.ShowAsOfficeDialog(new LicenseActivationView());
+                DialogHelper.Instance.ShowAsOfficeDialog(new LicenseActivationView());
         }
 
         public static PuCredentials OpenCredentialsDialog(string context, string contextUrl)
@@ -181,7 +182,7 @@ namespace ZaltaVan.Model.Notifications
                 var creds = new PuCredentials();
                 var dialog = new CredentialsView();
                 dialog.Initialize(creds, context, contextUrl);
-                OfficeHelper.ShowAsOfficeDialog(dialog);
+                DialogHelper.Instance.ShowAsOfficeDialog(dialog);
                 return creds;
             });
         }
@@ -190,7 +191,7 @@ namespace ZaltaVan.Model.Notifications
         {
             var view = new UpdateVersionView();
             view.Initialize(isPushedMaj);
-            OfficeHelper.ShowAsOfficeDialog(view);
+            DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
     }
 }

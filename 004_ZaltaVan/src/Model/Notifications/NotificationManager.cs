@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using Microsoft.Office.Tools;
-using PolyglotCore;
 using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
-using ZaltaVan.Model.Utils;
+using ZaltaVan.Views.Common;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Views;
 using Timer = System.Windows.Forms.Timer;
@@ -91,18 +90,18 @@ namespace ZaltaVan.Model.Notifications
                 }
 
                 // The first view is placed 170 from the top. Each next view goes 3 below the
-                // current one, relative to OfficeHelper.Top. Example: Top 400, Height 80,
-                // OfficeHelper.Top 100 gives 400 + 80 + 3 - 100 = 383.
+                // current one, relative to DialogHelper.Instance.Top. Example: Top 400, Height 80,
+                // DialogHelper.Instance.Top 100 gives 400 + 80 + 3 - 100 = 383.
                 var inTop = 170d;
                 if (_currentNotificationView != null && _currentNotificationView.IsLoaded)
-                    inTop = _currentNotificationView.Top + _currentNotificationView.Height + 3 - OfficeHelper.Top;
+                    inTop = _currentNotificationView.Top + _currentNotificationView.Height + 3 - DialogHelper.Instance.Top;
                 var form = new NotificationView(notification, inTop);
                 // Every error notification gets the feedback e-mail action.
                 if(notification.Type == NotificationType.Error)
                     notification.AddAction(Actions.SendFeedBackEmail);
                 _currentNotificationView = form;
                 AllNotifications.Add(form);
-                OfficeHelper.Show(form);
+                DialogHelper.Instance.Show(form);
             });
         }
 

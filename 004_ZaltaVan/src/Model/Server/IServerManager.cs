@@ -11,6 +11,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Notifications;

@@ -11,6 +11,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;
 
 namespace ZaltaVan.Model.Server

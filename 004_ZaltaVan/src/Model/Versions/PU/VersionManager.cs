@@ -9,6 +9,8 @@ using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Versions.Office;
 
 #endregion
 
@@ -109,7 +111,37 @@ namespace ZaltaVan.Model.Versions.PU
             return false;
         }
 
+        /// <summary>
+        /// The older form of IsMoreRecentVersion: also tells whether the published version is
+        /// flagged critical.
+        /// </summary>
+        public bool IsNewVersion(SerializedVersion serializedVersion, out bool isCriticalVersion)
+        {
+            isCriticalVersion = serializedVersion.IsCriticalVersion;
+            return IsMoreRecentVersion(serializedVersion);
+        }
+
         #endregion Interface Comparison
+
+        #region Office version
+
+        // The Office version questions are answered by the Office version manager.
+        private readonly IOfficeVersionManager _officeVersionManager = new OfficeVersionManager();
+
+        public OfficeVersionType GetStrictOfficeVersionType(string version) => _officeVersionManager.GetStrictOfficeVersionType(version);
+
+        public OfficeVersionType GetOfficeVersionType(string version) => _officeVersionManager.GetOfficeVersionType(version);
+
+        public bool IsSvgVersion => _officeVersionManager.SupportsSvgFormat;
+
+        public bool IsMenuFocusCellVersion(string officeVersion) => _officeVersionManager.SupportsMenuFocusCell(officeVersion);
+
+        public void SetTargetVersionUrl(string url)
+        {
+            TargetVersionUrl = url;
+        }
+
+        #endregion Office version
 
         /// <summary>
         ///     Call this function to attempt an update of the version.

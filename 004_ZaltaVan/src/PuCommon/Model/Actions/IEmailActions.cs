@@ -1,5 +1,6 @@
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 
 namespace PuCommon.Model.Actions
 {
