@@ -10,6 +10,7 @@ using System.Windows.Input;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Interfaces;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.ViewModels
 {

@@ -1,6 +1,7 @@
 using PuCommon.Model.Helpers;
 using System;
 using System.Globalization;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Helpers {
     /// <summary>

@@ -1,5 +1,6 @@
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using System;
 using System.IO;
 using A;
@@ -34,6 +35,14 @@ namespace ZaltaVan.Model.Helpers
             }
             catch { return false; }
 
+        }
+
+        /// <summary>
+        /// Creates the folder and any missing parent; an existing folder is left as it is.
+        /// </summary>
+        public static void CreateDirectory(string folderPath)
+        {
+            Directory.CreateDirectory(folderPath);
         }
 
         public static void CreateHiddenFolder(string folderPath)

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.IO;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Helpers {
   public class FileHelper {

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Helpers
 {

@@ -8,6 +8,7 @@ using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Helpers;
 

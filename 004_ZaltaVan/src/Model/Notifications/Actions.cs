@@ -7,6 +7,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Common;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Notifications
 {

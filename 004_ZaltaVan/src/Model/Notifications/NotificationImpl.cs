@@ -5,6 +5,7 @@ using ZaltaVan.Model.Helpers;
 using System;
 using System.ComponentModel;
 using PuCommon.Model.Notifications.Actions;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Notifications
 {

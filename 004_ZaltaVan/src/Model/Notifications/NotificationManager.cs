@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using Microsoft.Office.Tools;
 using PuCommon.Model.Helpers._Debug;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
@@ -60,7 +61,7 @@ namespace ZaltaVan.Model.Notifications
         {
             // Application.Current must exist before its dispatcher is used. Invoke runs the body
             // synchronously on the UI thread.
-            Helpers.Helper.CreateUiApplicationIfNotExists();
+            PuCommon.Model.Helpers.Helper.CreateUiApplicationIfNotExists();
             Application.Current.Dispatcher.Invoke(() =>
             {
                 if (ConstantsUnitTests.UNIT_TESTING) return;

@@ -2,6 +2,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Notifications
 {

@@ -84,7 +84,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var picturesFolderPath = Path.Combine(PuCommon.Model.IO.ApplicationPaths.PersonalDocumentsFolderPath,PICTURES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(picturesFolderPath);
+                Helpers.DirectoryHelper.CreateDirectory(picturesFolderPath);
                 return picturesFolderPath;
             }
         }
@@ -200,7 +200,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var templatesFolderPath = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, PPT_TEMPLATES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(templatesFolderPath);
+                Helpers.DirectoryHelper.CreateDirectory(templatesFolderPath);
                 return templatesFolderPath;
             }
         }
@@ -212,7 +212,7 @@ namespace ZaltaVan.Model.Office
                 var pptTemplatesCacheFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, PPT_TEMPLATES_FOLDER_NAME, PPT_TEMPLATES_CACHE_FOLDER_NAME);
                 // Created hidden, unlike its parent, so the cache stays out of the user's view of
                 // the templates folder.
-                PuCommon.Model.IO.DirectoryHelper.CreateHiddenFolder(pptTemplatesCacheFolder);
+                Helpers.DirectoryHelper.CreateHiddenFolder(pptTemplatesCacheFolder);
                 return pptTemplatesCacheFolder;
             }
         }
@@ -222,7 +222,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var excelTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, EXCEL_TEMPLATES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(excelTemplatesFolder);
+                Helpers.DirectoryHelper.CreateDirectory(excelTemplatesFolder);
                 return excelTemplatesFolder;
             }
         }
@@ -232,7 +232,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var wordTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, WORD_TEMPLATES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(wordTemplatesFolder);
+                Helpers.DirectoryHelper.CreateDirectory(wordTemplatesFolder);
                 return wordTemplatesFolder;
             }
         }
@@ -242,7 +242,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var myTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.PersonalDocumentsFolderPath, MY_TEMPLATES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(myTemplatesFolder);
+                Helpers.DirectoryHelper.CreateDirectory(myTemplatesFolder);
                 return myTemplatesFolder;
             }
         }
@@ -278,7 +278,7 @@ namespace ZaltaVan.Model.Office
         {
             get {
                 var templatesPreviewFolder = Path.Combine(TemplatesFolder, PREVIEWS_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(templatesPreviewFolder);
+                Helpers.DirectoryHelper.CreateDirectory(templatesPreviewFolder);
                 return templatesPreviewFolder;
             }
         }
@@ -288,7 +288,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var tombstonesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, TOMBSTONES_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(tombstonesFolder);
+                Helpers.DirectoryHelper.CreateDirectory(tombstonesFolder);
                 return tombstonesFolder;
             }
         }
@@ -297,7 +297,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var extensionFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, EXTENSIONS_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(extensionFolder);
+                Helpers.DirectoryHelper.CreateDirectory(extensionFolder);
                 return extensionFolder;
             }
         }
@@ -308,7 +308,7 @@ namespace ZaltaVan.Model.Office
                 // Goes through PicturesFolder, which sits under the personal documents path, while
                 // FreepikCacheFolder below sits under the technical documents path.
                 var freepikFolder = Path.Combine(PicturesFolder,FREEPIK_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(freepikFolder);
+                Helpers.DirectoryHelper.CreateDirectory(freepikFolder);
                 return freepikFolder;
             }
         }
@@ -320,7 +320,7 @@ namespace ZaltaVan.Model.Office
                 // Built directly from the technical documents path, not from FreepikFolder, so
                 // this cache is not inside the visible Freepik folder.
                 var freepikCacheFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, PICTURES_FOLDER_NAME, FREEPIK_FOLDER_NAME, FREEPIK_CACHE_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateHiddenFolder(freepikCacheFolder);
+                Helpers.DirectoryHelper.CreateHiddenFolder(freepikCacheFolder);
                 return freepikCacheFolder;
             }
         }
@@ -330,7 +330,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var localImagesPreviewsFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, PICTURES_FOLDER_NAME, LOCAL_IMAGES_PREVIEWS_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(localImagesPreviewsFolder);
+                Helpers.DirectoryHelper.CreateDirectory(localImagesPreviewsFolder);
                 return localImagesPreviewsFolder;
             }
         }
@@ -340,7 +340,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 var localIconsPreviewsFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, ICONS_FOLDER_NAME, LOCAL_IMAGES_PREVIEWS_FOLDER_NAME);
-                PuCommon.Model.IO.DirectoryHelper.CreateDirectory(localIconsPreviewsFolder);
+                Helpers.DirectoryHelper.CreateDirectory(localIconsPreviewsFolder);
                 return localIconsPreviewsFolder;
             }
         }
@@ -384,7 +384,7 @@ namespace ZaltaVan.Model.Office
         string GetZaltaVanAppDataFolder()
         {
             var zaltaVanAppDataFolderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), PU_APP_DATA_FOLDER_NAME);
-            PuCommon.Model.IO.DirectoryHelper.CreateDirectory(zaltaVanAppDataFolderPath);
+            Helpers.DirectoryHelper.CreateDirectory(zaltaVanAppDataFolderPath);
             return zaltaVanAppDataFolderPath;
         }
 

@@ -5,6 +5,7 @@ using System.Security.Principal;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Enums;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.OfficeTheme
 {

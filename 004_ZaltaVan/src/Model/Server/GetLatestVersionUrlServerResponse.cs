@@ -3,6 +3,7 @@ using System;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Properties;
+using PuCommon.Model.Settings;
 
 namespace ZaltaVan.Model.Server
 {

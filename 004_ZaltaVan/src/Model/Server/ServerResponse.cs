@@ -13,6 +13,7 @@ using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;
+using PuCommon.Model.Settings;
 
 namespace ZaltaVan.Model.Server
 {

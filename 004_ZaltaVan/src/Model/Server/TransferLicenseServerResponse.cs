@@ -4,6 +4,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Properties;
+using PuCommon.Model.Settings;
 
 namespace ZaltaVan.Model.Server
 {

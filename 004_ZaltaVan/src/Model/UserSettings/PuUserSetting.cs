@@ -1,5 +1,6 @@
-using ZaltaVan.Model.License;
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.UserSettings
 {

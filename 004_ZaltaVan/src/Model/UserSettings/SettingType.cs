@@ -5,6 +5,6 @@ namespace ZaltaVan.Model.UserSettings
     /// </summary>
     public enum SettingType
     {
-        PowerUser, PowerPoint, Excel, Word
+        ZaltaVan, PowerPoint, Excel, Word
     }
 }

@@ -3,21 +3,20 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.Extensions;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Colors
 {
     /// <summary>
-    /// Wraps one palette colour for binding; ThemeColorType defaults to NotThemeColor, which makes
+    /// Wraps one palette colour for binding; ThemeColorType defaults to None, which makes
     /// IsThemeColor false for plain colours.
     /// </summary>
     public class PuColorViewModel : MainViewModel
     {
         #region Constructors
 
-        public PuColorViewModel(PuColor color, ThemeColorType themeColorType = ThemeColorType.NotThemeColor)
+        public PuColorViewModel(PuColor color, ThemeColorType themeColorType = ThemeColorType.None)
         {
             PuColor = color;
             ThemeColorType = themeColorType;
@@ -33,7 +32,7 @@ namespace ZaltaVan.ViewModels.Colors
 
         public string HtmlColor => PuColor.ToString();
 
-        public bool IsThemeColor => ThemeColorType != ThemeColorType.NotThemeColor;
+        public bool IsThemeColor => ThemeColorType != ThemeColorType.None;
         public ThemeColorType ThemeColorType { get; }
         public string ThemeColorName { get; }
 

@@ -9,6 +9,7 @@ using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.ViewModels.Passwords;
 

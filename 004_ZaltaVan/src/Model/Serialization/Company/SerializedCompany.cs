@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using ZaltaVan.Model.Serialization.Company.Options;
+using ZaltaVan.Model.Serialization.Company.Themes;
 using PuCommon.Model.Serialization;
 
 namespace ZaltaVan.Model.Serialization.Company
@@ -19,5 +20,8 @@ namespace ZaltaVan.Model.Serialization.Company
 
         [JsonProperty(PropertyName = "Options")]
         public SerializedCompanyOptions Options { get; set; }
+
+        [JsonProperty(PropertyName = "Themes")]
+        public SerializedThemes Themes { get; set; }
     }
 }
