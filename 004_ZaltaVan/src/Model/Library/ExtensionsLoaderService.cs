@@ -61,7 +61,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_iconsExtensions == null || forceUpdate)
             {
-                _iconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixIcons);
+                _iconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_ICONS_EXTENSION);
             }
 
             return _iconsExtensions;
@@ -71,7 +71,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_pictureIconsExtensions == null || forceUpdate)
             {
-                _pictureIconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixPictureIcons);
+                _pictureIconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_PICTURE_ICONS_EXTENSION);
             }
 
             return _pictureIconsExtensions;
@@ -81,7 +81,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_picturesExtensions == null || forceUpdate)
             {
-                _picturesExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixPictures);
+                _picturesExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_PICTURES_EXTENSION);
             }
 
             return _picturesExtensions;
@@ -91,7 +91,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_templatesExtensions == null || forceUpdate)
             {
-                _templatesExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixTemplates);
+                _templatesExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_TEMPLATES_EXTENSION);
             }
 
             return _templatesExtensions;
@@ -101,7 +101,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_shapesExtensions == null || forceUpdate)
             {
-                _shapesExtensions = GetExtensions<IPuShapesExtension>(ExtensionsHelper.ExtensionsPrefixShapes);
+                _shapesExtensions = GetExtensions<IPuShapesExtension>(ExtensionsHelper.PU_SHAPES_EXTENSION);
             }
 
             return _shapesExtensions;
@@ -111,7 +111,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_mapsExtensions == null || forceUpdate)
             {
-                _mapsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixMaps);
+                _mapsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_MAPS_EXTENSION);
             }
 
             return _mapsExtensions;
@@ -121,7 +121,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_chartsExtensions == null || forceUpdate)
             {
-                _chartsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.ExtensionsPrefixCharts);
+                _chartsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_CHARTS_EXTENSION);
             }
 
             return _chartsExtensions;
