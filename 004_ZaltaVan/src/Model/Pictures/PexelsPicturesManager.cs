@@ -11,7 +11,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Enums;
 using ZaltaVan.ViewModels.Common;
-using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using System.Reflection;
 using ZaltaVan.Model.ClientContext;

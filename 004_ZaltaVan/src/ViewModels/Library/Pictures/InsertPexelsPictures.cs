@@ -3,7 +3,7 @@ using ZaltaVan.Model.Library.Pictures.Pexels;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
-using ZaltaVan.ViewModels.Library.Pictures.Serialization.Pexels;
+using ZaltaVan.ViewModels.Library.Pictures.Serialization;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
