@@ -25,8 +25,10 @@ using SydaRel.Model.Messages;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 
 namespace SydaRel.Model
 {

@@ -7,13 +7,14 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
-using SydaRel.Model.Managers.Maps;
 using ZaltaVan.Model.UserSettings.Maps.Grav5Designs;
 using PuCommon.Model.FeatureUsages;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {

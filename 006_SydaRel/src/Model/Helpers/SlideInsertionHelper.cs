@@ -1,13 +1,13 @@
 using System;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.License;
-using SydaRel.Model.Constants;
 using SydaRel.Model.Languages;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.UserSettings;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuOfficeComWrapper.Ppt;
 using IPPTLanguageService = SydaRel.Model.Languages.IPptLanguageService;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers
 {

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.ContextualShapes;
-using SydaRel.Tools;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
@@ -13,6 +12,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows.Media;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

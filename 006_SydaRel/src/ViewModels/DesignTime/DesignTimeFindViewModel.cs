@@ -1,8 +1,8 @@
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using SydaRel.Model;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Interfaces;
+using ZaltaVan.ViewModels;
 
 namespace SydaRel.ViewModels.DesignTime
 {

@@ -7,12 +7,12 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Icons
 {

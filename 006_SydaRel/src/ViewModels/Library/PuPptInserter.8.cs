@@ -20,8 +20,8 @@ using PuCommon.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

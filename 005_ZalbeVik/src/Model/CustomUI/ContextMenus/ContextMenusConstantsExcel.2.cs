@@ -10,6 +10,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Mekko;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 #endregion
 
@@ -75,7 +76,7 @@ internal class ContextMenusConstantsExcel : ContextMenusConstants
                         // Unlicensed users get only a log warning; the panel stays closed.
                         if (LicenseManager.Instance.IsValidLicense)
                         {
-                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.MekkoChart);
+                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelMekkoChart);
                         }
                         else
                         {

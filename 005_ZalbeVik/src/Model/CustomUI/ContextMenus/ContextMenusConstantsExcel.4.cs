@@ -8,6 +8,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Waterfall;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -68,7 +69,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                             // Unlicensed users get only a log warning and no pane opens.
                             if (LicenseManager.Instance.IsValidLicense)
                             {
-                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallChart);
+                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelWaterfallChart);
                             }
                             else
                             {

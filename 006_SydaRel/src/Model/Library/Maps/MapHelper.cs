@@ -31,9 +31,9 @@ using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
-using SydaRel.Model.FileDesigns;
 using PuCommon.Model.XlsmAction;
 using ZaltaVan.Model.Library.Tags;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Library.Maps
 {

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Templates;
-using SydaRel.Preferences.PreferencesManagement;
 using System.Collections.Generic;
 using System.Windows;
 using myModel;
@@ -24,6 +23,7 @@ using ZaltaVan.ViewModels.Preferences.ManageTemplates;
 using PowerUser.Shell.KeyboardAndMouse;
 using PuTranslations.Iso639;
 using ZaltaVan.ViewModels.Newsletters;
+using ZaltaVan.Model.Images;
 
 namespace SydaRel.ViewModels.Library.Templates
 {
