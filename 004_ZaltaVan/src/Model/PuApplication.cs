@@ -5,10 +5,10 @@ using System.Windows;
 using Microsoft.Office.Tools;
 using ZaltaVan.Model;
 using ZaltaVan.Model.CustomUI;
-using ZaltaVan.Model.CustomUI.Artefacts;
-using ZaltaVan.Model.CustomUI.Artefacts.Backstage;
-using ZaltaVan.Model.CustomUI.Artefacts.ContextMenus;
-using ZaltaVan.Model.CustomUI.Artefacts.Ribbon;
+using ZaltaVan.Model.CustomUI.Artifacts;
+using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
+using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
@@ -131,9 +131,9 @@ namespace ZaltaVan.Model
 
         public CustomUi GetMainCustomUi()
         {
-            var customUi = CustomUiConstants.GetCustomUiControl("customUI") as CustomUi;
+            var customUi = PuArtifactsManager.GetControlBase("customUI") as CustomUi;
 
-            Constants.Instance.CustomUiCreator.GetCustomUi(customUi);
+            Constants.Instance.CustomUiCreator.BuildCustomUi(customUi);
 
             return customUi;
         }

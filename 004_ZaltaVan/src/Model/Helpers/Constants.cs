@@ -1,6 +1,6 @@
 using Microsoft.Vbe.Interop;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;

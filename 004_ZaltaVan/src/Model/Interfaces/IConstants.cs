@@ -1,5 +1,5 @@
 using ZaltaVan.Model.Helpers;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Enums;
 using Microsoft.Vbe.Interop;
 using Office = Microsoft.Office.Core;

@@ -9,10 +9,15 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
     /// </summary>
     public class BackstageStraightButton : ControlBase, ISupportId, ISupportProperty, ISupportGetLabel, ISupportOnAction, ISupportKeytip, ISupportIsDefinitive, ISupportGetImage
     {
+        public BackstageStraightButton()
+        {
+            Name = "button";
+        }
+
         public bool IsImageMso { get; set; }
 
-        public Func<string> GetImage { get; set; }
-        public Func<string> GetLabel { get; set; }
+        public Func<string> GetImage { get; set; } = () => string.Empty;
+        public Func<string> GetLabel { get; set; } = () => string.Empty;
         public string Id { get; set; }
         public bool IsIdMso { get; set; }
         public bool IsDefinitive { get; set; }
