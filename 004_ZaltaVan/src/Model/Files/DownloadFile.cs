@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Web;
+using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 
 namespace ZaltaVan.Model.Files
