@@ -17,8 +17,9 @@ using SydaRel.Model.Managers;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

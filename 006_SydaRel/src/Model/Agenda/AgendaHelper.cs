@@ -23,7 +23,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.Memento;
 using SydaRel.Model.UserSettings;
-using SydaRel.Properties;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Helpers;
@@ -40,6 +39,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Dialog;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda
 {

@@ -5,12 +5,10 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
-using SydaRel.Forms;
 using SydaRel.Model.COM.Shapes;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Select;
 using SydaRel.Model.ShapeAction;
-using SydaRel.Model.ShapeAction.ZIndex;
 using PuCommon.Model.Extensions;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
@@ -18,6 +16,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.Helpers
 {

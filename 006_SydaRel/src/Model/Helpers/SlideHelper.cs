@@ -25,7 +25,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using PuTranslations.Properties;
 using System;
@@ -38,6 +38,8 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Path = System.IO.Path;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {

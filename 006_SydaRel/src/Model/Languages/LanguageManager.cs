@@ -7,9 +7,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Ppt;
 using PowerUser.RibbonMenus;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.Slides.Shapes;
 using SydaRel.Model.UserSettings;
-using SydaRel.RibbonMenus;
 using PuCommon.Model.Enums;
 using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
@@ -18,6 +16,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Languages
 {

@@ -1,12 +1,11 @@
 using Newtonsoft.Json;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
-using SydaRel.Model.Serialization;
-using SydaRel.ViewModels.Library.Tombstones.SharedTombstones.PptTombstones;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using Path = System.IO.Path;
+using ZaltaVan.Model;
 
 namespace SydaRel.Model.Tombstones
 {

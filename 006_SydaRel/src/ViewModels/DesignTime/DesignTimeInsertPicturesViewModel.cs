@@ -2,9 +2,9 @@ using System.Collections.ObjectModel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.ViewModels.Common;
-using SydaRel.ViewModels.Common;
 using SydaRel.ViewModels.Content;
 using SydaRel.ViewModels.Interfaces;
+using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace SydaRel.ViewModels.DesignTime
 {

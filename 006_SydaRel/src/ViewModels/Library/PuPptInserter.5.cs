@@ -21,7 +21,6 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SydaRel.Model.Interfaces.Services;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
@@ -30,6 +29,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Resources;
 using PuCommon.Properties;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -37,6 +37,8 @@ using DataLabel = Microsoft.Office.Interop.PowerPoint.DataLabel;
 using ChartBorder = Microsoft.Office.Interop.PowerPoint.ChartBorder;
 using XlAxisType = Microsoft.Office.Interop.PowerPoint.XlAxisType;
 using XlAxisGroup = Microsoft.Office.Interop.PowerPoint.XlAxisGroup;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.COM.Ppt;
 
 #nullable enable
 namespace SydaRel.ViewModels.Clean.ReplaceColor
@@ -1144,7 +1146,7 @@ namespace SydaRel.ViewModels.Clean.ReplaceColor
             // slide background used in the constructor.
             var themeType = _colorManager.GetThemePalette(ColorBackgroundStyle.WhiteBackground)
                 .IsInTheme(newColor);
-            if (themeType == ThemeColorType.NotATheme)
+            if (themeType == ThemeColorType.None)
             {
                 LogHelper.Trace("Replace color: theme colors tints applied but color not in theme. Color to apply = " + newColor);
                 return newColor;

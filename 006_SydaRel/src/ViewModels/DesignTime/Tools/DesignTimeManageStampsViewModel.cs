@@ -1,5 +1,5 @@
-using SydaRel.ViewModels.Content.Tools;
 
+using SydaRel.ViewModels.Tools;
 namespace SydaRel.ViewModels.DesignTime.Tools
 {
     class DesignTimeManageStampsViewModel : ManageStampsViewModel
