@@ -24,7 +24,6 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using IVersionManager = PuCommon.Model.Versions.Office.PU.IVersionManager;
 using PuTranslations.Properties;
 using StickyNotification = PuCommon.Model.Notifications.StickyNotification;
 using Notification = PuCommon.Model.Notifications.Notification;

@@ -5,7 +5,6 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
-using IVersionManager = PuCommon.Model.Versions.Office.PU.IVersionManager;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.CustomUI

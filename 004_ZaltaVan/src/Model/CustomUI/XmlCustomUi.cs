@@ -20,7 +20,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Versions.Office.PU;
-using IVersionManager = PuCommon.Model.Versions.Office.PU.IVersionManager;
 using PuOfficeComWrapper.Office.Extensions;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;

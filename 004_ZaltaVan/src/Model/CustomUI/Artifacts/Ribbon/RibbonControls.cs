@@ -12,7 +12,6 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Settings;
 using PuCommon.Model.Versions.Office.PU;
-using IVersionManager = PuCommon.Model.Versions.Office.PU.IVersionManager;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
