@@ -9,9 +9,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Interfaces.Services;
-using PuCommon.Model.Tasks;
-using PuCommon.Model.UserEvents.UserMeasurement;
-using PuOfficeComWrapper.Extensions;
 using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Office

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.TaskPane;
 using System;
+using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Properties;
