@@ -16,3 +16,12 @@ namespace Log.A
         public static string V(int id) => global::A.G.V(id);
     }
 }
+
+// A second table of the same kind, as the views' code names it (A.Gb.V): a placeholder naming the id.
+namespace A
+{
+    public static class Gb
+    {
+        public static string V(int id) => "Gb.V(" + id + ")";
+    }
+}

@@ -50,5 +50,19 @@ namespace ZaltaVan.Views.Helpers
 
             return default;
         }
+
+        /// <summary>
+        /// The nearest element above the child (through GetParent) that is a T; null when none is.
+        /// </summary>
+        public static T FindAncestor<T>(DependencyObject child) where T : class
+        {
+            var parent = GetParent(child);
+            while (parent != null && !(parent is T))
+            {
+                parent = GetParent(parent);
+            }
+
+            return parent as T;
+        }
     }
 }
