@@ -1861,6 +1861,7 @@ namespace PuTranslations.Properties
         public static string SELECT_MAP_SHAPES => ResourceManager.GetString("SELECT_MAP_SHAPES", Culture);
         public static string SELECT_MERGED_CELLS => ResourceManager.GetString("SELECT_MERGED_CELLS", Culture);
         public static string SELECT_MERGED_CELLS_PROPER_CASE => ResourceManager.GetString("SELECT_MERGED_CELLS_PROPER_CASE", Culture);
+        public static string SELECT_MEKKO_SHAPES => ResourceManager.GetString("SELECT_MEKKO_SHAPES", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_COLUMN_OR_RANGE_OF_COLUMNS_EG_A_COLON_A => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_COLUMN_OR_RANGE_OF_COLUMNS_EG_A_COLON_A", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_THE_CELL_THAT_CONTAINS_THE_VALUE_TO_LINK_IN_YOUR_POWERPOINT_TEXT => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_THE_CELL_THAT_CONTAINS_THE_VALUE_TO_LINK_IN_YOUR_POWERPOINT_TEXT", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_THE_DESTINATION_RANGE => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_THE_DESTINATION_RANGE", Culture);

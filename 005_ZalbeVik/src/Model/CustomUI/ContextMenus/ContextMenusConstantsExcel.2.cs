@@ -16,9 +16,8 @@ using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus;
 
-internal class ContextMenusConstantsExcel : ContextMenusConstants
+internal partial class ContextMenusConstantsExcel : ContextMenusConstants
 {
-    private readonly IPuServiceProvider _serviceProvider = AppHelper.Instance.PuServiceProvider;
 
     /// <summary>
     /// Declared with new, so it hides the base member: code holding the base type still gets the

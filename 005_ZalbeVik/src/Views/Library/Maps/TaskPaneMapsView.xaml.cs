@@ -4,6 +4,7 @@ using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Views.Interfaces;
 using ZaltaVan.ViewModels.Library.Maps;
+using ZaltaVan.ViewModels.TaskPane;
 using ZalbeVik.ViewModels;
 using ZalbeVik.ViewModels.Maps;
 
@@ -16,7 +17,7 @@ namespace ZalbeVik.Views.Library.Maps
         public TaskPaneMapsView(IPuServiceProvider serviceProvider)
         {
             InitializeComponent();
-            _viewModel = new TaskPaneMapsViewModel(serviceProvider);
+            _viewModel = new ExcelTaskPaneMapsViewModel(serviceProvider);
 
             DataContext = _viewModel;
         }
