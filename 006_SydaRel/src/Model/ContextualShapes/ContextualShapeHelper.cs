@@ -1,8 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
-using SydaRel.Model.ContextualShapes.Properties;
-using SydaRel.Model.Extensions;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Links;
-using SydaRel.Model.ExcelApi;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

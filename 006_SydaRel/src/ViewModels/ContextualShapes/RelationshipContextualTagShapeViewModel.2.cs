@@ -2,12 +2,12 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Helpers;
-using SydaRel.ViewModels.Base;
 using SydaRel.ViewModels.ContextualShapes;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

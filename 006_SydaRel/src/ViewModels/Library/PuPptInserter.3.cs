@@ -22,7 +22,6 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.Library;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
@@ -38,6 +37,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using SelectionExtension = SydaRel.Model.Helpers.Extensions.SelectionExtension;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -25,7 +25,6 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.Library;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
@@ -38,6 +37,7 @@ using Point = System.Drawing.Point;
 using PuTranslations = PuTranslations.Properties.Translations;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ZaltaVan.Model.Maps;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

@@ -11,7 +11,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Links;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.ViewModels.Interfaces;
-using SydaRel.Model.Extensions;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Links;
@@ -26,6 +25,7 @@ using PuCommon.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using Color = System.Drawing.Color;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Links
 {

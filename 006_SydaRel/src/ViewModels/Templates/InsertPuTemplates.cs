@@ -2,7 +2,7 @@ using System;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Managers;
-using SydaRel.ViewModels.Ribbon.Templates;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

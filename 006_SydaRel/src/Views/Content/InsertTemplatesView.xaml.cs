@@ -10,7 +10,7 @@ using ZaltaVan.Model.Resources;
 using SydaRel.Model;
 using SydaRel.ViewModels;
 using SydaRel.ViewModels.Templates;
-using SydaRel.Views.Common;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Views.Content
 {

@@ -1,11 +1,11 @@
 using SydaRel.Model.Analyzer;
-using SydaRel.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 using SydaRel.Model.Agenda.Breadcrumb;
 using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer
 {
