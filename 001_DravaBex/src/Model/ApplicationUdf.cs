@@ -7,7 +7,6 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
 using ZaltaVan.Views;
 
 
