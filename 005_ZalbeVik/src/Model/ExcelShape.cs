@@ -23,6 +23,7 @@ using Enums = ZaltaVan.Model.Enums;
 using DynamicData = ZaltaVan.Model.DynamicDocument.DynamicData;
 using ValueType = ZaltaVan.Model.Excel.ValueType;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model
 {

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Helpers;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model
 {

@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Excel = Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model
 {

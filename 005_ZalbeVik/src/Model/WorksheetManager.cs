@@ -22,6 +22,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model
 {

@@ -25,6 +25,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.Actions
 {

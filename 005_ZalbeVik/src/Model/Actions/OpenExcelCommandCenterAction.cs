@@ -4,6 +4,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.Actions
 {

@@ -5,6 +5,7 @@ using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Charts.Enums;
 using ZaltaVan.Model.Excel;
 using ZalbeVik.Model.Charts;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.COM
 {

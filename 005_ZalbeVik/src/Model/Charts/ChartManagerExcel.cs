@@ -17,10 +17,11 @@ using PuTranslations.Properties;
 using Convert = System.Convert;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.Charts
 {
-    internal abstract class ChartManagerExcel : ChartManager
+    internal abstract class ChartManagerExcel : ZaltaVan.Model.ExcelCharts.ChartManager
     {
         protected abstract bool CreateChart<T>(PuAddress puAddressData, string dataSheetName, string chartSheetName,
             T excelChartSettings) where T : ChartSettings;

@@ -6,6 +6,9 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Services;
 using ZalbeVik.Model.COM;
 using PuCommon.Model.Contracts;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.ExcelCharts;
 
 namespace ZalbeVik.Model.Charts
 {

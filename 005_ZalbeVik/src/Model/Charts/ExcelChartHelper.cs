@@ -9,6 +9,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.Charts
 {

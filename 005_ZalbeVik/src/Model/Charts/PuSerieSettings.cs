@@ -1,4 +1,5 @@
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.Model.Charts
 {

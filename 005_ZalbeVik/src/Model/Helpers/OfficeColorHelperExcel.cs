@@ -4,6 +4,7 @@ using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.Model.Helpers
 {

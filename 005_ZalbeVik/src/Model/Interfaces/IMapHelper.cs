@@ -5,6 +5,8 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZalbeVik.Model.Interfaces.Services;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.Model.Interfaces
 {

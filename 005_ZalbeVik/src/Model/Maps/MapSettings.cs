@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PuCommon.Model;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.Model.Maps
 {

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.Model.Mekko
 {

@@ -28,6 +28,9 @@ using ZaltaVan.Model.Interfaces;
 
 using NotificationManager = PuCommon.Model.Notifications.NotificationManager;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.Model.Mekko
 {

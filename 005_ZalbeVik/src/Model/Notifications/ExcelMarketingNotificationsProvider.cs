@@ -10,6 +10,7 @@ using ZalbeVik.Model.Actions;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.Notifications
 {

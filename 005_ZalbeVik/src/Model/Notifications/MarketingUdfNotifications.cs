@@ -1,5 +1,6 @@
 using PuCommon.Model.Notifications;
 using System.Collections.Generic;
+using ZaltaVan.Model.Notifications;
 
 namespace ZalbeVik.Model.Notifications
 {

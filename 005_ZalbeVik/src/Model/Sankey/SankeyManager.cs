@@ -22,6 +22,7 @@ using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.Model.Sankey
 {

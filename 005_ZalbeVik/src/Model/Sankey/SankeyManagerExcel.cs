@@ -24,6 +24,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 #pragma warning disable HAA0301
 
 namespace ZalbeVik.Model.Sankey

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Interfaces;
 using ZalbeVik.Model.Interfaces.Services;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.Model.Services
 {

@@ -16,6 +16,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Exception = System.Exception;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.Model.Tornado
 {

@@ -24,6 +24,9 @@ using ZalbeVik.Model.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.Model.Tornado
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.Model.Waterfall
 {

@@ -26,6 +26,9 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 /// <summary>
 /// The Excel Waterfall chart.

@@ -1,5 +1,6 @@
 using ZaltaVan.ViewModels;
 using ZalbeVik.Model.Charts;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.ViewModels.Charts
 {

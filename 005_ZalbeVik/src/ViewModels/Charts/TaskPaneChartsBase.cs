@@ -18,6 +18,8 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Media;
 using Application = Microsoft.Office.Interop.Excel.Application;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -24,6 +24,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.ViewModels.Charts
 {

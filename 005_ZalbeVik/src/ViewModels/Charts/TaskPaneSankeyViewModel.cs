@@ -24,6 +24,7 @@ using ColorHelper = PuCommon.Model.ColorHelper;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 using ShapeRange = Microsoft.Office.Interop.Excel.ShapeRange;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -13,6 +13,8 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.ViewModels.Maps
 {

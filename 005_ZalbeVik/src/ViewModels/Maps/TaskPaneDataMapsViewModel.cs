@@ -20,6 +20,7 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.ViewModels.Maps
 {

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
 using Microsoft.Office.Interop.Excel;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.Model.Interfaces.Services
 {

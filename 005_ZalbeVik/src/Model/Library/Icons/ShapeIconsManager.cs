@@ -6,6 +6,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Library.Icons;
 
 using ZaltaVan.Model.FeatureUsages;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.Library.Icons
 {

@@ -21,6 +21,9 @@ using Ex = Microsoft.Office.Interop.Excel;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.ViewModels.Charts.Mekko
 {

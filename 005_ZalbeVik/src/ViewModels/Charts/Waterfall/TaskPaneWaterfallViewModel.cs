@@ -22,6 +22,8 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.ViewModels.Charts.Waterfall
 {

@@ -22,6 +22,7 @@ using ZaltaVan.Model.Library;
 using System.Windows.Forms;
 using PuCommon.Model.Exceptions;
 using ZalbeVik.Model.UserSettings;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

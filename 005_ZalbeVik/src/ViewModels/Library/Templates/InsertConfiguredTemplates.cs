@@ -19,6 +19,7 @@ using PuTranslations.Properties;
 using PuCommon.Model.Updates;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Library;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

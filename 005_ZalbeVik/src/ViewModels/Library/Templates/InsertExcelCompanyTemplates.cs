@@ -25,6 +25,7 @@ using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.Updates;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

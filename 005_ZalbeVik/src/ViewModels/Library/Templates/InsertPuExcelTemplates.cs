@@ -15,6 +15,7 @@ using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Model.Managers;
 using ZalbeVik.Model.Managers;
 using PuTranslations.Properties;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

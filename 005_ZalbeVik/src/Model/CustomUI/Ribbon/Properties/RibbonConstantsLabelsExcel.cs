@@ -5,6 +5,7 @@ using System.Globalization;
 using PuCommon.Model;
 using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 #endregion
 

@@ -3,6 +3,7 @@ using System.Globalization;
 using PuCommon.Model;
 using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 // ReSharper disable once CheckNamespace
 namespace ZalbeVik.Model.CustomUI.Ribbon.Properties

@@ -2,6 +2,7 @@ using System;
 using PuTranslations.Properties;
 using PuCommon.Model;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Localization;
 
 namespace ZalbeVik.Model.CustomUI.Ribbon.Properties
 {
