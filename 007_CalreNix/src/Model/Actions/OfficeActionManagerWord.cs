@@ -62,11 +62,11 @@ namespace CalreNix.Model.Actions
         #region OfficeActionManager Members
 
         /// <summary>
-        /// Handles icon-style gallery items from the group, shape and free-form context menus.
-        /// Every failure, including an unknown id, is reported as an error notification instead of
-        /// escaping to the ribbon.
+        /// Handles icon-style gallery items from the group, shape and free-form context menus; the
+        /// item is told by its id, its index is not read. Every failure, including an unknown id,
+        /// is reported as an error notification instead of escaping to the ribbon.
         /// </summary>
-        public override void OnGalleryButtonClicked(string controlId)
+        public override void OnGalleryButtonClicked(string controlId, int selectedIndex)
         {
             try
             {
