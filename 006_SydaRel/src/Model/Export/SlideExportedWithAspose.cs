@@ -7,6 +7,8 @@ using PuCommon.Model.Images;
 using PuOfficeComWrapper.Office;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
 using ZaltaVan.Model.Enums;
+using System;
+using System.Collections.Generic;
 
 namespace SydaRel.Model.Export;
 

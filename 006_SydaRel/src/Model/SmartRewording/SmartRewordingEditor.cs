@@ -1,4 +1,6 @@
 using PuCommon.Model.Notifications;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 namespace SydaRel.Model.SmartRewording;
 
 /// <summary>

@@ -5,6 +5,8 @@ using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace SydaRel.Model.SmartRewording;
 

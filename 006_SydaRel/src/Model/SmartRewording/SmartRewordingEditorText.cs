@@ -2,6 +2,8 @@ using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Notifications;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace SydaRel.Model.SmartRewording;
 

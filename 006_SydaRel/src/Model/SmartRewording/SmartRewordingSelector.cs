@@ -5,6 +5,7 @@ using SydaRel.Model.Languages;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using System.Collections.Generic;
 
 namespace SydaRel.Model.SmartRewording;
 

@@ -10,6 +10,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
 using PuTranslations.Properties;
+using System.Collections.Generic;
 
 namespace SydaRel.Model.SmartRewording;
 
