@@ -21,7 +21,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Actions;
@@ -36,6 +36,7 @@ using SydaRel.Model.Services;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.FileTemplates;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model
 {

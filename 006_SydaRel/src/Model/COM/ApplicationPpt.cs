@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using tso = Microsoft.Office.Core;
-using SydaRel.Model.Extensions;
 using SydaRel.Model.FeatureUsages;
 using SydaRel.Model.Helpers;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -15,6 +14,7 @@ using PuCommon.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.COM
 {

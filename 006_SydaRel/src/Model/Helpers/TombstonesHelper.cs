@@ -9,11 +9,9 @@ using ZaltaVan.Model.Interfaces.Download;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Managers;
-using SydaRel.Model.DependencyInjection;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Tombstones;
 using SydaRel.Model.UserSettings;
-using SydaRel.Model.WebDav;
 using SydaRel.ViewModels.Library.Tombstones;
 using SydaRel.ViewModels.Tombstones;
 using PuCommon.Model;
@@ -33,6 +31,8 @@ using System.Linq;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using Color = System.Drawing.Color;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Images;
 
 
 namespace SydaRel.Model.Helpers

@@ -1,8 +1,8 @@
 using ZaltaVan.Model.Links;
-using SydaRel.Model.ExcelApi;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using System;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Links
 {

@@ -9,7 +9,6 @@ using ZaltaVan.Model.PowerPoint.PowerPointPackages;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.OpenXml;
-using SydaRel.Model.Tombstones.SingleLayout;
 using SydaRel.ViewModels.Library.Tombstones;
 using SharpCompress;
 using ExceptionHandler = ZaltaVan.Model.ExceptionHandler;
@@ -18,6 +17,8 @@ using FileHelper = PuCommon.Model.Helpers.FileHelper;
 using LogHelper = PuCommon.Model.Helpers.LogHelper;
 using Path = System.IO.Path;
 using TempFileHelper = PuCommon.Model.Helpers.TempFileHelper;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Tombstones
 {

@@ -13,8 +13,8 @@ using SydaRel.ViewModels.Interfaces;
 using SydaRel.Model;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Helpers;
-using SydaRel.ViewModels.Application;
 using SydaRel.Model.Managers;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
 {

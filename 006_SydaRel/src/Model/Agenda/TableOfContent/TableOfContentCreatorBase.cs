@@ -1,6 +1,5 @@
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.COM;
-using SydaRel.Model.Design.DesignElements;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;
 using SydaRel.ViewModels.Agenda;
@@ -12,6 +11,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Microsoft.Office.Core;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

@@ -1,5 +1,5 @@
-using SydaRel.ViewModels.Agenda.Dividers;
 
+using SydaRel.ViewModels.Agenda;
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using ZaltaVan.Model.Services;
-using SydaRel.ViewModels.Content.Tools;
+using SydaRel.ViewModels.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {
