@@ -6,6 +6,7 @@ namespace ZaltaVan.Views
     using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Common;
 using ZaltaVan.Properties;
+    using System.Windows.Input;
 
     public partial class PasswordView : BaseWindow
     {

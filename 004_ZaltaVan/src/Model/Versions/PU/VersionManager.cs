@@ -256,8 +256,8 @@ namespace ZaltaVan.Model.Versions.PU
 
             LogHelper.Information("update found");
             // Installs the release named by TargetVersion from TargetVersionUrl, checked against
-            // TargetVersionMd5.
-            var result = installationService.TryInstallFromUrl(TargetVersion, TargetVersionUrl, TargetVersionMd5);
+            // TargetVersionMd5; the server forced it, the user did not ask for it.
+            var result = installationService.TryInstallFromUrl(TargetVersion, TargetVersionUrl, TargetVersionMd5, false);
         }
 
         #endregion
