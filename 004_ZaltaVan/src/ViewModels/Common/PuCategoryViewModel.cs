@@ -29,6 +29,11 @@ namespace ZaltaVan.ViewModels.Common
         /// </summary>
         public static readonly PuCategoryViewModel AllCategory = new PuCategoryViewModel() {Name = "All"};
 
+        /// <summary>
+        /// A category made from a name alone is known by that name.
+        /// </summary>
+        public string Id => _puCategory.Id ?? Name;
+
         public string Name
         {
             get { return _puCategory.Name; }

@@ -6,7 +6,6 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.Library;
 using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library

@@ -18,7 +18,6 @@ using ZaltaVan.Ui.Classes;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Images.Extensions;
 using ZaltaVan.ViewModels.Library.Charts;
-using PuCommon.Model.Categories;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
@@ -110,7 +109,7 @@ namespace ZaltaVan.ViewModels.Library.Charts
                 var puImages = puLibraryExtension.GetPuImages(ZaltaVan.Model.Library.ExtensionType.Charts);
 
                 var newPuExtensionChart = new InsertPuExtensionCharts();
-                var puCategory = new PuCommon.Model.Categories.PuCategory(puLibraryExtension.Id, puLibraryExtension.Name);
+                var puCategory = new ZaltaVan.Model.PuCategory(puLibraryExtension.Id, puLibraryExtension.Name);
                 newPuExtensionChart.Initialize(puImages, puCategory, _officeInserter, puLibraryExtension);
                 PuExtensionsCharts.Add(newPuExtensionChart);
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.Admin;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
 using PuTranslations.Properties;
@@ -36,10 +36,10 @@ namespace ZaltaVan.ViewModels.Library.Charts
         protected override int MaxImagesToLoad => 100;
 
         public override List<PuImageBaseViewModel> AllImages { get; set; }
-        public PuCommon.Model.Categories.PuCategory HorizontalCategory { get; set; }
+        public ZaltaVan.Model.PuCategory HorizontalCategory { get; set; }
         public IPuLibraryExtension LibraryExtension { get; set; }
 
-        internal void Initialize(List<PuImageBaseViewModel> puImages, PuCommon.Model.Categories.PuCategory horizontalCategory, IOfficeInserter officeInserter, IPuLibraryExtension libraryExtension)
+        internal void Initialize(List<PuImageBaseViewModel> puImages, ZaltaVan.Model.PuCategory horizontalCategory, IOfficeInserter officeInserter, IPuLibraryExtension libraryExtension)
         {
             // A failure is logged and swallowed, so a single broken extension leaves a
             // half-initialised wrapper instead of stopping the other extensions from loading.

@@ -2,7 +2,6 @@ using System.IO;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Versions.Office;
-using PuCommon.Model.Categories;
 using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Library.Icons

@@ -3,7 +3,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Replace;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;

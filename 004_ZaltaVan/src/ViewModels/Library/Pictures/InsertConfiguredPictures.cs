@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.Versions.Office;
-using PuCommon.Model.Categories;
 using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Library.Pictures

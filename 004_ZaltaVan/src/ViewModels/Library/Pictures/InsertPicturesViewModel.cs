@@ -20,7 +20,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Freepik;
 using ZaltaVan.ViewModels.Library.Pictures.LogoDev;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Settings;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

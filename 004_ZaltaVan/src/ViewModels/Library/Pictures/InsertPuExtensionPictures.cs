@@ -3,7 +3,6 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModelPowerPoint;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.AddIn;
-using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
 using ZaltaVan.Model.Resources;
