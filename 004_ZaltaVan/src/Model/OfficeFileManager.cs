@@ -2,13 +2,13 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 using ZaltaVan.Model.Interfaces;
 
 using System;
 using System.Windows.Forms;
 
-using Word = Microsoft.Office.Interop.Word;
 
 namespace ZaltaVan.Model
 {
@@ -148,7 +148,7 @@ namespace ZaltaVan.Model
         /// <summary>
         /// Same flow as TrySavePresentation, for Word documents, with a .docx filter.
         /// </summary>
-        public bool TrySaveDocument(Word.Document document, string message, string title)
+        public bool TrySaveDocument(Microsoft.Office.Interop.Word.Document document, string message, string title)
         {
             bool isSaved = false;
 

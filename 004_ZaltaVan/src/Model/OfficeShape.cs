@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Microsoft.Office.Core;
 
-using PowerUser.Controls;
 using ZaltaVan.Model.Enums;
 using Media = System.Windows.Media;
 using ZaltaVan.Model.Office;

@@ -208,7 +208,7 @@ namespace ZaltaVan.Model.Excel
     {
         #region public methods
 
-        public static void SetColor(this ColorFormat colorFormat, PuCommon.Model.PuColor puColor)
+        public static void SetColor(this ColorFormat colorFormat, ZaltaVan.Model.PuColor puColor)
         {
             OfficeGlobals.Instance.ColorHelper.SetColorExcel(colorFormat, puColor);
         }

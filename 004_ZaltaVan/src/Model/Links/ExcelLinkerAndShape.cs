@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Links
@@ -21,6 +20,8 @@ namespace ZaltaVan.Model.Links
 		public IExcelPptLinkerNativeLink Linker { get; }
 
 		public Shape ExcelShape { get; }
+
+		public IWorkbookExcel Workbook { get; }
 
 		/// <summary>
 		/// Read from the live workbook on every access, so it reflects a Save As done after

@@ -5,6 +5,8 @@ namespace ZaltaVan.Model.Links
 {
 	public abstract partial class ExcelPptLinkerAction : IExcelPptLinkerAction
 	{
+		public PptShape Shape { get; }
+
 		public ExcelPptLinker ExcelPptLinker { get; }
 
 		public int SlideIndex { get; }

@@ -15,6 +15,14 @@ namespace ZaltaVan.Model.Links
         ExcelPreviewToBeCreated,
         FailedExcelPreviewNotCreated,
         FailedProtectedSheet,
-        FailedExcelGetData
+        FailedExcelGetData,
+        ImageFastUpdate,
+        ImageFastUpdateButInvalidWileCreation,
+        ImagePressToRetrySkipped,
+        FailedCopyImageNull,
+        SkippedNonImageShapeLinked,
+        FailedExcelWorkbookNull,
+        FailedExcelImageNull,
+        FailedCorruptedPictureFile
     }
 }

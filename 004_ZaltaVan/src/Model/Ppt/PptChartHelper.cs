@@ -3,6 +3,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Ppt;
 

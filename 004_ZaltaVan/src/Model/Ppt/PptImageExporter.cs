@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Ppt;
 

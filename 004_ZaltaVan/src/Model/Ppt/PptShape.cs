@@ -13,6 +13,7 @@ using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 
+using ZaltaVan.Model;
 using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
@@ -1556,12 +1557,12 @@ namespace PuOfficeComWrapper.Ppt {
         }
 
         /// <summary>
-        /// returns a ShapeRangeWrapper
+        /// returns a PptShapeRange
         /// </summary>
-        public ShapeRangeWrapper Duplicate() {
+        public PptShapeRange Duplicate() {
             // The copy is wrapped together with the same undo service. No undo point is recorded
             // before the duplicate is made.
-            return new ShapeRangeWrapper(_shape.Duplicate(), _undoService);
+            return new PptShapeRange(_shape.Duplicate(), _undoService);
         }
 
         public bool IsTitle() => _shape.IsTitle();

@@ -5,6 +5,9 @@ using ZaltaVan.Model.COM;
 using PuCommon;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
 namespace ZaltaVan.Model.Ppt

@@ -28,5 +28,6 @@ namespace OfficeStandIn.Word
         public virtual Microsoft.Office.Interop.Word.Shapes Shapes { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.InlineShapes InlineShapes { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Variables Variables { get => throw new NotSupportedException(); }
+        public virtual void SaveAs(object FileName = null, object FileFormat = null, object LockComments = null, object Password = null, object AddToRecentFiles = null, object WritePassword = null, object ReadOnlyRecommended = null, object EmbedTrueTypeFonts = null, object SaveNativePictureFormat = null, object SaveFormsData = null, object SaveAsAOCELetter = null, object Encoding = null, object InsertLineBreaks = null, object AllowSubstitutions = null, object LineEnding = null, object AddBiDiMarks = null, object CompatibilityMode = null) { throw new NotSupportedException(); }
     }
 }

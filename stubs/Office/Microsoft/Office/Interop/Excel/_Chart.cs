@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         void Paste([Optional] object Type);
 
-        object SeriesCollection([Optional] object Index);
+        dynamic SeriesCollection([Optional] object Index);
 
         /// <summary>
         /// Returns whether the export succeeded. Optional arguments may be omitted and are sent as

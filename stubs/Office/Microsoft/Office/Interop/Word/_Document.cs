@@ -29,5 +29,6 @@ namespace Microsoft.Office.Interop.Word
         Shapes Shapes { get; }
         InlineShapes InlineShapes { get; }
         Variables Variables { get; }
+        void SaveAs(object FileName = null, object FileFormat = null, object LockComments = null, object Password = null, object AddToRecentFiles = null, object WritePassword = null, object ReadOnlyRecommended = null, object EmbedTrueTypeFonts = null, object SaveNativePictureFormat = null, object SaveFormsData = null, object SaveAsAOCELetter = null, object Encoding = null, object InsertLineBreaks = null, object AllowSubstitutions = null, object LineEnding = null, object AddBiDiMarks = null, object CompatibilityMode = null);
     }
 }

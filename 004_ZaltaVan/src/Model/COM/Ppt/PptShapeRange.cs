@@ -1,23 +1,23 @@
-using PuOfficeComWrapper.Ppt;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 
-namespace ZaltaVan.Model.COM.Ppt
+namespace PuOfficeComWrapper.Ppt
 {
     /// <summary>
     /// A PowerPoint shape range whose shapes come back wrapped as PptShape; the indexer is
     /// 1-based as Office's is. Changes record an undo state first.
     /// </summary>
-    public class ShapeRangeWrapper : IEnumerable<PptShape>
+    public class PptShapeRange : IEnumerable<PptShape>
     {
         private readonly ShapeRange _shapeRange;
         private readonly IOfficeUndoService _undoService;
 
-        public ShapeRangeWrapper(ShapeRange shapeRange, IOfficeUndoService undoService)
+        public PptShapeRange(ShapeRange shapeRange, IOfficeUndoService undoService)
         {
             _shapeRange = shapeRange;
             _undoService = undoService;
@@ -40,6 +40,16 @@ namespace ZaltaVan.Model.COM.Ppt
             _undoService.SaveState();
             _shapeRange.Distribute(distributeCmd, relativeTo);
         }
+
+        /// <summary>
+        /// The shapes whose text frame holds text; the swaps of texts need two of them.
+        /// </summary>
+        public int ShapeWithNonEmptyTextRangeCount() => this.Count(shape => shape.HasText());
+
+        /// <summary>
+        /// The shapes the sequence animates (an effect of the sequence is found for them).
+        /// </summary>
+        public int ShapeWithAnimationCount(Sequence sequence) => this.Count(shape => shape.FindFirstAnimation(sequence) != null);
 
         public IEnumerator<PptShape> GetEnumerator()
         {
