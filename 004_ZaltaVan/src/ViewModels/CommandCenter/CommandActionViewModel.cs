@@ -15,7 +15,6 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
-using Log = PuCommon.Model.Logging.LogHelper;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Actions;
@@ -205,8 +204,8 @@ namespace ZaltaVan.ViewModels.CommandCenter
             }
             catch (Win32Exception e)
             {
-                Log.Error(G.V(25325) + _helpLink + G.V(25386));
-                Log.Error(e);
+                LogHelper.Error(G.V(25325) + _helpLink + G.V(25386));
+                LogHelper.Error(e);
             }
         }
 

@@ -196,7 +196,7 @@ namespace ZaltaVan.ViewModels.CommandCenter
 
         private PuKeys CreateKeys()
         {
-            return new PuKeys(_keyString ?? PuCommon.Model.Localization.NotLocalizedString.Empty());
+            return new PuKeys(_keyString ?? ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty());
         }
 
         public void SetKeys(ModifierKeys keyModifier, Key key)

@@ -6,7 +6,7 @@ using ZaltaVan.Model.Interfaces.Input;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.DesignTime.TaskPane;
-using ZaltaVan.ViewModels.FindCommand;
+using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Interfaces.Factories;

@@ -1,5 +1,5 @@
 using System.Windows.Input;
-using ZaltaVan.ViewModels.FindCommand;
+using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
