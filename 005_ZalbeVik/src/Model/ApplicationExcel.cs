@@ -16,7 +16,6 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
-using ZalbeVik.Model.PuExtensions;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using WindowState = System.Windows.WindowState;

@@ -87,7 +87,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -101,7 +101,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -114,7 +114,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -127,7 +127,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -139,7 +139,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -151,7 +151,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -164,7 +164,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -175,7 +175,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -188,7 +188,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -199,7 +199,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -210,7 +210,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -223,7 +223,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -235,7 +235,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -252,7 +252,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -286,7 +286,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -299,7 +299,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -310,7 +310,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -321,7 +321,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -332,7 +332,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -343,7 +343,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -355,7 +355,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -368,7 +368,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -381,7 +381,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -393,7 +393,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -405,7 +405,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -417,7 +417,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -428,7 +428,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -440,7 +440,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -451,7 +451,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -467,7 +467,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -478,7 +478,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -490,7 +490,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -501,7 +501,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -512,7 +512,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -523,7 +523,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -534,7 +534,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -545,7 +545,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -556,7 +556,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 

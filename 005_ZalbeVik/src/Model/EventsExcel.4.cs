@@ -8,7 +8,7 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using Excel = Microsoft.Office.Interop.Excel;
-using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using LogHelper = PuCommon.Model.Logging.LogHelper;
 using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model

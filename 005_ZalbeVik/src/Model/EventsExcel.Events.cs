@@ -31,7 +31,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -47,7 +47,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -63,7 +63,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -80,7 +80,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -98,7 +98,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -110,7 +110,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -121,7 +121,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -132,7 +132,7 @@ namespace ZalbeVik.Model
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
 
@@ -144,14 +144,14 @@ namespace ZalbeVik.Model
         {
             try
             {
-                PuCommon.Model.Helpers.LogHelper.Information($"Closing workbook '{wb.Name}'");
+                PuCommon.Model.Logging.LogHelper.Information($"Closing workbook '{wb.Name}'");
                 PointerHelper.HideOnAllWorksheets();
                 if (ConstantsExcel.Instance.Application.Workbooks.Count == 1)
                     OnLastFileClose();
             }
             catch (Exception excep)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(excep);
+                PuCommon.Model.Logging.LogHelper.Error(excep);
             }
         }
     }

@@ -15,7 +15,7 @@ using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using Debug = System.Diagnostics.Debug;
 using MessageBox = System.Windows.Forms.MessageBox;
-using NotificationType = PuCommon.Model.Enums.NotificationType;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 
 namespace ZalbeVik.ViewModels
 {

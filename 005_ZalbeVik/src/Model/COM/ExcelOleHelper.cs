@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using Microsoft.VisualStudio.Shell.Interop;
 using PuCommon.Model.Helpers;
 using System;
 using System.Runtime.InteropServices;

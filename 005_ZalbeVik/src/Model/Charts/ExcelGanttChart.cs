@@ -44,7 +44,7 @@ namespace ZalbeVik.Model.Charts
             if (!requireUpdate)
             {
                 ServiceProvider.GetService<INotificationManager>().AddNotification(new PuCommon.Model.Notifications.Notification(Translations.NOTIFICATION_TEXT_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                    Translations.NOTIFICATION_TITLE_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT, PuCommon.Model.Enums.NotificationType.Error, 7), true);
+                    Translations.NOTIFICATION_TITLE_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT, ZaltaVan.Model.Enums.NotificationType.Error, 7), true);
             }
 
             LogHelper.Trace("Gantt chart: start update series values");

@@ -47,7 +47,7 @@ namespace ZalbeVik.Model.ContextualWindows
             }
             catch (Exception ex)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(ex);
+                PuCommon.Model.Logging.LogHelper.Error(ex);
                 // Closes a window that was built but could not be shown, so no half-initialised
                 // window stays open.
                 windowContextual?.Close();

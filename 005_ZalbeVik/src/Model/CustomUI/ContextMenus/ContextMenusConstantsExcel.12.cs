@@ -84,7 +84,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                                 }
                                 catch (System.Exception e)
                                 {
-                                    PuCommon.Model.Helpers.LogHelper.Error(e);
+                                    PuCommon.Model.Logging.LogHelper.Error(e);
                                     return false;
                                 }
                             })

@@ -30,7 +30,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             }
             catch (Exception ex)
             {
-                PuCommon.Model.Helpers.LogHelper.Error(ex);
+                PuCommon.Model.Logging.LogHelper.Error(ex);
             }
             return false;
         }
