@@ -11,7 +11,9 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions.Office.PU;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;
+using PuCommon.Model.Settings;
 
 namespace ZaltaVan.Model.Server
 {
