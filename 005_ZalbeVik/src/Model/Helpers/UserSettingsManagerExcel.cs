@@ -5,6 +5,7 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Properties;
 using System.Linq;
 using System.Xml;
+using ZalbeVik.Model.UserSettings;
 
 namespace ZalbeVik.Model.Helpers
 {
@@ -12,7 +13,7 @@ namespace ZalbeVik.Model.Helpers
     /// Excel-specific user settings manager. It exposes typed properties over the base registry and
     /// serialises its own entries under an "Excel" node.
     /// </summary>
-    internal class UserSettingsManagerExcel : UserSettingsManager, ITabExplorerSettings, ITaskPaneLibrarySettings, ICompanyTemplates, IServerManagerExcel, IPointerColorManager, IFileTemplatesSettings
+    internal class UserSettingsManagerExcel : UserSettingsManager, IUserSettingsManagerExcel, ITabExplorerSettings, ITaskPaneLibrarySettings, ICompanyTemplatesSettings, IServerManagerExcel, IPointerColorManager, IFileTemplatesSettings
     {
         private const string CAN_SHOW_HINTS = "CanShowStartupHints";
         private const string SHOULD_USE_INTELLISENSE = "ShouldUseIntellisense";

@@ -53,7 +53,7 @@ namespace ZalbeVik.Model.Services
             // Each workbook gets a separate messenger, so messages do not cross between workbooks.
             serviceCollection.AddScoped<IMessenger>(_ => new Messenger());
             serviceCollection.AddSingleton<INotificationManager>(new PuNotificationManager());
-            var userSettingsManagerExcel = new UserSettingsManagerExcel(applicationExcelProvider);
+            var userSettingsManagerExcel = new UserSettingsManagerExcel();
             serviceCollection.AddSingleton<IUserSettingsManagerExcel>(userSettingsManagerExcel);
             serviceCollection.AddSingleton<IUserSettingsManager>(userSettingsManagerExcel);
             serviceCollection.AddSingleton<IUserSettingsManagerPu>(UserSettingsManagerPu.Instance);
