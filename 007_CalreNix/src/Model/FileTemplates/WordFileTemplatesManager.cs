@@ -151,7 +151,7 @@ namespace CalreNix.Model.FileTemplates
                 if (fromServer)
                 {
                     _fileTemplatesSettings.LastDefaultFileTemplatePathFromServer = fileTemplatePath;
-                    _fileTemplatesSettings.LastDefaultFileTemplateDateFromServer = DateTimeHelper.ToLongDate(modificationDate);
+                    _fileTemplatesSettings.LastDefaultFileTemplateDateFromServer = modificationDate;
                 }
 
                 // The keyword is added only after the whole sequence has succeeded.

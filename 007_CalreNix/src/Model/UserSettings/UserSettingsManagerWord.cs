@@ -336,18 +336,19 @@ namespace CalreNix.Model.UserSettings
         }
 
         /// <summary>
-        /// The date is kept as opaque text. Its format is whatever the caller writes, and this
-        /// class never parses it.
+        /// The date is stored as text in the long date form; an empty or unreadable stored date
+        /// reads as null, and null is stored as an empty string.
         /// </summary>
-        public string LastDefaultFileTemplateDateFromServer
+        public DateTime? LastDefaultFileTemplateDateFromServer
         {
             get
             {
-                return GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value;
+                DateTime dateTime = ZaltaVan.Model.Helpers.DateTimeHelper.Convert(GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value, out bool parsed);
+                return parsed ? dateTime : (DateTime?)null;
             }
             set
             {
-                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.ToString();
+                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.HasValue ? ZaltaVan.Model.Helpers.DateTimeHelper.ToLongDate(value.Value) : string.Empty;
                 Serialize();
             }
         }
