@@ -27,6 +27,7 @@ using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model;
+using ZaltaVan.Model.CustomUI;
 
 namespace CalreNix.Model.Actions
 {

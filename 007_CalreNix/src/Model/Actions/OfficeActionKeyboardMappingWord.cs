@@ -7,6 +7,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using CalreNix.Model.Interfaces.Services;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.CustomUI;
 
 namespace CalreNix.Model.Actions
 {

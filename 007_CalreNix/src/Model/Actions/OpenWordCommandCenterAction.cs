@@ -2,6 +2,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.CustomUI;
 
 namespace CalreNix.Model.Actions
 {

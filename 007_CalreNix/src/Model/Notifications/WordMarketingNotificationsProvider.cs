@@ -8,6 +8,7 @@ using System.Diagnostics;
 using CalreNix.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using PuTranslations.Properties;
+using ZaltaVan.Model.CustomUI;
 
 namespace CalreNix.Model.Notifications
 {

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Localization;
+using PuCommon.Model.Actions;
 
 namespace CalreNix.Model.Actions.Keyboard
 {

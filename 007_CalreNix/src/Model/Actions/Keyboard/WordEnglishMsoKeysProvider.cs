@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.UserSettings;
 
 namespace CalreNix.Model.Actions.Keyboard
 {
@@ -9,7 +10,7 @@ namespace CalreNix.Model.Actions.Keyboard
     /// </summary>
     public class WordEnglishMsoKeysProvider : EnglishMsoKeysProvider
     {
-        public WordEnglishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        public WordEnglishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IShortcutSettingsRegister>())
         {
         }
 
