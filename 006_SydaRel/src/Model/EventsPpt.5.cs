@@ -7,7 +7,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Ppt;
-using ZaltaVan.Model.Ppt.Helpers;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces;
@@ -20,7 +19,6 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.Ppt.Enums;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Logging;
 

@@ -13,7 +13,6 @@ using PuCommon.Model.Helpers._Debug;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.Model.Helpers.Extensions;
 using ZaltaVan.Model.Ppt;
-using ZaltaVan.Model.Settings.Interfaces;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.Model

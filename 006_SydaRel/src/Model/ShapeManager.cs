@@ -6,7 +6,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.Helpers.Logger;
 using ZaltaVan.Model.Notifications;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers.Extensions;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Pipette.Interfaces;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Pipette;

@@ -13,8 +13,6 @@ using ZaltaVan.Model.CustomUI.Mso;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
-using ZaltaVan.Model.Team;
-using ZaltaVan.Model.Updates;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.FindCommand;
@@ -23,7 +21,6 @@ using SydaRel.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.UserSettings;
-using PuCommon.Model.UserSettings.Resolvers;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Logging;
 

@@ -15,7 +15,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.Actions.Implementations;
 using ZaltaVan.Model.Actions.Implementations.Office;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.CustomUI;
@@ -31,7 +30,6 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.SmartRewording;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.ContextualShapes;
-using PuTranslations.Utils.Extensions;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions

@@ -1,10 +1,8 @@
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Tools.Ribbon;
-using ZaltaVan.Model.Clean;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Ppt;
-using ZaltaVan.ViewModels.Library.Clean;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;

@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Layouts;
 using PuCommon.Model.Helpers;
 using System.IO;
 using Task = System.Threading.Tasks.Task;

@@ -259,6 +259,11 @@ namespace SydaRel.Model.FileTemplates
         {
             CheckDefaultFileTemplate(_fileTemplatesSettings);
         }
+
+        public override void SetLastDefaultFileTemplateFromServer(string localPath, string modificationDate)
+        {
+            SetLastDefaultFileTemplateFromServer(localPath, modificationDate, _fileTemplatesSettings);
+        }
         #endregion Protected Methods
     }
 }

@@ -8,7 +8,6 @@ using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Map;
 using PuCommon.Model.Settings;
 using PuCommon.Properties;
 using SydaRel.Model.Interfaces.Services;

@@ -7,7 +7,6 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
-using ZaltaVan.Model.UserSettings.Maps.Grav5Designs;
 using PuCommon.Model.FeatureUsages;
 using System;
 using System.Collections.Generic;

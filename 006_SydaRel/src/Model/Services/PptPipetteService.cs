@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Ppt;
-using ZaltaVan.ViewModels.Pipette;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Pipette;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Library.Filters;
-using ZaltaVan.Model.PowerPoint.PowerPointPackages;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.OpenXml;

@@ -1,4 +1,3 @@
-using PuCommon.Model.FloatingToolbar;
 using PuTranslations;
 using System.Collections.ObjectModel;
 using Constants = PuCommon.Model.Helpers.PuConstants;

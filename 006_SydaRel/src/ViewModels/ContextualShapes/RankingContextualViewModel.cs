@@ -10,7 +10,6 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
-using PuCommon.Model.Extension;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Resources;
 using ZaltaVan.Views.Helpers;

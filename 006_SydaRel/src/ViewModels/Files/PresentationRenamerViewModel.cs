@@ -1,4 +1,3 @@
-using ZaltaVan.Model.PptSaveAndSend.PresentationNamer;
 using ZaltaVan.Model.TabExplorer;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.UserSettings;

@@ -25,7 +25,6 @@ using PuCommon.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Library.Pictures;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
-using ZaltaVan.Views.Library.Icons;
 using PuCommon.Model.Logging;
 
 

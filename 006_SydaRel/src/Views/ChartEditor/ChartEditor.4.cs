@@ -7,16 +7,12 @@ using SydaRel.Model.Helpers;
 using SydaRel.ViewModels;
 using PuCommon.Model.Axis;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Scatters;
 using PuOfficeComWrapper.Chart;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.PowerPoint;
 using PuOfficeComWrapper.Presentation;
 using PuOfficeComWrapper.Slide;
 using PuOfficeComWrapper.Table;
 using PuOfficeComWrapper.TextRange;
-using PuOfficeComWrapper.Visio;
-using static SydaRel.Model.Backgrounds.BackgroundConstructor;
 
 namespace SydaRel.Views.ChartEditor
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.Model.BF;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;

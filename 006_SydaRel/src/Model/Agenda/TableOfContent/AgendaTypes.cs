@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using SydaRel.Model.Agenda.Breadcrumb;
-using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
 
 namespace SydaRel.Model.Agenda.TableOfContent
@@ -27,26 +26,5 @@ namespace SydaRel.Model.Agenda.Breadcrumb
         None,
         CurrentSection,
         AllSections
-    }
-}
-
-namespace SydaRel.Model.Agenda
-{
-    /// <summary>
-    /// Whether a designer format change applies to every agenda shape or only to those on the
-    /// current layout.
-    /// </summary>
-    internal enum ApplyFormatMode
-    {
-        ApplyToAll,
-        ApplyToLayout
-    }
-}
-
-namespace SydaRel.Model.Agenda.Designer
-{
-    internal interface IAgendaDesignerUpdater
-    {
-        ApplyFormatMode ApplyFormatMode { get; }
     }
 }

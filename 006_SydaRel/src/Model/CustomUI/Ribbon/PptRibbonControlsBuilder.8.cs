@@ -4,11 +4,9 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using Microsoft.Extensions.DependencyInjection;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
-using ZaltaVan.Model.SupportClasses;
 using ZaltaVan.Model.UserSettings;
 using Menu = ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls.RibbonMenu;
 using PuTranslations.Properties;
-using PuCommon.Model.SupportClasses;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Actions;
 

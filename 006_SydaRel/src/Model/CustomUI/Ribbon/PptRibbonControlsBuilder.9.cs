@@ -5,7 +5,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
-using ZaltaVan.Model.Events;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Logging;
 using SydaRel.Model.Helpers;
@@ -14,12 +13,7 @@ using ZaltaVan.Model;
 using SydaRel.Model.COM;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Enum;
-using PuCommon.Model.CallbackAction.CaseComment;
-using PuCommon.Model.CallbackAction.ImageComment;
-using PuOfficeComWrapper.Model.Resize;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.CallbackAction.Formula;
 using PuTranslations.Properties;
 
 namespace SydaRel.Model.CustomUI.Ribbon

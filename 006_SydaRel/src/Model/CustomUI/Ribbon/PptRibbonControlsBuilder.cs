@@ -1,8 +1,6 @@
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Controls.Buttons.RibbonMenu;
-using ZaltaVan.Model.CustomUI.Controls.DropDownLists;
-using ZaltaVan.Model.CustomUI.Controls.Groups.Ribbon;
 using ZaltaVan.Model.CustomUI.Controls.SplitButtons.RibbonMenu;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;

@@ -6,7 +6,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Model.OfficeHelper;
 using PuCommon.Model.Settings;
 using System.Collections.Generic;
 

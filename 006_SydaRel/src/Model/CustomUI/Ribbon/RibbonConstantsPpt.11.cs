@@ -5,7 +5,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Model.CustomUI.Model.Controls.SupportIdControlContainers;
 using SydaRel.Model.Actions;
 using SydaRel.Model.CustomUI.Ribbon.Controls;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
@@ -15,10 +14,8 @@ using SydaRel.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Interfaces;
-using PuCommon.Model.Languages;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Enums;
-using ZaltaVan.Model.CustomUI.Model.Controls;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;
 

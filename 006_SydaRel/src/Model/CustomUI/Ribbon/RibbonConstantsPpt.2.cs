@@ -1,6 +1,5 @@
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
-using ZaltaVan.Model.CustomUI.Utils;
 using System.Runtime.CompilerServices;
 
 namespace SydaRel.Model.CustomUI.Ribbon

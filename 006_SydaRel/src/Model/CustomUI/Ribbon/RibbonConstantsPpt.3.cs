@@ -4,7 +4,6 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
-using PuCommon.Model.Collections;
 using PuCommon.Model.Providers.Actions;
 using PuCommon.Model.Settings;
 

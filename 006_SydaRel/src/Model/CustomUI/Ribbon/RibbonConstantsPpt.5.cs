@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls.Gallery.Boxing;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls.Gallery.Specialized;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;

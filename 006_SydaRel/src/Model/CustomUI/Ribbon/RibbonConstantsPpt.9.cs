@@ -1,9 +1,6 @@
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Factories;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Factories.Excel;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.XmlManipulation;
 using ZaltaVan.Model.CustomUI.Controls;
 using SydaRel.Model.CustomUI.Ribbon.Properties;
 using PuTranslations.Properties;

@@ -2,8 +2,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
-using ZaltaVan.Model.Object;
-using ZaltaVan.Model.Pivot;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Properties;
 using PuCommon.Model.Coloring;

@@ -4,7 +4,6 @@ using ZaltaVan.Model.DynamicShapes;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Maps;
-using ZaltaVan.Model.MVVM;
 using ZaltaVan.ViewModels.Interfaces.Colors;
 using ZaltaVan.ViewModels.Library.Maps;
 using SydaRel.Model.Helpers;

@@ -1,6 +1,5 @@
 using System.Windows;
 using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Interfaces.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Charts;
 using ZaltaVan.ViewModels.Common;

@@ -7,7 +7,6 @@ using SydaRel.Model.COM.Extensions;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
-using PuCommon.Model.SlideChecking;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;

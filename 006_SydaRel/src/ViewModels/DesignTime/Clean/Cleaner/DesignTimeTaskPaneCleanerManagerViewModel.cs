@@ -1,6 +1,4 @@
 using ZaltaVan.Model.Interfaces.Services;
-using ZaltaVan.Model.ViewModels.Clean.Cleaner;
-using ZaltaVan.Model.ViewModels.Clean.Cleaner.Objects;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Clean.Cleaner;
 using ZaltaVan.Model.Resources;

@@ -1,0 +1,11 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Model.Agenda.Designer
+{
+    internal interface IAgendaDesignerUpdater
+    {
+        ApplyFormatMode ApplyFormatMode { get; }
+
+        void UpdateDesign(PptShape referenceShape, IPptPresentation presentation, AgendaDesigner agendaDesigner);
+    }
+}
