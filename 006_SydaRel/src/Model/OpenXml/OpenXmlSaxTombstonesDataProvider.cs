@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Library.Filters;
+using Header = ZaltaVan.Model.Library.Filters.Header;
 using ZaltaVan.Model.OpenXml;
 using ZaltaVan.Model.OpenXml.Excel;
 using SydaRel.Model.Library.Tombstones;

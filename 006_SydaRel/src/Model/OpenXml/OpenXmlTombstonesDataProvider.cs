@@ -7,6 +7,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.OpenXml.Excel;
 using ZaltaVan.Model.Library.Filters;
+using Header = ZaltaVan.Model.Library.Filters.Header;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ExcelNumberFormat;

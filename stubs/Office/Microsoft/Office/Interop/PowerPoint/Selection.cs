@@ -13,5 +13,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         TextRange TextRange { get; }
         TextRange2 TextRange2 { get; }
         PpSelectionType Type { get; }
+        void Unselect();
     }
 }
