@@ -22,6 +22,8 @@ using ShadowFormat = Microsoft.Office.Interop.Excel.ShadowFormat;
 using Enums = ZaltaVan.Model.Enums;
 using DynamicData = ZaltaVan.Model.DynamicDocument.DynamicData;
 using ValueType = ZaltaVan.Model.Excel.ValueType;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model
 {

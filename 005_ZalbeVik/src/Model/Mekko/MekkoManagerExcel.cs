@@ -19,14 +19,18 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.Extensions;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 
 using NotificationManager = PuCommon.Model.Notifications.NotificationManager;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.Model.Mekko
 {
@@ -70,7 +74,7 @@ namespace ZalbeVik.Model.Mekko
 
         public override ChartType ChartType => ChartType.MekkoChart;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.MekkoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelMekkoChart;
         /// <summary>
         /// Size in points of the data area. Block widths add up to TOTAL_WIDTH and each column's
         /// block heights add up to TOTAL_HEIGHT.

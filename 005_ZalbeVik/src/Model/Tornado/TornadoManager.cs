@@ -15,6 +15,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using Exception = System.Exception;
+using PuCommon.Model.Logging;
+using ZaltaVan.ViewModels.Colors;
 
 namespace ZalbeVik.Model.Tornado
 {
@@ -51,7 +53,7 @@ namespace ZalbeVik.Model.Tornado
 
         internal override ExcelChartType ExcelChartType => ExcelChartType.Tornado;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
         #region Shapes positions
         private const float DataShapeEtiquetteWidth = 80;

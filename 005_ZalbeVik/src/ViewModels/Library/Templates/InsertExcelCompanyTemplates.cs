@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.Resources;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Converters;
@@ -15,19 +14,18 @@ using Newtonsoft.Json;
 using PuCommon.Model.REST;
 using PuCommon.Model.Interfaces.REST;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Enums;
 using PuTranslations.Properties;
 using System.Linq;
 using PuCommon.Model.App;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Licence;
-using ZaltaVan.Model.Settings;
 using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.SharedLibraries;
-using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.Updates;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

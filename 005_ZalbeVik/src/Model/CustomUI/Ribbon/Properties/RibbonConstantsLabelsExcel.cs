@@ -3,8 +3,9 @@
 using System;
 using System.Globalization;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 #endregion
 

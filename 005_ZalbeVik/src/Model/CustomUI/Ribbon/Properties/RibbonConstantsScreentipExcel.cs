@@ -1,8 +1,9 @@
 using System;
 using System.Globalization;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
+using PuCommon.Model.Localization;
 
 // ReSharper disable once CheckNamespace
 namespace ZalbeVik.Model.CustomUI.Ribbon.Properties
