@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ZaltaVan.Model.Cache;
+using ZaltaVan.Model.Server;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;

@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.ClientContext;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Server
 {

@@ -10,7 +10,6 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Views.Licenses;
-using PuCommon.Model.Dispatching;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;

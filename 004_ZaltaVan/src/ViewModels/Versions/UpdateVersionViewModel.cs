@@ -15,7 +15,7 @@ using ZaltaVan.Model.Versions;
 using PuCommon.Model.Versions;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
-using ServerManager = ZaltaVan.Model.Server.ServerManager;
+using ServerManager = ZaltaVan.Model.Helpers.ServerManager;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.Helpers;
