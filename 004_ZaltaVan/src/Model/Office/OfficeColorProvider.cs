@@ -4,7 +4,6 @@ using ZaltaVan.Model;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
-using ZaltaVan.Model.ExtensionMethods;
 
 namespace ZaltaVan.Model.Office
 {
