@@ -19,9 +19,9 @@ namespace ZaltaVan.Model
         /// <summary>
         /// Fractions are truncated before sizing.
         /// </summary>
-        public void GetPreviewSize(float width, float height)
+        public void SetPreviewSize(float width, float height)
         {
-            GetPreviewSize((int)width, (int)height);
+            SetPreviewSize((int)width, (int)height);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace ZaltaVan.Model
         /// shrunk to fit with its aspect ratio kept. In a 100x100 box, 50x90 becomes 100x180 and
         /// then 56x100. A 400x200 image becomes 100x50.
         /// </summary>
-        public void GetPreviewSize(int width, int height)
+        public void SetPreviewSize(int width, int height)
         {
             if (width < _maxWidth && height < _maxHeight)
             {

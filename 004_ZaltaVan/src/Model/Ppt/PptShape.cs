@@ -1668,9 +1668,9 @@ namespace PuOfficeComWrapper.Ppt {
             }
             else {
                 // With the aspect ratio locked, this shape's current size is fitted into the
-                // reference size through PuSize.GetPreviewSize, so the proportions are kept.
+                // reference size through PuSize.SetPreviewSize, so the proportions are kept.
                 var size = new PuSize((int)referenceShape.Width, (int)referenceShape.Height);
-                size.GetPreviewSize(Width, Height);
+                size.SetPreviewSize(Width, Height);
                 Width = size.Width;
                 Height = size.Height;
             }
