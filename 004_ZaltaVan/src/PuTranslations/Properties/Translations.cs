@@ -1015,6 +1015,7 @@ namespace PuTranslations.Properties
         public static string LANGUAGE_DESCRIPTION_YIDDISH => ResourceManager.GetString("LANGUAGE_DESCRIPTION_YIDDISH", Culture);
         public static string LANGUAGE_DESCRIPTION_YORUBA => ResourceManager.GetString("LANGUAGE_DESCRIPTION_YORUBA", Culture);
         public static string LANGUAGE_DESCRIPTION_ZULU => ResourceManager.GetString("LANGUAGE_DESCRIPTION_ZULU", Culture);
+        public static string LANDSCAPE => ResourceManager.GetString("LANDSCAPE", Culture);
         public static string LARGE => ResourceManager.GetString("LARGE", Culture);
         public static string LAST => ResourceManager.GetString("LAST", Culture);
         public static string LAYOUT => ResourceManager.GetString("LAYOUT", Culture);
@@ -1861,6 +1862,7 @@ namespace PuTranslations.Properties
         public static string SELECT_MAP_SHAPES => ResourceManager.GetString("SELECT_MAP_SHAPES", Culture);
         public static string SELECT_MERGED_CELLS => ResourceManager.GetString("SELECT_MERGED_CELLS", Culture);
         public static string SELECT_MERGED_CELLS_PROPER_CASE => ResourceManager.GetString("SELECT_MERGED_CELLS_PROPER_CASE", Culture);
+        public static string SELECT_MEKKO_SHAPES => ResourceManager.GetString("SELECT_MEKKO_SHAPES", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_COLUMN_OR_RANGE_OF_COLUMNS_EG_A_COLON_A => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_COLUMN_OR_RANGE_OF_COLUMNS_EG_A_COLON_A", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_THE_CELL_THAT_CONTAINS_THE_VALUE_TO_LINK_IN_YOUR_POWERPOINT_TEXT => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_THE_CELL_THAT_CONTAINS_THE_VALUE_TO_LINK_IN_YOUR_POWERPOINT_TEXT", Culture);
         public static string SELECT_RANGE_TEXT_SELECT_THE_DESTINATION_RANGE => ResourceManager.GetString("SELECT_RANGE_TEXT_SELECT_THE_DESTINATION_RANGE", Culture);

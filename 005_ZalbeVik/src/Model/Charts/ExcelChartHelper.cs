@@ -8,6 +8,8 @@ using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.Charts
 {

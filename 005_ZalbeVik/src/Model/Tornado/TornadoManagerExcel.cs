@@ -14,15 +14,19 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Charts;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using System.Collections.Generic;
 using System.Linq;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 namespace ZalbeVik.Model.Tornado
 {
@@ -78,7 +82,7 @@ namespace ZalbeVik.Model.Tornado
 
         public override ChartType ChartType => ChartType.TornadoExcel;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoExcel;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
         public override string ChartShapeName => "POWER_USER_TORNADO_CHART";
 

@@ -20,11 +20,15 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Extensions;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.Extensions;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
 
 /// <summary>
 /// The Excel Waterfall chart.
@@ -116,7 +120,7 @@ namespace ZalbeVik.Model.Waterfall
         /// Gets the chart task pane enum.
         /// </summary>
         /// <value>The chart task pane enum.</value>
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChart;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelWaterfallChart;
 
         /// <summary>
         /// Gets the name of the chart shape.

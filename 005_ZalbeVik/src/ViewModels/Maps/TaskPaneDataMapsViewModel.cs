@@ -17,8 +17,10 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Library.Maps;
 
 namespace ZalbeVik.ViewModels.Maps
 {

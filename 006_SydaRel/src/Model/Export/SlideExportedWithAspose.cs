@@ -6,6 +6,9 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Images;
 using PuOfficeComWrapper.Office;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
+using ZaltaVan.Model.Enums;
+using System;
+using System.Collections.Generic;
 
 namespace SydaRel.Model.Export;
 

@@ -17,8 +17,9 @@ using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Managers
 {

@@ -28,7 +28,6 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.Library;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
@@ -42,6 +41,7 @@ using PuTranslations.Properties;
 using Application = System.Windows.Forms.Application;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ShapeRange = Microsoft.Office.Interop.PowerPoint.ShapeRange;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library {
     internal partial class PuPptInserter : OfficeInserter, IPptInserter {

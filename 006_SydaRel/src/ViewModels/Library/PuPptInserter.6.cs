@@ -15,15 +15,11 @@ using ZaltaVan.ViewModels.Library.Diagrams;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.Views.Library;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.Helpers.DesignIcons;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Managers;
-using SydaRel.Properties;
 using SydaRel.Views;
 using SydaRel.Views.Library;
-using SydaRel.Views.Library.Pictures.Pexels;
-using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model.Enums;
 using PuCommon.Model.FeatureUsages;
@@ -38,6 +34,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library
 {

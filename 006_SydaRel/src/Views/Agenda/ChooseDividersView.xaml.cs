@@ -1,8 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts;
-using SydaRel.ViewModels.Agenda.Dividers;
 using PuCommon.Model.Resources;
+using SydaRel.ViewModels.Agenda;
 
 namespace SydaRel.Views.Agenda
 {

@@ -3,7 +3,6 @@ using PowerUser.Shell.Cache;
 using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.Interfaces;
-using SydaRel.ViewModels.Shapes;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using PuCommon.Messengers;
@@ -13,6 +12,7 @@ using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Screens;
 using System.Windows.Controls;
 using PuCommon.WindowsManagement;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes
 {

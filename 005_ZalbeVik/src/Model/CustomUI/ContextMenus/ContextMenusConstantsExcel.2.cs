@@ -10,14 +10,14 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Mekko;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
+using PuCommon.Model.Logging;
 
 #endregion
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus;
 
-internal class ContextMenusConstantsExcel : ContextMenusConstants
+internal partial class ContextMenusConstantsExcel : ContextMenusConstants
 {
-    private readonly IPuServiceProvider _serviceProvider = AppHelper.Instance.PuServiceProvider;
 
     /// <summary>
     /// Declared with new, so it hides the base member: code holding the base type still gets the
@@ -75,7 +75,7 @@ internal class ContextMenusConstantsExcel : ContextMenusConstants
                         // Unlicensed users get only a log warning; the panel stays closed.
                         if (LicenseManager.Instance.IsValidLicense)
                         {
-                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.MekkoChart);
+                            _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.ExcelMekkoChart);
                         }
                         else
                         {

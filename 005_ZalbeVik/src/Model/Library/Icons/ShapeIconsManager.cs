@@ -5,7 +5,8 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Library.Icons;
 
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
+using PuOfficeComWrapper.Office;
 
 namespace ZalbeVik.Model.Library.Icons
 {

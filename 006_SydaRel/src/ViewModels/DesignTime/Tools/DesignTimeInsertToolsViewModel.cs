@@ -1,5 +1,5 @@
 using SydaRel.Model.Enums;
-using SydaRel.ViewModels.Content.Tools;
+using SydaRel.ViewModels.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
 {

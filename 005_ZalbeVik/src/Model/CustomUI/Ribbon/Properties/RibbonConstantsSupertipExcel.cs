@@ -1,7 +1,8 @@
 using System;
 using PuTranslations.Properties;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Localization;
 
 namespace ZalbeVik.Model.CustomUI.Ribbon.Properties
 {
