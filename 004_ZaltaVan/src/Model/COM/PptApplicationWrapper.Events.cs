@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.PowerPoint;
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.COM
@@ -37,6 +38,17 @@ namespace ZaltaVan.Model.COM
                 return _activePresentation;
             }
         }
+
+        /// <summary>
+        /// The active presentation's wrapper is always a PptPresentationWrapper, the presentation
+        /// form the newer code reads.
+        /// </summary>
+        IPptPresentation IPptApplication.ActivePresentation => (IPptPresentation)ActivePresentation;
+
+        /// <summary>
+        /// The main animation sequence of the slide shown in the active window.
+        /// </summary>
+        public Sequence MainSequence => ((Slide)_applicationWrapper.ComObject.ActiveWindow.View.Slide).TimeLine.MainSequence;
 
         /// <summary>
         /// Wires the wrapper's own handlers to the application, so the cached active presentation

@@ -7,6 +7,7 @@ using System.Windows;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.COM.Ppt;
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
@@ -20,7 +21,7 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 
 namespace ZaltaVan.Model.COM
 {
-    internal partial class PptApplicationWrapper : IApplicationPpt, IDisposable, IOfficeDocumentNotifiable
+    internal partial class PptApplicationWrapper : IPptApplication, IDisposable, IOfficeDocumentNotifiable
     {
         private const int QUIT_APPLICATION_MAX_RETRY = 2;
 

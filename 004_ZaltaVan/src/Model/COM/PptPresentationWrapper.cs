@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Vbe.Interop;
 using PuCommon.Model.Contracts;
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.COM
@@ -11,7 +12,7 @@ namespace ZaltaVan.Model.COM
     /// Wraps one PowerPoint presentation behind IPresentationPpt; closing it tells the application
     /// wrapper.
     /// </summary>
-    internal sealed class PptPresentationWrapper : IPresentationPpt
+    internal sealed class PptPresentationWrapper : IPptPresentation
     {
         private readonly ComWrapper<Presentation> _presentationWrapper;
         private readonly IOfficeDocumentNotifiable _notifiable;
@@ -65,6 +66,14 @@ namespace ZaltaVan.Model.COM
             get => Presentation.PageSetup.SlideSize;
             set => Presentation.PageSetup.SlideSize = value;
         }
+
+        public PageSetup PageSetup => Presentation.PageSetup;
+
+        public Tags Tags => Presentation.Tags;
+
+        public Master TitleMaster => Presentation.TitleMaster;
+
+        public bool HasTitleMaster => Presentation.HasTitleMaster == MsoTriState.msoTrue;
 
         public SectionProperties SectionProperties => Presentation.SectionProperties;
 

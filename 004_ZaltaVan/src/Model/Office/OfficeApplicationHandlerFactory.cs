@@ -6,6 +6,7 @@ using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Contracts;
 using PuTranslations.Properties;
+using PuOfficeComWrapper.Ppt;
 
 namespace ZaltaVan.Model.Office
 {
@@ -25,7 +26,7 @@ namespace ZaltaVan.Model.Office
 
         #region 'power-point.application'
 
-        public static IApplicationPpt CreateApplicationPpt(Microsoft.Office.Interop.PowerPoint.Application application)
+        public static IPptApplication CreateApplicationPpt(Microsoft.Office.Interop.PowerPoint.Application application)
         {
             PuContract.RequiresNotNull(PuContract.CheckParam(application, nameof(application)));
 
@@ -36,9 +37,9 @@ namespace ZaltaVan.Model.Office
         /// Reuses a running PowerPoint if one is registered; only otherwise starts a new process,
         /// so the user's open presentations are wrapped when available.
         /// </summary>
-        public static IApplicationPpt GetOrCreateApplicationPpt()
+        public static IPptApplication GetOrCreateApplicationPpt()
         {
-            IApplicationPpt applicationPpt = GetActivePowerPointApplication();
+            IPptApplication applicationPpt = GetActivePowerPointApplication();
 
             if (applicationPpt != null)
             {
@@ -48,7 +49,7 @@ namespace ZaltaVan.Model.Office
             return CreateApplicationPpt();
         }
 
-        public static IApplicationPpt CreateApplicationPpt()
+        public static IPptApplication CreateApplicationPpt()
         {
             // The "as" cast yields null rather than throwing when the created object is not the
             // PowerPoint interop type; that null case reaches the exception below.
@@ -66,7 +67,7 @@ namespace ZaltaVan.Model.Office
         /// Returns null instead of throwing when no instance is registered, because
         /// Marshal.GetActiveObject throws in that case and callers treat null as "start a new one".
         /// </summary>
-        public static IApplicationPpt GetActivePowerPointApplication()
+        public static IPptApplication GetActivePowerPointApplication()
         {
             try
             {

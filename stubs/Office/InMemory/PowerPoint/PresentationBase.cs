@@ -33,5 +33,7 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.Master SlideMaster { get => throw new NotSupportedException(); }
         public virtual Microsoft.Vbe.Interop.VBProject VBProject { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.DocumentWindows Windows { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoTriState HasTitleMaster { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Master TitleMaster { get => throw new NotSupportedException(); }
     }
 }

@@ -4,7 +4,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using Notification = PuCommon.Model.Notifications.Notification;
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.OpenXml.Excel

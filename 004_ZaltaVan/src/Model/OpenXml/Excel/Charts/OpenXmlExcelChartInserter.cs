@@ -15,6 +15,7 @@ using NonVisualGraphicFrameProperties = DocumentFormat.OpenXml.Drawing.Spreadshe
 using NonVisualDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualDrawingProperties;
 using NonVisualGraphicFrameDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualGraphicFrameDrawingProperties;
 using Transform = DocumentFormat.OpenXml.Drawing.Spreadsheet.Transform;
+using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
 using ShapeProperties = DocumentFormat.OpenXml.Drawing.Charts.ShapeProperties;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Charts

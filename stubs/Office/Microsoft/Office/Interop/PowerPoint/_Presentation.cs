@@ -34,5 +34,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         CommandBars CommandBars { get; }
         void SaveCopyAs(string FileName, PpSaveAsFileType FileFormat = PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed);
         void RemoveDocumentInformation(PpRemoveDocInfoType Type);
+        Master TitleMaster { get; }
+        MsoTriState HasTitleMaster { get; }
     }
 }

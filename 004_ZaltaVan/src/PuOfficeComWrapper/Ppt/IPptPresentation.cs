@@ -1,0 +1,20 @@
+using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces;
+
+namespace PuOfficeComWrapper.Ppt
+{
+    /// <summary>
+    /// A presentation as the add-in's newer code names it: the presentation wrapper
+    /// (IPresentationPpt) with its page setup, tags and title master.
+    /// </summary>
+    public interface IPptPresentation : IPresentationPpt
+    {
+        PageSetup PageSetup { get; }
+
+        Tags Tags { get; }
+
+        Master TitleMaster { get; }
+
+        bool HasTitleMaster { get; }
+    }
+}
