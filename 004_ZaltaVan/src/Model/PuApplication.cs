@@ -17,7 +17,7 @@ using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.Model
 {
-    public abstract class PuApplication
+    public abstract partial class PuApplication
     {
         public abstract bool CanRibbonBeEnabled { get; }
 
@@ -98,17 +98,7 @@ namespace ZaltaVan.Model
             }
         }
 
-        public abstract OfficeApplication OfficeApplication { get; }
         public abstract string Version { get; }
-
-        public abstract double Width { get; }
-        public abstract double Height { get; }
-        public abstract double Top { get; }
-        public abstract double Left { get; }
-
-        public abstract WindowState WindowState { get; }
-        public abstract int Hwnd { get; }
-        public abstract bool IsVisible { get; }
 
         protected abstract List<NotificationImpl> HintNotifications { get; }
         protected abstract List<NotificationImpl> BlogNotifications { get; }

@@ -14,7 +14,5 @@ namespace ZaltaVan.Model.Applications
         /// Folder name shared by the add-in's applications.
         /// </summary>
         public const string ZALTAVAN_DIRECTORY_NAME = "Zaltavan";
-
-        public abstract OfficeApplication OfficeApplication { get; }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Applications;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.DataOperations;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Versions.Office;
 using PuCommon.Model.Helpers;
@@ -14,13 +13,12 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Versions.Office;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Notifications;
 using Microsoft.Office.Tools;
 using Log;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Model.Utils;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Properties;
 using PuCommon.Model.Applications;
 using ZaltaVan.Model.Interfaces.Services;
@@ -92,7 +90,7 @@ namespace ZaltaVan.Model.Office
             get
             {
                 // Unit tests get a fixed edition without touching the host process.
-                if (ConstantsUnitTests.IsUnitTesting)
+                if (ConstantsUnitTests.UNIT_TESTING)
                 {
                     return OfficeVersionType.Professional;
                 }
