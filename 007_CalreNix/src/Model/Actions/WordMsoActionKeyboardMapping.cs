@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.Actions.Keyboard;
