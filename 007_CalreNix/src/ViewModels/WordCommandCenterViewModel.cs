@@ -3,7 +3,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
-using ZaltaVan.ViewModels.FindCommand;
+using ZaltaVan.ViewModels.CommandCenter;
 using CalreNix.Model.Actions;
 using CalreNix.Model.UserSettings;
 using PuCommon.Model.Actions;
