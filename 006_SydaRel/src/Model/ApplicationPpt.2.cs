@@ -33,6 +33,7 @@ using PptColorHelper = SydaRel.Model.Helpers.OfficeColorHelperPpt;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Languages;
+using ZaltaVan.Model.Actions;
 
 namespace SydaRel.Model
 {

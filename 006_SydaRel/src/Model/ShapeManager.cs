@@ -12,6 +12,7 @@ using SydaRel.Model.Helpers.Extensions;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;
 using GroupShapes = Microsoft.Office.Interop.PowerPoint.GroupShapes;
+using SydaRel.Model.Select;
 
 namespace SydaRel.Model
 {

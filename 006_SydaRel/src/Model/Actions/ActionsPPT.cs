@@ -42,6 +42,9 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.CustomUI;
+using SydaRel.Model.Select;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.Actions
 {

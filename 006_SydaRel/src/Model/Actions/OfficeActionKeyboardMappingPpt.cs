@@ -18,6 +18,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Settings;
 using System;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.CustomUI;
 
 namespace SydaRel.Model.Actions
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

@@ -49,6 +49,7 @@ using PuTranslations.Properties;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Services;
 using PuCommon.Model.Actions;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Actions.Keyboard;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

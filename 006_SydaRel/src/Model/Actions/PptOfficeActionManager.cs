@@ -28,6 +28,7 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
 using LicenseManager = ZaltaVan.Model.License.LicenseManager;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
 {

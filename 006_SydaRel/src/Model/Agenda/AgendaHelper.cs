@@ -40,6 +40,7 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Agenda
 {

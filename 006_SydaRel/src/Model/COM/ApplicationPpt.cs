@@ -15,6 +15,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

@@ -28,6 +28,7 @@ using PuOfficeComWrapper.Ppt.Exceptions;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office;
 using GalaSoft.MvvmLight.Messaging;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

@@ -5,6 +5,7 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

@@ -10,6 +10,7 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.COM
 {

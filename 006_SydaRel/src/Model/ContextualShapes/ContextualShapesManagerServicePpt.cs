@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

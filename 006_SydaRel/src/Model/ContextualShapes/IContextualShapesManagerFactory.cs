@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

@@ -9,6 +9,7 @@ using SydaRel.ViewModels.ContextualShapes;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.ContextualShapes
 {

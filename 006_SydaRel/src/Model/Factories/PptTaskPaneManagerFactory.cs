@@ -2,6 +2,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.Helpers;
+using ZaltaVan.Model.TaskPane;
 
 namespace SydaRel.Model.Factories
 {

@@ -19,6 +19,8 @@ using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using SydaRel.Model.Select;
+using SydaRel.Model.Swap;
 
 namespace SydaRel.Model.Helpers
 {

@@ -30,6 +30,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Interop.PowerPoint;
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Actions;
 
 namespace SydaRel.Model.Helpers
 {

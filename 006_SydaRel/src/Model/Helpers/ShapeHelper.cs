@@ -17,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SydaRel.Model.Swap;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Helpers
 {

@@ -40,6 +40,7 @@ using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Path = System.IO.Path;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Helpers
 {

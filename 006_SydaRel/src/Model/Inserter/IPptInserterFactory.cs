@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Inserter;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Inserter
 {

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Library;
 using SydaRel.ViewModels.Library;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Inserter
 {

@@ -3,6 +3,7 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Library.Templates;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Inserter
 {

@@ -1,4 +1,6 @@
 using PuCommon.Model.Logging;
+using SydaRel.Model.Select;
+using SydaRel.Model.Swap;
 namespace SydaRel.Model.Managers
 {
     #region

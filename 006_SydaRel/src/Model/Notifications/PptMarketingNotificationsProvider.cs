@@ -19,6 +19,8 @@ using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Notifications
 {

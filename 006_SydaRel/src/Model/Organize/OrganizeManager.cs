@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
 using PuOfficeComWrapper.Office;
+using PuOfficeComWrapper.Ppt;
 namespace SydaRel.Model.Organize
 {
     using System;

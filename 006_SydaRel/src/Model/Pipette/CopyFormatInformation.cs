@@ -12,6 +12,7 @@ using System.Linq;
 using PuColor = PuCommon.Model.PuColor;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.COM.Ppt.Gradients;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Pipette
 {

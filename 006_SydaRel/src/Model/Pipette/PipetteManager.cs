@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Ppt;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Pipette
 {

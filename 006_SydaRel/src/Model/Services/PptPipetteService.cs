@@ -2,6 +2,7 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Pipette;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Services
 {

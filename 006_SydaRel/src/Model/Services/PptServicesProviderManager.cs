@@ -81,6 +81,7 @@ using PuOfficeComWrapper.Ppt.Factories;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Services
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.TaskPane;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.TaskPanes
 {

@@ -34,6 +34,7 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using EventHandler = System.EventHandler;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.TaskPanes
 {

@@ -19,6 +19,7 @@ using PuCommon.Model.Versions.Office.PU;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.TableOfContent;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.UserSettings
 {

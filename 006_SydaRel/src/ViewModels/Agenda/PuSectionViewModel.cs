@@ -13,6 +13,7 @@ using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.ViewModels.Agenda
 {

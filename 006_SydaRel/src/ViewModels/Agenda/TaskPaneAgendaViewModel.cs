@@ -44,6 +44,7 @@ using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Exception = System.Exception;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.ViewModels.Agenda
 {

@@ -25,6 +25,7 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.ViewModels.Clean
 {

@@ -26,6 +26,7 @@ using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
 using SydaRel.ViewModels.Clean.ReplaceColor;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.ViewModels.Clean
 {

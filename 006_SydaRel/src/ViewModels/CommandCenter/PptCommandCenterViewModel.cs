@@ -19,6 +19,7 @@ using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Media;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.CommandCenter
 {

@@ -49,6 +49,7 @@ using PuOfficeComWrapper.Ppt.Extensions;
 using PuOfficeComWrapper.Ppt.Factories;
 using PuTranslations.Properties;
 using PuCommon.Model.Pattern;
+using ZaltaVan.Model.Interfaces.Services;
 namespace SydaRel.ViewModels.Library
 {
 	internal partial class PuPptInserter : OfficeInserter, IPptInserter, IOfficeInserter

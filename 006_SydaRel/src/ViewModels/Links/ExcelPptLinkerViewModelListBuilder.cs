@@ -6,6 +6,7 @@ using SydaRel.Model.Links;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using pp = Microsoft.Office.Interop.PowerPoint;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.ViewModels.Links
 {

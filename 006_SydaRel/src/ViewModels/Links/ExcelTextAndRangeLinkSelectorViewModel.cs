@@ -15,6 +15,7 @@ using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Links;
 
 namespace SydaRel.ViewModels.Links;
 internal partial class ExcelTextAndRangeLinkSelectorViewModel

@@ -7,6 +7,7 @@ using SydaRel.Model.Links;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Links
 {

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Views.TaskPane;
 using SydaRel.ViewModels.Agenda;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.Agenda
 {

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System.Windows;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.SaveAndSend
 {

@@ -30,6 +30,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using UserControl = System.Windows.Forms.UserControl;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.TaskPane
 {

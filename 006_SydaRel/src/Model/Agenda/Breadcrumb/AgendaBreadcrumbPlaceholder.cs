@@ -6,6 +6,7 @@ using SydaRel.Model.Layouts;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Breadcrumb
 {

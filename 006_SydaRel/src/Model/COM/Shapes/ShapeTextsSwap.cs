@@ -9,6 +9,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using SydaRel.Model.Swap;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.COM.Shapes
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Swap;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.COM.Shapes
 {

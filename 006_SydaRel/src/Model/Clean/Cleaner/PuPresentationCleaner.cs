@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Agenda;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Clean.Cleaner
 {

@@ -36,6 +36,7 @@ using SydaRel.Model;
 using SydaRel.ViewModels.Agenda;
 using PuCommon.Model.Contracts;
 using CheckParameters = PuCommon.Model.Contracts.PuContract;
+using ZaltaVan.Model.Interfaces.Services;
 
 #endregion
 

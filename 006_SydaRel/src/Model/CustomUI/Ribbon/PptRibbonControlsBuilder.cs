@@ -12,6 +12,7 @@ using SydaRel.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Helpers;
 using System.Collections.Generic;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.CustomUI.Ribbon
 {

@@ -26,6 +26,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Library.Tags;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Library.Maps
 {

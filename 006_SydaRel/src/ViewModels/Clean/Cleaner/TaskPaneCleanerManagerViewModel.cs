@@ -25,6 +25,7 @@ using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
+using ZaltaVan.Model.Interfaces.Services;
 
 
 namespace SydaRel.ViewModels.Clean.Cleaner

@@ -20,6 +20,7 @@ using PuTranslations.Properties;
 using ZaltaVan.Model.Versions.Office;
 using SydaRel.Model.COM;
 using SydaRel.Model.Library.Templates;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Library.Templates
 {

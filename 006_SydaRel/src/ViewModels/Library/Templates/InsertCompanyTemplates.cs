@@ -3,6 +3,7 @@ using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.SharedLibraries;
+using ZaltaVan.Model.Interfaces.Services;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

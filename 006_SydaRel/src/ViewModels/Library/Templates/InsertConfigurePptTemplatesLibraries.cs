@@ -1,5 +1,6 @@
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Interfaces.Services;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

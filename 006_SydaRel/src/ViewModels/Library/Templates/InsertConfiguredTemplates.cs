@@ -1,4 +1,5 @@
 using ZaltaVan.ViewModels.Images;
+using ZaltaVan.Model.Interfaces.Services;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using System;

@@ -1,5 +1,7 @@
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library;
 namespace SydaRel.ViewModels.Library.Templates
 {
     using ZaltaVan.Model.Images;

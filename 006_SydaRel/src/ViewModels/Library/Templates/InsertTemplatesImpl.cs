@@ -4,6 +4,7 @@ using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.COM;
 using SydaRel.Model.Inserter;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.Library.Templates
 {

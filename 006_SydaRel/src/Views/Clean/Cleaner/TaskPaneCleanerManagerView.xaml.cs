@@ -4,6 +4,7 @@ using SydaRel.ViewModels.Clean.Cleaner;
 using ZaltaVan.Views.Controls;
 using System.Windows;
 using System.Windows.Controls;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.Clean.Cleaner
 {

@@ -13,6 +13,7 @@ using PuTranslations.Properties;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;
 using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.Clean.ReplaceColor
 {
