@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
-using PowerUser.Helpers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.CustomUI.Artefacts;
 using ZaltaVan.Model.Helpers.Enums;

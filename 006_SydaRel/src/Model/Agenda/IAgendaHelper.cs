@@ -9,7 +9,6 @@ using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
 using Font = Microsoft.Office.Interop.PowerPoint.Font;
-using PowerUser.Common.Constants;
 
 namespace SydaRel.Model.Agenda
 {

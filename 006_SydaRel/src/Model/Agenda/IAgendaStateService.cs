@@ -1,5 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using PowerUser.Common.Constants;
 using ZaltaVan.Model;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;

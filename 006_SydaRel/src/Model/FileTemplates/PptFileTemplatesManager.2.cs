@@ -13,7 +13,6 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.OpenXml.Packages;
 using ZaltaVan.Model.UserSettings;
-using PowerUser.Resources;
 using PuCommon.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.FeatureUsages;

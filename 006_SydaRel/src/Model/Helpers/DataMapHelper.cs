@@ -9,7 +9,6 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Sheets;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.TaskPane;
-using PowerUser.View.Converters.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using SydaRel.Model.Managers;
 using PuCommon.Model;

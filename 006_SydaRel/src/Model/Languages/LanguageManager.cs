@@ -1,11 +1,9 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PowerUser.Helpers;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Ppt;
-using PowerUser.RibbonMenus;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Enums;

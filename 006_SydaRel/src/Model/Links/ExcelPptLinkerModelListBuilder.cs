@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.PowerPoint;
-using PowerUser.External;
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Serialization;

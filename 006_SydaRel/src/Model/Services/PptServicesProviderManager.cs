@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.DependencyInjection;
-using PowerUser;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;

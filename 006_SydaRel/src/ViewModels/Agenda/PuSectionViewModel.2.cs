@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Services;
-using PowerUser.Office;
 using System;
 using System.Windows;
 

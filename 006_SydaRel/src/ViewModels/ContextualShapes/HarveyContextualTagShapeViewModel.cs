@@ -6,7 +6,6 @@ using System.Windows.Media;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;
-using PowerUser.Resources;
 using ZaltaVan.ViewModels.Contextual;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;

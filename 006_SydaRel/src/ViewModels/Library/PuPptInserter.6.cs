@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PowerUser;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Library;

@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.ViewModels.Shapes.ContextualShape;
-using PowerUser.Shell.Cache;
 using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;

@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.PowerPoint;
-using PowerUser.Shell.Cache;
 using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.Interfaces;

@@ -1,7 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.ViewModels.ContextualShapes.Links;
 using System;
-using PowerUser.Shell.Cache;
 using GalaSoft.MvvmLight;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Views.Controls;
