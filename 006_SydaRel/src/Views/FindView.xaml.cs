@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using ZaltaVan.Model;
 using ZaltaVan.Model.CustomUI.Artefacts;
-using ZaltaVan.Model.Helpers.Enums;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.ViewModels;

@@ -4,7 +4,6 @@ using Microsoft.Extensions.DependencyInjection;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Agenda;
 using ZaltaVan.Model;
-using ZaltaVan.Model.Factories;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;

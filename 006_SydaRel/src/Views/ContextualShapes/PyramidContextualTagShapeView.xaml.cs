@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.ViewModels.Shapes.ContextualShape;
 using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;
