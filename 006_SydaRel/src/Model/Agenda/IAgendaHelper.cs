@@ -4,12 +4,10 @@ using Microsoft.Extensions.DependencyInjection;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Agenda;
 using ZaltaVan.Model;
-using ZaltaVan.Model.Factories;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
 using Font = Microsoft.Office.Interop.PowerPoint.Font;
-using PowerUser.Common.Constants;
 
 namespace SydaRel.Model.Agenda
 {
