@@ -11,6 +11,7 @@ using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
 using PuTranslations.Properties;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace SydaRel.Model.SmartRewording;
 

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.Model.ClientContext;
 using SydaRel.Model.Languages;
 using PuCommon.Model.Notifications;
+using System.Threading.Tasks;
 
 namespace SydaRel.Model.SmartRewording;
 
