@@ -13,6 +13,7 @@ using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 
+using ZaltaVan.Model;
 using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
@@ -1556,12 +1557,12 @@ namespace PuOfficeComWrapper.Ppt {
         }
 
         /// <summary>
-        /// returns a ShapeRangeWrapper
+        /// returns a PptShapeRange
         /// </summary>
-        public ShapeRangeWrapper Duplicate() {
+        public PptShapeRange Duplicate() {
             // The copy is wrapped together with the same undo service. No undo point is recorded
             // before the duplicate is made.
-            return new ShapeRangeWrapper(_shape.Duplicate(), _undoService);
+            return new PptShapeRange(_shape.Duplicate(), _undoService);
         }
 
         public bool IsTitle() => _shape.IsTitle();
@@ -1668,9 +1669,9 @@ namespace PuOfficeComWrapper.Ppt {
             }
             else {
                 // With the aspect ratio locked, this shape's current size is fitted into the
-                // reference size through PuSize.GetPreviewSize, so the proportions are kept.
+                // reference size through PuSize.SetPreviewSize, so the proportions are kept.
                 var size = new PuSize((int)referenceShape.Width, (int)referenceShape.Height);
-                size.GetPreviewSize(Width, Height);
+                size.SetPreviewSize(Width, Height);
                 Width = size.Width;
                 Height = size.Height;
             }

@@ -5,7 +5,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Views.FindCommand;
+using ZaltaVan.Views.CommandCenter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,6 +27,7 @@ using PuTranslations.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model;
+using ZaltaVan.Model.CustomUI;
 
 namespace CalreNix.Model.Actions
 {
