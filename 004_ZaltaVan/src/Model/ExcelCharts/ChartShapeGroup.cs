@@ -1,10 +1,6 @@
 using ZaltaVan.Model.DynamicShapes;
-using ZaltaVan.Model.Serialization.Shapes;
-using PuCommon.Model.Geometry;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.VersionControl;
-using PuOfficeComWrapper.Excel;
 using PuOfficeComWrapper.Office;
 using PuCommon.Model.Versions.Office.PU;
 using System;

@@ -79,7 +79,7 @@ namespace ZaltaVan.Model.Helpers {
         /// <returns>
         /// The <see cref="string"/>.
         /// </returns>
-        public static string ToShortDate(DateTime dateTime) {
+        public static string ToShortDate(this DateTime dateTime) {
             return string.Format("\xA5B3\xB591\xA539\xB5DF\xA532\xB587\xA532\xB5A6\xA51A\xB556\xA51A\xB463", dateTime.Year, dateTime.Month, dateTime.Day);
         }
 

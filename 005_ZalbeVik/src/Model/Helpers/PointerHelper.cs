@@ -2,6 +2,7 @@ using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Notifications;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ZalbeVik.Model.DynamicShapes;
+using ZaltaVan.Model.DynamicShapes;
 
 namespace ZalbeVik.Model.Maps
 {
