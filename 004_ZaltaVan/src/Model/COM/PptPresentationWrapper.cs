@@ -11,7 +11,7 @@ namespace ZaltaVan.Model.COM
     /// Wraps one PowerPoint presentation behind IPresentationPpt; closing it tells the application
     /// wrapper.
     /// </summary>
-    internal sealed class PptPresentationWrapper : IPresentationPpt
+    internal sealed partial class PptPresentationWrapper : IPresentationPpt
     {
         private readonly ComWrapper<Presentation> _presentationWrapper;
         private readonly IOfficeDocumentNotifiable _notifiable;

@@ -7,7 +7,7 @@ namespace ZaltaVan.Model.Interfaces {
 	/// <summary>
 	/// Wrapper over a PowerPoint presentation; dispose it so the COM object behind it is released.
 	/// </summary>
-	public interface IPresentationPpt : IDisposable {
+	public partial interface IPresentationPpt : IDisposable {
 		string FullName { get; }
 
 		string Name { get; }

@@ -34,6 +34,23 @@ namespace ZaltaVan.Model.Ppt
             _tags.Add(name, value);
         }
 
+        /// <summary>
+        /// An unset tag reads as an empty string, so a missing or empty tag is absent: value is then
+        /// defaultValue.
+        /// </summary>
+        public bool TryGetValue(string name, out string value, string defaultValue = "")
+        {
+            var tagValue = _tags[name];
+            if (string.IsNullOrEmpty(tagValue))
+            {
+                value = defaultValue;
+                return false;
+            }
+
+            value = tagValue;
+            return true;
+        }
+
         #endregion
     }
 }

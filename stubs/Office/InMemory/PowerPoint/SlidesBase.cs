@@ -12,5 +12,7 @@ namespace OfficeStandIn.PowerPoint
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual Microsoft.Office.Interop.PowerPoint.Slide this[object Index] { get => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.SlideRange Range(object Index = null) { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Slide AddSlide(int Index, Microsoft.Office.Interop.PowerPoint.CustomLayout pCustomLayout) { throw new NotSupportedException(); }
     }
 }

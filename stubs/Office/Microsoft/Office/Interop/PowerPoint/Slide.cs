@@ -31,5 +31,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         SlideShowTransition SlideShowTransition { get; }
         Tags Tags { get; }
         TimeLine TimeLine { get; }
+        PpSlideLayout Layout { get; set; }
     }
 }

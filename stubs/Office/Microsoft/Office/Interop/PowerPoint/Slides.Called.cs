@@ -12,5 +12,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         Slide Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Slide this[object Index] { get; }
+        SlideRange Range(object Index = null);
+        Slide AddSlide(int Index, CustomLayout pCustomLayout);
     }
 }

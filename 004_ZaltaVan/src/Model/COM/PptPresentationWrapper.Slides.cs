@@ -1,0 +1,9 @@
+using PuOfficeComWrapper.Ppt;
+
+namespace ZaltaVan.Model.COM
+{
+    internal sealed partial class PptPresentationWrapper
+    {
+        public PptSlides Slides2 => new PptSlides(Presentation.Slides, Application.UndoService);
+    }
+}

@@ -1,0 +1,60 @@
+using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Ppt;
+
+namespace PuOfficeComWrapper.Ppt
+{
+    /// <summary>
+    /// A PowerPoint slide seen through the wrappers: its shapes come back as PptShape, and changes
+    /// made through it record an undo state first. SlideIndex is 1-based, as in PowerPoint.
+    /// </summary>
+    public interface IPptSlide
+    {
+        Slide InteropSlide { get; }
+
+        PptShapes Shapes { get; }
+
+        int SlideIndex { get; }
+
+        int SlideId { get; }
+
+        int SlideNumber { get; }
+
+        string Name { get; set; }
+
+        PptTags Tags { get; }
+
+        bool HasTag(string tagName);
+
+        PpSlideLayout Layout { get; set; }
+
+        bool FollowMasterBackground { get; set; }
+
+        ShapeRange Background { get; }
+
+        HeadersFooters HeadersFooters { get; }
+
+        SlideRange NotesPage { get; }
+
+        TimeLine TimeLine { get; }
+
+        SlideShowTransition SlideShowTransition { get; }
+
+        /// <summary>
+        /// True when the slide shows with an entry effect.
+        /// </summary>
+        bool HasSlideTransitions { get; }
+
+        /// <summary>
+        /// True when the body of the notes page holds text.
+        /// </summary>
+        bool HasSlideNotes { get; }
+
+        void InsertNote(string note);
+
+        void RemoveSlideNotes();
+
+        void Select();
+
+        void Delete();
+    }
+}
