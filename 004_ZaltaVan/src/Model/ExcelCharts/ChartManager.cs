@@ -1,5 +1,4 @@
 using ZaltaVan.Model.TaskPane;
-using ZaltaVan.ViewModels.TaskPane.Contextual.Excel.Charts;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Serialization.Charts;
 using ZaltaVan.Model.Scientific.Geometry;
-using PuCommon.Model.VersionControl;
 
 namespace ZaltaVan.Model.ExcelCharts
 {
