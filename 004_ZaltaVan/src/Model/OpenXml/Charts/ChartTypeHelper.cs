@@ -4,7 +4,7 @@ namespace ZaltaVan.Model.OpenXml.Charts
     /// <summary>
     /// Maps a chart layout id string to a chart type; the classic and extended entry points differ
     /// only for the 15-character id, which yields an extended clustered column or a classic
-    /// clustered bar.
+    /// clustered column.
     /// </summary>
     public static class ChartTypeHelper
     {
@@ -144,7 +144,7 @@ namespace ZaltaVan.Model.OpenXml.Charts
                         // The same id means different types depending on which public method was
                         // called, so callers must pick the entry point matching the chart's
                         // markup.
-                        result = isExtendedChart ? ChartType.ExtendedChartClusterColumn : ChartType.ClusteredBarChart;
+                        result = isExtendedChart ? ChartType.ExtendedChartClusterColumn : ChartType.ClusterColumn;
                         break;
                     case 7 when chartLayoutId == A.G.V(41388):
                         result = ChartType.Treemap;

@@ -16,6 +16,7 @@ using NonVisualDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.No
 using NonVisualGraphicFrameDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualGraphicFrameDrawingProperties;
 using Transform = DocumentFormat.OpenXml.Drawing.Spreadsheet.Transform;
 using ShapeProperties = DocumentFormat.OpenXml.Drawing.Charts.ShapeProperties;
+using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Charts
 {

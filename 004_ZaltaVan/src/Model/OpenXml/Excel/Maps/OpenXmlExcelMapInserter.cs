@@ -31,6 +31,7 @@ using RunProperties = DocumentFormat.OpenXml.Drawing.RunProperties;
 using Run = DocumentFormat.OpenXml.Drawing.Run;
 using Text = DocumentFormat.OpenXml.Drawing.Text;
 using Table = DocumentFormat.OpenXml.Spreadsheet.Table;
+using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Maps
