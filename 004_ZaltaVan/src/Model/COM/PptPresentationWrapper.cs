@@ -12,7 +12,7 @@ namespace ZaltaVan.Model.COM
     /// Wraps one PowerPoint presentation behind IPresentationPpt; closing it tells the application
     /// wrapper.
     /// </summary>
-    internal sealed class PptPresentationWrapper : IPptPresentation
+    internal sealed partial class PptPresentationWrapper : IPptPresentation
     {
         private readonly ComWrapper<Presentation> _presentationWrapper;
         private readonly IOfficeDocumentNotifiable _notifiable;
