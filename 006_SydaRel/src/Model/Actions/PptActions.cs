@@ -41,7 +41,7 @@ using SydaRel.Views.SaveAndSend;
 using SydaRel.Views.Shortcuts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -46,7 +46,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Pattern;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Screens;
 using PuCommon.Model.Versions.Office.PU;

@@ -24,7 +24,6 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Actions.UserInputActions;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Constants;
-using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.OpenXml;
 

@@ -21,7 +21,6 @@ using PuCommon.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Images;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.ProgressBarTask;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;

@@ -7,7 +7,6 @@ using SydaRel.Model.ContextualShapes;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Excel;
 using PuOfficeComWrapper.Excel.Extensions;

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Threading;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office.Factories;

@@ -10,7 +10,7 @@ using SydaRel.Model.COM;
 using SydaRel.ViewModels.Links;
 using SydaRel.Views.Links;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Enums;

@@ -1,6 +1,6 @@
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Serialization;
 using PuTranslations.Properties;
 using System;

@@ -11,7 +11,7 @@ namespace SydaRel.Model.SaveAndSend
     using PuCommon.Model.Logging;
     using PuCommon.Model.Notifications;
     using PuCommon.Model.Pattern;
-    using PuCommon.Model.Progress;
+    using ProgressManager = ZaltaVan.Model.ProgressManager;
     using PuOfficeComWrapper.Ppt;
     using PuTranslations.Properties;
 

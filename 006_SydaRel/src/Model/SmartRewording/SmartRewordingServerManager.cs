@@ -6,7 +6,7 @@ using ZaltaVan.Model.Server;
 using ZaltaVan.Model.ClientContext;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Settings;
 using PuTranslations.Properties;

@@ -18,7 +18,7 @@ using SydaRel.Model.Links;
 using SydaRel.Model.Memento;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;

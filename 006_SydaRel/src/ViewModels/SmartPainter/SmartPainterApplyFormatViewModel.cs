@@ -12,7 +12,7 @@ using SydaRel.Model.SmartPainter;
 using SydaRel.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Scientific;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;

@@ -10,7 +10,7 @@ using MsoLineDashStyle = Microsoft.Office.Core.MsoLineDashStyle;
 using XlChartType = Microsoft.Office.Core.XlChartType;
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
 

@@ -11,7 +11,7 @@ using ZaltaVan.Model.Office;
 using SydaRel.Model;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Resources;
 using PuTranslations.Properties;
 using PuOfficeComWrapper.Office;

@@ -15,7 +15,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Office;

@@ -24,7 +24,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Model.Progress;
 
 namespace ZaltaVan.ViewModels.Library.Charts
 {

@@ -5,7 +5,6 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
 using PuTranslations.Properties;
 using Office = ZaltaVan.Model.Office;
 using Element = ZaltaVan.Ui.Views.Element;

@@ -2,7 +2,6 @@ using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Images;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;

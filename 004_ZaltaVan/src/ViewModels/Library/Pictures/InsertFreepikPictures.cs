@@ -15,7 +15,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Serialization.Freepik;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Serialization;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

@@ -9,7 +9,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Serialization.LogoDev;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Serialization;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

@@ -24,7 +24,6 @@ using ZaltaVan.Model;
 using PuCommon.Model.Settings;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;

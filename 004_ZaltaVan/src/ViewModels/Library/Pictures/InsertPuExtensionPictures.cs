@@ -4,7 +4,6 @@ using ZaltaVan.ViewModelPowerPoint;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.AddIn;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using System;

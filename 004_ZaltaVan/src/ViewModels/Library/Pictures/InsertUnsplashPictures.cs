@@ -11,7 +11,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Serialization.Unsplash;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Serialization;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

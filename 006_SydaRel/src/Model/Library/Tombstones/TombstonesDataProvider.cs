@@ -3,7 +3,7 @@ using SydaRel.Model.OpenXml;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Scientific;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Excel;

@@ -18,7 +18,6 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
 using ZaltaVan.ViewModels.Common;

@@ -10,7 +10,6 @@ using PuCommon.Model.Extensions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
 using PuCommon.Model.Shapes;
 using PuTranslations.Properties;
 using System;

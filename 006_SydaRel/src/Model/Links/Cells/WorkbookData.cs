@@ -5,7 +5,7 @@ using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Exceptions;
 using PuCommon.Model.Extensions;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 
 namespace SydaRel.Model.Links.Cells;
 

@@ -6,7 +6,6 @@ using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;
 
 using PuOfficeComWrapper.Office;

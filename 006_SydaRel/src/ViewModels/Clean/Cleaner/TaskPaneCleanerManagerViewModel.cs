@@ -19,7 +19,6 @@ using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.InputCommands;
-using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;

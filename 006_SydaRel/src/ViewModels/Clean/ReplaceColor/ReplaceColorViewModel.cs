@@ -17,7 +17,6 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Progress;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

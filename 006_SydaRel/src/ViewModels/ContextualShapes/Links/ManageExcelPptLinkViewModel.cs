@@ -9,7 +9,6 @@ using SydaRel.Model.Links;
 using SydaRel.Views.Links;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Progress;
 using PuOfficeComWrapper.Ppt;
 using System;
 using System.Collections.Generic;

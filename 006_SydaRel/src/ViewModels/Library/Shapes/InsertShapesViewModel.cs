@@ -13,7 +13,7 @@ using ZaltaVan.ViewModels.Library;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;

@@ -37,7 +37,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.IO;
     using PuCommon.Model.Logging;
-    using PuCommon.Model.Progress;
+    using ProgressManager = ZaltaVan.Model.ProgressManager;
     using PuTranslations.Properties;
     using SydaRel.View.Wpf.Controls;
 

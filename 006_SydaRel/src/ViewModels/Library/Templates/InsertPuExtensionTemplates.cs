@@ -20,7 +20,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model.Extensions;
     using PuCommon.Model.IO;
     using PuCommon.Model.Logging;
-    using PuCommon.Model.Progress;
+    using ProgressManager = ZaltaVan.Model.ProgressManager;
     using PuCommon.Model.Resources;
     using ZaltaVan.ViewModels.Common;
     using System;

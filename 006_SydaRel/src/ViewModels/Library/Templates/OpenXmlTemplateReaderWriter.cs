@@ -10,7 +10,7 @@ using PuCommon.Model.Exceptions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;

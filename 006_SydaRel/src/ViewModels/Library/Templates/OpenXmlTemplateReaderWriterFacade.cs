@@ -11,7 +11,7 @@ using PuCommon.Model.Categories;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Ppt;
 using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
 using Task = System.Threading.Tasks.Task;

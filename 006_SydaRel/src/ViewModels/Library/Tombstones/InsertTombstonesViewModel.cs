@@ -15,7 +15,7 @@ using PuCommon.Model.Events;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Progress;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuCommon.Model.TypedEventHandlers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
