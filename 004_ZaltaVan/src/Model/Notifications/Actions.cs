@@ -168,7 +168,7 @@ namespace ZaltaVan.Model.Notifications
         {
             // A first trial on a limited licence gets the trial pop-up instead of the activation
             // view.
-            if(LicenseManager.Instance.IsLimitedLicense && LicenseManager.Instance.IsFirstTrial)
+            if(LicenseManager.Instance.IsLimitedLicense && LicenseManager.Instance.IsFirstTrial == true)
                 OpenTrialLicensePopUp(true);
             else
                 DialogHelper.Instance.ShowAsOfficeDialog(new LicenseActivationView());
