@@ -17,7 +17,6 @@ using NonVisualGraphicFrameDrawingProperties = DocumentFormat.OpenXml.Drawing.Sp
 using Transform = DocumentFormat.OpenXml.Drawing.Spreadsheet.Transform;
 using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
 using ShapeProperties = DocumentFormat.OpenXml.Drawing.Charts.ShapeProperties;
-using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
 
 namespace ZaltaVan.Model.OpenXml.Excel.Charts
 {
