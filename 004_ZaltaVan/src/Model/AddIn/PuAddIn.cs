@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.ArchivesDownload;
 using ZaltaVan.Model.Cache;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.CustomUI;
@@ -26,8 +25,8 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using PuTranslations.Properties;
 using StickyNotification = PuCommon.Model.Notifications.StickyNotification;
-using Notification = PuCommon.Model.Notifications.Notification;
-using NotificationType = PuCommon.Model.Notifications.NotificationType;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.AddIn

@@ -2305,6 +2305,7 @@ namespace PuTranslations.Properties
         public static string UPDATE_COLOR => ResourceManager.GetString("UPDATE_COLOR", Culture);
         public static string UPDATE_EMAIL => ResourceManager.GetString("UPDATE_EMAIL", Culture);
         public static string UPDATE_LINK => ResourceManager.GetString("UPDATE_LINK", Culture);
+        public static string UPDATE_VERSION => ResourceManager.GetString("UPDATE_VERSION", Culture);
         public static string UPDATE_SELECTED_LINKS => ResourceManager.GetString("UPDATE_SELECTED_LINKS", Culture);
         public static string UPDATE_X_LINKED_OBJECTS => ResourceManager.GetString("UPDATE_X_LINKED_OBJECTS", Culture);
         public static string UPDATING_AGENDA_PAGES => ResourceManager.GetString("UPDATING_AGENDA_PAGES", Culture);

@@ -18,7 +18,6 @@ using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Resources;
 using PuSecurity;
 using PuTranslations.Properties;

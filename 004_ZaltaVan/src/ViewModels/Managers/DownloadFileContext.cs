@@ -9,7 +9,7 @@ namespace ZaltaVan.ViewModels.Managers
     public class DownloadFileContext
     {
         public bool Unauthorized { get; set; }
-        public PuCommon.Model.PuCredentials Credentials { get; set; }
+        public ZaltaVan.Model.PuCredentials Credentials { get; set; }
         /// <summary>
         /// Read-only, fixed at construction for the entire chain.
         /// </summary>

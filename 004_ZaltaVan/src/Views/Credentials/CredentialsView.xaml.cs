@@ -4,7 +4,6 @@ using A;
 using ZaltaVan.ViewModels.Credentials;
 using PuCommon.Model;
 using ZaltaVan.Views.Common;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model;

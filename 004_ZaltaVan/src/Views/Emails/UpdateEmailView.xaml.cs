@@ -5,7 +5,6 @@ using ZaltaVan.ViewModels.Emails;
 using PuCommon.Model.Email;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
-using PuCommon.Utils.Storage;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 

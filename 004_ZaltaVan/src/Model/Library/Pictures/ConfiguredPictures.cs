@@ -1,5 +1,4 @@
 using ZaltaVan.Model.Library.Images;
-using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.Model.Library.Pictures
 {
