@@ -7,6 +7,9 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Credentials;
+using ZaltaVan.Views.Licenses;
+using ZaltaVan.Views.UserSettings;
 using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Notifications

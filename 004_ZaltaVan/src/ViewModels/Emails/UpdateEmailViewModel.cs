@@ -11,6 +11,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Licenses;
 using PuTranslations.Properties;
 
 namespace ZaltaVan.ViewModels.Emails
