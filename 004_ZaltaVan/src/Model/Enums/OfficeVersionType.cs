@@ -6,6 +6,10 @@ namespace ZaltaVan.Model.Enums
     /// </summary>
     public enum OfficeVersionType
     {
+        /// <summary>
+        /// Below every release, so comparisons with supported versions fail for it.
+        /// </summary>
+        UNSUPPORTED = -1,
         Office2003,
         Office2007,
         Office2010,
@@ -13,6 +17,12 @@ namespace ZaltaVan.Model.Enums
         Office2016,
         Office2019,
         Office365,
+        O_365_2002,
+        O_365_2009,
+        O_365_2103,
+        O_365_2107,
+        O_365_2202,
+        O_365_2206,
         PowerUser2025
     }
 }

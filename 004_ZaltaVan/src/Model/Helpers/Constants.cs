@@ -4,6 +4,8 @@ using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.UserSettings;
+using PuCommon.Model.Logging;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -512,7 +514,7 @@ namespace ZaltaVan.Model.Helpers
         /// With startNewDirectory, Resource.BeforeTempFolderUse runs before the path is built. In
         /// both cases the Temp subfolder is created if missing.
         /// </summary>
-        public string GetZaltaVanTempFolder(bool startNewDirectory)
+        public string GetZaltaVanTempFolder(bool startNewDirectory = false)
         {
             if (startNewDirectory)
             {

@@ -21,6 +21,18 @@ namespace ZaltaVan.Model.Helpers
 
         private LicenseManager() { }
 
+        /// <summary>
+        /// True in a debug build only; it grants no licence.
+        /// </summary>
+        public bool IsInDebug()
+        {
+#if DEBUG
+            return true;
+#else
+            return false;
+#endif
+        }
+
         public static LicenseManager Instance
         {
             get

@@ -7,6 +7,9 @@ using System.Xml.Linq;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library.Templates;
+using ZaltaVan.Model.Office;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
@@ -585,7 +588,7 @@ namespace ZaltaVan.Model.Helpers
                                     if (boolean != null)
                                     {
                                         boolean.Value = new PuBooleanSetting(Convert.ToBoolean(valueRadioAttribute.Value));
-                                        radio.Value.UpdateBoolean(boolean);
+                                        radio.Value.UpdateBoolean(boolean.Id, boolean.Value.Value);
                                     }
                                 }
 
@@ -636,10 +639,8 @@ namespace ZaltaVan.Model.Helpers
 
         protected string GetId(string id, SettingType type)
         {
-            // Builds a throwaway setting so that PuUserSetting's Id setter yields the full id for
-            // this type. This keeps ids here consistent with the stored ones.
-            var setting = new PuUserSetting<PuBooleanSetting> { Id = id, Type = type };
-            return setting.Id;
+            // The same prefixing PuUserSetting applies to its Id, so ids here match the stored ones.
+            return PuUserSetting<PuBooleanSetting>.ComputeSettingId(id, type);
         }
 
         protected int TryGetIntValue(PuUserSetting<PuStringSetting> setting)

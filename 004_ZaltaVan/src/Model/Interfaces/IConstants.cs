@@ -54,7 +54,7 @@ namespace ZaltaVan.Model.Interfaces
         VBComponent Module { get; set; }
         string LOG_FILE { get; }
         string ZaltaVanMainTempFolder { get; }
-        string GetZaltaVanTempFolder(bool startNewDirectory);
+        string GetZaltaVanTempFolder(bool startNewDirectory = false);
 
         string UpdatedVersion { get; set; }
         /// <summary>

@@ -52,8 +52,10 @@ namespace ZaltaVan.Model.UserSettings
         /// </summary>
         List<PuDownloadFileSettings> DownloadFiles { get; set; }
         bool ActivatePowerUserShortcuts { get; set; }
+        bool ActivateZaltaVanShortcuts { get; set; }
         List<PuDownloadFileSettings> FileTemplates { get; set; }
         PuUserSetting<PuDirectorySetting> SettingPowerUserParentDirectory { get; }
+        PuUserSetting<PuDirectorySetting> SettingZaltaVanParentDirectory { get; }
         /// <summary>
         /// Paths of the assemblies that hold extension translations.
         /// </summary>

@@ -84,13 +84,13 @@ namespace ZaltaVan.Model.Versions.Office
 
             if (version.StartsWith("16.0.42"))
             {
-                return OfficeVersionType.O_365;
+                return OfficeVersionType.Office365;
             }
 
             // Any other 16.0 build falls back to the oldest supported release.
             if (version.StartsWith("16.0"))
             {
-                return OfficeVersionType.O_2016;
+                return OfficeVersionType.Office2016;
             }
 
             return OfficeVersionType.UNSUPPORTED;

@@ -14,5 +14,15 @@ namespace PuCommon.Model.Helpers
         {
             return !string.IsNullOrEmpty(licenseKey) && LicenseKeyRegex.IsMatch(licenseKey);
         }
+
+        private static readonly Regex ActivationCodeRegex = new Regex("^[0-9]{6}$");
+
+        /// <summary>
+        /// The code the server mails to confirm an address: exactly 6 digits.
+        /// </summary>
+        public static bool IsActivationCode(this string activationCode)
+        {
+            return !string.IsNullOrEmpty(activationCode) && ActivationCodeRegex.IsMatch(activationCode);
+        }
     }
 }
