@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using Microsoft.Vbe.Interop;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI.Artifacts;

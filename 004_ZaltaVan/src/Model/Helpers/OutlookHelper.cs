@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using PuCommon.Model.Logging;
+using Microsoft.Office.Interop.Outlook;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.Helpers

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using System.Diagnostics;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Actions;

@@ -77,7 +77,7 @@ namespace ZaltaVan.Model.Office
         /// The product version of the host executable, which OfficeVersion uses to classify the
         /// Office edition.
         /// </summary>
-        public string Version => FileVersionInfo.GetVersionInfo(Process.GetCurrentProcess().MainModule?.FileName).ProductVersion;
+        public override string Version => FileVersionInfo.GetVersionInfo(Process.GetCurrentProcess().MainModule?.FileName).ProductVersion;
         public abstract bool ActiveOfficeObjectHasWindows { get; }
         public CustomTaskPaneCollection CustomTaskPanes { get; set; }
 
@@ -107,7 +107,7 @@ namespace ZaltaVan.Model.Office
 
         #region Abstract members
 
-        public abstract bool CanRibbonBeEnabled { get; }
+        public abstract override bool CanRibbonBeEnabled { get; }
 
         public abstract bool HasActiveOfficeObject { get; }
 

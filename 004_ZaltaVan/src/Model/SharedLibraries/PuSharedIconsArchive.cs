@@ -1,3 +1,4 @@
+using PuCommon.Model.IO;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Images;
 using ZaltaVan.Model.Office;

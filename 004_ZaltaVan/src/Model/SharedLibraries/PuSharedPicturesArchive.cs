@@ -1,3 +1,4 @@
+using PuCommon.Model.IO;
 using System;
 using System.IO;
 using ZaltaVan.Model.Office;

@@ -1,3 +1,4 @@
+using PuCommon.Model.IO;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Enums;
 using System;
 using System.Collections.Specialized;
 using System.Windows.Input;
@@ -97,11 +98,11 @@ namespace ZaltaVan.ViewModels.AboutYourLicense
                 LogHelper.Error(e);
                 if (isBeta)
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AN_ERROR_OCCURRED_WHILE_REGISTERING_THE_BETA_PROGRAM, Translations.NOTIFICATION_TITLE_AN_ERROR_OCCURRED_WHILE_REGISTERING_THE_BETA_PROGRAM, NotificationType.Warning, maxPriortyShow: 7));
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AN_ERROR_OCCURRED_WHILE_REGISTERING_THE_BETA_PROGRAM, Translations.NOTIFICATION_TITLE_AN_ERROR_OCCURRED_WHILE_REGISTERING_THE_BETA_PROGRAM, NotificationType.Warning, seconds: 7));
                 }
                 else
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AN_ERROR_OCCURRED_WHILE_UNREGISTERING_THE_BETA_PROGRAM, Translations.NOTIFICATION_TITLE_AN_ERROR_OCCURRED_WHILE_UNREGISTERING_THE_BETA_PROGRAM, NotificationType.Warning, maxPriortyShow: 7));
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AN_ERROR_OCCURRED_WHILE_UNREGISTERING_THE_BETA_PROGRAM, Translations.NOTIFICATION_TITLE_AN_ERROR_OCCURRED_WHILE_UNREGISTERING_THE_BETA_PROGRAM, NotificationType.Warning, seconds: 7));
                 }
             }
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using System;
 using System.Net.Http;
 using System.Windows.Input;

@@ -1,3 +1,7 @@
+using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Helpers;
 using System;
 using System.Collections.Specialized;
 using System.Windows.Input;

@@ -1,5 +1,6 @@
 #region
 
+using ZaltaVan.Model.Enums;
 using System;
 using System.Collections.Specialized;
 using System.Diagnostics;

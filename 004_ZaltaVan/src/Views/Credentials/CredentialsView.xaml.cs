@@ -1,3 +1,4 @@
+using PuCommon.Utils.Storage;
 using System.Security;
 using System.Windows.Input;
 using A;

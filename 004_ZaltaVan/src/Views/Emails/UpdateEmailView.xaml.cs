@@ -1,3 +1,4 @@
+using PuCommon.Utils.Storage;
 using A;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Server;

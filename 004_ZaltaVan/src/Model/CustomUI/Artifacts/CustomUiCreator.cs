@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using System.Reflection;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using PuCommon.Model.Helpers;

@@ -31,7 +31,7 @@ namespace PuCommon.Model.Logging
 
         public static void Error(string message) => Write(LogLevel.ERROR, message);
 
-        public static void Error(Exception exception) => Error(exception, null);
+        public static void Error(this Exception exception) => Error(exception, null);
 
         /// <param name="catchException">the exception was caught and handled by the caller</param>
         public static void Error(Exception exception, string message, bool catchException = false)
