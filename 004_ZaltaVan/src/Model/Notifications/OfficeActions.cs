@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.License;

@@ -26,7 +26,7 @@ namespace ZaltaVan.ViewModels.DesignTime
             userSettingsByType.Add(new PuUserSettingsViewModel
             {
                 Name = "PU",
-                UserSettings = settings.Where(s => s.Type == SettingType.Pu && !s.IsHidden).ToList(),
+                UserSettings = settings.Where(s => s.Type == SettingType.ZaltaVan && !s.IsHidden).ToList(),
                 IsOpen = true
             });
             userSettingsByType.Add(new PuUserSettingsViewModel
