@@ -14,6 +14,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Office;
+using PuCommon.Model.Helpers;
 
 namespace ZaltaVan.Model
 {
@@ -219,12 +220,12 @@ namespace ZaltaVan.Model
             {
                 notifs = new List<NotificationImpl>
                 {
-                    new LimitedNotification("How much time do you waste every year in formatting? Get a full license and start saving hours every week!", new NotificationAction(Actions.GoToOurOffers)),
-                    new LimitedNotification("Create amazing presentations for your boss or client! Click here to boost your presentation skills with a full license!", new NotificationAction(Actions.GoToWebSite)),
-                    new LimitedNotification("We have specific offers for students and teachers, professionals and companies. Click here to have a look at our offers.", new NotificationAction(Actions.GoToOurOffers)),
-                    new LimitedNotification("If you spend 30 % of your working time on PowerPoint, Zaltavan will save you 3 weeks every year! Click here to check our offers.", new NotificationAction(Actions.GoToOurOffers)),
-                    new LimitedNotification("A firm with 100 PowerPoint users would save 700 K€ in working hours with Zaltavan. Click here to view our offers.", new NotificationAction(Actions.GoToOurOffers)),
-                    new LimitedNotification("This is the Lite version of Zaltavan. Click here to learn more about the 95% tools that are only in the full version.", new NotificationAction(Actions.GoToWebSite)),
+                    new LimitedNotification("How much time do you waste every year in formatting? Get a full license and start saving hours every week!", new NotificationAction(Notifications.Actions.GoToOurOffers)),
+                    new LimitedNotification("Create amazing presentations for your boss or client! Click here to boost your presentation skills with a full license!", new NotificationAction(Notifications.Actions.GoToWebSite)),
+                    new LimitedNotification("We have specific offers for students and teachers, professionals and companies. Click here to have a look at our offers.", new NotificationAction(Notifications.Actions.GoToOurOffers)),
+                    new LimitedNotification("If you spend 30 % of your working time on PowerPoint, Zaltavan will save you 3 weeks every year! Click here to check our offers.", new NotificationAction(Notifications.Actions.GoToOurOffers)),
+                    new LimitedNotification("A firm with 100 PowerPoint users would save 700 K€ in working hours with Zaltavan. Click here to view our offers.", new NotificationAction(Notifications.Actions.GoToOurOffers)),
+                    new LimitedNotification("This is the Lite version of Zaltavan. Click here to learn more about the 95% tools that are only in the full version.", new NotificationAction(Notifications.Actions.GoToWebSite)),
                 };
             }
             notifs.AddRange(BlogNotifications);
