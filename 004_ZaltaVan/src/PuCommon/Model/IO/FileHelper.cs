@@ -17,20 +17,7 @@ namespace PuCommon.Model.IO
         /// </summary>
         public static bool Delete(string filePath)
         {
-            try
-            {
-                if (!File.Exists(filePath))
-                {
-                    return false;
-                }
-                File.Delete(filePath);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Error(ex);
-                return false;
-            }
+            return TryDelete(filePath, ex => LogHelper.Error(ex));
         }
 
         /// <summary>
@@ -38,6 +25,11 @@ namespace PuCommon.Model.IO
         /// takes room, so the failure is logged as a warning.
         /// </summary>
         public static bool DeleteTechnicalFile(string filePath)
+        {
+            return TryDelete(filePath, ex => LogHelper.Warning($"Technical file {filePath} could not be deleted: {ex.Message}"));
+        }
+
+        private static bool TryDelete(string filePath, Action<Exception> logFailure)
         {
             try
             {
@@ -50,7 +42,7 @@ namespace PuCommon.Model.IO
             }
             catch (Exception ex)
             {
-                LogHelper.Warning($"Technical file {filePath} could not be deleted: {ex.Message}");
+                logFailure(ex);
                 return false;
             }
         }
