@@ -133,6 +133,11 @@ namespace ZaltaVan.Model.Helpers
         /// To tell the Http connexion to respond a given server response like updates or shared pptx
         /// </summary>
         public bool FOR_DEBUG_USE_MOCK_RESPONSE => false;
+
+        /// <summary>
+        /// To simulate the free version even with a valid license
+        /// </summary>
+        public static bool ForDebugIsFreeVersion => false;
         #endregion
     }
 }

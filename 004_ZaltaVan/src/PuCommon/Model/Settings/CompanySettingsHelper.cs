@@ -9,5 +9,11 @@ namespace PuCommon.Model.Settings
         /// (ServerManager.SERVER_BASE_ADDRESS_SETTING); otherwise the code's offline path is taken.
         /// </summary>
         public static bool CanContactPuServer => ServerManager.HasServerBaseAddress;
+
+        /// <summary>
+        /// The company options (SerializedCompanyOptions) hold no switch that hides the pictures
+        /// library, so it is always shown.
+        /// </summary>
+        public static bool CanDisplayLibraryPictures => true;
     }
 }

@@ -4,6 +4,8 @@ using PuCommon.Model.Settings;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.TaskPane;
@@ -199,7 +201,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
             => InitializeProperties(new RibbonSplitButtonInGroup { Id = A.G.V(97104), Keytip = A.G.V(97149) });
 
         /// <summary>
-        /// The image depends on OfficeVersionManager.HasSerializedVersions at the moment the ribbon
+        /// The image depends on IVersionManager.HasSerializedVersions at the moment the ribbon
         /// asks for it, so it can change while the add-in runs.
         /// </summary>
         protected RibbonButton BtnDefaultInformation
@@ -211,7 +213,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
                     GetLabel = RibbonConstantsLabels.BtnDefaultInformation,
                     GetScreentip = RibbonConstantsScreentip.BtnDefaultInformation,
                     GetSupertip = RibbonConstantsSupertip.BtnDefaultInformation,
-                    GetImage = (() => OfficeVersionManager.Instance.HasSerializedVersions ? A.G.V(6857) : A.G.V(98274))
+                    GetImage = (() => ServiceProvider.GetService<IVersionManager>().HasSerializedVersions ? A.G.V(6857) : A.G.V(98274))
                 }
             );
 
@@ -241,7 +243,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
                         RibbonConstantsSupertip.BtnAboutYourZaltaVanLicense, String.Empty, action)
                     {
                         IsFreeVersionCompatible = true,
-                        GetImage = (() => OfficeVersionManager.Instance.HasSerializedVersions ? A.G.V(6857) : A.G.V(98274))
+                        GetImage = (() => ServiceProvider.GetService<IVersionManager>().HasSerializedVersions ? A.G.V(6857) : A.G.V(98274))
                     }
                 );
             }

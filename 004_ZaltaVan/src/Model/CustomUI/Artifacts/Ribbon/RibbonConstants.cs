@@ -1,4 +1,6 @@
 using System;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.License;
 using ZaltaVan.Model.Localization;
 using PuCommon.Model.Localization;

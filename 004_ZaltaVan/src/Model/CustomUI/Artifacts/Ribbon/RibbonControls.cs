@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.License;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
@@ -62,15 +63,15 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
             {
                 switch (OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication)
                 {
-                    case PuOfficeComWrapper.Office.OfficeApplication.POWERPOINT:
+                    case ZaltaVan.Model.Enums.OfficeApplication.PowerPoint:
                         return PuTranslations.Properties.Translations
                             .THE_LIBRARY_CONTAINS_ALL_YOUR_VISUALS_ASSETS_COLON_SLIDES_SHAPES_ICONS_PICTURES_MAPS_CHARTS_AND_TOMBSTONES;
 
-                    case PuOfficeComWrapper.Office.OfficeApplication.EXCEL:
+                    case ZaltaVan.Model.Enums.OfficeApplication.Excel:
                         return PuTranslations.Properties.Translations
                             .THE_LIBRARY_CONTAINS_ALL_YOUR_VISUALS_ASSETS_COLON_WORKBOOKS_ICONS_PICTURES_MAPS_AND_CHARTS;
 
-                    case PuOfficeComWrapper.Office.OfficeApplication.WORD:
+                    case ZaltaVan.Model.Enums.OfficeApplication.Word:
                         return PuTranslations.Properties.Translations
                             .THE_LIBRARY_CONTAINS_ALL_YOUR_VISUALS_ASSETS_COLON_DOCUMENTS_ICONS_PICTURES_MAPS_AND_CHARTS;
 
@@ -86,7 +87,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         /// already be known by then; Excel gets the "images" wording, every other host "pictures".
         /// </summary>
         public static readonly ILocalizedString BtnInsertPictures =
-            OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication == PuOfficeComWrapper.Office.OfficeApplication.EXCEL
+            OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication == ZaltaVan.Model.Enums.OfficeApplication.Excel
                 ? new TranslationsLocalizedString(nameof(PuTranslations.Properties.Translations.INSERT_IMAGES), true)
                 : new TranslationsLocalizedString(nameof(PuTranslations.Properties.Translations.INSERT_PICTURES), true);
 
@@ -109,15 +110,15 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
             {
                 switch (OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication)
                 {
-                    case PuOfficeComWrapper.Office.OfficeApplication.POWERPOINT:
+                    case ZaltaVan.Model.Enums.OfficeApplication.PowerPoint:
                         return new TranslationsLocalizedString(
                             nameof(PuTranslations.Properties.Translations.DISPLAY_OR_HIDE_THE_LIBRARY_PUBLIC_VISUAL_ASSETS), true);
 
-                    case PuOfficeComWrapper.Office.OfficeApplication.EXCEL:
+                    case ZaltaVan.Model.Enums.OfficeApplication.Excel:
                         return new TranslationsLocalizedString(
                             nameof(PuTranslations.Properties.Translations.DISPLAY_OR_HIDE_THE_LIBRARY_RESSOURCE_TREE), true);
 
-                    case PuOfficeComWrapper.Office.OfficeApplication.WORD:
+                    case ZaltaVan.Model.Enums.OfficeApplication.Word:
                         return new TranslationsLocalizedString(
                             nameof(PuTranslations.Properties.Translations.DISPLAY_OR_HIDE_THE_LIBRARY_MY_VISUAL_ASSETS), true);
 
@@ -180,7 +181,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
                 var nameSpace = oldNameSpace;
                 // The comparison assumes OfficeVersion values are ordered by release, with V2010
                 // as the first host using the newer schema.
-                if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= PuOfficeComWrapper.Office.OfficeVersion.V2010) nameSpace = newNameSpace;
+                if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2010) nameSpace = newNameSpace;
 
                 return new CustomUi
                 {

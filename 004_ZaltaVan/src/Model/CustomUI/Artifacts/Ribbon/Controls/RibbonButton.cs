@@ -15,6 +15,10 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     public abstract partial class RibbonButton : Button, ISupportGetScreentip, ISupportProperty, ISupportScreentip, ISupportGetSupertip, ISupportSupertip, IControlDescription, IControlAction
 
     {
+        protected RibbonButton()
+        {
+        }
+
         /// <summary>
         /// Shorter overload with no key tip; it forwards an empty key tip to the full constructor.
         /// </summary>

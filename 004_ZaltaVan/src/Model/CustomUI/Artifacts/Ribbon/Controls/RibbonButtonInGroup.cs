@@ -32,7 +32,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             ILocalizedString longDescription,
             string imageName,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, string.Empty, imageName, action, userSettings)
         {
         }
@@ -45,7 +45,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string keyTip,
             string imageName,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, keyTip, imageName, action, userSettings)
         {
         }

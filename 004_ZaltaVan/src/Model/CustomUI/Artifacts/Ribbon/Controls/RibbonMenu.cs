@@ -9,6 +9,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     public partial class RibbonMenu : ControlContainer, ISupportId, ISupportProperty, ISupportGetImage, ISupportKeytip, ISupportGetLabel, ISupportLabel, ISupportGetScreentip, ISupportScreentip,
         ISupportGetSupertip, ISupportSupertip, ISupportXmlns, ISupportVisible, IControlDescription
     {
+        public RibbonMenu()
+        {
+            this.Name = nameof(RibbonMenu);
+        }
+
         /// <summary>
         /// Unlike the button constructors, no action is taken or checked, and the screentip adds no
         /// shortcut text.

@@ -26,7 +26,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             ILocalizedString longDescription,
             string imageName,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, imageName, action, userSettings)
         {
         }
@@ -39,7 +39,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string keyTip,
             string imageName,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, keyTip, imageName, action, userSettings)
         {
         }

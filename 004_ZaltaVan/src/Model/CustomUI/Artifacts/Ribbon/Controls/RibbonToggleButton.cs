@@ -17,6 +17,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
                                       ISupportGetSupertip, ISupportKeytip, ISupportOnAction, ISupportIsPressed,
                                       ISupportGetEnabled, IControlDescription, IControlAction
     {
+        public RibbonToggleButton()
+        {
+            this.Name = nameof(RibbonToggleButton);
+        }
+
         /// <summary>
         /// Overload with no key tip; it forwards an empty key tip.
         /// </summary>
@@ -28,7 +33,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string imageName,
             Func<bool> funcIsPressed,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : this(id, localizedLabel, shortDescription, longDescription, string.Empty, imageName, funcIsPressed, action, userSettings)
         {
         }
@@ -42,7 +47,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string imageName,
             Func<bool> funcIsPressed,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : this()
         {
             // The action is checked before any member is set, because the click and screentip

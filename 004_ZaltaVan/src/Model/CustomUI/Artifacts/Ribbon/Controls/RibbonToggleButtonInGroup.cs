@@ -27,7 +27,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string imageName,
             Func<bool> funcIsPressed,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, imageName, funcIsPressed, action, userSettings)
         {
         }
@@ -41,7 +41,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             string imageName,
             Func<bool> funcIsPressed,
             IPuAction action,
-            IUserSettingsManagerPu userSettings)
+            IUserSettingsManagerPu userSettings = null)
             : base(id, localizedLabel, shortDescription, longDescription, keytip, imageName, funcIsPressed, action, userSettings)
         {
         }
