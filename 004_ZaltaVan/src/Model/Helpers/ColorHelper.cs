@@ -4,6 +4,7 @@ using System.Drawing;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Colors.ColorPalette;
 
 namespace ZaltaVan.Model.Helpers
 {

@@ -97,6 +97,8 @@ namespace ZaltaVan.Model.Helpers
         public const string ZALTAVAN_DIRECTORY_NAME = "Zaltavan";
 
         public const string RIBBON_TAB_KEYTIP = "z";
+        public const string NEUTRAL_COLOR = "#D9D9D9";
+        public const string VALID_COLOR = "#47CC65";
 
         public const string DEFAULT_SEARCH_TEXT = "Search";
 

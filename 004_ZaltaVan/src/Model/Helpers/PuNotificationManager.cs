@@ -44,5 +44,9 @@ namespace ZaltaVan.Model.Helpers {
 
 			return new StickyNotification(serializedStickyNotification.Title, serializedStickyNotification.Text, serializedStickyNotification.Url);
 		}
+
+		public void CloseNotifications() {
+			NotificationManager.CloseNotifications();
+		}
 	}
 }

@@ -61,7 +61,7 @@ namespace ZaltaVan.Model.Helpers
             // Combines the PuGeneric settings of UserSettingsManagerPu.Instance with those of the
             // current office application's manager.
             List<IPuUserSetting> result = UserSettingsManagerPu.Instance.GetSettings<PuGeneric>();
-            result.AddRange(OfficeGlobals.Instance.PuOfficeApplication.UserSettingsManager.GetSettings<PuGeneric>());
+            result.AddRange(((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).UserSettingsManager.GetSettings<PuGeneric>());
             return result;
         }
 

@@ -10,7 +10,10 @@ using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Credentials;
 using ZaltaVan.Views.Licenses;
 using ZaltaVan.Views.UserSettings;
+using ZaltaVan.Views.AboutYourLicense;
+using ZaltaVan.Views.Versions;
 using PuCommon.Model.Logging;
+using VersionManager = PuCommon.Model.Helpers.VersionManager;
 
 namespace ZaltaVan.Model.Notifications
 {
@@ -63,7 +66,7 @@ namespace ZaltaVan.Model.Notifications
             // The current version goes into the subject, and the log file path is passed along
             // with the mail.
             OutlookHelper.Instance.SendWithOutlook("hello@addin-software.example", "<<< Please provide as much contextual information as you can to help us fix this error, such as a screenshot or the exact task you were performing. >>>",
-                $"Feedback on Zaltavan { VersionManager.Instance.CurrentVersion }", Constants.Instance.LOG_FILE);
+                $"Feedback on Zaltavan { VersionManager.CurrentVersion }", Constants.Instance.LOG_FILE);
         }
 
         /// <summary>
@@ -73,13 +76,13 @@ namespace ZaltaVan.Model.Notifications
         {
             OutlookHelper.Instance.SendWithOutlook("hello@addin-software.example",
                 "",
-                $"Feedback on Zaltavan { VersionManager.Instance.CurrentVersion }", Constants.Instance.LOG_FILE);
+                $"Feedback on Zaltavan { VersionManager.CurrentVersion }", Constants.Instance.LOG_FILE);
         }
 
         public static void SendEndOfValidityEmail()
         {
             OutlookHelper.Instance.SendWithOutlook("hello@addin-software.example", "<<<Please insert your message here>>>",
-                $"License inactive | Version: { VersionManager.Instance.CurrentVersion }", Constants.Instance.LOG_FILE);
+                $"License inactive | Version: { VersionManager.CurrentVersion }", Constants.Instance.LOG_FILE);
         }
 
         /// <summary>

@@ -34,6 +34,15 @@ namespace ZaltaVan.Model.Notifications
 
         }
 
+        //named notification, no action.
+        public Notification(string message, string title, NotificationType type, IdNotification id, int seconds = DEFAULT_SECONDS) :
+            base(message, title, type, seconds)
+        {
+            Id = id;
+        }
+
+        public IdNotification? Id { get; }
+
         //image only.
         public Notification(string message, string title, NotificationType type, string image, int seconds = DEFAULT_SECONDS) :
           base(message, title, type, image, seconds)

@@ -2,6 +2,7 @@ using System;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.Cache;
 using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Messages;
 using ZaltaVan.Model.Services;
 using PuCommon.Model.Contracts;
@@ -36,6 +37,16 @@ namespace ZaltaVan.Model.Office
         }
 
         protected ICustomUiUpdater CustomUiUpdater { get; }
+
+        public void InvalidateControls<T>() where T : ISupportProperty
+        {
+            CustomUiUpdater.InvalidateControlsWithSupport<T>();
+        }
+
+        public void ActivateZaltaVanTab()
+        {
+            CustomUiUpdater.ActivateZaltaVanTab();
+        }
 
         /// <summary>
         /// Marks Office synchronization as ready; repeated calls go to the same SetIsReady.

@@ -51,6 +51,11 @@ namespace ZaltaVan.ViewModels.Common
 
         }
 
+        public void RaisePropertyChangedMvvmLight<T>(Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChanged(propertyExpression);
+        }
+
         public void RaisePropertyChanged(string propertyName, object oldValue, object newValue)
         {
             //if the value hasn't changed, avoid raising the event

@@ -33,6 +33,15 @@ namespace PuCommon.Model.Helpers
         }
 
         /// <summary>
+        /// Runs the function as ExecuteOnUIThread runs an action and returns its result.
+        /// </summary>
+        public T ExecuteOnUIThread<T>(Func<T> func)
+        {
+            var dispatcher = GetDispatcher();
+            return dispatcher.CheckAccess() ? func() : dispatcher.Invoke(func);
+        }
+
+        /// <summary>
         /// Queues the action on the UI thread; the task ends when it has run.
         /// </summary>
         public Task ExecuteOnUIThreadAsync(Action action)

@@ -20,5 +20,7 @@ namespace PuCommon.Model.Notifications
         INotification TryGetNotification(SerializedNotification serializedNotification);
 
         StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification);
+
+        void CloseNotifications();
     }
 }
