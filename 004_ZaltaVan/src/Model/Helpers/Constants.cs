@@ -88,6 +88,9 @@ namespace ZaltaVan.Model.Helpers
         public const string CONTACT_MAIL_ADRESS = "hello@slidetools.example";
 
         public const string ZALTAVAN_LOGO = "ZaltaVan_Logo.png";
+        public const string BackstageXML = "ZaltaVan.Model.CustomUI.customUI.xml";
+        public const string TagItem = "item";
+        public const string TagTab = "tab";
 
         public const string FACEBOOK = "https://www.facebook.com/example-vendor";
         public const string LINKEDIN = "https://www.linkedin.com/company/example-vendor";

@@ -1,6 +1,7 @@
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.CustomUI.Controls
 {

@@ -27,6 +27,21 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
         internal const string POWERUSER_TAB_KEYTIP = "PU";
 
         /// <summary>
+        /// Ids of the expander tab and its first column, as BackstageExpanderCreator looks them up.
+        /// </summary>
+        internal const string POWERUSER_MENU_TAB_ID = "tabFileCustom";
+        internal const string POWER_USER_FIRST_COLUMN_ID = "column1Custom";
+        internal const string POWER_USER_FIRST_COLUMN_GROUP_ID = "group2Custom";
+        internal const string POWER_USER_FIRST_COLUMN_TOP_ITEMS_ID = "backstageTopItemsCustom";
+        internal const string POWER_USER_FIRST_COLUMN_BOTTOM_ITEMS_ID = "backstageBottomItemsCustom";
+
+        /// <summary>
+        /// Prefixes of the spacer controls; each spacer adds a new Guid to keep its id unique.
+        /// </summary>
+        internal const string BACKSTAGE_GROUP_BOX_MARGIN = "marginLabel";
+        internal const string BACKSTAGE_VERTICAL_ALIGN_IMAGE = "verticalAlignImage";
+
+        /// <summary>
         /// Lazy first-use build, the same pattern as the context menu constants: the general
         /// entries are registered before the expander dictionaries.
         /// </summary>

@@ -1,4 +1,3 @@
-using PowerUser.Helpers.CurrentDocument;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage.Properties;
 using ZaltaVan.Model.CustomUI.Enums;
@@ -157,7 +156,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
             {
                 Id = BackstageConstants.POWERUSER_MENU_TAB_ID,
                 GetLabel = () => Translations.POWER_USER,
-                Keytip = BackstageConstants.POWERUSER_MENU_KEYTIP,
+                Keytip = BackstageConstants.POWERUSER_TAB_KEYTIP,
                 Title = Translations.POWER_USER,
                 InsertBeforeMso = _tabHomeId,
                 ColumnWidthPercent = 70

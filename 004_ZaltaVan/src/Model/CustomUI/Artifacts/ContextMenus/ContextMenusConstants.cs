@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Properties;

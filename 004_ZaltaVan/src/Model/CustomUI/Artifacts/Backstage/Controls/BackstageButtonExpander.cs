@@ -40,6 +40,17 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
 
         private readonly List<string> _expanderChildrenIds;
 
+        /// <summary>
+        /// The arrow image follows the expanded flag and the Office theme (GetImageName).
+        /// </summary>
+        public BackstageButtonExpander(string id)
+        {
+            Id = id;
+            Name = "button";
+            _expanderChildrenIds = new List<string>();
+            GetImage = GetImageName;
+        }
+
         public string Id { get; set; }
 
         public IEnumerable<string> ExpanderChildrenIds => _expanderChildrenIds;

@@ -12,6 +12,12 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
     /// </summary>
     public class BackstageGroupButtonBitmapImage : ControlBase, ISupportId, ISupportProperty, ISupportGetLabel, ISupportLabel, ISupportOnAction, ISupportImage, ISupportGetImageBitmap, ISupportKeytip, ISupportGetEnabled, ISupportIsDefinitive, ISupportTag, ISupportGetScreentip, ISupportStyle, ISupportGetVisible, ISupportGetSupertip, IOverrideDefaultBehaviourWhenNoActiveDocument
     {
+        public BackstageGroupButtonBitmapImage(string id)
+        {
+            Id = id;
+            Name = "button";
+        }
+
         public bool ShouldOverrideDefaultBehaviourWhenNoActiveDocument { get; set; }
 
         public Func<bool> GetEnabled { get; set; }
@@ -20,9 +26,6 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
         public Func<string> GetScreentip { get; set; }
         public Func<string> GetSupertip { get; set; }
         public Func<bool> GetVisible { get; set; }
-        /// <summary>
-        /// No constructor assigns this, so it stays null until a caller sets it.
-        /// </summary>
         public string Id { get; set; }
         public bool IsIdMso { get; set; }
         public string Image { get; set; }

@@ -6,6 +6,13 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
 {
     public class BackstageImageControl : ControlBase, ISupportId, ISupportProperty, ISupportTag, ISupportImage, ISupportGetImage, ISupportGetEnabled, ISupportGetVisible, IOverrideDefaultBehaviourWhenNoActiveDocument
     {
+        public BackstageImageControl(string id, string image)
+        {
+            Id = id;
+            Image = image;
+            Name = "imageControl";
+        }
+
         public bool ShouldOverrideDefaultBehaviourWhenNoActiveDocument { get; set; }
 
         public Func<bool> GetEnabled { get; set; }

@@ -11,6 +11,25 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Properties
     public static class BackstageFileTemplateIds
     {
         /// <summary>
+        /// Translation keys of the expander tab's group title and of its help button and label.
+        /// </summary>
+        internal const string PowerUser = nameof(PuTranslations.Properties.Translations.POWER_USER);
+        internal const string UserGuide = nameof(PuTranslations.Properties.Translations.USER_GUIDE);
+        internal const string UserGuideHelpLink = nameof(PuTranslations.Properties.Translations.OPEN_USER_GUIDE);
+
+        /// <summary>
+        /// Ids of the help section under the expanders, as BackstageExpanderCreator looks them up:
+        /// the outer container holds the spacer image and the button container, which holds the
+        /// help button and the label container.
+        /// </summary>
+        internal const string HelpLayoutContainerMargin = "layout_tpl_icon";
+        internal const string HelpContainerHorizontalMargin = "imgHomeTemplate";
+        internal const string HelpContainer = "layout_tpl_btn";
+        internal const string HelpButtonId = "btnActionCustom";
+        internal const string HelpGuideLayoutContainer = "layout_tpl_lbl";
+        internal const string UserGuideHelp = "lblHomeTemplateCustom";
+
+        /// <summary>
         /// Category names that differ only by spaces versus hyphens produce the same id, so such
         /// categories would collide.
         /// </summary>
