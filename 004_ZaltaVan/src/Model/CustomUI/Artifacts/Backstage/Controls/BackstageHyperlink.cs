@@ -11,6 +11,12 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
     /// </summary>
     public abstract class BackstageHyperlink : ControlBase, ISupportId, ISupportProperty, ISupportGetLabel, ISupportGetVisible, ISupportGetScreentip, ISupportGetSupertip, ISupportGetEnabled, ISupportTag, ISupportOnAction, ISupportKeytip, ISupportExpand, ISupportAlignLabel, IOverrideDefaultBehaviourWhenNoActiveDocument
     {
+        protected BackstageHyperlink(string id)
+        {
+            Id = id;
+            Name = "hyperlink";
+        }
+
         public string InsertBeforeMso { get; set; }
         public bool ShouldOverrideDefaultBehaviourWhenNoActiveDocument { get; set; }
         /// <summary>

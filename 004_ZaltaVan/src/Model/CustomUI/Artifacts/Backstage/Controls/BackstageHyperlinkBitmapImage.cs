@@ -6,6 +6,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
 {
     public class BackstageHyperlinkBitmapImage : BackstageHyperlink, ISupportGetImageBitmap, ISupportProperty
     {
+        public BackstageHyperlinkBitmapImage(string id)
+            : base(id)
+        {
+        }
+
         /// <summary>
         /// The only image source a hyperlink has: a Bitmap supplied at runtime.
         /// </summary>
