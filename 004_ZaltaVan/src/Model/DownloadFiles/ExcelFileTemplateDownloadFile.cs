@@ -1,5 +1,6 @@
 using System;
 using ZaltaVan.Model.FileTemplates;
+using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Properties;
@@ -23,7 +24,7 @@ namespace ZaltaVan.Model.DownloadFiles
 
         public override void CheckFileNotDownloaded()
         {
-            DateTime localModificationDate = ModificationDate.Convert(out bool parsed);
+            DateTime localModificationDate = DateTimeHelper.Convert(ModificationDate, out bool parsed);
             if (!parsed)
             {
                 return;
@@ -31,9 +32,9 @@ namespace ZaltaVan.Model.DownloadFiles
 
             if (IsDefault)
             {
-                if (_fileTemplatesManager.CanChangeDefaultFileTemplate(LocalPath, localModificationDate))
+                if (_fileTemplatesManager.CanChangeDefaultFileTemplate(LocalPath, localModificationDate, true))
                 {
-                    _fileTemplatesManager.ChangeDefaultFileTemplate(LocalPath, localModificationDate);
+                    _fileTemplatesManager.ChangeDefaultFileTemplate(LocalPath, localModificationDate, true);
                 }
             }
         }
@@ -49,9 +50,9 @@ namespace ZaltaVan.Model.DownloadFiles
 
             if (IsDefault)
             {
-                if (_fileTemplatesManager.CanChangeDefaultFileTemplate(LocalPath, modificationDate))
+                if (_fileTemplatesManager.CanChangeDefaultFileTemplate(LocalPath, modificationDate, true))
                 {
-                    _fileTemplatesManager.ChangeDefaultFileTemplate(LocalPath, modificationDate);
+                    _fileTemplatesManager.ChangeDefaultFileTemplate(LocalPath, modificationDate, true);
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using ZaltaVan.Model.FileTemplates;
+using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
@@ -25,7 +26,7 @@ namespace ZaltaVan.Model.DownloadFiles
 
         protected override OfficeApplication Type
         {
-            get { return OfficeApplication.Powerpoint; }
+            get { return OfficeApplication.PowerPoint; }
         }
 
         public override bool CheckFileAfterDownload(string actualLocalPath, DateTime modificationDate)

@@ -17,7 +17,7 @@ namespace ZaltaVan.Model.DownloadFiles
         /// </summary>
         protected override OfficeApplication Type
         {
-            get { return OfficeApplication.Powerpoint; }
+            get { return OfficeApplication.PowerPoint; }
         }
     }
 }

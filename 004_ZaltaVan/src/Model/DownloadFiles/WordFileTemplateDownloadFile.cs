@@ -1,5 +1,6 @@
 using System;
 using ZaltaVan.Model.FileTemplates;
+using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;

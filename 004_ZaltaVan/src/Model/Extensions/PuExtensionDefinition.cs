@@ -1,3 +1,4 @@
+using System.IO;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using PuCommon.Model.IO;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 
 namespace ZaltaVan.Model.SharedLibraries

@@ -1,4 +1,5 @@
 using System.IO;
+using PuCommon.Model.DateAndTime;
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Model.Serialization.SharedLibraries;
 using ZaltaVan.Model.UserSettings;

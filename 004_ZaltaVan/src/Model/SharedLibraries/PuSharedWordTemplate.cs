@@ -4,6 +4,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.SharedLibraries
 {

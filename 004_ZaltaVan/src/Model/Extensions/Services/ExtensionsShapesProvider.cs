@@ -1,6 +1,8 @@
 using JetBrains.Annotations;
 using ZaltaVan.Model.Library;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZaltaVan.Model.Extensions.Services;
 
