@@ -95,6 +95,8 @@ namespace ZaltaVan.Model.Helpers
         public const string TWITTER = "https://twitter.com/example_vendor";
 
         public const string ZALTAVAN_DIRECTORY_NAME = "Zaltavan";
+        /// <summary>Folder of the Excel templates that holds the online ones, not local templates.</summary>
+        public const string ONLINE_FOLDER = "Online";
 
         public const string RIBBON_TAB_KEYTIP = "z";
 

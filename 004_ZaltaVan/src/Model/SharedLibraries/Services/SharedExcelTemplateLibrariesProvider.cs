@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
