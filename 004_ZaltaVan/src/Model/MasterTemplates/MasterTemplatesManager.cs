@@ -9,7 +9,6 @@ using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Serialization.Company;
 using ZaltaVan.ViewModels.Managers;
-using ZaltaVan.Views.Files;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Properties;
 
@@ -101,7 +100,7 @@ namespace ZaltaVan.Model.MasterTemplates
                         continue;
                     }
 
-                    var localPath = EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(masterTemplate.LocalPath);
+                    var localPath = EnvironmentVariableHelper.ExpandEnvironmentVariables(masterTemplate.LocalPath);
                     var folderPath = Path.GetDirectoryName(localPath);
                     // The target folder is never created here; a missing folder skips the
                     // template.
@@ -307,7 +306,7 @@ namespace ZaltaVan.Model.MasterTemplates
             {
                 if (!serverMasterTemplates.Any(smt => smt.IsEqual(lmt.LocalPath, lmt.ServerPath)))
                 {
-                    FileHelper.Delete(EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(lmt.LocalPath));
+                    FileHelper.Delete(EnvironmentVariableHelper.ExpandEnvironmentVariables(lmt.LocalPath));
                     modified = true;
                 }
                 else
@@ -351,7 +350,7 @@ namespace ZaltaVan.Model.MasterTemplates
 
         // methods
         //-----------
-        public bool IsEqual(string localPath, string serverPath) => EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(LocalPath) == EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(localPath) &&
-                                                                    EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(ServerPath) == EnvironmentVariableHelper.Instance.ExpandEnvironmentVariables(serverPath);
+        public bool IsEqual(string localPath, string serverPath) => EnvironmentVariableHelper.ExpandEnvironmentVariables(LocalPath) == EnvironmentVariableHelper.ExpandEnvironmentVariables(localPath) &&
+                                                                    EnvironmentVariableHelper.ExpandEnvironmentVariables(ServerPath) == EnvironmentVariableHelper.ExpandEnvironmentVariables(serverPath);
     }
 }

@@ -5,7 +5,6 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels.Dialog;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using A;
-using ZaltaVan.Model.Priorities;
 using ZaltaVan.ViewModels.FileTemplates;
 using PuCommon.Model.Notifications;
 using PuCommon.Utils.Storage;

@@ -1,11 +1,8 @@
 using ZaltaVan.Model;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Helpers;
-using PuCommon.Model.CentralMessages;
 using PuCommon.Model.Helpers;
-using PuCommon.ViewModels.Actions;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels.ImagesLoaders;
 using System.Collections.Generic;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Images;

@@ -1,6 +1,5 @@
 using System.IO;
 using ZaltaVan.Model.Versions.Office;
-using ZaltaVan.Model.Images.InsertedItems;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels.ImagesLoaders;
 using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
@@ -14,6 +13,8 @@ namespace ZaltaVan.ViewModels.Library.Pictures
         public InsertAffiliatesPictures()
         {
         }
+
+        protected override int MaxImagesToLoad => 0;
 
         public override List<PuImageBaseViewModel> AllImages { get; set; }
 

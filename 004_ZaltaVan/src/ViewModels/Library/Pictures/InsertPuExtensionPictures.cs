@@ -1,8 +1,6 @@
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;
-using ZaltaVan.ViewModelPowerPoint;
 using ZaltaVan.ViewModels.Images;
-using ZaltaVan.ViewModels.Library.AddIn;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
@@ -14,6 +12,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Properties;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.SharedLibraries;
+using ZaltaVan.ViewModels.Common;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {

@@ -3,9 +3,7 @@ using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Pictures.Unsplash;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;
-using ZaltaVan.Model.Versions.Common;
 using ZaltaVan.Model.ClientContext;
-using ZaltaVan.ViewModelPowerPoint;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Pictures.Serialization.Unsplash;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
@@ -20,7 +18,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows;
 using ZaltaVan.ViewModels.Library.Pictures;
-using PuCommon.Model.Telemetry;
 
 namespace ZaltaVan.ViewModels.Library.Pictures
 {
@@ -48,6 +45,8 @@ namespace ZaltaVan.ViewModels.Library.Pictures
         #endregion
 
         #region Base Overrides
+
+        protected override int MaxImagesToLoad => 0;
 
         public override List<PuImageBaseViewModel> AllImages { get; set; }
 
