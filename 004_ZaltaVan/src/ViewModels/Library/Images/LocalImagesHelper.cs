@@ -13,7 +13,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Scientific;
-using PuCommon.Model.Sizes;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
 using Svg;
 using ZaltaVan.Properties;

@@ -1,7 +1,7 @@
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Pictures.Freepik;
 using ZaltaVan.ViewModels.Images;
-using PuCommon.Model.Sizes;
+using ZaltaVan.Model;
 
 namespace ZaltaVan.ViewModels.Library.Pictures.Freepik
 {
