@@ -38,6 +38,8 @@ namespace ZaltaVan.Model
 
         public CustomTaskPaneCollection CustomTaskPanes { get; set; }
 
+        public ZaltaVan.Model.Interfaces.Services.IPuServiceProvider ServiceProvider { get; protected set; }
+
         /// <summary>
         /// Per-document task panes require Office2010 or later.
         /// </summary>

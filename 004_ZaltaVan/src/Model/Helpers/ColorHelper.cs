@@ -42,7 +42,7 @@ namespace ZaltaVan.Model.Helpers
         /// </summary>
         public PuColor GetCurrentColor(bool updateCurrentColor = true)
         {
-            var dialog = new ColorPaletteView();
+            var dialog = new ColorPaletteView(Constants.Instance.Application.ServiceProvider.GetService<PuOfficeComWrapper.Office.IOfficeColorManager>(), PuOfficeComWrapper.Office.ColorBackgroundStyle.Unspecified);
             DialogHelper.Instance.ShowAsOfficeDialog(dialog);
             if(dialog.ChosenColor == null)
                 return null;

@@ -162,7 +162,9 @@ namespace ZaltaVan.Model.Notifications
 
         public static void OpenAboutYourLicenseView()
         {
-            DialogHelper.Instance.ShowAsOfficeDialog(new AboutYourLicenseView());
+            var services = Constants.Instance.Application.ServiceProvider;
+            OfficeActions.OpenAboutYourLicenseView(services.GetService<CustomUI.Interfaces.ICustomUiUpdater>(), services.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), services.GetService<Interfaces.IVersionManager>(),
+                                                   services.GetService<PuCommon.Model.Notifications.INotificationManager>(), services.GetService<PuCommon.Model.Email.IEmailService>(), services.GetService<PuCommon.Model.Actions.IEmailActions>());
         }
 
         public static void ShowVersionStatus()
@@ -196,9 +198,8 @@ namespace ZaltaVan.Model.Notifications
 
         public static void OpenUpdateVersionView(bool isPushedMaj)
         {
-            var view = new UpdateVersionView();
-            view.Initialize(isPushedMaj);
-            DialogHelper.Instance.ShowAsOfficeDialog(view);
+            var services = Constants.Instance.Application.ServiceProvider;
+            OfficeActions.OpenUpdateVersionView(services.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), services.GetService<Interfaces.IVersionManager>(), services.GetService<PuCommon.Model.Notifications.INotificationManager>());
         }
     }
 }

@@ -42,7 +42,6 @@ namespace ZaltaVan.Model.Office
             ServiceProvider = serviceProvider;
         }
 
-        protected IPuServiceProvider ServiceProvider { get; }
 
         public bool IsProtected
         {
