@@ -1,6 +1,8 @@
+using ZaltaVan.Model.Enums;
+
 namespace ZaltaVan.Model
 {
-    public class PuAffiliate
+    public abstract class PuAffiliate
     {
         /// <summary>
         /// Values are stored as given, with no null or empty check.
@@ -17,5 +19,10 @@ namespace ZaltaVan.Model
         public string Url { get; set; }
 
         public string Image { get; set; }
+
+        /// <summary>
+        /// Which library the affiliate belongs to; each kind of affiliate gives its own.
+        /// </summary>
+        public abstract PuAffiliateType Type { get; }
     }
 }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.License;
 using ZaltaVan.Model.Office;
 

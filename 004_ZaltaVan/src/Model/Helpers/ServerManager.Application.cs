@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;
 

@@ -1,7 +1,5 @@
 using PuOfficeComWrapper.Office;
 using Microsoft.Office.Core;
-using PowerUser.Helpers;
-using PowerUser.Managers.OfficeImplementation;
 using System.Collections.Generic;
 
 namespace ZaltaVan.Model.Managers

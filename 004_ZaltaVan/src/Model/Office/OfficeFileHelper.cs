@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
 using HandyControl.Controls;
-using ZaltaVan.Model.RibbonManager;
-using PuCommon.Constants.Const;
 using PuCommon.Model.CommonModel.Constants;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
-using PuOfficeComWrapper.ExtensionMethods;
 using PuOfficeComWrapper.Ppt;
-using PuTranslations.Resources;
 using MessageBox = HandyControl.Controls.MessageBox;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Properties;

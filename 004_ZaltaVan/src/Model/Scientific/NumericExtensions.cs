@@ -22,5 +22,12 @@ namespace ZaltaVan.Model.Scientific
         public static bool HasValue(this float value) => !value.EqualsTo(0);
 
         public static bool HasValue(this double value) => !value.EqualsTo(0);
+
+        /// <summary>
+        /// The nearest whole number, for sizes and percentages stored or shown as integers.
+        /// </summary>
+        public static int Round(this double value) => (int)Math.Round(value);
+
+        public static int Round(this float value) => (int)Math.Round(value);
     }
 }

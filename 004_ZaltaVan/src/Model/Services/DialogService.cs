@@ -1,6 +1,6 @@
 using System.Windows;
 using ZaltaVan.Model.Interfaces.Services;
-using PuCommon.Views;
+using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 
 namespace ZaltaVan.Model.Services;

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.Model.Services
 {
@@ -13,6 +14,14 @@ namespace ZaltaVan.Model.Services
         /// </summary>
         public void SaveState()
         {
+        }
+
+        /// <summary>
+        /// Hands out the shared transaction that records nothing.
+        /// </summary>
+        public UndoEntriesTransaction GetUndoEntriesTransaction(string undoEntryLabel, bool beginSaveState = true)
+        {
+            return UndoService.NoUndo.GetUndoEntriesTransaction(undoEntryLabel, beginSaveState);
         }
     }
 }

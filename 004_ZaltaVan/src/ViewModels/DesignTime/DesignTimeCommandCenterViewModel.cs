@@ -2,21 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Model.Interfaces.Input;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.DesignTime.TaskPane;
 using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.Interfaces.Factories;
-using ZaltaVan.Model.Actions.Default.Mso;
 using ZaltaVan.Model.Interfaces.Services;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using stdole;
 using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.UserSettings.Settings;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.Properties;
@@ -231,9 +227,9 @@ namespace ZaltaVan.ViewModels.DesignTime
 		/// </summary>
 		private class DesignTimeCustomUiControls : ICustomUiControls
 		{
-			public CustomUiConstants RibbonConstants { get; }
-			public CustomUiConstants BackstageConstants { get; }
-			public CustomUiConstants ContextMenuConstants { get; }
+			public CustomUiControlsBuilder RibbonConstants { get; }
+			public CustomUiControlsBuilder BackstageConstants { get; }
+			public CustomUiControlsBuilder ContextMenuConstants { get; }
 
 			public T GetCustomUiControl<T>(string controlId) where T : class, ISupportProperty
 			{
@@ -269,6 +265,11 @@ namespace ZaltaVan.ViewModels.DesignTime
 
 			public List<IPuUserSetting> GetSettings<T>()
 				where T : PuGeneric
+			{
+				throw new NotImplementedException();
+			}
+
+			public void ChangeDefaultPaneWidths(string languageCode)
 			{
 				throw new NotImplementedException();
 			}

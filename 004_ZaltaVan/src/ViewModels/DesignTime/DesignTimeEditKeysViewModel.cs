@@ -23,12 +23,12 @@ namespace ZaltaVan.ViewModels.DesignTime
 		/// </summary>
 		private class DesignTimePuAction : IPuAction
 		{
-			public bool AcceptKeys(ModifierKeys keyModifier, Key key, bool previousKeyStateIsDown)
+			public bool AcceptKeys(ModifierKeys keyModifier, Key key)
 			{
 				return true;
 			}
 
-			public void Execute()
+			public void Execute(object argument)
 			{
 			}
 

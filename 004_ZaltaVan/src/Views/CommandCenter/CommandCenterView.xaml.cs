@@ -10,8 +10,6 @@ using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views.Controls;
 using ZaltaVan.Model.Scientific;
-using PuCommon.Model.Scientific;
-using PuCommon.Views.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 

@@ -1,3 +1,4 @@
+using System;
 using JetBrains.Annotations;
 using System.Collections.Generic;
 

@@ -39,6 +39,7 @@ namespace Microsoft.Office.Core
         string GetSupertipMso(string idMso);
         stdole.IPictureDisp GetImageMso(string idMso, int Width, int Height);
         void CommitRenderingTransaction(int hwnd);
+        new IEnumerator GetEnumerator();
     }
 
     public delegate void _CommandBarsEvents_OnUpdateEventHandler();
