@@ -5,6 +5,7 @@ using System.Windows.Input;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.UserSettings;
 
 namespace ZaltaVan.Model.Actions
 {

@@ -217,7 +217,7 @@ namespace ZaltaVan.Model.CustomUI
 
 			_customUiUpdater.InvalidateBackstage();
 
-			if (_userSettingsPu.IsZaltaVanDefaultBackstageTab)
+			if (_userSettingsPu.IsPowerUserDefaultBackstageTab)
 			{
 				_actionManager.SelectZaltaVanTab();
 			}

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Notifications;
+using PuCommon.Model.Actions;
 
 namespace ZaltaVan.ViewModels.DesignTime
 {

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Properties;
+using ZaltaVan.Model.CustomUI.Interfaces;
 
 namespace ZaltaVan.Model.CustomUI.PropertyMappers
 {

@@ -1,6 +1,7 @@
 using System;
 using JetBrains.Annotations;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ZaltaVan.Model.Extensions.Services;
 

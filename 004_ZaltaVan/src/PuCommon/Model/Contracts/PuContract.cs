@@ -27,6 +27,15 @@ namespace PuCommon.Model.Contracts
                 throw new ArgumentException(string.IsNullOrEmpty(message) ? "Value cannot be null or empty." : message, param.Name);
         }
 
+        /// <summary>
+        /// Keyboard shortcut keys: null or keys that name no key are refused.
+        /// </summary>
+        public static void RequiresNotNullNotEmpty(this PuParam<Actions.PuKeys> param, string message)
+        {
+            if (param.Value == null || param.Value.IsEmpty)
+                throw new ArgumentException(string.IsNullOrEmpty(message) ? "Value cannot be null or empty." : message, param.Name);
+        }
+
         public static void RequiresFileExists(this PuParam<string> param, string message = null)
         {
             if (!File.Exists(param.Value))

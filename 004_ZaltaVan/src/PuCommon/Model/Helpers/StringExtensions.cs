@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace PuCommon.Model.Helpers
 {
     /// <summary>
@@ -8,6 +11,30 @@ namespace PuCommon.Model.Helpers
         public static string ReplaceSpacesByHyphens(this string value)
         {
             return value.Replace(' ', '-');
+        }
+
+        /// <summary>
+        /// The words of a search text: the parts between white space, empty parts left out.
+        /// </summary>
+        public static IEnumerable<string> ExtractWords(this string value)
+        {
+            return value.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>
+        /// Drops the last PascalCase word: "FontSizeIncrease" gives "FontSize", "Font" gives "".
+        /// </summary>
+        public static string RemoveLastPascalCaseWord(this string value)
+        {
+            for (var i = value.Length - 1; i > 0; i--)
+            {
+                if (char.IsUpper(value[i]))
+                {
+                    return value.Substring(0, i);
+                }
+            }
+
+            return string.Empty;
         }
     }
 }
