@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using ZaltaVan.Model.Library.Charts;
 using PuCommon.Model.Serialization;
+using PuCommon.Model.Enums;
 
 namespace ZaltaVan.Model.Library.Charts;
 

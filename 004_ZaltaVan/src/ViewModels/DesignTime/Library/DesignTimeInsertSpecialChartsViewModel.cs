@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using ZaltaVan.Model.PowerPoint;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.ViewModels.Library.Icons;
-using ZaltaVan.ViewModels.Library.SpecialCharts;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Properties;
 

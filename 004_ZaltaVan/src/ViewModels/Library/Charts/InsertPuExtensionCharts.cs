@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZaltaVan.Model.Admin;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model;
@@ -8,9 +7,7 @@ using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using Office = ZaltaVan.Model.Office;
 using Element = ZaltaVan.Ui.Views.Element;
-using ZaltaVan.Model.Images.Charts;
 using ZaltaVan.Model.Serialization.Charts;
-using ZaltaVan.ViewModels.Images.ImageLoading;
 using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Common;
 

@@ -2,7 +2,6 @@ using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
-using ZaltaVan.ViewModels.Replace;
 using ZaltaVan.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;

@@ -9,7 +9,6 @@ using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model.Scientific;
-using PuCommon.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System.Windows.Media;

@@ -1,6 +1,7 @@
 using System.Linq;
 using ZaltaVan.Model.Library.Charts.Settings;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.COM;
 
 namespace ZaltaVan.Model.Library.Charts.Contextual
 {

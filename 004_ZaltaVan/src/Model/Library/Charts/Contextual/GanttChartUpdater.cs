@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.COM;
 using ExcelInterop = Microsoft.Office.Interop.Excel;
 
 namespace ZaltaVan.Model.Library.Charts.Contextual;

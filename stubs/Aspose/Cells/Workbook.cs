@@ -1,0 +1,48 @@
+// Stand-in for Aspose.Cells.Workbook, WorksheetCollection, Worksheet, Cells, Range and PageSetup
+// (Aspose.Cells library): the members the suite's range-to-image export calls. Reading a workbook
+// file is the library's own work, which this stand-in does not do: opening one throws.
+using System;
+using System.IO;
+
+namespace Aspose.Cells
+{
+    public class Workbook
+    {
+        public Workbook(Stream stream)
+        {
+            throw new NotSupportedException("Reading a workbook needs the Aspose.Cells library, which is not available here.");
+        }
+
+        public WorksheetCollection Worksheets { get; } = new WorksheetCollection();
+    }
+
+    public class WorksheetCollection
+    {
+        public Worksheet this[string name] => throw new NotSupportedException();
+    }
+
+    public class Worksheet
+    {
+        public Cells Cells { get; } = new Cells();
+        public PageSetup PageSetup { get; } = new PageSetup();
+    }
+
+    public class Cells
+    {
+        public Range CreateRange(string address) => throw new NotSupportedException();
+    }
+
+    public class Range
+    {
+        public string RefersTo { get; set; }
+        public double Width { get; set; }
+        public double Height { get; set; }
+    }
+
+    public class PageSetup
+    {
+        public string PrintArea { get; set; }
+
+        public void CustomPaperSize(double width, double height) => throw new NotSupportedException();
+    }
+}
