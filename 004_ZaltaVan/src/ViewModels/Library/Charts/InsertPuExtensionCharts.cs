@@ -6,7 +6,6 @@ using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuTranslations.Properties;
 using Office = ZaltaVan.Model.Office;
-using Element = ZaltaVan.Ui.Views.Element;
 using ZaltaVan.Model.Serialization.Charts;
 using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Common;
