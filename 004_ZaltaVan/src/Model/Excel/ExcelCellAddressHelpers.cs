@@ -1,3 +1,4 @@
+using System;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Enums;

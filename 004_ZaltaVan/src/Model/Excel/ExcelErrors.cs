@@ -1,4 +1,5 @@
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.FileTemplates;
 
 namespace ZaltaVan.Model.Excel;
 

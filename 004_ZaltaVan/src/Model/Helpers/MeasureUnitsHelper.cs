@@ -21,5 +21,7 @@ namespace ZaltaVan.Model.Helpers {
 			// At the default 96 dpi, 96 pixels give 72 points.
 			return (pixelValue * POINTS_PER_INCH) / dpi;
 		}
+
+		public static double PointToInch(double valuePoint) => valuePoint / POINTS_PER_INCH;
 	}
 }

@@ -3,6 +3,8 @@ using Aspose.Cells.Drawing;
 using Aspose.Cells.Rendering;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Helpers;
 using Range = Aspose.Cells.Range;
 using Worksheet = Aspose.Cells.Worksheet;
 
