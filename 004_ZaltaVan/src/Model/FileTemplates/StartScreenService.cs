@@ -7,12 +7,12 @@ namespace ZaltaVan.Model.FileTemplates
     public class StartScreenService : IStartScreenService
     {
         private readonly IUserSettingsManager applicationSettings;
-        private readonly Office.IPuOfficeApplication officeApplication;
+        private readonly Interfaces.IPuOfficeApplication officeApplication;
         private readonly Func<IFileTemplatesManager> getFileTemplatesManager;
 
         public StartScreenService(
             IUserSettingsManager applicationSettings,
-            Office.IPuOfficeApplication officeApplication,
+            Interfaces.IPuOfficeApplication officeApplication,
             Func<IFileTemplatesManager> getFileTemplatesManager)
         {
             this.applicationSettings = applicationSettings;

@@ -12,7 +12,7 @@ namespace ZaltaVan.Model.Inserter
 		private const string IMAGE_RESOURCE_NAME = "Alarm2_118x100.png";
 		private const string PU_TERMS_AND_CONDITIONS_URL = "https://www.vendor.example/terms";
 
-		private readonly Office.IPuOfficeApplication _application;
+		private readonly Interfaces.IPuOfficeApplication _application;
 		private readonly int _chartsThreshold;
 
 		private readonly int _iconsThreshold;
@@ -28,7 +28,7 @@ namespace ZaltaVan.Model.Inserter
 
 		private int _puTemplatesInsertionCount;
 
-		public LibraryInserterIpCheck(Office.IPuOfficeApplication application, int templatesThreshold, int iconsThreshold, int mapsThreshold, int chartsThreshold)
+		public LibraryInserterIpCheck(Interfaces.IPuOfficeApplication application, int templatesThreshold, int iconsThreshold, int mapsThreshold, int chartsThreshold)
 		{
 			PuContract.RequiresNotNull(PuContract.CheckParam(application, "application"));
 

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Languages;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces;
 using System;
 using System.IO;
 using PuCommon.Model;
