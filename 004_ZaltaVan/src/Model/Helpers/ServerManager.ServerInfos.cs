@@ -129,8 +129,9 @@ namespace ZaltaVan.Model.Helpers
         }
 
         /// <summary>
-        /// Templates are kept for the templates manager; their previews join the files to
-        /// download. Without a templates manager the list is not taken.
+        /// Templates and their previews are kept for the templates manager (both are file
+        /// templates, served by FileTemplatesServerFileHandler). Without a templates manager the
+        /// list is not taken.
         /// </summary>
         public bool SetFileTemplates(ISerializedFileTemplatesList serializedFileTemplatesList)
         {
@@ -144,7 +145,7 @@ namespace ZaltaVan.Model.Helpers
                 .Select(factory.CreateFileTemplateDownloadFile)
                 .Where(f => f != null)
                 .ToList();
-            _downloadFiles.AddRange(serializedFileTemplatesList.FileTemplates
+            FileTemplates.AddRange(serializedFileTemplatesList.FileTemplates
                 .Select(factory.CreateFileTemplatePreviewDownloadFile)
                 .Where(f => f != null));
             return true;
