@@ -9,7 +9,9 @@ using PuCommon.Model.Notifications;
 using Xunit;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Office;
 
 namespace BellaLio.Tests
@@ -84,6 +86,8 @@ namespace PuIconsExtensionSample
         {
             public OfficeOfVersion(OfficeVersionType version) { OfficeVersion = version; }
             public OfficeVersionType OfficeVersion { get; }
+            public string UpdatedVersion { get; set; }
+            public void ShowNotificationFromServerOrMarketing(Notification serverNotification, IMarketingNotificationsProvider notificationsProvider) { }
             public OfficeApplication OfficeApplication => default;
             public IFeatureUsageKeys FeatureUsageKeys => null;
             public bool IsProtectedOrInSlideShow => false;
