@@ -43,7 +43,7 @@ namespace ZaltaVan.ViewModels.Library
 
             foreach (PuResource pu in bellaLio)
             {
-                puImagesViewModel.Add(new Images.PuImageViewModel(new Model.Images.PuLibraryItemResource(pu, puLibraryExtension, string.Empty, string.Empty), int.MinValue, int.MinValue));//at the end.
+                puImagesViewModel.Add(new ZaltaVan.ViewModels.Images.PuImageViewModel(new Model.Images.PuLibraryItemResource(pu, puLibraryExtension, string.Empty, string.Empty), int.MinValue, int.MinValue));//at the end.
             }
 
             // Sorts by description, ignoring case. A null description sorts before any text.
