@@ -2,6 +2,7 @@ using PuOfficeComWrapper.Ppt;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Office;
 using System;
 
 namespace ZaltaVan.Model.Links

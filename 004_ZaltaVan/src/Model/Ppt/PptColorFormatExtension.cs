@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
+using ZaltaVan.Model.Office;
 using ColorFormat = Microsoft.Office.Interop.PowerPoint.ColorFormat;
 using MsoColorFormat = Microsoft.Office.Core.ColorFormat;
 

@@ -12,6 +12,7 @@ using JetBrains.Annotations;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
+using MeasureUnitsHelper = ZaltaVan.Model.Helpers.MeasureUnitsHelper;
 
 using PuTranslations.Properties;
 

@@ -5,6 +5,8 @@ using PuTranslations.Properties;
 using System;
 using System.IO;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.Model.OpenXml.Ppt {
     /// <summary>
