@@ -19,23 +19,23 @@ namespace SydaRel.Model.CustomUI.Ribbon
         /// The action is looked up in ActionRegister by its string key each time the button is
         /// built. The key must match a registered action name character for character.
         /// </summary>
-        private RibbonButton BtnVerticalSymmetry => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnVerticalSymmetry => new RibbonClassicButton(
             id: "btnVerticalSymmetry",
-            getLabel: PptRibbonConstantsLabels.BtnVerticalSymmetry,
-            getScreentip: PptRibbonConstantsScreentip.BtnVerticalSymmetry,
-            getSupertip: PptRibbonConstantsSupertip.BtnVerticalSymmetry,
-            getImage: "vertical_symmetry_40x42.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnVerticalSymmetry,
+            shortDescription: PptRibbonConstantsScreentip.BtnVerticalSymmetry,
+            longDescription: PptRibbonConstantsSupertip.BtnVerticalSymmetry,
+            imageName: "vertical_symmetry_40x42.png",
             action: ActionRegister.GetAction("shapes.symmetry.vertical"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnHorizontalSymmetry => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnHorizontalSymmetry => new RibbonClassicButton(
             id: "btnHorizontalSymmetry",
-            getLabel: PptRibbonConstantsLabels.BtnHorizontalSymmetry,
-            getScreentip: PptRibbonConstantsScreentip.BtnHorizontalSymmetry,
-            getSupertip: PptRibbonConstantsSupertip.BtnHorizontalSymmetry,
-            getImage: "horizontal_symmetry_42x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnHorizontalSymmetry,
+            shortDescription: PptRibbonConstantsScreentip.BtnHorizontalSymmetry,
+            longDescription: PptRibbonConstantsSupertip.BtnHorizontalSymmetry,
+            imageName: "horizontal_symmetry_42x40.png",
             action: ActionRegister.GetAction("shapes.symmetry.horizontal"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// Every property here is expression-bodied (=&gt;), so each read builds a new control. Two
@@ -52,14 +52,14 @@ namespace SydaRel.Model.CustomUI.Ribbon
         /// action as BtnSwapPositionsTopLeftAnchor, so a click on the face does the same thing as
         /// the first menu entry. If one action key changes, change the other to match.
         /// </summary>
-        protected RibbonButton BtnDefaultSwapPositions => new RibbonSplitDefaultButton(undoStatus: false,
+        protected RibbonButton BtnDefaultSwapPositions => new RibbonSplitDefaultButton(
             id: "btnDefaultSwapPositions",
-            getLabel: PptRibbonConstantsLabels.BtnDefaultSwapPositions,
-            getScreentip: PptRibbonConstantsScreentip.BtnDefaultSwapPositions,
-            getSupertip: PptRibbonConstantsSupertip.BtnDefaultSwapPositions,
-            getImage: "swap_top_left_anchor_41x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnDefaultSwapPositions,
+            shortDescription: PptRibbonConstantsScreentip.BtnDefaultSwapPositions,
+            longDescription: PptRibbonConstantsSupertip.BtnDefaultSwapPositions,
+            imageName: "swap_top_left_anchor_41x40.png",
             action: ActionRegister.GetAction("shapes.swap.top_left"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// This menu holds the drop-down entries of the swap split button. The default button above
@@ -75,64 +75,64 @@ namespace SydaRel.Model.CustomUI.Ribbon
         private MenuSeparator MenuSeparatorSwapPositions => new MenuSeparator()
         { Id = "menuSeparatorSwapPositions", Title = Translations.SWAP_POSITIONS };
 
-        private RibbonButton BtnSwapPositionsTopLeftAnchor => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapPositionsTopLeftAnchor => new RibbonClassicButton(
             id: "btnSwapPositionsTopLeftAnchor",
-            getLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopLeftAnchor,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapPositionsTopLeftAnchor,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapPositionsTopLeftAnchor,
-            getImage: "swap_top_left_anchor_41x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopLeftAnchor,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapPositionsTopLeftAnchor,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapPositionsTopLeftAnchor,
+            imageName: "swap_top_left_anchor_41x40.png",
             action: ActionRegister.GetAction("shapes.swap.top_left"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnSwapPositionsTopRightAnchor => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapPositionsTopRightAnchor => new RibbonClassicButton(
             id: "btnSwapPositionsTopRightAnchor",
-            getLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopRightAnchor,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapPositionsTopRightAnchor,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapPositionsTopRightAnchor,
-            getImage: "swap_top_right_anchor_40x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopRightAnchor,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapPositionsTopRightAnchor,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapPositionsTopRightAnchor,
+            imageName: "swap_top_right_anchor_40x40.png",
             action: ActionRegister.GetAction("shapes.swap.top_right"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnSwapPositionsTopCenterAnchor => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapPositionsTopCenterAnchor => new RibbonClassicButton(
             id: "btnSwapPositionsTopCenterAnchor",
-            getLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopCenterAnchor,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapPositionsTopCenterAnchor,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapPositionsTopCenterAnchor,
-            getImage: "swap_top_center_anchor_40x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapPositionsTopCenterAnchor,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapPositionsTopCenterAnchor,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapPositionsTopCenterAnchor,
+            imageName: "swap_top_center_anchor_40x41.png",
             action: ActionRegister.GetAction("shapes.swap.top_center"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnSwapPositionsMiddleCenterAnchor => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapPositionsMiddleCenterAnchor => new RibbonClassicButton(
             id: "btnSwapPositionsMiddleCenterAnchor",
-            getLabel: PptRibbonConstantsLabels.BtnSwapPositionsMiddleCenterAnchor,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapPositionsMiddleCenterAnchor,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapPositionsMiddleCenterAnchor,
-            getImage: "swap_middle_center_anchor_41x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapPositionsMiddleCenterAnchor,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapPositionsMiddleCenterAnchor,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapPositionsMiddleCenterAnchor,
+            imageName: "swap_middle_center_anchor_41x40.png",
             action: ActionRegister.GetAction("shapes.swap.middle_center"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// This button and BtnSwapTextOnly share the BtnSwapText supertip but run different
         /// actions: "shapes.swap.text" here and "shapes.swap.text_only" there. Only the label and
         /// screentip tell them apart.
         /// </summary>
-        private RibbonButton BtnSwapFormattedText => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapFormattedText => new RibbonClassicButton(
             id: "btnSwapFormattedText",
-            getLabel: PptRibbonConstantsLabels.BtnSwapFormattedText,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapFormattedText,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapText,
-            getImage: "swap_text_40x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapFormattedText,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapFormattedText,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapText,
+            imageName: "swap_text_40x40.png",
             action: ActionRegister.GetAction("shapes.swap.text"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnSwapTextOnly => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapTextOnly => new RibbonClassicButton(
             id: "btnSwapTextOnly",
-            getLabel: PptRibbonConstantsLabels.BtnSwapTextOnly,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapTextOnly,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapText,
-            getImage: "swap_text_40x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapTextOnly,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapTextOnly,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapText,
+            imageName: "swap_text_40x40.png",
             action: ActionRegister.GetAction("shapes.swap.text_only"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// The id string is "menuSeparatorSwapAnimations", plural, even though the property name is
@@ -141,14 +141,14 @@ namespace SydaRel.Model.CustomUI.Ribbon
         private MenuSeparator MenuSeparatorSwapAnimation => new MenuSeparator()
         { Id = "menuSeparatorSwapAnimations", Title = Translations.ANIMATIONS };
 
-        private RibbonButton BtnSwapAnimations => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnSwapAnimations => new RibbonClassicButton(
             id: "btnSwapAnimations",
-            getLabel: PptRibbonConstantsLabels.BtnSwapAnimations,
-            getScreentip: PptRibbonConstantsScreentip.BtnSwapAnimations,
-            getSupertip: PptRibbonConstantsSupertip.BtnSwapAnimations,
-            getImage: "swap_animations_40x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnSwapAnimations,
+            shortDescription: PptRibbonConstantsScreentip.BtnSwapAnimations,
+            longDescription: PptRibbonConstantsSupertip.BtnSwapAnimations,
+            imageName: "swap_animations_40x40.png",
             action: ActionRegister.GetAction("shapes.swap.animation"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         private RibbonSplitButton SplitButtonStack => new RibbonSplitButton()
         {
@@ -160,14 +160,14 @@ namespace SydaRel.Model.CustomUI.Ribbon
         /// This is the face of the stack split button. It uses the same "shapes.stack.left" action
         /// and image as BtnStackLeft, so both entries must stay in step.
         /// </summary>
-        private RibbonButton BtnDefaultStack => new RibbonSplitDefaultButton(undoStatus: false,
+        private RibbonButton BtnDefaultStack => new RibbonSplitDefaultButton(
             id: "btnDefaultStack",
-            getLabel: PptRibbonConstantsLabels.BtnDefaultStack,
-            getScreentip: PptRibbonConstantsScreentip.BtnDefaultStack,
-            getSupertip: PptRibbonConstantsSupertip.BtnDefaultStack,
-            getImage: "stack_left_41x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnDefaultStack,
+            shortDescription: PptRibbonConstantsScreentip.BtnDefaultStack,
+            longDescription: PptRibbonConstantsSupertip.BtnDefaultStack,
+            imageName: "stack_left_41x41.png",
             action: ActionRegister.GetAction("shapes.stack.left"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         private Menu MenuStack => new Menu()
         {
@@ -177,41 +177,41 @@ namespace SydaRel.Model.CustomUI.Ribbon
         };
 
 
-        private RibbonButton BtnStackLeft => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnStackLeft => new RibbonClassicButton(
             id: "btnStackLeft",
-            getLabel: PptRibbonConstantsLabels.BtnStackLeft,
-            getScreentip: PptRibbonConstantsScreentip.BtnStackLeft,
-            getSupertip: PptRibbonConstantsSupertip.BtnStackLeft,
-            getImage: "stack_left_41x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnStackLeft,
+            shortDescription: PptRibbonConstantsScreentip.BtnStackLeft,
+            longDescription: PptRibbonConstantsSupertip.BtnStackLeft,
+            imageName: "stack_left_41x41.png",
             action: ActionRegister.GetAction("shapes.stack.left"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnStackRight => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnStackRight => new RibbonClassicButton(
             id: "btnStackRight",
-            getLabel: PptRibbonConstantsLabels.BtnStackRight,
-            getScreentip: PptRibbonConstantsScreentip.BtnStackRight,
-            getSupertip: PptRibbonConstantsSupertip.BtnStackRight,
-            getImage: "stack_right_40x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnStackRight,
+            shortDescription: PptRibbonConstantsScreentip.BtnStackRight,
+            longDescription: PptRibbonConstantsSupertip.BtnStackRight,
+            imageName: "stack_right_40x41.png",
             action: ActionRegister.GetAction("shapes.stack.right"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnStackTop => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnStackTop => new RibbonClassicButton(
             id: "btnStackTop",
-            getLabel: PptRibbonConstantsLabels.BtnStackTop,
-            getScreentip: PptRibbonConstantsScreentip.BtnStackTop,
-            getSupertip: PptRibbonConstantsSupertip.BtnStackTop,
-            getImage: "stack_top_40x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnStackTop,
+            shortDescription: PptRibbonConstantsScreentip.BtnStackTop,
+            longDescription: PptRibbonConstantsSupertip.BtnStackTop,
+            imageName: "stack_top_40x41.png",
             action: ActionRegister.GetAction("shapes.stack.top"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
-        private RibbonButton BtnStackBottom => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnStackBottom => new RibbonClassicButton(
             id: "btnStackBottom",
-            getLabel: PptRibbonConstantsLabels.BtnStackBottom,
-            getScreentip: PptRibbonConstantsScreentip.BtnStackBottom,
-            getSupertip: PptRibbonConstantsSupertip.BtnStackBottom,
-            getImage: "stack_bottom_41x41.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnStackBottom,
+            shortDescription: PptRibbonConstantsScreentip.BtnStackBottom,
+            longDescription: PptRibbonConstantsSupertip.BtnStackBottom,
+            imageName: "stack_bottom_41x41.png",
             action: ActionRegister.GetAction("shapes.stack.bottom"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// The group image is the same file as the one used by ObjectBringToFront, so swapping
@@ -259,15 +259,15 @@ namespace SydaRel.Model.CustomUI.Ribbon
         /// The keytip has three characters, while most keytips in this class have two. Keytips that
         /// can be reached from the same place must not clash.
         /// </summary>
-        private RibbonButton BtnStraightenLine => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnStraightenLine => new RibbonClassicButton(
             id: "btnStraightenLine",
-            getLabel: PptRibbonConstantsLabels.BtnStraightenLine,
-            getScreentip: PptRibbonConstantsScreentip.BtnStraightenLine,
-            getSupertip: PptRibbonConstantsSupertip.BtnStraightenLine,
-            keytip: "STL",
-            getImage: "trace_remove_all_arrows_97x96.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnStraightenLine,
+            shortDescription: PptRibbonConstantsScreentip.BtnStraightenLine,
+            longDescription: PptRibbonConstantsSupertip.BtnStraightenLine,
+            keyTip: "STL",
+            imageName: "trace_remove_all_arrows_97x96.png",
             action: ActionRegister.GetAction("shapes.line.straighten"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         private RibbonButton ObjectsUnGroup => new RibbonClassicButton()
         {
@@ -291,15 +291,15 @@ namespace SydaRel.Model.CustomUI.Ribbon
             Keytip = "SB"
         };
 
-        private RibbonButton BtnOrganize => new RibbonClassicButton(undoStatus: false,
+        private RibbonButton BtnOrganize => new RibbonClassicButton(
             id: "btnOrganize",
-            getLabel: PptRibbonConstantsLabels.BtnOrganize,
-            getScreentip: PptRibbonConstantsScreentip.BtnOrganize,
-            getSupertip: PptRibbonConstantsSupertip.BtnOrganize,
-            keytip: "OG",
-            getImage: "organize_thumbnails_40x40.png",
+            localizedLabel: PptRibbonConstantsLabels.BtnOrganize,
+            shortDescription: PptRibbonConstantsScreentip.BtnOrganize,
+            longDescription: PptRibbonConstantsSupertip.BtnOrganize,
+            keyTip: "OG",
+            imageName: "organize_thumbnails_40x40.png",
             action:ActionRegister.GetAction("organize.open"),
-            userSettingsPu: _userSettingsPu);
+            userSettings: _userSettingsPu);
 
         /// <summary>
         /// The id uses the casing "SepPPT4", which differs from the property name SepPpt4. Refer to

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.License;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Localization;
 using PuTranslations.Properties;
 using System;
@@ -25,7 +26,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         #region Tab Document
 
         //document
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultCommandCenter = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultCommandCenter = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         /// <summary>
         /// The string passed in is a key into the translation resources, not display text. Renaming
@@ -62,21 +63,21 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// Empty default entry of the tools group; the translated captions are on the entries that
         /// follow.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultTools = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultTools = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnStickyNotes = new PuCommon.Model.Localization.TranslationsLocalizedString("ADD_STICKY_NOTES");
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnMiniSlide = new PuCommon.Model.Localization.TranslationsLocalizedString("ADD_MINI_SLIDE");
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSummary = new PuCommon.Model.Localization.TranslationsLocalizedString("ADD_SUMMARY");
         /// <summary>
         /// This button has no caption; it shows only its image, if one is set.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnInsertStamps = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnInsertStamps = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         internal static Func<string> ChartInsert = () => { return deLocalized.btnChartInsert; };
 
         /**
          * currently requires premium - so make that explicit to the user
          * */
-        internal static PuCommon.Model.Localization.ILocalizedString BtnDiagrams = new PremiumLicenseLocalizedString(LicenseManager.Instance, PuCommon.Model.Localization.NotLocalizedString.Empty(), new PuCommon.Model.Localization.TranslationsLocalizedString("DIAGRAMS"));
+        internal static PuCommon.Model.Localization.ILocalizedString BtnDiagrams = new PremiumLicenseLocalizedString(LicenseManager.Instance, ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty(), new PuCommon.Model.Localization.TranslationsLocalizedString("DIAGRAMS"));
         /// <summary>
         /// The key SLIDES is the caption for the insert-templates button.
         /// </summary>
@@ -99,7 +100,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /**
          * currently requires premium - so make that explicit to the user
          * */
-        internal static PuCommon.Model.Localization.ILocalizedString BtnSaveInLibrary =  new PremiumLicenseLocalizedString(LicenseManager.Instance, PuCommon.Model.Localization.NotLocalizedString.Empty(), new PuCommon.Model.Localization.TranslationsLocalizedString("SAVE_IN_LIBRARY"));
+        internal static PuCommon.Model.Localization.ILocalizedString BtnSaveInLibrary =  new PremiumLicenseLocalizedString(LicenseManager.Instance, ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty(), new PuCommon.Model.Localization.TranslationsLocalizedString("SAVE_IN_LIBRARY"));
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnClipboard = new PuCommon.Model.Localization.TranslationsLocalizedString("OFFICE_CLIPBOARD");
 
@@ -189,17 +190,17 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnApplySelectiveFormatting = new PuCommon.Model.Localization.TranslationsLocalizedString("APPLY_SELECTIVE_BOLD_ITALIC_UNDERLINE");
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnRemoveContent = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnRemoveContent = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnChartEditor = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnChartEditor = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnAgenda = new PuCommon.Model.Localization.TranslationsLocalizedString("AGENDA");
 
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSmartPainterCopy = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSmartPainterCopy = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSmartPainterApply = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSmartPainterApply = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
         internal static Func<string> FormatPainter = () => { return deLocalized.btnFormatPainter; };
 
 
@@ -288,7 +289,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
 
 
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnVectorizeTextButton = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnVectorizeTextButton = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
 
@@ -329,8 +330,8 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// each ribbon callback. A culture change after this class is first used won't reach this
         /// caption, unlike the Func&lt;string&gt; fields, which read deLocalized on every call.
         /// </summary>
-        internal static PuCommon.Model.Localization.ILocalizedString BtnIncreaseHorizontalSpacing = new PuCommon.Model.Localization.NotLocalizedString(deLocalized.btnIncreaseHorizontalSpacing);
-        internal static PuCommon.Model.Localization.ILocalizedString BtnDecreaseHorizontalSpacing = new PuCommon.Model.Localization.NotLocalizedString(deLocalized.btnDecreaseHorizontalSpacing);
+        internal static PuCommon.Model.Localization.ILocalizedString BtnIncreaseHorizontalSpacing = new ZaltaVan.Model.FileTemplates.NotLocalizedString(deLocalized.btnIncreaseHorizontalSpacing);
+        internal static PuCommon.Model.Localization.ILocalizedString BtnDecreaseHorizontalSpacing = new ZaltaVan.Model.FileTemplates.NotLocalizedString(deLocalized.btnDecreaseHorizontalSpacing);
 
 
 
@@ -342,14 +343,14 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// Same capture at initialisation as the horizontal spacing captions; the value is read
         /// from deLocalized once.
         /// </summary>
-        internal static PuCommon.Model.Localization.ILocalizedString BtnIncreaseVerticalSpacing = new PuCommon.Model.Localization.NotLocalizedString(deLocalized.btnIncreaseVerticalSpacing);
+        internal static PuCommon.Model.Localization.ILocalizedString BtnIncreaseVerticalSpacing = new ZaltaVan.Model.FileTemplates.NotLocalizedString(deLocalized.btnIncreaseVerticalSpacing);
 
-        internal static PuCommon.Model.Localization.ILocalizedString BtnDecreaseVerticalSpacing = new PuCommon.Model.Localization.NotLocalizedString(deLocalized.btnDecreaseVerticalSpacing);
+        internal static PuCommon.Model.Localization.ILocalizedString BtnDecreaseVerticalSpacing = new ZaltaVan.Model.FileTemplates.NotLocalizedString(deLocalized.btnDecreaseVerticalSpacing);
 
         /// <summary>
         /// Empty default entry of the symmetry menu; the two translated entries follow.
         /// </summary>
-        internal static PuCommon.Model.Localization.ILocalizedString BtnDefaultSymmetry = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnDefaultSymmetry = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         internal static PuCommon.Model.Localization.ILocalizedString BtnVerticalSymmetry = new PuCommon.Model.Localization.TranslationsLocalizedString("VERTICAL_SYMMETRY");
 
@@ -360,7 +361,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// <summary>
         /// Empty default entry of the stack menu; the four direction entries follow.
         /// </summary>
-        internal static PuCommon.Model.Localization.ILocalizedString BtnDefaultStack = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnDefaultStack = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         internal static PuCommon.Model.Localization.ILocalizedString BtnStackLeft = new PuCommon.Model.Localization.TranslationsLocalizedString("STACK_LEFT");
 
@@ -391,13 +392,13 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         internal static Func<string> ObjectsUnGroup = () => { return deLocalized.btnObjectsUngroup; };
         internal static Func<string> ObjectSendToBack = () => { return deLocalized.btnObjectSendToBack; };
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnOrganize = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnOrganize = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
         /// <summary>
         /// Empty default entry of the merge menu; the merge and split entries follow.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultMerging = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultMerging = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnMergeShapes = new PuCommon.Model.Localization.TranslationsLocalizedString("MERGE_SEVERAL_SHAPES_WITH_TEXT");
 
@@ -459,7 +460,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// <summary>
         /// Empty default entry of the swap-positions menu; the anchor and swap variants follow.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultSwapPositions = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultSwapPositions = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSwapPositionsTopLeftAnchor = new PuCommon.Model.Localization.TranslationsLocalizedString("TOP_LEFT_ANCHOR");
@@ -477,7 +478,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
 
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSwapAnimations = new PuCommon.Model.Localization.TranslationsLocalizedString("SWAP_ANIMATIONS");
 
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnStraightenLine = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnStraightenLine = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
 
@@ -497,13 +498,13 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// The same-size, same-height, same-width and lock-aspect-ratio buttons all have empty
         /// captions. These fields are not readonly, so other code may assign them.
         /// </summary>
-        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameSize = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameSize = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
-        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameHeight = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameHeight = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
-        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameWidth = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnSetSameWidth = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
-        internal static PuCommon.Model.Localization.ILocalizedString BtnLockAspectRatio = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static PuCommon.Model.Localization.ILocalizedString BtnLockAspectRatio = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
 
 
         /// <summary>
@@ -537,7 +538,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// Lower-case name, unlike its neighbours. Anything that finds this field by name by
         /// reflection must use this exact spelling.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString btnDefaultSaveAndSend = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString btnDefaultSaveAndSend = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnSaveAndSend = new PuCommon.Model.Localization.TranslationsLocalizedString("ALL_SAVE_SEND_OPTIONS");
 
 
@@ -551,7 +552,7 @@ namespace SydaRel.Model.CustomUI.Ribbon.Properties
         /// Empty default entry of the link manager menu; the link actions that follow carry
         /// translated captions.
         /// </summary>
-        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultLinkManager = PuCommon.Model.Localization.NotLocalizedString.Empty();
+        internal static readonly PuCommon.Model.Localization.ILocalizedString BtnDefaultLinkManager = ZaltaVan.Model.FileTemplates.NotLocalizedString.Empty();
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnLinkManager = new PuCommon.Model.Localization.TranslationsLocalizedString("OPEN_LINK_MANAGER");
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnUpdateAllLinks = new PuCommon.Model.Localization.TranslationsLocalizedString("UPDATE_ALL_LINKS");
         internal static readonly PuCommon.Model.Localization.ILocalizedString BtnInsertValuesFromLinkedExcelCell = new PuCommon.Model.Localization.TranslationsLocalizedString("INSERT_VALUE_FROM_LINKED_EXCEL_CELL");
