@@ -22,6 +22,7 @@ using Exception = System.Exception;
 using ZaltaVan.Model.UserSettings;
 using CalreNix.Model.Services;
 using PuCommon.Model.IO;
+using ZaltaVan.Model.Office;
 
 namespace CalreNix.Model
 {

@@ -23,7 +23,7 @@ namespace CalreNix.Model.Actions
             _serviceProvider = serviceProvider;
         }
 
-        public override void Execute()
+        public override void Execute(object argument)
         {
             ActionsWord.OpenCommandCenter(_controls, _customUiUpdater, _serviceProvider);
         }

@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Word;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM
 {

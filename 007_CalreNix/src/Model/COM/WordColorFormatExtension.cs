@@ -1,6 +1,8 @@
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model;
 using System;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Office;
 
 namespace CalreNix.Model.COM
 {

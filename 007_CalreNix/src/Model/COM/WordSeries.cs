@@ -8,6 +8,7 @@ using CalreNix.Model.COM;
 using PuCommon.Model;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
+using ZaltaVan.Model;
 
 namespace CalreNix.Model.COM
 {

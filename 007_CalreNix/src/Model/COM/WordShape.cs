@@ -10,7 +10,7 @@ using PuCommon.Model.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PuCommon.Model.Extensions;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM
 {
@@ -664,7 +664,7 @@ namespace CalreNix.Model.COM
 
         public object Parent => _shape.Parent;
 
-        public OfficeApplication OfficeApplication => OfficeApplication.WORD;
+        public OfficeApplication OfficeApplication => OfficeApplication.Word;
 
         public void Delete()
         {

@@ -4,6 +4,7 @@ namespace CalreNix.Model.COM
 	using Microsoft.Office.Interop.Word;
 	using ZaltaVan.Model;
 	using ZaltaVan.Model.Interfaces.Services;
+	using PuOfficeComWrapper.Office;
 
 	public partial class WordShapeDynamic : IOfficeShape
 	{

@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM;
 

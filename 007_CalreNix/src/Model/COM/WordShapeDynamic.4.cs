@@ -5,6 +5,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM
 {

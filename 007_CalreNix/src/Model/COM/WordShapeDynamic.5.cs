@@ -6,6 +6,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Services;
 using System;
 using System.Collections.Generic;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.COM
 {

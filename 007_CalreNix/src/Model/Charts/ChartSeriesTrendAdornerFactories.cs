@@ -6,6 +6,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
 using CalreNix.Model.COM;
 using ZaltaVan.Model.COM;
+using ZaltaVan.Model.ExcelCharts;
 
 namespace CalreNix.Model.Charts
 {

@@ -2,6 +2,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.Helpers;
+using ZaltaVan.Model.TaskPane;
 
 namespace CalreNix.Model.Factories
 {

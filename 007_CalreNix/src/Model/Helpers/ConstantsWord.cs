@@ -1,6 +1,7 @@
 using CalreNix.Model.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Office;
 
 namespace CalreNix.Model.Helpers
 {

@@ -9,6 +9,7 @@ using PuCommon.Model.Logging;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Helpers
 {

@@ -17,6 +17,7 @@ using PuCommon.Model.Logging;
 using System.Collections.Generic;
 using System;
 using ZaltaVan.Model.CustomUI.Interfaces;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Helpers
 {

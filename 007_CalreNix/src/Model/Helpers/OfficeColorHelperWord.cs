@@ -4,6 +4,7 @@ using Microsoft.Office.Core;
 using System;
 using System.Collections.Generic;
 using CalreNix.Model.Helpers;
+using ZaltaVan.Model;
 
 namespace CalreNix.Model.Helpers
 {
@@ -13,6 +14,10 @@ namespace CalreNix.Model.Helpers
     /// </summary>
     public class OfficeColorHelperWord : OfficeColorHelper
     {
+        private bool _isInitialized;
+        private PuColor _currentColor;
+        private Dictionary<MsoThemeColorSchemeIndex, PuColor> _themeColorsRGB;
+
         #region Propriétés
 
         /// <summary>

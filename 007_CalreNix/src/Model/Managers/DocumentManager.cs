@@ -6,6 +6,7 @@ using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Services;
 using CalreNix.Model.COM;
 using CalreNix.Model.Helpers;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Managers
 {

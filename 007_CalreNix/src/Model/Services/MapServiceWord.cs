@@ -16,6 +16,7 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Services;
 using CalreNix.Model.Library.Maps;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Services
 {

@@ -430,7 +430,7 @@ namespace CalreNix.Model.UserSettings
         /// template paths. The entries with a translation key and no flag are the ones given a
         /// user-facing label.
         /// </summary>
-        protected override void InitializeSettings()
+        protected override void InitializeSlaves()
         {
             AddSetting<PuBooleanSetting>(new PuUserSetting<PuBooleanSetting>(CAN_SHOW_NOTIFICATIONS_AT_STARTUP,
                                                                              new PuBooleanSetting(true),
@@ -636,7 +636,7 @@ namespace CalreNix.Model.UserSettings
         /// This writes only the settings tagged with this manager's Type. When none of them exist,
         /// no "Word" node is created at all, so an empty group leaves the XML untouched.
         /// </summary>
-        protected override void SerializeSettings(System.Xml.XmlDocument doc, System.Xml.XmlNode userSettingsNode)
+        protected override void SerializeSlaves(System.Xml.XmlDocument doc, System.Xml.XmlNode userSettingsNode)
         {
             // The Where queries are deferred. Any() and each GetXmlFrom call enumerate them again,
             // so the dictionaries must not change during serialization.

@@ -11,7 +11,7 @@ namespace CalreNix.Model.CustomUI.Backstage
     /// <summary>
     /// Builds the Word backstage root and fills it with the file-template expander.
     /// </summary>
-    class BackstageCreatorWord : BackstageCreator, IArtifact
+    class BackstageCreatorWord : BackstageCreator
     {
         private readonly IFileTemplatesManager _fileTemplatesManager;
 

@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Word;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.CustomUI.Artifacts.CustomItems;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.Actions;

@@ -12,7 +12,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
     /// Builds the Word-specific context menus: shape, grouped objects, freeform and chart data
     /// series, each a ContextMenuObject under one contextMenus root.
     /// </summary>
-    class ContextMenusCreatorWord : ContextMenusCreator, IArtifact
+    class ContextMenusCreatorWord : ContextMenusCreator
     {
         public ContextMenusCreatorWord(CustomUiConstants contextMenuConstants) : base(contextMenuConstants)
         {

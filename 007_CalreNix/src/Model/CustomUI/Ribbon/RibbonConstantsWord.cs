@@ -3,7 +3,6 @@ using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
-using ZaltaVan.Model.CustomUI.ControlActions;
 using ZaltaVan.Model.Interfaces.Services;
 using CalreNix.Model.CustomUI.Ribbon.Properties;
 using PuCommon.Model.Actions;

@@ -11,7 +11,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
     /// Assembles the Word ribbon tree from controls registered in RibbonConstantsWord; every key
     /// looked up here has to be registered there.
     /// </summary>
-    internal class RibbonCreatorWord : RibbonCreator, IArtifact
+    internal class RibbonCreatorWord : RibbonCreator
     {
         public RibbonCreatorWord(CustomUiConstants ribbonConstants) : base(ribbonConstants)
         {

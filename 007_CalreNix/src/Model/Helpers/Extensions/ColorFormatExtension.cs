@@ -5,6 +5,8 @@ using ZaltaVan.Model.Interfaces;
 using PuCommon.Model;
 using OfficeCore = Microsoft.Office.Core;
 using OfficeInterop = Microsoft.Office.Interop.Word;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Office;
 
 #endregion
 
@@ -28,6 +30,6 @@ internal static class ColorFormatExtension
     /// </summary>
     internal static void SetColor(this OfficeCore.ColorFormat colorFormat, PuColor puColor)
     {
-        OfficeColorHelper.Instance.SetColor(colorFormat, puColor);
+        OfficeGlobals.Instance.ColorHelper.SetColor(colorFormat, puColor);
     }
 }

@@ -6,6 +6,7 @@ using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using System;
 using System.Collections.Generic;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Interfaces.Services
 {

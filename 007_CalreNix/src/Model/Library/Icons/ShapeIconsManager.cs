@@ -8,6 +8,7 @@ using CalreNix.Model.Helpers;
 using System.Collections.Generic;
 using ZaltaVan.Model.FeatureUsages;
 using Office = Microsoft.Office.Interop.Word;
+using PuOfficeComWrapper.Office;
 
 namespace CalreNix.Model.Library.Icons
 {

@@ -23,6 +23,7 @@ namespace CalreNix.ViewModels.Library.Maps
     using ZaltaVan.ViewModels.Common;
 
     using ZaltaVan.Views.Helpers;
+    using ZaltaVan.Model.Library.Maps;
 
     public class TaskPaneDataMapsViewModel : MainViewModel, IButtonColorPalette, IButtonColorPalette2
     {

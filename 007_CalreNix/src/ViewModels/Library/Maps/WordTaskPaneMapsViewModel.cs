@@ -15,6 +15,8 @@ using Microsoft.Office.Interop.Word;
 using CalreNix.Model.COM;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.COM;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
 
 namespace CalreNix.ViewModels.Library.Maps
 {

@@ -10,6 +10,7 @@ using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Images;
+using ZaltaVan.ViewModels.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {

@@ -21,6 +21,7 @@ using System.Windows;
 using System.Windows.Forms;
 using MessageBox = System.Windows.Forms.MessageBox;
 using ZaltaVan.Model.Images;
+using ZaltaVan.ViewModels.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {

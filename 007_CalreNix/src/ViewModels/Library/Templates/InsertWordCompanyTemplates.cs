@@ -7,6 +7,7 @@ using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.ViewModels;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Images;
+using ZaltaVan.ViewModels.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
