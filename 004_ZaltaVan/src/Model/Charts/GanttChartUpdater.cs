@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
 

@@ -3,6 +3,9 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.COM;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 
 
@@ -15,7 +18,7 @@ namespace ZaltaVan.Model.Excel
 			try
 			{
 				// Shapes without a TextFrame2 throw, which is logged and reported as false.
-				return shape.TextFrame2.HasText.AsBool();
+				return shape.TextFrame2.HasText.IsTrue();
 			}
 			catch (Exception e)
 			{
@@ -31,7 +34,7 @@ namespace ZaltaVan.Model.Excel
 
 		public static bool IsChart(this Shape shape)
 		{
-			return shape.HasChart.AsBool();
+			return shape.HasChart.IsTrue();
 		}
 
 		public static bool HasTextFrame(this Shape shape)
@@ -124,7 +127,7 @@ namespace ZaltaVan.Model.Excel
 		{
 			// Checks both true encodings of MsoTriState (msoTrue and msoCTrue) for the
 			// aspect-ratio lock.
-			return shape.LockAspectRatio.AsBool() || shape.LockAspectRatio == MsoTriState.msoCTrue;
+			return shape.LockAspectRatio.IsTrue() || shape.LockAspectRatio == MsoTriState.msoCTrue;
 		}
 
 
@@ -139,7 +142,7 @@ namespace ZaltaVan.Model.Excel
 
                 // Alternative text must hold a serialized PuKeyValue. Any other text fails to
                 // deserialize and is logged as an error.
-                PuKeyValue kvp = SerializationExtension.Deserialize<PuKeyValue>(shape.AlternativeText);
+                PuKeyValue kvp = JsonExtensions.Deserialize<PuKeyValue>(shape.AlternativeText);
 
                 if (kvp == null)
                 {
@@ -162,7 +165,7 @@ namespace ZaltaVan.Model.Excel
                 PuKeyValue kvp = new PuKeyValue(key, value);
 
                 // This overwrites any existing alternative text on the shape.
-                shape.AlternativeText = SerializationExtension.Serialize(kvp);
+                shape.AlternativeText = JsonExtensions.Serialize(kvp);
             }
             catch (Exception e)
             {
@@ -180,7 +183,7 @@ namespace ZaltaVan.Model.Excel
                     return string.Empty;
                 }
 
-                PuKeyValue kvp = SerializationExtension.Deserialize<PuKeyValue>(shape.AlternativeText);
+                PuKeyValue kvp = JsonExtensions.Deserialize<PuKeyValue>(shape.AlternativeText);
                 return kvp.Value;
             }
             catch (Exception e)
@@ -195,7 +198,7 @@ namespace ZaltaVan.Model.Excel
 		{
 			try
 			{
-				return shape.Fill.Visible.AsBool();
+				return shape.Fill.Visible.IsTrue();
 			}
 			catch (Exception e)
 			{
@@ -208,7 +211,7 @@ namespace ZaltaVan.Model.Excel
 		{
 			try
 			{
-				return shape.Line.Visible.AsBool();
+				return shape.Line.Visible.IsTrue();
 			}
 			catch (Exception e)
 			{

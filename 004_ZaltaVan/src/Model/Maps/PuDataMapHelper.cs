@@ -498,7 +498,7 @@ namespace ZaltaVan.Model.Maps
             bool firstConditionVerified;
             switch (rangeSettings.RangeOperator)
             {
-                case RangeOperatorType.StrictelySuperior:
+                case RangeOperatorType.StrictlySuperior:
                     firstConditionVerified = value > rangeSettings.ComparisonValue;
                     break;
                 case RangeOperatorType.SuperiorOrEqual:
@@ -523,7 +523,7 @@ namespace ZaltaVan.Model.Maps
             bool secondConditionVerified;
             switch (rangeSettings.RangeOperator)
             {
-                case RangeOperatorType.StrictelySuperior:
+                case RangeOperatorType.StrictlySuperior:
                     secondConditionVerified = value <= rangeSettings.ComparisonValue;
                     break;
                 case RangeOperatorType.SuperiorOrEqual:

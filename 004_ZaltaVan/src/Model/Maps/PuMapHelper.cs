@@ -449,7 +449,7 @@ namespace ZaltaVan.Model.Maps
             bool firstConditionIsVerified;
             switch (rangeSettings.RangeOperator)
             {
-                case RangeOperatorType.Superior:
+                case RangeOperatorType.StrictlySuperior:
                     firstConditionIsVerified = (value > rangeSettings.ComparisonValue);
                     break;
                 case RangeOperatorType.SuperiorOrEqual:

@@ -10,7 +10,7 @@ public static class RangeOperatorTypeExtension
    {
       switch (operatorType)
       {
-         case RangeOperatorType.Superior:
+         case RangeOperatorType.StrictlySuperior:
             return Translations.OPERATOR_SUPERIOR;
          case RangeOperatorType.SuperiorOrEqual:
             return Translations.OPERATOR_SUPERIOR_OR_EQUAL;

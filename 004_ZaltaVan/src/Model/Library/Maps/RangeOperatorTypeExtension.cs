@@ -12,7 +12,7 @@ namespace ZaltaVan.Model.Library.Maps
         {
             switch (operatorType)
             {
-                case RangeOperatorType.Greater:
+                case RangeOperatorType.StrictlySuperior:
                     return ">";
                 case RangeOperatorType.SuperiorOrEqual:
                     return ">=";

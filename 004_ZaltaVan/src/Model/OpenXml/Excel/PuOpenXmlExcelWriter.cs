@@ -6,6 +6,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.OpenXml.Excel
 {

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Library.Charts.Contextual;
 using System.Collections.Generic;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.ViewModels.Charts;

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Excel;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Enums;
 using ZaltaVan.Model.Scientific;
 using System;
 using System.Collections.Generic;
@@ -145,7 +146,7 @@ public class GanttChartUpdater
         for (var i = startIndex; i < categoriesToAdd.Length; i++)
         {
             LogHelper.Debug($"Add category {categoriesToAdd[i]}");
-            var rangeAddress = ExcelCellAddressHelpers.GetRangeAddressAbsolute(milestoneColumnIndex, 2, milestoneColumnIndex, _lastDataRowIndex, BaseIndex.One);
+            var rangeAddress = ExcelCellAddressHelpers.GetRangeAddressAbsolute(milestoneColumnIndex, 2, milestoneColumnIndex, _lastDataRowIndex, BaseIndex.OneBased);
             if (!AddCategoryColumn(worksheet, milestoneColumnIndex, categoriesToAdd[i], rangeAddress))
             {
                 isSuccess = false;
@@ -215,6 +216,6 @@ public class GanttChartUpdater
 
     private string GetGanttChartSeriesFormula(int milestoneColumnIndex, string rangeAddress, string worksheetName)
     {
-        return string.Format(GANTT_CHART_SERIES_FORMULA_FORMAT, worksheetName, ExcelCellAddressHelpers.ColumnIndexToColumnLetter(milestoneColumnIndex, BaseIndex.One), _lastDataRowIndex, rangeAddress);
+        return string.Format(GANTT_CHART_SERIES_FORMULA_FORMAT, worksheetName, ExcelCellAddressHelpers.ColumnIndexToColumnLetter(milestoneColumnIndex, BaseIndex.OneBased), _lastDataRowIndex, rangeAddress);
     }
 }
