@@ -15,6 +15,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Actions
 {

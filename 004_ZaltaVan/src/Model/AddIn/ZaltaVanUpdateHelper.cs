@@ -2,6 +2,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Helpers;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.AddIn
 {

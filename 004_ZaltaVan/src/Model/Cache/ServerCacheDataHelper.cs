@@ -12,6 +12,7 @@ using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Cache
 {

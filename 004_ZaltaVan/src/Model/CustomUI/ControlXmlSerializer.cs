@@ -6,6 +6,7 @@ namespace ZaltaVan.Model.CustomUI
   using System.Linq;
   using System.Text;
   using Artifacts;
+  using Artifacts.Ribbon;
   using PropertyMappers;
   using Properties;
 

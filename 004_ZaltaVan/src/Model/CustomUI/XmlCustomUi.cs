@@ -19,6 +19,8 @@ using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
+using PuCommon.Model.Resources;
+using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office.Extensions;
 using ZaltaVan.Model.Interfaces;

@@ -10,6 +10,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 
 namespace ZaltaVan.Model.Documents
 {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Files
 {
@@ -20,7 +21,7 @@ namespace ZaltaVan.Model.Files
                 folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            return Path.Combine(folderPath, Globals.ZALTAVAN_FOLDER_NAME);
+            return Path.Combine(folderPath, Constants.ZALTAVAN_DIRECTORY_NAME);
         }
 
         /// <summary>
@@ -29,7 +30,7 @@ namespace ZaltaVan.Model.Files
         public static string GetTempFolderPath()
         {
             // This is only a path. The directory is not created here.
-            return Path.Combine(Path.GetTempPath(), Globals.ZALTAVAN_FOLDER_NAME);
+            return Path.Combine(Path.GetTempPath(), Constants.ZALTAVAN_DIRECTORY_NAME);
         }
     }
 }

@@ -91,6 +91,7 @@ namespace ZaltaVan.Model.Helpers
         public const string BackstageXML = "ZaltaVan.Model.CustomUI.customUI.xml";
         public const string TagItem = "item";
         public const string TagTab = "tab";
+        public const string TagMenuSeparator = "menuSeparator";
 
         public const string FACEBOOK = "https://www.facebook.com/example-vendor";
         public const string LINKEDIN = "https://www.linkedin.com/company/example-vendor";

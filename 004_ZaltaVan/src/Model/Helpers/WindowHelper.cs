@@ -1,6 +1,7 @@
 using PuCommon.Model.Helpers;
 using System;
 using System.Windows;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Helpers
 {

@@ -1,6 +1,8 @@
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Helpers;
 using System;
+using ZaltaVan.Model.PuRegistry;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Office
 {

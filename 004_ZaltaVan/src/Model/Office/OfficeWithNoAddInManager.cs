@@ -1,6 +1,7 @@
 using System;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.PuRegistry;
 
 namespace ZaltaVan.Model.Office
 {

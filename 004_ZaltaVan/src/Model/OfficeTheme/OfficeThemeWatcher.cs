@@ -6,6 +6,7 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.PuRegistry;
 
 namespace ZaltaVan.Model.OfficeTheme
 {

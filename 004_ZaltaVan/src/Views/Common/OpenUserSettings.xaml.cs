@@ -2,6 +2,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using System.Windows;
 using System.Windows.Controls;
+using ZaltaVan.Model.Office;
 
 namespace ZaltaVan.Views.Common;
 

@@ -1,4 +1,5 @@
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.CustomUI.Controls
 {

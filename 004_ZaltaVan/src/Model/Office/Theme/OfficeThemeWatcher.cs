@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Versions.Office;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.PuRegistry;
 
 namespace ZaltaVan.Model.Office.Theme
 {

@@ -55,6 +55,13 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         public const string RIBBON_DEFAULT_GET_DESCRIPTION = "GetDescription";
         public const string RIBBON_DEFAULT_GET_CONTENT = "GetContent";
 
+        /// <summary>
+        /// Element names of the three roots; the serializer registers each root's controls in its artifact.
+        /// </summary>
+        public const string XML_TAG_RIBBON = RibbonConstantsIds.RIBBON;
+        public const string XML_TAG_CONTEXT_MENU = ContextMenus.ContextMenusConstantsIds.CONTEXT_MENUS;
+        public const string XML_TAG_BACKSTAGE = Backstage.Properties.BackstageConstantsIds.BACKSTAGE;
+
 
         protected abstract void InitializeDictionaries();
 
