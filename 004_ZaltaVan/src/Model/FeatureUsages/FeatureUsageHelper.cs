@@ -2,7 +2,11 @@ using PuCommon.Model.DateAndTime;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.FeatureUsages;
 

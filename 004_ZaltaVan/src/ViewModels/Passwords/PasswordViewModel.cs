@@ -10,6 +10,7 @@ using PuTranslations.Properties;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 
 namespace ZaltaVan.ViewModels.Passwords;
 
@@ -56,7 +57,7 @@ public abstract class PasswordViewModel : MainViewModel, IOkCancelCommand
                 // The secure string is turned into a plain string only at this point, and only for
                 // the derived class's store.
                 DoAddPassword(PuCredentials.SecurePassword.GetContent());
-                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PASSWORD_HAS_BEEN_SET_UP, Translations.NOTIFICATION_TITLE_PASSWORD_HAS_BEEN_SET_UP, NotificationType.success, 7), true);
+                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PASSWORD_HAS_BEEN_SET_UP, Translations.NOTIFICATION_TITLE_PASSWORD_HAS_BEEN_SET_UP, NotificationType.Success, 7), true);
                 // Closes only after a successful save; after a mismatch the dialog stays open so
                 // the user can retype.
                 Close?.Invoke();
@@ -65,7 +66,7 @@ public abstract class PasswordViewModel : MainViewModel, IOkCancelCommand
             {
                 // The format argument is a line break, so the message text is split across two
                 // lines. Both notifications use the same final argument, 7.
-                _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_PASSWORDS_DOESN_T_MATCHXNO_PASSWORD_SAVED, Environment.NewLine), Translations.NOTIFICATION_TITLE_THE_PASSWORDS_DOESN_T_MATCHXNO_PASSWORD_SAVED, NotificationType.warning, 7), true);
+                _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_PASSWORDS_DOESN_T_MATCHXNO_PASSWORD_SAVED, Environment.NewLine), Translations.NOTIFICATION_TITLE_THE_PASSWORDS_DOESN_T_MATCHXNO_PASSWORD_SAVED, NotificationType.Warning, 7), true);
             }
         }
     }
