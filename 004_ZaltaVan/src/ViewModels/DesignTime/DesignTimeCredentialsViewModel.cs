@@ -1,4 +1,5 @@
 using PuCommon.Model;
+using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Credentials;
 
 namespace ZaltaVan.ViewModels.DesignTime
