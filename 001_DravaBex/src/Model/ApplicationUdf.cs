@@ -6,6 +6,7 @@ using ZaltaVan.Model.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views;
 

@@ -20,10 +20,9 @@ using FillFormat = Microsoft.Office.Interop.Excel.FillFormat;
 using ThreeDFormat = Microsoft.Office.Interop.Excel.ThreeDFormat;
 using ShadowFormat = Microsoft.Office.Interop.Excel.ShadowFormat;
 using Enums = ZaltaVan.Model.Enums;
-using DynamicData = ZaltaVan.Model.DynamicDocument.DynamicData;
-using ValueType = ZaltaVan.Model.Excel.ValueType;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZalbeVik.Model.Helpers.Extensions;
 
 namespace ZalbeVik.Model
 {
@@ -461,7 +460,7 @@ namespace ZalbeVik.Model
 
         public object Parent => _shape.Parent;
 
-        public Enums.OfficeApplication OfficeApplication => Enums.OfficeApplication.Excel;
+        public ZaltaVan.Model.Enums.OfficeApplication OfficeApplication => ZaltaVan.Model.Enums.OfficeApplication.Excel;
 
         public void Delete()
         {

@@ -26,7 +26,7 @@ namespace ZalbeVik.Model.Actions
             _serviceProvider = serviceProvider;
         }
 
-        public override void Execute()
+        public override void Execute(object argument)
         {
             ActionsExcel.OpenCommandCenter(_controls, _customUiUpdater, _serviceProvider);
         }

@@ -6,6 +6,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Library.Charts;
 using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;

@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library.Charts;
 using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;

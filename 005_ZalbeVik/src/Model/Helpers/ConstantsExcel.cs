@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.Excel;
 
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 
 using ZalbeVik.Model.Interfaces;
 

@@ -145,7 +145,7 @@ namespace ZalbeVik.Model.Helpers
         /// RGB is written first so the shape still gets the right colour when the value has no
         /// matching theme slot.
         /// </summary>
-        public void SetColor(ColorFormat colorFormat, PuColor puColor)
+        public void SetColor(Microsoft.Office.Interop.Excel.ColorFormat colorFormat, PuColor puColor)
         {
             try
             {

@@ -9,6 +9,8 @@ namespace ZalbeVik.Model.Interfaces
     /// </summary>
     internal interface IConstantsExcel
     {
+        ZaltaVan.Model.Interfaces.IApplicationExcel Application { get; }
+
         Worksheet ActiveSheet { get; }
 
         OfficeColorHelperExcel ColorHelper { get; }

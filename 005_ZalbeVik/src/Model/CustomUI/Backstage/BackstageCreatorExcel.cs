@@ -32,7 +32,7 @@ namespace ZalbeVik.Model.CustomUI.Backstage
 
         #region Methods
 
-        public override IControlContainer GetArtifact(PuArtifact artifact)
+        public IControlContainer GetArtifact(PuArtifact artifact)
         {
             BackstageObject backstage = GetControlBase<BackstageObject>("backstage");
             // The expander creator takes the same constants as this creator and adds its content

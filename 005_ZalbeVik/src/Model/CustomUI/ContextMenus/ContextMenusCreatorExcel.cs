@@ -31,7 +31,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         /// Children are appended in the order listed, which sets their order inside the
         /// contextMenus element.
         /// </summary>
-        public override IControlContainer GetArtifact(PuArtifact artifact)
+        public IControlContainer GetArtifact(PuArtifact artifact)
         {
             // Every id passed to GetControlBase here, whether a literal or a constant, has to
             // match a control the constants know about, so renaming one side alone breaks the

@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Serialization;
 using LogHelper = PuCommon.Model.Logging.LogHelper;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 using PuCommon.Model.Logging;
