@@ -15,6 +15,7 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Charts
 {

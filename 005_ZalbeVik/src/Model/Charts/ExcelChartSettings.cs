@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZalbeVik.Model.Interfaces;
 using ZalbeVik.ViewModels.Charts;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Charts
 {

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Mekko
 {

@@ -23,6 +23,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Sankey
 {

@@ -17,6 +17,7 @@ using PuCommon.Model.Notifications.Actions;
 using Exception = System.Exception;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Tornado
 {

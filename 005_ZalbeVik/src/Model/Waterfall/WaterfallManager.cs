@@ -20,6 +20,7 @@ using PuCommon.Model.Notifications.Actions;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using PuCommon.Model.Logging;
 using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.Model.Waterfall
 {

@@ -1,4 +1,5 @@
 using ZalbeVik.Model.Charts;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.ViewModels;
 using ZalbeVik.Model.Charts;
 using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -25,6 +25,7 @@ using ZaltaVan.Views.Helpers;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -25,6 +25,7 @@ using Shape = Microsoft.Office.Interop.Excel.Shape;
 using ShapeRange = Microsoft.Office.Interop.Excel.ShapeRange;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Charts;
 
 namespace ZalbeVik.ViewModels.Charts
 {
