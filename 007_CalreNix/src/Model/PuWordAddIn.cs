@@ -6,11 +6,9 @@ using ZaltaVan.Model.OfficeTheme;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Model.Files.FileServices;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using PuCommon.Model;
-using PuCommon.Model.Files.ServerFiles;
 using PuCommon.Model.Actions;
 using PuCommon.Model.IO;
 using System.IO;
@@ -19,16 +17,11 @@ using System.Windows;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.Download;
-using PuCommon.Model.AddonSentinel;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Constant;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Interfaces;
 using GalaSoft.MvvmLight.Messaging;
-using PuCommon.Model.Log;
-using PuCommon.Model.Html.HtmlWriter;
-using PuCommon.Model.HtmlHelp;
 using System.Web;
 using CalreNix.Model.Actions;
 using System.Linq;
@@ -154,7 +147,7 @@ namespace CalreNix.Model
             }
         }
 
-        protected override ZaltaVan.Model.Interfaces.IOfficeActionManager GetActionManager()
+        protected override ZaltaVan.Model.Actions.IOfficeActionManager GetActionManager()
         { 
             return _officeActionManager;
         }

@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuOfficeComWrapper.Office;

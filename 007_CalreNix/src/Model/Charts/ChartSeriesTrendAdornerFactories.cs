@@ -1,4 +1,3 @@
-using ZaltaVan.Model.RoundTripService;
 using Microsoft.Office.Interop.Word;
 using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.Interfaces.Services;

@@ -7,7 +7,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
-using ZaltaVan.Model.Constants;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;

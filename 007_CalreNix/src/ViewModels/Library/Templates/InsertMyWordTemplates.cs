@@ -7,17 +7,11 @@ using System.Linq;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
-using ZaltaVan.Model.PowerUser;
-using ZaltaVan.Model.Supervisors;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library;
 using PuCommon.Model;
-using PuCommon.Model.Context.Word;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Helpers.Extensions;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels.Common.PowerUser;
-using PuCommon.ViewModels.Context.Word;
 using ZaltaVan.Model.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
