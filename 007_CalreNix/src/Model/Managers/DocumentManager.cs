@@ -99,6 +99,14 @@ namespace CalreNix.Model.Managers
                                     ref top2, ref width2, ref height2, ref anchor);
         }
 
+        /// <summary>
+        /// Groups through the window's selection, as DocumentHelper does for the icon restyling.
+        /// </summary>
+        public override IOfficeShape GroupShapes(params IOfficeShape[] shapes)
+        {
+            return DocumentHelper.GroupShapes(new List<IOfficeShape>(shapes), UndoService.NoUndo);
+        }
+
         public override void UnSelectShapes()
         {
             // Collapses the selection to its end, so any selected shapes become unselected.
