@@ -1,14 +1,22 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Timers;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Applications;
+using ZaltaVan.Model.CustomUI.Artifacts;
+using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
+using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model;
+using PuCommon.Model.Logging;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Notifications;
-using ZaltaVan.Views;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Views.Common;
 
 
 namespace DravaBex.Model
@@ -63,5 +71,20 @@ namespace DravaBex.Model
         public override ColorHelper ColorHelper { get; }
         public override ActionManager ActionManager { get; }
         public override OfficeApplication OfficeApplication => OfficeApplication.Excel;
+
+        // PuBaseApplication carries the ribbon add-ins' members too; the worksheet functions have no
+        // ribbon, task panes or Office events, so these stay unset.
+        public override bool CanRibbonBeEnabled { get; }
+        public override bool IsInitialized { get; }
+        public override RibbonConstants RibbonConstants { get; }
+        public override BackstageConstants BackstageConstants { get; }
+        public override ContextMenusConstants ContextMenusConstants { get; }
+        public override CustomUiCreator CustomUiCreator { get; }
+        public override UserSettingsManager UserSettingsManager { get; }
+        public override string Version { get; }
+        protected override List<NotificationImpl> HintNotifications { get; }
+        protected override List<NotificationImpl> BlogNotifications { get; }
+        protected override List<NotificationImpl> LimitedNotifications { get; }
+        public override OfficeEvents OfficeEvents { get; }
     }
 }
