@@ -1,5 +1,5 @@
 // Stand-in for the part of ExcelDna's loader (the add-in's .xll) that Excel calls: the [ExcelFunction]
-// methods of the add-in assembly are found by name, and a formula "=NAME(args)" calls one with Excel's
+// methods of the add-in assembly's public types are found by name, and a formula "=NAME(args)" calls one with Excel's
 // arguments converted to its parameter types: a reference (A1, A1:B3, Sheet1!A1, 'My sheet'!A1)
 // arrives as an ExcelReference where the argument has AllowReference, else as the cells' value(s);
 // numbers, "text" and TRUE/FALSE as values. Only literal arguments and references are read, no
@@ -30,7 +30,7 @@ namespace ExcelDna.Loader
             var match = Call.Match(formula);
             if (!match.Success) return "#NAME?";
             var name = match.Groups[1].Value;
-            var method = addIn.GetTypes().SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            var method = addIn.GetExportedTypes().SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static))
                 .FirstOrDefault(m => string.Equals(FunctionName(m), name, StringComparison.OrdinalIgnoreCase));
             if (method == null) return "#NAME?";
 
