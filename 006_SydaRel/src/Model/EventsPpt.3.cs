@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
@@ -32,7 +33,7 @@ namespace SydaRel.Model
         /// as changes. Setting the time to now makes the contextual actions wait 100 ms after
         /// construction.
         /// </summary>
-        public EventsPpt(IPresentationStateListener presentationStateListener, IServiceProviderPpt serviceProviderPpt)
+        public EventsPpt(IPresentationStateListener presentationStateListener, IPuServiceProvider serviceProviderPpt)
         {
             this._previousDateTime = DateTime.Now;
             this._exShapeName = string.Empty;

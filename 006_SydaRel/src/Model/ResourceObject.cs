@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System.Collections.Generic;
 using ZaltaVan.Model;
 
@@ -6,13 +7,13 @@ namespace SydaRel.Model {
     /// Wraps one or more images; the single-image constructor builds a one-element list.
     /// </summary>
     public class ResourceObject {
-        public List<PuImage> List { get; set; }
+        public List<PuLibraryItemResource> List { get; set; }
 
-        public ResourceObject(List<PuImage> list) {
+        public ResourceObject(List<PuLibraryItemResource> list) {
             List = list;
         }
-        public ResourceObject(PuImage image) {
-            List = new List<PuImage> {
+        public ResourceObject(PuLibraryItemResource image) {
+            List = new List<PuLibraryItemResource> {
                 image
             };
         }

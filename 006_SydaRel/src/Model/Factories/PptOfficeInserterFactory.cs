@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
@@ -10,7 +11,7 @@ namespace SydaRel.Model.Factories
     /// </summary>
     internal class PptOfficeInserterFactory : IOfficeInserterFactory
     {
-        public IOfficeInserter Create(IServiceProviderPpt serviceProviderPpt)
+        public IOfficeInserter Create(IPuServiceProvider serviceProviderPpt)
         {
             return new PuPptInserter(serviceProviderPpt);
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
@@ -25,7 +26,7 @@ namespace SydaRel.Model.Helpers
     /// </summary>
     internal class MapHelper : PuMapHelper, IMapHelper
     {
-        public MapHelper(IServiceProviderPpt serviceProvider)
+        public MapHelper(IPuServiceProvider serviceProvider)
         {
             _excelApplication = null;
             _mapOfficeShape = null;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
@@ -279,22 +280,22 @@ namespace SydaRel.Model.Helpers
             }
         }
 
-        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
+        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
             InsertImage(activePresentation, activeSlide, puImage, PuPhotoFormat.Large, isIcon, canRecolorIcons, insertFactor);
         }
 
-        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, PexelPhotoFormat format)
+        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             InsertImage(activePresentation, activeSlide, puImage, GetPuPhotoInsertionFormat(format), false, false, 1);
         }
 
-        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, PuUnsplashPhotoFormat format)
+        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, PuUnsplashPhotoFormat format)
         {
             InsertImage(activePresentation, activeSlide, puImage, GetPuPhotoInsertionFormat(format), false, false, 1);
         }
 
-        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage)
+        internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage)
         {
             InsertImage(activePresentation, activeSlide, puImage, PuPhotoFormat.Raw, false, false, 1);
         }
@@ -327,7 +328,7 @@ namespace SydaRel.Model.Helpers
             }
         }
 
-        private static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, PuPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
+        private static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, PuPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
             // The order of preference is: an empty picture placeholder the user selected, then any
             // empty picture placeholder on the slide (not for icons), then a free insertion on the
@@ -347,7 +348,7 @@ namespace SydaRel.Model.Helpers
             InsertImageInSlide(activePresentation, activeSlide, puImage, format, isIcon, canRecolorIcons, insertFactor);
         }
 
-        private static void InsertImageInSlide(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, PuPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
+        private static void InsertImageInSlide(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, PuPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
             try
             {
@@ -422,7 +423,7 @@ namespace SydaRel.Model.Helpers
             return shape.PlaceholderFormat.Type == PpPlaceholderType.ppPlaceholderPicture && shape.PlaceholderFormat.ContainedType != MsoShapeType.msoPicture;
         }
 
-        private static bool TryInsertImageInSelectedPlaceholder(IPresentationPpt activePresentation, Slide activeSlide, PuImage puImage, bool isIcon, bool canRecolorIcons)
+        private static bool TryInsertImageInSelectedPlaceholder(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage, bool isIcon, bool canRecolorIcons)
         {
             if (activePresentation.Application.ActiveWindow.Selection.Type != PpSelectionType.ppSelectionShapes)
             {
@@ -463,7 +464,7 @@ namespace SydaRel.Model.Helpers
             }
         }
 
-        private static bool TryInsertImageInAnyPlaceholder(Slide activeSlide, PuImage puImage)
+        private static bool TryInsertImageInAnyPlaceholder(Slide activeSlide, PuLibraryItemResource puImage)
         {
             try //try to insert in a placeholder(the image will be placed there full-sized). In many cases, no place-holder exist in front, so we catch errors
             {
@@ -484,7 +485,7 @@ namespace SydaRel.Model.Helpers
             }
         }
 
-        private static void SetIconProperties(Shape shapeIcon, PuImage puImage, bool canRecolorIcons)
+        private static void SetIconProperties(Shape shapeIcon, PuLibraryItemResource puImage, bool canRecolorIcons)
         {
             shapeIcon.SetAlternativeTextKeyValue("POWER_USER_SHAPE_ICON", "POWER_USER_SHAPE_ICON_STYLE_1");
 

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.ViewModels.Library;
 namespace SydaRel.Model.Interfaces
 {
@@ -15,6 +16,6 @@ namespace SydaRel.Model.Interfaces
         /// Each inserter is bound to the service provider passed in, so callers in different scopes
         /// get different inserters.
         /// </summary>
-        IOfficeInserter Create(IServiceProviderPpt serviceProviderPpt);
+        IOfficeInserter Create(IPuServiceProvider serviceProviderPpt);
     }
 }

@@ -13,6 +13,6 @@ namespace SydaRel.Model.Interfaces
         /// <summary>
         /// The manager is created per service provider rather than shared as a singleton.
         /// </summary>
-        ITaskPaneManagerPpt Create(IServiceProviderPpt serviceProvider);
+        ITaskPaneManagerPpt Create(IPuServiceProvider serviceProvider);
     }
 }

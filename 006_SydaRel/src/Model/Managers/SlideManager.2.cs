@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
@@ -324,18 +325,18 @@ namespace SydaRel.Model.Managers
         /// <summary>
         /// Single-image helper that inserts in the square format.
         /// </summary>
-        internal void InsertImage(PuImage puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
+        internal void InsertImage(PuLibraryItemResource puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
-            var images = new List<PuImage> {puImage};
+            var images = new List<PuLibraryItemResource> {puImage};
             InsertImages(images, PexelPhotoFormat.square, isIcon, canRecolorIcons, insertFactor);
         }
 
         /// <summary>
         /// Single-image helper for photos; they are never treated as icons and are not scaled.
         /// </summary>
-        internal void InsertImage(PuImage puImage, PexelPhotoFormat format)
+        internal void InsertImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
-            var images = new List<PuImage> {puImage};
+            var images = new List<PuLibraryItemResource> {puImage};
             InsertImages(images, format, false, false, 1f);
         }
 
@@ -344,7 +345,7 @@ namespace SydaRel.Model.Managers
         /// and moving each new column 80 points further left, so the batch sits off the slide and
         /// stays selected together.
         /// </summary>
-        internal void InsertImages(List<PuImage> puImages, PexelPhotoFormat format, bool isIcon,
+        internal void InsertImages(List<PuLibraryItemResource> puImages, PexelPhotoFormat format, bool isIcon,
             bool canRecolorIcons, float insertFactor)
         {
             try

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -285,15 +286,15 @@ namespace SydaRel.Model.Managers
             group.Tags.Add("POWER_USER_CONTEXTUAL_SHAPES_HARVEY_PERCENTAGE", percentage.ToString());
         }
 
-        internal void InsertImage(PuImage puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
+        internal void InsertImage(PuLibraryItemResource puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
-            List<PuImage> puImages = new List<PuImage>() { puImage };
+            List<PuLibraryItemResource> puImages = new List<PuLibraryItemResource>() { puImage };
             this.InsertImages(puImages, PexelPhotoFormat.Small, isIcon, canRecolorIcons, insertFactor);
         }
 
-        internal void InsertImage(PuImage puImage, PexelPhotoFormat format)
+        internal void InsertImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
-            var puImages = new List<PuImage> { puImage };
+            var puImages = new List<PuLibraryItemResource> { puImage };
             this.InsertImages(puImages, format, false, false, 1);
         }
 
@@ -303,7 +304,7 @@ namespace SydaRel.Model.Managers
         /// content. Errors are shown as a notification instead of being thrown, and any pictures
         /// already inserted stay on the slide.
         /// </summary>
-        internal void InsertImages(List<PuImage> puImages, PexelPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
+        internal void InsertImages(List<PuLibraryItemResource> puImages, PexelPhotoFormat format, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
             try
             {

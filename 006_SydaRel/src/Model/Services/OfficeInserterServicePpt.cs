@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Library;
@@ -14,7 +15,7 @@ namespace SydaRel.Model.Services
     {
         private readonly IOfficeInserter _officeInserter;
 
-        public OfficeInserterServicePpt(IServiceProviderPpt serviceProvider, IOfficeInserterFactory inserterFactory)
+        public OfficeInserterServicePpt(IPuServiceProvider serviceProvider, IOfficeInserterFactory inserterFactory)
         {
             _officeInserter = inserterFactory.Create(serviceProvider);
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.TaskPane;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
@@ -13,7 +14,7 @@ namespace SydaRel.Model.Services
     {
         private readonly ITaskPaneManagerPpt _taskPaneManagerPpt;
 
-        public TaskPaneManagerServicePpt(IServiceProviderPpt serviceProvider,ITaskPaneManagerFactory factory)
+        public TaskPaneManagerServicePpt(IPuServiceProvider serviceProvider,ITaskPaneManagerFactory factory)
         {
             _taskPaneManagerPpt = factory.Create(serviceProvider);
         }

@@ -38,7 +38,7 @@ namespace SydaRel.Model.UserSettings
 
         /// <summary>
         /// Default task pane widths per interface language, keyed by the exact setting ids used in
-        /// InitializeSettings. ChangeDefaultPaneWidths indexes this table directly, so every id it
+        /// InitializeSlaves. ChangeDefaultPaneWidths indexes this table directly, so every id it
         /// passes must be a key here, or the lookup throws KeyNotFoundException.
         /// </summary>
         private static readonly Dictionary<string, Dictionary<string, string>> _paneWidthsPerLanguage = new Dictionary<string, Dictionary<string, string>>
@@ -720,7 +720,7 @@ namespace SydaRel.Model.UserSettings
             AdaptSettingValue(TASK_PANE_MAPS_WIDTH);
             AdaptSettingValue(TASK_PANE_AGENDA_WIDTH);
             // Library width has no constant; this literal must match the id registered in
-            // InitializeSettings and the key in the table.
+            // InitializeSlaves and the key in the table.
             AdaptSettingValue("TaskPaneLibraryWidth");
             AdaptSettingValue(TASK_PANE_LINK_MANAGER_WIDTH);
         }
@@ -729,7 +729,7 @@ namespace SydaRel.Model.UserSettings
         /// here), then a category, a label, and the application type. The trailing flags are passed
         /// through to the base class.
         /// </summary>
-        protected override void InitializeSettings()
+        protected override void InitializeSlaves()
         {
             AddSetting(new PuUserSetting<PuBooleanSetting>(IS_POWER_USER_DEFAULT_TAB,
                 new PuBooleanSetting(true),
@@ -1084,7 +1084,7 @@ namespace SydaRel.Model.UserSettings
         /// Writes only settings of this manager's type under a "PowerPoint" node. If there are
         /// none, the node is not created at all.
         /// </summary>
-        protected override void SerializeSettings(XmlDocument doc, XmlNode userSettingsNode)
+        protected override void SerializeSlaves(XmlDocument doc, XmlNode userSettingsNode)
         {
             var boolSettings = UserSettingsBool.Values.Where(s => s.Type == Type);
             var strSettings = UserSettingsStr.Values.Where(s => s.Type == Type);

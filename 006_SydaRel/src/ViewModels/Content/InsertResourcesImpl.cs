@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,9 +17,9 @@ namespace SydaRel.ViewModels.Content
       var results = new List<IPuImageViewModel>();
       // Only images in the chosen sub-category are tested for the tag; results keep the order of
       // Images.
-      foreach ( var i in  Images.Where(i => i.PuImage.HasVerticalCategory(verticalCategory.Name) ))
+      foreach ( var i in  Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(verticalCategory.Name) ))
       {
-        if (i.PuImage.HasTag(text))
+        if (i.PuLibraryItemResource.HasTag(text))
         {
           results.Add(i);
         }
@@ -31,7 +32,7 @@ namespace SydaRel.ViewModels.Content
       // Ordinal comparison orders by char code, so uppercase sorts before lowercase and the order
       // does not depend on the current culture. Sorting is in place, so the caller's list is
       // reordered.
-      images.Sort((x, y) => String.Compare(x.PuImage.Description, y.PuImage.Description, StringComparison.Ordinal));
+      images.Sort((x, y) => String.Compare(x.PuLibraryItemResource.Description, y.PuLibraryItemResource.Description, StringComparison.Ordinal));
     }
   }
 }

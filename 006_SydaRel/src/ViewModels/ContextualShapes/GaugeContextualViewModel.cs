@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
@@ -45,7 +46,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         {
         }
 
-        public GaugeContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider) 
+        public GaugeContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider) 
         { 
         }
    

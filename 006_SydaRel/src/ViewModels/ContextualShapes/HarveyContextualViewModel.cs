@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Globalization;
 using System.Windows.Input;
@@ -67,7 +68,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             }
         }
 
-        public HarveyContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider) 
+        public HarveyContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider) 
         { 
         }
 

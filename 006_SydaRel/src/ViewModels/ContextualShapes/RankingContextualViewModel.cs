@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -149,7 +150,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
 		#region Constructors
 
-		public RankingContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider)
+		public RankingContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider)
 		{
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;
@@ -65,7 +66,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         #endregion
 
         /// <inheritdoc />
-        public RelationshipContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider)
+        public RelationshipContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider)
         {
         }
 

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers.Extensions;
@@ -40,7 +41,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         #endregion
 
         /// <inheritdoc />
-        public ThermometerContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider)
+        public ThermometerContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider)
         {
         }
 

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.ContextualShapes
 {
@@ -82,7 +83,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private ImageSource TrafficLightCrossRoads { get; } = ResourcesManager.GetImageSource("Traffic_light_crossroads.png");
 
-        public TrafficLightsContextualViewModel(IServiceProviderPpt serviceProvider)
+        public TrafficLightsContextualViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }

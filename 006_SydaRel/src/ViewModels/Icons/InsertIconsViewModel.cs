@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -111,7 +112,7 @@ namespace SydaRel.ViewModels.Icons
 
             // The initial grid always shows shape icons, since "Shape icons" is forced to position
             // 0 by ReorderHorizontalCategories.
-            PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i=>i.PuImage.HasVerticalCategory(GetVerticalCategory().Name)).ToList());
+            PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i=>i.PuLibraryItemResource.HasVerticalCategory(GetVerticalCategory().Name)).ToList());
         }
 
         private void InsertResourcesViewModel_OnIsSelectedChange(object sender, EventArgs e)
@@ -244,7 +245,7 @@ namespace SydaRel.ViewModels.Icons
         /// </summary>
         private bool IsInCurrentCategories(IPuImageViewModel image)
         {
-            return image.PuImage.HasVerticalCategory(GetVerticalCategory().Name) && image.PuImage.HasHorizontalCategory(GetHorizontalCategory().Name);
+            return image.PuLibraryItemResource.HasVerticalCategory(GetVerticalCategory().Name) && image.PuLibraryItemResource.HasHorizontalCategory(GetHorizontalCategory().Name);
         }
 
         private List<PuAffiliateImageViewModel> _puAffiliateImageViewModels = new List<PuAffiliateImageViewModel>();
@@ -291,19 +292,19 @@ namespace SydaRel.ViewModels.Icons
                                    // checked, so the list shown matches the highlighted vertical
                                    // category.
                                    InsertResourcesViewModel.CheckCategory(VerticalCategories, 0);
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i => i.PuImage.HasVerticalCategory(VerticalCategories[0].Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(VerticalCategories[0].Name)));
                                }
                                if (IsPuImageIcons)
                                {
                                    VerticalCategories = new System.Collections.ObjectModel.ObservableCollection<PuCategoryViewModel>(PuImageIcons.TryGetVerticalCategories(horizontalCategory));
                                    InsertResourcesViewModel.CheckCategory(VerticalCategories, 0);
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuImageIcons.Images.Where(i => i.PuImage.HasVerticalCategory(VerticalCategories[0].Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuImageIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(VerticalCategories[0].Name)));
                                }
                                if (IsPuFlagIcons)
                                {
                                    VerticalCategories = new System.Collections.ObjectModel.ObservableCollection<PuCategoryViewModel>(PuFlagIcons.TryGetVerticalCategories(horizontalCategory));
                                    InsertResourcesViewModel.CheckCategory(VerticalCategories, 0);
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuFlagIcons.Images.Where(i => i.PuImage.HasVerticalCategory(VerticalCategories[0].Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuFlagIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(VerticalCategories[0].Name)));
                                }
                                if (IsMyImageIcons)
                                {
@@ -311,7 +312,7 @@ namespace SydaRel.ViewModels.Icons
                                    InsertResourcesViewModel.CheckCategory(VerticalCategories, 0);
                                    // User images are also filtered by horizontal category, because
                                    // several user tabs are served by the same MyImageIcons source.
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(MyImageIcons.Images.Where(i => i.PuImage.HasVerticalCategory(VerticalCategories[0].Name) && i.PuImage.HasHorizontalCategory(GetHorizontalCategory().Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(MyImageIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(VerticalCategories[0].Name) && i.PuLibraryItemResource.HasHorizontalCategory(GetHorizontalCategory().Name)));
                                }
                                if (IsAffiliateProgram)
                                {
@@ -348,19 +349,19 @@ namespace SydaRel.ViewModels.Icons
                                // the clicked category rather than by the checked one.
                                if (IsPuShapeIcons)
                                {
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i => i.PuImage.HasVerticalCategory(category.Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuShapeIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(category.Name)));
                                }
                                else if (IsPuImageIcons)
                                {
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuImageIcons.Images.Where(i => i.PuImage.HasVerticalCategory(category.Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuImageIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(category.Name)));
                                }
                                else if (IsPuFlagIcons)
                                {
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuFlagIcons.Images.Where(i => i.PuImage.HasVerticalCategory(category.Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(PuFlagIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(category.Name)));
                                }
                                else if (IsMyImageIcons)
                                {
-                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(MyImageIcons.Images.Where(i => i.PuImage.HasVerticalCategory(category.Name) && i.PuImage.HasHorizontalCategory(GetHorizontalCategory().Name)));
+                                   PuImagesInCategory = new System.Collections.ObjectModel.ObservableCollection<IPuImageViewModel>(MyImageIcons.Images.Where(i => i.PuLibraryItemResource.HasVerticalCategory(category.Name) && i.PuLibraryItemResource.HasHorizontalCategory(GetHorizontalCategory().Name)));
                                }
                                else if (IsAffiliateProgram)
                                {

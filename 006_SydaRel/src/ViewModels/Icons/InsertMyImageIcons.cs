@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
@@ -62,7 +63,7 @@ namespace SydaRel.ViewModels.Icons
         /// </summary>
         public override List<PuCategoryViewModel> TryGetVerticalCategories(PuCategoryViewModel horizontalCategory)
         {
-            var imagesForHorizontalCategory = _puImages.Where(p => p.PuImage.HasHorizontalCategory(horizontalCategory.Name)).ToList();
+            var imagesForHorizontalCategory = _puImages.Where(p => p.PuLibraryItemResource.HasHorizontalCategory(horizontalCategory.Name)).ToList();
 
             return InsertResourcesViewModel.GetVerticalCategories(imagesForHorizontalCategory);
         }
@@ -83,9 +84,9 @@ namespace SydaRel.ViewModels.Icons
             foreach (var puImage in _puImages)
             {
                 // Only insert images that aren't temporarily saved custom images and are selected
-                if (!puImage.PuImage.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && File.Exists(puImage.PuImage.FilePath) && puImage.IsSelected)
+                if (!puImage.PuLibraryItemResource.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && File.Exists(puImage.PuLibraryItemResource.FilePath) && puImage.IsSelected)
                 {
-                    selectedImageFiles.Add(puImage.PuImage.FilePath);
+                    selectedImageFiles.Add(puImage.PuLibraryItemResource.FilePath);
                 }
             }
 
@@ -125,7 +126,7 @@ namespace SydaRel.ViewModels.Icons
                     var filename = Path.GetFileNameWithoutExtension(f);
                     // Both sizes are zero.
                     puImages.Add(new PuImageViewModel(
-                        new ZaltaVan.Model.PuImage(f, filename, new List<PuCategoryViewModel>(), horizontalCategories, new List<PuCategoryViewModel>()), 
+                        new ZaltaVan.Model.PuLibraryItemResource(f, filename, new List<PuCategoryViewModel>(), horizontalCategories, new List<PuCategoryViewModel>()), 
                         0, 0, 
                         onIsSelectedChange));
                 }
@@ -144,7 +145,7 @@ namespace SydaRel.ViewModels.Icons
                     {
                         var filename2 = Path.GetFileNameWithoutExtension(f2);
                         puImages.Add(new PuImageViewModel(
-                            new ZaltaVan.Model.PuImage(f2, filename2, subHorizontalCategories, horizontalCategories, new List<PuCategoryViewModel>()),
+                            new ZaltaVan.Model.PuLibraryItemResource(f2, filename2, subHorizontalCategories, horizontalCategories, new List<PuCategoryViewModel>()),
                             0, 0, 
                             onIsSelectedChange));
                     }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
@@ -70,11 +71,11 @@ namespace SydaRel.ViewModels.Icons
             foreach (var puImage in _puImages)
             {
 				// Only insert selected images that isn't already temporarily saved and already sretrieved from server
-                if (!puImage.PuImage.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && 
-                    !File.Exists(puImage.PuImage.FilePath) && 
+                if (!puImage.PuLibraryItemResource.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && 
+                    !File.Exists(puImage.PuLibraryItemResource.FilePath) && 
                     puImage.IsSelected)
                 {
-                    selectedImageFiles.Add(ZaltaVan.Model.Resources.Resource.Instance.UnStreamFile(puImage.PuImage));
+                    selectedImageFiles.Add(ZaltaVan.Model.Resources.Resource.Instance.UnStreamFile(puImage.PuLibraryItemResource));
                 }
             }
 

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Enums;
@@ -51,7 +52,7 @@ namespace SydaRel.ViewModels.Icons
         {
             // Only selected images whose file name carries the shape-icon prefix count. That name
             // must match a shape name in the bundled file.
-            List<IPuImageViewModel> shapeIcons = _puImages.Where(image => image.PuImage.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && image.IsSelected).ToList();
+            List<IPuImageViewModel> shapeIcons = _puImages.Where(image => image.PuLibraryItemResource.FileNameWithoutExtension.StartsWith("POWER_USER_ID_ICONS_") && image.IsSelected).ToList();
             LogHelper.Information(String.Format("There are {0} shape icons to insert.", shapeIcons.Count));
 
             if (shapeIcons.Count <= 0) return false;
@@ -92,7 +93,7 @@ namespace SydaRel.ViewModels.Icons
                 {
                     foreach (var row1 in shapeIcons)
                     {
-                        var shapeIcon = GetShapeIcon(puIconsAddin, row1.PuImage);
+                        var shapeIcon = GetShapeIcon(puIconsAddin, row1.PuLibraryItemResource);
                         if (shapeIcon != null)
                         {
                             shapeIcon.Copy();
@@ -122,12 +123,12 @@ namespace SydaRel.ViewModels.Icons
                             CleanNames(pastedShape);
 
                             pastedShape.Select(false);
-                            logText += String.Format("\n - The shape icon '{0}' is inserted.", row1.PuImage.Description);
+                            logText += String.Format("\n - The shape icon '{0}' is inserted.", row1.PuLibraryItemResource.Description);
                             row++;
                         }
                         else
                         {
-                            LogHelper.Warning(String.Format("The shape icon {0} was not found.", row1.PuImage.Description));
+                            LogHelper.Warning(String.Format("The shape icon {0} was not found.", row1.PuLibraryItemResource.Description));
                         }
                     }
                 }
@@ -160,7 +161,7 @@ namespace SydaRel.ViewModels.Icons
         /// Linear search over every slide and shape. The first exact name match wins; if there is
         /// none, it logs and returns null.
         /// </summary>
-        private Shape GetShapeIcon(Presentation presentation, PuImage shapeIcon)
+        private Shape GetShapeIcon(Presentation presentation, PuLibraryItemResource shapeIcon)
         {
             foreach (var slide in presentation.Slides)
             {

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 
@@ -14,7 +15,7 @@ namespace SydaRel.ViewModels.Interfaces
         /// View of one insertable image: the picture, its selection and enabled state, its display
         /// size and its tooltip.
         /// </summary>
-        PuImage PuImage { get; set; }
+        PuLibraryItemResource PuLibraryItemResource { get; set; }
         bool IsSelected { get; set; }
         bool IsEnabled { get; }
         int Width { get; set; }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;
@@ -243,7 +244,7 @@ namespace SydaRel.ViewModels.Library
         /// The presentation must be saved first. Its FullName is then used to look up the open
         /// presentation, and an unsaved file would not have a usable path.
         /// </summary>
-        public override bool InsertPuShapeIcon(ZaltaVan.Model.PuImage puImage)
+        public override bool InsertPuShapeIcon(ZaltaVan.Model.PuLibraryItemResource puImage)
         {
             if (!TrySaveOfficeFile())
             {
@@ -271,7 +272,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        private ShapeRange TryInsertIcons(ZaltaVan.Model.PuImage puImage, string embeddedFilePath, Slide userSlide)
+        private ShapeRange TryInsertIcons(ZaltaVan.Model.PuLibraryItemResource puImage, string embeddedFilePath, Slide userSlide)
         {           
             var shapeIconFilePath = EmbeddedResource.Instance.UnStreamPowerPointFile(embeddedFilePath);
             Presentation aPresentation = null;

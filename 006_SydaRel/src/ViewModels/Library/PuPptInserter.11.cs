@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;
@@ -207,7 +208,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        public override bool InsertPuShapeIcon(PuImage puImage)
+        public override bool InsertPuShapeIcon(PuLibraryItemResource puImage)
         {
             // The presentation must be saved first, because it is looked up below by its FullName.
             if (!TrySavePresentation())
@@ -250,7 +251,7 @@ namespace SydaRel.ViewModels.Library
         /// "BellaLio.Private.ShapeIcons.Line_Icons.pptx". Index 1 throws if there are fewer than
         /// two categories.
         /// </summary>
-        private static string GetShapeIconPowerPointFile(PuImage puImage)
+        private static string GetShapeIconPowerPointFile(PuLibraryItemResource puImage)
         {
             var iconTypeName = puImage.VerticalCategories[1].Name.Replace(" ", "_");
             return string.Format("BellaLio.Private.ShapeIcons.{0}.pptx", iconTypeName);
@@ -260,7 +261,7 @@ namespace SydaRel.ViewModels.Library
         /// Returns the pasted range placed at the top-left of the slide, or null on any failure.
         /// The icon file is always closed without saving, because of the finally block.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, Slide userSlide)
         {
             var tempPptFilePath = EmbeddedResource.Instance.UnStreamPowerPointFile(embeddedFilePath);
             Presentation iconsFilePres = null;
@@ -316,7 +317,7 @@ namespace SydaRel.ViewModels.Library
         /// Linear search of every slide; the first shape whose name equals the image file name
         /// (without extension) wins, so duplicate names later on are ignored.
         /// </summary>
-        private Shape GetShapeIcon(Presentation presentation, PuImage shapeIcon)
+        private Shape GetShapeIcon(Presentation presentation, PuLibraryItemResource shapeIcon)
         {
             foreach (Slide slide in presentation.Slides)
             {

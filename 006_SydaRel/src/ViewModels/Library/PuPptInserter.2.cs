@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -108,7 +109,7 @@ namespace SydaRel.ViewModels.Library {
             }
         }
 
-        public override bool InsertMap( PuImage puImage, Assembly assembly ) {
+        public override bool InsertMap( PuLibraryItemResource puImage, Assembly assembly ) {
             if ( !InsertShape( puImage, assembly ) ) {
                 return false;
             }
@@ -192,7 +193,7 @@ namespace SydaRel.ViewModels.Library {
             shape.Select( false );
         }
 
-        public override bool InsertChart( PuImage puImage, Assembly assembly ) {
+        public override bool InsertChart( PuLibraryItemResource puImage, Assembly assembly ) {
             if ( !InsertShape( puImage, assembly ) ) {
                 return false;
             }
@@ -204,7 +205,7 @@ namespace SydaRel.ViewModels.Library {
             return true;
         }
 
-        private bool InsertShape( PuImage puImage, Assembly assembly ) {
+        private bool InsertShape( PuLibraryItemResource puImage, Assembly assembly ) {
             // Clears the selection so that after pasting, the selection holds only the newly
             // inserted shapes read below.
             ConstantsPpt.Instance.Application.ActiveWindow.Selection.Unselect();
@@ -334,7 +335,7 @@ namespace SydaRel.ViewModels.Library {
             insertedSlide.Select();
         }
 
-        public override bool InsertExtensionPuDesignIcon( PuImage puImage, IPuLibraryExtension libraryExtension ) {
+        public override bool InsertExtensionPuDesignIcon( PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension ) {
             // The presentation must be saved first; if saving fails or is declined, nothing is
             // inserted and false is returned.
             if ( !TrySaveOfficeFile() ) {
@@ -368,7 +369,7 @@ namespace SydaRel.ViewModels.Library {
             return true;
         }
 
-        private ShapeRange TryInsertIcons( PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide ) {
+        private ShapeRange TryInsertIcons( PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide ) {
             var heightSlideUser = ConstantsPpt.Instance.ActivePresentation.SlideHeight;
             var embeddedFilePathTemp = EmbeddedResourceHelper.UnStreamFile( libraryExtension.GetAssembly(), embeddedFilePath );
 
@@ -426,63 +427,63 @@ namespace SydaRel.ViewModels.Library {
             }
         }
 
-        public override bool InsertPexelsImage( PuImage puImage, PexelPhotoFormat format ) {
+        public override bool InsertPexelsImage( PuLibraryItemResource puImage, PexelPhotoFormat format ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, format );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.PEXELS_IMAGES.INSERT" );
             return true;
         }
 
-        public override bool InsertUnsplashImage( PuImage puImage, PuUnsplashPhotoFormat format ) {
+        public override bool InsertUnsplashImage( PuLibraryItemResource puImage, PuUnsplashPhotoFormat format ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, format );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.UNSPLASH_IMAGES.INSERT" );
             return true;
         }
 
-        public override bool InsertFreepikImage( PuImage puImage ) {
+        public override bool InsertFreepikImage( PuLibraryItemResource puImage ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.FREEPIK_IMAGES.INSERT" );
             return true;
         }
 
-        public override bool InsertPicture( PuImage puImage, float insertFactor ) {
+        public override bool InsertPicture( PuLibraryItemResource puImage, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.EXTENSION_PICTURES.INSERT" );
             return true;
         }
 
-        public override bool InsertExtensionIcon( PuImage puImage, bool canRecolorIcons, float insertFactor ) {
+        public override bool InsertExtensionIcon( PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.ICONS.EXTENSION.INSERT" );
             return true;
         }
 
-        public override bool InsertLocalSharedFolderIcon( PuImage puImage, bool canRecolorIcons, float insertFactor ) {
+        public override bool InsertLocalSharedFolderIcon( PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.ICONS.SHARED_FOLDER.INSERT" );
             return true;
         }
 
-        public override bool InsertLocalConfiguredIcon( PuImage puImage, bool canRecolorIcons, float insertFactor ) {
+        public override bool InsertLocalConfiguredIcon( PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.ICONS.CONFIGURED.INSERT" );
             return true;
         }
 
-        public override bool InsertLogoDevLogo( PuImage puImage, bool canRecolorIcons, float insertFactor ) {
+        public override bool InsertLogoDevLogo( PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.LOGO_DEV_LOGOS.INSERT" );
             return true;
         }
 
-        public override bool InsertLocalPicture( PuImage puImage, float insertFactor ) {
+        public override bool InsertLocalPicture( PuLibraryItemResource puImage, float insertFactor ) {
             SlideHelper.InsertImage( ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor );
 
             FeatureUsageHelper.Update( "PPT.LIBRARY.LOCAL_PICTURES.INSERT" );

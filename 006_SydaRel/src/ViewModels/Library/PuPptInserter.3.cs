@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Core;
@@ -129,7 +130,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
             {
@@ -241,7 +242,7 @@ namespace SydaRel.ViewModels.Library
             storageShape.Select(false);
         }
 
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
             {
@@ -254,7 +255,7 @@ namespace SydaRel.ViewModels.Library
             return false;
         }
 
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             // Clearing the selection first means the selection read after the paste holds only the
             // pasted shapes.
@@ -413,7 +414,7 @@ namespace SydaRel.ViewModels.Library
 
         #region Extension PuDesigns Icons
 
-        public override bool InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             // The presentation must be saved before an icon is inserted; if saving fails nothing
             // is inserted and false is returned.
@@ -454,7 +455,7 @@ namespace SydaRel.ViewModels.Library
         /// Opens the category file, recolors the icon if allowed, pastes it on the user's slide and
         /// places it at the left edge, vertically centered.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
         {
             // The slide height is read before another presentation is opened, so it belongs to the
             // user's presentation.
@@ -531,14 +532,14 @@ namespace SydaRel.ViewModels.Library
 
         #endregion // Extension PuDesigns Icons
 
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, format);
             FeatureUsageHelper.Update("PPT.LIBRARY.PEXELS_IMAGES.INSERT", 1);
             return true;
         }
 
-        public override bool InsertUnsplashImage(PuImage puImage, PuUnsplashPhotoFormat format)
+        public override bool InsertUnsplashImage(PuLibraryItemResource puImage, PuUnsplashPhotoFormat format)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide,
                 puImage, format);
@@ -546,21 +547,21 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        public override bool InsertFreepikImage(PuImage puImage)
+        public override bool InsertFreepikImage(PuLibraryItemResource puImage)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage);
             FeatureUsageHelper.Update("PPT.LIBRARY.FREEPIK_IMAGES.INSERT", 1);
             return true;
         }
 
-        public override bool InsertPicture(PuImage puImage, float insertFactor)
+        public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.EXTENSION_PICTURES.INSERT", 1);
             return true;
         }
 
-        public override bool InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true,
                 canRecolorIcons, insertFactor);
@@ -568,7 +569,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        public override bool InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true,
                 canRecolorIcons, insertFactor);
@@ -576,7 +577,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        public override bool InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true,
                 canRecolorIcons, insertFactor);
@@ -584,7 +585,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        public override bool InsertLogoDevLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLogoDevLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true,
                 canRecolorIcons, insertFactor);
@@ -593,7 +594,7 @@ namespace SydaRel.ViewModels.Library
         }
 
 
-        public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+        public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.LOCAL_PICTURES.INSERT", 1);

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -105,7 +106,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             // InsertShape leaves the pasted map selected; the title and grouping below only run
             // when exactly one group shape is on the selection.
@@ -195,7 +196,7 @@ namespace SydaRel.ViewModels.Library
             mapStorageShape.Select(false);
         }
 
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
             {
@@ -207,7 +208,7 @@ namespace SydaRel.ViewModels.Library
             return false;
         }
 
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             string namespaceResource = $"{puImage.ExtensionNamespace}.{puImage.ContentFolderAddIn}";
             // Files from the "BellaLio" namespace are one .pptx per content folder, so the
@@ -358,7 +359,7 @@ namespace SydaRel.ViewModels.Library
             insertedSlide.SetCommercialSlideNotesOnTemplateIfNeeded(isPowerUserExtension, _userSettingsManagerPpt);
         }
 
-        public override bool InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             // The presentation must be saved first; when saving fails, no icon is inserted and
             // false is returned without a notification.
@@ -395,7 +396,7 @@ namespace SydaRel.ViewModels.Library
         /// Returns the pasted shapes, or null when the icon file cannot be opened, the icon is not
         /// found or any step throws; the icon file is always closed once it has been opened.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
         {
             float presentationSlideHeight = ConstantsPpt.Instance.ActivePresentation.SlideHeight;
             string tempFilePath = EmbeddedResource.Instance.UnStreamPowerPointFile(libraryExtension.GetAssembly(), embeddedFilePath);
@@ -450,63 +451,63 @@ namespace SydaRel.ViewModels.Library
             return null;
         }
 
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, format);
             FeatureUsageHelper.Update("PPT.LIBRARY.PEXELS_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertUnsplashImage(PuImage puImage, PuUnsplashPhotoFormat format)
+        public override bool InsertUnsplashImage(PuLibraryItemResource puImage, PuUnsplashPhotoFormat format)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, format);
             FeatureUsageHelper.Update("PPT.LIBRARY.UNSPLASH_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertFreepikImage(PuImage puImage)
+        public override bool InsertFreepikImage(PuLibraryItemResource puImage)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage);
             FeatureUsageHelper.Update("PPT.LIBRARY.FREEPIK_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertPicture(PuImage puImage, float insertFactor)
+        public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.EXTENSION_PICTURES.INSERT");
             return true;
         }
 
-        public override bool InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.ICONS.EXTENSION.INSERT");
             return true;
         }
 
-        public override bool InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.ICONS.SHARED_FOLDER.INSERT");
             return true;
         }
 
-        public override bool InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.ICONS.CONFIGURED.INSERT");
             return true;
         }
 
-        public override bool InsertLogoDevLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLogoDevLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.LOGO_DEV_LOGOS.INSERT");
             return true;
         }
 
-        public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+        public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideHelper.InsertImage(ConstantsPpt.Instance.ActivePresentation, ConstantsPpt.Instance.ActiveSlide, puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("PPT.LIBRARY.LOCAL_PICTURES.INSERT");

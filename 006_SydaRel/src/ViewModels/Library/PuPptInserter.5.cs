@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Enums;
@@ -127,7 +128,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (!InsertShape(puImage, assembly))
             {
@@ -224,7 +225,7 @@ namespace SydaRel.ViewModels.Library
             storageShape.Select(false);
         }
 
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (!InsertShape(puImage, assembly))
             {
@@ -238,7 +239,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
         
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             //if the ExtensionNamespace is "BellaLio", we're loading the default icons and maps, which are under the namespace "BellaLio"
             string embeddedFilePath;
@@ -377,7 +378,7 @@ namespace SydaRel.ViewModels.Library
             return mapService.GetAreasWithPptShape(shapeToCopy, true);
         }
         
-        public override bool InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             // The presentation must be saved first; if saving fails or is declined, no icon is
             // inserted.
@@ -423,7 +424,7 @@ namespace SydaRel.ViewModels.Library
         /// Returns null on every failure path: icon not found, an error while pasting, or an error
         /// opening the file; the source presentation is always closed in the finally block.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
         {
             float slideHeight = ConstantsPpt.Instance.ActivePresentation.SlideHeight;
 
@@ -486,49 +487,49 @@ namespace SydaRel.ViewModels.Library
             return null;
         }
 
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             SlideManager.Instance.InsertImage(puImage, format);
             FeatureUsageManager.Update("PPT.LIBRARY.PEXELS_IMAGES.INSERT", 1);
             return true;
         }
 
-        public override bool InsertPicture(PuImage puImage, float insertFactor)
+        public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, false, false, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.EXTENSION_PICTURES.INSERT", 1);
             return true;
         }
 
-        public override bool InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.ICONS.EXTENSION.INSERT", 1);
             return true;
         }
 
-        public override bool InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.ICONS.SHARED_FOLDER.INSERT", 1);
             return true;
         }
 
-        public override bool InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.ICONS.CONFIGURED.INSERT", 1);
             return true;
         }
 
-        public override bool InsertClearbitLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertClearbitLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.CLEARBIT_LOGOS.INSERT", 1);
             return true;
         }
 
-        public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+        public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, false, false, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.LOCAL_PICTURES.INSERT", 1);

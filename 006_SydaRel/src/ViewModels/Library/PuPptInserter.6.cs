@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Interfaces.Services;
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
@@ -37,7 +39,7 @@ namespace SydaRel.ViewModels.Library
 {
     internal class PuPptInserter : OfficeInserter
     {
-        public PuPptInserter(IServiceProviderPpt serviceProvider)
+        public PuPptInserter(IPuServiceProvider serviceProvider)
         {
             _serviceProviderPpt = serviceProvider;
             CurrentLibrary = LibraryType.PowerPoint;
@@ -159,7 +161,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
             {
@@ -237,7 +239,7 @@ namespace SydaRel.ViewModels.Library
             shape.Select(false);
         }
 
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
             {
@@ -253,7 +255,7 @@ namespace SydaRel.ViewModels.Library
         /// item's file name. It copies that shape and pastes it into the active slide through the
         /// clipboard paste mode. Returns false only when the shape is not found.
         /// </summary>
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             string embeddedFilePath;
             // Resources in the BellaLio namespace are stored as one .pptx per content folder.
@@ -369,7 +371,7 @@ namespace SydaRel.ViewModels.Library
         /// The presentation must save successfully before an icon is inserted. Otherwise nothing is
         /// inserted and false is returned.
         /// </summary>
-        public override bool InsertPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             if (!TrySaveOfficeFile())
             {
@@ -410,7 +412,7 @@ namespace SydaRel.ViewModels.Library
         /// vertically on the slide. Returns null when the icon is missing or the paste fails. The
         /// source file is always closed without saving.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
         {
             // The slide height is read before the icon file is opened, so it comes from the user's
             // presentation.
@@ -460,28 +462,28 @@ namespace SydaRel.ViewModels.Library
             return null;
         }
 
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             SlideManager.Instance.InsertImage(puImage, format);
             FeatureUsageManager.Update("PPT.LIBRARY.PEXELS_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.ICONS.INSERT");
             return true;
         }
 
-        public override bool InsertClearbitLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertClearbitLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.CLEARBIT_LOGOS.INSERT");
             return true;
         }
 
-        public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+        public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, false, false, insertFactor);
             FeatureUsageManager.Update("PPT.LIBRARY.LOCAL_PICTURES.INSERT");

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -120,7 +121,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             // InsertShape pastes and selects the map, and its single group shape is then looked up
             // from the selection.
@@ -205,7 +206,7 @@ namespace SydaRel.ViewModels.Library
             storageShape.Select(false);
         }
 
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly) == false)
                 return false;
@@ -214,7 +215,7 @@ namespace SydaRel.ViewModels.Library
             return true;
         }
 
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             string fileToInsert, file;
             // For "BellaLio", the embedded file name is built from the folder alone. For any
@@ -318,7 +319,7 @@ namespace SydaRel.ViewModels.Library
             }
         }
 
-        public override bool InsertPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             // The icon is not inserted unless the presentation was saved first, and the active
             // presentation is then looked up again by its full name.
@@ -358,7 +359,7 @@ namespace SydaRel.ViewModels.Library
         /// This returns the pasted range, or null if the icon is missing or any step fails. The
         /// source presentation is closed without saving in every case.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, IPuLibraryExtension libraryExtension, Slide userSlide)
         {
             var userHeightSizeInPoints = ConstantsPpt.Instance.ActivePresentation.PageSetup.SlideHeight;
             string tempFile = EmbeddedResource.Instance.UnStreamPowerPointFile(libraryExtension.GetAssembly(), embeddedFilePath);
@@ -415,19 +416,19 @@ namespace SydaRel.ViewModels.Library
             return null;
         }
 
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             SlideManager.Instance.InsertImage(puImage, format);
             return true;
         }
 
-        public override bool InsertIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, isIcon: true, canRecolorIcon: canRecolorIcons, insertFactor);
             return true;
         }
 
-        public override bool InsertPicture(PuImage puImage, float insertFactor)
+        public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             SlideManager.Instance.InsertImage(puImage, isIcon: false, canRecolorIcon: false, insertFactor);
             return true;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -146,7 +147,7 @@ namespace SydaRel.ViewModels.Library
         }
 
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             // A false result from InsertShape means nothing was pasted, so no title or group is
             // built.
@@ -230,7 +231,7 @@ namespace SydaRel.ViewModels.Library
             storageShape.Select(false);
         }
 
-        public override void InsertSpecialChart(PuImage puImage, Assembly assembly)
+        public override void InsertSpecialChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (InsertShape(puImage, assembly))
                 OfficeGlobals.Instance.PuOfficeApplication.AfterTempFolderUsed();
@@ -241,7 +242,7 @@ namespace SydaRel.ViewModels.Library
         /// selects it. Returns false only when no shape matches the file name. Callers must call
         /// AfterTempFolderUsed only after a true result.
         /// </summary>
-        private bool InsertShape(PuImage puImage, Assembly assembly)
+        private bool InsertShape(PuLibraryItemResource puImage, Assembly assembly)
         {
             string embeddedFilePath;
             // Items in the "BellaLio" namespace are all stored in a single deck named after the
@@ -283,7 +284,7 @@ namespace SydaRel.ViewModels.Library
         /// <summary>
         /// The user's file is saved first. If saving is refused or fails, nothing is inserted.
         /// </summary>
-        public override bool InsertPuDesignIcon(PuImage puImage, Assembly assembly)
+        public override bool InsertPuDesignIcon(PuLibraryItemResource puImage, Assembly assembly)
         {
             if (!TrySaveOfficeFile())
             {
@@ -321,7 +322,7 @@ namespace SydaRel.ViewModels.Library
         /// Returns null on any failure. Errors are logged or notified here, so callers only report
         /// a generic failure.
         /// </summary>
-        private ShapeRange TryInsertIcons(PuImage puImage, string embeddedFilePath, Assembly assembly,
+        private ShapeRange TryInsertIcons(PuLibraryItemResource puImage, string embeddedFilePath, Assembly assembly,
             Slide userSlide)
         {
             // The slide height is read from the active presentation, not from the deck that was

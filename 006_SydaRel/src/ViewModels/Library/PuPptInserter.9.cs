@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model;
@@ -275,7 +276,7 @@ namespace SydaRel.ViewModels.Library
         /// Inserting a design icon requires a successful save first. If saving fails, nothing is
         /// inserted and the refusal is only logged, not shown to the user.
         /// </summary>
-        public override bool InsertPuDesignIcon( PuImage puImage, ShapeIconType shapeIconType )
+        public override bool InsertPuDesignIcon( PuLibraryItemResource puImage, ShapeIconType shapeIconType )
         {
             if( !TrySaveOfficeFile() )
             {
@@ -314,7 +315,7 @@ namespace SydaRel.ViewModels.Library
         /// copy or paste error with the icon's description, and the outer catch reports an error
         /// while opening the deck.
         /// </summary>
-        private ShapeRange TryInsertIcons( PuImage puImage, string embeddedFilePath, Slide userSlide )
+        private ShapeRange TryInsertIcons( PuLibraryItemResource puImage, string embeddedFilePath, Slide userSlide )
         {
             var icons = EmbeddedResource.Instance.UnStreamPowerPointFile(embeddedFilePath);
 

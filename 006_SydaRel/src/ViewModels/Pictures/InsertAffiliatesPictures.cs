@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Affiliates;
 using ZaltaVan.Model.Helpers;
@@ -49,7 +50,7 @@ namespace SydaRel.ViewModels.Pictures
         /// <summary>
         /// Always reports failure; nothing is inserted.
         /// </summary>
-        public override bool TryInsertPicture(PuImage puImage)
+        public override bool TryInsertPicture(PuLibraryItemResource puImage)
         {
             return false;
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using SydaRel.ViewModels.Content;
 
@@ -10,7 +11,7 @@ namespace SydaRel.ViewModels.Pictures
         /// <summary>
         /// Returns true when the picture was placed on the slide.
         /// </summary>
-        public abstract bool TryInsertPicture(PuImage puImage);
+        public abstract bool TryInsertPicture(PuLibraryItemResource puImage);
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;
@@ -59,7 +60,7 @@ namespace SydaRel.ViewModels.Pictures
         /// manager tidy its temp folder. Any exception is logged and reported as false instead of
         /// thrown.
         /// </summary>
-        public override bool TryInsertPicture(PuImage puImage)
+        public override bool TryInsertPicture(PuLibraryItemResource puImage)
         {
             try
             {

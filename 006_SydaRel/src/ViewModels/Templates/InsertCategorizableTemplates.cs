@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Interop.PowerPoint;
 using Office = Microsoft.Office.Core;
@@ -77,7 +78,7 @@ namespace SydaRel.ViewModels.Templates
                                     categories.Add(new PuCategoryViewModel(category.Name));
                                 }
                             }
-                            localImages.Add(new PuImageViewModel(new PuImage(filePath, string.Empty, categories, allCategories, new List<PuCategoryViewModel>()), widthInt, heightInt, null));
+                            localImages.Add(new PuImageViewModel(new PuLibraryItemResource(filePath, string.Empty, categories, allCategories, new List<PuCategoryViewModel>()), widthInt, heightInt, null));
                             slidesDictonnary.Add(filePath, slideUsed.ComObject.Name);
                         }
                     }
@@ -150,7 +151,7 @@ namespace SydaRel.ViewModels.Templates
             }
         }
 
-        protected Slide GetTemplateToInsert(PuImage puImageTemplate, string presentationPath, out Presentation presentation)
+        protected Slide GetTemplateToInsert(PuLibraryItemResource puImageTemplate, string presentationPath, out Presentation presentation)
         {
             presentation = PresentationManager.Instance.Open(presentationPath, true, false, false);
             return GetSlideFromImagePath(presentation, puImageTemplate.FilePath);

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,7 +90,7 @@ namespace SydaRel.ViewModels.Templates
         /// Searches every cached library for the image's file path. The first library that contains
         /// it supplies the slide to copy.
         /// </summary>
-        public override bool TryInsertTemplate(PuImage puImageTemplate)
+        public override bool TryInsertTemplate(PuLibraryItemResource puImageTemplate)
         {
             var result = false;
 

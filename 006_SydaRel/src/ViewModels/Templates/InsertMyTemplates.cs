@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,7 +64,7 @@ namespace SydaRel.ViewModels.Templates
             var result = new List<IPuImageViewModel>();
             foreach (var image in _myImages)
             {
-                if (image.PuImage.HasVerticalCategory(verticalCategory))
+                if (image.PuLibraryItemResource.HasVerticalCategory(verticalCategory))
                     result.Add(image);
             }
             return result;
@@ -170,7 +171,7 @@ namespace SydaRel.ViewModels.Templates
 
             foreach (var image in _myImages)
             {
-                var puimage = image.PuImage;
+                var puimage = image.PuLibraryItemResource;
                 // This only adds to images that already report the category, so a newly created,
                 // unused category changes nothing in memory.
                 if (puimage.HasVerticalCategory(categoryText) && puimage.HasHorizontalCategory("My templates"))
@@ -221,7 +222,7 @@ namespace SydaRel.ViewModels.Templates
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question))
             {
-                if (TryDeleteTemplate(currentPuImageViewModel.PuImage))
+                if (TryDeleteTemplate(currentPuImageViewModel.PuLibraryItemResource))
                 {
                     _myImages.Remove(currentPuImageViewModel);
                     return true;
@@ -233,14 +234,14 @@ namespace SydaRel.ViewModels.Templates
         public void DeleteFromCategory(PuImageViewModel currentPuImageViewModel, PuCategoryViewModel currentCategory)
         {
             LogHelper.Information("Trying to delete the selected template from category: " + currentCategory.Name);
-            currentPuImageViewModel.PuImage.RemoveVerticalCategory(currentCategory);
+            currentPuImageViewModel.PuLibraryItemResource.RemoveVerticalCategory(currentCategory);
             UpdateSlideVerticalCategoriesTags();
         }
 
         public void AddToCategory(PuCategoryViewModel category, PuImageViewModel currentPuImageViewModel)
         {
             LogHelper.Information("Adding the selected template to category: " + category.Name);
-            currentPuImageViewModel.PuImage.AddVerticalCategory(category);
+            currentPuImageViewModel.PuLibraryItemResource.AddVerticalCategory(category);
             UpdateSlideVerticalCategoriesTags();
         }
 
@@ -248,8 +249,8 @@ namespace SydaRel.ViewModels.Templates
             PuCategoryViewModel currentCategory)
         {
             LogHelper.Information("Moving the selected template to category: " + category.Name);
-            currentPuImageViewModel.PuImage.RemoveVerticalCategory(currentCategory);
-            currentPuImageViewModel.PuImage.AddVerticalCategory(category);
+            currentPuImageViewModel.PuLibraryItemResource.RemoveVerticalCategory(currentCategory);
+            currentPuImageViewModel.PuLibraryItemResource.AddVerticalCategory(category);
             UpdateSlideVerticalCategoriesTags();
         }
 
@@ -297,7 +298,7 @@ namespace SydaRel.ViewModels.Templates
 
             foreach (var image in _myImages)
             {
-                var puimage = image.PuImage;
+                var puimage = image.PuLibraryItemResource;
                 if (puimage.HasVerticalCategory(oldCategoryName) && puimage.HasHorizontalCategory("My templates"))
                 {
                     puimage.RemoveVerticalCategory(oldCategoryName);
@@ -348,7 +349,7 @@ namespace SydaRel.ViewModels.Templates
 
             foreach (var image in _myImages)
             {
-                var puimage = image.PuImage;
+                var puimage = image.PuLibraryItemResource;
                 if (puimage.HasVerticalCategory(categoryText) && puimage.HasHorizontalCategory("My templates"))
                     puimage.RemoveVerticalCategory(categoryText);
             }
@@ -363,7 +364,7 @@ namespace SydaRel.ViewModels.Templates
             MyTemplatesPresentation.Save();
         }
 
-        private bool TryDeleteTemplate(PuImage puImageTemplates)
+        private bool TryDeleteTemplate(PuLibraryItemResource puImageTemplates)
         {
             // At least one slide must always remain in My Templates, so deleting the last template
             // is refused with a notification.
@@ -408,14 +409,14 @@ namespace SydaRel.ViewModels.Templates
                     var categories = GetMyTemplatesVerticalCategories(false);
                     var file =
                         _myImages.Find(
-                            i => i.PuImage.FileNameWithoutExtension == slide.Tags["POWER_USER_ID"]);
+                            i => i.PuLibraryItemResource.FileNameWithoutExtension == slide.Tags["POWER_USER_ID"]);
                     RemoveCategoryAll(categories);
                     var stringCategories = string.Empty;
                     if (categories.Count > 0)
                         stringCategories = categories.Select(x =>
                                 string.Format("{0}{1}{2}", x.Name,
                                     "_POWER_USER_IS_USED_SEPARATOR_",
-                                    file.PuImage.HasVerticalCategory(x.Name) ? "1" : "0"))
+                                    file.PuLibraryItemResource.HasVerticalCategory(x.Name) ? "1" : "0"))
                             .Aggregate(
                                 (current, next) =>
                                     current + "_POWER_USER_VERTICAL_CATEGORIES_SEPARATOR_" +
@@ -431,7 +432,7 @@ namespace SydaRel.ViewModels.Templates
             }
         }
 
-        public override bool TryInsertTemplate(PuImage puImageTemplate)
+        public override bool TryInsertTemplate(PuLibraryItemResource puImageTemplate)
         {
             var result = false;
 

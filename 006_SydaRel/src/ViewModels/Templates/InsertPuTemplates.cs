@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
@@ -27,7 +28,7 @@ namespace SydaRel.ViewModels.Templates
             }
         }
 
-        public override bool TryInsertTemplate(PuImage puImageTemplate)
+        public override bool TryInsertTemplate(PuLibraryItemResource puImageTemplate)
         {
             var desc = String.Format("Inserting Power-user template: {0}", puImageTemplate.Description);
             LogHelper.Information(desc);

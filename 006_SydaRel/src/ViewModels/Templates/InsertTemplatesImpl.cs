@@ -1,6 +1,6 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Helpers;
-using PuImage = ZaltaVan.Model.PuImage;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Templates
@@ -9,7 +9,7 @@ namespace SydaRel.ViewModels.Templates
     {
         #region Methods
 
-        public abstract bool TryInsertTemplate(PuImage puImageTemplate);
+        public abstract bool TryInsertTemplate(PuLibraryItemResource puImageTemplate);
 
         /// <summary>
         /// Picks one paste command from the user's settings; destination theme is checked first, so

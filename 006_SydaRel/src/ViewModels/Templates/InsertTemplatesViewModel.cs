@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -158,7 +159,7 @@ namespace SydaRel.ViewModels.Templates
                 return _selectTuileCommand ?? (_selectTuileCommand = new CustomRelayCommand<IPuImageViewModel>(puImage =>
                 {
                     LogHelper.Information("Trying to insert the selected template");
-                    if (TryInsertTemplate(puImage.PuImage))
+                    if (TryInsertTemplate(puImage.PuLibraryItemResource))
                     {
                         LogHelper.Information("Template inserted successfully");
                         Close();
@@ -336,7 +337,7 @@ namespace SydaRel.ViewModels.Templates
                 List<ZaltaVan.ViewModels.Common.PuCategoryViewModel> cVm;
                 if (CurrentPuImageViewModel != null)
                 {
-                    cVm = CurrentPuImageViewModel.PuImage.VerticalCategories;
+                    cVm = CurrentPuImageViewModel.PuLibraryItemResource.VerticalCategories;
                 }
                 else
                 {
@@ -699,7 +700,7 @@ namespace SydaRel.ViewModels.Templates
             RaisePropertyChangedMvvmLight(() => IsPowerUserTemplate);
         }
 
-        private bool TryInsertTemplate(PuImage puImageTemplate)
+        private bool TryInsertTemplate(PuLibraryItemResource puImageTemplate)
         {
             try
             {

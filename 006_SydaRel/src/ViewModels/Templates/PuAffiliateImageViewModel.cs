@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System;
 using System.Windows.Media;
 using ZaltaVan.Model;
@@ -52,7 +53,7 @@ namespace SydaRel.ViewModels.Templates
         public PuAffiliate PuAffiliate { get; set; }
         public ImageSource Image { get { return _image; } }
         /// <summary>
-        /// Width, Height, PuImage and IsSelected throw on both get and set, so nothing may bind to
+        /// Width, Height, PuLibraryItemResource and IsSelected throw on both get and set, so nothing may bind to
         /// them for affiliate images.
         /// </summary>
         public int Width 
@@ -65,10 +66,10 @@ namespace SydaRel.ViewModels.Templates
             get { throw new Exception("Height does not make sense for Affiliates images"); }
             set { throw new Exception("Height does not make sense for Affiliates images"); }
         }
-        public PuImage PuImage
+        public PuLibraryItemResource PuLibraryItemResource
         {
-            get { throw new Exception("PuImage does not make sense for Affiliates images"); }
-            set { throw new Exception("PuImage does not make sense for Affiliates images"); }
+            get { throw new Exception("PuLibraryItemResource does not make sense for Affiliates images"); }
+            set { throw new Exception("PuLibraryItemResource does not make sense for Affiliates images"); }
         }
         public bool IsSelected
         {
@@ -79,6 +80,6 @@ namespace SydaRel.ViewModels.Templates
         {
             get { return true; }
         }
-        public string Tooltip { get { return PuImage.Description; } }
+        public string Tooltip { get { return PuLibraryItemResource.Description; } }
     }
 }

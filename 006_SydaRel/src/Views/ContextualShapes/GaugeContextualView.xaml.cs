@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -17,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly GaugeContextualViewModel _viewModel;
 
-        public GaugeContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public GaugeContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // The view model must be assigned to ViewModelPpt before the base Initialize(shape),
             // which may read it.

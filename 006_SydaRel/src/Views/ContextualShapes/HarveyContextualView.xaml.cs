@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -19,7 +20,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly HarveyContextualViewModel _viewModel;
 
-        public HarveyContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public HarveyContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt is set first so the base Initialize(shape) can reach the view model for
             // this shape.

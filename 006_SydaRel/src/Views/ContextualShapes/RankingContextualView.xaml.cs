@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -17,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly RankingContextualViewModel _viewModel;
 
-        public RankingContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public RankingContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt must be assigned before the base Initialize(shape) call that follows.
             _viewModel = new RankingContextualViewModel(serviceProvider);

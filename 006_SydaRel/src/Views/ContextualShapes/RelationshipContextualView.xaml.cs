@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Markup;
@@ -18,7 +19,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly RelationshipContextualViewModel _viewModel;
 
-        public RelationshipContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public RelationshipContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt is assigned before the base Initialize(shape) so the base window can
             // reach it.

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -17,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly SphereContextualViewModel _viewModel;
 
-        public SphereContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public SphereContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt is set before the base Initialize(shape) call.
             _viewModel = new SphereContextualViewModel(serviceProvider);

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -17,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly ThermometerContextualViewModel _viewModel;
 
-        public ThermometerContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public ThermometerContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt has to be assigned before the base Initialize(shape).
             _viewModel = new ThermometerContextualViewModel(serviceProvider);

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Shell;
@@ -18,7 +19,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly TrafficLightsContextualViewModel _viewModel;
 
-        public TrafficLightsContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public TrafficLightsContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             _viewModel = new TrafficLightsContextualViewModel(serviceProvider);
             ViewModelPpt = _viewModel;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -31,7 +32,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Agenda
         private CustomRelayCommand _numberFormatCommand;
         private CustomRelayCommand _applyFormatToAllCommand;
 
-        public AgendaDesignerContextualViewModel(IServiceProviderPpt serviceProvider)
+        public AgendaDesignerContextualViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
@@ -42,7 +43,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
 
         #region Constructors
 
-        public LinkPowerPointExcelViewModel(IServiceProviderPpt serviceProvider)
+        public LinkPowerPointExcelViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }

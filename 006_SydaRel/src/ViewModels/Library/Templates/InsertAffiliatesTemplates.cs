@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
@@ -20,7 +21,7 @@ namespace SydaRel.ViewModels.Library.Templates
         {
         }
 
-        public override bool TryInsertTemplate(PuImage puImageTemplate)
+        public override bool TryInsertTemplate(PuLibraryItemResource puImageTemplate)
         {
             // Always false, so no template is ever inserted from this list.
             return false;

@@ -12,7 +12,7 @@ namespace SydaRel.Views.ContextualShapes.Agenda
         #endregion
 
         #region Constructors
-        public AgendaDesignerContextualView(Shape shape, string tagValue, IServiceProviderPpt serviceProviderPpt)
+        public AgendaDesignerContextualView(Shape shape, string tagValue, IPuServiceProvider serviceProviderPpt)
         {
             // The view model must exist and be assigned to ViewModelPpt before the base
             // Initialize(shape) runs.

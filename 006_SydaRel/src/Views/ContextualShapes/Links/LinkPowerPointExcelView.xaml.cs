@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -16,7 +17,7 @@ namespace SydaRel.Views.ContextualShapes.Links
 
         private readonly LinkPowerPointExcelViewModel _viewModel;
 
-        public LinkPowerPointExcelView(Shape shape, IServiceProviderPpt serviceProvider)
+        public LinkPowerPointExcelView(Shape shape, IPuServiceProvider serviceProvider)
         {
             _viewModel = new LinkPowerPointExcelViewModel(serviceProvider);
             // ViewModelPpt is assigned before the base Initialize(shape) so the base can use it.

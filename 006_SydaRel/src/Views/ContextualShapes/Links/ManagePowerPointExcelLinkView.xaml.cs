@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
@@ -16,7 +17,7 @@ namespace SydaRel.Views.ContextualShapes.Links
 
         private readonly ManagePowerPointExcelLinkViewModel _viewModel;
 
-        public ManagePowerPointExcelLinkView(Shape shape, IServiceProviderPpt serviceProviderPpt)
+        public ManagePowerPointExcelLinkView(Shape shape, IPuServiceProvider serviceProviderPpt)
         {
             // ViewModelPpt must be in place before the base Initialize(shape) call.
             _viewModel = new ManagePowerPointExcelLinkViewModel(serviceProviderPpt);
