@@ -23,7 +23,7 @@ using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Links;
 using SydaRel.Model.Messages;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Common;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;

@@ -14,7 +14,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.Model.Managers;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
 using PuCommon.Properties;

@@ -18,7 +18,6 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;

@@ -8,8 +8,8 @@ namespace SydaRel.ViewModels
     using Model.Helpers.Extensions;
     using Model.Managers;
     using PuCommon.Properties;
-    using PuCommon.Model.FeatureUsages;
-    using PuCommon.Model.Interfaces;
+    using ZaltaVan.Model.FeatureUsages;
+    using ZaltaVan.Model.Interfaces;
     using PuCommon.Model.Helpers;
     using ZaltaVan.ViewModels.Common;
     using ZaltaVan.Views.Helpers;

@@ -4,7 +4,7 @@ using ZaltaVan.Model.CustomUI.Artefacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;

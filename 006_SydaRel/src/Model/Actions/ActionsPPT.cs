@@ -37,7 +37,6 @@ using SydaRel.Views.Organize;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
 using PuTranslations.Properties;

@@ -47,7 +47,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Pattern;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Screens;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;

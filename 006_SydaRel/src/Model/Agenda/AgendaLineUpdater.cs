@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Agenda;

@@ -5,7 +5,7 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.EnumsConversion;
 using PuOfficeComWrapper.Ppt;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 
 namespace SydaRel.Model.Agenda
 {

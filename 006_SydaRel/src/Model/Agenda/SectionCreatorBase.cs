@@ -2,7 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Agenda.Designer;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using System;
 
 namespace SydaRel.Model.Agenda

@@ -1,4 +1,4 @@
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using System;
 
 namespace SydaRel.Model.Agenda

@@ -10,7 +10,7 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;

@@ -11,7 +11,7 @@ using SydaRel.Model.Select;
 using SydaRel.Model.Spacing;
 using SydaRel.Model.Swap;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;

@@ -1,7 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Analyzer;
 using SydaRel.Model.Helpers;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using Aspose.Slides;
 using Aspose.Slides.Export;
 using PuCommon.Model.Exceptions;
 using PuCommon.Model.IO;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuOfficeComWrapper.Office;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
 using ZaltaVan.Model.Enums;

@@ -15,9 +15,8 @@ using ZaltaVan.Model.OpenXml.Packages;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Logging;
 

@@ -15,7 +15,7 @@ using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Notifications;

@@ -4,7 +4,7 @@ using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuSecurity;
 using System.IO;
 using ZaltaVan.Model;

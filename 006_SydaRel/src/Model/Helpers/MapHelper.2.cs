@@ -6,7 +6,7 @@ using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using System;
 using System.Collections.Generic;
 using System.Linq;

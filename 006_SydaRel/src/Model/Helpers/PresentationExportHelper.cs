@@ -3,9 +3,9 @@ using System.IO;
 using Microsoft.Office.Interop.PowerPoint;
 using Slide = PuOfficeComWrapper.Ppt.IPptSlide;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuCommon.Model.IO;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Helpers

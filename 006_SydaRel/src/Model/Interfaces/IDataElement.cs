@@ -1,4 +1,4 @@
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Interfaces
 {

@@ -7,7 +7,7 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Enums;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;

@@ -12,7 +12,7 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.UserSettings;
 using PuCommon.Properties;

@@ -8,7 +8,7 @@ using ZaltaVan.Model.Links;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.UserSettings;
 using PuCommon.Properties;

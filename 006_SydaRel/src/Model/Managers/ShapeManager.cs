@@ -17,8 +17,8 @@ namespace SydaRel.Model.Managers
     using SydaRel.Model.Enums;
     using SydaRel.Model.Helpers.Extensions;
     using PuCommon.Model.Enums;
-    using PuCommon.Model.Extensions;
-    using PuCommon.Model.FeatureUsages;
+    using ZaltaVan.Model.Extensions;
+    using ZaltaVan.Model.FeatureUsages;
     using PuCommon.Model.Notifications;
     using PuCommon.Properties;
     using static PuCommon.Model.Helpers.Helper;

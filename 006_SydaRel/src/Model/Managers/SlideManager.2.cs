@@ -34,7 +34,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Models;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;

@@ -7,7 +7,7 @@ using DocumentFormat.OpenXml.Presentation;
 using DocumentFormat.OpenXml.Drawing;
 using ZaltaVan.Model.Library.Filters;
 using PU = PuCommon;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using System.Drawing.Imaging;
 using System.IO;
 using SydaRel.Model.Helpers;

@@ -13,7 +13,7 @@ namespace SydaRel.Model.Organize
     using SydaRel.Model.COM.Extensions;
     using PuCommon.Model.Logging;
     using PuCommon.Model.Notifications;
-    using PuCommon.Model.Scientific;
+    using ZaltaVan.Model.Scientific;
     using PuCommon.Model.Sizes;
     using PuOfficeComWrapper.Office;
     using PuOfficeComWrapper.Office.Extensions;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Select

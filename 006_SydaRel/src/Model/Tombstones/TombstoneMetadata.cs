@@ -3,7 +3,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using Path = System.IO.Path;
 using ZaltaVan.Model;
 

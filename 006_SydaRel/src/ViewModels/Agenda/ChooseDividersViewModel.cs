@@ -1,6 +1,6 @@
 using System.Windows.Input;
 using SydaRel.Model.Agenda;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 

@@ -1,6 +1,6 @@
 using System.Windows.Media;
 using SydaRel.Model.Agenda;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.ViewModels.Agenda
 {

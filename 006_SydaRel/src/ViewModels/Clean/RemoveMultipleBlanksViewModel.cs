@@ -4,7 +4,7 @@ namespace SydaRel.ViewModels.Clean
     using Model.Enums;
     using Model.Managers;
     using PuCommon.Model;
-    using PuCommon.Model.Interfaces;
+    using ZaltaVan.Model.Interfaces;
     using ZaltaVan.ViewModels.Common;
     using ZaltaVan.Views.Helpers;
     using Interfaces;

@@ -9,7 +9,7 @@ using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;
 
 using PuCommon.Model.Logging;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 
 using PuOfficeComWrapper.Ppt;
 

@@ -10,7 +10,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
 

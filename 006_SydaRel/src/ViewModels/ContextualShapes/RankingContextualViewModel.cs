@@ -12,7 +12,7 @@ using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model;

@@ -4,7 +4,7 @@ using SydaRel.Model.COM;
 using SydaRel.Model.ContextualShapes;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.IO;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;

@@ -14,7 +14,7 @@ namespace SydaRel.ViewModels.ContextualShapes
     using SydaRel.ViewModels.ContextualShapes.Enums;
     using PuCommon.Model;
     using PuCommon.Model.Helpers;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Helpers;
 
     /// <summary>

@@ -2,7 +2,7 @@ using SydaRel.Model.Actions;
 using ZaltaVan.ViewModels.Common;
 using System.Windows.Input;
 using ZaltaVan.Views.Helpers;
-using PuCommon.Model.FeatureUsages;
+using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Resources;
 using System.Windows.Media;
 

@@ -18,7 +18,7 @@ using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using PuCommon.Model.Logging;
 

@@ -17,7 +17,7 @@ using SydaRel.Views.Library;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Library

@@ -22,7 +22,7 @@ using SydaRel.Model.Managers;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Library.Pictures;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;

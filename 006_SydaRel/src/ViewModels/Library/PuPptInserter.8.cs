@@ -17,7 +17,7 @@ using ZaltaVan.Views.Library;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;

@@ -40,7 +40,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;

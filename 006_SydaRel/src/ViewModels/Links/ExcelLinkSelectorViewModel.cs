@@ -6,7 +6,6 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Links;
-using PuCommon.Model.Interfaces;
 using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;

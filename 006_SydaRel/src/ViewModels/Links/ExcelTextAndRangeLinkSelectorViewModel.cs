@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using GalaSoft.MvvmLight;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;

@@ -13,7 +13,7 @@ using SydaRel.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using FeatureUsageHelper = ZaltaVan.Model.FeatureUsages.FeatureUsageHelper;

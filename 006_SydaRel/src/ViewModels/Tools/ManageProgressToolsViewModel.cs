@@ -15,7 +15,7 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 
 using PuOfficeComWrapper.Office;

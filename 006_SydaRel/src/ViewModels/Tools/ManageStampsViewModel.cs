@@ -9,7 +9,7 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

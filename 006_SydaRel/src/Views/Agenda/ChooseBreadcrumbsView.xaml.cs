@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts;
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Agenda
 {

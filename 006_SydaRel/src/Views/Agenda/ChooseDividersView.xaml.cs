@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZaltaVan.Model.CustomUI.Artefacts;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using SydaRel.ViewModels.Agenda;
 
 namespace SydaRel.Views.Agenda

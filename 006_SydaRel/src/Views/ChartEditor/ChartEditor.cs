@@ -12,7 +12,7 @@ using SydaRel.Model;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using PuOfficeComWrapper.Office;
 

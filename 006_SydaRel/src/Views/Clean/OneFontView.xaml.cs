@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using SydaRel.ViewModels.Clean;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Clean
 {

@@ -1,7 +1,7 @@
 namespace SydaRel.Views.Clean
 {
     using System.Windows;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ViewModels.Clean;
     using ZaltaVan.Model.CustomUI.Artefacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;

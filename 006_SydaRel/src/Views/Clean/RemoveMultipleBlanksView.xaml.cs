@@ -2,7 +2,7 @@ using ZaltaVan.Views.Common;
 namespace SydaRel.Views.Clean
 {
     using System.Windows;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ViewModels.Clean;
     using ZaltaVan.Model.CustomUI.Artefacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;

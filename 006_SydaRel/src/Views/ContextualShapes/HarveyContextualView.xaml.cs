@@ -5,7 +5,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes;
 using SydaRel.Views;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;

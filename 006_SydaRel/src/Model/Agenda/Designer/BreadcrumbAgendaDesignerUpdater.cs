@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

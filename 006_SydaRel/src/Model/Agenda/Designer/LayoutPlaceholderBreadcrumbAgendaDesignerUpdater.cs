@@ -4,7 +4,7 @@ using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 using SydaRel.Model.Agenda.Breadcrumb;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Agenda.Designer

@@ -1,7 +1,7 @@
 using System.Linq;
 using SydaRel.Model.Agenda.TableOfContent;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 

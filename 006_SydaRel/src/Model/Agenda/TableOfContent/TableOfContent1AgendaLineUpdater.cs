@@ -1,6 +1,6 @@
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Helpers;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 using System;
 

@@ -13,7 +13,7 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces.Services;

@@ -13,7 +13,7 @@ using SydaRel.Model.CustomUI.Ribbon.Controls;
 using SydaRel.Model.UserSettings;
 using SydaRel.Model.Languages;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using Tab = SydaRel.Model.Ribbon.Tab;
 
 namespace SydaRel.Model.CustomUI.Ribbon

@@ -11,7 +11,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Library.Shapes;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Email;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;

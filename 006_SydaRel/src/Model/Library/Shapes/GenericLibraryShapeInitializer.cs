@@ -1,6 +1,6 @@
 using System.Reflection;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Model.Library.Shapes
 {

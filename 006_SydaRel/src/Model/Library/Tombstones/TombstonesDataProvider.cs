@@ -4,7 +4,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Library.Filters;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Images;
+using ZaltaVan.Model.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Sizes;
 using PuOfficeComWrapper.Ppt;

@@ -6,7 +6,6 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.Properties;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
-using PuCommon.Model.Extensions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

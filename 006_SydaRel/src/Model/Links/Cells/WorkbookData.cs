@@ -4,7 +4,7 @@ using System.Linq;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Exceptions;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 
 namespace SydaRel.Model.Links.Cells;

@@ -14,7 +14,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using PuCommon.Model.Logging;

@@ -11,10 +11,9 @@ namespace SydaRel.ViewModels.ContextualShapes.Charts
     using ZaltaVan.Model.Interfaces;
     using ZaltaVan.Model.Office;
     using PuCommon.Model;
-    using PuCommon.Model.Extensions;
-    using PuCommon.Model.FeatureUsages;
+    using ZaltaVan.Model.Extensions;
+    using ZaltaVan.Model.FeatureUsages;
     using PuCommon.Model.Helpers;
-    using PuCommon.Model.Interfaces;
     using PuCommon.Model.Notifications;
     using PuTranslations.Properties;
     using System;

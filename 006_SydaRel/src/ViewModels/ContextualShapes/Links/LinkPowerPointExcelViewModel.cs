@@ -14,7 +14,7 @@ using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;

@@ -11,7 +11,6 @@ using PuCommon.Model;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Interfaces;
 using PuCommon.Model.Inputs;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Helpers;

@@ -3,7 +3,7 @@ using ZaltaVan.Model.FeatureUsages;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Organize;
 using SydaRel.Model.UserSettings;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using ZaltaVan.Model.Resources;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Windows.Media;

@@ -10,7 +10,7 @@ using ZaltaVan.ViewModels.Library;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 

@@ -14,7 +14,6 @@ using PuCommon.Model.Categories;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuCommon.Model.Resources;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 

@@ -8,7 +8,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.Library.Templates;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Exceptions;
-using PuCommon.Model.Extensions;
+using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;

@@ -17,11 +17,11 @@ namespace SydaRel.ViewModels.Library.Templates
     using SydaRel.Model.Inserter;
     using SydaRel.Model.Library.Filters;
     using SydaRel.Model.UserSettings;
-    using PuCommon.Model.Extensions;
+    using ZaltaVan.Model.Extensions;
     using PuCommon.Model.IO;
     using PuCommon.Model.Logging;
     using ProgressManager = ZaltaVan.Model.ProgressManager;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ZaltaVan.ViewModels.Common;
     using System;
     using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Linq;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.Agenda;
-using PuCommon.Model.Scientific;
+using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Agenda.Dividers.Sections;

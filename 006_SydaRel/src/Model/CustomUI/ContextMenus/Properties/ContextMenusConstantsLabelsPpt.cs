@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
 using PuTranslations.Properties;
 using PuCommon.Model.Localization;
 

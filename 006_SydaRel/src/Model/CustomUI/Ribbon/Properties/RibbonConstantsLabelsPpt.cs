@@ -2,7 +2,7 @@ using System;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Localization;
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using PuCommon.Model.Localization;
 

@@ -1,5 +1,5 @@
 using PuCommon.Model;
-using PuCommon.Model.Interfaces;
+using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using System;
 using PuCommon.Model.Localization;
