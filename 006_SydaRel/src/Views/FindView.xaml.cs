@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using ZaltaVan.Model;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
 using SydaRel.ViewModels;

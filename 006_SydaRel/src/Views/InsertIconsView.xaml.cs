@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;

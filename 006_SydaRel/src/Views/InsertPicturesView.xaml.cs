@@ -1,4 +1,4 @@
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Resources;

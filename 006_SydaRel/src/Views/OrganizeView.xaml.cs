@@ -1,6 +1,6 @@
 using System.Windows.Interop;
 using System.Windows.Markup;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels;

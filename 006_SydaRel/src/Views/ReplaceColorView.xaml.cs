@@ -2,7 +2,7 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Views.Common;
 using System.Windows;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.ViewModels;
 using PuCommon.Model.Logging;

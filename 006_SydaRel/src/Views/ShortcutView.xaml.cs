@@ -1,5 +1,5 @@
 using System.Windows.Controls;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;

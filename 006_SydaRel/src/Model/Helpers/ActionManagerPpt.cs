@@ -11,7 +11,7 @@ using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Notifications;
 using SydaRel.Model.Languages;
 using SydaRel.Model.Managers;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers

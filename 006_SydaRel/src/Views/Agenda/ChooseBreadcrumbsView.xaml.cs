@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
 using ZaltaVan.Model.Resources;

@@ -3,7 +3,7 @@ namespace SydaRel.Views.Clean
     using System.Windows;
     using ZaltaVan.Model.Resources;
     using ViewModels.Clean;
-    using ZaltaVan.Model.CustomUI.Artefacts;
+    using ZaltaVan.Model.CustomUI.Artifacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using Common;
 

@@ -2,7 +2,7 @@ using ZaltaVan.Views.Common;
 namespace SydaRel.Views.Content
 {
     using System.Windows;
-    using ZaltaVan.Model.CustomUI.Artefacts;
+    using ZaltaVan.Model.CustomUI.Artifacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Common;
