@@ -1,10 +1,10 @@
 using System.Windows.Interop;
 using System.Windows.Markup;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Globalization;
 using System.Windows.Input;
@@ -9,7 +10,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
 
@@ -67,7 +68,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             }
         }
 
-        public HarveyContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider) 
+        public HarveyContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider) 
         { 
         }
 

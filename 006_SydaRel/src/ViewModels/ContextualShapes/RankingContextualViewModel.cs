@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -11,7 +12,7 @@ using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model;
@@ -149,7 +150,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
 		#region Constructors
 
-		public RankingContextualViewModel(IServiceProviderPpt serviceProvider) : base(serviceProvider)
+		public RankingContextualViewModel(IPuServiceProvider serviceProvider) : base(serviceProvider)
 		{
 		}
 		#endregion

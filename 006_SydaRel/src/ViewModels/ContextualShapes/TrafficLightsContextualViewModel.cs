@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.ContextualShapes
 {
@@ -13,7 +14,7 @@ namespace SydaRel.ViewModels.ContextualShapes
     using SydaRel.ViewModels.ContextualShapes.Enums;
     using PuCommon.Model;
     using PuCommon.Model.Helpers;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Helpers;
 
     /// <summary>
@@ -82,7 +83,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private ImageSource TrafficLightCrossRoads { get; } = ResourcesManager.GetImageSource("Traffic_light_crossroads.png");
 
-        public TrafficLightsContextualViewModel(IServiceProviderPpt serviceProvider)
+        public TrafficLightsContextualViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }

@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using ZaltaVan.Model.CustomUI.Artefacts;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 
 namespace SydaRel.Views.Agenda
 {

@@ -2,9 +2,9 @@ using ZaltaVan.Views.Common;
 namespace SydaRel.Views.Clean
 {
     using System.Windows;
-    using PuCommon.Model.Resources;
+    using ZaltaVan.Model.Resources;
     using ViewModels.Clean;
-    using ZaltaVan.Model.CustomUI.Artefacts;
+    using ZaltaVan.Model.CustomUI.Artifacts;
     using ZaltaVan.Model.CustomUI.Interfaces.Support;
     using ZaltaVan.Views.Common;
 

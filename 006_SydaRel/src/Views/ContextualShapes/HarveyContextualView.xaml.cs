@@ -1,10 +1,11 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Interfaces.Services;
 using SydaRel.ViewModels.ContextualShapes;
 using SydaRel.Views;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Common;
 using Application=System.Windows.Application;
@@ -19,7 +20,7 @@ namespace SydaRel.Views.ContextualShapes
 
         private readonly HarveyContextualViewModel _viewModel;
 
-        public HarveyContextualView(Shape shape, IServiceProviderPpt serviceProvider)
+        public HarveyContextualView(Shape shape, IPuServiceProvider serviceProvider)
         {
             // ViewModelPpt is set first so the base Initialize(shape) can reach the view model for
             // this shape.

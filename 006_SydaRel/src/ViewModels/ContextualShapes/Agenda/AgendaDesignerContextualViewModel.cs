@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -13,7 +14,7 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using PuCommon.Model.Logging;
@@ -31,7 +32,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Agenda
         private CustomRelayCommand _numberFormatCommand;
         private CustomRelayCommand _applyFormatToAllCommand;
 
-        public AgendaDesignerContextualViewModel(IServiceProviderPpt serviceProvider)
+        public AgendaDesignerContextualViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }

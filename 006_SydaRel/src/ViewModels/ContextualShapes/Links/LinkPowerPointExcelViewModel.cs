@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
@@ -13,7 +14,7 @@ using SydaRel.Model.Interfaces.Services;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Resources;
+using ZaltaVan.Model.Resources;
 using PuCommon.Properties;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
@@ -42,7 +43,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
 
         #region Constructors
 
-        public LinkPowerPointExcelViewModel(IServiceProviderPpt serviceProvider)
+        public LinkPowerPointExcelViewModel(IPuServiceProvider serviceProvider)
             : base(serviceProvider)
         {
         }
