@@ -4,6 +4,7 @@ namespace SydaRel.Model.Interfaces
 
     using SydaRel.Model.Helpers;
     using SydaRel.Model.Interfaces.Services;
+    using ZaltaVan.Model.Interfaces.Services;
 
     #endregion
 

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Library;
 using ZaltaVan.ViewModels.Library;
@@ -15,7 +14,7 @@ namespace SydaRel.Model.Services
     {
         private readonly IOfficeInserter _officeInserter;
 
-        public OfficeInserterServicePpt(IPuServiceProvider serviceProvider, IOfficeInserterFactory inserterFactory)
+        public OfficeInserterServicePpt(ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProvider, IOfficeInserterFactory inserterFactory)
         {
             _officeInserter = inserterFactory.Create(serviceProvider);
         }
