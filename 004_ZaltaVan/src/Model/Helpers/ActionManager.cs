@@ -21,9 +21,13 @@ namespace ZaltaVan.Model.Helpers
 
         public abstract Microsoft.Office.Core.RibbonControlSize GetSize(string controlId);
 
-        protected abstract bool OnGalleryButtonClickBase();
+        /// <summary>
+        /// Gallery clicks shared by all ribbons; none at this level. Office action managers
+        /// override these.
+        /// </summary>
+        protected virtual bool OnGalleryButtonClickBase() => false;
 
-        protected abstract bool OnGalleryButtonClickBase(string controlId);
+        protected virtual bool OnGalleryButtonClickBase(string controlId) => false;
 
         /// <summary>
         /// Handles the button ids shared by all ribbons and returns false for any other id so the

@@ -41,6 +41,7 @@ namespace ZaltaVan.Model.Helpers
         protected const string COMPANY_TEMPLATES_AS_DEFAULT_LIBRARIES = "CompanyTemplatesAsDefaultLibraries";
 
         protected const string CONFIGURED_TEMPLATES = "ConfiguredTemplates";
+        protected const string COMPANY_TEMPLATES = "CompanyTemplates";
         protected const string LANGUAGE_SWITCHER = "LanguageSwitcher";
         #endregion
 
@@ -69,17 +70,34 @@ namespace ZaltaVan.Model.Helpers
 
         #region General user settings
 
-        public List<ConfiguredTemplates> ConfiguredTemplatesLibraries
+        public List<CategorizedTemplates> ConfiguredTemplatesLibraries
         {
             // Reads the configured template libraries from the stored text. If nothing valid is
             // stored, the default list is used.
-            get => TryGetList<ConfiguredTemplates>(GetUserSetting<PuStringSetting>(CONFIGURED_TEMPLATES));
+            get => TryGetList<CategorizedTemplates>(GetUserSetting<PuStringSetting>(CONFIGURED_TEMPLATES));
             set
             {
                 // Setting the list saves the whole settings file at once.
                 GetSetting<PuStringSetting>(CONFIGURED_TEMPLATES).Value = GetListToStr(value);
                 Serialize();
             }
+        }
+
+        public List<CategorizedTemplates> CompanyTemplatesLibraries
+        {
+            get => TryGetList<CategorizedTemplates>(GetUserSetting<PuStringSetting>(COMPANY_TEMPLATES));
+            set
+            {
+                GetSetting<PuStringSetting>(COMPANY_TEMPLATES).Value = GetListToStr(value);
+                Serialize();
+            }
+        }
+
+        /// <summary>
+        /// Pane widths that depend on the interface language; a manager with none keeps this.
+        /// </summary>
+        public virtual void ChangeDefaultPaneWidths(string languageCode)
+        {
         }
         #endregion
 
