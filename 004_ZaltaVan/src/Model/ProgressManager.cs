@@ -181,6 +181,11 @@ namespace ZaltaVan.Model
         /// When no dialog is open yet, this stops the pending timer so that a delayed Show
         /// scheduled earlier does not fire.
         /// </summary>
+        public static void Close()
+        {
+            Hide();
+        }
+
         public static void Hide(Window window = null)
         {
             try

@@ -12,6 +12,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Charts;
 using PuCommon.Model;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Interfaces;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Scientific;

@@ -19,6 +19,8 @@ namespace ZaltaVan.Model.Helpers
         public const string BLACK_COLOR_HEXA = "#000000";
         public const string WHITE_COLOR_HEXA = "#FFFFFF";
         public const string ZALTAVAN_BLUE_HEXA = "#002060";
+        public const string MAP_GRAY_HEXA = "#A9A9A9";
+        private const double MAX_SUB_COLOR_FACTOR = .8;
 
         /// <summary>
         /// A new Color is parsed on each access.
@@ -93,6 +95,38 @@ namespace ZaltaVan.Model.Helpers
         }
 
         public abstract List<PuColor> GetThemeColors();
+
+        public static PuColor BlackColor => new PuColor(BLACK_COLOR_HEXA);
+        public static PuColor WhiteColor => new PuColor(WHITE_COLOR_HEXA);
+
+        /// <summary>
+        /// The gray of map areas that hold no value (the Excel maps' default gray).
+        /// </summary>
+        public static PuColor MapGrayColor => new PuColor(MAP_GRAY_HEXA);
+
+        /// <summary>
+        /// A positive factor lightens the colour towards white by that share (.8 is Office's
+        /// "lighter 80%"); a negative one darkens it towards black (-.25 is "darker 25%").
+        /// </summary>
+        public static PuColor GetSubColor(PuColor color, float factor)
+        {
+            int Channel(byte c) => factor >= 0
+                ? (int)Math.Round(c + (255 - c) * factor)
+                : (int)Math.Round(c * (1 + factor));
+            return PuColor.CreateFromRgb(Channel(color.Color.R), Channel(color.Color.G), Channel(color.Color.B));
+        }
+
+        /// <summary>
+        /// The lightening factor of a value on the scale minValue..maxValue for GetSubColor: the
+        /// maximum keeps the full colour (0), the minimum gets the lightest tint (MAX_SUB_COLOR_FACTOR).
+        /// </summary>
+        public static float GetCorrectionFactorForSubColor(double minValue, double maxValue, double value)
+        {
+            if (maxValue <= minValue)
+                return 0F;
+            var position = Math.Max(0, Math.Min(1, (maxValue - value) / (maxValue - minValue)));
+            return (float)(position * MAX_SUB_COLOR_FACTOR);
+        }
 
         #endregion
     }

@@ -35,7 +35,7 @@ namespace PuCommon.Model
             colorFormat.RGB = puColor.Rgb;
             try
             {
-                var themeIndex = GetThemeColorIndex(puColor);
+                var themeIndex = GetThemeColor(puColor);
                 if (themeIndex != MsoThemeColorIndex.msoNotThemeColor)
                     colorFormat.ObjectThemeColor = themeIndex;
             }
@@ -50,7 +50,7 @@ namespace PuCommon.Model
             colorFormat.RGB = puColor.Rgb;
             try
             {
-                var themeIndex = GetThemeColorIndex(puColor);
+                var themeIndex = GetThemeColor(puColor);
                 if (themeIndex != MsoThemeColorIndex.msoNotThemeColor)
                     colorFormat.ObjectThemeColor = themeIndex;
             }
@@ -60,7 +60,52 @@ namespace PuCommon.Model
             }
         }
 
-        private MsoThemeColorIndex GetThemeColorIndex(PuColor puColor)
+        /// <summary>
+        /// Word's theme slots carry the same numbers as Office's, so the Office slot is cast.
+        /// </summary>
+        public virtual void SetColorWord(Microsoft.Office.Interop.Word.ColorFormat colorFormat, PuColor puColor)
+        {
+            colorFormat.RGB = puColor.Rgb;
+            try
+            {
+                var themeIndex = GetThemeColor(puColor);
+                if (themeIndex != MsoThemeColorIndex.msoNotThemeColor)
+                    colorFormat.ObjectThemeColor = (Microsoft.Office.Interop.Word.WdThemeColorIndex)themeIndex;
+            }
+            catch (Exception)
+            {
+                colorFormat.RGB = puColor.Rgb;
+            }
+        }
+
+        /// <summary>
+        /// For the colour formats Word hands out late-bound: a Word colour format gets its theme slot
+        /// as in SetColorWord, any other only the RGB.
+        /// </summary>
+        public void SetColorWordDynamic(dynamic colorFormat, PuColor puColor)
+        {
+            if (colorFormat is Microsoft.Office.Interop.Word.ColorFormat wordColorFormat)
+                SetColorWord(wordColorFormat, puColor);
+            else
+                colorFormat.RGB = puColor.Rgb;
+        }
+
+        public virtual void SetColorExcel(Microsoft.Office.Interop.Excel.ColorFormat colorFormat, PuColor puColor)
+        {
+            colorFormat.RGB = puColor.Rgb;
+            try
+            {
+                var themeIndex = GetThemeColor(puColor);
+                if (themeIndex != MsoThemeColorIndex.msoNotThemeColor)
+                    colorFormat.ObjectThemeColor = themeIndex;
+            }
+            catch (Exception)
+            {
+                colorFormat.RGB = puColor.Rgb;
+            }
+        }
+
+        public MsoThemeColorIndex GetThemeColor(PuColor puColor)
         {
             var hexa = puColor.HexaColor;
             if (hexa == ThemeColorAccent1.HexaColor) return MsoThemeColorIndex.msoThemeColorAccent1;

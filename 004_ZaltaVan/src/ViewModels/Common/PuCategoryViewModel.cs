@@ -1,3 +1,4 @@
+using System;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.Common;
@@ -18,11 +19,39 @@ namespace ZaltaVan.ViewModels.Common
             _puCategory = new PuCategory() {Name = categoryName};
         }
 
+        public PuCategoryViewModel(string categoryId, string categoryName, bool isFavorite)
+        {
+            _puCategory = new PuCategory(categoryId, categoryName);
+            _isFavorite = isFavorite;
+        }
+
         public PuCategoryViewModel()
         {
             _puCategory = new PuCategory();
         }
         private readonly PuCategory _puCategory;
+        private bool _isFavorite;
+        private EventHandler<PuCategoryViewModel> _isFavoriteChecked;
+
+        /// <summary>
+        /// The handler is told of each change of IsFavorite, with this category.
+        /// </summary>
+        public void Initialize(EventHandler<PuCategoryViewModel> isFavoriteChecked)
+        {
+            _isFavoriteChecked = isFavoriteChecked;
+        }
+
+        public bool IsFavorite
+        {
+            get { return _isFavorite; }
+            set
+            {
+                if (_isFavorite == value) return;
+                _isFavorite = value;
+                RaisePropertyChanged();
+                _isFavoriteChecked?.Invoke(this, this);
+            }
+        }
 
         /// <summary>
         /// One shared instance, so its IsChecked is shared by everyone who uses it.

@@ -15,6 +15,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZaltaVan.Model.Actions;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model;
 using PuCommon.Model.Email;
 using PuCommon.Model.Helpers;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace PuCommon.Model.Helpers
 {
@@ -8,6 +9,14 @@ namespace PuCommon.Model.Helpers
     /// </summary>
     public static class StringExtensions
     {
+        /// <summary>
+        /// A number as shown to the user (chart data labels), in the current culture.
+        /// </summary>
+        public static double ToDouble(this string value)
+        {
+            return double.Parse(value.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture);
+        }
+
         public static string ReplaceSpacesByHyphens(this string value)
         {
             return value.Replace(' ', '-');

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;

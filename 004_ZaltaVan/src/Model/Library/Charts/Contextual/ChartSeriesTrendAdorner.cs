@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Library.Charts.Settings;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
