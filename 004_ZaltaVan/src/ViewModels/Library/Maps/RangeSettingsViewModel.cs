@@ -66,7 +66,7 @@ namespace ZaltaVan.ViewModels.Library.Maps
             _rangesValueConverter = new DoubleToStringCurrentUICultureConverter();
             CoherentSolidColorBrush = new SolidColorBrush(Color.FromRgb(ColorHelper.ZaltaVanGray.R, ColorHelper.ZaltaVanGray.G,
                 ColorHelper.ZaltaVanGray.B));
-            InCoherentSolidColorBrush = new SolidColorBrush(Colors.Red);
+            InCoherentSolidColorBrush = new SolidColorBrush(System.Windows.Media.Colors.Red);
         }
         #endregion
 
