@@ -8,6 +8,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Colors.ColorPalette;
 using ZaltaVan.Views.Converters;
 using PuCommon.Model.Coloring;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
@@ -65,7 +66,7 @@ namespace ZaltaVan.ViewModels.Library.Maps
             _rangesValueConverter = new DoubleToStringCurrentUICultureConverter();
             CoherentSolidColorBrush = new SolidColorBrush(Color.FromRgb(ColorHelper.ZaltaVanGray.R, ColorHelper.ZaltaVanGray.G,
                 ColorHelper.ZaltaVanGray.B));
-            InCoherentSolidColorBrush = new SolidColorBrush(Colors.Red);
+            InCoherentSolidColorBrush = new SolidColorBrush(System.Windows.Media.Colors.Red);
         }
         #endregion
 
