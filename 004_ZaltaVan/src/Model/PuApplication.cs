@@ -23,11 +23,11 @@ namespace ZaltaVan.Model
         public abstract bool CanRibbonBeEnabled { get; }
 
         private OfficeVersionType _officeVersion;
-        public bool IsProtected { get; set; }
+        public virtual bool IsProtected { get; set; }
 
         public bool IsInSlideShow { get; set; }
 
-        public bool IsProtectedOrInSlideShow => IsInSlideShow || IsProtected;
+        public virtual bool IsProtectedOrInSlideShow => IsInSlideShow || IsProtected;
 
         /// <summary>
         /// Anything newer than Office2003 in the enum order counts as supporting this.
@@ -47,7 +47,7 @@ namespace ZaltaVan.Model
 
         public bool CanHaveBackstage => OfficeVersion > OfficeVersionType.Office2003;
 
-        public bool CanActivateRibbonTab => OfficeVersion > OfficeVersionType.Office2003;
+        public virtual bool CanActivateRibbonTab => OfficeVersion > OfficeVersionType.Office2003;
 
         public abstract bool IsInitialized { get; }
         public abstract RibbonConstants RibbonConstants { get; }
@@ -64,7 +64,7 @@ namespace ZaltaVan.Model
         /// parsed". For example, "16.0.4266" gives Office2016. Any unlisted major, including "13."
         /// or anything above "16.", falls back to Office2003. Unit tests always get Office2013.
         /// </summary>
-        public OfficeVersionType OfficeVersion
+        public virtual OfficeVersionType OfficeVersion
         {
             get
             {

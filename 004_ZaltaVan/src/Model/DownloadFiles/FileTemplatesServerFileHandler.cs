@@ -3,6 +3,7 @@ using System.Linq;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.DownloadFiles

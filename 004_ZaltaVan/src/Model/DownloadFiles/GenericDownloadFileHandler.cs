@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

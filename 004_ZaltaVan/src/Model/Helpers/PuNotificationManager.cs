@@ -48,5 +48,12 @@ namespace ZaltaVan.Model.Helpers {
 		public void CloseNotifications() {
 			NotificationManager.CloseNotifications();
 		}
+
+		/// <summary>
+		/// The static NotificationManager reads the application's state itself each time it shows a
+		/// notification and retries the held ones every 2 s, so a change needs no step here.
+		/// </summary>
+		public void ApplicationUiStateChanged(ApplicationUiState applicationUiState) {
+		}
 	}
 }

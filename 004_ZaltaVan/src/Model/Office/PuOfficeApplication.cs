@@ -13,6 +13,7 @@ using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Versions.Office;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Views;
 using Microsoft.Office.Tools;
 using Log;
 using ZaltaVan.Model.Services;
@@ -22,6 +23,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Properties;
 using PuCommon.Model.Applications;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace ZaltaVan.Model.Office
 {
@@ -43,7 +45,7 @@ namespace ZaltaVan.Model.Office
         }
 
 
-        public bool IsProtected
+        public override bool IsProtected
         {
             get { return _isProtected; }
             set
@@ -68,9 +70,9 @@ namespace ZaltaVan.Model.Office
         /// Virtual so a host with a slide show can also report the UI as unavailable while one
         /// runs.
         /// </summary>
-        public virtual bool IsProtectedOrInSlideShow => IsProtected;
+        public override bool IsProtectedOrInSlideShow => IsProtected;
 
-        public virtual bool CanSupportAutoScaleProperty => OfficeVersion >= OfficeVersionType.Premium;
+        public override bool CanSupportAutoScaleProperty => OfficeVersion >= OfficeVersionType.Office2007;
 
         /// <summary>
         /// The product version of the host executable, which OfficeVersion uses to classify the
@@ -78,25 +80,24 @@ namespace ZaltaVan.Model.Office
         /// </summary>
         public override string Version => FileVersionInfo.GetVersionInfo(Process.GetCurrentProcess().MainModule?.FileName).ProductVersion;
         public abstract bool ActiveOfficeObjectHasWindows { get; }
-        public CustomTaskPaneCollection CustomTaskPanes { get; set; }
 
         public abstract bool HasActiveWindow { get; }
 
-        public bool CanActivateRibbonTab => OfficeVersion > OfficeVersionType.Standard && ActiveOfficeObjectHasWindows;
+        public override bool CanActivateRibbonTab => OfficeVersion > OfficeVersionType.Office2003 && ActiveOfficeObjectHasWindows;
 
-        public OfficeVersionType OfficeVersion
+        public override OfficeVersionType OfficeVersion
         {
             get
             {
                 // Unit tests get a fixed edition without touching the host process.
                 if (ConstantsUnitTests.UNIT_TESTING)
                 {
-                    return OfficeVersionType.Professional;
+                    return OfficeVersionType.Office2013;
                 }
 
-                // Unknown acts as "not yet computed": the lookup runs once, and runs again on
-                // later reads only if it also returns Unknown.
-                if (_officeVersionType == OfficeVersionType.Unknown)
+                // Default acts as "not yet computed": the lookup runs once, and runs again on
+                // later reads only if it also returns Default.
+                if (_officeVersionType == OfficeVersionType.Default)
                 {
                     _officeVersionType = ServiceProvider.GetService<IOfficeVersionManager>().GetStrictOfficeVersionType(Version);
                 }
@@ -168,6 +169,19 @@ namespace ZaltaVan.Model.Office
         }
 
         #region IPuOfficeApplication Members
+
+        public string UpdatedVersion { get; set; }
+
+        /// <summary>
+        /// A server notification takes priority; without one, a random marketing notification is
+        /// shown instead.
+        /// </summary>
+        public void ShowNotificationFromServerOrMarketing(Notification serverNotification, IMarketingNotificationsProvider notificationsProvider)
+        {
+            var notificationToShow = serverNotification ?? notificationsProvider.GetRandomNotification();
+
+            ServiceProvider.GetService<INotificationManager>().AddNotification(notificationToShow, true);
+        }
 
         public void OnAddInShutdown()
         {

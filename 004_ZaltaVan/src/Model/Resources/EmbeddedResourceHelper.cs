@@ -26,5 +26,37 @@ namespace ZaltaVan.Model.Resources
                 }
             }
         }
+    
+        /// <summary>
+        /// Writes an embedded file of this library to filePath (a new temporary file when empty)
+        /// and returns that path, or null when the library holds no file of that name.
+        /// </summary>
+        public static string UnStreamAsFile(string resourceName, string filePath)
+        {
+            return UnStreamAsFile(typeof(EmbeddedResourceHelper).Assembly, resourceName, filePath);
+        }
+
+        public static string UnStreamAsFile(Assembly assembly, string resourceName, string filePath)
+        {
+            using (Stream stream = assembly.GetManifestResourceStream(resourceName))
+            {
+                if (stream == null)
+                {
+                    return null;
+                }
+
+                if (string.IsNullOrEmpty(filePath))
+                {
+                    filePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + Path.GetExtension(resourceName));
+                }
+
+                using (FileStream file = File.Create(filePath))
+                {
+                    stream.CopyTo(file);
+                }
+
+                return filePath;
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
+using ZaltaVan.Model.Notifications;
 
 namespace PuCommon.Model.Notifications
 {
@@ -22,5 +23,7 @@ namespace PuCommon.Model.Notifications
         StickyNotification TryGetStickyNotification(SerializedStickyNotification serializedStickyNotification);
 
         void CloseNotifications();
+
+        void ApplicationUiStateChanged(ApplicationUiState applicationUiState);
     }
 }
