@@ -9,6 +9,9 @@ using System.Linq;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Helpers;
 
 namespace ZaltaVan.Model.Documents
 {
@@ -107,14 +110,14 @@ namespace ZaltaVan.Model.Documents
       // every step so one failure never stops the others.
       void NotifyError(Exception error)
       {
-        LogHelper.Error(error, notifyUser: true);
+        LogHelper.Error(error, showMessage: true);
         notificationManager.AddNotification(
            new Notification(
                String.Format(
                  Translations.NOTIFICATION_TEXT_ZALTAVAN_TRIED_TO_MOVE_THE_LIBRARY_FILES_TO_A_MORE_SUITABLE_DESTINATION_BUT_THE_OPERATION_FAILED_COLON_X_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                    error.Message),
                Translations.NOTIFICATION_TITLE_ZALTAVAN_TRIED_TO_MOVE_THE_LIBRARY_FILES_TO_A_MORE_SUITABLE_DESTINATION_BUT_THE_OPERATION_FAILED_COLON_X_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-               NotificationType.Emergency),
+               NotificationType.Error),
            true);
       }
 
@@ -512,7 +515,7 @@ namespace ZaltaVan.Model.Documents
       }
       catch (Exception ex)
       {
-        LogHelper.Error(ex, notifyUser: true);
+        LogHelper.Error(ex, showMessage: true);
       }
 
 
