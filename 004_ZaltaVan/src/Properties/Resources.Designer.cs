@@ -55,5 +55,15 @@ namespace ZaltaVan.Properties {
                 return ResourceManager.GetString("MapWorkbookStyle", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] AsposeWarmup {
+            get {
+                object obj = ResourceManager.GetObject("AsposeWarmup", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Aspose;
+using ZaltaVan.Model.Excel.Aspose;
 using PuCommon.Model.Logging;
 using System;
 using System.IO;

@@ -435,8 +435,8 @@ namespace ZaltaVan.Model.Documents
       catch (Exception ex)
       {
         // Only this folder is skipped; its children have already been processed.
-        LogHelper.Error(ex, message: $"Moving: '{folderInfo.FullName}' to a new folder was unsuccessful. This is because onedrive has some sparse attributes stored in it. " +
-                                     "Please manually check out the selected folder in the finder window", notifyUser: true);
+        LogHelper.Error(ex, content: $"Moving: '{folderInfo.FullName}' to a new folder was unsuccessful. This is because onedrive has some sparse attributes stored in it. " +
+                                     "Please manually check out the selected folder in the finder window", showMessage: true);
       }
     }
 

@@ -100,5 +100,25 @@ namespace ZaltaVan.Model.Helpers
 
         }
 
+        /// <summary>
+        /// Copies the files of sourcePath into destinationPath (created when missing), and its
+        /// subfolders too when recursive; an existing file is replaced only when overwrite is set.
+        /// A missing source copies nothing.
+        /// </summary>
+        public static void CopyDirectory(string sourcePath, string destinationPath, bool recursive, bool overwrite)
+        {
+            DirectoryInfo source = new DirectoryInfo(sourcePath);
+            if (!source.Exists) return;
+            Directory.CreateDirectory(destinationPath);
+            foreach (FileInfo file in source.GetFiles())
+            {
+                string target = Path.Combine(destinationPath, file.Name);
+                if (overwrite || !File.Exists(target)) file.CopyTo(target, overwrite);
+            }
+            if (!recursive) return;
+            foreach (DirectoryInfo subfolder in source.GetDirectories())
+                CopyDirectory(subfolder.FullName, Path.Combine(destinationPath, subfolder.Name), recursive, overwrite);
+        }
+
     }
 }

@@ -58,5 +58,25 @@ namespace ZaltaVan.Model.Resources
                 return filePath;
             }
         }
+
+        /// <summary>
+        /// The bytes of an embedded file of this library, or an empty array when it holds no file of that name.
+        /// </summary>
+        public static byte[] GetBytes(string resourceName)
+        {
+            using (Stream stream = typeof(EmbeddedResourceHelper).Assembly.GetManifestResourceStream(resourceName))
+            {
+                if (stream == null)
+                {
+                    return new byte[0];
+                }
+
+                using (MemoryStream memory = new MemoryStream())
+                {
+                    stream.CopyTo(memory);
+                    return memory.ToArray();
+                }
+            }
+        }
     }
 }

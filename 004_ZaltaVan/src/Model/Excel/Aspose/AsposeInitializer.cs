@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using ZaltaVan.Properties;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
+using PuCommon.Model.Logging;
 
 namespace ZaltaVan.Model.Excel.Aspose
 {
@@ -27,13 +28,23 @@ namespace ZaltaVan.Model.Excel.Aspose
             }
         }
 
+        /// <summary>
+        /// The Cells warm-up as a task; its errors are logged inside Warmup.
+        /// </summary>
+        public static Task WarmupCellsAsync() => Task.Run(Warmup);
+
+        /// <summary>
+        /// No Slides rendering exists in this library to run ahead of time, so there is nothing to warm up.
+        /// </summary>
+        public static Task WarmupSlidesAsync() => Task.CompletedTask;
+
         private static void Warmup()
         {
             // A new GUID name keeps concurrent warmups from colliding on the output file.
             string imageFilePath = ApplicationPaths.GetAvailableOutputFilePath(Helper.GetNewGuid(), ASPOSE_IMAGE_FILE_EXTENSION);
             try
             {
-                using (var asposeFileMemoryStream = new MemoryStream(Resources.AsposeWarmup))
+                using (var asposeFileMemoryStream = new MemoryStream(Properties.Resources.AsposeWarmup))
                 {
                     var asposeImageCreator = new AsposeToEmfImageWorkbookExporter(new global::Aspose.Cells.Workbook(asposeFileMemoryStream));
 
