@@ -116,13 +116,6 @@ namespace ZaltaVan.Model.UserSettings
         public PuUserSetting<PuDirectorySetting> SettingZaltaVanParentDirectory => GetUserSetting<PuDirectorySetting>(ZALTAVAN_PARENT_DIRECTORY);
         public PuUserSetting<PuDirectorySetting> SettingPowerUserParentDirectory => SettingZaltaVanParentDirectory;
 
-        /// <summary>
-        /// This manager has no pane widths of its own.
-        /// </summary>
-        public void ChangeDefaultPaneWidths(string languageCode)
-        {
-        }
-
         #endregion
 
         #region Base manager
