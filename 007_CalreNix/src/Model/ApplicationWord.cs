@@ -17,6 +17,18 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.CustomUI.Artifacts;
+using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
+using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
+using ZaltaVan.Model.Helpers;
+using CalreNix.Model.UserSettings;
+using PuCommon.Model.Localization;
+using ZaltaVan.Model.Notifications;
+using PuTranslations.Properties;
 using System.Runtime.InteropServices;
 using System.Windows;
 
@@ -27,6 +39,11 @@ namespace CalreNix.Model
 		private readonly EventsWord _eventsWord;
 		private IFileTemplatesManager _fileTemplatesManager;
 		private bool _disposedValue;
+		private PuCustomUiControls _customUiControls;
+		private CustomUiCreator _customUiCreator;
+		private OfficeFontHelper _officeFontHelper;
+		private List<NotificationImpl> _hintNotifications;
+		private List<NotificationImpl> _freeVersionNotifications;
 
 		public IApplicationWord Application_Word { get; }
 
@@ -40,12 +57,40 @@ namespace CalreNix.Model
 			_eventsWord = new EventsWord(serviceProvider, this, customUiUpdater, officeSynchronization);
 		}
 
-		public void Initialize(IFileTemplatesManager fileTemplatesManager)
+		public void Initialize(IFileTemplatesManager fileTemplatesManager, PuCustomUiControls customUiControls, CustomUiCreator customUiCreator)
 		{
 			// Must be called before add-in shutdown, which uses the manager without a null check.
 			PuContract.RequiresNotNull(PuContract.CheckParam(fileTemplatesManager, nameof(fileTemplatesManager)));
 			_fileTemplatesManager = fileTemplatesManager;
+			_customUiControls = customUiControls;
+			_customUiCreator = customUiCreator;
 		}
+
+		public override bool IsInitialized => Application_Word != null;
+
+		// The ribbon, backstage and context-menu controls and the helpers are the ones the add-in built
+		// and handed to the custom UI and the globals.
+		public override RibbonConstants RibbonConstants => (RibbonConstants)_customUiControls.RibbonConstants;
+
+		public override BackstageConstants BackstageConstants => (BackstageConstants)_customUiControls.BackstageConstants;
+
+		public override ContextMenusConstants ContextMenusConstants => (ContextMenusConstants)_customUiControls.ContextMenuConstants;
+
+		public override CustomUiCreator CustomUiCreator => _customUiCreator;
+
+		public override ColorHelper ColorHelper => OfficeGlobals.Instance.ColorHelper;
+
+		public override FontHelper FontHelper => _officeFontHelper ?? (_officeFontHelper = new OfficeFontHelperWord());
+
+		public override ActionManager ActionManager => (ActionManager)OfficeGlobals.Instance.ActionManager;
+
+		public override LanguageManager LanguageManager => OfficeGlobals.Instance.LanguageManager;
+
+		public override UserSettingsManager UserSettingsManager => (UserSettingsManager)ServiceProvider.GetService<IUserSettingsManagerWord>();
+
+		public override IOfficeEvents OfficeEvents => _eventsWord;
+
+		public override string Version => Application_Word.Build;
 
 		public override bool HasActiveOfficeObject
 		{
@@ -143,6 +188,32 @@ namespace CalreNix.Model
 				}
 			}
 		}
+
+		#region Hint & Blog & FreeVersion Notifications
+
+		protected override List<NotificationImpl> HintNotifications => _hintNotifications ?? (_hintNotifications = GetCommonNotifications());
+
+		/// <summary>
+		/// Rebuilt on every read, unlike the hint and free-version lists, so each call yields new
+		/// notification objects.
+		/// </summary>
+		protected override List<NotificationImpl> BlogNotifications => new List<NotificationImpl>
+		{
+			BlogNotificationFactory(Translations.HINT_NOTIFICATION_CLICK_HERE_TO_DISCOVER_10_HIDDEN_FEATURES_AND_TRICKS_FOR_MICROSOFT_WORD,
+									new PuCommon.Model.Notifications.Actions.NotificationAction(() => Process.Start("https://www.office-tips.example/post/2019/06/10/10-Hidden-Features-and-Tricks-of-Microsoft-Word"))),
+			BlogNotificationFactory(Translations.HINT_NOTIFICATION_CLICK_HERE_TO_LEARN_ALL_THE_BEST_KEYBOARD_SHORTCUTS_FOR_MICROSOFT_WORD,
+									new PuCommon.Model.Notifications.Actions.NotificationAction(() => Process.Start("https://www.office-tips.example/post/2019/04/26/Best-Keyboard-shortcuts-for-Microsoft-Word"))),
+		};
+
+		// Copies the common notifications into a new list once, so additions made here do not alter
+		// the list returned by the base method.
+		protected override List<NotificationImpl> FreeVersionNotifications => _freeVersionNotifications ?? (_freeVersionNotifications = new List<NotificationImpl>(GetCommonNotifications()));
+
+		// Roughly one call in three qualifies, and only if the user allows hints; the debug flag
+		// bypasses both conditions.
+		protected override bool CanShowHintNotification => ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_SERVER_NOTIF || Helper.IsRandomOneOf(3) && ServiceProvider.GetService<IUserSettingsManagerWord>().CanShowNotificationsAtStartup;
+
+		#endregion
 
 		protected override void AddInShutdown()
 		{

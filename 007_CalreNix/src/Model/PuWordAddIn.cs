@@ -112,7 +112,7 @@ namespace CalreNix.Model
 
             CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable);
 
-            calreNix.Initialize(_fileTemplatesManager);
+            calreNix.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator);
 
             // Initialize the list of template files and directories from the Server
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
@@ -166,7 +166,7 @@ namespace CalreNix.Model
         {
             // The debug flag always wins; otherwise notifications show only when the random check
             // passes, about one startup in three, and the user setting allows them.
-            return ConstantsForDebug.ForDebugAlwaysGetServerNotification || Helper.IsRandomOneOf(randomValue: 3) && _serviceProvider.GetService<IUserSettingsManagerWord>().CanShowNotificationsAtStartup;
+            return ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_SERVER_NOTIF || Helper.IsRandomOneOf(randomValue: 3) && _serviceProvider.GetService<IUserSettingsManagerWord>().CanShowNotificationsAtStartup;
         }
 
         public void AddInStartup(Microsoft.Office.Tools.CustomTaskPaneCollection customTaskPanes, Microsoft.Office.Interop.Word.Application application)

@@ -218,7 +218,7 @@ namespace CalreNix.Model.COM
         {
             // Each axis is read only after the chart's indexer reports it exists, so charts
             // without that axis skip the lookup.
-            if ((bool)_chart[Excel.XlAxisType.xlCategory])
+            if ((bool)_chart[Excel.XlAxisType.xlCategory, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary);
                 // Reading CategoryType can throw on axes that do not support it; the exception is
@@ -230,7 +230,7 @@ namespace CalreNix.Model.COM
                 catch (Exception) { }
             }
 
-            if ((bool)_chart[Excel.XlAxisType.xlSeriesAxis])
+            if ((bool)_chart[Excel.XlAxisType.xlSeriesAxis, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlSeriesAxis, Excel.XlAxisGroup.xlPrimary);
                 try
@@ -240,7 +240,7 @@ namespace CalreNix.Model.COM
                 catch (Exception) { }
             }
 
-            if ((bool)_chart[Excel.XlAxisType.xlValue])
+            if ((bool)_chart[Excel.XlAxisType.xlValue, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary);
                 try

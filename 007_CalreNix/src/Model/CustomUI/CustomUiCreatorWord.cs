@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -34,7 +36,7 @@ namespace CalreNix.Model.CustomUI
 
             // Backstage and context-menu elements exist only in the Office 2010 customUI schema,
             // so Office 2007 gets the ribbon alone.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2010)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2010)
             {
                 IControlContainer backstage = (new BackstageCreatorWord(_fileTemplatesManager, _customUiControls.BackstageConstants)).GetArtifact(PuArtifactsManager.BackstageArtifact);
                 customUi.AddChildren(backstage);

@@ -16,6 +16,8 @@ using PuCommon.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
 using PuTranslations.Properties;
 using Microsoft.Office.Interop.Word;
 
@@ -37,6 +39,15 @@ namespace CalreNix.Model.FileTemplates
         #endregion //Constructeur
 
         #region Propriétés/Attributs/Constantes
+
+        private readonly IApplicationWord _applicationWord;
+        private readonly IFileTemplatesSettings _fileTemplatesSettings;
+
+        /// <summary>
+        /// The default template staged in the temp folder this session, copied over Normal.dotm once
+        /// Word is closed.
+        /// </summary>
+        private string _tempDefaultTemplatePath;
 
         /// <summary>
         /// Height in pixels of generated preview images. The same value is returned by
@@ -134,7 +145,7 @@ namespace CalreNix.Model.FileTemplates
                 if (_tempDefaultTemplatePath != null && File.Exists(_tempDefaultTemplatePath))
                     File.Delete(_tempDefaultTemplatePath);
 
-                _tempDefaultTemplatePath = TempFileHelper.GetTempFile(".dotm", 5);
+                _tempDefaultTemplatePath = TempFileHelper.GetTempFile(".dotm");
 
                 // SaveAs needs a free path, so a leftover file with the generated name is deleted
                 // first.

@@ -100,7 +100,7 @@ namespace CalreNix.Model.Helpers
         {
             // Collapsing the selection to its end clears any shape selection without moving the
             // content.
-            ConstantsWord.Instance.Application.Selection.EndOf();
+            ((Microsoft.Office.Interop.Word.Selection)ConstantsWord.Instance.Application.Selection).EndOf();
         }
 
         /// <summary>

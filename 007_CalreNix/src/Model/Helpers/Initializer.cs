@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.IO;
 using ZaltaVan.Model.UserSettings;
@@ -11,17 +12,17 @@ namespace CalreNix.Model.Helpers
     {
         internal static void Initialize()
         {
-            PuCommon.Model.Enums.LogLevel logLevel;
+            PuCommon.Model.Logging.LogLevel logLevel;
             // The setting is matched to the log level enum by name. Any name with no match falls
             // back to Information.
             if (!System.Enum.TryParse(UserSettingsManagerPu.Instance.LogLevelType.ToString(), out logLevel))
-            { logLevel = PuCommon.Model.Enums.LogLevel.Information; }
+            { logLevel = PuCommon.Model.Logging.LogLevel.INFORMATION; }
 
             PuCommon.Model.Logging.LogHelper.Initialize(logLevel, PuCommon.Model.Helpers.VersionManager.CurrentVersion);
             PuCommon.Model.Logging.LogHelper.Information($"Office version: {OfficeGlobals.Instance.PuOfficeApplication.Version} ({OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion})");
             PuCommon.Model.Logging.LogHelper.Information("Content folder: " + ApplicationPaths.DocumentsFolderPath);
             // This comes after logger initialization so that its outcome can be logged.
-            ZaltaVan.Model.PuOfficeApplication.CheckVersion();
+            ((ZaltaVan.Model.PuApplication)OfficeGlobals.Instance.PuOfficeApplication).CheckVersion();
         }
     }
 }

@@ -1,5 +1,6 @@
 #region
 
+using ZaltaVan.Model.Office;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +37,11 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
     private new readonly IPuServiceProvider _serviceProviderWord;
     private readonly IUserSettingsManagerWord _userSettingsWord;
     private readonly IMessenger _messenger;
+
+    /// <summary>
+    /// The task panes of each open document, by pane type.
+    /// </summary>
+    private Dictionary<IDocumentWord, Dictionary<TaskPaneEnum, TaskPaneObjectWord>> TaskPaneStorage { get; set; }
 
     public TaskPaneManagerWord(IPuServiceProvider serviceProviderWord, ICustomUiUpdater customUiUpdater) : base(customUiUpdater)
     {

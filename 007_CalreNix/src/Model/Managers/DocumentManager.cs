@@ -110,7 +110,7 @@ namespace CalreNix.Model.Managers
         public override void UnSelectShapes()
         {
             // Collapses the selection to its end, so any selected shapes become unselected.
-            ConstantsWord.Instance.Application.Selection.EndOf();
+            ((Microsoft.Office.Interop.Word.Selection)ConstantsWord.Instance.Application.Selection).EndOf();
         }
 
         internal List<IOfficeShape> GetSelectedShapes()

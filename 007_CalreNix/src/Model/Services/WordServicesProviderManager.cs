@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.Helpers;

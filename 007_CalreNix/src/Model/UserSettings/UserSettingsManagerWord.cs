@@ -1,3 +1,5 @@
+using ZaltaVan.Model.FileTemplates;
+using PuCommon.Model.Localization;
 using ZaltaVan.Model.UserSettings;
 using System;
 using System.Linq;

@@ -305,7 +305,7 @@ namespace CalreNix.ViewModels.Library
 
 		protected override void InsertAsDestinationTheme()
 		{
-			ConstantsWord.Instance.Application.Selection.Paste();
+			((Microsoft.Office.Interop.Word.Selection)ConstantsWord.Instance.Application.Selection).Paste();
 		}
 
 		protected override void InsertWithSourceFormatting()

@@ -16,7 +16,7 @@ namespace CalreNix.Model.CustomUI.Backstage
         private readonly IFileTemplatesManager _fileTemplatesManager;
 
         public BackstageCreatorWord(IFileTemplatesManager fileTemplatesManager,
-            CustomUiConstants backstageConstants) : base(backstageConstants)
+            CustomUiControlsBuilder backstageConstants) : base(backstageConstants)
         {
             _fileTemplatesManager = fileTemplatesManager;
         }

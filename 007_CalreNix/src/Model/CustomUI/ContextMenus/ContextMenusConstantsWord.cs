@@ -1,3 +1,4 @@
+using PuCommon.Model.Localization;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Word;

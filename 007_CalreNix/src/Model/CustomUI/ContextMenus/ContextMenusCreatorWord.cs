@@ -14,7 +14,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
     /// </summary>
     class ContextMenusCreatorWord : ContextMenusCreator
     {
-        public ContextMenusCreatorWord(CustomUiConstants contextMenuConstants) : base(contextMenuConstants)
+        public ContextMenusCreatorWord(CustomUiControlsBuilder contextMenuConstants) : base(contextMenuConstants)
         {
         }
 

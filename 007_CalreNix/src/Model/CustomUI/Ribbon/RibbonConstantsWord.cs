@@ -1,3 +1,4 @@
+using CalreNix.Model.Actions;
 using System.Collections.Generic;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;

@@ -13,7 +13,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
     /// </summary>
     internal class RibbonCreatorWord : RibbonCreator
     {
-        public RibbonCreatorWord(CustomUiConstants ribbonConstants) : base(ribbonConstants)
+        public RibbonCreatorWord(CustomUiControlsBuilder ribbonConstants) : base(ribbonConstants)
         {
         }
 

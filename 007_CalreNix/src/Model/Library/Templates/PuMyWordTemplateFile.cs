@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Helpers;
 using System.IO;
 

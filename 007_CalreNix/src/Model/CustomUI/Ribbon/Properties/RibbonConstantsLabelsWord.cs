@@ -1,3 +1,4 @@
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PuCommon.Model;
