@@ -6,6 +6,11 @@ using ZaltaVan.Model.OfficeTheme;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Versions.Office;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Download;
+using CalreNix.Model.Helpers;
+using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using PuCommon.Model;
@@ -72,7 +77,7 @@ namespace CalreNix.Model
         {
             var applicationWord = OfficeApplicationHandlerFactory.CreateApplicationWord(application);
 
-            _actionRegister = new PuActionRegister(UserSettingsManagerPu.Instance);
+            _actionRegister = new PuActionRegister();
 
             _serviceProvider = new WordServicesProviderManager(new ScopeIdentifierByActiveDocumentFullName(), applicationWord, _actionRegister, _actionRegister, CustomUi.CustomUiUpdater, OfficeSynchronization);
             // Startup stops here if the provider does not supply a Word application, because
@@ -90,16 +95,19 @@ namespace CalreNix.Model
             OfficeGlobals.Instance.LanguageManager = new CalreNix.Model.Helpers.OfficeLanguageManagerWord(CustomUi.CustomUiUpdater, _applicationUserSettings, _serviceProvider.GetService<IMessenger>());
             OfficeGlobals.Instance.ColorHelper = new CalreNix.Model.Helpers.OfficeColorHelperWord();
 
-            LicenseManager.Instance.Initialize(_applicationUserSettings);
+            var versionManager = _serviceProvider.GetService<IVersionManager>();
+            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
+            // The Word add-in's services hold no email service.
+            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, notificationManager, null);
 
-            string powerUserTempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            string powerUserTempFolderPath = ZaltaVan.Model.Files.ZaltaVanFoldersProviders.GetTempFolderPath();
             // Both log files live in the temp folder; one holds the current session and the other
             // the previous session.
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Word.txt"), Path.Combine(powerUserTempFolderPath, "Log_Word_previous_session.txt"));
+            ApplicationPaths.Initialize(ZaltaVan.Model.Files.ZaltaVanFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Word.txt"), Path.Combine(powerUserTempFolderPath, "Log_Word_previous_session.txt"));
 
-            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), applicationWord, _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
+            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath, ApplicationPaths.DocumentsFolderPath, Path.Combine(ApplicationPaths.DocumentsFolderPath, "Themes", OfficeGlobals.WORD_PREVIEWS_FOLDER_NAME)), applicationWord, _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
 
-            OfficeVersionType officeVersion = OfficeVersionManager.Instance.GetStrictOfficeVersionType(calreNix.Version);
+            OfficeVersionType officeVersion = _serviceProvider.GetService<IOfficeVersionManager>().GetStrictOfficeVersionType(calreNix.Version);
 
             _customUiControls = new PuCustomUiControls(new RibbonConstantsWord(_serviceProvider), BackstageConstantsFactory.CreateBackstageConstants(_fileTemplatesManager, officeVersion), new ContextMenusConstantsWord(_serviceProvider));
             _officeActionManager = new OfficeActionManagerWord(_serviceProvider, _fileTemplatesManager, _customUiControls, this.CustomUi.CustomUiUpdater);
@@ -110,7 +118,9 @@ namespace CalreNix.Model
             // manager is initialized earlier.
             var ribbonActivatable = new RibbonTabActivatable(LicenseManager.Instance, calreNix);
 
-            CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable);
+            CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable, _officeActionManager, UserSettingsManagerPu.Instance,
+                _serviceProvider.GetService<IInstallationService>(), _serviceProvider.GetService<IDownloadFilesService>(), versionManager,
+                notificationManager, null, _serviceProvider.GetService<IScopedMessengerProvider>());
 
             calreNix.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator);
 
@@ -122,7 +132,6 @@ namespace CalreNix.Model
             // through OnNext.
             _unsubscriber = watcher.Subscribe(this);
 
-            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
             // The UI is marked ready only after the custom UI and theme watcher are in place.
             notificationManager.ApplicationUiStateChanged(ApplicationUiState.Ready);
             notificationManager.SetApplicationWindowState(calreNix);

@@ -5,6 +5,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Views.CommandCenter;
 using System;
 using System.Collections.Generic;

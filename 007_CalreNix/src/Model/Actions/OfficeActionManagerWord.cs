@@ -10,6 +10,8 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Notifications;
 using CalreNix.Model.Library.Icons;
 using PuCommon.Model;
 using PuCommon.Model.Actions;

@@ -6,6 +6,12 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Versions.PU;
+using ZaltaVan.Model.Versions.Office;
+using ZaltaVan.Model.Installer;
+using ZaltaVan.Model.DownloadFiles;
+using ZaltaVan.Model.Download;
+using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.UserSettings;
 using CalreNix.Model.Factories;
 using CalreNix.Model.Helpers;
@@ -64,6 +70,12 @@ namespace CalreNix.Model.Services
             serviceCollection.AddSingleton<IUserSettingsManager>(userSettingsManagerWord);
             serviceCollection.AddSingleton<IUserSettingsManagerPu>(UserSettingsManagerPu.Instance);
             serviceCollection.AddSingleton<IShortcutSettingsRegister>(new ShortcutSettingsRegister("word.", OfficeGlobals.Instance.ShortcutSettingsFile));
+            // What the licence and the custom UI are initialized with.
+            serviceCollection.AddSingleton<IVersionManager, VersionManager>();
+            serviceCollection.AddSingleton<IOfficeVersionManager, OfficeVersionManager>();
+            serviceCollection.AddSingleton<IInstallationService, InstallationService>();
+            serviceCollection.AddSingleton<IDownloadFilesService, DownloadFilesService>();
+            serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
 
             _serviceProvider = serviceCollection.BuildServiceProvider();
             _serviceScopeDictionary = new Dictionary<string, IServiceScope>();
@@ -103,7 +115,7 @@ namespace CalreNix.Model.Services
             _serviceScopeDictionary.Remove(oldId);
         }
 
-        T? IPuServiceProvider.GetService<T>() where T : class
+        public T? GetService<T>() where T : class
         {
             // Scope is chosen by the active document at call time, so results depend on which
             // window has focus.
