@@ -11,6 +11,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Download;
 using CalreNix.Model.Helpers;
 using PuCommon.Model.Versions.Office.PU;
+using PuCommon.Model.Email;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using PuCommon.Model;
@@ -97,8 +98,8 @@ namespace CalreNix.Model
 
             var versionManager = _serviceProvider.GetService<IVersionManager>();
             var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
-            // The Word add-in's services hold no email service.
-            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, notificationManager, null);
+            var emailService = _serviceProvider.GetService<IEmailService>();
+            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, notificationManager, emailService);
 
             string powerUserTempFolderPath = ZaltaVan.Model.Files.ZaltaVanFoldersProviders.GetTempFolderPath();
             // Both log files live in the temp folder; one holds the current session and the other
@@ -120,7 +121,7 @@ namespace CalreNix.Model
 
             CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable, _officeActionManager, UserSettingsManagerPu.Instance,
                 _serviceProvider.GetService<IInstallationService>(), _serviceProvider.GetService<IDownloadFilesService>(), versionManager,
-                notificationManager, null, _serviceProvider.GetService<IScopedMessengerProvider>());
+                notificationManager, emailService, _serviceProvider.GetService<IScopedMessengerProvider>());
 
             calreNix.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator);
 

@@ -12,6 +12,7 @@ using ZaltaVan.Model.Installer;
 using ZaltaVan.Model.DownloadFiles;
 using ZaltaVan.Model.Download;
 using PuCommon.Model.Versions.Office.PU;
+using PuCommon.Model.Email;
 using ZaltaVan.Model.UserSettings;
 using CalreNix.Model.Factories;
 using CalreNix.Model.Helpers;
@@ -76,6 +77,7 @@ namespace CalreNix.Model.Services
             serviceCollection.AddSingleton<IInstallationService, InstallationService>();
             serviceCollection.AddSingleton<IDownloadFilesService, DownloadFilesService>();
             serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
+            serviceCollection.AddSingleton<IEmailService, EmailService>();
 
             _serviceProvider = serviceCollection.BuildServiceProvider();
             _serviceScopeDictionary = new Dictionary<string, IServiceScope>();

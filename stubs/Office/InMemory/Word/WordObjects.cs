@@ -42,6 +42,8 @@ namespace OfficeStandIn.Word
         public override WD.Window ActiveWindow => Active?.WordWindowObject;
 
         public override WD.Selection Selection => Active?.WordSelectionObject;
+
+        public override string Build => "16.0.0.0";
     }
 
     public class DocumentsObject : DocumentsBase
