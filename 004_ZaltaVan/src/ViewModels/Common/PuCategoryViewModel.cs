@@ -25,6 +25,11 @@ namespace ZaltaVan.ViewModels.Common
             _isFavorite = isFavorite;
         }
 
+        public PuCategoryViewModel(string categoryId, string categoryName, bool isFavorite, string imagePath) : this(categoryId, categoryName, isFavorite)
+        {
+            ImagePath = imagePath;
+        }
+
         public PuCategoryViewModel()
         {
             _puCategory = new PuCategory();
@@ -68,6 +73,11 @@ namespace ZaltaVan.ViewModels.Common
             get { return _puCategory.Name; }
             set { _puCategory.Name = value; }
         }
+
+        /// <summary>
+        /// Icon shown on the category's tab.
+        /// </summary>
+        public string ImagePath { get; set; }
 
         public bool IsChecked
         {

@@ -17,6 +17,8 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Common;
 
@@ -325,7 +327,7 @@ namespace ZaltaVan.ViewModels.Library.Charts
             get
             {
                 // Only Excel hosts allow switching between source and destination formatting.
-                return OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication == PuOfficeComWrapper.Office.OfficeApplication.Excel;
+                return OfficeGlobals.Instance.PuOfficeApplication.OfficeApplication == OfficeApplication.Excel;
             }
         }
 

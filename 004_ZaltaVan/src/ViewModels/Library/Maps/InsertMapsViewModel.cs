@@ -7,6 +7,8 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using PuTranslations.Properties;
 using System;
