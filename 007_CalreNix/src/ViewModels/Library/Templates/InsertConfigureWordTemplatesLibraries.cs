@@ -11,6 +11,9 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Images;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -61,7 +64,7 @@ namespace CalreNix.ViewModels.Library.Templates
 
                 var configuredTemplates = _userSettings.ConfiguredTemplatesLibraries;
 
-                var categorizedTemplates = new CategorizedTemplates(openFileDialog.FileName);
+                var categorizedTemplates = new CategorizedTemplates(openFileDialog.FileName, System.DateTime.Now);
 
                 // Duplicate check is an exact, case-sensitive string match on the path, so the
                 // same file under a different casing is not caught.

@@ -1,6 +1,5 @@
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Interfaces;
-using CalreNix.Model.Library.Templates;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;

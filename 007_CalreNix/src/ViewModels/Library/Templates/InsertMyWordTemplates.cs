@@ -13,6 +13,7 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Images;
+using ZaltaVan.ViewModels.Images;
 
 namespace CalreNix.ViewModels.Library.Templates
 {
@@ -22,7 +23,7 @@ namespace CalreNix.ViewModels.Library.Templates
   /// </summary>
   public class InsertMyWordTemplates : InsertWordTemplatesImpl
   {
-    public override List<IPuImageViewModel> Images { get; set; } = new List<IPuImageViewModel>();
+    public override List<PuImageBaseViewModel> Images { get; set; } = new List<PuImageBaseViewModel>();
     protected List<PuMyWordTemplateFile> MyWordTemplates = null;
     public InsertMyWordTemplates() { }
 

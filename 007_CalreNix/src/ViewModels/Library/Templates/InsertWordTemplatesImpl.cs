@@ -3,7 +3,6 @@ using System.Diagnostics.Eventing.Reader;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.Interfaces;
 using CalreNix.Model.Interfaces.Services;
-using CalreNix.Model.Library.Templates;
 using System.IO;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Library.Templates;
