@@ -9,6 +9,9 @@ using CalreNix.Model.Actions;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using PuTranslations.Properties;
 using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using PuCommon.Model.Notifications.Actions;
+using ZaltaVan.Model.Helpers;
 
 namespace CalreNix.Model.Notifications
 {
@@ -54,6 +57,14 @@ namespace CalreNix.Model.Notifications
         }
 
         /// <summary>
+        /// A blog link with its own address, split by licence as the base's factory does.
+        /// </summary>
+        private static NotificationImpl BlogNotificationFactory(string message, NotificationAction action)
+        {
+            return LicenseManager.Instance.IsValidLicense ? new HintNotification(message, action) : new FreeVersionNotification(message, action);
+        }
+
+        /// <summary>
         /// Hint for custom shortcuts; its icon is the Command Center button's image, and its action
         /// opens the Command Center.
         /// </summary>
@@ -61,8 +72,8 @@ namespace CalreNix.Model.Notifications
         {
             return new List<NotificationImpl>()
             {
-                new HintNotification(Translations.HINT_NOTIFICATION_CUSTOMIZE_KEYBOARD_SHORTCUTS_COLON_DID_YOU_KNOW_YOU_CAN_CREATE_CUSTOM_KEYBOARD_SHORTCUTS_WITH_POWER_USER_CLICK_THE_COMMAND_CENTER_AT_THE_TOP_LEFT_OF_THE_RIBBON, _customUiControls.GetControlImageName("btnCommandCenter"),
-                () => ActionsWord.OpenCommandCenter(_customUiControls,_customUiUpdater,_serviceProvider))
+                // The Command Center button itself: its image is shown, and a click runs its action.
+                new HintNotification(Translations.HINT_NOTIFICATION_CUSTOMIZE_KEYBOARD_SHORTCUTS_COLON_DID_YOU_KNOW_YOU_CAN_CREATE_CUSTOM_KEYBOARD_SHORTCUTS_WITH_POWER_USER_CLICK_THE_COMMAND_CENTER_AT_THE_TOP_LEFT_OF_THE_RIBBON, _customUiControls.GetCustomUiControl<ISupportImage>("btnCommandCenter"))
             };
         }
     }
