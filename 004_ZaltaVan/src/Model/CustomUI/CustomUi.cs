@@ -7,8 +7,7 @@ namespace ZaltaVan.Model.CustomUI
     public const string NAME = "customUI";
     public CustomUi()
     {
-      // Name differs in case from the NAME constant; both values are kept as written.
-      Name = "customUi";
+      Name = NAME;
     }
 
     public string LoadImage { get; set; }

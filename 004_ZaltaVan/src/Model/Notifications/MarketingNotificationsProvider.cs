@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using ZaltaVan.Model.License;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Notifications.Actions;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Scientific;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
@@ -62,7 +64,7 @@ namespace ZaltaVan.Model.Notifications
 
         protected static NotificationImpl BlogNotificationFactory(string message, string blogPostPage)
         {
-            Action action = () => Process.Start(GetBlogPostUrl(blogPostPage));
+            NotificationAction action = () => Process.Start(GetBlogPostUrl(blogPostPage));
 
             // The license is checked when the notification is built, not when it is shown or
             // clicked.

@@ -11,6 +11,11 @@ namespace ZaltaVan.Model.CustomUI.Controls
         ISupportGetLabel, ISupportLabel, ISupportOnAction,
         ISupportImage, ISupportGetImage, ISupportKeytip, ISupportGetEnabled
     {
+        public Button()
+        {
+            Name = "button";
+        }
+
         #region ISupportGetEnabled
 
         public Func<bool> GetEnabled { get; set; }

@@ -12,6 +12,11 @@ namespace ZaltaVan.Model.CustomUI.Controls
         ISupportGetDescription, ISupportGetEnabled, ISupportGetLabel, ISupportGetScreentip, ISupportGetSupertip,
         ISupportGetImage, ISupportKeytip
     {
+        public DynamicMenu()
+        {
+            Name = "dynamicMenu";
+        }
+
         #region GetContent
 
         /// <summary>

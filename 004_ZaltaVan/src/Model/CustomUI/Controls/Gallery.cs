@@ -11,6 +11,11 @@ namespace ZaltaVan.Model.CustomUI.Controls
         ISupportOnAction, ISupportGetVisible, ISupportGetImage, ISupportGetEnabled, ISupportItemWidth,
         ISupportItemHeight, ISupportRows, ISupportColumns, ISupportShowItemLabel
     {
+        public Gallery()
+        {
+            Name = "gallery";
+        }
+
         #region Columns
 
         public int Columns { get; set; }

@@ -9,6 +9,11 @@ namespace ZaltaVan.Model.CustomUI.Controls
     /// </summary>
     public class Group : ControlContainer, ISupportId, ISupportProperty, ISupportGetLabel
     {
+        public Group()
+        {
+            Name = "group";
+        }
+
         #region GetLabel
 
         public Func<string> GetLabel { get; set; }

@@ -11,6 +11,11 @@ namespace ZaltaVan.Model.CustomUI.Controls
         ISupportGetLabel, ISupportLabel, ISupportOnAction, ISupportImage,
         ISupportGetImage, ISupportKeytip, ISupportGetEnabled
     {
+        public Menu()
+        {
+            Name = "menu";
+        }
+
         #region ISupportGetEnabled
 
         public Func<bool> GetEnabled { get; set; }

@@ -12,21 +12,21 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
         {
 
             if (control is ISupportGetItemCount)
-                properties.Add(new GetItemCountProperty("ItemCount_GetItemCount"));
+                properties.Add(new GetItemCountProperty("GetItemCount"));
 
             // Height and width callbacks appear only when a delegate is set; otherwise
             // ItemSizePropertyMapper writes the static size.
             if (control is ISupportGetItemHeight itemHeight && itemHeight.GetItemHeight != null)
-                properties.Add(new GetItemHeightProperty("ItemHeight_GetItemHeight"));
+                properties.Add(new GetItemHeightProperty("GetItemHeight"));
 
             if (control is ISupportGetItemWidth itemWidth && itemWidth.GetItemWidth != null)
-                properties.Add(new GetItemWidthProperty("ItemWidth_GetItemWidth"));
+                properties.Add(new GetItemWidthProperty("GetItemWidth"));
 
             if (control is ISupportGetItemLabel)
-                properties.Add(new GetItemLabelProperty("ItemLabel_GetItemLabel"));
+                properties.Add(new GetItemLabelProperty("GetItemLabel"));
 
             if (control is ISupportGetItemImage)
-                properties.Add(new GetItemImageProperty("ItemImage_GetItemImage"));
+                properties.Add(new GetItemImageProperty("GetItemImage"));
         }
     }
 }

@@ -15,16 +15,16 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
             // branches are tried.
             if (control is ISupportGetImage getImageSupport && !string.IsNullOrEmpty(getImageSupport.GetImage()))
             {
-                // All three dynamic branches point getImage at the same handler name, Image.
-                properties.Add(new GetImageProperty(nameof(IRibbonButtonImage.Image)));
+                // All three dynamic branches point getImage at the same handler name, GetImage.
+                properties.Add(new GetImageProperty("GetImage"));
             }
             else if (control is ISupportGetImageBitmap)
             {
-                properties.Add(new GetImageProperty(nameof(IRibbonButtonImage.Image)));
+                properties.Add(new GetImageProperty("GetImage"));
             }
             else if (control is ISupportGetImageDependsOnTheme)
             {
-                properties.Add(new GetImageProperty(nameof(IRibbonButtonImage.Image)));
+                properties.Add(new GetImageProperty("GetImage"));
             }
             else if (control is ISupportImage imageSupport)
             {

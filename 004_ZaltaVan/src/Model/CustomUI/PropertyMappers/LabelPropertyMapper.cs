@@ -18,13 +18,13 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
             // Callback labels are skipped for idMso controls.
             if (control is ISupportGetLabel getLabelSupport && controlIdSupport != null)
                 if (!controlIdSupport.IsIdMso)
-                    properties.Add(new GetLabelProperty("Label_GetLabel"));
+                    properties.Add(new GetLabelProperty("GetLabel"));
             // A dynamic screentip needs a non-empty getter result and a custom id.
             if (control is ISupportGetScreentip screentipSupport
                 && !string.IsNullOrEmpty(screentipSupport.GetScreentip())
                 && controlIdSupport != null)
                 if (!controlIdSupport.IsIdMso)
-                    properties.Add(new GetScreentipProperty("Screentip_GetScreentip"));
+                    properties.Add(new GetScreentipProperty("GetScreentip"));
             // Static screentips are written only for idMso controls, the reverse of the callback
             // rule above.
             if (control is ISupportScreentip screentipStaticSupport
@@ -36,7 +36,7 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
                 && !string.IsNullOrEmpty(supertipSupport.GetSupertip())
                 && controlIdSupport != null)
                 if (!controlIdSupport.IsIdMso)
-                    properties.Add(new GetSupertipProperty("Supertip_GetSupertip"));
+                    properties.Add(new GetSupertipProperty("GetSupertip"));
             // Supertips follow the same rule: static for idMso, callback for custom ids.
             if (control is ISupportSupertip supertipStaticSupport
                 && controlIdSupport != null)

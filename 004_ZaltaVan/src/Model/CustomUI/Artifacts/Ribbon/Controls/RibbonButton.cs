@@ -64,6 +64,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             // The action always runs with a null argument; the button passes no context of its
             // own.
             this.ExecuteAction = () => action.Execute(null);
+            this.OnAction = CustomUiControlsBuilder.DEFAULT_ACTION_BUTTON;
 
             // The screentip is rebuilt on every call, so a shortcut changed in the user settings
             // shows up without recreating the button.

@@ -21,7 +21,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
 
         public RibbonButtonMso()
         {
-            this.Name = nameof(RibbonButtonMso);
+            this.Name = "button";
         }
 
         public Func<string> GetImage { get; set; }

@@ -12,6 +12,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     public class RibbonControl : ControlBase, ISupportId, ISupportProperty, ISupportLabel, ISupportScreentip, ISupportSupertip,
         ISupportGetImage, ISupportKeytip, ISupportGetVisible
     {
+        public RibbonControl()
+        {
+            Name = "control";
+        }
+
         public bool IsImageMso { get; set; }
 
         public Func<string> GetImage { get; set; }

@@ -9,7 +9,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonDialogBoxLauncher()
         {
-            this.Name = nameof(RibbonDialogBoxLauncher);
+            this.Name = "dialogBoxLauncher";
         }
 
         public string Id { get; set; }

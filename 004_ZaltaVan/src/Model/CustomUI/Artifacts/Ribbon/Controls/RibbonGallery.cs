@@ -33,9 +33,8 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             this.Keytip = keyTip;
 
             this.PuAction = action;
-            // The click handler is named by the string "OnAction", so clicks are routed by that
-            // name and not through ExecuteAction.
-            this.OnAction = nameof(OnAction);
+            // Clicks are routed by the gallery callback and not through ExecuteAction.
+            this.OnAction = CustomUiControlsBuilder.DEFAULT_GALLERY_ACTION_BUTTON;
 
             // Ref.:
             // https://msdn.microsoft.com/en-us/library/office/ee691833.aspx

@@ -9,7 +9,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonGroupButton()
         {
-            this.Name = nameof(RibbonGroupButton);
+            this.Name = "buttonGroup";
         }
 
         public string Id { get; set; }

@@ -10,7 +10,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonLabelControl()
         {
-            this.Name = nameof(RibbonLabelControl);
+            this.Name = "labelControl";
         }
 
         public string Id { get; set; }

@@ -11,7 +11,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonMenu()
         {
-            this.Name = nameof(RibbonMenu);
+            this.Name = "menu";
         }
 
         /// <summary>

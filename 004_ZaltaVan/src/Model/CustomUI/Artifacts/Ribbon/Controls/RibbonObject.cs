@@ -10,11 +10,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     public class RibbonObject : ControlContainer, ISupportStartFromScratch, ISupportProperty
     {
         /// <summary>
-        /// The name is fixed to the type name, as with the other containers here.
+        /// The element is the ribbon tag, which also has its controls registered in the ribbon artifact.
         /// </summary>
         public RibbonObject()
         {
-            this.Name = nameof(RibbonObject);
+            this.Name = RibbonConstants.XML_TAG_RIBBON;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonSeparator()
         {
-            this.Name = nameof(RibbonSeparator);
+            this.Name = "separator";
         }
 
         public Func<bool> GetVisible { get; set; }

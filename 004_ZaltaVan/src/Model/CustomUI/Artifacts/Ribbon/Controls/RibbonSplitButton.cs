@@ -12,7 +12,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonSplitButton()
         {
-            this.Name = nameof(RibbonSplitButton);
+            this.Name = "splitButton";
         }
 
         public Func<bool> GetEnabled { get; set; }

@@ -19,7 +19,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
     {
         public RibbonToggleButton()
         {
-            this.Name = nameof(RibbonToggleButton);
+            this.Name = "toggleButton";
         }
 
         /// <summary>
@@ -69,6 +69,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             this.PuAction = action;
             // The action runs with a null argument, the same way the plain button runs it.
             this.ExecuteAction = () => action.Execute(null);
+            this.OnAction = RibbonConstants.RIBBON_DEFAULT_ACTION_TOGGLE_BUTTON;
 
             // The shortcut text is appended whenever the screentip is read, so a changed shortcut
             // in the user settings shows without rebuilding the control.
