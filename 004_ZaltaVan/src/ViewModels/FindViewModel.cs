@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Office;
 namespace ZaltaVan.ViewModels
 {
     using System.Collections.Generic;

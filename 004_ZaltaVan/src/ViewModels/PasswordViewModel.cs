@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model;
 using PuCommon.Model.Enums;
 using ZaltaVan.Model.Interfaces;

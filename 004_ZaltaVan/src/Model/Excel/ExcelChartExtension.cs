@@ -1,3 +1,5 @@
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 using System;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;

@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Notifications;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Links;
 using ZaltaVan.Model.Office;

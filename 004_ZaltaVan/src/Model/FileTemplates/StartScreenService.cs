@@ -1,3 +1,4 @@
+using ZaltaVan.Model.PuRegistry;
 namespace ZaltaVan.Model.FileTemplates
 {
     using ZaltaVan.Model.UserSettings;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Office;
 using System;
 using System.IO;
 using System.Net;

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Helpers;
 using System;

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Helpers;

@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.ViewModels.Managers;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.DownloadFiles;
 using ZaltaVan.Model.Helpers;

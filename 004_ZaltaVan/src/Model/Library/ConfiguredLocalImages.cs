@@ -1,3 +1,4 @@
+using System.IO;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library.Images;
 

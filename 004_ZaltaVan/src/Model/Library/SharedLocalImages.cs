@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library.Images;
 using PuCommon.Model.Contracts;

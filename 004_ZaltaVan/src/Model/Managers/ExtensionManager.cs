@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using GalaSoft.MvvmLight.Messaging;

@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 using PuOfficeComWrapper.Office;
 using System;
 using System.Collections.Generic;

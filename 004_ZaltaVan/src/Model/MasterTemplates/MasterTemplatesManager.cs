@@ -1,3 +1,8 @@
+using PuTranslations.Properties;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Documents;
+using ZaltaVan.Model.UserSettings;
 using System;
 using System.Collections.Generic;
 using System.IO;

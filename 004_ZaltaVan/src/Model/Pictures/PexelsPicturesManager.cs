@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Office;
 using System;
 using ZaltaVan.Model.Images;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Office;
 using System.Collections.Specialized;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Helpers;

@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
 using PuCommon.Model.IO;
 using System;
 using System.Collections.Generic;

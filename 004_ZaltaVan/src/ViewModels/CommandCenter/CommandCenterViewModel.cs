@@ -1,3 +1,4 @@
+using ZaltaVan.Model.CustomUI.Artifacts;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Files;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Helpers;

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Files;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Helpers;

@@ -1,3 +1,4 @@
+using PuCommon.Utils.Storage;
 using System;
 using System.Windows.Data;
 using A;

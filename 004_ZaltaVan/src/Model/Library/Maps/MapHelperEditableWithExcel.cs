@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;

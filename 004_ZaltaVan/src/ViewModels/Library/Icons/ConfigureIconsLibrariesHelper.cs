@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
 using System.Linq;
 using Microsoft.Win32;
 using Ookii.Dialogs.Wpf;

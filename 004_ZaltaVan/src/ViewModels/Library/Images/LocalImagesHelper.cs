@@ -1,3 +1,5 @@
+using PuCommon.Model.Cryptography;
+using PuCommon.Model.Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using Ookii.Dialogs.Wpf;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Library.Pictures;

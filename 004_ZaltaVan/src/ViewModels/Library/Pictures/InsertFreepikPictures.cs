@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;

@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Pictures.Pexels;
 using ZaltaVan.Model.Office;

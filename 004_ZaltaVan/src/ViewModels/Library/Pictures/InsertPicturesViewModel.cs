@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.License;

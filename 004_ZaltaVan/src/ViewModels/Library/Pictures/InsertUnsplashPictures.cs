@@ -1,3 +1,7 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Helpers;
 using GalaSoft.MvvmLight.Helpers;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Pictures.Unsplash;

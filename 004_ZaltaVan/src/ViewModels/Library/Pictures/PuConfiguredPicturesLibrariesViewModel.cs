@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using GalaSoft.MvvmLight.Helpers;
 using ZaltaVan.ViewModels.Images;

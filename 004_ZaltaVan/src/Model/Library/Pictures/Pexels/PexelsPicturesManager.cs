@@ -1,3 +1,6 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Helpers;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using PuCommon.Model.Notifications;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library.Pictures.Unsplash;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Office;

@@ -1,3 +1,4 @@
+using PuCommon.Model.Logging;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Images;
 using PuCommon.Model;
