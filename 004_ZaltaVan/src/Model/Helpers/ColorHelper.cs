@@ -26,6 +26,10 @@ namespace ZaltaVan.Model.Helpers
         /// A new Color is parsed on each access.
         /// </summary>
         public static Color ZALTAVAN_BLUE => ColorTranslator.FromHtml(ZALTAVAN_BLUE_HEXA);
+        /// <summary>
+        /// The core's one gray, the one maps use.
+        /// </summary>
+        public static Color ZaltaVanGray => ColorTranslator.FromHtml(MAP_GRAY_HEXA);
         public Color BLACK_COLOR => ColorTranslator.FromHtml(BLACK_COLOR_HEXA);
         public Color WHITE_COLOR => ColorTranslator.FromHtml(WHITE_COLOR_HEXA);
         #endregion

@@ -33,6 +33,18 @@ namespace ZaltaVan.Model.PuRegistry
             }
         }
 
+        /// <summary>
+        /// Office's own setting that opens a blank document instead of the start screen, for one
+        /// application (HKCU ...\Office\NN.0\APP\Options, DisableBootToOfficeStart = 1).
+        /// </summary>
+        public static void DisableBootToOfficeStart(OfficeApplication officeApplication, OfficeVersionType officeVersion)
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey($@"Software\Microsoft\Office\{GetOfficeVersionNumber(officeVersion)}\{officeApplication}\Options"))
+            {
+                key?.SetValue("DisableBootToOfficeStart", 1, RegistryValueKind.DWord);
+            }
+        }
+
         private static string GetOfficeVersionNumber(OfficeVersionType officeVersion)
         {
             switch (officeVersion)
