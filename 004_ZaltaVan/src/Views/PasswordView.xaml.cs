@@ -2,6 +2,7 @@ namespace ZaltaVan.Views
 {
 
     using ZaltaVan.ViewModels;
+    using ZaltaVan.ViewModels.Passwords;
 
     using ZaltaVan.Model.Resources;
     using ZaltaVan.Views.Common;

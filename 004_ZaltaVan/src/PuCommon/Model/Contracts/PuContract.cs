@@ -21,6 +21,11 @@ namespace PuCommon.Model.Contracts
             if (param.Value != null && param.Value.Length == 0) throw new ArgumentException("Value cannot be empty.", param.Name);
         }
 
+        public static void RequiresNotEmpty(this PuParam<Localization.ILocalizedString> param)
+        {
+            if (param.Value != null && string.IsNullOrEmpty(param.Value.GetString())) throw new ArgumentException("Value cannot be empty.", param.Name);
+        }
+
         public static void RequiresNotNullNotEmpty(this PuParam<string> param, string message)
         {
             if (string.IsNullOrEmpty(param.Value))
