@@ -85,6 +85,6 @@ namespace DravaBex.Model
         protected override List<NotificationImpl> HintNotifications { get; }
         protected override List<NotificationImpl> BlogNotifications { get; }
         protected override List<NotificationImpl> LimitedNotifications { get; }
-        public override OfficeEvents OfficeEvents { get; }
+        public override ZaltaVan.Model.Interfaces.IOfficeEvents OfficeEvents { get; }
     }
 }

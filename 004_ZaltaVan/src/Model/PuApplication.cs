@@ -107,7 +107,7 @@ namespace ZaltaVan.Model
         protected abstract List<NotificationImpl> BlogNotifications { get; }
         protected abstract List<NotificationImpl> LimitedNotifications { get; }
 
-        public abstract OfficeEvents OfficeEvents { get; }
+        public abstract ZaltaVan.Model.Interfaces.IOfficeEvents OfficeEvents { get; }
 
         /// <summary>
         /// Parsing never yields Default, so this throws only when OfficeVersion is at or below

@@ -6,7 +6,7 @@ namespace ZaltaVan.Model.Helpers
     /// The theme fonts of the active document; an application whose documents carry a theme
     /// overrides them.
     /// </summary>
-    public class OfficeFontHelper
+    public class OfficeFontHelper : FontHelper
     {
         /// <summary>Theme font used for titles (e.g. Arial); none by default.</summary>
         public virtual ThemeFont ThemeFontTitleLatin => null;

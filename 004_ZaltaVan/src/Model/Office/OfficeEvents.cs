@@ -10,6 +10,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 
 namespace ZaltaVan.Model.Office
@@ -17,7 +18,7 @@ namespace ZaltaVan.Model.Office
     /// <summary>
     /// Common events for Powerpoint, Word and Excel
     /// </summary>
-    public abstract class OfficeEvents
+    public abstract class OfficeEvents : IOfficeEvents
     {
         private readonly IOfficeSynchronization _officeSynchronization;
         private readonly IPuServiceProvider _serviceProvider;
@@ -37,6 +38,16 @@ namespace ZaltaVan.Model.Office
         }
 
         protected ICustomUiUpdater CustomUiUpdater { get; }
+
+        public void InvalidateRibbon()
+        {
+            CustomUiUpdater.InvalidateRibbon();
+        }
+
+        public void InvalidateControl(string controlId)
+        {
+            CustomUiUpdater.InvalidateControl(controlId);
+        }
 
         public void InvalidateControls<T>() where T : ISupportProperty
         {

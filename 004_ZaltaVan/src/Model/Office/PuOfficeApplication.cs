@@ -118,6 +118,15 @@ namespace ZaltaVan.Model.Office
         public abstract MsoLanguageID ActiveLanguageId { get; }
 
         public abstract IFeatureUsageKeys FeatureUsageKeys { get; }
+
+        public abstract FontHelper FontHelper { get; }
+
+        public abstract PuCommon.Model.Localization.LanguageManager LanguageManager { get; }
+
+        /// <summary>The notifications a user without a full licence sees now and then.</summary>
+        protected abstract System.Collections.Generic.List<NotificationImpl> FreeVersionNotifications { get; }
+
+        protected override System.Collections.Generic.List<NotificationImpl> LimitedNotifications => FreeVersionNotifications;
         #endregion
 
         public bool ShowStickyNotification(StickyNotification stickyNotification)
