@@ -12,7 +12,6 @@ using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.CommandCenter;
 using ZaltaVan.ViewModels.Passwords;
 using ZaltaVan.Views.CommandCenter;
-using ZaltaVan.Views.Passwords;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.ContextualShapes;
 using SydaRel.Model.COM;

@@ -15,7 +15,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.Actions.Implementations.Office;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;

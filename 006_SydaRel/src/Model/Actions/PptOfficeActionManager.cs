@@ -27,7 +27,9 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
-using LicenseManager = ZaltaVan.Model.License.LicenseManager;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
+using PuOfficeComWrapper.Office.Extensions;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Actions
@@ -880,6 +882,24 @@ namespace SydaRel.Model.Actions
                     throw new InvalidEnumArgumentException(
                         string.Format(Translations.THIS_BUTTON_IS_NOT_KNOWN_COLON_X, controlId));
             }
+        }
+
+        /// <summary>
+        /// Pressed and size states are the controls' own (the builders give each control its
+        /// IsPressed and GetSize), read the way the custom UI reads them.
+        /// </summary>
+        public override bool IsPressed(string controlId)
+        {
+            var supportIsPressed = _customUiControls.GetCustomUiControl<ISupportIsPressed>(controlId);
+            return supportIsPressed?.IsPressed != null && supportIsPressed.IsPressed();
+        }
+
+        public override Microsoft.Office.Core.RibbonControlSize GetSize(string controlId)
+        {
+            var supportGetSize = _customUiControls.GetCustomUiControl<ISupportGetSize>(controlId);
+            return supportGetSize?.GetSize != null
+                ? supportGetSize.GetSize().ToComObject()
+                : Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
         }
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace SydaRel.Model.COM
     // ReSharper disable once InconsistentNaming
     internal partial class ApplicationPpt : PuOfficeApplication, IDisposable, IPptApplicationProvider
     {
+        private readonly EventsPpt _eventsPpt;
+        private bool _disposedValue;
+
+        public IPptApplication PptApplication { get; }
+
         /// <summary>
         /// Both checks are needed because an active presentation can still be reported while the
         /// presentations count is zero; a COM failure while the host is busy or closing counts as
@@ -208,9 +213,7 @@ namespace SydaRel.Model.COM
             PuContract.RequiresNotNull(PuContract.CheckParam(serviceProvider, nameof (serviceProvider)));
             PuContract.RequiresNotNull(PuContract.CheckParam(pptApplication, nameof(pptApplication)));
             PptApplication = pptApplication;
-            // The instance is not stored, so the events object must keep itself alive through its
-            // own subscriptions to the host.
-            new EventsPpt(presentationStateListener, serviceProvider, this, customUiUpdater, officeSynchronization);
+            _eventsPpt = new EventsPpt(presentationStateListener, serviceProvider, this, customUiUpdater, officeSynchronization);
         }
 
         #region IDisposable Support

@@ -16,6 +16,7 @@ using SydaRel.Model.Links;
 using SydaRel.Model.Messages;
 using PuCommon.Model.Exceptions;
 using PuCommon.Model.Logging;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -67,6 +68,53 @@ namespace SydaRel.Model.COM
             SubscribeToPptEvents(pptApplicationProvider);
         }
 
+        /// <summary>
+        /// Each PowerPoint application event goes to the handler of the same name above.
+        /// </summary>
+        private void SubscribeToPptEvents(IPptApplicationProvider pptApplicationProvider)
+        {
+            try
+            {
+                var application = pptApplicationProvider.PptApplication;
+                application.AfterDragDropOnSlide += AfterDragDropOnSlide;
+                application.AfterNewPresentation += AfterNewPresentation;
+                application.AfterPresentationOpen += AfterPresentationOpen;
+                application.AfterShapeSizeChange += AfterShapeSizeChange;
+                application.ColorSchemeChanged += ColorSchemeChanged;
+                application.PresentationBeforeClose += PresentationBeforeClose;
+                application.PresentationBeforeSave += PresentationBeforeSave;
+                application.PresentationClose += PresentationClose;
+                application.PresentationCloseFinal += PresentationCloseFinal;
+                application.PresentationNewSlide += PresentationNewSlide;
+                application.PresentationOpen += PresentationOpen;
+                application.PresentationPrint += PresentationPrint;
+                application.PresentationSave += PresentationSave;
+                application.PresentationSync += PresentationSync;
+                application.ProtectedViewWindowActivate += ProtectedViewWindowActivate;
+                application.ProtectedViewWindowBeforeClose += ProtectedViewWindowBeforeClose;
+                application.ProtectedViewWindowBeforeEdit += ProtectedViewWindowBeforeEdit;
+                application.ProtectedViewWindowDeactivate += ProtectedViewWindowDeactivate;
+                application.ProtectedViewWindowOpen += ProtectedViewWindowOpen;
+                application.SlideSelectionChanged += SlideSelectionChanged;
+                application.SlideShowBegin += SlideShowBegin;
+                application.SlideShowEnd += SlideShowEnd;
+                application.SlideShowNextBuild += SlideShowNextBuild;
+                application.SlideShowNextClick += SlideShowNextClick;
+                application.SlideShowNextSlide += SlideShowNextSlide;
+                application.SlideShowOnNext += SlideShowOnNext;
+                application.SlideShowOnPrevious += SlideShowOnPrevious;
+                application.WindowActivate += WindowActivate;
+                application.WindowBeforeDoubleClick += WindowBeforeDoubleClick;
+                application.WindowBeforeRightClick += WindowBeforeRightClick;
+                application.WindowDeactivate += WindowDeactivate;
+                application.WindowSelectionChange += WindowSelectionChange;
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception);
+            }
+        }
+
         private void AfterDragDropOnSlide(Slide sld, float x, float y)
         {
             try
@@ -85,7 +133,7 @@ namespace SydaRel.Model.COM
             {
                 LogHelper.Information("AfterNewPresentation: '" + GetPresentationName(presentation) + "'");
 
-                CustomUiUpdater.ActivatePowerUserTab();
+                CustomUiUpdater.ActivateZaltaVanTab();
 
                 _serviceProviderPpt.GetService<IPresentationHelper>().SendFeatureUsageIfDefaultTheme(presentation);
             }
@@ -110,7 +158,7 @@ namespace SydaRel.Model.COM
                     FeatureUsageHelper.Update("PPT.PRESENTATION.OPEN", 1);
                 }
 
-                CustomUiUpdater.ActivatePowerUserTab();
+                CustomUiUpdater.ActivateZaltaVanTab();
             }
             catch (Exception ex)
             {
@@ -610,7 +658,7 @@ namespace SydaRel.Model.COM
                         GetShapesCountInSelection() > _shapesCountInSelection)
                     {
                         // Highlight Power User Tab
-                        CustomUiUpdater.ActivatePowerUserTab();
+                        CustomUiUpdater.ActivateZaltaVanTab();
                     }
 
                     try

@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Links;
+using ExcelPptLinkType = ZaltaVan.Model.Links.ExcelPptLinkType;
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;

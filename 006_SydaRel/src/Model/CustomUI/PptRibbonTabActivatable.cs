@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.License;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Contracts;
 using SydaRel.Model.UserSettings;
 

@@ -2,7 +2,6 @@ namespace SydaRel.Model.Interfaces
 {
     #region Using directives
 
-    using ZaltaVan.Model.Server.Receiving;
 
     #endregion
     

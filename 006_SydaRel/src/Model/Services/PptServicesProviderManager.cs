@@ -341,7 +341,7 @@ namespace SydaRel.Model.Services
         /// creating a scope or throwing. A known identifier with an unregistered T still throws in
         /// the helper.
         /// </summary>
-        T? IPuServiceProvider.GetService<T>(string scopeIdentifier)
+        T IPuServiceProvider.GetService<T>(string scopeIdentifier)
         {
             if (!_serviceScopeDictionary.TryGetValue(scopeIdentifier, out var serviceScope))
             {

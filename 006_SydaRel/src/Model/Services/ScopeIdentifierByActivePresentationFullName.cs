@@ -1,4 +1,4 @@
-using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.Helpers;
 
 namespace SydaRel.Model.Services
@@ -48,5 +48,11 @@ namespace SydaRel.Model.Services
             // caller still gets a non-null identifier.
             return currentScopeIdentifier ?? "PPT_ADD_IN_SCOPE";
         }
+
+        /// <summary>
+        /// Always true: the services provider opens the scope on every request, and opening skips
+        /// identifiers it already holds.
+        /// </summary>
+        public bool MustCreateNewScope(string scopeIdentifier) => true;
     }
 }

@@ -11,5 +11,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.View View { get => throw new NotSupportedException(); }
         public virtual void Activate() { throw new NotSupportedException(); }
         public virtual int HWND { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Pane ActivePane { get => throw new NotSupportedException(); }
     }
 }

@@ -570,6 +570,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Selection Selection => Current;
 
+        // The window shows its slides in the normal view.
+        public override PP.Pane ActivePane { get; } = new PaneObject();
+
         public void SelectSlide(SlideObject slide)
         {
             Current = new SelectionObject { Slides = new List<SlideObject> { slide } };
@@ -595,5 +598,10 @@ namespace OfficeStandIn.PowerPoint
         public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
 
         public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
+    }
+
+    public class PaneObject : PP.Pane
+    {
+        public PP.PpViewType ViewType => PP.PpViewType.ppViewNormal;
     }
 }

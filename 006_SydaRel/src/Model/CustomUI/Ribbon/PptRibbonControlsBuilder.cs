@@ -1,11 +1,8 @@
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
-using ZaltaVan.Model.CustomUI.Controls.Buttons.RibbonMenu;
-using ZaltaVan.Model.CustomUI.Controls.SplitButtons.RibbonMenu;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Model.Translations;
 using ZaltaVan.Model.UserSettings;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;

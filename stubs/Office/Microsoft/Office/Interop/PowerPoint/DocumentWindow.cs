@@ -12,5 +12,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         View View { get; }
         void Activate();
         int HWND { get; }
+        Pane ActivePane { get; }
     }
 }

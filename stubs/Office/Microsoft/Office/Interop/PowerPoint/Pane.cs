@@ -1,0 +1,8 @@
+// Stand-in for PowerPoint's type library Microsoft.Office.Interop.PowerPoint.Pane (Microsoft.Office.Interop.PowerPoint), written from its callers: plain interface, no COM; the members the code uses.
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface Pane
+    {
+        PpViewType ViewType { get; }
+    }
+}
