@@ -40,6 +40,8 @@ using SydaRel.Views.SaveAndSend;
 using SydaRel.Views.Shortcuts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
@@ -425,7 +427,7 @@ namespace SydaRel.Model.Actions
             var notification = new Notification(
                 Translations.NOTIFICATION_TEXT_THE_PASSWORD_HAS_BEEN_REMOVED,
                 Translations.NOTIFICATION_TITLE_THE_PASSWORD_HAS_BEEN_REMOVED,
-                NotificationType.Informative);
+                NotificationType.Information);
 
             notificationManager.AddNotification(notification);
         }
@@ -479,7 +481,7 @@ namespace SydaRel.Model.Actions
 
             var taskPaneManagerService = serviceProvider.GetService<ITaskPaneManagerService>();
 
-            taskPaneManagerService.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.PptDiagnostic, isPressed)
+            taskPaneManagerService.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Cleaner, isPressed)
                 .ContinueWith(_ => ProgressManager.Close());
         }
 
@@ -504,7 +506,7 @@ namespace SydaRel.Model.Actions
             }
 
             var taskPaneManagerService = serviceProvider.GetService<ITaskPaneManagerService>();
-            taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.PptBreadcrumb, isPressed);
+            taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.Agenda, isPressed);
         }
 
         /// <summary>
@@ -527,7 +529,7 @@ namespace SydaRel.Model.Actions
             var taskPaneManagerService = serviceProvider.GetService<ITaskPaneManagerService>();
             // The progress window is closed by the continuation on any outcome of the task,
             // including a fault.
-            taskPaneManagerService.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Insert, isPressed)
+            taskPaneManagerService.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Library, isPressed)
                 .ContinueWith(_ => ProgressManager.Close());
         }
 

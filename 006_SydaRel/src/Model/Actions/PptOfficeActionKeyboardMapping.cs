@@ -946,7 +946,7 @@ namespace SydaRel.Model.Actions
                 {
                     ServiceProvider
                         .GetService<ITaskPaneManagerService>()
-                        .ToggleTaskPaneVisibility(TaskPaneEnum.Link,
+                        .ToggleTaskPaneVisibility(TaskPaneEnum.LinkManager,
                             mustOpen);
                 });
             });
@@ -1025,7 +1025,7 @@ namespace SydaRel.Model.Actions
             // actions elsewhere in this class.
             actionRegister.RegisterAction("library.tombstones.open", CreateFreeLicenseActionWithoutKey("library.tombstones.open", () =>
             {
-                OpenLibraryPane(LibraryType.TOMBSTONE);
+                OpenLibraryPane(LibraryType.Tombstones);
             }));
         }
 
@@ -1033,7 +1033,7 @@ namespace SydaRel.Model.Actions
         {
             actionRegister.RegisterAction("library.shapes.open", CreateFreeLicenseActionWithoutKey("library.shapes.open", () =>
             {
-                OpenLibraryPane(LibraryType.SHAPE);
+                OpenLibraryPane(LibraryType.Shapes);
             }));
         }
 
@@ -1060,14 +1060,14 @@ namespace SydaRel.Model.Actions
 
         protected override void ToggleLibraryTemplatesPane(bool mustOpen)
         {
-            ToggleLibraryPane(mustOpen, LibraryType.TEMPLATE);
+            ToggleLibraryPane(mustOpen, LibraryType.Templates);
         }
 
         protected override void ToggleTabExplorer(bool mustOpen)
         {
             ServiceProvider
                 .GetService<ITaskPaneManagerService>()
-                .ToggleTaskPaneVisibility(TaskPaneEnum.Explorer,
+                .ToggleTaskPaneVisibility(TaskPaneEnum.TabExplorer,
                     mustOpen);
         }
 

@@ -234,7 +234,7 @@ namespace SydaRel.Model.Actions
                         PptActions.ToggleLibraryPane(true, LibraryType.Templates, ServiceProvider);
                         break;
                     case "btnInsertShapes":
-                        PptActions.ToggleLibraryPane(true, LibraryType.Slides, ServiceProvider);
+                        PptActions.ToggleLibraryPane(true, LibraryType.Shapes, ServiceProvider);
                         break;
                     case "btnInsertIcons":
                         PptActions.ToggleLibraryPane(true, LibraryType.Icons, ServiceProvider);

@@ -192,6 +192,8 @@ namespace SydaRel.Model.AddIn
             ServerManager.Instance.SetVersionManager(officeVersionManager);
 
             var customUiCreator = new PptCustomUiCreator(_fileTemplatesManager, _customUiControls, _applicationUserSettings, _pptLanguageService);
+            // The application's base hands these out to the code that reads them from the globals.
+            puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator, _pptOfficeActionManager);
 
             var ribbonTabActivatable = new PptRibbonTabActivatable(LicenseManager.Instance, puApplication,
                 _applicationUserSettings);

@@ -11,6 +11,7 @@ using ZaltaVan.Model.Services;
 using SydaRel.Model.ContextualShapes;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Library.Maps;
 using SydaRel.Model.Links;
 using SydaRel.Model.Messages;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -54,7 +55,7 @@ namespace SydaRel.Model.CustomUI
       // Versions older than Office 2010 get only the ribbon, so the backstage view and context
       // menus are skipped there.
       if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion <
-        PuOfficeApplication.OfficeVersionsEnum.Office2010)
+        OfficeVersionType.Office2010)
         return;
 
       // Backstage must follow the ribbon and the version check, because earlier Office versions

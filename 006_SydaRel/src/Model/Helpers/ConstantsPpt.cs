@@ -305,6 +305,12 @@ namespace SydaRel.Model.Helpers
         public IPptPresentation ActivePresentation => Application?.ActivePresentation;
 
         /// <summary>
+        /// The slide shown in the active window, read on every access like the two above; null
+        /// when there is no application or window.
+        /// </summary>
+        public Microsoft.Office.Interop.PowerPoint.Slide ActiveSlide => Application?.ActiveWindow2?.ActiveSlide;
+
+        /// <summary>
         /// Settable from outside and not set by this class, so it stays null until something
         /// assigns it.
         /// </summary>

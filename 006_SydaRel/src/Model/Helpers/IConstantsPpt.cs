@@ -1,10 +1,11 @@
 using Microsoft.Vbe.Interop;
+using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Helpers
 {
 	/// <summary>
-	/// Gives shared access to the PowerPoint application and its active presentation, the font
+	/// Gives shared access to the PowerPoint application its active presentation and slide, the font
 	/// helper and a VBA component.
 	/// </summary>
 	internal interface IConstantsPpt
@@ -12,6 +13,8 @@ namespace SydaRel.Model.Helpers
 		IPptApplication Application { get; }
 
 		IPptPresentation ActivePresentation { get; }
+
+		Slide ActiveSlide { get; }
 
 		OfficeFontHelperPpt FontHelper { get; set; }
 

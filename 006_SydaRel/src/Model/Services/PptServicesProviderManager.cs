@@ -81,6 +81,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Services
 {

@@ -12,7 +12,7 @@ namespace SydaRel.Model.UserSettings
     /// </summary>
     internal interface IUserSettingsManagerPpt : IApplicationUserSettingsManager, IUserSettingsManager, ITabExplorerSettings, ITaskPaneLibrarySettings, ICompanyTemplatesSettings, IFileTemplatesSettings, IKeyboardHookingSettings, IStartScreenSettings
     {
-        bool IsZaltaVanDefaultTab { get; }
+        bool IsPowerUserDefaultTab { get; }
         bool ShouldAutomaticallyHideSecondaryButtons { get; }
         List<AgendaLevel> AgendaLevels { get; set; }
         bool AddCommercialSlideNotes { get; }

@@ -12,6 +12,8 @@ using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.License;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using XlChartType = Microsoft.Office.Core.XlChartType;
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Actions;
 using SydaRel.Model.Agenda;
@@ -432,7 +434,7 @@ namespace SydaRel.Model.CustomUI.ContextMenus
                     return false;
                 }
 
-                return _slideHelper.HasShapeOrTextSelection() && SelectionHasTextContent();
+                return _slideHelper.HasShapeOrTextSelection(notify: false) && SelectionHasTextContent();
             }
             catch (Exception exception)
             {
@@ -509,7 +511,7 @@ namespace SydaRel.Model.CustomUI.ContextMenus
                     return false;
                 }
 
-                return _slideHelper.HasShapeOrTextSelection() && PptOfficeActionManager.IsShapeOrTextEnabled();
+                return _slideHelper.HasShapeOrTextSelection(notify: false) && PptOfficeActionManager.IsShapeOrTextEnabled();
             }
             catch (Exception exception)
             {
@@ -1117,7 +1119,7 @@ namespace SydaRel.Model.CustomUI.ContextMenus
                 {
                     // Copy format needs a shape or text selection with shape or text actions
                     // enabled.
-                    return _slideHelper.HasShapeOrTextSelection() && PptOfficeActionManager.IsShapeOrTextEnabled();
+                    return _slideHelper.HasShapeOrTextSelection(notify: false) && PptOfficeActionManager.IsShapeOrTextEnabled();
                 }
                 catch (Exception exception)
                 {

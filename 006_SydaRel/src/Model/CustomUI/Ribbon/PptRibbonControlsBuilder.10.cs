@@ -171,7 +171,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
                     PptRibbonConstantsLabels.BtnDefaultLinkManager,
                     PptRibbonConstantsScreentip.BtnDefaultLinkManager,
                     PptRibbonConstantsSupertip.BtnDefaultLinkManager, "excel_ppt_link_40x40.png",
-                    () => ServiceProvider.GetService<ITaskPaneManagerService>().IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.LinkManagerTaskPane),
+                    () => ServiceProvider.GetService<ITaskPaneManagerService>().IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.LinkManager),
                     ActionRegister.GetAction("links.open"), _userSettingsPu);
                 return btn;
             }
@@ -229,6 +229,8 @@ namespace SydaRel.Model.CustomUI.Ribbon
                 ActionRegister.GetAction("help.linkmanager"), _userSettingsPu);
 
         #endregion Ribbon Controls
+
+        private List<ISupportId> ago;
 
         /// <summary>
         /// Built once on first read and cached in the field ago; later reads return the same list,

@@ -8,6 +8,7 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.License;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 
 namespace SydaRel.Model.CustomUI.Ribbon
 {

@@ -6,6 +6,7 @@ using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Localization;
+using ZaltaVan.Model.FileTemplates;
 using PuCommon.Model.Settings;
 using PuTranslations.Properties;
 

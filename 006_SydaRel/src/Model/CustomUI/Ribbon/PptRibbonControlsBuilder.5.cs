@@ -538,7 +538,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
                     PptRibbonConstantsSupertip.BtnAgenda,
                     "AG",
                     "agenda_110x110.png",
-                    () => ServiceProvider.GetService<ITaskPaneManagerService>().IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.AgendaOutline),
+                    () => ServiceProvider.GetService<ITaskPaneManagerService>().IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum.Agenda),
                     action, _userSettingsPu
                 );
             }

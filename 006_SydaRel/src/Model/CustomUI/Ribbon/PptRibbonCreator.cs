@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Enums;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
 using ZaltaVan.Model.CustomUI;
@@ -119,7 +120,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             // gallery control is used, and older versions fall back to another.
             var controlChildren = new List<ControlBase>
             {
-                OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2010
+                OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2010
                     ? GetControlBase("SlideNewGalleryInsert")
                     : GetControlBase("SlideNewGallery"),
                 GetControlBase("ShapesInsertGallery"),
@@ -129,7 +130,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             // Version checks rely on OfficeVersion values rising with each release, so ">=" means
             // "this release or newer".
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2007)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2007)
             {
                 controlChildren.Add(GetControlBase("ScreenClipping"));
             }
@@ -216,7 +217,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             // The destination-theme, source-formatting and text-only paste entries exist only from
             // Office 2007 on. On older versions the options separator is followed directly by the
             // next separator.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2007)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2007)
             {
                 menuPaste.AddChild(GetControlBase("PasteDestinationTheme"));
                 menuPaste.AddChild(GetControlBase("PasteSourceFormatting"));
@@ -242,7 +243,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             var controlChildren = new List<ControlBase>
             {
-                OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2010 ? GetControlBase("ViewThumbnailViewPowerPoint") : GetControlBase("ViewNormalViewPowerPoint"),
+                OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2010 ? GetControlBase("ViewThumbnailViewPowerPoint") : GetControlBase("ViewNormalViewPowerPoint"),
                 GetControlBase("ViewSlideMasterView"),
                 GetControlBase("ViewSlideSorterView")
             };
@@ -405,7 +406,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             // The highlight colour picker is added only on Office 365 or newer. On older versions
             // this button group ends with the remove-content button.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office365)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office365)
             {
                 buttonGroupFontSize.AddChild(GetControlBase("TextHighlightColorPickerLicensed"));
             }
@@ -599,7 +600,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             menuMerging.AddChild(GetControlBase("btnUnmergeShapes"));
             // Combine shapes is offered in the merging menu only from Office 2010 on. Older
             // versions list just the merge and unmerge entries.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2010)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersionType.Office2010)
             {
                 menuMerging.AddChild(GetControlBase("CombineShapesGallery"));
             }
@@ -682,7 +683,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             // The picture colour menu is shown only from Office 2007 on. Otherwise the crop split
             // button is the group's first control.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >=OfficeVersion.Office2007)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >=OfficeVersionType.Office2007)
             {
                 controlChildren.Add(GetControlBase("PictureColorMenu"));
             }

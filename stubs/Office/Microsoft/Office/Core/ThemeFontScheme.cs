@@ -7,5 +7,7 @@ namespace Microsoft.Office.Core
 {
     public interface ThemeFontScheme : _IMsoDispObj
     {
+        ThemeFonts MajorFont { get; }
+        ThemeFonts MinorFont { get; }
     }
 }

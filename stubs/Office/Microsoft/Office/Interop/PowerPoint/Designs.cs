@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface Designs : Collection
     {
+        Design this[int index] { get; }
     }
 }

@@ -32,5 +32,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Tags Tags { get; }
         TimeLine TimeLine { get; }
         PpSlideLayout Layout { get; set; }
+        Master Master { get; }
     }
 }
