@@ -15,9 +15,6 @@ namespace SydaRel
     {
         private PuPptAddIn _addIn;
 
-        // The application as the older code reads it, through the class (ThisAddIn.application).
-        internal static PowerPoint.Application application;
-
         internal PowerPoint.Application Application;
         internal CustomTaskPaneCollection CustomTaskPanes;
 
