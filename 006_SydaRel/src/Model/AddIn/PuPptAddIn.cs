@@ -42,6 +42,8 @@ using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
 using PuCommon.Model.Files;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -138,10 +140,10 @@ namespace SydaRel.Model.AddIn
             notificationManager.SetApplicationWindowState(puApplication);
             var emailService = _serviceProvider.GetService<IEmailService>();
 
-            var tempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            var tempFolderPath = ZaltaVanFoldersProviders.GetTempFolderPath();
 
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetTechnicalDocumentsFolderPath(),
-                PowerUserFoldersProviders.GetPersonalDocumentsFolderPath(puUserSettings), tempFolderPath,
+            ApplicationPaths.Initialize(ZaltaVanFoldersProviders.GetTechnicalDocumentsFolderPath(),
+                ZaltaVanFoldersProviders.GetPersonalDocumentsFolderPath(puUserSettings), tempFolderPath,
                 "Log_PowerPoint");
             // Needs the paths from ApplicationPaths.Initialize, so it cannot move above that call.
             InitializeLogger(puUserSettings, officeVersionManager, puApplication,
@@ -347,7 +349,7 @@ namespace SydaRel.Model.AddIn
         {
             // Startup notifications need both a 1-in-2 random draw and the user setting allowing
             // them.
-            return PseudoRng.IsRandomOneOf(2) &&
+            return Helper.IsRandomOneOf(2) &&
                    _serviceProvider.GetService<IUserSettingsManagerPpt>().CanShowNotificationsAtStartup;
         }
 

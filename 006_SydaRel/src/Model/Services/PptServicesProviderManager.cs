@@ -322,7 +322,7 @@ namespace SydaRel.Model.Services
         /// Resolves from the scope of the document the identifier reports as current. It may create
         /// that scope first, so calling it can add a dictionary entry as a side effect.
         /// </summary>
-        T IPuServiceProvider.GetService<T>()
+        public T GetService<T>() where T : class
         {
             var identifier = _scopeIdentifier.GetCurrentScopeIdentifier();
 
