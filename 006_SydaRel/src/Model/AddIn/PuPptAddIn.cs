@@ -6,7 +6,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Tools;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.Builders;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
@@ -19,6 +18,7 @@ using ZaltaVan.Model.License;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office.Theme;
 using ZaltaVan.Model.PuRegistry;
 using ZaltaVan.Model.Server;
@@ -42,6 +42,8 @@ using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
 using PuCommon.Model.Files;
 using PuCommon.Model.Helpers;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -138,10 +140,10 @@ namespace SydaRel.Model.AddIn
             notificationManager.SetApplicationWindowState(puApplication);
             var emailService = _serviceProvider.GetService<IEmailService>();
 
-            var tempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            var tempFolderPath = ZaltaVanFoldersProviders.GetTempFolderPath();
 
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetTechnicalDocumentsFolderPath(),
-                PowerUserFoldersProviders.GetPersonalDocumentsFolderPath(puUserSettings), tempFolderPath,
+            ApplicationPaths.Initialize(ZaltaVanFoldersProviders.GetTechnicalDocumentsFolderPath(),
+                ZaltaVanFoldersProviders.GetPersonalDocumentsFolderPath(puUserSettings), tempFolderPath,
                 "Log_PowerPoint");
             // Needs the paths from ApplicationPaths.Initialize, so it cannot move above that call.
             InitializeLogger(puUserSettings, officeVersionManager, puApplication,
@@ -192,6 +194,8 @@ namespace SydaRel.Model.AddIn
             ServerManager.Instance.SetVersionManager(officeVersionManager);
 
             var customUiCreator = new PptCustomUiCreator(_fileTemplatesManager, _customUiControls, _applicationUserSettings, _pptLanguageService);
+            // The application's base hands these out to the code that reads them from the globals.
+            puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator, _pptOfficeActionManager);
 
             var ribbonTabActivatable = new PptRibbonTabActivatable(LicenseManager.Instance, puApplication,
                 _applicationUserSettings);
@@ -345,7 +349,7 @@ namespace SydaRel.Model.AddIn
         {
             // Startup notifications need both a 1-in-2 random draw and the user setting allowing
             // them.
-            return PseudoRng.IsRandomOneOf(2) &&
+            return Helper.IsRandomOneOf(2) &&
                    _serviceProvider.GetService<IUserSettingsManagerPpt>().CanShowNotificationsAtStartup;
         }
 

@@ -81,6 +81,7 @@ using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.Model.Services
 {
@@ -321,7 +322,7 @@ namespace SydaRel.Model.Services
         /// Resolves from the scope of the document the identifier reports as current. It may create
         /// that scope first, so calling it can add a dictionary entry as a side effect.
         /// </summary>
-        T IPuServiceProvider.GetService<T>()
+        public T GetService<T>() where T : class
         {
             var identifier = _scopeIdentifier.GetCurrentScopeIdentifier();
 
@@ -341,7 +342,7 @@ namespace SydaRel.Model.Services
         /// creating a scope or throwing. A known identifier with an unregistered T still throws in
         /// the helper.
         /// </summary>
-        T? IPuServiceProvider.GetService<T>(string scopeIdentifier)
+        T IPuServiceProvider.GetService<T>(string scopeIdentifier)
         {
             if (!_serviceScopeDictionary.TryGetValue(scopeIdentifier, out var serviceScope))
             {
