@@ -27,7 +27,7 @@ namespace PuOfficeComWrapper.Ppt {
     /// Wrapper for PowerPoint Shape
     /// Provides easier access to frequently used values and methods
     /// </summary>
-    public class PptShape : IOfficeShape, IMinimalShape, IPptShapePictures {
+    public partial class PptShape : IOfficeShape, IMinimalShape, IPptShapePictures {
 
         #region Private fields
 

@@ -10,7 +10,7 @@ namespace PuOfficeComWrapper.Ppt
     /// The shapes of a slide (IPptSlide.Shapes), handed out as PptShape; the indexer is 1-based as
     /// Office's is, and every addition saves an undo state first.
     /// </summary>
-    public class PptShapes : IEnumerable<PptShape>
+    public class PptShapes : IPptShapeCollection
     {
         private readonly Shapes _shapes;
         private readonly IOfficeUndoService _undoService;

@@ -1,5 +1,7 @@
 using Microsoft.Office.Core;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.ShapeAction
 {
@@ -8,8 +10,16 @@ namespace SydaRel.Model.ShapeAction
     /// </summary>
     internal interface IShapeObjectFactory
     {
+        IShapeObject CreateSmartArtShape(PptShape shape);
         IShapeObject CreateSmartArt(SmartArt smartArt);
+        IShapeObject CreateTableShape(PptShape shape);
+        IShapeObject CreateChartShape(PptShape shape);
+        IShapeObject CreateGroupShape(PptShape shape);
+        IShapeObject CreateGroup(PptShapeCollection groupShapes, ShapeActionManager shapeActionManager);
+        IShapeObject CreateShape(PptShape shape);
         IShapeObject CreateTableSubShape(PptCellShape shape);
+        IShapeObject CreateTable(PptTable table, ShapeActionManager shapeActionManager);
+        IShapeObject CreateChart(PptChart chart);
         IShapeObject CreateTextRange2(PptTextRange2 textRange2);
     }
 }

@@ -1,5 +1,4 @@
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Enum;
 using System.Collections.Generic;
 
 namespace SydaRel.Model.ShapeAction

@@ -4,6 +4,7 @@ namespace SydaRel.Model.ShapeAction
 {
     internal partial class ShapeObject : IShapeObject
     {
+        private readonly PptShape _shape;
         /// <summary>
         /// Wraps a shape that is not a SmartArt, table, chart or group.
         /// </summary>

@@ -26,7 +26,7 @@ namespace SydaRel.Model.ShapeAction
 
         public IShapeObject CreateGroupShape(PptShape shape) => new GroupShapesShapeObject(shape);
 
-        public IShapeObject CreateGroup(PptGroupShapeCollection groupShapes, ShapeActionManager shapeActionManager) => new GroupShapesObject(groupShapes, shapeActionManager);
+        public IShapeObject CreateGroup(PptShapeCollection groupShapes, ShapeActionManager shapeActionManager) => new GroupShapesObject(groupShapes, shapeActionManager);
 
         public IShapeObject CreateShape(PptShape shape) => new ShapeObject(shape);
 

@@ -6,6 +6,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
 using System.Linq;

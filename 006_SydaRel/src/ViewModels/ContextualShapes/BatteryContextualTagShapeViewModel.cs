@@ -3,7 +3,7 @@ using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.ContextualShapes;

@@ -11,7 +11,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuCommon.Model.Coloring;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

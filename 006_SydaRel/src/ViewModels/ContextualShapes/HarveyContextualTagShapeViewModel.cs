@@ -17,7 +17,7 @@ using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {

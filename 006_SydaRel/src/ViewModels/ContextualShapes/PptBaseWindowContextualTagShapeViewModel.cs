@@ -6,7 +6,8 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Contextual;
 using SydaRel.Model.COM;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.ViewModels.ContextualShapes
 {
@@ -20,6 +21,8 @@ namespace SydaRel.ViewModels.ContextualShapes
         public abstract void PerformMigrationIfNeeded(Shape shape);
 
         protected abstract bool IsContextualShape(Shape shape);
+
+        public abstract void Initialize(PptShape shape);
 
         protected PptBaseWindowContextualTagShapeViewModel(IOfficeColorProvider colorProvider,
             IShapeHelper shapeHelper)

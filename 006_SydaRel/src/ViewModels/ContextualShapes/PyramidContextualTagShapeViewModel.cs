@@ -15,7 +15,7 @@ using PuCommon.Model.Utility;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

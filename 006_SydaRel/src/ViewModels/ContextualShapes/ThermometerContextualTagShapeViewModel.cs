@@ -4,7 +4,7 @@ using SydaRel.Model.COM;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 

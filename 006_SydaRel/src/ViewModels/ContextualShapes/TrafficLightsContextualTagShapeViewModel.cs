@@ -6,7 +6,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 using System.Windows.Input;
 using System.Windows.Media;
 using ZaltaVan.Model.FeatureUsages;

@@ -7,6 +7,7 @@ using SydaRel.Model.COM;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;

@@ -7,6 +7,7 @@ namespace SydaRel.Model.ShapeAction.Charts
 {
     internal partial class ChartObject : IShapeObject
     {
+        private readonly PptChart _chart;
         public ChartObject(PptChart chart)
         {
             _chart = chart;

@@ -4,6 +4,7 @@ namespace SydaRel.Model.ShapeAction.Charts
 {
     internal partial class ChartShapeObject : IShapeObject
     {
+        private readonly PptShape _shape;
         /// <summary>
         /// Represents the chart container, not its elements.
         /// </summary>

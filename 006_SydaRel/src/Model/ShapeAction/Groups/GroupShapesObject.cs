@@ -1,16 +1,18 @@
 using SydaRel.Model.ShapeAction;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 
 namespace SydaRel.Model.ShapeAction.Groups
 {
     internal partial class GroupShapesObject : IShapeObject
     {
+        private readonly PptShapeCollection _groupShapes;
         private readonly ShapeActionManager _shapeActionManager;
 
         /// <summary>
         /// The manager is kept so that members go through the same dispatch as top-level shapes.
         /// </summary>
-        public GroupShapesObject(PptGroupShapeCollection groupShapes, ShapeActionManager shapeActionManager)
+        public GroupShapesObject(PptShapeCollection groupShapes, ShapeActionManager shapeActionManager)
         {
             _groupShapes = groupShapes;
             _shapeActionManager = shapeActionManager;

@@ -4,6 +4,7 @@ namespace SydaRel.Model.ShapeAction.Groups
 {
     internal partial class GroupShapesShapeObject : IShapeObject
     {
+        private readonly PptShape _shape;
         /// <summary>
         /// Represents the group container, not its members.
         /// </summary>

@@ -4,6 +4,7 @@ namespace SydaRel.Model.ShapeAction.SmartArts
 {
     internal partial class SmartArtShapeObject : IShapeObject
     {
+        private readonly PptShape _shape;
         /// <summary>
         /// Represents the SmartArt container, not its nodes.
         /// </summary>

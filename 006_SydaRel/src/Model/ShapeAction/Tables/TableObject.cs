@@ -5,6 +5,7 @@ namespace SydaRel.Model.ShapeAction.Tables
 {
     internal partial class TableObject : IShapeObject
     {
+        private readonly PptTable _table;
         private readonly ShapeActionManager _shapeActionManager;
 
         /// <summary>

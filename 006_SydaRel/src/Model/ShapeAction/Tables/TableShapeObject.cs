@@ -4,6 +4,7 @@ namespace SydaRel.Model.ShapeAction.Tables
 {
     internal partial class TableShapeObject : IShapeObject
     {
+        private readonly PptShape _shape;
         /// <summary>
         /// Represents the table shape itself, not its cells.
         /// </summary>

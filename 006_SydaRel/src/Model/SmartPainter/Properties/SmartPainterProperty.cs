@@ -1,5 +1,4 @@
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Enum;
 
 namespace SydaRel.Model.SmartPainter.Properties
 {

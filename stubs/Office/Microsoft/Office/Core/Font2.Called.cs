@@ -9,5 +9,6 @@ namespace Microsoft.Office.Core
     {
         MsoTriState Italic { get; set; }
         LineFormat Line { get; }
+        ColorFormat Highlight { get; }
     }
 }

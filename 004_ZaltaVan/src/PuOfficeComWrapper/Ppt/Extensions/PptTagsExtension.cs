@@ -1,0 +1,24 @@
+using ZaltaVan.Model.Ppt;
+
+namespace PuOfficeComWrapper.Ppt.Extensions
+{
+    /// <summary>
+    /// Typed reads of a shape's tags.
+    /// </summary>
+    public static class PptTagsExtension
+    {
+        /// <summary>
+        /// A missing, empty or non-numeric tag gives defaultValue and false.
+        /// </summary>
+        public static bool TryGetAsInt(this PptTags tags, string name, out int value, int defaultValue = 0)
+        {
+            if (tags.TryGetValue(name, out string text) && int.TryParse(text, out value))
+            {
+                return true;
+            }
+
+            value = defaultValue;
+            return false;
+        }
+    }
+}
