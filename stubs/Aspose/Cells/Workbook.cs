@@ -14,22 +14,37 @@ namespace Aspose.Cells
         }
 
         public WorksheetCollection Worksheets { get; } = new WorksheetCollection();
+
+        public Workbook(string fileName, LoadOptions loadOptions)
+        {
+            throw new NotSupportedException("Reading a workbook needs the Aspose.Cells library, which is not available here.");
+        }
     }
 
     public class WorksheetCollection
     {
         public Worksheet this[string name] => throw new NotSupportedException();
+
+        public NameCollection Names { get; } = new NameCollection();
+
+        public Range[] GetNamedRanges() => throw new NotSupportedException();
     }
 
     public class Worksheet
     {
         public Cells Cells { get; } = new Cells();
         public PageSetup PageSetup { get; } = new PageSetup();
+
+        public string Name { get; set; }
+
+        public Pivot.PivotTableCollection PivotTables { get; } = new Pivot.PivotTableCollection();
     }
 
     public class Cells
     {
         public Range CreateRange(string address) => throw new NotSupportedException();
+
+        public Cell this[int row, int column] => throw new NotSupportedException();
     }
 
     public class Range
@@ -37,6 +52,20 @@ namespace Aspose.Cells
         public string RefersTo { get; set; }
         public double Width { get; set; }
         public double Height { get; set; }
+
+        public string Name { get; set; }
+
+        public string Address { get; set; }
+
+        public int FirstRow { get; set; }
+
+        public int FirstColumn { get; set; }
+
+        public int RowCount { get; set; }
+
+        public int ColumnCount { get; set; }
+
+        public Worksheet Worksheet { get; set; }
     }
 
     public class PageSetup

@@ -38,6 +38,7 @@ using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Interfaces;

@@ -21,6 +21,7 @@ using PuCommon.Model.Screens;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using System;
 using System.Linq;
 using ZaltaVan.Model.Interfaces.Services;

@@ -11,7 +11,7 @@ using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Excel;
 using PuOfficeComWrapper.Excel.Extensions;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.Factories;
+using ZaltaVan.Model.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;

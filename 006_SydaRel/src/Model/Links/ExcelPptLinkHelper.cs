@@ -22,7 +22,7 @@ using SydaRel.Model.Helpers;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.Factories;
+using ZaltaVan.Model.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;

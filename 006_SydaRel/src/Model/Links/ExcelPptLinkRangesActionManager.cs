@@ -13,7 +13,7 @@ using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
-using PuOfficeComWrapper.Office.Factories;
+using ZaltaVan.Model.Office;
 using PuTranslations.Properties;
 
 namespace SydaRel.Model.Links

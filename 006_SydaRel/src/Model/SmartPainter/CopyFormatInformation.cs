@@ -11,6 +11,7 @@ using PuCommon.Model.IO;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuOfficeComWrapper.Ppt.Factories;
 
 namespace SydaRel.Model.SmartPainter

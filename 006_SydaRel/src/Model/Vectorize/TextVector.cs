@@ -10,6 +10,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 
 namespace SydaRel.Model.Vectorize;
 

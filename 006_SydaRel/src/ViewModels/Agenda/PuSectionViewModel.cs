@@ -12,6 +12,7 @@ using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 

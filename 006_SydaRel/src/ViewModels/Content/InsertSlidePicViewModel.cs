@@ -8,6 +8,7 @@ using PuOfficeComWrapper.Office;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using Microsoft.Office.Core;
 using ZaltaVan.ViewModels.Interfaces;
 

@@ -12,6 +12,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using System;
 using System.Collections.ObjectModel;

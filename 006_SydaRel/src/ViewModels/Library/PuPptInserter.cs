@@ -46,6 +46,7 @@ using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuOfficeComWrapper.Ppt.Factories;
 using PuTranslations.Properties;
 using PuCommon.Model.Pattern;

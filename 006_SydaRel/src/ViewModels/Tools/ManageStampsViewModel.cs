@@ -15,6 +15,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Data;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -12,6 +12,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Coloring;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 
 using SydaRel.Model.Helpers;

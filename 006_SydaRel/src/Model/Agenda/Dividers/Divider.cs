@@ -20,12 +20,12 @@ internal class Divider : AgendaCreatorBase
     private IAgendaHelper _agendaHelper;
     private IAgendaShapeUpdater _agendaShapeUpdater;
     private PuOfficeComWrapper.Office.IOfficeColorManager _officeColorManager;
-    private PuOfficeComWrapper.Office.IOfficeUndoService _officeUndoService;
+    private ZaltaVan.Model.Interfaces.Services.IOfficeUndoService _officeUndoService;
     private ISlideHelper _slideHelper;
     private ICustomLayoutHelper _customLayoutHelper;
 
     public Divider(AgendaPresentationUpdater presentationDesign, IAgendaHelper agendaHelper, IAgendaShapeUpdater agendaShapeUpdater,
-        PuOfficeComWrapper.Office.IOfficeColorManager officeColorManager, PuOfficeComWrapper.Office.IOfficeUndoService officeUndoService, ISlideHelper slideHelper, ICustomLayoutHelper customLayoutHelper)
+        PuOfficeComWrapper.Office.IOfficeColorManager officeColorManager, ZaltaVan.Model.Interfaces.Services.IOfficeUndoService officeUndoService, ISlideHelper slideHelper, ICustomLayoutHelper customLayoutHelper)
     {
         _presentationDesign = presentationDesign;
         _agendaHelper = agendaHelper;
@@ -86,7 +86,7 @@ internal class Divider : AgendaCreatorBase
 
     public static void CreateDivider(PptSlide slide, List<IAgendaSlide> sections, IAgendaSlide section, AgendaSettings agendaSettings,
         AgendaPresentationUpdater presentationDesign, IAgendaHelper agendaHelper, IAgendaShapeUpdater agendaShapeUpdater,
-        PuOfficeComWrapper.Office.IOfficeColorManager officeColorManager, PuOfficeComWrapper.Office.IOfficeUndoService officeUndoService, ISlideHelper slideHelper, ICustomLayoutHelper customLayoutHelper)
+        PuOfficeComWrapper.Office.IOfficeColorManager officeColorManager, ZaltaVan.Model.Interfaces.Services.IOfficeUndoService officeUndoService, ISlideHelper slideHelper, ICustomLayoutHelper customLayoutHelper)
     {
         var divider = new Divider(presentationDesign, agendaHelper, agendaShapeUpdater, officeColorManager, officeUndoService, slideHelper, customLayoutHelper);
         // The layout is applied before the content, because the section creator looks for

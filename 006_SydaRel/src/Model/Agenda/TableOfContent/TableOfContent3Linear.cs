@@ -6,7 +6,7 @@ using SydaRel.Model.Layouts;
 using SydaRel.ViewModels.Agenda;
 using PuOfficeComWrapper.Ppt;
 using IOfficeColorManager = PuOfficeComWrapper.Office.IOfficeColorManager;
-using IOfficeUndoService = PuOfficeComWrapper.Office.IOfficeUndoService;
+using IOfficeUndoService = ZaltaVan.Model.Interfaces.Services.IOfficeUndoService;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

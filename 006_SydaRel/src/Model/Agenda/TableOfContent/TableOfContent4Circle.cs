@@ -8,7 +8,7 @@ using SydaRel.ViewModels.Agenda;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using IOfficeColorManager = PuOfficeComWrapper.Office.IOfficeColorManager;
-using IOfficeUndoService = PuOfficeComWrapper.Office.IOfficeUndoService;
+using IOfficeUndoService = ZaltaVan.Model.Interfaces.Services.IOfficeUndoService;
 
 namespace SydaRel.Model.Agenda.TableOfContent
 {

@@ -17,6 +17,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.TaskPane;

@@ -9,6 +9,7 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 
 namespace SydaRel.Model.Library.Shapes

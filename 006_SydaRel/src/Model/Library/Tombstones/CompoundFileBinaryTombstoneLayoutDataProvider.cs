@@ -1,9 +1,10 @@
-using PuOfficeComWrapper.Office.Factories;
+using ZaltaVan.Model.Office;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Library.Tombstones
 {

@@ -9,7 +9,7 @@ using PuOfficeComWrapper;
 using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.Factories;
+using ZaltaVan.Model.Office;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -8,6 +8,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Sizes;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using Office = Microsoft.Office.Interop.PowerPoint;
 
 namespace SydaRel.Model.Library.Tombstones

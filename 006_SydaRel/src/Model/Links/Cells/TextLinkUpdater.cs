@@ -9,7 +9,6 @@ using ZaltaVan.Model;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Shapes;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

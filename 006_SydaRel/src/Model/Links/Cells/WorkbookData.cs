@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
-using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.Extensions;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 

@@ -5,7 +5,6 @@ using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Tasks;
 
 namespace SydaRel.Model.Links.Cells;
 

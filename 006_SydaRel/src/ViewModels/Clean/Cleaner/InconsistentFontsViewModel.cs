@@ -11,6 +11,7 @@ using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 
 using System;
 using System.Collections.Generic;

@@ -23,6 +23,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using IAllSlideCheckerHelper = SydaRel.Model.Helpers.IAllSlideCheckerHelper;

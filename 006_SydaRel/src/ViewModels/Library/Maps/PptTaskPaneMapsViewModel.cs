@@ -7,6 +7,7 @@ using SydaRel.Model.Library.Maps;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
 using PuCommon.Model.Logging;

@@ -17,6 +17,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.COM;

@@ -3,6 +3,7 @@ using SydaRel.Model.Helpers;
 using PuOfficeComWrapper.Office;
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using System;
 using System.Collections.Generic;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
@@ -14,10 +15,10 @@ namespace SydaRel.Model.Clean.Cleaner.Font
 {
     internal class FontManager : IFontManager
     {
-        private readonly PuOfficeComWrapper.Office.IOfficeUndoService _officeUndoService;
+        private readonly ZaltaVan.Model.Interfaces.Services.IOfficeUndoService _officeUndoService;
         private readonly IThemeFontManager _themeFontManager;
 
-        public FontManager(PuOfficeComWrapper.Office.IOfficeUndoService officeUndoService, IThemeFontManager themeFontManager)
+        public FontManager(ZaltaVan.Model.Interfaces.Services.IOfficeUndoService officeUndoService, IThemeFontManager themeFontManager)
         {
             _officeUndoService = officeUndoService;
             _themeFontManager = themeFontManager;

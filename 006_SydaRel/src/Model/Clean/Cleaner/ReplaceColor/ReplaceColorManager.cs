@@ -11,6 +11,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using FillFormat = Microsoft.Office.Core.FillFormat;
 using ColorFormat = Microsoft.Office.Core.ColorFormat;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
