@@ -1,12 +1,10 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
-using ZaltaVan.Model.CustomUI.Artifacts.Administration.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
-using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Buttons;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using ZaltaVan.Model.DataCollect.DataCollectors;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.FeatureUsages;
@@ -14,7 +12,9 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Notifications;
-using ZaltaVan.Model.UserModel;
+using ZaltaVan.Model.Office;
+using PuCommon.Model.Localization;
+using ZalbeVik.Model.UserSettings;
 using ZalbeVik.Model.CustomUI;
 using ZalbeVik.Model.CustomUI.Backstage;
 using ZalbeVik.Model.CustomUI.ContextMenus;
@@ -26,8 +26,8 @@ using PuCommon.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.Model.Parsing;
 using ZaltaVan.Properties;
+using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -41,84 +41,46 @@ namespace ZalbeVik.Model
     /// Excel-specific application model. Call Initialize before reading any member that depends on
     /// the templates manager, the service provider or the events object.
     /// </summary>
-    public class ApplicationExcel : PuOfficeApplication, IDisposable
+    internal partial class ApplicationExcel
     {
-        ExcelServicesProviderManager _serviceProvider;
         IFileTemplatesManager _fileTemplatesManager;
-        bool _disposedValue;
-        RibbonConstants _myRibbonConstants;
-        BackstageConstants _backstageConstants;
-        ContextMenusConstants _myContextMenusConstants;
+        PuCustomUiControls _customUiControls;
         CustomUiCreator _customUiCreator;
         OfficeFontHelper _officeFontHelper;
-        OfficeActionManager _officeActionManager;
-        OfficeLanguageManager _officeLanguageManager;
-        UserSettingsManager _userSettingsManager;
-        List<PuCommon.Model.Notifications.NotificationImpl> _hintNotifications;
-        List<PuCommon.Model.Notifications.NotificationImpl> _freeVersionNotifications;
+        List<NotificationImpl> _hintNotifications;
+        List<NotificationImpl> _freeVersionNotifications;
 
         /// <summary>
-        /// Sets up the templates manager, the service provider and the Excel events object. The
-        /// lazily built members below read these fields only on first access. If such a member is
-        /// read before this call, it captures null and keeps that null for the life of this
-        /// instance.
+        /// Hands the application the templates manager and the custom UI the add-in built (the
+        /// service provider and the Excel events object come with the constructor). Members below
+        /// that read them must not be read before this call.
         /// </summary>
-        public void Initialize(IFileTemplatesManager fileTemplatesManager)
+        public void Initialize(IFileTemplatesManager fileTemplatesManager, PuCustomUiControls customUiControls, CustomUiCreator customUiCreator)
         {
             // Rejects a null manager before any field is assigned, so a failed call leaves the
             // object exactly as it was.
             PuContract.RequiresNotNull(PuContract.CheckParam(fileTemplatesManager, "fileTemplatesManager"));
             _fileTemplatesManager = fileTemplatesManager;
-            // Service scopes are keyed by the active workbook's full name, so each open workbook
-            // resolves its own scoped services.
-            _serviceProvider = new ExcelServicesProviderManager(new ScopeIdentifierByActiveWorkbookFullName());
-            // OfficeEvents returns this field directly, so it returns null until this line has
-            // run.
-            _eventsExcel = new EventsExcel();
+            _customUiControls = customUiControls;
+            _customUiCreator = customUiCreator;
         }
 
-        /// <summary>
-        /// True as long as at least one workbook is open, even if that workbook has no windows.
-        /// </summary>
-        public override bool HasActiveOfficeObject => ConstantsExcel.Instance.Application.Workbooks.Count != 0;
-        /// <summary>
-        /// The null check must come first because ActiveWorkbook is null when no workbook is
-        /// active. A workbook open without windows gives false here, while HasActiveOfficeObject
-        /// still gives true.
-        /// </summary>
-        public override bool ActiveOfficeObjectHasWindows => ConstantsExcel.Instance.Application.ActiveWorkbook != null && ConstantsExcel.Instance.Application.ActiveWorkbook.Windows.Count != 0;
         /// <summary>
         /// Depends only on Application_Excel being set. It does not tell whether Initialize has
         /// been called.
         /// </summary>
         public override bool IsInitialized => Application_Excel != null;
-        /// <summary>
-        /// Each constants and helper object is created on first read and then cached for the life
-        /// of this instance.
-        /// </summary>
-        public override RibbonConstants RibbonConstants => _myRibbonConstants ?? (_myRibbonConstants = new RibbonConstantsExcel());
-        /// <summary>
-        /// Captures _fileTemplatesManager at first read, which is why Initialize must come first.
-        /// </summary>
-        public override BackstageConstants BackstageConstants => _backstageConstants ?? (_backstageConstants = new BackstageConstantsExcel(_fileTemplatesManager));
-        /// <summary>
-        /// Captures _serviceProvider at first read.
-        /// </summary>
-        public override ContextMenusConstants ContextMenusConstants => _myContextMenusConstants ?? (_myContextMenusConstants = new ContextMenusConstantsExcel(_serviceProvider));
-        public override CustomUiCreator CustomUiCreator => _customUiCreator ?? (_customUiCreator = new CustomUiCreatorExcel(_fileTemplatesManager));
-        public override ColorHelper ColorHelper => _officeColorHelper ?? (_officeColorHelper = new OfficeColorHelperExcel());
-        public override FontHelper FontHelper => _officeFontHelper ?? (_officeFontHelper = new OfficeFontHelperExcel());
-        /// <summary>
-        /// Needs both the service provider and the templates manager from Initialize.
-        /// </summary>
-        public override ActionManager ActionManager => _officeActionManager ?? (_officeActionManager = new OfficeActionManagerExcel(_serviceProvider, _fileTemplatesManager));
-        public override LanguageManager LanguageManager => _officeLanguageManager ?? (_officeLanguageManager = new OfficeLanguageManagerExcel());
-        public override UserSettingsManager UserSettingsManager => _userSettingsManager ?? (_userSettingsManager = new UserSettingsManagerExcel());
-        public override OfficeApplication OfficeApplication => OfficeApplication.EXCEL;
-        /// <summary>
-        /// Unlike the cached members above, this returns a new keys object on every read.
-        /// </summary>
-        public override IFeatureUsageKeys FeatureUsageKeys => new FeatureUsageKeysExcel();
+        // The ribbon, backstage and context-menu controls, the creator and the helpers are the ones
+        // the add-in built and handed to the custom UI and the globals.
+        public override RibbonConstants RibbonConstants => (RibbonConstants)_customUiControls.RibbonConstants;
+        public override BackstageConstants BackstageConstants => (BackstageConstants)_customUiControls.BackstageConstants;
+        public override ContextMenusConstants ContextMenusConstants => (ContextMenusConstants)_customUiControls.ContextMenuConstants;
+        public override CustomUiCreator CustomUiCreator => _customUiCreator;
+        public override ColorHelper ColorHelper => OfficeGlobals.Instance.ColorHelper;
+        public override FontHelper FontHelper => _officeFontHelper ?? (_officeFontHelper = new OfficeFontHelper());
+        public override ActionManager ActionManager => (ActionManager)OfficeGlobals.Instance.ActionManager;
+        public override LanguageManager LanguageManager => OfficeGlobals.Instance.LanguageManager;
+        public override UserSettingsManager UserSettingsManager => (UserSettingsManager)ServiceProvider.GetService<IUserSettingsManagerExcel>();
         public override IOfficeEvents OfficeEvents => _eventsExcel;
 
         /// <summary>
@@ -126,83 +88,13 @@ namespace ZalbeVik.Model
         /// 17328 give "16.0.17328".
         /// </summary>
         public override string Version => Application_Excel.Version + "." + Application_Excel.Build;
-        public override string Name => "Excel";
-        public override double Width => Application_Excel.Width;
-        public override double Height => Application_Excel.Height;
-        public override double Top => Application_Excel.Top;
-        public override double Left => Application_Excel.Left;
-        public override WindowState WindowState => Application_Excel.WindowState;
-
-        /// <summary>
-        /// Window handle of the Excel main window. Any failure to read it gives 0 instead of an
-        /// exception.
-        /// </summary>
-        public override int Hwnd
-        {
-            get
-            {
-                try
-                {
-                    return Application_Excel.WindowHandle;
-                }
-                catch
-                {
-                    return 0;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Any failure to read visibility is reported as not visible.
-        /// </summary>
-        public override bool IsVisible
-        {
-            get
-            {
-                try
-                {
-                    return Application_Excel.Visible;
-                }
-                catch
-                {
-                    return false;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Decides whether ribbon controls may be enabled. The result is true when the user has
-        /// turned off greying out. Otherwise it is true only while a workbook is open.
-        /// </summary>
-        public override bool CanRibbonBeEnabled
-        {
-            get
-            {
-                try
-                {
-                    // With the setting off, the workbook count is never read, so the ribbon stays
-                    // enabled even when no workbook is open.
-                    if (!UserSettingsManagerPu.Instance.GreyOutFeaturesWhenNoActiveDocument)
-                    {
-                        return true;
-                    }
-    
-                    return HasActiveOfficeObject;
-                }
-                catch (Exception e)
-                {
-                    LogHelper.Error(e);
-                    return false;
-                }
-            }
-        }
 
         /// <summary>
         /// Built once and cached. The order is: the common hints first, then the Excel shortcut and
         /// feature hints, then the function hints. Later changes to any source are not picked up
         /// after the first read.
         /// </summary>
-        protected override List<PuCommon.Model.Notifications.NotificationImpl> HintNotifications
+        protected override List<NotificationImpl> HintNotifications
         {
             get
             {
@@ -213,49 +105,49 @@ namespace ZalbeVik.Model
                     _hintNotifications = GetCommonNotifications();
                     // Every shortcut hint shares the shortcuts button image and opens the same
                     // shortcut list when clicked.
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_THE_SPACE_BAR_TO_TICK_OR_UN_TICK_BOXES_IN_A_FILTER_S_LIST, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_F3_TO_VIEW_AND_INSERT_NAMED_RANGES_IN_A_FORMULA, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_H_N_TO_REMOVE_THE_FILL_COLOR_IN_THE_SELECTED_CELLS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_N_TO_REMOVE_ALL_BORDERS_IN_THE_SELECTED_RANGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SUCCESSIVELY_ALT_H_B_A_TO_ADD_BORDERS_TO_ALL_SELECTED_CELLS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_S_TO_ADD_EXTERNAL_BORDERS_TO_THE_SELECTED_RANGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_T_TO_ADD_THICK_BORDERS_TO_THE_SELECTED_RANGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_SHIFT_TO_FORMAT_A_NUMBER_AS_PERCENTAGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_OPEN_THE_FORMAT_DIALOG_BOX_WITH_CTRL_SHIFT_F, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_R_TO_PASTE_OR_EXTEND_A_FORMULA_TO_THE_RIGHT, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_D_TO_PASTE_OR_EXTEND_A_FORMULA_DOWN, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_WHEN_YOU_ARE_TYPING_THE_BEGINNING_OF_A_FORMULA_USE_TAB_TO_VALIDATE_THE_FORMULA_SUGGESTED_BY_EXCEL, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_YOU_CAN_ADD_BREAK_LINES_IN_YOUR_FORMULA_WITH_ALT_ENTER_USE_IT_TO_MAKE_YOUR_IF_FORMULAS_EASIER_TO_READ, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_QUICKLY_SUM_THE_CELLS_ABOVE_BY_TYPING_ALT_AND, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_EXTEND_THE_SIZE_OF_THE_FORMULA_BAR_WITH_CTRL_SHIFT_U, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_AND_THE_RIGHT_ARROW_KEY_TO_MOVE_TO_THE_VERY_RIGHT_OF_THE_RANGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_SHIFT_AND_THE_RIGHT_ARROW_KEY_TO_SELECT_MULTIPLE_CELLS_TO_THE_RIGHT, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SHIFT_AND_THE_RIGHT_ARROW_KEY_TO_SELECT_ALL_CELLS_TO_THE_RIGHT, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SELECT_THE_ENTIRE_CURRENT_ROW_WITH_SHIFT_SPACE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SELECT_THE_ENTIRE_CURRENT_COLUMN_WITH_CTRL_SPACE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_F8_TO_ACTIVATE_THE_SELECTION_MODE_NOW_MOVING_WITH_THE_ARROW_KEYS_WILL_ADD_CELLS_TO_YOUR_SELECTION_PRESS_AGAIN_F8_TO_TURN_IT_OFF, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_N_TO_CREATE_A_NEW_WORKBOOK, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_ADD_A_NEW_SHEET_TO_YOUR_WORKBOOK_BY_PRESSING_SHIFT_ALT_F1, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_RENAME_THE_ACTIVE_SHEET_WITH_ALT_H_O_R, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_DELETE_THE_ACTIVE_SHEET_WITH_ALT_H_D_S, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_ALT_H_V_V_TO_PASTE_AS_VALUES, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_ALT_H_V_F_TO_PASTE_AS_FORMULAS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_CTRL_AND_TO_DELETE_THE_CURRENT_SELECTION, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_INSERT_NEW_CELLS_OR_ROWS_WITH_CTRL_AND, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_MERGE_AND_CENTER_CELLS_WITH_ALT_H_M_C, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_UNMERGE_CELLS_WITH_ALT_H_M_U, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_ADD_OR_REMOVE_A_FILTER_BY_PRESSING_SIMULTANEOUSLY_CTRL_SHIFT_L, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_WHEN_YOUR_SELECTION_IS_THE_HEADER_ROW_OF_A_FILTERED_RANGE_PRESS_ALT_AND_THE_DOWN_ARROW_KEY_INSTEAD_OF_USING_THE_MOUSE_TO_CLICK_ON_THE_FILTER, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SHOW_THE_CONTENT_OF_A_DATA_VALIDATION_LIST_BY_PRESSING_ALT_AND_THE_DOWN_ARROW_KEY, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_N_T_TO_CREATE_A_TABLE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_N_V_TO_CREATE_A_PIVOT_TABLE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_F12_TO_SAVE_YOUR_FILE_UNDER_A_DIFFERENT_NAME, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_REMEMBER_TO_REGULARLY_SAVE_YOUR_WORK_WITH_CTRL_S, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_F4_TO_REPEAT_THE_LAST_ACTION_YOU_DID, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_DON_T_WANT_TO_USE_YOUR_MOUSE_USE_SHIFT_F10_INSTEAD_OF_THE_RIGHT_CLICK, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_NAVIGATE_THROUGH_THE_DIFFERENT_SHEETS_WITH_CTRL_AND_NEXTPAGE_PREVIOUSPAGE, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SEMI_COLON_TO_INSERT_CURRENT_DATE_IN_A_CELL, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SHIFT_SEMI_COLON_TO_INSERT_CURRENT_TIME_IN_A_CELL, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnExcelShortcuts").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.OpenShortCuts)));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_THE_SPACE_BAR_TO_TICK_OR_UN_TICK_BOXES_IN_A_FILTER_S_LIST, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_F3_TO_VIEW_AND_INSERT_NAMED_RANGES_IN_A_FORMULA, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_H_N_TO_REMOVE_THE_FILL_COLOR_IN_THE_SELECTED_CELLS, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_N_TO_REMOVE_ALL_BORDERS_IN_THE_SELECTED_RANGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SUCCESSIVELY_ALT_H_B_A_TO_ADD_BORDERS_TO_ALL_SELECTED_CELLS, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_S_TO_ADD_EXTERNAL_BORDERS_TO_THE_SELECTED_RANGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_H_B_T_TO_ADD_THICK_BORDERS_TO_THE_SELECTED_RANGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_SHIFT_TO_FORMAT_A_NUMBER_AS_PERCENTAGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_OPEN_THE_FORMAT_DIALOG_BOX_WITH_CTRL_SHIFT_F, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_R_TO_PASTE_OR_EXTEND_A_FORMULA_TO_THE_RIGHT, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_D_TO_PASTE_OR_EXTEND_A_FORMULA_DOWN, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_WHEN_YOU_ARE_TYPING_THE_BEGINNING_OF_A_FORMULA_USE_TAB_TO_VALIDATE_THE_FORMULA_SUGGESTED_BY_EXCEL, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_YOU_CAN_ADD_BREAK_LINES_IN_YOUR_FORMULA_WITH_ALT_ENTER_USE_IT_TO_MAKE_YOUR_IF_FORMULAS_EASIER_TO_READ, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_QUICKLY_SUM_THE_CELLS_ABOVE_BY_TYPING_ALT_AND, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_EXTEND_THE_SIZE_OF_THE_FORMULA_BAR_WITH_CTRL_SHIFT_U, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_AND_THE_RIGHT_ARROW_KEY_TO_MOVE_TO_THE_VERY_RIGHT_OF_THE_RANGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_SHIFT_AND_THE_RIGHT_ARROW_KEY_TO_SELECT_MULTIPLE_CELLS_TO_THE_RIGHT, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SHIFT_AND_THE_RIGHT_ARROW_KEY_TO_SELECT_ALL_CELLS_TO_THE_RIGHT, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SELECT_THE_ENTIRE_CURRENT_ROW_WITH_SHIFT_SPACE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SELECT_THE_ENTIRE_CURRENT_COLUMN_WITH_CTRL_SPACE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_F8_TO_ACTIVATE_THE_SELECTION_MODE_NOW_MOVING_WITH_THE_ARROW_KEYS_WILL_ADD_CELLS_TO_YOUR_SELECTION_PRESS_AGAIN_F8_TO_TURN_IT_OFF, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CTRL_N_TO_CREATE_A_NEW_WORKBOOK, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_ADD_A_NEW_SHEET_TO_YOUR_WORKBOOK_BY_PRESSING_SHIFT_ALT_F1, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_RENAME_THE_ACTIVE_SHEET_WITH_ALT_H_O_R, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_DELETE_THE_ACTIVE_SHEET_WITH_ALT_H_D_S, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_ALT_H_V_V_TO_PASTE_AS_VALUES, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_ALT_H_V_F_TO_PASTE_AS_FORMULAS, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_CTRL_AND_TO_DELETE_THE_CURRENT_SELECTION, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_INSERT_NEW_CELLS_OR_ROWS_WITH_CTRL_AND, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_MERGE_AND_CENTER_CELLS_WITH_ALT_H_M_C, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_UNMERGE_CELLS_WITH_ALT_H_M_U, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_ADD_OR_REMOVE_A_FILTER_BY_PRESSING_SIMULTANEOUSLY_CTRL_SHIFT_L, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_WHEN_YOUR_SELECTION_IS_THE_HEADER_ROW_OF_A_FILTERED_RANGE_PRESS_ALT_AND_THE_DOWN_ARROW_KEY_INSTEAD_OF_USING_THE_MOUSE_TO_CLICK_ON_THE_FILTER, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SHOW_THE_CONTENT_OF_A_DATA_VALIDATION_LIST_BY_PRESSING_ALT_AND_THE_DOWN_ARROW_KEY, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_N_T_TO_CREATE_A_TABLE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TYPE_SUCCESSIVELY_ALT_N_V_TO_CREATE_A_PIVOT_TABLE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_F12_TO_SAVE_YOUR_FILE_UNDER_A_DIFFERENT_NAME, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_REMEMBER_TO_REGULARLY_SAVE_YOUR_WORK_WITH_CTRL_S, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_F4_TO_REPEAT_THE_LAST_ACTION_YOU_DID, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_DON_T_WANT_TO_USE_YOUR_MOUSE_USE_SHIFT_F10_INSTEAD_OF_THE_RIGHT_CLICK, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_NAVIGATE_THROUGH_THE_DIFFERENT_SHEETS_WITH_CTRL_AND_NEXTPAGE_PREVIOUSPAGE, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SEMI_COLON_TO_INSERT_CURRENT_DATE_IN_A_CELL, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_PRESS_CTRL_SHIFT_SEMI_COLON_TO_INSERT_CURRENT_TIME_IN_A_CELL, _customUiControls.GetCustomUiControl<ISupportImage>("btnExcelShortcuts")));
                     // Hints created without an image or action are shown as text only.
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_OUR_COPY_PASTE_CHART_DIMENSIONS_FEATURE_TO_PERFECTLY_EQUALIZE_THE_SIZE_OF_TWO_CHARTS));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_NAME_YOUR_RANGES_OR_CELLS_TO_MAKE_YOUR_FORMULAS_EASIER_TO_UNDERSTAND_LOOK_FOR_DEFINE_NAME_IN_THE_DATA_TAB));
@@ -270,22 +162,22 @@ namespace ZalbeVik.Model
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SELECT_ALL_CELLS_WITH_BLUE_FILL_OR_ALL_CELLS_IN_ITALIC_WITH_OUR_SELECT_CELLS_FEATURE));
                     // From here on, each feature hint uses the image of its own ribbon button and
                     // runs that button's action when clicked.
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_CLICK_SHOW_ALL_CELLS_TO_UNHIDE_EVERY_ROW_AND_COLUMN_IN_THE_ACTIVE_SHEET, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnShowAllCells").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.ShowAllCells)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TO_REMOVE_ALL_EMPTY_CELLS_IN_A_RANGE_CLICK_DELETE_EMPTY_CELLS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnDeleteEmptyCells").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.DeleteEmptyCells)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_THE_MERGED_CELLS_MANAGER_TO_FIND_MERGED_CELLS_AND_UNMERGE_THEM_WITH_OR_WITHOUT_DUPLICATING_CONTENT, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnMergedCellsManager").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.MergedCellsManager)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SIMPLIFY_FORMULAS_IN_THE_ACTIVE_WORKSHEET_BY_REMOVING_REDUNDANCIES_CLICK_CLEAN_FORMULAS_AND_SHEET1A1_WILL_BE_REPLACED_BY_A1, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnCleanFormulas").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.CleanFormulas)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TURN_ABSOLUTE_REFERENCES_FORMULAS_INTO_RELATIVE_REFERENCES_FORMULAS_USING_THE_ABSOLUTE_RELATIVE_BUTTON, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnChangeAbsoluteRelative").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.ChangeAbsoluteRelative)));
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_IF_YOUR_SPREADSHEET_TAKES_TOO_MUCH_TIME_TO_CALCULATE_USE_THE_CALCULATE_SELECTION_FEATURE_TO_CALCULATE_ONLY_THE_SELECTED_CELLS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnCalculateSelection").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(ActionsExcel.CalculateSelection)));
-                    // A lambda is used so that the action receives the service provider that
-                    // exists when it runs.
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_MEKKO_CHARTS_ARE_GREAT_TO_REPRESENT_THE_RELATIVE_MARKET_SHARES_OF_DIFFERENT_COMPANIES, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("btnCreateMekkoChart").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(() => ActionsExcel.CreateMekkoChart(_serviceProvider))));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_CLICK_SHOW_ALL_CELLS_TO_UNHIDE_EVERY_ROW_AND_COLUMN_IN_THE_ACTIVE_SHEET, _customUiControls.GetCustomUiControl<ISupportImage>("btnShowAllCells")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TO_REMOVE_ALL_EMPTY_CELLS_IN_A_RANGE_CLICK_DELETE_EMPTY_CELLS, _customUiControls.GetCustomUiControl<ISupportImage>("btnDeleteEmptyCells")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_THE_MERGED_CELLS_MANAGER_TO_FIND_MERGED_CELLS_AND_UNMERGE_THEM_WITH_OR_WITHOUT_DUPLICATING_CONTENT, _customUiControls.GetCustomUiControl<ISupportImage>("btnMergedCellsManager")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_SIMPLIFY_FORMULAS_IN_THE_ACTIVE_WORKSHEET_BY_REMOVING_REDUNDANCIES_CLICK_CLEAN_FORMULAS_AND_SHEET1A1_WILL_BE_REPLACED_BY_A1, _customUiControls.GetCustomUiControl<ISupportImage>("btnCleanFormulas")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TURN_ABSOLUTE_REFERENCES_FORMULAS_INTO_RELATIVE_REFERENCES_FORMULAS_USING_THE_ABSOLUTE_RELATIVE_BUTTON, _customUiControls.GetCustomUiControl<ISupportImage>("btnChangeAbsoluteRelative")));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_IF_YOUR_SPREADSHEET_TAKES_TOO_MUCH_TIME_TO_CALCULATE_USE_THE_CALCULATE_SELECTION_FEATURE_TO_CALCULATE_ONLY_THE_SELECTED_CELLS, _customUiControls.GetCustomUiControl<ISupportImage>("btnCalculateSelection")));
+                    // The click goes through the action manager, which hands the chart action its
+                    // service provider.
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_MEKKO_CHARTS_ARE_GREAT_TO_REPRESENT_THE_RELATIVE_MARKET_SHARES_OF_DIFFERENT_COMPANIES, _customUiControls.GetCustomUiControl<ISupportImage>("btnCreateMekkoChart")));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_INSTANTLY_TRANSFORM_A_DOUBLE_ENTRY_TABLE_INTO_A_DATABASE_WITH_THE_UNPIVOT_BUTTON));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_COPY_PASTE_VISIBLE_CELLS_ONLY_TO_SAVE_TIME_WHEN_PASTING_FILTERED_DATA_FROM_ONE_COLUMN_TO_ANOTHER));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_CENTER_ACROSS_INSTEAD_OF_MERGE_CELLS_COLON_THE_RESULT_WILL_LOOK_EQUIVALENT_BUT_WITHOUT_THE_INCONVENIENT_OF_MERGED_CELLS));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_USE_SWAP_POSITIONS_TO_SWAP_THE_POSITION_OF_RANGES_SHAPES_OR_CHARTS_ON_YOUR_WORKSHEET));
                     _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_CREATE_DYNAMIC_PICTURES_OF_ANY_PART_OF_YOUR_SPREADSHEET_WITH_CREATE_LINKED_PICTURES));
                     // This hint opens the user settings rather than a feature.
-                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TIRED_OF_F1_OPENING_THE_HELP_MENU_YOU_CAN_DISABLE_THE_F1_SHORTCUT_FROM_YOUR_ZALTAVAN_SETTINGS, CustomUiConstants.GetCustomUiControl<ISupportGetImage>("BtnSettings").GetImage(), new PuCommon.Model.Notifications.Actions.NotificationAction(OfficeActions.OpenUserSettings)));
+                    _hintNotifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_TIRED_OF_F1_OPENING_THE_HELP_MENU_YOU_CAN_DISABLE_THE_F1_SHORTCUT_FROM_YOUR_ZALTAVAN_SETTINGS, _customUiControls.GetCustomUiControl<ISupportImage>("BtnSettings")));
                     // UdfNotifications builds a fresh list on each read, so this list and the
                     // free-version list hold separate instances.
                     _hintNotifications.AddRange(UdfNotifications);
@@ -299,7 +191,7 @@ namespace ZalbeVik.Model
         /// Hints about the worksheet functions. A new list is built on every read, and each caller
         /// keeps its own copy.
         /// </summary>
-        List<NotificationImpl> UdfNotifications => new List<PuCommon.Model.Notifications.NotificationImpl>()
+        List<NotificationImpl> UdfNotifications => new List<NotificationImpl>()
         {
             new HintNotification(Translations.HINT_NOTIFICATION_DID_YOU_KNOW_THAT_ZALTAVAN_BRINGS_POWERFUL_NEW_FUNCTIONS_INTO_EXCEL_SAVE_TIME_WITH_SUMCOLOR_COUNTCOLOR_COUNTUNIQUE_COUNTVISIBLE_ISMERGED_HASFORMULAS_AND_A_LOT_MORE),
                 new HintNotification(Translations.HINT_NOTIFICATION_THE_COUNTCOLOR_FUNCTION_LETS_YOU_COUNT_THE_NUMBER_OF_CELLS_WITH_A_SPECIFIC_COLOR_CLICK_THE_FUNCTIONS_SYMBOL_NEXT_TO_THE_FORMULA_BAR_TO_SEE_ALL_THE_ZALTAVAN_FUNCTIONS),
@@ -320,7 +212,7 @@ namespace ZalbeVik.Model
         /// built from the blog base address plus a translated path, so the link follows the user's
         /// language. A few use a fixed path instead.
         /// </summary>
-        protected override List<PuCommon.Model.Notifications.NotificationImpl> BlogNotifications => new List<PuCommon.Model.Notifications.NotificationImpl>()
+        protected override List<NotificationImpl> BlogNotifications => new List<NotificationImpl>()
         {
             BlogNotificationFactory(Translations.HINT_NOTIFICATION_CLICK_HERE_TO_READ_ABOUT_THE_EXCEL_FORMULA_ERROR_THAT_INITIATED_AUSTERITY_POLICIES_AFTER_THE_CRISIS, new PuCommon.Model.Notifications.Actions.NotificationAction(() => Process.Start("https://www.tips-blog.example/#!The-Excel-formula-error-that-initiated-austerity-policies-after-the-crisis/biauv/57ac71d90cf2b496d76b6758"))),
             BlogNotificationFactory(Translations.HINT_NOTIFICATION_CLICK_HERE_TO_LEARN_GREAT_TIPS_ON_HOW_TO_BUILD_AN_IMPRESSIVE_EXCEL_DASHBOARD, new PuCommon.Model.Notifications.Actions.NotificationAction(() => Process.Start("https://www.tips-blog.example/" + Translations.HINT_NOTIFICATION_URL_CLICK_HERE_TO_LEARN_GREAT_TIPS_ON_HOW_TO_BUILD_AN_IMPRESSIVE_EXCEL_DASHBOARD))),
@@ -343,13 +235,13 @@ namespace ZalbeVik.Model
         /// Built once and cached. The order is: the premium prompts, then the function hints, then
         /// the common hints. Every premium prompt opens the web site when clicked.
         /// </summary>
-        protected override List<PuCommon.Model.Notifications.NotificationImpl> FreeVersionNotifications
+        protected override List<NotificationImpl> FreeVersionNotifications
         {
             get
             {
                 if (_freeVersionNotifications == null)
                 {
-                    _freeVersionNotifications = new List<PuCommon.Model.Notifications.NotificationImpl>()
+                    _freeVersionNotifications = new List<NotificationImpl>()
                     {
                         new FreeVersionNotification(Translations.HINT_NOTIFICATION_YOU_CAN_CREATE_MEKKO_CHARTS_WITH_THE_PREMIUM_VERSION_CLICK_HERE_TO_LEARN_MORE, new PuCommon.Model.Notifications.Actions.NotificationAction(() => OfficeActions.GoToWebSite())),
                         new FreeVersionNotification(Translations.HINT_NOTIFICATION_EASILY_FORMAT_NUMBERS_CURRENCIES_AND_DATES_WITH_THE_PREMIUM_VERSION_CLICK_HERE_TO_LEARN_MORE, new PuCommon.Model.Notifications.Actions.NotificationAction(() => OfficeActions.GoToWebSite())),
@@ -378,19 +270,6 @@ namespace ZalbeVik.Model
         /// binds tighter than ||. The random draw is made first, so the user setting is read only
         /// when the draw succeeds.
         /// </summary>
-        protected override bool CanShowHintNotification => ConstantsForDebug.ForDebugAlwaysGetServerNotification || Helper.IsRandomOneOf(3) && ConstantsExcel.Instance.UserSettingsManager.CanShowHints;
-
-        /// <summary>
-        /// Repeated calls do nothing after the first. The cached lists and helpers are not cleared.
-        /// </summary>
-        public void Dispose()
-        {
-            // Ensures the application object is disposed at most once.
-            if (!_disposedValue)
-            {
-                ((IDisposable)Application_Excel)?.Dispose();
-                _disposedValue = true;
-            }
-        }
+        protected override bool CanShowHintNotification => ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_SERVER_NOTIF || Helper.IsRandomOneOf(3) && ServiceProvider.GetService<IUserSettingsManagerExcel>().CanShowHints;
     }
 }

@@ -13,6 +13,7 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
 using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;

@@ -5,6 +5,7 @@ using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
@@ -699,7 +700,7 @@ namespace ZalbeVik.Model
                 // The closing workbook is still counted during BeforeClose, so a count of 1 means
                 // this is the last open file. Another handler could still set cancel after this
                 // one.
-                if (ExcelGlobals.Instance.Application.Workbooks.Count == 1)
+                if (ConstantsExcel.Instance.Application.Workbooks.Count == 1)
                 {
                     OnLastFileClose();
                 }
@@ -919,6 +920,16 @@ namespace ZalbeVik.Model
             {
                 UnsubscribeChartToSelectEvent(chartObject.Chart);
             }
+        }
+
+        private void SubscribeChartToSelectEvent(Chart chart)
+        {
+            ((ChartEvents_Event)chart).Select += ChartOnSelect;
+        }
+
+        private void UnsubscribeChartToSelectEvent(Chart chart)
+        {
+            ((ChartEvents_Event)chart).Select -= ChartOnSelect;
         }
 
         /// <summary>

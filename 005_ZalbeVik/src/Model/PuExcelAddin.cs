@@ -8,9 +8,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
-using ZaltaVan.Model.CustomUI.ContextMenus;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Examples;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.FileTemplates;
@@ -22,7 +20,6 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.OfficeTheme;
 using ZaltaVan.Model.Server;
 using ZaltaVan.Model.Services;
-using ZaltaVan.Model.UserInformationCollector;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
@@ -37,7 +34,6 @@ using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.CustomUI;
 using ZalbeVik.Model.CustomUI.ContextMenus;
 using ZalbeVik.Model.CustomUI.Ribbon;
-using ZalbeVik.Model.Examples;
 using ZalbeVik.Model.FileTemplates;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Notifications;
@@ -238,7 +234,7 @@ namespace ZalbeVik.Model
             // The debug constant forces notifications. Otherwise the random draw and the user
             // setting must both pass; the code reads this as roughly one start in three when the
             // setting allows it.
-            return ConstantsForDebug.ForDebugAlwaysGetServerNotification || Helper.IsRandomOneOf(3) && _serviceProvider.GetService<IUserSettingsManagerExcel>().CanShowNotificationsAtStartup;
+            return ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_SERVER_NOTIF || Helper.IsRandomOneOf(3) && _serviceProvider.GetService<IUserSettingsManagerExcel>().CanShowNotificationsAtStartup;
         }
 
         public void OnNext(int value)

@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
-using ZalbeVik.Helpers;
 using ZalbeVik.Model.Formula;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Files;

@@ -7,7 +7,7 @@ using ZaltaVan.Model.CustomUI.Mso;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.UserSettings;
-using ZaltaVan.ViewModels.FindCommand;
+using ZaltaVan.ViewModels.CommandCenter;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;

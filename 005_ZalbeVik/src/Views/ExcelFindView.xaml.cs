@@ -6,8 +6,6 @@ using ZaltaVan.Views.Controls;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
-using PuCommon.Model.Constants;
-using PuCommon.Model.Constants.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Properties;
 using ZaltaVan.ViewModels.Common;

@@ -72,7 +72,7 @@ namespace ZalbeVik.Model.Actions
         /// Handles the icon-style gallery items in the shape, group and free-form context menus;
         /// each item number maps to one ShapeIconStyle.
         /// </summary>
-        public override void OnGalleryButtonClicked(string controlId)
+        public override void OnGalleryButtonClicked(string controlId, int selectedIndex)
         {
             try
             {
@@ -507,6 +507,34 @@ namespace ZalbeVik.Model.Actions
             }
 
             return isLicensed;
+        }
+
+        public override bool IsPressed(string controlId)
+        {
+            return false;
+        }
+
+        public override Microsoft.Office.Core.RibbonControlSize GetSize(string controlId)
+        {
+            bool isValidLicense = LicenseManager.Instance.IsValidLicense && !ConstantsForDebug.Instance.FOR_DEBUG_IS_LIMITED;
+            switch (controlId)
+            {
+                // These two controls are drawn large when unlicensed, when fewer controls share
+                // the group, and regular once licensed.
+                case "splitButtonInformation":
+                case "btnAdvancedFunctions":
+                    if (isValidLicense) return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeRegular;
+                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                case "splitButtonMekko":
+                case "btnReplaceColor":
+                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                case "btnVersionStatus":
+                case "btnOurOffers":
+                case "LIMITED_btnActivateLicense":
+                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                default:
+                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeRegular;
+            }
         }
     }
 }

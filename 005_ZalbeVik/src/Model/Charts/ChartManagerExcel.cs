@@ -8,6 +8,7 @@ using ZaltaVan.Model.DynamicShapes;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Serialization.Charts;
+using PuCategory = ZaltaVan.Model.Charts.PuCategory;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

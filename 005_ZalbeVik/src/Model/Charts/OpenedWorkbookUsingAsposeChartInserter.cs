@@ -10,7 +10,6 @@ using ZaltaVan.Model.Library.Charts;
 using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Helpers.Exception;
 using System.Collections.Generic;
 using System.Linq;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;

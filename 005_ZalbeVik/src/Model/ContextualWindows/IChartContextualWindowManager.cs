@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.ViewModels.ContextualWindows;
 
 namespace ZalbeVik.Model.ContextualWindows
 {

@@ -1,6 +1,7 @@
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.TaskPane;
 using ZalbeVik.Model.Helpers;
 
 namespace ZalbeVik.Model.Factories

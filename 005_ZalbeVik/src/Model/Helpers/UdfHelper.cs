@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
@@ -65,7 +66,7 @@ namespace ZalbeVik.Model.Helpers
                 // Register and unregister IntelliSense based on user setting
 
                 // This also checks if the version of Excel supports IntelliSense (2013 and later)
-                if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion < OfficeVersion.Excel2013)
+                if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion < OfficeVersionType.Office2013)
                 {
                     // Returns before _isLoaded is set, so on hosts older than Excel 2013 every
                     // call runs the unregister and register steps again.

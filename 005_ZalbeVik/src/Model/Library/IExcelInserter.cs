@@ -1,4 +1,3 @@
-using PowerUser.Commands.Extensions;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.ViewModels.Library;
 

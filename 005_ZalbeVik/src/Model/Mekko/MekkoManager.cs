@@ -6,7 +6,6 @@ using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels;
 using ZalbeVik.Model.Charts;
-using ZalbeVik.Model.Charts.Excel;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.ViewModels.Charts;
 using PuCommon.Model;

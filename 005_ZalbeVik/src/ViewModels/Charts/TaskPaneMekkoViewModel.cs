@@ -3,7 +3,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels;
-using ZaltaVan.ViewModels.Dialogs;
 using ZaltaVan.ViewModels.Interfaces.Colors;
 using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;

@@ -1,6 +1,5 @@
 using ZaltaVan.ViewModels.Library;
 using ZalbeVik.Model;
-using ZalbeVik.ViewModels.Settings;
 using PuCommon.Model.Helpers;
 
 namespace ZalbeVik.ViewModels.DesignTime

@@ -1,5 +1,4 @@
 using ZalbeVik.Model.COM;
-using ZalbeVik.Model.OperationRange;
 
 namespace ZalbeVik.ViewModels.DesignTime
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.DesignTime;
-using ZalbeVik.Model.OperationRange;
 
 namespace ZalbeVik.ViewModels.DesignTime
 {

@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.DesignTime;
-using ZalbeVik.Model.OperationRange;
 
 namespace ZalbeVik.ViewModels.DesignTime
 {

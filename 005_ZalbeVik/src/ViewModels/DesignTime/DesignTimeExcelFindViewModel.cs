@@ -1,8 +1,6 @@
-using ZalbeVik.Views.Favorites;
 using PuCommon.Model.Enums;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.Model.Interfaces.Services;
-using ZaltaVan.ViewModels.Library.Favorites;
 
 namespace ZalbeVik.ViewModels.DesignTime
 {

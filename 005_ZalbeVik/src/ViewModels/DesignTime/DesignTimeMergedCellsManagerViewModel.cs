@@ -6,7 +6,6 @@ using ZaltaVan.ViewModels.DesignTime;
 using ZalbeVik.ViewModels.Move;
 using ZalbeVik.Model;
 using ZalbeVik.Model.UserSettings;
-using ZalbeVik.Model.OperationRange;
 
 namespace ZalbeVik.ViewModels.DesignTime
 {

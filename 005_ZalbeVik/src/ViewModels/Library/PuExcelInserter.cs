@@ -19,7 +19,6 @@ using PuTranslations.Properties;
 using PuCommon.Model.Notifications;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Converters;
 using ZaltaVan.Views.Library;
 using ZaltaVan.Model.FeatureUsages;
 using ZalbeVik.Model.Charts;

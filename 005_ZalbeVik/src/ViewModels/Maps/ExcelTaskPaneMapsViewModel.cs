@@ -6,7 +6,6 @@ using ZaltaVan.Model.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZaltaVan.ViewModels.TaskPane;
 using ZalbeVik.Model;
-using ZalbeVik.Model.Excel;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces.Services;
 using PuCommon.Model.Helpers;

@@ -2,8 +2,6 @@ using System;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Enums;
-using ZaltaVan.Model.CustomUI.Tornado;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.Model.Helpers;

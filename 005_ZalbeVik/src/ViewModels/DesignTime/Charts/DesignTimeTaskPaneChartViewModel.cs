@@ -4,22 +4,12 @@ using ZaltaVan.Model.UserSettings;
 using ZalbeVik.ViewModels.Charts;
 using ZalbeVik.Model.UserSettings;
 using ZaltaVan.ViewModels.DesignTime;
-using ZaltaVan.ViewModels.Main;
 using ZalbeVik.ViewModels.Charts.Waterfall;
 using ZalbeVik.ViewModels.Charts.Tornado;
 using ZalbeVik.ViewModels.Charts.Mekko;
 using ZalbeVik.ViewModels.Charts.Sankey;
 using ZalbeVik.ViewModels.Contextual;
 using ZaltaVan.ViewModels.Contextual;
-using ZalbeVik.ViewModels.Charts.Mekko.Article;
-using ZalbeVik.ViewModels.Charts.Sankey.Example;
-using ZalbeVik.ViewModels.Charts.Tornado.Article;
-using ZalbeVik.ViewModels.Charts.Waterfall.Article;
-using ZalbeVik.ViewModels.Current.Mekko;
-using ZalbeVik.ViewModels.Current.Sankey;
-using ZalbeVik.ViewModels.Current.Tornado;
-using ZalbeVik.ViewModels.Current.Waterfall;
-using ZalbeVik.ViewModels.Current;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZalbeVik.ViewModels.DesignTime.Charts

@@ -1,8 +1,5 @@
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels.DesignTime;
-using ZalbeVik.Model.Custom;
-using ZalbeVik.Model.Enumerations;
-using ZalbeVik.Model.OperationRange;
 using System.Windows;
 using ZaltaVan.Model.Interfaces.Services;
 using ZalbeVik.ViewModels.Move;

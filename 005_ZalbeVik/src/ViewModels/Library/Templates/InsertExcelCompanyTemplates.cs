@@ -9,22 +9,15 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.Model.Converters;
 using Newtonsoft.Json;
-using PuCommon.Model.REST;
-using PuCommon.Model.Interfaces.REST;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Enums;
 using PuTranslations.Properties;
 using System.Linq;
-using PuCommon.Model.App;
 using PuCommon.Model.Settings;
-using ZaltaVan.Model.Licence;
-using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.Library;
-using PuCommon.Model.Updates;
 using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates

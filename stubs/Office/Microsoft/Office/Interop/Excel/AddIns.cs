@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.Excel
     public interface AddIns : IEnumerable
     {
         int Count { get; }
+        AddIn Add(string Filename, object CopyFile = null);
     }
 }

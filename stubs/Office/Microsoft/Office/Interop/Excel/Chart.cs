@@ -6,7 +6,7 @@ using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public interface Chart : _Chart
+    public interface Chart : _Chart, ChartEvents_Event
     {
         ChartTitle ChartTitle { get; }
         bool HasTitle { get; set; }

@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Window this[object Index] { get; }
+        int Count { get; }
     }
 }

@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.Excel
             get;
         }
 
-        object ChartObjects(
+        dynamic ChartObjects(
             [Optional] object Index);
 
         Range Columns
