@@ -119,6 +119,7 @@ namespace ZalbeVik.Model
             // CustomUi gets its controls, creator and tab activation rule only after the action
             // manager is published to OfficeGlobals.
             CustomUi.Initialize(_customUiControls, customUiCreatorExcel, ribbonTabActivatable);
+            puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreatorExcel);
 
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
 

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZalbeVik.Model.Formula;
 using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Views.Files;
 using PuCommon.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
@@ -17,6 +18,10 @@ using System.Globalization;
 using Excel = Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Views.Common;
 
 namespace ZalbeVik.Model
 {
@@ -101,7 +106,7 @@ namespace ZalbeVik.Model
             // warning instead, and nothing changes.
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -139,14 +144,14 @@ namespace ZalbeVik.Model
             }
 
             ConstantsExcel.Instance.Application.Selection.NumberFormat = format;
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void FormatAsThousands(bool isCurrency)
         {
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -183,14 +188,14 @@ namespace ZalbeVik.Model
             }
 
             ConstantsExcel.Instance.Application.Selection.NumberFormat = format;
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void FormatAsMillions(bool isCurrency)
         {
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -226,14 +231,14 @@ namespace ZalbeVik.Model
             }
 
             ConstantsExcel.Instance.Application.Selection.NumberFormat = format;
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void FormatAsBillions(bool isCurrency)
         {
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -272,14 +277,14 @@ namespace ZalbeVik.Model
             }
 
             ConstantsExcel.Instance.Application.Selection.NumberFormat = format;
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void FormatAsPercentagePoints()
         {
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -295,14 +300,14 @@ namespace ZalbeVik.Model
 
             ConstantsExcel.Instance.Application.Selection.WrapText = true;
 
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void FormatAsPercentageBasePoints()
         {
             if (!(ConstantsExcel.Instance.Application.Selection is Excel.Range))
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                             NotificationType.Warning));
@@ -315,7 +320,7 @@ namespace ZalbeVik.Model
 
             ConstantsExcel.Instance.Application.Selection.WrapText = true;
 
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.FormatSelection);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.FORMAT_SELECTION);
         }
 
         internal void CopyChartDimensions()
@@ -340,7 +345,7 @@ namespace ZalbeVik.Model
             }
             else
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_A_CHART_TO_COPY,
                             Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_A_CHART_TO_COPY,
                             NotificationType.Warning));
@@ -367,11 +372,11 @@ namespace ZalbeVik.Model
                     ConstantsExcel.Instance.Application.ActiveWorkbook.ActiveChart.PlotArea.InsideWidth = _copyChartDimensionsInformation.PlotAreaInsideWidth;
                     ConstantsExcel.Instance.Application.ActiveWorkbook.ActiveChart.PlotArea.InsideTop = _copyChartDimensionsInformation.PlotAreaInsideTop;
                     ConstantsExcel.Instance.Application.ActiveWorkbook.ActiveChart.PlotArea.InsideLeft = _copyChartDimensionsInformation.PlotAreaInsideLeft;
-                    FeatureUsageHelper.Update(QueryFeatureUsageKeys.PasteChartDimension);
+                    FeatureUsageHelper.Update(FeatureUsageKeysExcel.PASTE_CHART_DIMENSIONS);
                 }
                 else
                 {
-                    _ = NotificationManager.AddNotification(new Notification(
+                    NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_YOU_CAN_ONLY_SELECT_A_CHART,
                             Translations.NOTIFICATION_TITLE_YOU_CAN_ONLY_SELECT_A_CHART,
                             NotificationType.Warning));
@@ -379,7 +384,7 @@ namespace ZalbeVik.Model
             }
             else
             {
-                _ = NotificationManager.AddNotification(new Notification(
+                NotificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_YOU_MUST_COPY_BEFORE,
                             Translations.NOTIFICATION_TITLE_YOU_MUST_COPY_BEFORE,
                             NotificationType.Warning));
@@ -407,7 +412,7 @@ namespace ZalbeVik.Model
             }
             // The usage count records only the cells where CleanFormula reported a change, not the
             // number of passes.
-            FeatureUsageHelper.Update(QueryFeatureUsageKeys.CleanFormulas, cleanFormulaCount);
+            FeatureUsageHelper.Update(FeatureUsageKeysExcel.CLEAN_FORMULAS, cleanFormulaCount);
         }
 
         /// <summary>
@@ -489,7 +494,7 @@ namespace ZalbeVik.Model
                 // shown, and the dialog is never opened.
                 if (OfficeFileHelper.IsWeb(workbook.Path))
                 {
-                    _ = NotificationManager.AddNotification(new Notification(
+                    NotificationManager.AddNotification(new Notification(
                         Translations.NOTIFICATION_TEXT_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION,
                         Translations.NOTIFICATION_TITLE_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION,
                         NotificationType.Warning));
@@ -529,7 +534,7 @@ namespace ZalbeVik.Model
             {
                 // The Keywords property is only trusted when it is a string property with a value.
                 // The marker tag is matched as a substring anywhere in the keywords.
-                if (workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] is Microsoft.Office.Core.DocumentProperty keywords
+                if ((object)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] is Microsoft.Office.Core.DocumentProperty keywords
                     && keywords.Type == Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString
                     && keywords.Value != null
                     && ((string)keywords.Value).Contains("ZALBEVIK_IS_DEFAULT_THEME_TAG"))
@@ -547,7 +552,7 @@ namespace ZalbeVik.Model
             // cannot be read or written.
             try
             {
-                if (workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] is Microsoft.Office.Core.DocumentProperty keywords
+                if ((object)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] is Microsoft.Office.Core.DocumentProperty keywords
                     && keywords.Type == Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString
                     && !string.IsNullOrEmpty((string)keywords.Value))
                 {

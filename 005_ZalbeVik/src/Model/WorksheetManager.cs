@@ -23,6 +23,9 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Views.Common;
 
 namespace ZalbeVik.Model
 {
@@ -298,7 +301,7 @@ namespace ZalbeVik.Model
 
         internal void CopyPasteVisibleCells(Range rangeCopy, Range rangeDestination)
         {
-            using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 CopyPasteVisibleCellsImplementation(rangeCopy, rangeDestination);
             }
@@ -572,7 +575,7 @@ namespace ZalbeVik.Model
             string beginRangeAddress = beginRange.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1];
             string endRangeAddress = endRange.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1];
 
-            using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 // Three-step rotation through a scratch block: the first area is cut into the
                 // empty block, the second is cut into the first area's old address, then the
@@ -709,7 +712,7 @@ namespace ZalbeVik.Model
         /// </summary>
         internal void CopyRange(Range range, Range destinationRange)
         {
-            using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 // Clears any pending copy before the new copy, so the paste uses this range.
                 ConstantsExcel.Instance.Application.CutCopyMode = 0;
@@ -971,7 +974,7 @@ namespace ZalbeVik.Model
 
         private void FlipVertically(PuRange puRange)
         {
-            using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 var address = puRange.FullAddress;
                 var endRow = puRange.StartRow + puRange.Rows - 1;
@@ -996,7 +999,7 @@ namespace ZalbeVik.Model
                 // The saved address restores the original selection, since each swap selects the
                 // pair it moved.
                 ConstantsExcel.Instance.ActiveSheet.Range[address].Select();
-                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS, Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS));
+                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS, Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS, NotificationType.Success));
                 FeatureUsageHelper.Update("EXCEL.FLIP_RANGE.FLIP", 1);
             }
         }
@@ -1016,7 +1019,7 @@ namespace ZalbeVik.Model
 
         private void FlipHorizontally(PuRange puRange)
         {
-            using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 var address = puRange.FullAddress;
                 var endRow = puRange.StartRow + puRange.Rows - 1;
@@ -1036,7 +1039,7 @@ namespace ZalbeVik.Model
                     rightOffset--;
                 }
                 ConstantsExcel.Instance.ActiveSheet.Range[address].Select();
-                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS, Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS));
+                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS, Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS, NotificationType.Success));
                 FeatureUsageHelper.Update("EXCEL.FLIP_RANGE.FLIP", 1);
             }
         }
@@ -1330,7 +1333,7 @@ namespace ZalbeVik.Model
 
                 // The screen freeze is disposed before calculation is restored, so recalculation
                 // runs after updates resume.
-                using (var a = new ScreenFreezer(ConstantsExcel.Instance.Application))
+                using (var a = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
                 {
                     action();
                 }

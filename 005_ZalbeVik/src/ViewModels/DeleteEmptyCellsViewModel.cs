@@ -13,6 +13,8 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Notifications;
 using Debug = System.Diagnostics.Debug;
 using MessageBox = System.Windows.Forms.MessageBox;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;

@@ -11,6 +11,7 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model;
 
 namespace ZalbeVik.ViewModels
 {

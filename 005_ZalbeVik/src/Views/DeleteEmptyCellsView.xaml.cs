@@ -26,5 +26,13 @@ namespace ZalbeVik.Views
         {
             return _viewModel.HasMergedCells;
         }
+
+        /// <summary>
+        /// Whether a range was picked when the dialog was created (none when the pick was cancelled).
+        /// </summary>
+        internal bool HasChooseRange()
+        {
+            return _viewModel.Range != null;
+        }
     }
 }

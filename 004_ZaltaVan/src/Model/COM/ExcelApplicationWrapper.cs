@@ -232,7 +232,7 @@ namespace ZaltaVan.Model.COM
         }
 
         /// <inheritdoc cref="IApplicationExcel.Selection"/>
-        public object Selection => _applicationWrapper.ComObject.Selection;
+        public dynamic Selection => _applicationWrapper.ComObject.Selection;
 
         /// <inheritdoc cref="IApplicationExcel.UseSystemSeparators"/>
         public bool UseSystemSeparators => _applicationWrapper.ComObject.UseSystemSeparators;

@@ -3,6 +3,8 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
 using Chart = Microsoft.Office.Interop.Excel.Chart;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 
@@ -38,7 +40,7 @@ namespace ZaltaVan.Model.Excel
         /// </summary>
         public static bool IsTreeMapChart(this Chart chart)
         {
-            return chart.ChartType == (XlChartType)TREE_MAP_CHART_ID;
+            return chart.ChartType == (Microsoft.Office.Core.XlChartType)TREE_MAP_CHART_ID;
         }
 
         /// <summary>
@@ -185,7 +187,7 @@ namespace ZaltaVan.Model.Excel
                     // Items that do not cast to an Excel Shape are skipped.
                     if (shapeFromSheet is Shape sh)
                     {
-                        if (sh.HasChart.AsBool() && sh.Chart.GetHashCode() == hashCode)
+                        if (sh.HasChart == Microsoft.Office.Core.MsoTriState.msoTrue && sh.Chart.GetHashCode() == hashCode)
                         {
                             shape = sh;
                             return true;

@@ -65,7 +65,7 @@ namespace ZaltaVan.Model.Interfaces
         IWorkbookExcel OpenWorkbook(string path, bool isReadOnly = false);
         IWorkbookExcelCollection Workbooks { get; }
 
-        object Selection { get; }
+        dynamic Selection { get; }
 
         /// <summary>
         /// When UseSystemSeparators is true, the operating system separators apply instead of

@@ -5,6 +5,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 
 using PuTranslations.Properties;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
 
 namespace ZalbeVik.Model.Helpers
 {
@@ -23,7 +25,7 @@ namespace ZalbeVik.Model.Helpers
             settings.IsAutoFitActive = isActivated;
             if (isActivated)
             {
-                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.WARNING, 7));
+                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.Warning, 7));
             }
         }
 

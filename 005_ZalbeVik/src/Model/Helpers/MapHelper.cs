@@ -59,7 +59,7 @@ namespace ZalbeVik.Model.Helpers
         {
             // Screen updating is frozen for the whole refresh and restored when the scope ends,
             // even on exception.
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshMapsImplementation();
             }
@@ -138,7 +138,7 @@ namespace ZalbeVik.Model.Helpers
 
         public override void UpdateMap(IOfficeShape officeShape, MapSettings mapSettings)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 UpdateMapImplementation(officeShape, mapSettings);
             }

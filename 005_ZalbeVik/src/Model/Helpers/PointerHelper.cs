@@ -8,6 +8,10 @@ using PuCommon.Model.Enums;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using System;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Versions.Office;
 
 namespace ZalbeVik.Model.Helpers
 {
@@ -30,7 +34,7 @@ namespace ZalbeVik.Model.Helpers
         internal static void TogglePointerVisibility(IUserSettingsManagerExcel settings, bool isVisible)
         {
             // no pointer functionality for the 365 version
-            if (OfficeVersionManager.Instance.IsMenuFocusCellVersion(OfficeGlobals.Instance.PuOfficeApplication.Version))
+            if (OfficeVersionManager.Instance.SupportsMenuFocusCell(OfficeGlobals.Instance.PuOfficeApplication.Version))
             {
                 return;
             }
@@ -43,7 +47,7 @@ namespace ZalbeVik.Model.Helpers
             {
                 // Adding conditional formats clears the undo stack, which is why the user is
                 // warned each time the pointer is switched on.
-                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.Info, 7));
+                NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.Information, 7));
             }
         }
 
@@ -51,10 +55,10 @@ namespace ZalbeVik.Model.Helpers
 
         #region ShowHide
 
-        internal static void TryShowHide(IUserSettingsManagerExcel settings, bool shouldRemovePointer, Range range = null)
+        internal static void TryShowHide(IUserSettingsManagerExcel settings, bool shouldRemovePointer = false, Range range = null)
         {
             // no pointer functionality for the 365 version
-            if (OfficeVersionManager.Instance.IsMenuFocusCellVersion(OfficeGlobals.Instance.PuOfficeApplication.Version))
+            if (OfficeVersionManager.Instance.SupportsMenuFocusCell(OfficeGlobals.Instance.PuOfficeApplication.Version))
             {
                 return;
             }
@@ -103,15 +107,15 @@ namespace ZalbeVik.Model.Helpers
             if (range.Columns.Count == ConstantsExcel.Instance.Application.ActiveWorkbook.ActiveSheet.Columns.Count) { return; }
 
             var rowCondition = (FormatCondition)range.EntireRow.FormatConditions.Add(XlFormatConditionType.xlExpression, Type.Missing, POINTER_FORMULA);
-            rowCondition.Interior.Color = ColorHelper.GetColorObj(pointerColor);
-            rowCondition.Borders.Color = ColorHelper.GetColorObj("#FFFFFF");
+            rowCondition.Interior.Color = ColorHelper.GetColor(pointerColor);
+            rowCondition.Borders.Color = ColorHelper.GetColor("#FFFFFF");
             // Taking first priority keeps the pointer visible above the user's own conditional
             // formats.
             rowCondition.SetFirstPriority();
 
             var columnCondition = (FormatCondition)range.EntireColumn.FormatConditions.Add(XlFormatConditionType.xlExpression, Type.Missing, POINTER_FORMULA);
-            columnCondition.Interior.Color = ColorHelper.GetColorObj(pointerColor);
-            columnCondition.Borders.Color = ColorHelper.GetColorObj("#FFFFFF");
+            columnCondition.Interior.Color = ColorHelper.GetColor(pointerColor);
+            columnCondition.Borders.Color = ColorHelper.GetColor("#FFFFFF");
             columnCondition.SetFirstPriority();
 
             // Deletes the pointer conditions that cover the selected cells themselves, so the
@@ -131,7 +135,7 @@ namespace ZalbeVik.Model.Helpers
         internal static void HideOnAllWorksheets()
         {
             // no pointer functionality for the 365 version
-            if (OfficeVersionManager.Instance.IsMenuFocusCellVersion(OfficeGlobals.Instance.PuOfficeApplication.Version))
+            if (OfficeVersionManager.Instance.SupportsMenuFocusCell(OfficeGlobals.Instance.PuOfficeApplication.Version))
             {
                 return;
             }

@@ -13,7 +13,7 @@ namespace ZalbeVik.Model.Helpers
     /// Excel-specific user settings manager. It exposes typed properties over the base registry and
     /// serialises its own entries under an "Excel" node.
     /// </summary>
-    internal class UserSettingsManagerExcel : UserSettingsManager, IUserSettingsManagerExcel, ITabExplorerSettings, ITaskPaneLibrarySettings, ICompanyTemplatesSettings, IServerManagerExcel, IPointerColorManager, IFileTemplatesSettings
+    internal class UserSettingsManagerExcel : UserSettingsManager, IUserSettingsManagerExcel, ITabExplorerSettings, ITaskPaneLibrarySettings, ICompanyTemplatesSettings, IServerManagerExcelSettings, IPointerColorManager, IFileTemplatesSettings
     {
         private const string CAN_SHOW_HINTS = "CanShowStartupHints";
         private const string SHOULD_USE_INTELLISENSE = "ShouldUseIntellisense";

@@ -203,7 +203,7 @@ namespace ZalbeVik.Model.Mekko
         /// </summary>
         protected override bool CreateChart<T>(PuAddress puAddressData, string dataSheetName, string chartSheetName, T excelChartSettings)
         {
-            using (var freezer = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var freezer = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return CreateChartImplementation(puAddressData, dataSheetName, chartSheetName, excelChartSettings);
             }
@@ -671,7 +671,7 @@ namespace ZalbeVik.Model.Mekko
 
         public void RefreshCharts(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
         {
-            using (var freezer = new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (var freezer = ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshChartsImplementation(serviceProvider, customUiUpdater);
             }

@@ -144,7 +144,7 @@ namespace ZalbeVik.Model.Tornado
 
         public void RefreshCharts(IPuServiceProvider? serviceProvider, ICustomUiUpdater customUiUpdater)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshChartsImplementation(serviceProvider, customUiUpdater);
             }
@@ -476,7 +476,7 @@ namespace ZalbeVik.Model.Tornado
 
         protected override bool CreateChart<T>(PuAddress puAddressData, string? dataSheetName, string? chartSheetName, T excelChartSettings)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application ))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application ))
             {
                 return CreateChartImplementation(puAddressData, dataSheetName, chartSheetName, excelChartSettings);
             }

@@ -5,13 +5,15 @@ namespace ZalbeVik.Model.UserSettings
     /// <summary>
     /// Per-user Excel settings; the flags switch the cell pointer, auto-fit and calendar features.
     /// </summary>
-    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager
+    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager, IServerManagerExcelSettings
     {
         bool IsPointerActive { get; set; }
 
         bool IsAutoFitActive { get; set; }
 
         bool IsCalendarActive { get; set; }
+
+        bool CanShowHints { get; }
 
         /// <summary>
         /// Stored task pane widths, one per chart type, so each pane reopens at its last width.

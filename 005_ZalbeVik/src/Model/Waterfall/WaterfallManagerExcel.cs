@@ -268,7 +268,7 @@ namespace ZalbeVik.Model.Waterfall
         /// <returns><c>true</c>if the chart has been created; otherwise, <c>false</c>.</returns>
         protected override bool CreateChart<T>(PuAddress puAddressData, string dataSheetName, string chartSheetName, T excelChartSettings)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return CreateChartImplementation(puAddressData, dataSheetName, chartSheetName, excelChartSettings);
             }
@@ -1550,7 +1550,7 @@ namespace ZalbeVik.Model.Waterfall
         /// <param name="customUiUpdater">The custom user interface updater.</param>
         public void RefreshCharts(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshChartsImplementation(serviceProvider, customUiUpdater);
             }

@@ -102,7 +102,7 @@ namespace ZalbeVik.ViewModels.Charts
                                     new Notification(
                                         "This chart was created with an older version of Power-user and cannot be dynamically refreshed. Re-create it with your current version to enable the Refresh.",
                                         "Cannot refresh this chart",
-                                        NotificationType.Info,
+                                        NotificationType.Information,
                                         7
                     ));
 

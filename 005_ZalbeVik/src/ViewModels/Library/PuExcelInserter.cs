@@ -109,7 +109,7 @@ namespace ZalbeVik.ViewModels.Library
             string excelMapFilePath = EmbeddedResourceHelper.UnStreamFile(assembly, excelMapFileName, "");
 
             IWorkbookExcel workbookMap = null;
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 try
                 {
@@ -202,7 +202,7 @@ namespace ZalbeVik.ViewModels.Library
         /// </summary>
         public override bool InsertChart(PuImage puImage, Assembly assembly)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return InsertChartImplementation(puImage, assembly);
             }

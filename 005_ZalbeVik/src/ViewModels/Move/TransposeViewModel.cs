@@ -19,6 +19,8 @@ using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
 
 namespace ZalbeVik.ViewModels.Move
 {
@@ -248,7 +250,7 @@ namespace ZalbeVik.ViewModels.Move
         {
             // ScreenFreezer suspends screen updates for the whole sequence of copy, paste and
             // select calls.
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 var ws = PuRangeDestination.Worksheet;
 
@@ -259,24 +261,24 @@ namespace ZalbeVik.ViewModels.Move
                     // Only the top-left cell of the destination is targeted; PasteSpecial with the
                     // transpose argument set to true spills the transposed block out from there.
                     var address = ExcelCellAddressHelpers.GetRangeAddress(PuRangeDestination.StartColumn, PuRangeDestination.StartRow, PuRangeDestination.StartColumn, PuRangeDestination.StartRow);
-                    ws[address].Select();
-                    ws[address].PasteSpecial(XlPasteType.xlPasteValuesAndNumberFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
+                    ws.Range[address].Select();
+                    ws.Range[address].PasteSpecial(XlPasteType.xlPasteValuesAndNumberFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
 
                     // If we ticked "Keep source formatting", also copy the source format
                     if (KeepSourceFormatting)
-                        ws[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
+                        ws.Range[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
                 }
                 // Copy formulas
                 else if (KeepSourceFormulas)
                 {
                     puRange.Range.Copy(Type.Missing);
                     var address = ExcelCellAddressHelpers.GetRangeAddress(PuRangeDestination.StartColumn, PuRangeDestination.StartRow, PuRangeDestination.StartColumn, PuRangeDestination.StartRow);
-                    ws[address].Select();
-                    ws[address].PasteSpecial(XlPasteType.xlPasteFormulasAndNumberFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
+                    ws.Range[address].Select();
+                    ws.Range[address].PasteSpecial(XlPasteType.xlPasteFormulasAndNumberFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
 
                     // If we ticked "Keep source formatting", also copy the source format
                     if (KeepSourceFormatting)
-                        ws[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
+                        ws.Range[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
                 }
                 else if (LinkToSourceRange)
                 {
@@ -309,8 +311,8 @@ namespace ZalbeVik.ViewModels.Move
                         // Formatting is pasted after the swaps so the swaps do not overwrite it.
                         puRange.Range.Copy(Type.Missing);
                         var address = ExcelCellAddressHelpers.GetRangeAddress(PuRangeDestination.StartColumn, PuRangeDestination.StartRow, PuRangeDestination.StartColumn, PuRangeDestination.StartRow);
-                        ws[address].Select();
-                        ws[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
+                        ws.Range[address].Select();
+                        ws.Range[address].PasteSpecial(XlPasteType.xlPasteFormats, XlPasteSpecialOperation.xlPasteSpecialOperationNone, null, true);
                     }
                 }
                 // Create dynamic array formula to link to source range
@@ -319,7 +321,7 @@ namespace ZalbeVik.ViewModels.Move
                     var address = ExcelCellAddressHelpers.GetRangeAddress(PuRangeDestination.StartColumn, PuRangeDestination.StartRow, PuRangeDestination.StartColumn, PuRangeDestination.StartRow);
                     // A single TRANSPOSE formula in the anchor cell spills the whole result, which
                     // keeps the block linked to the source.
-                    ws[address].SetFormula(FormulaHelper.Transpose(FormulaParamAddress.Create(puRange.Address)));
+                    ws.Range[address].SetFormula(FormulaHelper.Transpose(FormulaParamAddress.Create(puRange.Address)));
                 }
                 // The whole destination is left selected, so the user sees the result whatever
                 // mode ran.

@@ -11,6 +11,7 @@ namespace OfficeStandIn.Excel
         public virtual dynamic Item(object Index) { throw new NotSupportedException(); }
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual dynamic this[object Index] { get => throw new NotSupportedException(); }
+        public virtual dynamic Add(object Before = null, object After = null, object Count = null, object Type = null) { throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
     }
 }

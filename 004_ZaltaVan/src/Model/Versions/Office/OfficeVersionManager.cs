@@ -18,6 +18,9 @@ namespace ZaltaVan.Model.Versions.Office
         {
         }
 
+        /// <summary>The one instance the add-ins' start code and helpers read.</summary>
+        public static OfficeVersionManager Instance { get; } = new OfficeVersionManager();
+
         #endregion
 
         #region < IOfficeVersionManager >

@@ -50,7 +50,7 @@ namespace ZalbeVik.ViewModels.Charts.Mekko
 
         protected override void RefreshData()
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshDataImplementation();
             }

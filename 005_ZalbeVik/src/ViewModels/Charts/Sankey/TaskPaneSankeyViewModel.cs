@@ -59,7 +59,7 @@ namespace ZalbeVik.ViewModels.Charts.Sankey
         /// </summary>
         protected override void RefreshData()
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshDataImplementation();
             }

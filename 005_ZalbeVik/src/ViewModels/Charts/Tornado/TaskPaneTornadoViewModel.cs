@@ -64,7 +64,7 @@ namespace ZalbeVik.ViewModels.Charts.Tornado
                 TornadoManagerExcel.Instance.RangeSelectionTitle, "'" + sheetName + "'!" + cell.Address);
             // Screen updating is frozen only for the rebuild, not while the range picker is open,
             // so the user can still see the sheet while choosing.
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
                 DoRefresh(sheetName, userRange, true);
         }
 

@@ -74,7 +74,7 @@ namespace ZalbeVik.ViewModels.Charts.Waterfall
             // The address is quoted with the sheet name so names with spaces still resolve, for
             // example 'Q1 Data'!$A$1:$C$5.
             var userRange = WorksheetManager.Instance.SelectRange(ChartManager.SelectDataSourcePrompt, WaterfallManagerExcel.Instance.RangeSelectionTitle, $"'{dataSheetName}'!{originalUserRange.Address}");
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 DoRefresh(dataSheetName, userRange, shouldRefreshPane: true);
             }
@@ -89,7 +89,7 @@ namespace ZalbeVik.ViewModels.Charts.Waterfall
             string dataSheetName;
             var userRange = ChartManagerExcel.GetHistoricalRange<ChartShapeGroup>(_shape, out dataSheetName);
 
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 DoRefresh(dataSheetName, userRange, shouldRefreshPane);
             }

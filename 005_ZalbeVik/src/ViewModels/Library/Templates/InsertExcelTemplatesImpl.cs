@@ -107,7 +107,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
         public bool TryInsertTemplateImpl(PuImage puImageTemplate, IExcelInserterService inserterService, bool isPowerUserLibrary)
         {
             // Disposing the freezer restores screen updates even if opening the template throws.
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 try
                 {

@@ -16,5 +16,7 @@ namespace Microsoft.Office.Interop.Excel
         PivotLayout PivotLayout { get; }
         Shapes Shapes { get; }
         int Type { get; set; }
+        ChartArea ChartArea { get; }
+        PlotArea PlotArea { get; }
     }
 }

@@ -12,5 +12,6 @@ namespace Microsoft.Office.Interop.Excel
         dynamic Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         dynamic this[object Index] { get; }
+        dynamic Add(object Before = null, object After = null, object Count = null, object Type = null);
     }
 }

@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         bool Visible { get; set; }
         string Caption { get; set; }
+        dynamic Selection { get; }
     }
 }
