@@ -22,7 +22,6 @@ using ShadowFormat = Microsoft.Office.Interop.Excel.ShadowFormat;
 using Enums = ZaltaVan.Model.Enums;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
-using ZalbeVik.Model.Helpers.Extensions;
 
 namespace ZalbeVik.Model
 {

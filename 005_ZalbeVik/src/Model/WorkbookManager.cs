@@ -536,7 +536,7 @@ namespace ZalbeVik.Model
                 // The marker tag is matched as a substring anywhere in the keywords.
                 if ((object)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] is Microsoft.Office.Core.DocumentProperty keywords
                     && keywords.Type == Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString
-                    && keywords.Value != null
+                    && (object)keywords.Value != null
                     && ((string)keywords.Value).Contains("ZALBEVIK_IS_DEFAULT_THEME_TAG"))
                 {
                     LogHelper.Information("Feature usage: default theme");

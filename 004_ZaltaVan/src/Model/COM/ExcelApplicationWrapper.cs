@@ -409,7 +409,7 @@ namespace ZaltaVan.Model.COM
         #region Excel methods
 
         /// <inheritdoc cref="IApplicationExcel.Goto"/>
-        public void Goto(Range range, bool scroll)
+        public void Goto(Range range, bool scroll = false)
         {
             _applicationWrapper.ComObject.Goto(range, scroll);
         }

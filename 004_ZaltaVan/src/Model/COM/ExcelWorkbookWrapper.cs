@@ -119,7 +119,7 @@ internal sealed class ExcelWorkbookWrapper : IWorkbookExcel
         }
     }
 
-    public Name AddNewName(string name, string refersTo, bool visible)
+    public Name AddNewName(string name, string refersTo, bool visible = true)
     {
         return _workbookWrapper.ComObject.Names.Add(name, refersTo, visible);
     }

@@ -1,5 +1,8 @@
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Links;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TabExplorer;
 using ZaltaVan.ViewModels.TabExplorer;
@@ -236,7 +239,7 @@ namespace ZaltaVan.Model.Excel
             // deleted through the file system.
             if (OfficeFileHelper.IsWeb(oldPath))
             {
-                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, Translations.NOTIFICATION_TITLE_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, NotificationType.Exception));
+                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, Translations.NOTIFICATION_TITLE_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, NotificationType.Error));
 
                 return false;
             }
@@ -249,7 +252,7 @@ namespace ZaltaVan.Model.Excel
             {
                 notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION,
-                    Translations.NOTIFICATION_TITLE_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION, NotificationType.Exception,
+                    Translations.NOTIFICATION_TITLE_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION, NotificationType.Error,
                     () => { Process.Start(folderPath); }));
 
                 return false;
@@ -998,12 +1001,12 @@ namespace ZaltaVan.Model.Excel
 
             if (excelApplication != null)
             {
-                return excelApplication.OpenWorkbook(filePath, readOnly: false);
+                return excelApplication.OpenWorkbook(filePath, isReadOnly: false);
             }
 
-            excelApplication = OfficeApplicationHandlerFactory.CreateApplicationExcel();
+            excelApplication = OfficeApplicationHandlerFactory.CreateApplicationExcel(false);
 
-            return excelApplication.OpenWorkbook(filePath, readOnly: false);
+            return excelApplication.OpenWorkbook(filePath, isReadOnly: false);
         }
 
         public static bool TryGetOpenedWorkbookFromName(string workbookName, out IApplicationExcel excelApplication, out IWorkbookExcel foundWorkbook)
@@ -1035,9 +1038,9 @@ namespace ZaltaVan.Model.Excel
         /// </summary>
         public static IWorkbookExcel OpenWorkbook(string filePath, bool hidden, out IApplicationExcel excelApplication)
         {
-            excelApplication = OfficeApplicationHandlerFactory.GetActiveExcelApplication() ?? OfficeApplicationHandlerFactory.CreateApplicationExcel();
+            excelApplication = OfficeApplicationHandlerFactory.GetActiveExcelApplication() ?? OfficeApplicationHandlerFactory.CreateApplicationExcel(false);
 
-            IWorkbookExcel workbook = excelApplication.OpenWorkbook(filePath, readOnly: false);
+            IWorkbookExcel workbook = excelApplication.OpenWorkbook(filePath, isReadOnly: false);
 
             if (hidden && workbook != null)
             {

@@ -97,7 +97,7 @@ namespace ZaltaVan.Model.Interfaces
         XlCutCopyMode CutCopyMode { get; set; }
         XlReferenceStyle ReferenceStyle { get; set; }
 
-        void Goto(Range range, bool scroll);
+        void Goto(Range range, bool scroll = false);
         /// <summary>
         /// The formula is converted from one reference style to the other, and toAbsolute sets the
         /// resulting anchoring.

@@ -45,7 +45,7 @@ namespace ZaltaVan.Model.Interfaces {
 		/// <summary>
 		/// Check NameExists first so a duplicate workbook name is not added.
 		/// </summary>
-		Name AddNewName(string name, string refersTo, bool visible);
+		Name AddNewName(string name, string refersTo, bool visible = true);
 
 		void Save();
 

@@ -15,6 +15,12 @@ namespace ZaltaVan.Model.Links
 	[PuSerializable]
 	public class ExcelPptLinker : ISerialize
 	{
+		/// <summary>
+		/// Separates the workbook path, the sheet name and the range address in the source of a linked
+		/// Excel range (PowerPoint's OLE link form "C:\\book.xlsx!Sheet1!R1C1:R3C2").
+		/// </summary>
+		public const string EXCEL_RANGE_LINK_SEPARATOR = "!";
+
 		[JsonProperty(PropertyName = "Id")]
 		public string Id { get; set; }
 

@@ -10,6 +10,7 @@ namespace ZaltaVan.Model.Links
         ProtectedSheet,
         Cancelled,
         WorkbookReadOnly,
-        NotFoundAndChartSheetDetected
+        NotFoundAndChartSheetDetected,
+        NotFound
     }
 }

@@ -224,6 +224,29 @@ namespace ZaltaVan.Model.Office
             return applicationExcels.FirstOrDefault(a => a.Visible);
         }
 
+        /// <summary>
+        /// Finds a workbook open at that path (compared without case) in any running Excel.
+        /// </summary>
+        public static bool TryGetOpenedWorkbook(string filePath, out IApplicationExcel excelApplication, out IWorkbookExcel workbook)
+        {
+            foreach (var application in GetExcelApplications())
+            {
+                foreach (var openedWorkbook in application.Workbooks)
+                {
+                    if (string.Equals(openedWorkbook.FullName, filePath, StringComparison.OrdinalIgnoreCase))
+                    {
+                        excelApplication = application;
+                        workbook = openedWorkbook;
+                        return true;
+                    }
+                }
+            }
+
+            excelApplication = null;
+            workbook = null;
+            return false;
+        }
+
         #endregion
 
         #region 'word.application'

@@ -1,4 +1,9 @@
 using ZaltaVan.Model;
+using ZaltaVan.Model.Excel;
+using ZaltaVan.Model.Interfaces;
+using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Office;
+using ZalbeVik.Model;
 using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.TabExplorer;
 using ZalbeVik.Model.COM;
@@ -68,7 +73,7 @@ namespace ZalbeVik.ViewModels.Files
                     }
 
                     // If the rename fails the window stays open so the user can try another name.
-                    if (PuWorkbookManager.TryRenameExcelFile(ConstantsExcel.Instance.Application,workbook, FullWorkbookName))
+                    if (PuWorkbookManager.TryRenameExcelFile(ConstantsExcel.Instance.Application,workbook, FullWorkbookName, ((ApplicationExcel)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<INotificationManager>()))
                     {
                         Close?.Invoke();
                     }

@@ -286,7 +286,7 @@ namespace ZalbeVik.ViewModels.Move
                     // then swapped into the destination at the transposed position,
                     // destination[col, row] for source[row, col], using 1-based Interop indexes.
                     var range = WorksheetManager.Instance.GetEmptyRange(PuRange);
-                    WorksheetManager.Instance.CopyRange(puRange.Range, ws[range]);
+                    WorksheetManager.Instance.CopyRange(puRange.Range, ws.Range[range]);
                     var tmpRow = 1;
                     var destRow = 1;
                     // The loops run over the source dimensions. For a 2x3 source that is 6 swaps,
@@ -297,7 +297,7 @@ namespace ZalbeVik.ViewModels.Move
                         var destCol = 1;
                         while (tmpCol < puRange.Columns + 1)
                         {
-                            WorksheetManager.Instance.DoSwapRanges((Range)ws[range][destRow, destCol], (Range)PuRangeDestination.Range[tmpCol, tmpRow]);
+                            WorksheetManager.Instance.DoSwapRanges((Range)ws.Range[range][destRow, destCol], (Range)PuRangeDestination.Range[tmpCol, tmpRow]);
                             tmpCol += 1;
                             destCol += 1;
                         }
@@ -325,7 +325,7 @@ namespace ZalbeVik.ViewModels.Move
                 }
                 // The whole destination is left selected, so the user sees the result whatever
                 // mode ran.
-                ws[PuRangeDestination.FullAddress].Select();
+                ws.Range[PuRangeDestination.FullAddress].Select();
 
                 // Success notification
                 NotificationManager.AddNotification(new Notification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_TRANSPOSED, PuTranslations.Properties.Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_TRANSPOSED, NotificationType.Success, 7));

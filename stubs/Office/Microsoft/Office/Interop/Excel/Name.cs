@@ -13,5 +13,7 @@ namespace Microsoft.Office.Interop.Excel
         string Name { get; set; }
         dynamic RefersTo { get; set; }
         bool Visible { get; set; }
+        int Index { get; }
+        string NameLocal { get; set; }
     }
 }
