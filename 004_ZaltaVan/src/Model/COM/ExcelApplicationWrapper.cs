@@ -232,7 +232,7 @@ namespace ZaltaVan.Model.COM
         }
 
         /// <inheritdoc cref="IApplicationExcel.Selection"/>
-        public object Selection => _applicationWrapper.ComObject.Selection;
+        public dynamic Selection => _applicationWrapper.ComObject.Selection;
 
         /// <inheritdoc cref="IApplicationExcel.UseSystemSeparators"/>
         public bool UseSystemSeparators => _applicationWrapper.ComObject.UseSystemSeparators;
@@ -409,7 +409,7 @@ namespace ZaltaVan.Model.COM
         #region Excel methods
 
         /// <inheritdoc cref="IApplicationExcel.Goto"/>
-        public void Goto(Range range, bool scroll)
+        public void Goto(Range range, bool scroll = false)
         {
             _applicationWrapper.ComObject.Goto(range, scroll);
         }
