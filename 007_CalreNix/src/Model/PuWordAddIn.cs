@@ -22,7 +22,6 @@ using System.Windows.Threading;
 using System.Windows;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Contracts;
-using ZaltaVan.Model.Download;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.UserSettings;

@@ -5,8 +5,6 @@ using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Logging;
-using ZaltaVan.Model.Office;
 using Chart = Microsoft.Office.Interop.Excel.Chart;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 
