@@ -17,10 +17,7 @@ using ZaltaVan.Model.FeatureUsages;
 using IOfficeShape = ZaltaVan.Model.IOfficeShape;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.DynamicShapes;
-using ZalbeVik.Model.Excel;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZalbeVik.Model.Helpers.CustomUI;
-using PuCommon.Model.CustomUi;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuTranslations;
@@ -62,7 +59,7 @@ namespace ZalbeVik.Model.Helpers
         {
             // Screen updating is frozen for the whole refresh and restored when the scope ends,
             // even on exception.
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshMapsImplementation();
             }
@@ -141,7 +138,7 @@ namespace ZalbeVik.Model.Helpers
 
         public override void UpdateMap(IOfficeShape officeShape, MapSettings mapSettings)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 UpdateMapImplementation(officeShape, mapSettings);
             }
