@@ -1,0 +1,50 @@
+using OfficeStandIn.Excel;
+using Xunit;
+using ZalbeVik.Model;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace ZalbeVik.Tests
+{
+    /// <summary>
+    /// The Text group's case changes, run by the worksheet manager on the range the user picked
+    /// (the in-memory Excel holds the sheet).
+    /// </summary>
+    public class TextJobsTests
+    {
+        private readonly WorksheetObject _sheet;
+
+        public TextJobsTests()
+        {
+            _sheet = new ExcelApplication().WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Data");
+        }
+
+        private PuRange Range(string address) => new PuRange(_sheet.Range[address]);
+
+        private object Value(string address) => ((XL.Range)_sheet.Range[address]).Value2;
+
+        [Fact]
+        public void SentenceCaseRaisesTheFirstLetterOfEachSentenceOnly()
+        {
+            _sheet.Range["A1"].Value2 = "hello WORLD. how ARE you? fine";
+            _sheet.Range["A2"].Value2 = "already";
+
+            WorksheetManager.Instance.SentenceCase(Range("A1:A3"));
+
+            Assert.Equal("Hello world. How are you? Fine", Value("A1"));
+            Assert.Equal("Already", Value("A2"));
+            Assert.Null(Value("A3"));
+        }
+
+        [Fact]
+        public void ToggleCaseSwapsTheCaseOfEveryLetter()
+        {
+            _sheet.Range["B2"].Value2 = "Hello World 42";
+            _sheet.Range["C2"].Value2 = "x";
+
+            WorksheetManager.Instance.ToggleCase(Range("B2:C2"));
+
+            Assert.Equal("hELLO wORLD 42", Value("B2"));
+            Assert.Equal("X", Value("C2"));
+        }
+    }
+}
