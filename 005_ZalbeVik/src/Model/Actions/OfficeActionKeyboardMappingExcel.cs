@@ -22,7 +22,7 @@ namespace ZalbeVik.Model.Actions
         /// The keys provider is built from the same service provider handed to the base, so key
         /// lookups and the actions below resolve services from one container.
         /// </summary>
-        public OfficeActionKeyboardMappingExcel(OfficeActionManager officeActionManager, ZaltaVan.Model.Interfaces.ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProvider) : base(officeActionManager, customUiControls, customUiUpdater, serviceProvider, new ExcelKeysProvider(serviceProvider))
+        public OfficeActionKeyboardMappingExcel(OfficeActionManager officeActionManager, ZaltaVan.Model.CustomUI.ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProvider) : base(officeActionManager, customUiControls, customUiUpdater, serviceProvider, new ExcelKeysProvider(serviceProvider))
         {
         }
 

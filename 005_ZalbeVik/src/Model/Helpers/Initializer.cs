@@ -2,6 +2,7 @@ using System;
 
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.UserSettings;
 
 using PuCommon.Model.Enums;
@@ -20,10 +21,10 @@ namespace ZalbeVik.Model.Helpers
             #region Traces related
 
             // Parses the setting through its text name, so a stored value with no matching
-            // LogLevel name falls back to Error.
+            // LogLevel name falls back to ERROR.
             if (!Enum.TryParse(UserSettingsManagerPu.Instance.LogLevelType.ToString(), out LogLevel logLevel))
             {
-                logLevel = LogLevel.Error;
+                logLevel = LogLevel.ERROR;
             }
 
             // Logging must be initialised before the information lines below are written.
@@ -37,7 +38,7 @@ namespace ZalbeVik.Model.Helpers
 
             // Runs after the startup details are logged, so they are recorded even if the check
             // stops further work.
-            PuOfficeApplication.CheckVersion();
+            ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).CheckVersion();
         }
     }
 }

@@ -3,7 +3,14 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Properties;
+using System;
+using PuTranslations.Properties;
+using PuCommon.Model.Localization;
+using ZaltaVan.Model.FileTemplates;
 using System.Linq;
+using ZaltaVan.Model.Library.Pictures.Freepik.Parameters;
+using ZaltaVan.ViewModels.Library.Pictures.Pexels;
+using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using System.Xml;
 using ZalbeVik.Model.UserSettings;
 
@@ -31,6 +38,8 @@ namespace ZalbeVik.Model.Helpers
         private const string DEFAULT_FILE_TEMPLATE_PATH = "DefaultFileTemplatePath";
         private const string LAST_DEFAULT_FILE_TEMPLATE_PATH_FROM_SERVER = "LastDefaultFileTemplatePathFromServer";
         private const string LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER = "LastDefaultFileTemplateDateFromServer";
+        private const string DISABLED_COMMANDS_ARE_HIDDEN_IN_COMMAND_CENTER = "DisabledCommandsAreHiddenInFindView";
+        private const string INCLUDE_MSO_COMMANDS_IN_COMMAND_CENTER = "IncludeMsoCommandsInCommandCenter";
 
         /// <summary>
         /// The base constructor runs first, and then Initialize() is called. Properties must not be
@@ -308,12 +317,156 @@ namespace ZalbeVik.Model.Helpers
             }
         }
 
-        public string LastDefaultFileTemplateDateFromServer
+        /// <summary>
+        /// The date is stored as text in the long date form; an empty or unreadable stored date
+        /// reads as null, and null is stored as an empty string.
+        /// </summary>
+        public DateTime? LastDefaultFileTemplateDateFromServer
         {
-            get { return GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value; }
+            get
+            {
+                DateTime dateTime = DateTimeHelper.Convert(GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value, out bool parsed);
+                return parsed ? dateTime : (DateTime?)null;
+            }
             set
             {
-                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.ToString();
+                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.HasValue ? DateTimeHelper.ToLongDate(value.Value) : string.Empty;
+                Serialize();
+            }
+        }
+
+        /// <summary>
+        /// The startup notifications follow the same stored setting as the startup hints.
+        /// </summary>
+        public bool CanShowNotificationsAtStartup { get { return GetSetting<PuBooleanSetting>(CAN_SHOW_HINTS).Value; } }
+
+        public bool DisabledCommandsAreHiddenInCommandCenter
+        {
+            get { return GetSetting<PuBooleanSetting>(DISABLED_COMMANDS_ARE_HIDDEN_IN_COMMAND_CENTER).Value; }
+            set
+            {
+                GetSetting<PuBooleanSetting>(DISABLED_COMMANDS_ARE_HIDDEN_IN_COMMAND_CENTER).Value = value;
+                Serialize();
+            }
+        }
+
+        public bool IncludeMsoCommandsInCommandCenter
+        {
+            get { return GetSetting<PuBooleanSetting>(INCLUDE_MSO_COMMANDS_IN_COMMAND_CENTER).Value; }
+            set
+            {
+                GetSetting<PuBooleanSetting>(INCLUDE_MSO_COMMANDS_IN_COMMAND_CENTER).Value = value;
+                Serialize();
+            }
+        }
+
+        /// <summary>
+        /// -1 until the user resizes the window: no stored height.
+        /// </summary>
+        public int CommandCenterWindowHeight
+        {
+            get { return TryGetIntValue(GetUserSetting<PuStringSetting>("CommandCenterHeight")); }
+            set
+            {
+                GetSetting<PuStringSetting>("CommandCenterHeight").Value = value.ToString();
+                Serialize();
+            }
+        }
+
+        public PexelPhotoFormat PexelsDefaultPhotoFormatType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("PexelsPhotoFormatDefaultCategoryIndex").Value.Value, out PexelPhotoFormat value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("PexelsPhotoFormatDefaultCategoryIndex").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public PuUnsplashPhotoFormat UnsplashDefaultPhotoFormatType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex").Value.Value, out PuUnsplashPhotoFormat value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public FreepikImageSizeType FreepikDefaultImageSizeType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("FreepikDefaultImageSizeType").Value.Value, out FreepikImageSizeType value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("FreepikDefaultImageSizeType").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public FreepikImageStyleType FreepikDefaultImageStyleType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("FreepikDefaultImageStyleType").Value.Value, out FreepikImageStyleType value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("FreepikDefaultImageStyleType").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public FreepikImageColorType FreepikDefaultImageColorType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("FreepikDefaultImageColorType").Value.Value, out FreepikImageColorType value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("FreepikDefaultImageColorType").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public FreepikImageLightningType FreepikDefaultImageLightningType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("FreepikDefaultImageLightningType").Value.Value, out FreepikImageLightningType value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("FreepikDefaultImageLightningType").Value = ((int)value).ToString();
+                Serialize();
+            }
+        }
+
+        public FreepikImageFramingType FreepikDefaultImageFramingType
+        {
+            get
+            {
+                Enum.TryParse(GetUserSetting<PuStringSetting>("FreepikDefaultImageFramingType").Value.Value, out FreepikImageFramingType value);
+                return value;
+            }
+            set
+            {
+                GetSetting<PuStringSetting>("FreepikDefaultImageFramingType").Value = ((int)value).ToString();
                 Serialize();
             }
         }
@@ -336,269 +489,292 @@ namespace ZalbeVik.Model.Helpers
         /// </summary>
         protected override void InitializeSlaves()
         {
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = CAN_SHOW_HINTS,
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(true),
-                Value = new PuBooleanSetting(true),
-                SettingGroup = "Notifications",
-                DisplayName = Translations.SHOW_EXCEL_HINTS_AT_STARTUP,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>(CAN_SHOW_HINTS,
+                new PuBooleanSetting(true),
+                new PuBooleanSetting(true),
+                "Notifications",
+                new TranslationsLocalizedString(nameof(Translations.SHOW_EXCEL_HINTS_AT_STARTUP)),
+                Type,
+                true,
+                false,
+                false));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = SHOULD_USE_INTELLISENSE,
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(true),
-                Value = new PuBooleanSetting(true),
-                SettingGroup = "User Defined Function",
-                DisplayName = Translations.LOAD_INTELLISENSE_TO_SHOW_TOOLTIPS_IN_ADVANCED_FUNCTIONS,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>(SHOULD_USE_INTELLISENSE,
+                new PuBooleanSetting(true),
+                new PuBooleanSetting(true),
+                "User Defined Function",
+                new TranslationsLocalizedString(nameof(Translations.LOAD_INTELLISENSE_TO_SHOW_TOOLTIPS_IN_ADVANCED_FUNCTIONS)),
+                Type,
+                true,
+                false,
+                false));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = "OpenTabExplorerAtStartup",
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Tab Explorer",
-                DisplayName = Translations.OPEN_TAB_EXPLORER_AT_STARTUP,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>("OpenTabExplorerAtStartup",
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Tab Explorer",
+                new TranslationsLocalizedString(nameof(Translations.OPEN_TAB_EXPLORER_AT_STARTUP)),
+                Type,
+                true,
+                false,
+                false));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = "OneLinePerApplication",
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(true),
-                Value = new PuBooleanSetting(true),
-                SettingGroup = "Tab Explorer",
-                DisplayName = Translations.IN_TAB_EXPLORER_USE_ONE_LINE_PER_APPLICATION,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>("OneLinePerApplication",
+                new PuBooleanSetting(true),
+                new PuBooleanSetting(true),
+                "Tab Explorer",
+                new TranslationsLocalizedString(nameof(Translations.IN_TAB_EXPLORER_USE_ONE_LINE_PER_APPLICATION)),
+                Type,
+                true,
+                false,
+                false));
 
             // Hidden layout values use IsHidden = true with an empty DisplayName, so they are kept
             // and saved but not offered to the user. The default "125" must stay parseable by
             // TryGetIntValue.
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = "TabExplorerHeight",
-                DefaultValue = new PuStringSetting("125"),
-                Value = new PuStringSetting("125"),
-                SettingGroup = "Tab Explorer",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>("TabExplorerHeight",
+                new PuStringSetting("125"),
+                new PuStringSetting("125"),
+                "Tab Explorer",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
             // The default width "350" is stored as text and read back through TryGetIntValue.
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = "TaskPaneLibraryWidth",
-                DefaultValue = new PuStringSetting("350"),
-                Value = new PuStringSetting("350"),
-                SettingGroup = "Library",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>("TaskPaneLibraryWidth",
+                new PuStringSetting("350"),
+                new PuStringSetting("350"),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = TASK_PANE_MAPS_WIDTH,
-                DefaultValue = new PuStringSetting("300"),
-                Value = new PuStringSetting("300"),
-                SettingGroup = "Maps",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(TASK_PANE_MAPS_WIDTH,
+                new PuStringSetting("300"),
+                new PuStringSetting("300"),
+                "Maps",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = "OpenTaskPaneLibraryAtStartup",
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Library",
-                DisplayName = Translations.OPEN_LIBRARY_AT_STARTUP,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>("OpenTaskPaneLibraryAtStartup",
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Library",
+                new TranslationsLocalizedString(nameof(Translations.OPEN_LIBRARY_AT_STARTUP)),
+                Type,
+                true,
+                false,
+                false));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = DISABLE_F1_SHORTCUT,
-                IsDisplayedInFreeVersion = true,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Shortcuts",
-                DisplayName = Translations.DISABLE_F1_SHORTCUT_CHANGES_WILL_APPLY_AFTER_RESTART,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>(DISABLE_F1_SHORTCUT,
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Shortcuts",
+                new TranslationsLocalizedString(nameof(Translations.DISABLE_F1_SHORTCUT_CHANGES_WILL_APPLY_AFTER_RESTART)),
+                Type,
+                true,
+                false,
+                false));
 
             // This is hidden and is reached only through the CompanyTemplatesAsDefaultLibraries
             // property. Its default is false.
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = "CompanyTemplatesAsDefaultLibraries",
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Templates",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>("CompanyTemplatesAsDefaultLibraries",
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Templates",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = LIBRARY_TEMPLATES_FAVORITE_CATEGORY,
-                IsHidden = true,
-                DefaultValue = new PuStringSetting(""),
-                Value = new PuStringSetting(""),
-                SettingGroup = "Templates",
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(LIBRARY_TEMPLATES_FAVORITE_CATEGORY,
+                new PuStringSetting(""),
+                new PuStringSetting(""),
+                "Templates",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
             // ConfiguredTemplates is registered and saved, but no property in this class exposes
             // it. Its id has to stay stable, because the saved file is keyed by it.
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = "ConfiguredTemplates",
-                DefaultValue = new PuStringSetting(string.Empty),
-                Value = new PuStringSetting(string.Empty),
-                SettingGroup = "Configured templates",
-                DisplayName = string.Empty,
-                IsHidden = true,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>("ConfiguredTemplates",
+                new PuStringSetting(string.Empty),
+                new PuStringSetting(string.Empty),
+                "Configured templates",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
             // All four chart pane widths share the "300" default and the "Charts" group.
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = TASK_PANE_MEKKO_CHART_WIDTH,
-                DefaultValue = new PuStringSetting("300"),
-                Value = new PuStringSetting("300"),
-                SettingGroup = "Charts",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(TASK_PANE_MEKKO_CHART_WIDTH,
+                new PuStringSetting("300"),
+                new PuStringSetting("300"),
+                "Charts",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = TASK_PANE_SANKEY_CHART_WIDTH,
-                DefaultValue = new PuStringSetting("300"),
-                Value = new PuStringSetting("300"),
-                SettingGroup = "Charts",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(TASK_PANE_SANKEY_CHART_WIDTH,
+                new PuStringSetting("300"),
+                new PuStringSetting("300"),
+                "Charts",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = TASK_PANE_WATERFALL_CHART_WIDTH,
-                DefaultValue = new PuStringSetting("300"),
-                Value = new PuStringSetting("300"),
-                SettingGroup = "Charts",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(TASK_PANE_WATERFALL_CHART_WIDTH,
+                new PuStringSetting("300"),
+                new PuStringSetting("300"),
+                "Charts",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = TASK_PANE_TORNADO_CHART_WIDTH,
-                DefaultValue = new PuStringSetting("300"),
-                Value = new PuStringSetting("300"),
-                SettingGroup = "Charts",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(TASK_PANE_TORNADO_CHART_WIDTH,
+                new PuStringSetting("300"),
+                new PuStringSetting("300"),
+                "Charts",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = IS_POINTER_ACTIVE,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Preferences",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>(IS_POINTER_ACTIVE,
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Preferences",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
             // This is the only visible colour setting. It has a translated display name and no
             // IsHidden flag, unlike the pointer on/off switch, which is hidden.
-            AddSetting(new PuUserSetting<PuColorSetting>
-            {
-                Id = POINTER_COLOR,
-                DefaultValue = new PuColorSetting("#C8C8C8"),
-                Value = new PuColorSetting("#C8C8C8"),
-                SettingGroup = "Preferences",
-                DisplayName = Translations.POINTER_COLOR,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuColorSetting>(POINTER_COLOR,
+                new PuColorSetting("#C8C8C8"),
+                new PuColorSetting("#C8C8C8"),
+                "Preferences",
+                new TranslationsLocalizedString(nameof(Translations.POINTER_COLOR)),
+                Type));
 
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = IS_AUTO_FIT_ACTIVE,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Preferences",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
-            AddSetting(new PuUserSetting<PuBooleanSetting>
-            {
-                Id = IS_CALENDAR_ACTIVE,
-                DefaultValue = new PuBooleanSetting(false),
-                Value = new PuBooleanSetting(false),
-                SettingGroup = "Preferences",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuBooleanSetting>(IS_AUTO_FIT_ACTIVE,
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Preferences",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+            AddSetting(new PuUserSetting<PuBooleanSetting>(IS_CALENDAR_ACTIVE,
+                new PuBooleanSetting(false),
+                new PuBooleanSetting(false),
+                "Preferences",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
             // The three template entries default to empty strings, so an empty value means that no
             // default template or server record has been stored yet.
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = DEFAULT_FILE_TEMPLATE_PATH,
-                DefaultValue = new PuStringSetting(string.Empty),
-                Value = new PuStringSetting(string.Empty),
-                SettingGroup = "Themes",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(DEFAULT_FILE_TEMPLATE_PATH,
+                new PuStringSetting(string.Empty),
+                new PuStringSetting(string.Empty),
+                "Themes",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = LAST_DEFAULT_FILE_TEMPLATE_PATH_FROM_SERVER,
-                DefaultValue = new PuStringSetting(string.Empty),
-                Value = new PuStringSetting(string.Empty),
-                SettingGroup = "Themes",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_PATH_FROM_SERVER,
+                new PuStringSetting(string.Empty),
+                new PuStringSetting(string.Empty),
+                "Themes",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
 
-            AddSetting(new PuUserSetting<PuStringSetting>
-            {
-                Id = LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER,
-                DefaultValue = new PuStringSetting(string.Empty),
-                Value = new PuStringSetting(string.Empty),
-                SettingGroup = "Themes",
-                IsHidden = true,
-                DisplayName = string.Empty,
-                Type = Type
-            });
+            AddSetting(new PuUserSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER,
+                new PuStringSetting(string.Empty),
+                new PuStringSetting(string.Empty),
+                "Themes",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+            AddSetting(new PuUserSetting<PuBooleanSetting>(DISABLED_COMMANDS_ARE_HIDDEN_IN_COMMAND_CENTER,
+                new PuBooleanSetting(true),
+                new PuBooleanSetting(true),
+                "General",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuBooleanSetting>(INCLUDE_MSO_COMMANDS_IN_COMMAND_CENTER,
+                new PuBooleanSetting(true),
+                new PuBooleanSetting(true),
+                "General",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("CommandCenterHeight",
+                new PuStringSetting("-1"),
+                new PuStringSetting("-1"),
+                "General",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("PexelsPhotoFormatDefaultCategoryIndex",
+                new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
+                new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex",
+                new PuStringSetting(((int)default(PuUnsplashPhotoFormat)).ToString()),
+                new PuStringSetting(((int)default(PuUnsplashPhotoFormat)).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageSizeType",
+                new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageStyleType",
+                new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageColorType",
+                new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageLightningType",
+                new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
+            AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageFramingType",
+                new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
+                "Library",
+                NotLocalizedString.Empty(),
+                Type,
+                true));
+
         }
 
 

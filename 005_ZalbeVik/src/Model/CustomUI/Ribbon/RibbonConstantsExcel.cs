@@ -5,6 +5,7 @@ using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using ZaltaVan.Model.CustomUI.Controls;
 using ZaltaVan.Model.Interfaces.Services;
+using PuOfficeComWrapper.Office;
 using ZalbeVik.Model.CustomUI.Ribbon.Properties;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;
@@ -97,8 +98,8 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
             CustomUiConstants.AddInDictionary(_dictHelp, "splitButtonInformation", SplitButtonInformation);
             CustomUiConstants.AddInDictionary(_dictHelp, "btnDefaultInformation", BtnDefaultInformation);
             CustomUiConstants.AddInDictionary(_dictHelp, "menuInformation", MenuInformation);
-            CustomUiConstants.AddInDictionary(_dictHelp, "btnAboutYourPowerUserLicense", BtnAboutYourPowerUserLicense);
-            CustomUiConstants.AddInDictionary(_dictHelp, "btnRecommendPowerUser", BtnRecommendPowerUser);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnAboutYourPowerUserLicense", BtnAboutYourZaltaVanLicense);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnRecommendPowerUser", BtnRecommendZaltaVan);
             CustomUiConstants.AddInDictionary(_dictHelp, "btnInsertLicenseKey", BtnInsertLicenseKey);
             // This key starts with an upper-case letter, unlike the other keys in this group. Any
             // lookup must use exactly this spelling.

@@ -1,5 +1,6 @@
 #region using directives
 
+using ZaltaVan.Model.FileTemplates;
 using System;
 using System.Globalization;
 using PuCommon.Model;
