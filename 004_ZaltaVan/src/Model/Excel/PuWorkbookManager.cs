@@ -1,8 +1,8 @@
-using Microsoft.Office.Core;
-using ZaltaVan.Model.Links;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
+using Microsoft.Office.Core;
+using ZaltaVan.Model.Links;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TabExplorer;
 using ZaltaVan.ViewModels.TabExplorer;
