@@ -6,7 +6,6 @@ using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
-using ZaltaVan.Model.Library.Sheets;
 using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.ViewModels.Library.Maps;

@@ -1,7 +1,6 @@
 using DocumentFormat.OpenXml.Packaging;
 using Microsoft.Extensions.DependencyInjection;
 using ZaltaVan.Model;
-using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Helpers;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using GalaSoft.MvvmLight.Messaging;
-using ZaltaVan.Model.Constants;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.FeatureUsages;
