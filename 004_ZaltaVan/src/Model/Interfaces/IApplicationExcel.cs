@@ -65,7 +65,7 @@ namespace ZaltaVan.Model.Interfaces
         IWorkbookExcel OpenWorkbook(string path, bool isReadOnly = false);
         IWorkbookExcelCollection Workbooks { get; }
 
-        object Selection { get; }
+        dynamic Selection { get; }
 
         /// <summary>
         /// When UseSystemSeparators is true, the operating system separators apply instead of
@@ -97,7 +97,7 @@ namespace ZaltaVan.Model.Interfaces
         XlCutCopyMode CutCopyMode { get; set; }
         XlReferenceStyle ReferenceStyle { get; set; }
 
-        void Goto(Range range, bool scroll);
+        void Goto(Range range, bool scroll = false);
         /// <summary>
         /// The formula is converted from one reference style to the other, and toAbsolute sets the
         /// resulting anchoring.
