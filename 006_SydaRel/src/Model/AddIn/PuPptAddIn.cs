@@ -349,7 +349,7 @@ namespace SydaRel.Model.AddIn
         {
             // Startup notifications need both a 1-in-2 random draw and the user setting allowing
             // them.
-            return Helper.IsRandomOneOf(2) &&
+            return PseudoRng.IsRandomOneOf(2) &&
                    _serviceProvider.GetService<IUserSettingsManagerPpt>().CanShowNotificationsAtStartup;
         }
 
