@@ -52,6 +52,8 @@ namespace SydaRel.Model.Agenda
             agendaLineUpdater.AddShape(shape, shapeType);
         }
 
+        public abstract bool AddShape(PuOfficeComWrapper.Ppt.PptShape shape, AgendaShapeType shapeType, AgendaShapeType selectedShapeType = AgendaShapeType.None);
+
         protected abstract AgendaLineUpdater CreateAgendaLine(int sectionIndex, int sectionLevel, AgendaShapeType shapeType,
             AgendaShapeType selectedShapeType);
 

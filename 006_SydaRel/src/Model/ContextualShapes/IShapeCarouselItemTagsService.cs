@@ -1,3 +1,4 @@
+using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.ContextualShapes
@@ -13,5 +14,11 @@ namespace SydaRel.Model.ContextualShapes
         /// Only indexes at or above minItemIndex, which defaults to 1, are shifted by the offset.
         /// </summary>
         void OffsetItemIndexes(IOfficeShape shape, int itemIndexOffset, int minItemIndex = 1);
+
+        int GetItemsCount(PptShape carouselGroup);
+
+        void SetVisibleItem(PptShape carouselGroup, int itemNumber);
+
+        void StackShapes(PptShape carouselGroup);
     }
 }

@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Abstract;
 using SydaRel.ViewModels.ContextualShapes.Enums;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;

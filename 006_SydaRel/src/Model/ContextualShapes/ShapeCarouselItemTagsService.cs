@@ -1,9 +1,9 @@
-using ZaltaVan.Model.Abstract;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Office.Core;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using PuOfficeComWrapper.Ppt.Extensions;
 
 namespace SydaRel.Model.ContextualShapes
 {

@@ -1,10 +1,10 @@
 using Microsoft.Office.Core;
-using ZaltaVan.Model.Abstract;
 using ZaltaVan.Model.FeatureUsages;
 using SydaRel.Model.COM;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;

@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
-using static PuCommon.Model.Contracts.PuContract;
+using PuCommon.Model.Contracts;
 
 namespace SydaRel.Model.Swap
 {
@@ -17,7 +18,7 @@ namespace SydaRel.Model.Swap
         /// </summary>
         protected BaseShapesSwap(IOfficeUndoService undoService)
         {
-            RequiresNotNull(CheckParam(undoService, nameof(undoService)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(undoService, nameof(undoService)));
 
             _undoService = undoService;
         }
@@ -26,7 +27,7 @@ namespace SydaRel.Model.Swap
         {
             foreach (PptShape pptShape in shapeRangeWrapper)
             {
-                RequiresNotNull(CheckParam(pptShape, nameof(pptShape)));
+                PuContract.RequiresNotNull(PuContract.CheckParam(pptShape, nameof(pptShape)));
             }
             // One undo state is saved before any shape moves, so the whole swap undoes as a single
             // step.
@@ -37,6 +38,8 @@ namespace SydaRel.Model.Swap
             SwapShapes(shapeRangeWrapper, orderShape);
             SwapShapesZOrder(shapeRangeWrapper, orderShape);
         }
+
+        protected abstract void SwapShapes(PptShapeRange shapeRangeWrapper, Func<PptShapeRange, IList<PptShape>> orderShape);
 
         /// <summary>
         /// Rotates stacking order: each shape takes the next one's z-position and the last takes

@@ -6,6 +6,7 @@ using SydaRel.Model.COM;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Swap

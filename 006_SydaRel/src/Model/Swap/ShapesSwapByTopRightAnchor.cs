@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.Swap

@@ -9,6 +9,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 using static PuCommon.Model.Contracts.PuContract;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 using static PuCommon.Model.Contracts.PuContract;
 

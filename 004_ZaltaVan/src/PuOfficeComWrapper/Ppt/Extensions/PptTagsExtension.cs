@@ -1,3 +1,4 @@
+using System.Globalization;
 using ZaltaVan.Model.Ppt;
 
 namespace PuOfficeComWrapper.Ppt.Extensions
@@ -19,6 +20,11 @@ namespace PuOfficeComWrapper.Ppt.Extensions
 
             value = defaultValue;
             return false;
+        }
+
+        public static void Add(this PptTags tags, string name, int value)
+        {
+            tags.Add(name, value.ToString(CultureInfo.InvariantCulture));
         }
     }
 }

@@ -12,5 +12,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         string MatchingName { get; set; }
         string Name { get; set; }
         Shapes Shapes { get; }
+        int Index { get; }
+        Design Design { get; }
+        ThemeColorScheme ThemeColorScheme { get; }
+        void Select();
     }
 }

@@ -9,5 +9,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface Design
     {
         Master SlideMaster { get; }
+        int Index { get; }
+        string Name { get; set; }
     }
 }
