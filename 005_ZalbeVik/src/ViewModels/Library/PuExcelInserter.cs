@@ -19,7 +19,6 @@ using PuTranslations.Properties;
 using PuCommon.Model.Notifications;
 using PuCommon.Model;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Converters;
 using ZaltaVan.Views.Library;
 using ZaltaVan.Model.FeatureUsages;
 using ZalbeVik.Model.Charts;
@@ -110,7 +109,7 @@ namespace ZalbeVik.ViewModels.Library
             string excelMapFilePath = EmbeddedResourceHelper.UnStreamFile(assembly, excelMapFileName, "");
 
             IWorkbookExcel workbookMap = null;
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 try
                 {
@@ -203,7 +202,7 @@ namespace ZalbeVik.ViewModels.Library
         /// </summary>
         public override bool InsertChart(PuImage puImage, Assembly assembly)
         {
-            using (new ScreenFreezer(ConstantsExcel.Instance.Application))
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return InsertChartImplementation(puImage, assembly);
             }
