@@ -20,7 +20,6 @@ using SydaRel.Model.Actions;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model;
 using PuCommon.Model.Actions;
-using PuCommon.Model.UserSettings;
 using ZaltaVan.Model.Resources;
 using PuCommon.Model.Logging;
 

@@ -7,9 +7,7 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.EnumsConversion;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Serialization;
 using System;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using System.IO;
 using Aspose.Slides;
 using Aspose.Slides.Export;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.IO;
 using ZaltaVan.Model.Images;
 using PuOfficeComWrapper.Office;

@@ -4,7 +4,6 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.FileTemplates;
 using PuCommon.Model.Helpers;
 using PuOfficeComWrapper.Ppt;
-using ZaltaVan.Model.Actions.UserInputActions;
 
 namespace SydaRel.Model.FileTemplates
 {

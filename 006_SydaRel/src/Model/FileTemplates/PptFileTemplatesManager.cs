@@ -21,9 +21,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using ZaltaVan.Model;
-using ZaltaVan.Model.Actions.UserInputActions;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Model.Constants;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.OpenXml;
 

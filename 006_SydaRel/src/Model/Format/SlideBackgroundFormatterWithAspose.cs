@@ -7,7 +7,6 @@ using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuOfficeComWrapper.Office.EnumsConversion;
 using PuOfficeComWrapper.Ppt;
 using PuFillFormat = PuOfficeComWrapper.Office.IFillFormat;
 

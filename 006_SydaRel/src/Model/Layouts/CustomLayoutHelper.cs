@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using PuCommon.Model.Logging.LogLevels;
 
 namespace SydaRel.Model.Layouts
 {

@@ -1,4 +1,3 @@
-using PuOfficeComWrapper.Common.Slides;
 
 namespace SydaRel.Model.Library;
 

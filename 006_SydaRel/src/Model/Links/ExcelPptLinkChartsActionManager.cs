@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Microsoft.Office.Interop.Excel;
-using PuOfficeComWrapper.Excel.Extensions;
 using PuTranslations.Properties;
 using Chart = Microsoft.Office.Interop.Excel.Chart;
 

@@ -8,8 +8,6 @@ using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
-using PuOfficeComWrapper.Excel;
-using PuOfficeComWrapper.Excel.Extensions;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Office;
 using PuOfficeComWrapper.Ppt;

@@ -19,7 +19,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Office;

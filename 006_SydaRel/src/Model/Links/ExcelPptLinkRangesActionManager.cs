@@ -11,7 +11,6 @@ using System.Threading;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office;
 using PuTranslations.Properties;

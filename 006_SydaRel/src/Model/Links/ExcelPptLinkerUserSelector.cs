@@ -11,7 +11,6 @@ using SydaRel.ViewModels.Links;
 using SydaRel.Views.Links;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Enums;
 

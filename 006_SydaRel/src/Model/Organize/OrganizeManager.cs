@@ -14,7 +14,6 @@ namespace SydaRel.Model.Organize
     using PuCommon.Model.Logging;
     using PuCommon.Model.Notifications;
     using ZaltaVan.Model.Scientific;
-    using PuCommon.Model.Sizes;
     using PuOfficeComWrapper.Office;
     using PuOfficeComWrapper.Office.Extensions;
     using PuOfficeComWrapper.Ppt;

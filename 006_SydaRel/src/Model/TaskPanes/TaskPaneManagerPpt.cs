@@ -14,7 +14,6 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.TaskPane;
-using ZaltaVan.Views.Library.Maps;
 using ZaltaVan.Views.TaskPane;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Clean.Cleaner;

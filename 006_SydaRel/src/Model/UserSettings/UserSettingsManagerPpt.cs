@@ -12,7 +12,6 @@ using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using PuCommon.Model.Actions;
 using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Helpers.Resources;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Versions.Office.PU;

@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.CustomUI.Interfaces.Office;
 using ZaltaVan.Model.CustomUI.Mso;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;

@@ -11,7 +11,6 @@ using PuCommon.Model.Coloring;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Utility;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -1,6 +1,5 @@
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library.Templates;
-using ZaltaVan.Model.Preferences;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.ViewModels.Library.Templates;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
-using PuCommon.ViewModels.Dialogs;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Links;

@@ -12,7 +12,6 @@ using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using ZaltaVan.ViewModels.Interfaces;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.IO;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;
-using ZaltaVan.ViewModels.NotReady;
 using SydaRel.ViewModels.Interfaces;
 using SydaRel.Model;
 using ZaltaVan.Model.COM;

@@ -13,7 +13,6 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Data;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;

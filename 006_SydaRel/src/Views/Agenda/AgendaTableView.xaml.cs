@@ -5,7 +5,6 @@ using System.Windows.Media.Animation;
 using SydaRel.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Utils;
-using PuCommon.Views.Agenda;
 using ZaltaVan.Views.Converters;
 
 namespace SydaRel.Views.Agenda

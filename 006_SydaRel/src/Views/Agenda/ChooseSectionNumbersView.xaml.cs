@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
 using PuCommon.Utils;
-using PuCommon.Views.Agenda;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;
 using PuTranslations;

@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels;
-using PuCommon.Model.Axis;
 using PuCommon.Model.Coloring;
-using PuOfficeComWrapper.Chart;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Presentation;
-using PuOfficeComWrapper.Slide;
-using PuOfficeComWrapper.Table;
-using PuOfficeComWrapper.TextRange;
 
 namespace SydaRel.Views.ChartEditor
 {

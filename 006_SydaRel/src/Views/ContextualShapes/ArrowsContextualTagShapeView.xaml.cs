@@ -1,21 +1,15 @@
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.ViewModels.Shapes;
-using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Views.Controls;
-using PuCommon.Messengers;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Common;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using PuCommon.WindowsManagement;
 using PuCommon.Model.Screens;
 using System.Windows.Media.Animation;
-using PuTranslations.ResourcesManager;
-using ZaltaVan.Model.Constants;
 using ZaltaVan.Model.Interfaces.Services;
 
 
@@ -26,6 +20,8 @@ namespace SydaRel.Views.ContextualShapes
     /// </summary>
     public partial class ArrowsContextualTagShapeView : PptBaseWindowTopLeftContextualTagShape
     {
+        private readonly ArrowsContextualTagShapeViewModel _viewModel;
+
         #region Constructor
 
         /// <summary>

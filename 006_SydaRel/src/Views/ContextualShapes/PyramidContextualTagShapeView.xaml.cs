@@ -1,13 +1,10 @@
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
-using PuCommon.Messengers;
 using ZaltaVan.Views.Controls;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Office;
-using ZaltaVan.Model.Constants;
 using ZaltaVan.Model.Interfaces.Services;
 
 
@@ -18,6 +15,8 @@ namespace SydaRel.Views.ContextualShapes
     /// </summary>
     public partial class PyramidContextualTagShapeView : PptBaseWindowTopRightContextualTagShape
     {
+        private readonly PyramidContextualTagShapeViewModel _viewModel;
+
         #region Constructor
 
         /// <summary>

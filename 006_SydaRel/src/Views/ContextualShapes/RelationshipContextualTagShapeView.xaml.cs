@@ -1,16 +1,13 @@
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.Interfaces;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
-using PuCommon.Messengers;
 using ZaltaVan.Views.Controls;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Common;
 using PuCommon.Model.Screens;
 using System.Windows.Controls;
-using PuCommon.WindowsManagement;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.ContextualShapes
@@ -20,6 +17,8 @@ namespace SydaRel.Views.ContextualShapes
     /// </summary>
     public partial class RelationshipContextualTagShapeView : PptBaseWindowTopLeftContextualTagShape
     {
+        private readonly RelationshipContextualTagShapeViewModel _viewModel;
+
         #region Constructor
 
         /// <summary>

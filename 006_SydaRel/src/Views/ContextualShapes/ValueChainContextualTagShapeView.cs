@@ -1,11 +1,8 @@
 using Microsoft.Office.Interop.PowerPoint;
-using ZaltaVan.ViewModels.Shapes;
-using ZaltaVan.Model.Preferences;
 using GalaSoft.MvvmLight;
 using SydaRel.ViewModels.ContextualShapes;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.ViewModels.Interfaces;
-using PuCommon.Messengers;
 using ZaltaVan.Views.Controls;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Common;

@@ -5,9 +5,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using Newtonsoft.Json;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office;
-using PuOfficeComWrapper.Office.EnumsConversion;
 using PuOfficeComWrapper.Ppt;
-using PuOfficeComWrapper.Ppt.Serialization;
 using PuTranslations.Properties;
 
 namespace SydaRel.Model.Agenda.Designer

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Helpers;
-using PuCommon.Model.Scientific.Geometry;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Scientific.Geometry;
 

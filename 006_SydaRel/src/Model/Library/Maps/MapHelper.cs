@@ -25,7 +25,6 @@ using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.Linq;
-using ZaltaVan.Model.Library.Tags;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Interfaces;
 

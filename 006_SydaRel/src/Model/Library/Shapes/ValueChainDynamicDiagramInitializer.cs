@@ -3,7 +3,6 @@ using System;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Aspose.Slides;
-using ZaltaVan.Model.Library.Shapes;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 

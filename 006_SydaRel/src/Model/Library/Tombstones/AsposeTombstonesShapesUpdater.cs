@@ -1,7 +1,6 @@
 using Aspose.Slides;
 using ZaltaVan.Model.Library.Filters;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Sizes;
 using System;
 using System.IO;
 

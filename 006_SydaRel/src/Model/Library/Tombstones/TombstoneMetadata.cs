@@ -1,10 +1,8 @@
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Sizes;
 using ZaltaVan.Model;
 
 namespace SydaRel.Model.Library.Tombstones
 {
-	using PuCommon.Model.Sizes;
 
 	/// <summary>
 	/// Preview sizes and image path for one tombstone, saved in the JSON metadata cache.

@@ -6,7 +6,6 @@ using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Office;

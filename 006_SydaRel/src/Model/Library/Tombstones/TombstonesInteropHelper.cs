@@ -5,7 +5,6 @@ using ZaltaVan.Model.Library.Filters;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Images;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Sizes;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;

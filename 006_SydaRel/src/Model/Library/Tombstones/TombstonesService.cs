@@ -1,4 +1,3 @@
-using ZaltaVan.Model.Compression;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Images;
@@ -18,7 +17,6 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Scientific;
-using PuCommon.Model.Sizes;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;

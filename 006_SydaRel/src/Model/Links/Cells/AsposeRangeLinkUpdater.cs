@@ -7,7 +7,6 @@ using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.UserSettings;
-using PuCommon.Model.Aspose;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;

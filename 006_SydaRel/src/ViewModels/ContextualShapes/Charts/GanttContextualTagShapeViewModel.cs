@@ -4,8 +4,6 @@ namespace SydaRel.ViewModels.ContextualShapes.Charts
     using GalaSoft.MvvmLight;
     using Microsoft.Office.Interop.PowerPoint;
     using ZaltaVan.Model.Interfaces.Services;
-    using ZaltaVan.Model.Office.Excel;
-    using ZaltaVan.Model.WorkbooksConnections;
     using SydaRel.Model.Charts;
     using SydaRel.Model.Helpers;
     using ZaltaVan.Model.Interfaces;

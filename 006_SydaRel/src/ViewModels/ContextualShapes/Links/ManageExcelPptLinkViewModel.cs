@@ -27,11 +27,8 @@ using ZaltaVan.ViewModels;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
-using PuCommon.Model.Contextuals;
 using NotificationType = PuCommon.Model.Notifications.NotificationType;
-using PuCommon.Model.Tasks;
 using System.Threading;
-using ZaltaVan.Model.Actions.Behaviors;
 
 namespace SydaRel.ViewModels.ContextualShapes.Links
 {

@@ -3,24 +3,11 @@ using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Templates;
 using System.Collections.Generic;
 using System.Windows;
-using myModel;
-using PuOfficeComWrapper.Interfaces;
-using ZaltaVan.Model.Constants;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.ViewModels.Common;
-using PuTranslations.Model.Properties;
 using ZaltaVan.ViewModels.Library;
-using ZaltaVan.Model.Cloud.Trade;
-using PuCommon.Messengers.Messages;
-using PuOfficeComWrapper.Converters;
 using PuCommon.Model.Categories;
-using PuOfficeComWrapper.Helpers;
-using ZaltaVan.Model.Shapes;
-using ZaltaVan.ViewModels.Preferences.ManageLibrary;
 using ZaltaVan.Model;
-using ZaltaVan.ViewModels.Preferences.ManageTemplates;
-using PuTranslations.Iso639;
-using ZaltaVan.ViewModels.Newsletters;
 using ZaltaVan.Model.Images;
 
 namespace SydaRel.ViewModels.Library.Templates

@@ -10,7 +10,6 @@ using ZaltaVan.ViewModels.Images;
 using SydaRel.ViewModels.Interfaces;
 using PuCommon.Model.Categories;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -25,21 +25,15 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model;
     using PuCommon.Model.Categories;
     using PuCommon.Model.Database;
-    using PuCommon.Model.Feature;
     using PuCommon.Model.Helpers;
     using SydaRel.Model;
-    using SydaRel.Model.Cache;
     using SydaRel.Model.Library;
     using SydaRel.Model.UserSettings;
-    using SydaRel.View.Pages.Library.Insert;
-    using SydaRel.View.Pages.Library.Insert.Templates.CompanyTemplate;
-    using SydaRel.View.Wpf.Management.Controls.TemplatesSimpleList;
     using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.IO;
     using PuCommon.Model.Logging;
     using ProgressManager = ZaltaVan.Model.ProgressManager;
     using PuTranslations.Properties;
-    using SydaRel.View.Wpf.Controls;
 
     /// <summary>
     /// Inserts templates from one shared company slide library, locating or downloading its file

@@ -16,21 +16,15 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model;
     using PuCommon.Model.Categories;
     using PuCommon.Model.Database;
-    using PuCommon.Model.Exceptions;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;
     using SydaRel.Model;
-    using SydaRel.Model.Cache;
     using SydaRel.Model.Library;
     using SydaRel.Model.Library.Templates;
     using SydaRel.Model.UserSettings;
-    using SydaRel.View.Pages.Library.Insert;
-    using SydaRel.View.Pages.Library.Insert.Templates.ConfiguredTemplate;
-    using SydaRel.View.Wpf.Management.Controls.TemplatesSimpleList;
     using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.Logging;
     using PuTranslations.Properties;
-    using SydaRel.View.Wpf.Controls;
 
     /// <summary>
     /// Inserts templates from a presentation file the user picked; that file is treated as

@@ -17,11 +17,9 @@ namespace SydaRel.ViewModels.Library.Templates
     using PuCommon.Model;
     using PuCommon.Model.Categories;
     using PuCommon.Model.Database;
-    using SydaRel.Model.Cache;
     using SydaRel.Model.UserSettings;
     using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.Logging;
-    using SydaRel.View.UserDialogs;
 
     /// <summary>
     /// Base for templates from local files, where categories are identified by id.

@@ -7,7 +7,6 @@ using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Library.Templates;
 using PuCommon.Model.Categories;
-using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

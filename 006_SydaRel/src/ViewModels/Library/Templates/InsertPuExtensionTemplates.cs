@@ -13,7 +13,6 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.ViewModels.Library;
     using ZaltaVan.ViewModels.Library.Filters;
     using SydaRel.Model.COM;
-    using SydaRel.Model.Extensions;
     using SydaRel.Model.Inserter;
     using SydaRel.Model.Library.Filters;
     using SydaRel.Model.UserSettings;

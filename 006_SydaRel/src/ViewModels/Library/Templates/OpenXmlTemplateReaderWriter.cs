@@ -6,7 +6,6 @@ using SydaRel.Model.Library.Templates;
 using SydaRel.Model.OpenXml;
 using PuCommon.Model;
 using PuCommon.Model.Categories;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

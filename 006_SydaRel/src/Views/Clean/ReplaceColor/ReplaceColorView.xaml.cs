@@ -7,7 +7,6 @@ using ZaltaVan.Model.Services;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Views.Common;
-using ZaltaVan.Model.Settings;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Office;

@@ -4,7 +4,6 @@ using System;
 using GalaSoft.MvvmLight;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Views.Controls;
-using PuCommon.Messengers;
 using PuOfficeComWrapper.Office;
 using SydaRel.ViewModels.Library;
 using ZaltaVan.Model.Interfaces.Services;
@@ -16,6 +15,8 @@ namespace SydaRel.Views.ContextualShapes.Links
     /// </summary>
     public partial class ManageExcelPptLinkView : PptBaseWindowTopLeftContextualTagShape
     {
+        private readonly ManageExcelPptLinkViewModel _viewModel;
+
         #region Constructor
 
         /// <summary>

@@ -5,7 +5,6 @@ using SydaRel.Model.COM;
 using PuOfficeComWrapper;
 using PuOfficeComWrapper.Ppt;
 using Point = System.Windows.Point;
-using PuCommon.Model.Scientific.Geometry;
 using ZaltaVan.Model.Scientific.Geometry;
 
 namespace SydaRel.Model.Agenda.TableOfContent.Sections

@@ -3,7 +3,6 @@ using SydaRel.ViewModels.Library;
 using System.Collections.Generic;
 using System.Linq;
 using ZaltaVan.Model.Library.Charts.Contextual;
-using PuCommon.Model.Library.Charts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office.Extensions;

@@ -2,7 +2,6 @@ using ZaltaVan.Model.Library.Charts;
 using ZaltaVan.Model.Library.Charts.Contextual;
 using SydaRel.Model.COM;
 using PuCommon.Model.Notifications;
-using PuOfficeComWrapper.Excel;
 using ZaltaVan.Model.Interfaces;
 using PuOfficeComWrapper.Office;
 using Microsoft.Office.Interop.PowerPoint;
