@@ -50,7 +50,7 @@ namespace ZaltaVan.ViewModels.Managers
 
         protected void DownloadFail()
         {
-            PuCommon.Model.Helpers.LogHelper.Information("Failed Downloading for item " + DownloadFile.ServerPath + " : Token");
+            PuCommon.Model.Logging.LogHelper.Information("Failed Downloading for item " + DownloadFile.ServerPath + " : Token");
             // This flag is the only failure signal set here; nothing is thrown.
             DownloadFile.DownloadFailed = true;
         }

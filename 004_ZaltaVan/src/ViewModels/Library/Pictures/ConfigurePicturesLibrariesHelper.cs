@@ -33,7 +33,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
             // or a trailing separator counts as new.
             if (configuredPicturesLibraries.Any(s => s.FolderPath == configuredPictures.FolderPath))
             {
-                notificationManager.AddNotification(new PuCommon.Model.Notifications.Notification(
+                notificationManager.AddNotification(new ZaltaVan.Model.Notifications.Notification(
                     Translations.NOTIFICATION_TEXT_A_LIBRARY_HAS_ALREADY_BEEN_DEFINED_FOR_THIS_FOLDER,
                     Translations.NOTIFICATION_TITLE_A_LIBRARY_HAS_ALREADY_BEEN_DEFINED_FOR_THIS_FOLDER,
                     NotificationType.Information,

@@ -89,7 +89,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
             prompt = prompt.Trim();
             if (prompt.Length < 3)
             {
-                notificationManager.AddNotification(new PuCommon.Model.Notifications.Notification(Translations.NOTIFICATION_TEXT_THE_PROMPT_MUST_BE_AT_LEAST_THREE_CHARACTERS_LONG, Translations.NOTIFICATION_TITLE_THE_PROMPT_MUST_BE_AT_LEAST_THREE_CHARACTERS_LONG, NotificationType.Information, 7), true);
+                notificationManager.AddNotification(new ZaltaVan.Model.Notifications.Notification(Translations.NOTIFICATION_TEXT_THE_PROMPT_MUST_BE_AT_LEAST_THREE_CHARACTERS_LONG, Translations.NOTIFICATION_TITLE_THE_PROMPT_MUST_BE_AT_LEAST_THREE_CHARACTERS_LONG, NotificationType.Information, 7), true);
                 return new FreepikLibrary();
             }
             try
@@ -104,7 +104,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
                 {
                     // A fresh GUID fills the message placeholder so each failure carries its own
                     // reference.
-                    notificationManager.AddNotification(new PuCommon.Model.Notifications.Notification(
+                    notificationManager.AddNotification(new ZaltaVan.Model.Notifications.Notification(
                         string.Format(
                             Translations
                                 .NOTIFICATION_TEXT_THE_CONNECTION_FAILED_TO_REACH_THE_SERVER_MAKE_SURE_THAT_YOU_HAVE_A_STRONG_INTERNET_CONNECTION_AND_THAT_YOUR_SECURITY_SETTINGS_ARE_NOT_BLOCKING_THE_SERVER_X,
