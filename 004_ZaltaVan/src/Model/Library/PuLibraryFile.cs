@@ -10,6 +10,15 @@ namespace ZaltaVan.Model.Library
         /// </summary>
         public PuLibraryFile(ISharedLibrary sharedLibrary, string context) : this(sharedLibrary, context, sharedLibrary.Name) { }
 
+        /// <summary>
+        /// The shared library's server file, under the given name, dated as the library is.
+        /// </summary>
+        public PuLibraryFile(ISharedLibrary sharedLibrary, string context, string name)
+            : base(name, null, sharedLibrary.ServerPath, false, false, sharedLibrary.ModificationDate.ToString("s", System.Globalization.CultureInfo.InvariantCulture), context)
+        {
+            SharedLibrary = sharedLibrary;
+        }
+
         public ISharedLibrary SharedLibrary { get; set; }
 
         /// <summary>
