@@ -1,10 +1,11 @@
 // Stand-in for the obfuscator's table of hidden strings (A.G.V). The strings are not decoded here:
-// each call answers a placeholder that names the id it was asked for.
+// each call answers a placeholder that names the id it was asked for, written as an XML name (G.V_123), since the
+// ribbon markup uses some of them as element names and ids.
 namespace A
 {
     public static class G
     {
-        public static string V(int id) => "G.V(" + id + ")";
+        public static string V(int id) => "G.V_" + id;
     }
 }
 
@@ -22,6 +23,6 @@ namespace A
 {
     public static class Gb
     {
-        public static string V(int id) => "Gb.V(" + id + ")";
+        public static string V(int id) => "Gb.V_" + id;
     }
 }

@@ -104,6 +104,7 @@ namespace PuIconsExtensionSample
             public MsoLanguageID ActiveLanguageId => default;
             public void OnAddInShutdown() { }
             public void NotifyNotificationManagerOfUiState() { }
+            public void OpenUserSettings() { }
             public double Width => 0;
         }
     }

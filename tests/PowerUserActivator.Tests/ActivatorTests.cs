@@ -34,7 +34,7 @@ namespace PowerUserActivator.Tests
                 Assert.Contains(LicenseServer.LicenseServer.REFUSAL_TEXT, output);
                 Assert.DoesNotContain("SUCCESS", output);
                 var request = server.Requests.Single();
-                Assert.StartsWith("POST /G.V(42347) ", request);
+                Assert.StartsWith("POST /G.V_42347 ", request);
                 Assert.Contains("LicenseKey=" + KEY, request);
                 Assert.Contains("UserName=alice", request);
                 Assert.Contains("Email=alice@example.com", request);
@@ -51,7 +51,7 @@ namespace PowerUserActivator.Tests
 
                 Assert.Contains(LicenseServer.LicenseServer.REFUSAL_TEXT, output);
                 Assert.Contains("License status: deactivated.", output);
-                Assert.StartsWith("POST /G.V(42452) ", server.Requests.Single());
+                Assert.StartsWith("POST /G.V_42452 ", server.Requests.Single());
             }
         }
 

@@ -30,17 +30,17 @@ namespace PowerUserActivator.Tests
         {
             using (var server = new LicenseServerFixture())
             {
-                var reply = server.Run(() => Result(ServerManager.Instance.ContactPuServerAsZip("G.V(42254)", new NameValueCollection(), new UserClientContext())));
+                var reply = server.Run(() => Result(ServerManager.Instance.ContactPuServerAsZip("G.V_42254", new NameValueCollection(), new UserClientContext())));
 
                 Assert.Equal(LicenseServer.LicenseServer.RefusalJson, reply);
-                Assert.StartsWith("POST /G.V(42254) ", server.Requests.Single());
+                Assert.StartsWith("POST /G.V_42254 ", server.Requests.Single());
             }
         }
 
         [Fact]
         public void ContactPuServer_WithoutServerSetting_ContactsNothing()
         {
-            var reply = RunWithServerSetting(null, () => Result(ServerManager.Instance.ContactPuServer("G.V(42347)", new NameValueCollection(), new UserClientContext())));
+            var reply = RunWithServerSetting(null, () => Result(ServerManager.Instance.ContactPuServer("G.V_42347", new NameValueCollection(), new UserClientContext())));
 
             Assert.Equal(string.Empty, reply);
         }

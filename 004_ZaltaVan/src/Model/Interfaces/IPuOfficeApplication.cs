@@ -66,5 +66,7 @@ namespace ZaltaVan.Model.Interfaces {
         void OnAddInShutdown();
 
         void NotifyNotificationManagerOfUiState();
+
+        void OpenUserSettings();
     }
 }
