@@ -45,6 +45,10 @@ namespace PuCommon.Model.Logging
 
         public static void Error(Exception exception, string message, bool catchException, string details)
             => Error(exception, string.IsNullOrEmpty(message) ? details : message + " - " + details, catchException);
+
+        public static void Error(Exception exception, string message, bool catchException, string details, int lineNumber)
+            => Error(exception, message, catchException, details + " line " + lineNumber);
+
         /// <param name="source">where the message comes from, such as the class name</param>
         public static void Error(string message, string source) => Write(LogLevel.ERROR, source + ": " + message);
 
