@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+
+// The add-in's tests drive its internal classes; the mocking library's proxies implement its
+// internal interfaces.
+[assembly: InternalsVisibleTo("CalreNix.Tests")]
+[assembly: InternalsVisibleTo("DynamicProxyGenAssembly2")]
