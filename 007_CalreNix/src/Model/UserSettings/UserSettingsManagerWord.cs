@@ -166,8 +166,7 @@ namespace CalreNix.Model.UserSettings
             {
                 PuUnsplashPhotoFormat format;
                 // This works the same way as the Pexels format. A failed parse falls back to the
-                // PuUnsplashPhotoFormat member with value 0, which may not be the registered
-                // default, raw.
+                // PuUnsplashPhotoFormat member with value 0, Large, the registered default.
                 Enum.TryParse(GetUserSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex").Value.Value, out format);
 
                 return format;
@@ -484,56 +483,56 @@ namespace CalreNix.Model.UserSettings
             // numeric format. Writing a member name here instead would still parse, but it would
             // differ from what the setter stores.
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("PexelsPhotoFormatDefaultCategoryIndex",
-                                                                           new PuStringSetting(((int)PexelPhotoFormat.original).ToString()),
-                                                                           new PuStringSetting(((int)PexelPhotoFormat.original).ToString()),
+                                                                           new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
+                                                                           new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
             
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex",
-                                                                           new PuStringSetting(((int)PuUnsplashPhotoFormat.raw).ToString()),
-                                                                           new PuStringSetting(((int)PuUnsplashPhotoFormat.raw).ToString()),
+                                                                           new PuStringSetting(((int)PuUnsplashPhotoFormat.Large).ToString()),
+                                                                           new PuStringSetting(((int)PuUnsplashPhotoFormat.Large).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
 
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("FreepikDefaultImageSizeType",
-                                                                           new PuStringSetting(((int)FreepikImageSizeType.Random).ToString()),
-                                                                           new PuStringSetting(((int)FreepikImageSizeType.Random).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
             
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("FreepikDefaultImageStyleType",
-                                                                           new PuStringSetting(((int)FreepikImageStyleType.Random).ToString()),
-                                                                           new PuStringSetting(((int)FreepikImageStyleType.Random).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
             
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("FreepikDefaultImageColorType",
-                                                                           new PuStringSetting(((int)FreepikImageColorType.Original).ToString()),
-                                                                           new PuStringSetting(((int)FreepikImageColorType.Original).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
             
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("FreepikDefaultImageLightningType",
-                                                                           new PuStringSetting(((int)FreepikImageLightningType.Original).ToString()),
-                                                                           new PuStringSetting(((int)FreepikImageLightningType.Original).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
                                                                            false));
             
             AddSetting<PuStringSetting>(new PuUserSetting<PuStringSetting>("FreepikDefaultImageFramingType",
-                                                                           new PuStringSetting(((int)FreepikImageFramingType.Original).ToString()),
-                                                                           new PuStringSetting(((int)FreepikImageFramingType.Original).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
+                                                                           new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
                                                                            "Library",
                                                                            NotLocalizedString.Empty(),
                                                                            Type,
