@@ -22,6 +22,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TaskPane;
+using ZaltaVan.Model.UserSettings;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Inserter;

@@ -7,6 +7,7 @@ using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.Model.TaskPane;
 using SydaRel.Model.COM;

@@ -40,7 +40,6 @@ using SydaRel.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
-using PuCommon.Model.Files;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.ViewModels.Common;
@@ -53,7 +52,6 @@ using ZaltaVan.Model.Scientific;
 using PuCommon.Model.Screens;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Views.Common;
-using PuOfficeComWrapper.Office.Factories;
 using PuOfficeComWrapper.Ppt;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 

@@ -15,7 +15,6 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Library.Maps;
 using SydaRel.Model.Links;
 using SydaRel.Model.Messages;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.Logging;
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using System;

@@ -6,6 +6,7 @@ using ExcelPptLinkType = ZaltaVan.Model.Links.ExcelPptLinkType;
 using ZaltaVan.Model.Services;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;
+using PuCleaner = SydaRel.Model.Clean.Cleaner.PuCleaner;
 using SydaRel.Model.Tools;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;

@@ -1,7 +1,6 @@
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon;
-using Control = ZaltaVan.Model.CustomUI.Control;
 
 // ReSharper disable InconsistentNaming
 
