@@ -2,6 +2,8 @@ using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Spacing;
 using SydaRel.Model.Stack;
 using SydaRel.Model.Swap;
+using SydaRel.Model.Select;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.COM
 {
@@ -42,5 +44,9 @@ namespace SydaRel.Model.COM
         /// </summary>
         Shape GetShape(Shapes shapes, string shapeTagKey, string shapeTagValue);
         Shape GetShape(GroupShapes shapes, string shapeTagKey, string shapeTagValue);
+        /// <summary>
+        /// Selects the shapes of the slide that match the selected ones on the given criterion.
+        /// </summary>
+        void SelectSameTool(SelectToolType selectToolType, PptShapeRange selectedShapes, IPptSlide slide);
     }
 }
