@@ -33,6 +33,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using PuTranslations.Properties;
 using PuCommon.Model.Localization;
+using LanguageManager = PuCommon.Model.Localization.LanguageManager;
 using ZaltaVan.Model.CustomUI;
 using PptColorHelper = SydaRel.Model.Helpers.OfficeColorHelperPpt;
 using PuCommon.Model.Logging;

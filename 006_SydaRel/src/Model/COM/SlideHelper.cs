@@ -35,7 +35,6 @@ using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.Scientific;
 using ZaltaVan.Model.Scientific.Geometry;
 using PuCommon.Model.Serialization;
-using PuCommon.Model.Sizes;
 using ZaltaVan.Views.Common;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
