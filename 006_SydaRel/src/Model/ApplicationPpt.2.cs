@@ -44,10 +44,9 @@ using ZaltaVan.Model.Actions;
 namespace SydaRel.Model.COM
 {
     /// <summary>
-    /// PowerPoint-specific host adapter: each helper it exposes is created lazily on first access
-    /// and then cached in a private field, so repeated reads return the same instance. Initialize
-    /// must run before any member that passes the file templates manager or the custom UI to
-    /// a constructor, since those fields stay null until then.
+    /// PowerPoint-specific host adapter, the half of ApplicationPpt that overrides the members of
+    /// the application base the older code reads. The colour and font helpers are created on first
+    /// access and then cached; the custom UI members stay null until Initialize has run.
     /// </summary>
     internal partial class ApplicationPpt
     {
