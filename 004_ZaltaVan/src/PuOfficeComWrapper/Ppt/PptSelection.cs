@@ -1,0 +1,27 @@
+using Microsoft.Office.Interop.PowerPoint;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Interfaces.Services;
+
+namespace PuOfficeComWrapper.Ppt
+{
+    /// <summary>
+    /// A PowerPoint window selection whose shapes come back wrapped (PptShapeRange), their changes
+    /// recorded for undo.
+    /// </summary>
+    public class PptSelection
+    {
+        private readonly Selection _selection;
+        private readonly IOfficeUndoService _undoService;
+
+        /// <param name="colorManager">taken with the other services the wrappers need; the shape range reads no colour</param>
+        public PptSelection(Selection selection, IOfficeUndoService undoService, IOfficeColorManager colorManager)
+        {
+            _selection = selection;
+            _undoService = undoService;
+        }
+
+        public PpSelectionType Type => _selection.Type;
+
+        public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
+    }
+}
