@@ -11,8 +11,8 @@ using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Exception = System.Exception;
 using hc = HandyControl.Tools;
-using Notification = PuCommon.Model.Notifications.Notification;
-using NotificationType = PuCommon.Model.Notifications.NotificationType;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
 using System.Threading;
 

@@ -13,7 +13,7 @@ using SharpCompress;
 using ExceptionHandler = ZaltaVan.Model.ExceptionHandler;
 using FileData = ZaltaVan.Model.FileData;
 using FileHelper = PuCommon.Model.Helpers.FileHelper;
-using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using LogHelper = PuCommon.Model.Logging.LogHelper;
 using Path = System.IO.Path;
 using TempFileHelper = PuCommon.Model.Helpers.TempFileHelper;
 using PuCommon.Model.Logging;

@@ -13,7 +13,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using ZaltaVan.Views.Helpers;
-using LogHelper = PuCommon.Model.Helpers.LogHelper;
+using LogHelper = PuCommon.Model.Logging.LogHelper;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.ViewModels.Agenda

@@ -248,7 +248,7 @@ namespace SydaRel.ViewModels.Library
         {
             if (!TrySaveOfficeFile())
             {
-                global::PuCommon.Model.Helpers.LogHelper.Information("The presentation was not saved. We could not insert the shape icon '" + puImage.FileNameWithoutExtension + "'.");
+                global::PuCommon.Model.Logging.LogHelper.Information("The presentation was not saved. We could not insert the shape icon '" + puImage.FileNameWithoutExtension + "'.");
                 return false;
             }
 
@@ -267,7 +267,7 @@ namespace SydaRel.ViewModels.Library
             // TryInsertIcons returns null when the icon is not found or the paste fails. Calling
             // Select on that result is not guarded here.
             insertedIcons.Select(true);
-            global::PuCommon.Model.Helpers.LogHelper.Information("Inserting shape icon " + puImage.FileNameWithoutExtension);
+            global::PuCommon.Model.Logging.LogHelper.Information("Inserting shape icon " + puImage.FileNameWithoutExtension);
             // Returns true whenever a presentation was found, even if no icon was pasted.
             return true;
         }

@@ -122,7 +122,7 @@ internal partial class ExcelTextAndRangeLinkSelectorViewModel
         }
         catch (System.Exception e)
         {
-            PuCommon.Model.Helpers.LogHelper.Error(e);
+            PuCommon.Model.Logging.LogHelper.Error(e);
         }
     }
 }

@@ -26,7 +26,7 @@ using n = PuTranslations.Properties.Translations;
 using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
 using ZaltaVan.ViewModels.Interfaces;
-using Notification = PuCommon.Model.Notifications.Notification;
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Interfaces.Services;
 
 // ReSharper disable once CheckNamespace

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
-using NotificationType = PuCommon.Model.Notifications.NotificationType;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using Point = Microsoft.Office.Interop.PowerPoint.Point;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
@@ -130,7 +130,7 @@ namespace SydaRel.Views.ChartEditor
             if (numEditChartFromSlide.Value > numEditChartToSlide.Value)
             {
                 _notificationManager.AddNotification(
-                    new PuCommon.Model.Notifications.Notification(
+                    new ZaltaVan.Model.Notifications.Notification(
                         Translations.NOTIFICATION_TEXT_THE_TO_SLIDE_HAS_TO_BE_SUPERIOR_TO_THE_FROM_SLIDE_NUMBER,
                         Translations.NOTIFICATION_TITLE_THE_TO_SLIDE_HAS_TO_BE_SUPERIOR_TO_THE_FROM_SLIDE_NUMBER,
                         NotificationType.Error, 7), true);

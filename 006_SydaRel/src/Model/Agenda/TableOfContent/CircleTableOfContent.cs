@@ -8,7 +8,6 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Helpers;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
-using BubbleHelper = PowerUser.Controls.BubbleHelper;
 using PuCommon.Model;
 
 namespace SydaRel.Model.Agenda.TableOfContent

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
-using BubbleHelper = PowerUser.Controls.BubbleHelper;
 using SydaRel.Model.Helpers;
 using PuCommon.Model;
 

@@ -6,7 +6,6 @@ using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Agenda;
 using System.Collections.Generic;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
-using BubbleHelper = PowerUser.Controls.BubbleHelper;
 using PuCommon.Model.Helpers;
 
 namespace SydaRel.Model.Agenda.TableOfContent

@@ -27,7 +27,7 @@ using ZaltaVan.ViewModels;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
-using NotificationType = PuCommon.Model.Notifications.NotificationType;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using System.Threading;
 
 namespace SydaRel.ViewModels.ContextualShapes.Links
