@@ -11,7 +11,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
-using static PuCommon.Model.Contracts.PuContract;
+using PuCommon.Model.Contracts;
 
 namespace SydaRel.Model.Swap
 {
@@ -34,8 +34,8 @@ namespace SydaRel.Model.Swap
 
         public ShapesSwapFormattedText(IOfficeUndoService undoService, IOfficeColorManager colorManager, INotificationManager notificationManager)
         {
-            RequiresNotNull(CheckParam(undoService, nameof(undoService)));
-            RequiresNotNull(CheckParam(colorManager, nameof(colorManager)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(undoService, nameof(undoService)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(colorManager, nameof(colorManager)));
             _undoService = undoService;
             _colorManager = colorManager;
             _notificationManager = notificationManager;
@@ -45,7 +45,7 @@ namespace SydaRel.Model.Swap
 
         public void Swap(PptShapeRange shapeRangeWrapper, Func<PptShapeRange, IList<PptShape>> orderShape)
         {
-            RequiresNotNull(CheckParam(shapeRangeWrapper, nameof(shapeRangeWrapper)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(shapeRangeWrapper, nameof(shapeRangeWrapper)));
 
             // Needs at least two shapes with non-empty text, though the message shows the count of
             // all selected shapes.

@@ -6,7 +6,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.COM.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
-using static PuCommon.Model.Contracts.PuContract;
+using PuCommon.Model.Contracts;
 
 namespace SydaRel.Model.Swap
 {
@@ -21,8 +21,8 @@ namespace SydaRel.Model.Swap
 
         public ShapesSwapTextOnly(IOfficeUndoService undoService, IOfficeColorManager colorManager, INotificationManager notificationManager)
         {
-            RequiresNotNull(CheckParam(undoService, nameof(undoService)));
-            RequiresNotNull(CheckParam(colorManager, nameof(colorManager)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(undoService, nameof(undoService)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(colorManager, nameof(colorManager)));
             _undoService = undoService;
             _colorManager = colorManager;
             _notificationManager = notificationManager;
@@ -32,7 +32,7 @@ namespace SydaRel.Model.Swap
 
         public void Swap(PptShapeRange shapeRangeWrapper, Func<PptShapeRange, IList<PptShape>> orderShape)
         {
-            RequiresNotNull(CheckParam(shapeRangeWrapper, nameof(shapeRangeWrapper)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(shapeRangeWrapper, nameof(shapeRangeWrapper)));
 
             // Needs at least two shapes with non-empty text; with fewer, nothing changes and no
             // undo state is saved.

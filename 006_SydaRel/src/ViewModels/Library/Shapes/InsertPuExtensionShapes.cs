@@ -7,7 +7,7 @@ using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;

@@ -10,7 +10,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;

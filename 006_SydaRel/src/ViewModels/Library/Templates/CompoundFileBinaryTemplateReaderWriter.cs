@@ -11,7 +11,6 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Versions.Office;
 using ZaltaVan.ViewModels.Images;
 using SydaRel.ViewModels.Interfaces;
-using PuCommon.Model.Categories;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

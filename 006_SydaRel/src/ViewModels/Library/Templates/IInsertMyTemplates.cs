@@ -6,7 +6,6 @@ using System.Windows;
 using GalaSoft.MvvmLight.Command;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Library;
-using PuCommon.Model.Categories;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Images;
 

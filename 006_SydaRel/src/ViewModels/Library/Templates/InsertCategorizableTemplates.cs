@@ -8,7 +8,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
 using ZaltaVan.ViewModels.Images;
 using SydaRel.ViewModels.Interfaces;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;

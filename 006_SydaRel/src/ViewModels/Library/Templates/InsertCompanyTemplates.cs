@@ -23,7 +23,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.Model.UserSettings;
     using ZaltaVan.ViewModels.Images;
     using PuCommon.Model;
-    using PuCommon.Model.Categories;
+    using ZaltaVan.Model;
     using PuCommon.Model.Database;
     using PuCommon.Model.Helpers;
     using SydaRel.Model;

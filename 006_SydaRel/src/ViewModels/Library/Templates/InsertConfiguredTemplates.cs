@@ -14,7 +14,7 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.Model.Services;
     using ZaltaVan.ViewModels.Images;
     using PuCommon.Model;
-    using PuCommon.Model.Categories;
+    using ZaltaVan.Model;
     using PuCommon.Model.Database;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;

@@ -6,7 +6,7 @@ using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Library.Templates;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -5,7 +5,7 @@ using SydaRel.Model.Library;
 using SydaRel.Model.Library.Templates;
 using SydaRel.Model.OpenXml;
 using PuCommon.Model;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

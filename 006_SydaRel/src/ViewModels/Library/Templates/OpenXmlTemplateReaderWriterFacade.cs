@@ -7,7 +7,7 @@ using ZaltaVan.Model.Library.Templates;
 using SydaRel.Model.Library.Templates;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Interfaces;
-using PuCommon.Model.Categories;
+using ZaltaVan.Model;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
