@@ -190,8 +190,7 @@ namespace ZaltaVan.Model.Ppt
         }
 
         /// <summary>
-        /// Only the category, series and value axes are mapped, and there is no reverse mapping for
-        /// axis types.
+        /// Only the category, series and value axes are mapped.
         /// </summary>
         public static XlAxisType ToPptEnum(this AxisType axisType)
         {
@@ -234,6 +233,34 @@ namespace ZaltaVan.Model.Ppt
             }
 
             return xlAxisGroup;
+        }
+
+        public static AxisType ToPuEnum(this XlAxisType xlAxisType)
+        {
+            switch (xlAxisType)
+            {
+                case XlAxisType.xlCategory:
+                    return AxisType.Category;
+                case XlAxisType.xlSeriesAxis:
+                    return AxisType.SeriesAxis;
+                case XlAxisType.xlValue:
+                    return AxisType.Value;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(xlAxisType));
+            }
+        }
+
+        public static ZaltaVan.Model.Charts.Enums.AxisGroup ToPuEnum(this XlAxisGroup xlAxisGroup)
+        {
+            switch (xlAxisGroup)
+            {
+                case XlAxisGroup.xlPrimary:
+                    return ZaltaVan.Model.Charts.Enums.AxisGroup.Primary;
+                case XlAxisGroup.xlSecondary:
+                    return ZaltaVan.Model.Charts.Enums.AxisGroup.Secondary;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(xlAxisGroup));
+            }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ZaltaVan.Model.Ppt;
 /// Wraps a chart axis of a slide so shared chart code can read and set its scale, category type
 /// and tick label format; changes record an undo state first.
 /// </summary>
-internal class PptAxis : IOfficeAxis
+public class PptAxis : IOfficeAxis
 {
     private readonly Axis _axis;
     private readonly IOfficeUndoService _undoService;
@@ -19,6 +19,10 @@ internal class PptAxis : IOfficeAxis
         _axis = axis;
         _undoService = undoService;
     }
+
+    public bool HasTitle => _axis.HasTitle;
+
+    public AxisTitle AxisTitle => _axis.AxisTitle;
 
     public double MinimumScale
     {

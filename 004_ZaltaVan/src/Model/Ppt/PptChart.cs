@@ -34,8 +34,6 @@ namespace ZaltaVan.Model.Ppt
         {
             _chart = chart;
             _undoService = undoService;
-            // Built eagerly so the obsolete HasAxis property never returns null.
-            HasAxis = new PptHasAxis(chart);
         }
 
         private ChartArea GetChartArea()
@@ -63,9 +61,6 @@ namespace ZaltaVan.Model.Ppt
 
         public ChartData ChartData => _chart.ChartData;
 
-        [Obsolete("Use method HasAxis(AxisType, AxisGroup) instead")]
-        public PptHasAxis HasAxis { get; }
-
         [Obsolete("Use GetAxis instead")]
         public object Axes(object type = null, XlAxisGroup xlAxisGroup = XlAxisGroup.xlPrimary)
         {
@@ -76,9 +71,9 @@ namespace ZaltaVan.Model.Ppt
         /// Passing Type.Missing leaves the index unset, so the whole series collection comes back
         /// rather than one series.
         /// </summary>
-        public object SeriesCollection() => _chart.SeriesCollection(System.Type.Missing);
+        public dynamic SeriesCollection() => _chart.SeriesCollection(System.Type.Missing);
 
-        public object SeriesCollection(object index) => _chart.SeriesCollection(index);
+        public dynamic SeriesCollection(object index) => _chart.SeriesCollection(index);
 
         public double ChartAreaTop
         {
@@ -380,7 +375,7 @@ namespace ZaltaVan.Model.Ppt
             return new PptShape(_chart.Shapes.AddLine(beginX, beginY, endX, endY), _undoService);
         }
 
-        bool IOfficeChart.HasAxis(AxisType axisType, AxisGroup axisGroup)
+        public bool HasAxis(AxisType axisType, AxisGroup axisGroup)
         {
             // Both enums are mapped to PowerPoint values before the indexer reads whether that
             // axis exists.

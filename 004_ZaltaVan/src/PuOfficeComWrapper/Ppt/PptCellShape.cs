@@ -52,5 +52,12 @@ namespace PuOfficeComWrapper.Ppt
         public bool HasText() => _cell.Shape.HasText();
 
         public TextRange2 Runs2(int startIndex = -1, int endIndex = -1) => _cell.Shape.TextFrame2.TextRange.get_Runs(startIndex, endIndex);
+
+        public int Runs2Count => _cell.Shape.TextFrame2.TextRange.get_Runs(-1, -1).Count;
+
+        /// <summary>
+        /// The runs from the 1-based start, as a wrapper.
+        /// </summary>
+        public PptTextRange2 GetTextRange2Runs(int start, int length) => new PptTextRange2(_cell.Shape.TextFrame2.TextRange.get_Runs(start, length));
     }
 }

@@ -10,5 +10,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         void Delete();
         Timing Timing { get; }
+        Shape Shape { get; }
+        void MoveTo(int toPos);
     }
 }
