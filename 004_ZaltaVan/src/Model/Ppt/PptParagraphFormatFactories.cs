@@ -11,4 +11,13 @@ public static class PptParagraphFormatFactories
     {
         return new PptParagraphFormat( paragraph, ZaltaVan.Model.Services.UndoService.NoUndo );
     }
+
+    /// <summary>
+    /// The form the smart painter calls; this wrapper reads bullet colours as RGB, so the colour
+    /// manager is not needed.
+    /// </summary>
+    public static IPptParagraphFormat CreateReadOnlyParagraphFormat( Ms.ParagraphFormat paragraph, PuOfficeComWrapper.Office.IOfficeColorManager colorManager )
+    {
+        return CreateReadOnlyParagraphFormat( paragraph );
+    }
 }

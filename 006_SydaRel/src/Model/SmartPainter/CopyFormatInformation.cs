@@ -13,6 +13,8 @@ using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;
 using PuOfficeComWrapper.Ppt.Factories;
+using OfficeAdjustments = ZaltaVan.Model.Office.PuAdjustments;
+using ColorFormat = Microsoft.Office.Interop.PowerPoint.ColorFormat;
 
 namespace SydaRel.Model.SmartPainter
 {
@@ -174,6 +176,8 @@ namespace SydaRel.Model.SmartPainter
 		private SmartPainterProperty<double> _plotAreaInsideLeft;
 
 		private readonly SmartPainterProperty<float> _fontCharactersSpacing;
+
+		private readonly PptShape _shape;
 
 		internal CopyFormatInformation(PptShape shape, IOfficeColorManager colorManager)
 		{

@@ -8,6 +8,7 @@ using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.Resources;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Links;
+using ExcelPptLinkResultType = SydaRel.Model.Links.ExcelPptLinkResultType;
 using SydaRel.Model.Links;
 using ZaltaVan.Model.Interfaces;
 

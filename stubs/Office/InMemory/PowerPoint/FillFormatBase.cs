@@ -21,5 +21,9 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.ColorFormat ForeColor { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Core.MsoGradientStyle GradientStyle { get => throw new NotSupportedException(); }
         public virtual int GradientVariant { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoGradientColorType GradientColorType { get => throw new NotSupportedException(); }
+        public virtual float GradientDegree { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoPresetGradientType PresetGradientType { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoTriState RotateWithObject { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }

@@ -16,5 +16,10 @@ namespace Microsoft.Office.Core
         void TwoColorGradient(MsoGradientStyle Style, int Variant);
         MsoGradientStyle GradientStyle { get; }
         int GradientVariant { get; }
+        MsoGradientColorType GradientColorType { get; }
+        float GradientDegree { get; }
+        MsoPresetGradientType PresetGradientType { get; }
+        MsoTriState RotateWithObject { get; set; }
+        float GradientAngle { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace Microsoft.Office.Core
         MsoTriState Italic { get; set; }
         LineFormat Line { get; }
         ColorFormat Highlight { get; }
+        float Spacing { get; set; }
     }
 }

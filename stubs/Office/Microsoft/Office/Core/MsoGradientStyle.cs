@@ -12,5 +12,8 @@ namespace Microsoft.Office.Core
         msoGradientDiagonalUp = 3,
         msoGradientFromCorner = 5,
         msoGradientFromCenter = 7,
+        msoGradientVertical = 2,
+        msoGradientDiagonalDown = 4,
+        msoGradientFromTitle = 6,
     }
 }

@@ -21,5 +21,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         MsoFillType Type { get; }
         void UserPicture(string PictureFile);
         MsoTriState Visible { get; set; }
+        MsoGradientColorType GradientColorType { get; }
+        float GradientDegree { get; }
+        MsoPresetGradientType PresetGradientType { get; }
+        MsoTriState RotateWithObject { get; set; }
     }
 }
