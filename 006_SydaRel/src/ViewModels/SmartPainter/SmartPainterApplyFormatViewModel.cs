@@ -18,15 +18,15 @@ using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using FeatureUsageHelper = ZaltaVan.Model.FeatureUsages.FeatureUsageHelper;
 using PuOfficeComWrapper.Office;
-using PptBulletFormat = PuOfficeComWrapper.Ppt.PptBulletFormat;
-using PptParagraphFormat = PuOfficeComWrapper.Ppt.PptParagraphFormat;
+using PptBulletFormat = ZaltaVan.Model.Ppt.PptBulletFormat;
+using PptParagraphFormat = ZaltaVan.Model.Ppt.PptParagraphFormat;
 using PptShape = PuOfficeComWrapper.Ppt.PptShape;
 using PuOfficeComWrapper.Ppt;
 using n = PuTranslations.Properties.Translations;
 using ZaltaVan.Model.Resources;
 using SydaRel.Model.COM;
 using ZaltaVan.ViewModels.Interfaces;
-using Notification = PuCommon.Model.Notifications.Notification;
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Interfaces.Services;
 
 // ReSharper disable once CheckNamespace
