@@ -6,6 +6,12 @@ using ZaltaVan.Model.OfficeTheme;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.Versions.Office;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Download;
+using CalreNix.Model.Helpers;
+using PuCommon.Model.Versions.Office.PU;
+using PuCommon.Model.Email;
 using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Office;
 using PuCommon.Model;
@@ -16,7 +22,6 @@ using System.Windows.Threading;
 using System.Windows;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Contracts;
-using ZaltaVan.Model.Download;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.UserSettings;
@@ -72,7 +77,7 @@ namespace CalreNix.Model
         {
             var applicationWord = OfficeApplicationHandlerFactory.CreateApplicationWord(application);
 
-            _actionRegister = new PuActionRegister(UserSettingsManagerPu.Instance);
+            _actionRegister = new PuActionRegister();
 
             _serviceProvider = new WordServicesProviderManager(new ScopeIdentifierByActiveDocumentFullName(), applicationWord, _actionRegister, _actionRegister, CustomUi.CustomUiUpdater, OfficeSynchronization);
             // Startup stops here if the provider does not supply a Word application, because
@@ -90,16 +95,19 @@ namespace CalreNix.Model
             OfficeGlobals.Instance.LanguageManager = new CalreNix.Model.Helpers.OfficeLanguageManagerWord(CustomUi.CustomUiUpdater, _applicationUserSettings, _serviceProvider.GetService<IMessenger>());
             OfficeGlobals.Instance.ColorHelper = new CalreNix.Model.Helpers.OfficeColorHelperWord();
 
-            LicenseManager.Instance.Initialize(_applicationUserSettings);
+            var versionManager = _serviceProvider.GetService<IVersionManager>();
+            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
+            var emailService = _serviceProvider.GetService<IEmailService>();
+            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, notificationManager, emailService);
 
-            string powerUserTempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            string powerUserTempFolderPath = ZaltaVan.Model.Files.ZaltaVanFoldersProviders.GetTempFolderPath();
             // Both log files live in the temp folder; one holds the current session and the other
             // the previous session.
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Word.txt"), Path.Combine(powerUserTempFolderPath, "Log_Word_previous_session.txt"));
+            ApplicationPaths.Initialize(ZaltaVan.Model.Files.ZaltaVanFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Word.txt"), Path.Combine(powerUserTempFolderPath, "Log_Word_previous_session.txt"));
 
-            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), applicationWord, _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
+            _fileTemplatesManager = new FileTemplates.WordFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath, ApplicationPaths.DocumentsFolderPath, Path.Combine(ApplicationPaths.DocumentsFolderPath, "Themes", OfficeGlobals.WORD_PREVIEWS_FOLDER_NAME)), applicationWord, _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), new FileTemplates.WordFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
 
-            OfficeVersionType officeVersion = OfficeVersionManager.Instance.GetStrictOfficeVersionType(calreNix.Version);
+            OfficeVersionType officeVersion = _serviceProvider.GetService<IOfficeVersionManager>().GetStrictOfficeVersionType(calreNix.Version);
 
             _customUiControls = new PuCustomUiControls(new RibbonConstantsWord(_serviceProvider), BackstageConstantsFactory.CreateBackstageConstants(_fileTemplatesManager, officeVersion), new ContextMenusConstantsWord(_serviceProvider));
             _officeActionManager = new OfficeActionManagerWord(_serviceProvider, _fileTemplatesManager, _customUiControls, this.CustomUi.CustomUiUpdater);
@@ -110,9 +118,11 @@ namespace CalreNix.Model
             // manager is initialized earlier.
             var ribbonActivatable = new RibbonTabActivatable(LicenseManager.Instance, calreNix);
 
-            CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable);
+            CustomUi.Initialize(_customUiControls, customUiCreator, ribbonActivatable, _officeActionManager, UserSettingsManagerPu.Instance,
+                _serviceProvider.GetService<IInstallationService>(), _serviceProvider.GetService<IDownloadFilesService>(), versionManager,
+                notificationManager, emailService, _serviceProvider.GetService<IScopedMessengerProvider>());
 
-            calreNix.Initialize(_fileTemplatesManager);
+            calreNix.Initialize(_fileTemplatesManager, _customUiControls, customUiCreator);
 
             // Initialize the list of template files and directories from the Server
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
@@ -122,7 +132,6 @@ namespace CalreNix.Model
             // through OnNext.
             _unsubscriber = watcher.Subscribe(this);
 
-            var notificationManager = _serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>();
             // The UI is marked ready only after the custom UI and theme watcher are in place.
             notificationManager.ApplicationUiStateChanged(ApplicationUiState.Ready);
             notificationManager.SetApplicationWindowState(calreNix);
@@ -166,7 +175,7 @@ namespace CalreNix.Model
         {
             // The debug flag always wins; otherwise notifications show only when the random check
             // passes, about one startup in three, and the user setting allows them.
-            return ConstantsForDebug.ForDebugAlwaysGetServerNotification || Helper.IsRandomOneOf(randomValue: 3) && _serviceProvider.GetService<IUserSettingsManagerWord>().CanShowNotificationsAtStartup;
+            return ConstantsForDebug.Instance.FOR_DEBUG_ALWAYS_GET_SERVER_NOTIF || Helper.IsRandomOneOf(randomValue: 3) && _serviceProvider.GetService<IUserSettingsManagerWord>().CanShowNotificationsAtStartup;
         }
 
         public void AddInStartup(Microsoft.Office.Tools.CustomTaskPaneCollection customTaskPanes, Microsoft.Office.Interop.Word.Application application)
