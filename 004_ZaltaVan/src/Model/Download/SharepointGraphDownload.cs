@@ -1,11 +1,11 @@
 namespace ZaltaVan.Model.Download;
 
+using ZaltaVan.ViewModels.Interfaces;
 using Microsoft.Identity.Client;
 using Microsoft.Identity.Client.Broker;
 using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Microsoft;
 using PuCommon.Model.Settings;
 using System;
 using System.Linq;

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Interfaces;
 using PuCommon.Model.Logging;
 
 using System;

@@ -48,7 +48,7 @@ namespace ZaltaVan.Model.Files
         public bool HasServerPath => !string.IsNullOrWhiteSpace(ServerPath) && ServerPath.ToLower() != "none";
 
         public DateTime ModificationDate { get; }
-        protected string ModificationDateString { get; }
+        public string ModificationDateString { get; }
 
         /// <summary>
         /// This checks the file system on every read. A file already on disk, or an earlier failed

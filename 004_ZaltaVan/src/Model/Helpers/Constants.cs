@@ -19,7 +19,7 @@ namespace ZaltaVan.Model.Helpers
     /// Process-wide holder of resource names, user folders, log files and service addresses,
     /// reached through Instance, which tests can replace with SetTestingInstance.
     /// </summary>
-    public class Constants : IConstants
+    public partial class Constants : IConstants
     {
         #region Singleton
         private static readonly object Lock = new object();

@@ -1,3 +1,4 @@
+using FileHelper = PuCommon.Model.IO.FileHelper;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.ViewModels.Managers;
 using ZaltaVan.Model.Notifications;
@@ -163,7 +164,7 @@ public class InstallationService : IInstallationService
         {
             if (isDownloadRequestedByUser == true)
             {
-                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, Translations.NOTIFICATION_TITLE_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, NotificationType.Info));
+                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, Translations.NOTIFICATION_TITLE_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, NotificationType.Information));
             }
             var successGetMetadata = metadataDownloader.Download(downloadFileContext).Wait(DOWNLOAD_TIMEOUT_MS, cancellationTokenSource.Token);
         }

@@ -370,6 +370,14 @@ namespace ZaltaVan.Model.Ppt
         /// <summary>
         /// Unlike the setters, adding a shape or line saves no undo state here.
         /// </summary>
+        public IEnumerable<IOfficeShape> GetAllShapes()
+        {
+            var shapes = new List<IOfficeShape>();
+            foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in _chart.Shapes)
+                shapes.Add(new PptShape(shape, _undoService));
+            return shapes;
+        }
+
         public IOfficeShape AddShape(MsoAutoShapeType shapeType, float left, float top, float width, float height)
         {
             return new PptShape(_chart.Shapes.AddShape(shapeType, left, top, width, height), _undoService);

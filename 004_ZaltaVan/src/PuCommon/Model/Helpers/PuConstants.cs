@@ -10,5 +10,11 @@ namespace PuCommon.Model.Helpers
         public const string ANY_SUPPORTED_WORD_FILE_FILTER = "Word files|*.docx;*.docm;*.doc;*.dotx;*.dotm;*.dot";
         public const string ANY_SUPPORTED_POWER_POINT_FILE_FILTER = "PowerPoint files|*.pptx;*.pptm;*.ppt;*.potx;*.potm;*.pot";
         public const string ANY_SUPPORTED_IMAGE_FILE_FILTER = "Image files|*.png;*.jpg;*.jpeg;*.gif;*.bmp";
+
+        /// <summary>Part of a server path that marks a library reserved for one organization.</summary>
+        public const string LIBRARY_FOR = "library_for";
+
+        /// <summary>Log text naming the caller that handed in the download sources.</summary>
+        public const string PROVIDED_SOURCE_NAME_CALLER = "provided source name caller";
     }
 }
