@@ -18,6 +18,7 @@ using PuCommon.Model;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Extensions;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
@@ -64,7 +65,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return false;
         }
 
@@ -123,7 +124,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return false;
         }
 
@@ -140,7 +141,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
 
         _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_WANTED_SHAPE_WITHIN_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
             Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_WANTED_SHAPE_WITHIN_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-            NotificationType.Failure), true);
+            NotificationType.Error), true);
         return false;
     }
 
@@ -171,7 +172,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return false;
         }
 
@@ -185,7 +186,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_WANTED_SHAPE_WITHIN_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_WANTED_SHAPE_WITHIN_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return false;
         }
 
@@ -303,7 +304,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_DATA_FOR_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_DATA_FOR_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return string.Empty;
         }
 
@@ -402,7 +403,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
         {
             _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                 Translations.NOTIFICATION_TITLE_UNABLE_TO_FIND_THE_CHART_ASSOCIATED_WITH_THE_SELECTED_SERIES_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
-                NotificationType.Failure), true);
+                NotificationType.Error), true);
             return;
         }
 
