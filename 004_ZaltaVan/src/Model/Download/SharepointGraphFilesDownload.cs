@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Interfaces;
 using Newtonsoft.Json;
 
 using ZaltaVan.Model.Serialization.SharePoint;

@@ -1,3 +1,4 @@
+using FileHelper = PuCommon.Model.IO.FileHelper;
 using ZaltaVan.Model.Helpers;
 using System;
 using System.Collections.Generic;

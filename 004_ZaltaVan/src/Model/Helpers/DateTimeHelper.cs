@@ -64,7 +64,7 @@ namespace ZaltaVan.Model.Helpers {
         /// <returns>
         /// The <see cref="string"/>.
         /// </returns>
-        public static string ToLongDate(DateTime dateTime) {
+        public static string ToLongDate(this DateTime dateTime) {
             // Only the year, month, day, hour, minute and second are passed, so fractions of a
             // second are dropped.
             return string.Format("\xA5A2\xB5A0\xA63C\xB518\xA63F\xB55F\xA621\xB5B7\xA619\xB5D7\xA642\xB586\xA642\xB5E7\xA67D\xB556\xA670\xB586\xA627\xB556\xA627\xB545\xA53A\xB557\xA53A\xB47F\xA53E\xB587\xA53E\xB599\xA528\xB555\xA518\xB557\xA518\xB5A5\xA51B\xB557\xA51B\xB461", dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, dateTime.Minute, dateTime.Second);

@@ -1,3 +1,5 @@
+using DateTimeHelper = PuCommon.Model.DateAndTime.DateTimeHelper;
+using FileHelper = PuCommon.Model.IO.FileHelper;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using System;
 using System.Collections.Generic;
@@ -21,6 +23,7 @@ using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
+using PuCommon.Model.Helpers;
 
 namespace ZaltaVan.Model.Library
 {

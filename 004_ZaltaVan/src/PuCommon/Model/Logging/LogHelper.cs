@@ -71,6 +71,21 @@ namespace PuCommon.Model.Logging
 
         public static void WarningWithoutDebugNotification(string message) => Warning(message, true);
 
+        private static readonly System.Collections.Generic.Dictionary<string, DateTime> LastWarnings = new System.Collections.Generic.Dictionary<string, DateTime>();
+
+        /// <summary>Writes the warning at most once per <paramref name="hours"/> for the same <paramref name="key"/>.</summary>
+        /// <param name="source">where the message comes from</param>
+        /// <param name="withoutDebugNotification">kept in the log only</param>
+        public static void Warning(string message, string source, string key, int hours, bool withoutDebugNotification)
+        {
+            lock (LastWarnings)
+            {
+                if (LastWarnings.TryGetValue(key, out var last) && DateTime.Now - last < TimeSpan.FromHours(hours)) return;
+                LastWarnings[key] = DateTime.Now;
+            }
+            Write(LogLevel.WARNING, source + ": " + message);
+        }
+
         public static void Information(string message) => Write(LogLevel.INFORMATION, message);
 
         public static void Information(string format, params object[] args)
