@@ -105,6 +105,7 @@ namespace PuIconsExtensionSample
             public void OnAddInShutdown() { }
             public void NotifyNotificationManagerOfUiState() { }
             public void OpenUserSettings() { }
+            public int Hwnd => 0;
             public double Width => 0;
         }
     }

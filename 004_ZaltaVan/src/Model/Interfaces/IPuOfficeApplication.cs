@@ -68,5 +68,7 @@ namespace ZaltaVan.Model.Interfaces {
         void NotifyNotificationManagerOfUiState();
 
         void OpenUserSettings();
+
+        int Hwnd { get; }
     }
 }
