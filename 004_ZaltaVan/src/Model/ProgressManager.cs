@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Screens;
 using System.Windows;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Enums;
@@ -56,6 +57,48 @@ namespace ZaltaVan.Model
         private static AutoResetEvent _progressFormHidden;
         private static AutoResetEvent _progressFormClosed;
         private static System.Timers.Timer _timer;
+        private static PuApplication _application;
+
+        /// <summary>
+        /// The Office application the progress dialog is shown for: no dialog opens while its window
+        /// is hidden.
+        /// </summary>
+        public static void SetApplicationWindowState(PuApplication application)
+        {
+            _application = application;
+        }
+
+        /// <summary>
+        /// The screens' service of the add-in, kept for the dialog's placement over the Office window.
+        /// </summary>
+        public static IScreenService ScreenService { get; private set; }
+
+        public static void SetScreenService(IScreenService screenService)
+        {
+            ScreenService = screenService;
+        }
+
+        /// <summary>
+        /// The dialog follows the Office window: above other windows while Office is active, behind
+        /// them when it is not, minimized and restored with it.
+        /// </summary>
+        public static void BringToFront() => InvokeOnForm(form => form.TopMost = true);
+
+        public static void SendToBack() => InvokeOnForm(form => form.TopMost = false);
+
+        public static void Minimize() => InvokeOnForm(form => form.WindowState = System.Windows.Forms.FormWindowState.Minimized);
+
+        public static void Restore() => InvokeOnForm(form => form.WindowState = System.Windows.Forms.FormWindowState.Normal);
+
+        private static void InvokeOnForm(Action<ProgressForm> action)
+        {
+            lock (SyncObject)
+            {
+                var form = _progressForm;
+                if (form == null || form.IsDisposed) return;
+                form.BeginInvoke(new Action(() => action(form)));
+            }
+        }
 
         public static void Show(string title)
         {
@@ -127,7 +170,7 @@ namespace ZaltaVan.Model
                 {
                     // If the host cannot be queried, it is treated as not visible and no dialog
                     // opens.
-                    isApplicationVisible = Constants.Instance.Application.IsVisible;
+                    isApplicationVisible = _application.IsVisible;
                 }
                 catch (Exception ex)
                 {

@@ -15,5 +15,7 @@ namespace ZaltaVan.Model.Images
         public string FilePath { get; protected set; }
 
         public string FileNameWithoutExtension => Path.GetFileNameWithoutExtension(FilePath);
+
+        public string FolderPath => Path.GetDirectoryName(FilePath);
     }
 }

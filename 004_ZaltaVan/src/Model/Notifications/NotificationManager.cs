@@ -211,6 +211,15 @@ namespace ZaltaVan.Model.Notifications
             
         }
 
+        /// <summary>
+        /// The application whose window the notifications are placed over and whose state
+        /// (initialized, protected view) decides whether they show or wait.
+        /// </summary>
+        public static void SetApplicationWindowState(PuApplication application)
+        {
+            Constants.Instance.Application = application;
+        }
+
         #endregion
     }
 }

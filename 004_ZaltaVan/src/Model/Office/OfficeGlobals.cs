@@ -33,6 +33,7 @@ namespace ZaltaVan.Model.Office
 
         private const string WORD_TEMPLATES_FOLDER_NAME = "Word templates";
         public const string MY_TEMPLATES_FOLDER_NAME = "My PPT templates";
+        private const string MY_WORD_TEMPLATES_FOLDER_NAME = "My Word templates";
         private const string MY_TEMPLATES_FILE_NAME = "My templates.pptx";
         private const string USER_SETTINGS_FILE_NAME = "User settings.xml";
         private const string SHORTCUTS_FILE_NAME = "keyboard.settings";
@@ -245,6 +246,20 @@ namespace ZaltaVan.Model.Office
                 var myTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.PersonalDocumentsFolderPath, MY_TEMPLATES_FOLDER_NAME);
                 Helpers.DirectoryHelper.CreateDirectory(myTemplatesFolder);
                 return myTemplatesFolder;
+            }
+        }
+
+        /// <summary>
+        /// The user's own Word templates, beside "My PPT templates" in the personal documents;
+        /// created when missing.
+        /// </summary>
+        public string MY_WORD_TEMPLATES_FOLDER
+        {
+            get
+            {
+                var myWordTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.PersonalDocumentsFolderPath, MY_WORD_TEMPLATES_FOLDER_NAME);
+                Helpers.DirectoryHelper.CreateDirectory(myWordTemplatesFolder);
+                return myWordTemplatesFolder;
             }
         }
 

@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
 
 namespace ZaltaVan.Model.PuRegistry
@@ -42,6 +43,41 @@ namespace ZaltaVan.Model.PuRegistry
             using (var key = Registry.CurrentUser.CreateSubKey($@"Software\Microsoft\Office\{GetOfficeVersionNumber(officeVersion)}\{officeApplication}\Options"))
             {
                 key?.SetValue("DisableBootToOfficeStart", 1, RegistryValueKind.DWord);
+            }
+        }
+
+        /// <summary>
+        /// The user templates folder Office keeps (HKCU ...\Office\NN.0\Common\General,
+        /// UserTemplates), where Normal.dotm and the default templates live; false when Office
+        /// stored none.
+        /// </summary>
+        public static bool TryGetUserTemplatesFolderLocation(out string userTemplatesFolderLocation, OfficeVersionType officeVersion)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(GetOfficeCommonPath(officeVersion) + @"\General"))
+            {
+                userTemplatesFolderLocation = key?.GetValue("UserTemplates") as string;
+            }
+            return !string.IsNullOrEmpty(userTemplatesFolderLocation);
+        }
+
+        /// <summary>
+        /// Writes the application's Office options (HKCU ...\Office\NN.0\APP\Options) to the log,
+        /// one value a line, to tell what Office itself was set to.
+        /// </summary>
+        public static void LogOfficeOptionsKey(OfficeApplication officeApplication, OfficeVersionType officeVersion)
+        {
+            var path = $@"Software\Microsoft\Office\{GetOfficeVersionNumber(officeVersion)}\{officeApplication}\Options";
+            using (var key = Registry.CurrentUser.OpenSubKey(path))
+            {
+                if (key == null)
+                {
+                    LogHelper.Trace($"Office options: no key {path}");
+                    return;
+                }
+                foreach (var name in key.GetValueNames())
+                {
+                    LogHelper.Trace($"Office options: {name} = {key.GetValue(name)}");
+                }
             }
         }
 

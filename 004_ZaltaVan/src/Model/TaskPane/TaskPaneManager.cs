@@ -4,6 +4,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Office;
 
@@ -88,8 +89,18 @@ namespace ZaltaVan.Model.TaskPane
 
             ActiveTaskPane = newTaskPane;
             taskPaneObject.ActiveTaskPane = newTaskPane;
+            newTaskPane.VisibleChanged += ActiveTaskPaneOnVisibleChanged;
 
             OnTaskPaneCreated(taskPaneObject);
+        }
+
+        /// <summary>
+        /// A pane shown or closed by the user (its own close button) changes the pressed state of the
+        /// ribbon's toggles, so they are asked again.
+        /// </summary>
+        protected void ActiveTaskPaneOnVisibleChanged(object sender, System.EventArgs e)
+        {
+            CustomUiUpdater.InvalidateControlsWithSupport<ISupportIsPressed>();
         }
 
         /// <summary>

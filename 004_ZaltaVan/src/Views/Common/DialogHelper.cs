@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
+using PuCommon.Model.Screens;
+using ZaltaVan.Model;
 using Forms = System.Windows.Forms;
 
 namespace ZaltaVan.Views.Common
@@ -21,6 +23,27 @@ namespace ZaltaVan.Views.Common
         {
         }
 
+        private IScreenService _screensService;
+
+        /// <summary>
+        /// The Office application whose window the dialogs are shown over (set by the add-in's start).
+        /// </summary>
+        public PuApplication Application { get; private set; }
+
+        public void SetApplicationWindowState(PuApplication application)
+        {
+            Application = application;
+        }
+
+        /// <summary>
+        /// The screens' scaling: the host window's bounds, read in device pixels, are given in WPF's
+        /// device-independent units.
+        /// </summary>
+        public void SetScreensService(IScreenService screensService)
+        {
+            _screensService = screensService;
+        }
+
         /// <summary>
         /// Handle of the host application's main window; zero when the process has none.
         /// </summary>
@@ -35,13 +58,16 @@ namespace ZaltaVan.Views.Common
         /// <summary>
         /// Bounds of the host window; the work area when there is no host window.
         /// </summary>
-        private static Rect OfficeWindowRect
+        private Rect OfficeWindowRect
         {
             get
             {
                 var handle = OfficeWindowHandle;
                 if (handle != IntPtr.Zero && GetWindowRect(handle, out var rect))
-                    return new Rect(rect.Left, rect.Top, rect.Right - rect.Left, rect.Bottom - rect.Top);
+                {
+                    var scale = _screensService?.GetMonitorScalingFactor(handle.ToInt32()) ?? 1d;
+                    return new Rect(rect.Left / scale, rect.Top / scale, (rect.Right - rect.Left) / scale, (rect.Bottom - rect.Top) / scale);
+                }
                 return SystemParameters.WorkArea;
             }
         }

@@ -52,10 +52,31 @@ namespace PuCommon.Model.IO
         /// <param name="previousLogFilePath">where the last session's log is kept</param>
         public static void Initialize(string documentsFolderPath, string tempFolderPath, string logFilePath, string previousLogFilePath)
         {
+            if (IsLogName(previousLogFilePath))
+            {
+                InitializeSplit(documentsFolderPath, tempFolderPath, logFilePath, previousLogFilePath);
+                return;
+            }
             DocumentsFolderPath = documentsFolderPath;
             TechnicalDocumentsFolderPath = documentsFolderPath;
             PersonalDocumentsFolderPath = documentsFolderPath;
             InitializeTempAndLog(tempFolderPath, logFilePath, previousLogFilePath);
+        }
+
+        /// <summary>
+        /// The newer form (PowerPoint's start) gives the two documents folders apart and only the
+        /// log's name: technical documents, personal documents, temp folder, log name (no folder).
+        /// The older form's last argument is a file path (see the other overload's parameters);
+        /// both are told apart by that last argument.
+        /// </summary>
+        private static bool IsLogName(string value) => string.IsNullOrEmpty(Path.GetDirectoryName(value));
+
+        private static void InitializeSplit(string technicalDocumentsFolderPath, string personalDocumentsFolderPath, string tempFolderPath, string logName)
+        {
+            DocumentsFolderPath = technicalDocumentsFolderPath;
+            TechnicalDocumentsFolderPath = technicalDocumentsFolderPath;
+            PersonalDocumentsFolderPath = personalDocumentsFolderPath;
+            InitializeTempAndLog(tempFolderPath, Path.Combine(tempFolderPath, logName + ".txt"), Path.Combine(tempFolderPath, logName + "_previous_session.txt"));
         }
 
         private static void InitializeTempAndLog(string tempFolderPath, string logFilePath, string previousLogFilePath)
