@@ -1,0 +1,51 @@
+// Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Window, a window that never
+// shows. Showing one writes a line to the standard error naming the window and, when its data context has
+// them, its Title and Message (what a notification pop-up would show), so a run under OfficeHost tells
+// where it reached a WPF window.
+using System.Reflection;
+
+namespace System.Windows
+{
+    public class Window
+    {
+        public object DataContext { get; set; }
+
+        public bool IsLoaded { get; private set; }
+
+        public double Left { get; set; }
+
+        public double Top { get; set; }
+
+        public double Width { get; set; }
+
+        public double Height { get; set; }
+
+        public bool? DialogResult { get; set; }
+
+        public void Show()
+        {
+            Report("shown");
+        }
+
+        public bool? ShowDialog()
+        {
+            Report("shown as dialog");
+            return DialogResult;
+        }
+
+        public void Close()
+        {
+        }
+
+        public bool Focus() => false;
+
+        private void Report(string how)
+        {
+            var text = Text("Title") + (Text("Message") is string message && message.Length > 0 ? ": " + message : "");
+            Console.Error.WriteLine($"[WPF stand-in] window {GetType().Name} {how} (no WPF here){(text.Length > 0 ? " - " + text : "")}");
+        }
+
+        private string Text(string name) =>
+            DataContext?.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public)?.GetValue(DataContext) as string ?? "";
+    }
+}
