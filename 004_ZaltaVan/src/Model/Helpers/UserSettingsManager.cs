@@ -13,6 +13,7 @@ using PuCommon.Model.Serialization;
 using ZaltaVan.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Helpers._Debug;
+using PuCommon.Model.Pattern;
 
 namespace ZaltaVan.Model.Helpers
 {
@@ -756,6 +757,58 @@ namespace ZaltaVan.Model.Helpers
 
             return returnList;
         }
+        #endregion
+
+        #region Settings file as found at start-up
+
+        /// <summary>
+        /// Where the last settings file that could not be read was kept (null when none was).
+        /// </summary>
+        public static string LastBackupFilePath { get; private set; }
+
+        /// <summary>
+        /// A success when the settings file is missing or reads as XML. One that does not read is kept
+        /// beside it under a dated name (LastBackupFilePath) and moved away, so the defaults are
+        /// written in its place; the failure says so (UserSettingsLoadErrorBackupUsed).
+        /// </summary>
+        public static Result<bool> IsUserSettingsXmlValid()
+        {
+            var file = OfficeGlobals.Instance.UserSettingsFile;
+            if (!File.Exists(file)) return Result.Success(true);
+            try
+            {
+                XElement.Load(file);
+                return Result.Success(true);
+            }
+            catch (XmlException ex)
+            {
+                LogHelper.Error(ex);
+                LastBackupFilePath = Path.Combine(Path.GetDirectoryName(file),
+                    Path.GetFileNameWithoutExtension(file) + " backup " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + Path.GetExtension(file));
+                File.Move(file, LastBackupFilePath);
+                return Result.Failure<bool>(Error.UserSettingsLoadErrorBackupUsed());
+            }
+        }
+
+        /// <summary>
+        /// The add-in version that last wrote the settings file (its root's Version); null when there
+        /// is no file or it names none.
+        /// </summary>
+        public static Version GetVersion()
+        {
+            var file = OfficeGlobals.Instance.UserSettingsFile;
+            try
+            {
+                if (File.Exists(file) && Version.TryParse((string)XElement.Load(file).Attribute("Version"), out var version))
+                    return version;
+            }
+            catch (XmlException ex)
+            {
+                LogHelper.Error(ex);
+            }
+            return null;
+        }
+
         #endregion
     }
 }
