@@ -42,5 +42,6 @@ namespace ZaltaVan.Model.Office
         OfficeColorHelper ColorHelper { get; set; }
         IOfficeActionManager ActionManager { get; set; }
         OfficeLanguageManager LanguageManager { get; set; }
+        string MY_WORD_TEMPLATES_FOLDER { get; }
     }
 }

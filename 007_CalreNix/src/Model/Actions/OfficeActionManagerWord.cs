@@ -94,43 +94,43 @@ namespace CalreNix.Model.Actions
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_1":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_1":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_1":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.ColorfulGradientFill);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style1);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_2":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_2":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.ColorfulGradientFillWithAccent);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style2);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_3":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_3":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_3":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.SubtleFill);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style3);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_4":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_4":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_4":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.SolidColorFillWithAccent);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style4);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_5":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_5":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_5":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.DarkSolidColorFill);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style5);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_6":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_6":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_6":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.TheLineVersion);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style6);
                             break;
 
                         case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_7":
                         case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_7":
                         case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_7":
-                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.ColorfulFill);
+                            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style7);
                             break;
 
                         // Thrown here and caught below, so an unknown item becomes a notification.

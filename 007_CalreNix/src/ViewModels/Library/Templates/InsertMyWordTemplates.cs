@@ -58,7 +58,7 @@ namespace CalreNix.ViewModels.Library.Templates
         }
         Images.Add(
           new PuImageViewModel(
-            new PuLibraryItemResource("BellaLio", "", "", puMyWordTemplateFile.PreviewLocalPath, puMyWordTemplateFile.Name,
+            new PuLibraryItemResource("BellaLio", "", "", puMyWordTemplateFile.PreviewLocalPath, string.Empty, puMyWordTemplateFile.Name,
               new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(), new List<PuCategoryViewModel>(), null,
               puMyWordTemplateFile.Extension), (int) size.Width, (int) size.Height));
       }
@@ -72,7 +72,7 @@ namespace CalreNix.ViewModels.Library.Templates
     internal static List<PuMyWordTemplateFile> GetAllMyTemplates()
     {
       var puDocuments = new List<PuMyWordTemplateFile>();
-      var files = Directory.GetFiles(OfficeGlobals.Instance.MY_WORD_TEMPLATES_FOLDER).ToList();
+      var files = Directory.GetFiles(ZaltaVan.Model.Office.OfficeGlobals.Instance.MY_WORD_TEMPLATES_FOLDER).ToList();
       foreach (var fileName in files)
       {
         if (!Helper.HasWordExtension(fileName))
