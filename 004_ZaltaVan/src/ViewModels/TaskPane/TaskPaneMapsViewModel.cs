@@ -608,11 +608,10 @@ namespace ZaltaVan.ViewModels.TaskPane
 
                 if (string.IsNullOrEmpty(mapsGroup.RangeName))
                 {
-                    _notificationManager.AddNotification(new PuCommon.Model.Notifications.Notification(
+                    _notificationManager.AddNotification(new ZaltaVan.Model.Notifications.Notification(
                             Translations.NOTIFICATION_TEXT_THIS_MAP_WAS_INSERTED_WITH_AN_OLDER_VERSION_OF_ZALTAVAN_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_INSERT_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
                             Translations.NOTIFICATION_TITLE_THIS_MAP_WAS_INSERTED_WITH_AN_OLDER_VERSION_OF_ZALTAVAN_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_INSERT_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
-                            PuCommon.Model.Notifications.NotificationType.Info,
-                            notificationTask: PuCommon.Model.Notifications.NotificationTask.UpdateMapWithOlderVersion),
+                            ZaltaVan.Model.Enums.NotificationType.Information),
                         true);
                     return;
                 }

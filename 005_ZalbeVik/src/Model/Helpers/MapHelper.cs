@@ -14,7 +14,7 @@ using ZalbeVik.Model.Charts;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Interfaces;
 using ZaltaVan.Model.FeatureUsages;
-using IOfficeShape = ZaltaVan.Model.IOfficeShape;
+using IOfficeShape = PuOfficeComWrapper.Office.IOfficeShape;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.DynamicShapes;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -22,12 +22,21 @@ using ZaltaVan.Model.Office;
 using PuCommon.Model.Helpers;
 using PuTranslations;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 
 namespace ZalbeVik.Model.Helpers
 {
     class MapHelper : PuMapHelper, IMapHelper
     {
-        public MapHelper(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater) : base(customUiUpdater)
+        private readonly IPuServiceProvider _serviceProvider;
+        private readonly Dictionary<int, MapSettings> _mapSettingsDictionary;
+        private Dictionary<string, PuMapArea> _mapAreasBeforeEdition;
+
+        public MapHelper(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
+            : base(customUiUpdater, serviceProvider.GetService<IOfficeColorProvider>(), serviceProvider.GetService<PuOfficeComWrapper.Office.IOfficeColorManager>(),
+                serviceProvider.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), serviceProvider.GetService<ZaltaVan.Model.Interfaces.IVersionManager>(),
+                serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), serviceProvider.GetService<PuCommon.Model.Email.IEmailService>(),
+                serviceProvider.GetService<PuCommon.Model.Actions.IEmailActions>())
         {
             _mapSettingsDictionary = new Dictionary<int, MapSettings>();
             _serviceProvider = serviceProvider;
@@ -40,7 +49,7 @@ namespace ZalbeVik.Model.Helpers
             {
                 var taskPaneService = _serviceProvider.GetService<ITaskPaneManagerService>();
                 // The pane is not shown when no task pane service is registered.
-                taskPaneService?.ShowTaskPane(TaskPaneEnum.EditMap);
+                taskPaneService?.ShowTaskPane(TaskPaneEnum.Maps);
             }
             else
             {
@@ -110,14 +119,14 @@ namespace ZalbeVik.Model.Helpers
             var dictAreas = GetAreaDictionary(mapsGroup);
 
             // Design mode is always passed as false here, regardless of the argument.
-            return GetRangesSettings(mapsGroup, dictAreas, ConstantsExcel.Instance.ColorHelper, onRangeSettingsViewModelChanged, isInDesignMode: false);
+            return GetRangesSettings(mapsGroup, dictAreas, onRangeSettingsViewModelChanged, isInDesignMode: false);
         }
 
         public RangeSettings CreateRangeSettings(MapsGroup mapsGroup, bool firstCreation, bool isInDesignMode)
         {
             var dictAreas = GetAreaDictionary(mapsGroup);
 
-            return CreateRangeSettings(mapsGroup, dictAreas, ConstantsExcel.Instance.ColorHelper, firstCreation, isInDesignMode);
+            return CreateRangeSettings(mapsGroup, dictAreas, firstCreation, isInDesignMode);
         }
 
         public Excel.Shape GetMapShape(Excel.Worksheet worksheet)

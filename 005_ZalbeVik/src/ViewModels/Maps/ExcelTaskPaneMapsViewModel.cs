@@ -25,7 +25,8 @@ namespace ZalbeVik.ViewModels.Maps
     {
         private readonly IMapService _mapService;
 
-        public ExcelTaskPaneMapsViewModel(IPuServiceProvider serviceProvider) : base(PuMapHelper.SmoothUpdate, false, true)
+        public ExcelTaskPaneMapsViewModel(IPuServiceProvider serviceProvider) : base(PuMapHelper.SmoothUpdate, false, true, !PuMapHelper.SmoothUpdate,
+            serviceProvider.GetService<ZaltaVan.Model.Office.IOfficeColorProvider>(), serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>())
         {
             _mapService = serviceProvider.GetService<IMapService>();
         }

@@ -64,7 +64,7 @@ namespace ZaltaVan.Model.Library.Maps
                 // Refuse a second edit while the data workbook of another map is still open.
                 if (_mapEditionPending)
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP, Translations.NOTIFICATION_TITLE_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP));
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP, Translations.NOTIFICATION_TITLE_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP, ZaltaVan.Model.Enums.NotificationType.Warning));
                     return;
                 }
                 _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Maps);
@@ -153,6 +153,35 @@ namespace ZaltaVan.Model.Library.Maps
             {
                 officeShape.LineVisible = MsoTriState.msoTrue;
             }
+        }
+
+        // Written here (no copy holds them): the workbook the map data is edited in.
+        private ExcelApplication _excelApplication;
+        private Workbook _mapDataWorkbook;
+
+        /// <summary>
+        /// Opens Excel with a new workbook whose sheet, named <see cref="SHEET_NAME"/>, holds the areas
+        /// and values of the map being edited, and shows it.
+        /// </summary>
+        private Microsoft.Office.Interop.Excel.Worksheet CreateMapDataWorksheet()
+        {
+            _excelApplication ??= (ExcelApplication)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application", true));
+            _mapDataWorkbook = _excelApplication.Workbooks.Add();
+            var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)_mapDataWorkbook.Worksheets[1];
+            worksheet.Name = SHEET_NAME;
+            CreatePptOrWordMapData(worksheet, _mapOfficeShape, GetAreas(_mapOfficeShape));
+            _excelApplication.Visible = true;
+            return worksheet;
+        }
+
+        /// <summary>
+        /// Closes the map data workbook unsaved and ends the edit, so another map can be edited.
+        /// </summary>
+        public void CleanMapWorkbook()
+        {
+            _mapDataWorkbook?.Close(false);
+            _mapDataWorkbook = null;
+            _mapEditionPending = false;
         }
     }
 }

@@ -72,6 +72,14 @@ namespace ZaltaVan.Model.Library.Maps
 
         public const int TABLE_FIRST_ROW_INDEX = 1;
 
+        // Joined from the older copy (ZaltaVan.Model.Maps.PuMapHelper), which writes these literally:
+        // the sub-groups of a map are told by the name "group", range names start with the storage
+        // name, the design-time range and gradient colour is white, labels join with a space.
+        public const string SECTOR_LOWER = "group";
+        public const string MAP_RANGE = ZALTAVAN_MAP_STORAGE;
+        public const string MAP_COLOR_ACCENT1_FOR_DESIGN_WPF = "#FFFFFF";
+        public const string WHITE_SPACE = " ";
+
         #endregion
 
         protected readonly IVersionManager VersionManager;
@@ -144,7 +152,7 @@ namespace ZaltaVan.Model.Library.Maps
             {
                 _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_ZALTAVAN,
-                    Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_ZALTAVAN, NotificationType.Alert, () => OfficeActions.OpenAboutYourLicenseView(_customUiUpdater, _installationService, VersionManager, _notificationManager, _emailService, _emailActions)));
+                    Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_ZALTAVAN, NotificationType.Warning, () => OfficeActions.OpenAboutYourLicenseView(_customUiUpdater, _installationService, VersionManager, _notificationManager, _emailService, _emailActions)));
             }
 
             return mapsGroup;
@@ -479,7 +487,7 @@ namespace ZaltaVan.Model.Library.Maps
                 {
                     _notificationManager.AddNotification(new Notification(
                         Translations.NOTIFICATION_TEXT_THERE_IS_TOO_MUCH_DATA_TO_STORE_IN_YOUR_CUSTOM_COLUMN,
-                        Translations.NOTIFICATION_TITLE_THERE_IS_TOO_MUCH_DATA_TO_STORE_IN_YOUR_CUSTOM_COLUMN, NotificationType.Alert));
+                        Translations.NOTIFICATION_TITLE_THERE_IS_TOO_MUCH_DATA_TO_STORE_IN_YOUR_CUSTOM_COLUMN, NotificationType.Warning));
                     return false;
                 }
             }
@@ -492,7 +500,7 @@ namespace ZaltaVan.Model.Library.Maps
             foreach (var item in mapsGroupShape.GroupItemsOfficeShape)
             {
                 IOfficeShape subShape = item;
-                if (subShape.NameToLower == ZALTAVAN_MAP_STORAGE.ToLower()) return PuCommon.Model.Serialization.SerializationExtension.Deserialize<List<PuMapArea>>(subShape.AlternativeText);
+                if (subShape.NameToLower == ZALTAVAN_MAP_STORAGE.ToLower()) return subShape.AlternativeText.Deserialize<List<PuMapArea>>();
             }
 
             return new();
@@ -617,6 +625,15 @@ namespace ZaltaVan.Model.Library.Maps
             return GetAreas(mapsGroupShape, false, false);
         }
 
+        /// <summary>
+        /// The areas of a PowerPoint map being copied into another document, read from its shapes as
+        /// a map taken from PowerPoint (the older copy, PuDataMapHelper, read them the same way).
+        /// </summary>
+        public List<PuMapArea> GetAreasWithPptShape(Microsoft.Office.Interop.PowerPoint.Shape pptShape, bool randomizeValue)
+        {
+            return GetAreas(new PuOfficeComWrapper.Ppt.PptShape(pptShape, ZaltaVan.Model.Services.UndoService.NoUndo), randomizeValue, true);
+        }
+
         protected List<PuMapArea> GetAreas(IOfficeShape mapsGroupShape, bool randomizeValue, bool isFromPptShape)
         {
             return GetPuMapAreasFromGroupShape(mapsGroupShape, isFromPptShape, randomizeValue)
@@ -642,7 +659,7 @@ namespace ZaltaVan.Model.Library.Maps
                     // Shapes without stored data get a random value when randomizing, and 1
                     // otherwise. The new value is written back into the shape.
                     var randomValue = randomizeValue ? PseudoRng.GetRandom(describedSubShapes.Length) : 1;
-                    puMapArea = new(subShape.Name, randomValue);
+                    puMapArea = new(subShape.Name, randomValue, string.Empty, string.Empty);
                     subShape.AlternativeText = puMapArea.Serialize();
                 }
 

@@ -201,5 +201,14 @@ namespace PuCommon.Model.Helpers
         [DllImport("user32.dll")]
         [return: MarshalAs(UnmanagedType.Bool)]
         public static extern bool SetForegroundWindow(IntPtr hWnd);
+
+        /// <summary>
+        /// True when <paramref name="version"/> (the version a shape group was written by) is later than
+        /// the running add-in's: the form of <see cref="IsNewVersion"/> reading the version manager.
+        /// </summary>
+        public static bool IsMoreRecentVersion(Version version, ZaltaVan.Model.Interfaces.IVersionManager versionManager)
+        {
+            return Version.TryParse(versionManager.CurrentVersion, out var running) && version.CompareTo(running) > 0;
+        }
     }
 }

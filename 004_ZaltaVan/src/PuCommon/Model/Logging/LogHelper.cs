@@ -117,5 +117,7 @@ namespace PuCommon.Model.Logging
                 // The log must never break the caller.
             }
         }
+
+        public static void Error(string message, bool withoutDebugNotification) => Write(LogLevel.ERROR, message);
     }
 }

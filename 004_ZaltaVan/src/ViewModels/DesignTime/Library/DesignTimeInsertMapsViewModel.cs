@@ -2,6 +2,7 @@ using ZaltaVan.ViewModels.Library.Maps;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.ViewModels.Images;
 
 namespace ZaltaVan.ViewModels.DesignTime.Library
 {
@@ -10,10 +11,9 @@ namespace ZaltaVan.ViewModels.DesignTime.Library
     /// </summary>
     class DesignTimeInsertMapsViewModel : InsertMapsViewModel
     {
-        public DesignTimeInsertMapsViewModel() : base(null)
+        public DesignTimeInsertMapsViewModel() : base(null, null, null)
         {
-            PuImages = new List<PuImageBaseViewModel>();
-            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(PuImages);
+            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>();
 
             var categories = new List<PuCategoryViewModel>
             {

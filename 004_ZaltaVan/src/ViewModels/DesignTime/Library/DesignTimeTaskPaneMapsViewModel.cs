@@ -15,7 +15,7 @@ namespace ZaltaVan.ViewModels.DesignTime.Library
     /// </summary>
     class DesignTimeTaskPaneMapsViewModel : TaskPaneMapsViewModel
     {
-        public DesignTimeTaskPaneMapsViewModel() : base(true, true, true)
+        public DesignTimeTaskPaneMapsViewModel() : base(true, true, true, false, null, null)
         {
             // Gradient is cleared before ranges are set, so the sample shows range colouring.
             IsGradientChecked = false;

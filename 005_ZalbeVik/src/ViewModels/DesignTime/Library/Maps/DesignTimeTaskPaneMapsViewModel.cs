@@ -8,7 +8,7 @@ namespace ZalbeVik.ViewModels.DesignTime.Library.Maps
     /// Design-time instance that shows the ranges mode and every label option in the designer. The
     /// base setters return early in design mode, so no map is touched.
     /// </summary>
-    internal class DesignTimeTaskPaneMapsViewModel : TaskPaneMapsViewModel
+    internal class DesignTimeTaskPaneMapsViewModel : ExcelTaskPaneMapsViewModel
     {
         #region Fields
 
