@@ -13,6 +13,8 @@ using PuCommon.Model.Logging;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Properties;
+using ZaltaVan.ViewModels.Managers;
+using ZaltaVan.Views.Managers;
 
 namespace ZaltaVan.Model.DownloadFiles
 {

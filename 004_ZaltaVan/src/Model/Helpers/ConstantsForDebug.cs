@@ -138,6 +138,10 @@ namespace ZaltaVan.Model.Helpers
         /// To simulate the free version even with a valid license
         /// </summary>
         public static bool ForDebugIsFreeVersion => false;
+
+        /// <summary>Debug switches of the extension download: off.</summary>
+        public static bool ExtensionDebugFolder => false;
+        public static bool DoNotDownloadExtension => false;
         #endregion
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ZaltaVan.Model.Download;
+using ZaltaVan.ViewModels.Managers;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Server;

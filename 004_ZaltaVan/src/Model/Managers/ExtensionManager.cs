@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using DownloadContext = ZaltaVan.Model.Download.DownloadContext;
+using FileHelper = PuCommon.Model.IO.FileHelper;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Office;
 using System.Reflection;
@@ -12,7 +15,7 @@ using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Files;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
-using ZaltaVan.Model.Interfaces.Download;
+using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.ViewModels.Managers;
@@ -252,13 +255,13 @@ public class ExtensionManager
    {
       if (downloadFileResult != null && downloadFileResult.HasDownloadFailedForbidden)
       {
-         if (downloadFileResult.FailedForbiddenDownloadFiles.Any(df => df.ServerPath.Contains(UriCreator.LOCK_FOLDER)))
+         if (downloadFileResult.FailedForbiddenDownloadFiles.Any(df => df.ServerPath.Contains(PuConstants.LIBRARY_FOR)))
          {
             NotificationManager.AddNotification(new Notification(
                 Translations.NOTIFICATION_TEXT_THE_ZALTAVAN_SERVER_IS_LOCKED_BY_YOUR_ORGANIZATION_PLEASE_CONTACT_US_TO_UNLOCK_THE_LIBRARY,
                 Translations.NOTIFICATION_TITLE_THE_ZALTAVAN_SERVER_IS_LOCKED_BY_YOUR_ORGANIZATION_PLEASE_CONTACT_US_TO_UNLOCK_THE_LIBRARY,
-                NotificationType.Important,
-                EmailActions.ContactUs, 7));
+                NotificationType.Error,
+                Notifications.Actions.ContactUs, 7));
          }
       }
       else if (downloadableFiles.Count == 0 & takeLazyDownload)
@@ -266,7 +269,7 @@ public class ExtensionManager
          NotificationManager.AddNotification(new Notification(
              Translations.NOTIFICATION_TEXT_YOU_ALREADY_HAVE_DOWNLOADED_ALL_OPTIONAL_LIBRARIES,
              Translations.NOTIFICATION_TITLE_YOU_ALREADY_HAVE_DOWNLOADED_ALL_OPTIONAL_LIBRARIES,
-             NotificationType.Update,
+             NotificationType.Information,
              7));
       }
 
@@ -397,7 +400,7 @@ public class ExtensionManager
          string fileName = Path.GetFileNameWithoutExtension(extension);
 
          string localName = fileName;
-         string localModification = PuCommon.Model.Constants.Constants.FILE_DATE_TIME_DEFAULT_SYSTEM;
+         string localModification = "0000-00-00_00-00-00";
 
          PuExtensionLocalDefinition localExtension;
 
@@ -567,7 +570,7 @@ public class ExtensionManager
    public static List<Header> GetHeaders(string filtersStr)
    {
       List<Header> filters = new List<Header>();
-      var deserializedHeaders = SerializationExtension.Deserialize<List<SerializedHeader>>(filtersStr);
+      var deserializedHeaders = PuCommon.Model.Serialization.JsonExtensions.Deserialize<List<SerializedHeader>>(filtersStr);
       if (deserializedHeaders == null)
       {
          return filters;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Download;
+using ZaltaVan.ViewModels.Managers;
 using ZaltaVan.Model.Library;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

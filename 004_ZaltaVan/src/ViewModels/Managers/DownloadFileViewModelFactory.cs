@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Download;
 using ZaltaVan.Model.Files;
 
 namespace ZaltaVan.ViewModels.Managers
@@ -7,9 +8,9 @@ namespace ZaltaVan.ViewModels.Managers
     /// </summary>
     public static class DownloadFileViewModelFactory
     {
-        public static DownloadFileViewModel Create(DownloadFile downloadFile, bool checkFileSize)
+        public static IDownloadableFile Create(DownloadFile downloadFile, bool checkFileSize, bool limitedRightsRequired = false)
         {
-            return new DownloadFileViewModel(downloadFile, checkFileSize);
+            return new DownloadFileViewModel(downloadFile, checkFileSize, limitedRightsRequired);
         }
     }
 }
