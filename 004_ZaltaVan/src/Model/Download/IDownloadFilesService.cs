@@ -187,7 +187,7 @@ namespace ZaltaVan.Model.Download
 			bool shareCredentials, 
 			DownloadContext downloadContext, 
 			bool showProgress, 
-		Action<IDownloadFileResult> onDownloadCompleted);
+		Action<IDownloadFileResult> onDownloadCompleted = null);
 
 		/// <summary>
 		/// Tries to download the list of <paramref name="serverFilesHandlers"/>'s DownloadFile.

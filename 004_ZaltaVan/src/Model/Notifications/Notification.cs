@@ -50,5 +50,23 @@ namespace ZaltaVan.Model.Notifications
 
         }
 
+        //icon only.
+        public Notification(string message, string title, NotificationType type, NotificationIcon icon, int seconds = DEFAULT_SECONDS) :
+          base(message, title, type, GetIconImage(icon), seconds)
+        {
+
+        }
+
+        private static string GetIconImage(NotificationIcon icon)
+        {
+            switch (icon)
+            {
+                case NotificationIcon.Error:
+                    return NotificationManager.ERROR_IMAGE;
+                default:
+                    throw new System.ComponentModel.InvalidEnumArgumentException();
+            }
+        }
+
     }
 }
