@@ -26,5 +26,22 @@ namespace PuCommon.Model.Cryptography
                 return builder.ToString();
             }
         }
+
+        /// <summary>
+        /// The MD5 of a text's UTF-8 bytes, as lower-case hexadecimal.
+        /// </summary>
+        public static string CalculateMd5FromString(string text)
+        {
+            using (var md5 = MD5.Create())
+            {
+                var hash = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
+                var builder = new StringBuilder(hash.Length * 2);
+                foreach (var b in hash)
+                {
+                    builder.Append(b.ToString("x2"));
+                }
+                return builder.ToString();
+            }
+        }
     }
 }

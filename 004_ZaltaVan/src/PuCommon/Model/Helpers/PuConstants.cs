@@ -16,5 +16,12 @@ namespace PuCommon.Model.Helpers
 
         /// <summary>Log text naming the caller that handed in the download sources.</summary>
         public const string PROVIDED_SOURCE_NAME_CALLER = "provided source name caller";
+
+        /// <summary>The format previews are written in (PNG), and the SVG pictures Office can take from version 2016.</summary>
+        public const string OfficeImageFormatExtension = ".png";
+        public const string SvgFormat = ".svg";
+
+        /// <summary>The pictures a local library lists: those of the picture filter, and SVG.</summary>
+        public static readonly string[] LocalImageExtensions = { ".png", ".jpg", ".jpeg", ".gif", ".bmp", SvgFormat };
     }
 }

@@ -22,7 +22,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
         {
             // A file removed from disk since listing is reported as a failed insert instead of
             // reaching the inserter.
-            return File.Exists(puLibraryItemResource.FilePath) && OfficeInserter.InsertLocalConfiguredIcon(puLibraryItemResource);
+            return File.Exists(puLibraryItemResource.FilePath) && OfficeInserter.InsertLocalConfiguredIcon(puLibraryItemResource, false, 1f);
         }
     }
 }
