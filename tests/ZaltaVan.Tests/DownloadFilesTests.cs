@@ -8,27 +8,24 @@ using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 using ZaltaVan.Model.Download;
+using ZaltaVan.Model.DownloadFiles;
 using ZaltaVan.ViewModels.Managers;
 
 namespace ZaltaVan.Tests
 {
     public class DownloadFilesTests
     {
-        /// <summary>
-        /// The download screen fetches each file through the downloader chain into its local
-        /// folder (a web address on this machine, a path on disk); a file the server lacks is
-        /// reported failed, and the caller gets the result once all are done.
-        /// </summary>
+        /// <summary>Each file comes through the downloader chain (web on this machine, disk) into its folder; one the server lacks is reported.</summary>
         [Fact]
         public async Task FilesAreDownloadedToTheLocalFolderAndMissingOnesReported()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var source = Path.Combine(folder, "source.txt");
             File.WriteAllText(source, "from disk");
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             var server = new HttpListener();
             server.Prefixes.Add($"http://127.0.0.1:{port}/");
             server.Start();
@@ -36,12 +33,12 @@ namespace ZaltaVan.Tests
             {
                 for (int i = 0; i < 2; i++)
                 {
-                    var request = server.GetContext();
-                    bool found = request.Request.Url.AbsolutePath == "/library.dll";
-                    request.Response.StatusCode = found ? 200 : 404;
+                    var c = server.GetContext();
+                    bool found = c.Request.Url.AbsolutePath == "/library.dll";
+                    c.Response.StatusCode = found ? 200 : 404;
                     var body = Encoding.UTF8.GetBytes(found ? "from the web" : "");
-                    request.Response.OutputStream.Write(body, 0, body.Length);
-                    request.Response.Close();
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.Close();
                 }
             });
 
@@ -67,6 +64,26 @@ namespace ZaltaVan.Tests
             Assert.Equal(new[] { "missing" }, result.FailedDownloadFiles.Select(f => f.Name));
             Assert.False(File.Exists(Path.Combine(folder, "missing.dll")));
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>A file with no server path is recorded as such, one already on disk is skipped: with nothing left, no screen opens.</summary>
+        [Fact]
+        public void FilesWithoutServerPathOrAlreadyOnDiskAreNotDownloaded()
+        {
+            var folder = Path.GetTempPath();
+            File.WriteAllText(Path.Combine(folder, "present.txt"), "");
+            var noPath = new BaseDownloadFile("nopath", "", ".txt", "none", folder, "2024-01-01 00:00:00", "test");
+            var present = new BaseDownloadFile("present", "", ".txt", "http://127.0.0.1:9/present.txt", folder, "2024-01-01 00:00:00", "test");
+            var service = new DownloadFilesService(null);
+            bool completed = false;
+
+            service.DownloadFiles(new List<IDownloadableFile> { DownloadFileViewModelFactory.Create(noPath, false), DownloadFileViewModelFactory.Create(present, false) },
+                false, DownloadContext.Other, false, r => completed = r == null);
+
+            Assert.True(completed);
+            Assert.Equal(new[] { noPath }, service.DownloadsDictionary[DownloadContext.Other][DownloadDetail.DownloadFailedNoServerPath]);
+            Assert.Single(service.DownloadsDictionary[DownloadContext.Other]);
+            File.Delete(Path.Combine(folder, "present.txt"));
         }
     }
 }
