@@ -98,7 +98,7 @@ using ZaltaVan.Properties;
         /// </summary>
         public void Initialize()
         {
-            foreach (var dict in OfficeGlobals.Instance.PuOfficeApplication.RibbonConstants.Dictionaries)
+            foreach (var dict in ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).RibbonConstants.Dictionaries)
             {
                 foreach (var controlBase in dict.Values)
                 {

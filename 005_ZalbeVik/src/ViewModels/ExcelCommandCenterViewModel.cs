@@ -4,6 +4,7 @@ using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Mso;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.UserSettings;
@@ -27,13 +28,17 @@ namespace ZalbeVik.ViewModels
       Microsoft.Office.Core.CommandBars commandBars,
       ICustomUiUpdater customUiUpdater,
       IPuServiceProvider serviceProvider)
-      : base(customUiControls,
+      : base(serviceProvider,
+        customUiControls,
         commandBars,
         customUiUpdater,
         serviceProvider.GetService<IUserSettingsManagerExcel>(),
         serviceProvider.GetService<IShortcutSettingsRegister>(),
         serviceProvider.GetService<IMessenger>(),
-        serviceProvider.GetService<IPuActionProvider>())
+        serviceProvider.GetService<IPuActionRegister>(),
+        ZaltaVan.Model.Office.OfficeGlobals.Instance.ActionManager,
+        serviceProvider.GetService<IUserSettingsManagerPu>(),
+        serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>())
     {
       // Kept so each created ExcelMsoAction can resolve its own services later.
       _serviceProvider = serviceProvider;
@@ -87,16 +92,16 @@ namespace ZalbeVik.ViewModels
     protected override bool IsADuplicate(ControlBase controlBase)
     {
       return IsCommonDuplicate(controlBase) ||
-             controlBase.Id == "btnDefaultFormatCurrency" ||
-             controlBase.Id == "btnDefaultFormatDate" ||
-             controlBase.Id == "btnDefaultFormatNumbers" ||
-             controlBase.Id == "btnDefaultSelect" ||
-             controlBase.Id == "btnDefaultCommandCenter" ||
-             controlBase.Id == "btnDefaultCharts" ||
-             controlBase.Id == "btnDefaultFlip" ||
-             controlBase.Id == "btnDefaultCharacters" ||
-             controlBase.Id == "btnDefaultCase" ||
-             controlBase.Id == "btnExcelShortcuts";
+             ((ISupportId)controlBase).Id == "btnDefaultFormatCurrency" ||
+             ((ISupportId)controlBase).Id == "btnDefaultFormatDate" ||
+             ((ISupportId)controlBase).Id == "btnDefaultFormatNumbers" ||
+             ((ISupportId)controlBase).Id == "btnDefaultSelect" ||
+             ((ISupportId)controlBase).Id == "btnDefaultCommandCenter" ||
+             ((ISupportId)controlBase).Id == "btnDefaultCharts" ||
+             ((ISupportId)controlBase).Id == "btnDefaultFlip" ||
+             ((ISupportId)controlBase).Id == "btnDefaultCharacters" ||
+             ((ISupportId)controlBase).Id == "btnDefaultCase" ||
+             ((ISupportId)controlBase).Id == "btnExcelShortcuts";
     }
 
     /// <summary>

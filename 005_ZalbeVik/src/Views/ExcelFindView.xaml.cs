@@ -9,6 +9,7 @@ using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Properties;
 using ZaltaVan.ViewModels.Common;
+using PuTranslations.Properties;
 
 namespace ZalbeVik.Views
 {

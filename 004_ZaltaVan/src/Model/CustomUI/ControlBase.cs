@@ -24,5 +24,27 @@ namespace ZaltaVan.Model.CustomUI
         protected string Name { get; set; }
 
         public ControlBase Parent { get; set; }
+
+        /// <summary>
+        /// Ids of the help and file-association buttons, which the find window lists once only
+        /// (chosen here: they stand nowhere).
+        /// </summary>
+        public const string BUTTON_HELP_ID = "btnHelp";
+        public const string BUTTON_INSTALL_ASSOCIATIONS_ID = "btnInstallAssociations";
+
+        /// <summary>
+        /// The find window's search rule: every word appears, ignoring case, in the control's
+        /// label, screentip or supertip (an empty word matches every control).
+        /// </summary>
+        public bool Contains(List<string> words)
+        {
+            var texts = new[]
+            {
+                (this as Interfaces.Support.ISupportLabel)?.Label, (this as Interfaces.Support.ISupportGetLabel)?.GetLabel?.Invoke(),
+                (this as Interfaces.Support.ISupportScreentip)?.Screentip, (this as Interfaces.Support.ISupportGetScreentip)?.GetScreentip?.Invoke(),
+                (this as Interfaces.Support.ISupportSupertip)?.Supertip, (this as Interfaces.Support.ISupportGetSupertip)?.GetSupertip?.Invoke()
+            };
+            return words.TrueForAll(word => Array.Exists(texts, text => text != null && text.IndexOf(word, StringComparison.InvariantCultureIgnoreCase) >= 0));
+        }
     }
 }

@@ -133,5 +133,22 @@ namespace ZaltaVan.Model.Helpers
         }
 
         #endregion
+    
+        /// <summary>
+        /// Colour of the centre of the placeholder picture Office gives for an icon it lacks
+        /// (chosen here: the value stands nowhere).
+        /// </summary>
+        public static readonly System.Windows.Media.Color FallbackImageMsoColor = System.Windows.Media.Colors.Transparent;
+
+        /// <summary>
+        /// The colour of one pixel of a bitmap, read as 32-bit BGRA.
+        /// </summary>
+        public static System.Windows.Media.Color GetPixel(System.Windows.Media.Imaging.BitmapSource bitmap, int x, int y)
+        {
+            var pixel = new byte[4];
+            new System.Windows.Media.Imaging.FormatConvertedBitmap(bitmap, System.Windows.Media.PixelFormats.Bgra32, null, 0)
+                .CopyPixels(new System.Windows.Int32Rect(x, y, 1, 1), pixel, 4, 0);
+            return System.Windows.Media.Color.FromArgb(pixel[3], pixel[2], pixel[1], pixel[0]);
+        }
     }
 }

@@ -540,5 +540,10 @@ namespace ZaltaVan.Model.Helpers
         }
 
         public bool IsZaltaVanUpdating => !string.IsNullOrEmpty(UpdatedVersion);
+    
+        /// <summary>
+        /// Start of the log line when Office has no icon of an idMso (chosen here: the text stands nowhere).
+        /// </summary>
+        public const string MsoIconNotFoundWarning = "Office icon ";
     }
 }

@@ -27,6 +27,7 @@ using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Actions;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Resources;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 
 namespace ZaltaVan.ViewModels.CommandCenter
 {
