@@ -33,7 +33,7 @@ namespace ZalbeVik.Model
             // Example: sheet Data, columns 2 to 4 and rows 3 to 5 give 'Data'!B3:D5. The quotes
             // keep sheet names with spaces valid.
             AddressExcel =
-                $"'{sheetName}'!{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMin, BaseIndex.One)}{rowIndexMin}:{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMax, BaseIndex.One)}{rowIndexMax}";
+                $"'{sheetName}'!{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMin, BaseIndex.OneBased)}{rowIndexMin}:{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMax, BaseIndex.OneBased)}{rowIndexMax}";
 
             var list = new List<PuCell>();
             var worksheet = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName);
@@ -58,6 +58,7 @@ namespace ZalbeVik.Model
         public int StartColumn { get; }
         public int LastRow { get; }
         public int LastColumn { get; }
+        public List<PuCell> Cells { get; }
         public string SheetName { get; }
         public string AddressExcel { get; }
 

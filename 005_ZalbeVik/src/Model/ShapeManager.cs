@@ -24,13 +24,13 @@ namespace ZalbeVik.Model
             shape.FontBold = MsoTriState.msoFalse;
             shape.FontItalic = MsoTriState.msoFalse;
             shape.FontUnderlineStyle = MsoTextUnderlineType.msoNoUnderline;
-            shape.FontFillForeColor = PuCommon.Model.ColorHelper.BlackColor;
+            shape.FontFillForeColor = ColorHelper.BlackColor;
             shape.ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignCenter;
             shape.AutoSize = MsoAutoSize.msoAutoSizeNone;
             shape.HorizontalAnchor2 = MsoHorizontalAnchor.msoAnchorCenter;
             shape.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
             shape.LineDashStyle = MsoLineDashStyle.msoLineSolid;
-            shape.LineForeColor = PuCommon.Model.ColorHelper.BlackColor;
+            shape.LineForeColor = ColorHelper.BlackColor;
             shape.LineWeight = 0.25f;
             // Effects are removed after the fill and outline are set, so none of the shape's own
             // effects remain.

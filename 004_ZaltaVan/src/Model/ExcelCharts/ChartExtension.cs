@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using ZaltaVan.Model.Charts;
 
 namespace ZaltaVan.Model.ExcelCharts
 {

@@ -14,6 +14,7 @@ using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Serialization.Charts;
 using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Charts;
 
 namespace ZaltaVan.Model.ExcelCharts
 {
@@ -151,7 +152,7 @@ namespace ZaltaVan.Model.ExcelCharts
 
         protected abstract bool IsLegendShape(string shapeName);
 
-        public abstract void CreateChart();
+        public abstract void CreateChart(ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProvider);
 
         protected abstract void UnSelectShapes();
 

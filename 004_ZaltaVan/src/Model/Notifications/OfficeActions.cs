@@ -242,5 +242,16 @@ namespace ZaltaVan.Model.Notifications
         {
             Process.Start(HelpLinksHelper.GetCompleteHelpLink("pu-templates"));
         }
+
+        /// <summary>
+        /// The form the chart and map jobs call: the other services come from the application's
+        /// service provider, as Actions.OpenAboutYourLicenseView takes them.
+        /// </summary>
+        public static void OpenAboutYourLicenseView(ICustomUiUpdater customUiUpdater)
+        {
+            var services = Constants.Instance.Application.ServiceProvider;
+            OpenAboutYourLicenseView(customUiUpdater, services.GetService<IInstallationService>(), services.GetService<IVersionManager>(),
+                services.GetService<INotificationManager>(), services.GetService<IEmailService>(), services.GetService<PuCommon.Model.Actions.IEmailActions>());
+        }
     }
 }

@@ -8,7 +8,7 @@ using ZaltaVan.Model.DynamicShapes;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Serialization.Charts;
-using PuCategory = ZaltaVan.Model.Charts.PuCategory;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
@@ -19,6 +19,15 @@ using Convert = System.Convert;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.TaskPane;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
 
 namespace ZalbeVik.Model.Charts
 {
@@ -166,6 +175,14 @@ namespace ZalbeVik.Model.Charts
         }
 
         /// <summary>
+        /// The default color of a series by its index, from the theme of the application's color manager.
+        /// </summary>
+        internal PuColor GetDefaultColor(int index)
+        {
+            return GetDefaultColor(index, Constants.Instance.Application.ServiceProvider.GetService<IOfficeColorManager>());
+        }
+
+        /// <summary>
         /// Adds one series per data row, or per data column when isRow is false, to companySeries.
         /// The name comes from the header cell just outside the data block: the column left of the
         /// data for rows, the row above it for columns.
@@ -305,7 +322,7 @@ namespace ZalbeVik.Model.Charts
                 var value = Convert.ToDouble(cell.Value.ToString());
                 // Negative values are rejected for every chart type except the vertical waterfall.
                 // Zero passes this check.
-                if (value < 0 && ChartType != ChartType.WaterfallVertical)
+                if (value < 0 && ChartType != ChartType.Waterfall)
                 {
                     NotificationManager.AddNotification(new LeftPositionNotification(string.Format(Translations.NOTIFICATION_TEXT_X_CHART_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES, ChartName), Translations.NOTIFICATION_TITLE_X_CHART_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES));
                     return false;

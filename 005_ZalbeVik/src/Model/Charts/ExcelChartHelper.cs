@@ -10,6 +10,14 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.TaskPane;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 
 namespace ZalbeVik.Model.Charts
 {

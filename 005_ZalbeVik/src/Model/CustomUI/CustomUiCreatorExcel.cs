@@ -1,4 +1,5 @@
 using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.Interfaces.Services;

@@ -26,11 +26,20 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 
-using NotificationManager = PuCommon.Model.Notifications.NotificationManager;
+using NotificationManager = ZaltaVan.Model.Notifications.NotificationManager;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Colors;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Enums;
+using ZalbeVik.Model.Extensions;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
 
 namespace ZalbeVik.Model.Mekko
 {
@@ -72,7 +81,7 @@ namespace ZalbeVik.Model.Mekko
 
         public static string TaskPaneTitle => Translations.MEKKO_CHART;
 
-        public override ChartType ChartType => ChartType.MekkoChart;
+        public override ChartType ChartType => ChartType.Mekko;
 
         protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelMekkoChart;
         /// <summary>
@@ -298,7 +307,7 @@ namespace ZalbeVik.Model.Mekko
             var groupedShape = WorksheetManager.Instance.GroupShapes(WorksheetManager.Instance.GetSelectedShapes());
 
             groupedShape.Name = ChartShapeName;
-            var chartShapeGroup = new ChartShapeGroup(puAddressData.RangeName, VersionManager.CurrentVersion);
+            var chartShapeGroup = new ChartShapeGroup(null, puAddressData.RangeName, VersionManager.CurrentVersion);
             // The group's AlternativeText stores the source range name and the current version.
             // Refresh and edit read them back.
             groupedShape.AlternativeText = chartShapeGroup.Serialize();
@@ -862,7 +871,7 @@ namespace ZalbeVik.Model.Mekko
 
             // A chart saved by a newer version may use options this version lacks, so the user is
             // offered the update.
-            if (chartShapeGroup.GetVersion().IsNewVersion())
+            if (Helper.IsNewVersion(chartShapeGroup.Version))
             {
                 NotificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,

@@ -27,7 +27,17 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Colors;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
+using ZalbeVik.Model.Extensions;
 #pragma warning disable HAA0301
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
 
 namespace ZalbeVik.Model.Sankey
 {
@@ -72,7 +82,7 @@ namespace ZalbeVik.Model.Sankey
 
         #region ChartManager Inherited Properties
         public static string TaskPaneTitle => Translations.SANKEY_CHART;
-        public override ChartType ChartType => ChartType.SANKEY;
+        public override ChartType ChartType => ChartType.Sankey;
         protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelSankeyChart;
         public override string ChartShapeName => "POWER_USER_SANKEY_CHART";
         public override string TotalChartShapeName => "POWER_USER_SANKEY_CHART_TOTAL_SHAPE";
@@ -237,7 +247,7 @@ namespace ZalbeVik.Model.Sankey
             // selection, for them to be included.
             var shapeRange = WorksheetManager.Instance.GroupShapes(WorksheetManager.Instance.GetSelectedShapes());
             shapeRange.Name = ChartShapeName;
-            var dynamicShapeGroup = new ChartShapeGroup(puAddressData.RangeName, VersionManager.CurrentVersion);
+            var dynamicShapeGroup = new ChartShapeGroup(null, puAddressData.RangeName, VersionManager.CurrentVersion);
             // The alternative text holds the source range name and version. Refresh and edit read
             // them back to rebuild the chart.
             shapeRange.AlternativeText = dynamicShapeGroup.Serialize();
@@ -753,7 +763,7 @@ namespace ZalbeVik.Model.Sankey
                             shape.AlternativeText.Deserialize<ChartShapeGroup>();
             // A chart saved by a newer version still loads, but the user is told some options may
             // be missing.
-            if (shapeVersion.GetVersion().IsNewVersion())
+            if (Helper.IsNewVersion(shapeVersion.Version))
             {
                 NotificationManager.AddNotification(
                         new LeftPositionNotification(

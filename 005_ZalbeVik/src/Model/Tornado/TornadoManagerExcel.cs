@@ -27,6 +27,14 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Colors;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Enums;
+using ZalbeVik.Model.Extensions;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
 
 namespace ZalbeVik.Model.Tornado
 {
@@ -80,7 +88,7 @@ namespace ZalbeVik.Model.Tornado
 
         public static string TaskPaneTitle => Translations.TORNADO_CHART;
 
-        public override ChartType ChartType => ChartType.TornadoExcel;
+        public override ChartType ChartType => ChartType.Tornado;
 
         protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.ExcelTornadoChart;
 
@@ -174,7 +182,7 @@ namespace ZalbeVik.Model.Tornado
 
                     // A chart whose stored range can no longer be resolved is left untouched
                     // instead of being deleted.
-                    var historicalRange = GetHistoricalRange<ZaltaVan.Model.ChartShapeGroup>(chartShape, out string sheetName);
+                    var historicalRange = GetHistoricalRange<ChartShapeGroup>(chartShape, out string sheetName);
                     if (historicalRange is not null)
                     {
                         var tornadoChartSettings = GetChartSettings(chartShape, customUiUpdater);
@@ -233,10 +241,10 @@ namespace ZalbeVik.Model.Tornado
             // The group's alternative text holds the serialized range name and the version that
             // created the chart. Charts written by a newer version show an update notification but
             // still load.
-            TaskPaneShapeGroup taskPaneShapeGroup = shape.AlternativeText.Deserialize<ZaltaVan.Model.ChartShapeGroup>();
+            TaskPaneShapeGroup taskPaneShapeGroup = shape.AlternativeText.Deserialize<ChartShapeGroup>();
 
             var version = taskPaneShapeGroup.GetVersion();
-            if (Helper.IsNewVersion(version))
+            if (Helper.IsNewVersion(taskPaneShapeGroup.Version))
             {
                 NotificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, NotificationType.Warning, () => ZaltaVan.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater), 7));
             }
@@ -356,8 +364,8 @@ namespace ZalbeVik.Model.Tornado
                     var dataLabel = item.Text;
                     var value = ChartManager.GetDataLabelValue(dataLabel);
                     var weight = ChartManager.GetDataLabelPercentage(dataLabel);
-                    var countValues = value.GetDecimalsCount();
-                    var countWeight = weight.GetDecimalsCount();
+                    var countValues = Helper.GetDecimalsCount(value);
+                    var countWeight = Helper.GetDecimalsCount(weight);
 
                     if (countValues > tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues)
                     {
@@ -556,7 +564,7 @@ namespace ZalbeVik.Model.Tornado
             // in CreateChartImplementation, and the sheet is activated before grouping.
             var shape = WorksheetManager.Instance.GroupShapes(WorksheetManager.Instance.GetSelectedShapes());
             shape.Name = this.ChartShapeName;
-            var taskPaneShapeGroup = new ZaltaVan.Model.ChartShapeGroup(puAddressData.RangeName, VersionManager.CurrentVersion);
+            var taskPaneShapeGroup = new ChartShapeGroup(null, puAddressData.RangeName, VersionManager.CurrentVersion);
             shape.AlternativeText = taskPaneShapeGroup.Serialize();
             // After grouping, the background rectangle is the last shape created and would sit on
             // top of the bars, so it is sent to the back. The loop runs downward because ZOrder
@@ -573,7 +581,7 @@ namespace ZalbeVik.Model.Tornado
 
             if (tornadoChartSettings.Creating)
             {
-                NotificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_TORNADO_CHART_TO_CUSTOMIZE_IT, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_TORNADO_CHART_TO_CUSTOMIZE_IT, NotificationType.Done, 7));
+                NotificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_TORNADO_CHART_TO_CUSTOMIZE_IT, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_TORNADO_CHART_TO_CUSTOMIZE_IT, NotificationType.Information, 7));
             }
 
             FeatureUsageHelper.Update("EXCEL.TORNADO_CHART.CREATE_UPDATE");

@@ -13,6 +13,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Serialization.Charts;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Charts;
 using ZaltaVan.Model.TaskPane;
@@ -29,6 +30,13 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Colors;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Scientific.Geometry;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Enums;
+using ZalbeVik.Model.Extensions;
 
 /// <summary>
 /// The Excel Waterfall chart.
@@ -36,6 +44,8 @@ using ZaltaVan.ViewModels.Library.Charts;
 /// It is useful for understanding the cumulative effect of sequentially introduced positive or negative values.
 /// For more information go here <a>https://support.office.com/en-ie/article/Waterfall-charts-2dfc73ff-7193-4443-86e1-1473fc966e7f</a>
 /// </summary>
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
+
 namespace ZalbeVik.Model.Waterfall
 {
     /// <summary>
@@ -374,7 +384,7 @@ namespace ZalbeVik.Model.Waterfall
                 DataHeightMin = 200;
             }
             
-            var firstRangeAddress = $"{(puAddressData.StartColumn - 1).ColumnIndexToColumnLetter()}{puAddressData.StartRow - 1}";
+            var firstRangeAddress = $"{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(puAddressData.StartColumn - 1)}{puAddressData.StartRow - 1}";
             var endRow = puAddressData.StartRow + puAddressData.Rows - 1;
             var endColumn = puAddressData.StartColumn + puAddressData.Columns - 1;
 
@@ -398,12 +408,12 @@ namespace ZalbeVik.Model.Waterfall
             for (var i = puAddressData.StartRow; i <= endRow; i++)
             {
                 var lastColumnOfRow = dataSheet.Cells.Find("*", dataSheet.Range[firstRangeAddress], Type.Missing, Type.Missing, XlSearchOrder.xlByColumns, XlSearchDirection.xlPrevious, Type.Missing, Type.Missing, Type.Missing).Column;
-                rows[i] = ConstantsExcel.Instance.Application.WorksheetFunction.Sum(ConstantsExcel.Instance.Application.GetRange($"{puAddressData.StartColumn.ColumnIndexToColumnLetter()}{i}:{lastColumnOfRow.ColumnIndexToColumnLetter()}{i}"));
+                rows[i] = ConstantsExcel.Instance.Application.WorksheetFunction.Sum(ConstantsExcel.Instance.Application.GetRange($"{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(puAddressData.StartColumn)}{i}:{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(lastColumnOfRow)}{i}"));
             }
 
             for (var i = puAddressData.StartColumn; i <= endColumn; i++)
             {
-                columns[i] = ConstantsExcel.Instance.Application.WorksheetFunction.Sum(ConstantsExcel.Instance.Application.GetRange($"{i.ColumnIndexToColumnLetter()}{puAddressData.StartRow}:{i.ColumnIndexToColumnLetter()}{endColumn}"));
+                columns[i] = ConstantsExcel.Instance.Application.WorksheetFunction.Sum(ConstantsExcel.Instance.Application.GetRange($"{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(i)}{puAddressData.StartRow}:{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(i)}{endColumn}"));
                 lastRows[i] = ((Range)dataSheet.Cells[ConstantsExcel.Instance.Application.ActiveWorkbook.ActiveSheet.Rows.Count, i]).End[XlDirection.xlUp].Row;
             }
 
@@ -782,7 +792,7 @@ namespace ZalbeVik.Model.Waterfall
             chartSheet.Activate();
             var groupOfficeShape = WorksheetManager.Instance.GroupShapes(WorksheetManager.Instance.GetSelectedShapes());
             groupOfficeShape.Name = ChartShapeName;
-            var chartShapeGroup = new ChartShapeGroup(puAddressData.RangeName, VersionManager.CurrentVersion);
+            var chartShapeGroup = new ChartShapeGroup(null, puAddressData.RangeName, VersionManager.CurrentVersion);
             groupOfficeShape.AlternativeText = chartShapeGroup.Serialize();
             // The loop runs backwards so that send-to-back calls keep the bars in their original
             // relative order behind labels and connectors.
@@ -1303,7 +1313,7 @@ namespace ZalbeVik.Model.Waterfall
             var chartShapeGroup = (TaskPaneShapeGroup)shape.AlternativeText.Deserialize<ChartShapeGroup>();
             // Charts saved by a newer version may use options this version lacks, so the user is
             // warned.
-            if (chartShapeGroup.GetVersion().IsNewVersion())
+            if (Helper.IsNewVersion(chartShapeGroup.Version))
             {
                 NotificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, NotificationType.Warning, () => OfficeActions.OpenAboutYourLicenseView(customUiUpdater)));
             }
@@ -1426,8 +1436,8 @@ namespace ZalbeVik.Model.Waterfall
                     var value = ChartManager.GetDataLabelValue(text);
                     var percentage = ChartManager.GetDataLabelPercentage(text);
 
-                    var valueDecimals = value.GetDecimalsCount();
-                    var percentageDecimals = percentage.GetDecimalsCount();
+                    var valueDecimals = Helper.GetDecimalsCount(value);
+                    var percentageDecimals = Helper.GetDecimalsCount(percentage);
 
                     // The decimals setting is raised to the most decimals shown on any label,
                     // capped at MAX_DECIMALS. It is never lowered.

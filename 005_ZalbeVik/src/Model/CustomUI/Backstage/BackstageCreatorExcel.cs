@@ -22,7 +22,7 @@ namespace ZalbeVik.Model.CustomUI.Backstage
 
         #region Constructors
 
-        public BackstageCreatorExcel(IFileTemplatesManager fileTemplatesManager, CustomUiConstants backstageConstants)
+        public BackstageCreatorExcel(IFileTemplatesManager fileTemplatesManager, CustomUiControlsBuilder backstageConstants)
             : base(backstageConstants)
         {
             _fileTemplatesManager = fileTemplatesManager;

@@ -17,7 +17,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     {
         #region Constructors
 
-        public ContextMenusCreatorExcel(CustomUiConstants contextMenuConstants)
+        public ContextMenusCreatorExcel(CustomUiControlsBuilder contextMenuConstants)
             : base(contextMenuConstants)
         {
         }
