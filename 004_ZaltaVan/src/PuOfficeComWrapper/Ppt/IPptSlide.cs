@@ -7,7 +7,7 @@ namespace PuOfficeComWrapper.Ppt
     /// A PowerPoint slide seen through the wrappers: its shapes come back as PptShape, and changes
     /// made through it record an undo state first. SlideIndex is 1-based, as in PowerPoint.
     /// </summary>
-    public interface IPptSlide
+    public interface IPptSlide : IViewSlide
     {
         Slide InteropSlide { get; }
 

@@ -594,7 +594,7 @@ namespace SydaRel.Model.COM
       return null;
     }
 
-    public PptShape GetShape(IPptShapesEnumerable shapes, string shapeTagKey, string shapeTagValue)
+    public PptShape GetShape(IPptShapeCollection shapes, string shapeTagKey, string shapeTagValue)
     {
       foreach (PptShape shape in shapes)
       {

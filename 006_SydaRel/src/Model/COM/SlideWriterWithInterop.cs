@@ -1,5 +1,7 @@
 using SydaRel.Model.Layouts;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 

@@ -1,4 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace ZaltaVan.Model.COM.Ppt
@@ -24,5 +25,15 @@ namespace ZaltaVan.Model.COM.Ppt
         /// The slide shown in the window's view.
         /// </summary>
         public Slide ActiveSlide => (Slide)_window.View.Slide;
+
+        /// <summary>
+        /// The slides selected in the window; Office throws when nothing in the window can give them.
+        /// </summary>
+        public IPptSlideRange ActiveSlideRange => new PptSlideRange(_window.Selection.SlideRange, _undoService);
+
+        /// <summary>
+        /// The layout shown in the window's master view; null when the view shows no layout.
+        /// </summary>
+        public IViewSlide ActiveMaster => _window.View.Slide is CustomLayout layout ? new PptCustomLayout(layout, _undoService, null) : null;
     }
 }
