@@ -153,5 +153,13 @@ namespace ZaltaVan.Model.Actions
                 () => OfficeActions.ActivateLicense(CustomUiUpdater, ServiceProvider.GetService<IEmailService>()));
             actionRegister.RegisterAction(ActionsIds.COMMAND_CENTER, GetFindCommandsAction());
         }
+
+        /// <summary>
+        /// A free action, with its shortcut, that runs only when its control's prerequisites are met.
+        /// </summary>
+        protected IPuAction CreateFreeLicenseActionWithPrerequisite(string actionId, string controlId, Action action)
+        {
+            return new FreeLicenseAction(actionId, _keysProvider.GetKeys(actionId), () => ActionWithPrerequisite(action, controlId), GetHelpLink(actionId));
+        }
     }
 }

@@ -103,6 +103,8 @@ namespace ZaltaVan.Model.COM
 
         public bool ReadOnlyRecommended => Presentation.ReadOnlyRecommended == MsoTriState.msoTrue;
 
+        public bool IsReadOnlyRecommendedRespected => ReadOnlyRecommended && Presentation.ReadOnly == MsoTriState.msoTrue;
+
         public bool AutoSaveOn
         {
             get => Presentation.AutoSaveOn;

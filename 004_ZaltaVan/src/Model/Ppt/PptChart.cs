@@ -405,5 +405,14 @@ namespace ZaltaVan.Model.Ppt
         }
 
         #endregion
+
+        /// <summary>
+        /// The form the newer callers use, with the colour manager the other wrappers take; a chart
+        /// reads no colour through it.
+        /// </summary>
+        public PptChart(Chart chart, IOfficeUndoService undoService, IOfficeColorManager colorManager)
+            : this(chart, undoService)
+        {
+        }
     }
 }

@@ -1788,5 +1788,14 @@ namespace PuOfficeComWrapper.Ppt {
         }
 
         #endregion
+
+        /// <summary>
+        /// The form the newer callers use, with the colour manager the other wrappers take; a shape
+        /// reads no colour through it.
+        /// </summary>
+        public PptShape(Shape shape, IOfficeUndoService undoService, IOfficeColorManager colorManager)
+            : this(shape, undoService)
+        {
+        }
     }
 }

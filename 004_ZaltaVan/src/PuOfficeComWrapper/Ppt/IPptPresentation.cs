@@ -16,5 +16,10 @@ namespace PuOfficeComWrapper.Ppt
         Master TitleMaster { get; }
 
         bool HasTitleMaster { get; }
+
+        /// <summary>
+        /// True when the presentation recommends read-only opening and was opened read-only.
+        /// </summary>
+        bool IsReadOnlyRecommendedRespected { get; }
     }
 }

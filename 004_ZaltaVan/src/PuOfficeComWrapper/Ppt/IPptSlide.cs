@@ -33,7 +33,7 @@ namespace PuOfficeComWrapper.Ppt
 
         HeadersFooters HeadersFooters { get; }
 
-        SlideRange NotesPage { get; }
+        IPptSlideRange NotesPage { get; }
 
         TimeLine TimeLine { get; }
 

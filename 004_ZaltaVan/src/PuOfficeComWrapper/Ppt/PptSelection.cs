@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Ppt;
 
 namespace PuOfficeComWrapper.Ppt
 {
@@ -23,5 +24,7 @@ namespace PuOfficeComWrapper.Ppt
         public PpSelectionType Type => _selection.Type;
 
         public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
+
+        public PptTextRange TextRange2 => new PptTextRange(_selection.TextRange, _undoService);
     }
 }

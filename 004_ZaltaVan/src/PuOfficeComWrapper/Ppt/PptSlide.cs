@@ -81,7 +81,7 @@ namespace PuOfficeComWrapper.Ppt
 
         public HeadersFooters HeadersFooters => _slide.HeadersFooters;
 
-        public SlideRange NotesPage => _slide.NotesPage;
+        public IPptSlideRange NotesPage => new PptSlideRange(_slide.NotesPage, _undoService);
 
         public TimeLine TimeLine => _slide.TimeLine;
 

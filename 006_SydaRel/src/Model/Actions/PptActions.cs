@@ -51,6 +51,8 @@ using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.Actions
 {
@@ -779,7 +781,7 @@ namespace SydaRel.Model.Actions
             ISlideWriter slideWriter = serviceProvider.GetService<ISlideWriter>();
             switch (layoutPlaceholder)
             {
-                case LayoutPlaceholder.AgendaBreadcrumb:
+                case LayoutPlaceholder.AgendaSectionName:
                     slideWriter.AddPlaceholderInSelectedSlide(new AgendaBreadcrumbPlaceholder(serviceProvider));
                     break;
                 default:

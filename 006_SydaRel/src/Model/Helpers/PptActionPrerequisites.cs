@@ -2,6 +2,8 @@ using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
 using PuTranslations.Properties;
 using PuOfficeComWrapper.Ppt;
 

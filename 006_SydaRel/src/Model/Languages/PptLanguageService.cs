@@ -13,6 +13,9 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Ppt;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuTranslations.Properties;
@@ -129,7 +132,7 @@ namespace SydaRel.Model.Languages
                         Translations.NOTIFICATION_TITLE_THE_AUTOCORRECT_LANGUAGE_HAS_BEEN_CHANGED_TO_X_IN_THE_ENTIRE_PRESENTATION,
                         NotificationType.Warning,
                         ImageSource.LanguageChange),
-                    showNotification: true);
+                    true);
                 // The counter is incremented once per successful whole-deck change, not once per
                 // slide.
                 FeatureUsageHelper.Update("PPT.LANGUAGE.CHANGE", 1);

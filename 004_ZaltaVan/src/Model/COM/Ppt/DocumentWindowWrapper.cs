@@ -35,5 +35,11 @@ namespace ZaltaVan.Model.COM.Ppt
         /// The layout shown in the window's master view; null when the view shows no layout.
         /// </summary>
         public IViewSlide ActiveMaster => _window.View.Slide is CustomLayout layout ? new PptCustomLayout(layout, _undoService, null) : null;
+
+        public PptSelection Selection => new PptSelection(_window.Selection, _undoService, null);
+
+        public IPptSlide ActiveSlide2 => new PptSlide(ActiveSlide, _undoService);
+
+        public PptPane ActivePane2 => new PptPane(_window.ActivePane);
     }
 }

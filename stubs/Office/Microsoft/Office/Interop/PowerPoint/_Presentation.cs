@@ -36,5 +36,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         void RemoveDocumentInformation(PpRemoveDocInfoType Type);
         Master TitleMaster { get; }
         MsoTriState HasTitleMaster { get; }
+        MsoTriState ReadOnly { get; }
     }
 }
