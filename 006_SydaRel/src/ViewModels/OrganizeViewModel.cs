@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels
 {

@@ -1,3 +1,4 @@
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using ZaltaVan.Model.CustomUI.Artifacts;

@@ -2009,6 +2009,7 @@ namespace PuTranslations.Properties
         public static string SHORTCUT_INSERT_EMOJI_AND_ANIMATED_GIFS => ResourceManager.GetString("SHORTCUT_INSERT_EMOJI_AND_ANIMATED_GIFS", Culture);
         public static string SHORTCUT_INSERT_NEW_SLIDE => ResourceManager.GetString("SHORTCUT_INSERT_NEW_SLIDE", Culture);
         public static string SHORTCUT_IN_SLIDE_SHOW_MODE_SHOW_ALL_SLIDES_AS_MINIATURES => ResourceManager.GetString("SHORTCUT_IN_SLIDE_SHOW_MODE_SHOW_ALL_SLIDES_AS_MINIATURES", Culture);
+        public static string SHORTCUT_IN_SLIDE_SHOW_MODE_THIS_WILL_TURN_THE_SCREEN_BLACK => ResourceManager.GetString("SHORTCUT_IN_SLIDE_SHOW_MODE_THIS_WILL_TURN_THE_SCREEN_BLACK", Culture);
         public static string SHORTCUT_ITALIC => ResourceManager.GetString("SHORTCUT_ITALIC", Culture);
         public static string SHORTCUT_LAUNCH_SCREEN_SNIPPING_TOOL => ResourceManager.GetString("SHORTCUT_LAUNCH_SCREEN_SNIPPING_TOOL", Culture);
         public static string SHORTCUT_LAUNCH_SLIDE_SHOW => ResourceManager.GetString("SHORTCUT_LAUNCH_SLIDE_SHOW", Culture);
@@ -2067,6 +2068,7 @@ namespace PuTranslations.Properties
         public static string SHORTCUT_TEXT_INSERT_EMOJI_AND_ANIMATED_GIFS => ResourceManager.GetString("SHORTCUT_TEXT_INSERT_EMOJI_AND_ANIMATED_GIFS", Culture);
         public static string SHORTCUT_TEXT_INSERT_NEW_SLIDE => ResourceManager.GetString("SHORTCUT_TEXT_INSERT_NEW_SLIDE", Culture);
         public static string SHORTCUT_TEXT_IN_SLIDE_SHOW_MODE_SHOW_ALL_SLIDES_AS_MINIATURES => ResourceManager.GetString("SHORTCUT_TEXT_IN_SLIDE_SHOW_MODE_SHOW_ALL_SLIDES_AS_MINIATURES", Culture);
+        public static string SHORTCUT_TEXT_IN_SLIDE_SHOW_MODE_THIS_WILL_TURN_THE_SCREEN_BLACK => ResourceManager.GetString("SHORTCUT_TEXT_IN_SLIDE_SHOW_MODE_THIS_WILL_TURN_THE_SCREEN_BLACK", Culture);
         public static string SHORTCUT_TEXT_ITALIC => ResourceManager.GetString("SHORTCUT_TEXT_ITALIC", Culture);
         public static string SHORTCUT_TEXT_LAUNCH_SCREEN_SNIPPING_TOOL => ResourceManager.GetString("SHORTCUT_TEXT_LAUNCH_SCREEN_SNIPPING_TOOL", Culture);
         public static string SHORTCUT_TEXT_LAUNCH_SLIDE_SHOW => ResourceManager.GetString("SHORTCUT_TEXT_LAUNCH_SLIDE_SHOW", Culture);

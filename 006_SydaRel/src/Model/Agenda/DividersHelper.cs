@@ -1,3 +1,5 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
+using PuColor = ZaltaVan.Model.PuColor;
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;

@@ -1,7 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using ZaltaVan.Model;
 using SydaRel.Model.Agenda.Breadcrumb;
-using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.TableOfContent;
 using SydaRel.ViewModels.Agenda;
 

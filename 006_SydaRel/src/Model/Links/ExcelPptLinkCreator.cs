@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.FeatureUsages;

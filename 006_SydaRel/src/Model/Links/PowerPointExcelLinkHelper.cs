@@ -1,3 +1,7 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
+using PuTranslations.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 using ZaltaVan.Model.OpenXml;
 using ZaltaVan.Model.OpenXml.Ppt;
 using SydaRel.Model.Library;

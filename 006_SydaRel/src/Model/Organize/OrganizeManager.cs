@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuSize = ZaltaVan.Model.PuSize;
 using ZaltaVan.Model.Interfaces.Services;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;

@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 namespace SydaRel.Model.SaveAndSend
 {
     using System;

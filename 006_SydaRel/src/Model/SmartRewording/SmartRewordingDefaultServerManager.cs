@@ -1,3 +1,4 @@
+using ServerManager = ZaltaVan.Model.Helpers.ServerManager;
 using ZaltaVan.Model.ClientContext;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;

@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using PuCommon.Model.Notifications;
 using System.Collections.Generic;
 using System.Threading.Tasks;

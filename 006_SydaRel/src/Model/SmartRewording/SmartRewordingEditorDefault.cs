@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Notifications;
 namespace SydaRel.Model.SmartRewording;

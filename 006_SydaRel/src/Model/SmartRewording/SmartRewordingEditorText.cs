@@ -1,3 +1,4 @@
+using System;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Notifications;

@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuTranslations.Properties;
 using ZaltaVan.Model.Localization;
 using SydaRel.Model.Languages;
 using Microsoft.Office.Interop.PowerPoint;

@@ -1,3 +1,5 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuTranslations.Properties;
 using ZaltaVan.Model.Notifications;
 namespace SydaRel.Model.SmartRewording;
 

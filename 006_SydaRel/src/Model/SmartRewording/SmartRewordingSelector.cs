@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using System.ComponentModel;
 using System.Windows.Automation;
 using SydaRel.Model.COM;

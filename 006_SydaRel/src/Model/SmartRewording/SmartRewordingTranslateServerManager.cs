@@ -1,3 +1,4 @@
+using ServerManager = ZaltaVan.Model.Helpers.ServerManager;
 using System.Collections.Specialized;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Server;

@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using SydaRel.Model.Helpers;
 using PuCommon.Model.Coloring;
 using ZaltaVan.Model;

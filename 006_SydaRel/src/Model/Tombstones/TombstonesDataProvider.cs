@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using Microsoft.Office.Interop.Excel;
 using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Interfaces;

@@ -1,3 +1,4 @@
+using NotLocalizedString = ZaltaVan.Model.FileTemplates.NotLocalizedString;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuColor = ZaltaVan.Model.PuColor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;

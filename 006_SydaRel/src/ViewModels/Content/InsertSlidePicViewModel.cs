@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Common;
 using PuOfficeComWrapper.Ppt;

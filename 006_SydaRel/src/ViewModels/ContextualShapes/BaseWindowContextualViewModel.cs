@@ -1,3 +1,4 @@
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Ppt;

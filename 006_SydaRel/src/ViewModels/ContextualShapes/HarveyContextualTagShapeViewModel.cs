@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;

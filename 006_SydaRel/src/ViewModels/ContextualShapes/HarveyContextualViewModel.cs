@@ -1,3 +1,5 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
+using PuColor = ZaltaVan.Model.PuColor;
 using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Globalization;

@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using HandyControl.Controls;
 using HandyControl.Data;
 using Microsoft.Office.Core;

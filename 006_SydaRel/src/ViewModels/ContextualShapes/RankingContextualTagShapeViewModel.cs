@@ -1,3 +1,5 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
+using PuColor = ZaltaVan.Model.PuColor;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.ContextualShapes;

@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Collections.Generic;

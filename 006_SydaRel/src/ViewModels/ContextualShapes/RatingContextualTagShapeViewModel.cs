@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;

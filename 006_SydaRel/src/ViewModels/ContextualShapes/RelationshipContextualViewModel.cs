@@ -1,3 +1,5 @@
+using PuColor = ZaltaVan.Model.PuColor;
+using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Collections.Generic;

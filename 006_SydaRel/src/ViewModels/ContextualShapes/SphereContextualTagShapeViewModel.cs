@@ -1,3 +1,4 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;

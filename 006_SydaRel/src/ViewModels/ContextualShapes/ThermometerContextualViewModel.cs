@@ -1,3 +1,5 @@
+using PuColor = ZaltaVan.Model.PuColor;
+using Microsoft.Office.Core;
 using ZaltaVan.Model.Interfaces.Services;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Ppt;

@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,3 +1,4 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using SydaRel.Model.Links;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Excel;

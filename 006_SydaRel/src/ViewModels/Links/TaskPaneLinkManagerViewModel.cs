@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

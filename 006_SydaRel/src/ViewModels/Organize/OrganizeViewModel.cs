@@ -23,6 +23,7 @@ namespace SydaRel.ViewModels.Organize
     internal class OrganizeViewModel : MainViewModel, IOkCancelCommand, IOrganizeSettings
     {
         private readonly ISlideHelper _slideHelper;
+        private readonly IPptApplication _pptApplication;
         private readonly IUserSettingsManagerPpt _userSettingsPpt;
         private Stream _miniSlideStream;
 

@@ -16,7 +16,7 @@ namespace SydaRel.ViewModels.Shortcuts
     internal class PptShortcutViewModel : ShortcutViewModel
     {
         private ObservableCollection<ShortcutGroup> _shortCutGroups = new ObservableCollection<ShortcutGroup>();
-        protected override OfficeApplication OfficeApplication => OfficeApplication.Ppt;
+        protected override OfficeApplication OfficeApplication => OfficeApplication.PowerPoint;
 
         public ObservableCollection<ShortcutGroup> ShortCutGroups
         {

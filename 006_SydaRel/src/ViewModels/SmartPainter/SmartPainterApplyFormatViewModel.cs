@@ -1,3 +1,4 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

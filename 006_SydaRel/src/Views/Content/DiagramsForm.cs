@@ -1,3 +1,7 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using PuColor = ZaltaVan.Model.PuColor;
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers;

@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;
 using System.Windows.Interop;
 using System.Windows.Markup;

@@ -1,3 +1,4 @@
+using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;
 using SydaRel.ViewModels.ContextualShapes;

@@ -26,5 +26,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual int Start { get => throw new NotSupportedException(); }
         public virtual string Text { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.TextRange Characters(int Start = -1, int Length = -1) { throw new NotSupportedException(); }
     }
 }

@@ -45,5 +45,14 @@ namespace PuCommon.Model.Helpers
 
             return string.Empty;
         }
+
+        /// <summary>
+        /// The runs of two or more white-space characters (line and paragraph breaks excepted) in
+        /// the text, found with the pattern the cleaner searches them with.
+        /// </summary>
+        public static int CountMultipleSpacesOccurrences(this string value)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(value, "[^(\\S\\r\\v\\n)]{2,}").Count;
+        }
     }
 }

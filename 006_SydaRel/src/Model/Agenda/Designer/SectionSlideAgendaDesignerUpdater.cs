@@ -1,3 +1,4 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using System.Linq;
 using SydaRel.Model.Agenda.TableOfContent;
 using PuCommon.Model.Notifications;

@@ -1,3 +1,4 @@
+using PuColor = ZaltaVan.Model.PuColor;
 using SydaRel.Model.Managers;
 using SydaRel.ViewModels.Agenda;
 using Microsoft.Office.Interop.PowerPoint;

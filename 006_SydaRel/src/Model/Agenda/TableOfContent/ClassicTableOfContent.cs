@@ -1,3 +1,5 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
+using PuColor = ZaltaVan.Model.PuColor;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Managers;

@@ -1,3 +1,4 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using System.Windows;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;

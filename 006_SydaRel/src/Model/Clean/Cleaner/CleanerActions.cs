@@ -12,6 +12,11 @@ namespace SydaRel.Model.Clean.Cleaner
         Show,
         ShowAll,
         Hide,
-        HideAll
+        HideAll,
+        Fix,
+        FixMany,
+        DisplayMany,
+        ShowResult,
+        DoNothing
     }
 }

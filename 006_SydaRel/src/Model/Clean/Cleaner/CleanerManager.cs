@@ -1,3 +1,4 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using SydaRel.Model.Clean.Cleaner.Agenda;
 using SydaRel.Model.Clean.Cleaner.CentralFooters;
 using SydaRel.Model.Clean.Cleaner.Comments;

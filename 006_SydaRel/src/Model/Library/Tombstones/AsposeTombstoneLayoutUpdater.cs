@@ -1,3 +1,5 @@
+using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
+using MeasureUnitsHelper = ZaltaVan.Model.Helpers.MeasureUnitsHelper;
 using Aspose.Slides;
 using Aspose.Slides.Export;
 using ZaltaVan.Model.Library.Filters;

@@ -1,3 +1,4 @@
+using PuSize = ZaltaVan.Model.PuSize;
 using Aspose.Slides;
 using ZaltaVan.Model.Library.Filters;
 using PuCommon.Model.Helpers;

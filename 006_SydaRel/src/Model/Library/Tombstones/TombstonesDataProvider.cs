@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.Library.Filters;
 using SydaRel.Model.OpenXml;
 using PuCommon.Model.Helpers;

@@ -1,3 +1,4 @@
+using PuSize = ZaltaVan.Model.PuSize;
 using System;
 using System.Collections.Generic;
 using System.Linq;

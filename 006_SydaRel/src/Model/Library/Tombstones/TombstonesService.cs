@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Images;

@@ -1,3 +1,4 @@
+using MeasureUnitsHelper = ZaltaVan.Model.Helpers.MeasureUnitsHelper;
 namespace SydaRel.Model.Library.Tombstones
 {
     using System;

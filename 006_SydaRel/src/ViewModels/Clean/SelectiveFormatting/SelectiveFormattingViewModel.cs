@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using GalaSoft.MvvmLight.Messaging;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Helpers;

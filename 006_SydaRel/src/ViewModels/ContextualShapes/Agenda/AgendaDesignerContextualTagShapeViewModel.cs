@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.TaskPane;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.Designer;

@@ -1,3 +1,5 @@
+using PuColor = ZaltaVan.Model.PuColor;
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
 using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Windows.Input;

@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using PuColor = ZaltaVan.Model.PuColor;
 using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.ContextualShapes.Charts
 {

@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;
 using System;
 using System.Runtime.ExceptionServices;

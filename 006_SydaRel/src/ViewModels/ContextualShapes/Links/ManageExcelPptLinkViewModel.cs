@@ -1,3 +1,4 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Links;
 using ZaltaVan.Model.Office;

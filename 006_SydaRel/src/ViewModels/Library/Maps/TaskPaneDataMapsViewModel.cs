@@ -1,3 +1,6 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using OfficeGlobals = ZaltaVan.Model.Office.OfficeGlobals;
 using GalaSoft.MvvmLight;
 using ZaltaVan.Model;
 using ZaltaVan.Model.DynamicShapes;

@@ -1,3 +1,4 @@
+using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model.Images;

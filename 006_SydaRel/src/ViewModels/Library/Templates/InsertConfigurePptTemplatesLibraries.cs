@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Interfaces.Services;

@@ -1,3 +1,5 @@
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 using ZaltaVan.Model.Library.Templates;
 using ZaltaVan.ViewModels.Images;
 using SydaRel.Model.Export;

@@ -1,3 +1,4 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;

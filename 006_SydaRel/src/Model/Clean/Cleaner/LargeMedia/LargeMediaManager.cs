@@ -1,3 +1,4 @@
+using MeasureUnitsHelper = ZaltaVan.Model.Helpers.MeasureUnitsHelper;
 using System;
 using SydaRel.Model.Analyzer;
 using SydaRel.Model.Aspose;

@@ -224,5 +224,29 @@ namespace SydaRel.Model.Clean.Cleaner.ShapeEffects
                     ManageShapeTextFrame2FontShadowVisible(shape);
             }
         }
+
+        protected abstract void ManageShapeThreeDBevelBottomType(PptShape shape);
+        protected abstract void ManageShapeThreeDBevelTopType(PptShape shape);
+        protected abstract void ManageShapeReflectionType(PptShape shape);
+        protected abstract void ManageShapeShadowVisible(PptShape shape);
+        protected abstract void ManageShapeThreeDz(PptShape shape);
+        protected abstract void ManageShapeThreeDRotationX(PptShape shape);
+        protected abstract void ManageShapeThreeDRotationY(PptShape shape);
+        protected abstract void ManageShapeThreeDRotationZ(PptShape shape);
+        protected abstract void ManageShapeThreeDVisible(PptShape shape);
+        protected abstract void ManageShapeGlowRadius(PptShape shape);
+        protected abstract void ManageShapeSoftEdgeType(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDBevelTopType(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDBevelBottomType(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDz(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDRotationX(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDRotationY(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDRotationZ(PptShape shape);
+        protected abstract void ManageShapeTextFrame2ThreeDVisible(PptShape shape);
+        protected abstract void ManageShapeTextFrame2WarpFormat(PptShape shape);
+        protected abstract void ManageShapeTextFrame2FontReflectionType(PptShape shape);
+        protected abstract void ManageShapeTextFrame2FontGlowRadius(PptShape shape);
+        protected abstract void ManageShapeTextFrame2FontGlowTransparency(PptShape shape);
+        protected abstract void ManageShapeTextFrame2FontShadowVisible(PptShape shape);
     }
 }

@@ -26,5 +26,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         void Select();
         int Start { get; }
         string Text { get; set; }
+        TextRange Characters(int Start = -1, int Length = -1);
     }
 }
