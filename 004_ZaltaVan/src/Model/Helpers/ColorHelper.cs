@@ -138,7 +138,7 @@ namespace ZaltaVan.Model.Helpers
         /// Colour of the centre of the placeholder picture Office gives for an icon it lacks
         /// (chosen here: the value stands nowhere).
         /// </summary>
-        public static readonly System.Windows.Media.Color FallbackImageMsoColor = System.Windows.Media.Colors.Transparent;
+        public static System.Windows.Media.Color FallbackImageMsoColor => System.Windows.Media.Colors.Transparent;
 
         /// <summary>
         /// The colour of one pixel of a bitmap, read as 32-bit BGRA.
