@@ -42,5 +42,8 @@ namespace ZaltaVan.Model.Office
         OfficeColorHelper ColorHelper { get; set; }
         IOfficeActionManager ActionManager { get; set; }
         OfficeLanguageManager LanguageManager { get; set; }
+
+        /// <summary>The server's address, as the connection notices name it.</summary>
+        string ServerInternetAddress { get; }
     }
 }

@@ -423,5 +423,7 @@ namespace ZaltaVan.Model.Office
 
         #endregion
 
+        /// <summary>The server's base address (the setting every server address resolves against); null without it.</summary>
+        public string ServerInternetAddress => Helpers.ServerManager.ServerBaseAddress;
     }
 }

@@ -12,6 +12,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures.Clearbit
     {
         const int MAX_WIDTH = 160;
         const int MAX_HEIGHT = 160;
+        private const string ClassName = nameof(ClearbitLogoViewModel);
 
         /// <summary>
         /// Preview dimensions are fitted into a 160 by 160 box from the given width and height. If
