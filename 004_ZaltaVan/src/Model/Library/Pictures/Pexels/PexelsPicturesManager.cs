@@ -4,6 +4,7 @@ using ZaltaVan.Model.Helpers;
 using System.Collections.Generic;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.ViewModels.Images;
 using PuTranslations.Properties;
