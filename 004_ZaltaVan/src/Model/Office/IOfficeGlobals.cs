@@ -43,5 +43,8 @@ namespace ZaltaVan.Model.Office
         IOfficeActionManager ActionManager { get; set; }
         OfficeLanguageManager LanguageManager { get; set; }
         string MY_WORD_TEMPLATES_FOLDER { get; }
+
+        /// <summary>The server's address, as the connection notices name it.</summary>
+        string ServerInternetAddress { get; }
     }
 }
