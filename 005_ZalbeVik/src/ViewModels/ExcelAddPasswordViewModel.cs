@@ -1,5 +1,6 @@
-using ZaltaVan.ViewModels;
+using ZaltaVan.ViewModels.Passwords;
 using ZalbeVik.Model.Helpers;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 
 namespace ZalbeVik.ViewModels
@@ -8,7 +9,13 @@ namespace ZalbeVik.ViewModels
     /// Sets the password on the active workbook as entered.
     /// </summary>
     internal class ExcelAddPasswordViewModel : PasswordViewModel
-    {        
+    {
+        // Its callers build it without arguments: the notifications go through the application's
+        // notification manager.
+        public ExcelAddPasswordViewModel() : base(new PuNotificationManager())
+        {
+        }
+
         protected override void DoAddPassword(string password)
         {
             ConstantsExcel.Instance.Application.ActiveWorkbook.Password = password;

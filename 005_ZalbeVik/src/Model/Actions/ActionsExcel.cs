@@ -46,6 +46,12 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using Shape = Microsoft.Office.Interop.Excel.Shape;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.ExcelCharts;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Excel;
+using ZaltaVan.Views.Common;
+using ChartSeriesTrendAdorner = ZaltaVan.Model.Charts.ChartSeriesTrendAdorner;
 
 namespace ZalbeVik.Model.Actions
 {
@@ -265,7 +271,7 @@ namespace ZalbeVik.Model.Actions
                 // The startup library must be set before the pane becomes visible, because the
                 // pane reads it when it opens.
                 serviceProvider.GetService<IExcelInserterService>().SetStartupLibrary(libraryType);
-                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Chameleon, isPressed);
+                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Library, isPressed);
             }
             finally
             {
@@ -462,9 +468,9 @@ namespace ZalbeVik.Model.Actions
                 // Each series' categories default to a percentage label when its values are
                 // formatted as percentages, and to an absolute value otherwise.
                 if (ChartSeriesTrendAdorner.IsSeriesPercentFormatted(series))
-                    defaultDisplayedLabelType = ChartSeriesTrendLabelType.Percentage;
+                    defaultDisplayedLabelType = ChartSeriesTrendLabelType.DifferencePercentage;
                 else
-                    defaultDisplayedLabelType = ChartSeriesTrendLabelType.AbsoluteValue;
+                    defaultDisplayedLabelType = ChartSeriesTrendLabelType.DifferenceValue;
 
                 foreach (var xvalue in series.XValues)
                 {
@@ -474,18 +480,19 @@ namespace ZalbeVik.Model.Actions
                 seriesCategoriesCollection.Add(series.Name, seriesCategories);
             }
 
-            var newTrendLineView = new ChartTrendLineSeriesConfigurationView(new ChartTrendLineSeriesConfigurationViewModel(seriesCategoriesCollection, change:false));
+            var viewModel = new ChartTrendLineSeriesConfigurationViewModel(seriesCategoriesCollection, false);
+            var newTrendLineView = new ChartTrendLineSeriesConfigurationView(viewModel);
             DialogHelper.Instance.ShowAsOfficeDialog(newTrendLineView);
 
             // A cancelled dialog leaves the trend line unchanged.
-            if (newTrendLineView.ViewModel.IsCancelled)
+            if (viewModel.IsCancelled)
                 return;
 
             var options = new ChartSeriesLineOptions { UseSeriesColor = (seriesCategoriesCollection.Count > 1) };
             using (var adorner = ChartSeriesTrendAdornerFactories.CreateFromTrendLine(selectedShape, serviceProvider.GetService<INotificationManager>(), options))
             {
                 // The selected indexes are the 1-based category positions built above.
-                if (adorner.ChangeTrendLineRange(selectedShape, newTrendLineView.ViewModel.SelectedFromCategory.Index, newTrendLineView.ViewModel.SelectedToCategory.Index))
+                if (adorner.ChangeTrendLineRange(selectedShape, viewModel.SelectedFromCategory.Index, viewModel.SelectedToCategory.Index))
                     FeatureUsageHelper.Update("EXCEL.CHART_TREND_ARROW.ADD", 1);
             }
         }

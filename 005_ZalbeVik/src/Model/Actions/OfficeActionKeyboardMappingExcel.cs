@@ -9,6 +9,7 @@ using ZaltaVan.Model.Charts;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZalbeVik.Model.Enums;
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.Library.Charts.Contextual;
 
 namespace ZalbeVik.Model.Actions
 {
@@ -96,12 +97,12 @@ namespace ZalbeVik.Model.Actions
         private void RegisterChangeChartSeriesTrendLabelToValue(IPuActionRegister actionRegister)
         {
             // The lambda reads ServiceProvider when the shortcut fires, not when it is registered.
-            RegisterPremiumAction(actionRegister, "chart.series.trend.label.value", () => ActionsExcel.ChangeChartSeriesTrendArrowLabel(ChartSeriesTrendLabelType.Value, ServiceProvider));
+            RegisterPremiumAction(actionRegister, "chart.series.trend.label.value", () => ActionsExcel.ChangeChartSeriesTrendArrowLabel(ChartSeriesTrendLabelType.DifferenceValue, ServiceProvider));
         }
 
         private void RegisterChangeChartSeriesTrendLabelToPercent(IPuActionRegister actionRegister)
         {
-            RegisterPremiumAction(actionRegister, "chart.series.trend.label.percent", () => ActionsExcel.ChangeChartSeriesTrendArrowLabel(ChartSeriesTrendLabelType.Percent, ServiceProvider));
+            RegisterPremiumAction(actionRegister, "chart.series.trend.label.percent", () => ActionsExcel.ChangeChartSeriesTrendArrowLabel(ChartSeriesTrendLabelType.DifferencePercentage, ServiceProvider));
         }
 
         private void RegisterChangeChartSeriesTrendLabelToCagr(IPuActionRegister actionRegister)

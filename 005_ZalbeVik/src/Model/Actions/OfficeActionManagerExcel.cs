@@ -26,6 +26,8 @@ using PuTranslations.Properties;
 
 using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Notifications;
 
 namespace ZalbeVik.Model.Actions
 {
@@ -97,37 +99,37 @@ namespace ZalbeVik.Model.Actions
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_1":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_1":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_1":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.OutlineStyle);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style1);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_2":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_2":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.BlackStyle);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style2);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_3":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_3":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_3":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.MultiColoredStyle1);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style3);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_4":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_4":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_4":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.MultiColoredStyle2);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style4);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_5":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_5":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_5":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.MultiColoredStyle3);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style5);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_6":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_6":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_6":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.MultiColoredStyle4);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style6);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_7":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_7":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_7":
-                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.MultiColoredStyle5);
+                        ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style7);
                         break;
                     default:
                         // Unknown ids throw here only to reach the catch below, which reports the
@@ -523,17 +525,17 @@ namespace ZalbeVik.Model.Actions
                 // the group, and regular once licensed.
                 case "splitButtonInformation":
                 case "btnAdvancedFunctions":
-                    if (isValidLicense) return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeRegular;
-                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                    if (isValidLicense) return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
                 case "splitButtonMekko":
                 case "btnReplaceColor":
-                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
                 case "btnVersionStatus":
                 case "btnOurOffers":
                 case "LIMITED_btnActivateLicense":
-                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeLarge;
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
                 default:
-                    return Microsoft.Office.Core.RibbonControlSize.Microsoft.Office.Core.RibbonControlSizeRegular;
+                    return Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeRegular;
             }
         }
     }

@@ -20,6 +20,14 @@ using System.Windows.Media;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Colors;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 
 namespace ZalbeVik.ViewModels.Charts
 {

@@ -4,6 +4,7 @@ using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Localization;
 
 using PuCommon.Model.Actions;
+using ZaltaVan.Model.UserSettings;
 
 
 namespace ZalbeVik.Model.Actions.Keyboard
@@ -14,7 +15,7 @@ namespace ZalbeVik.Model.Actions.Keyboard
     /// </summary>
     public class ExcelEnglishMsoKeysProvider : EnglishMsoKeysProvider
     {
-        public ExcelEnglishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        public ExcelEnglishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IShortcutSettingsRegister>())
         {
         }
 
@@ -25,7 +26,7 @@ namespace ZalbeVik.Model.Actions.Keyboard
     }
     public class ExcelFrenchMsoKeysProvider : FrenchMsoKeysProvider
     {
-        public ExcelFrenchMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        public ExcelFrenchMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IShortcutSettingsRegister>())
         {
         }
 
@@ -37,7 +38,7 @@ namespace ZalbeVik.Model.Actions.Keyboard
 
     public class ExcelGermanMsoKeysProvider : GermanMsoKeysProvider
     {
-        public ExcelGermanMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        public ExcelGermanMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IShortcutSettingsRegister>())
         {
         }
 
@@ -49,7 +50,7 @@ namespace ZalbeVik.Model.Actions.Keyboard
 
     public class ExcelSpanishMsoKeysProvider : SpanishMsoKeysProvider
     {
-        public ExcelSpanishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        public ExcelSpanishMsoKeysProvider(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IShortcutSettingsRegister>())
         {
         }
 

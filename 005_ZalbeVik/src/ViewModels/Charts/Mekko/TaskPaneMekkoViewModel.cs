@@ -24,6 +24,14 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.Model;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.Model.Helpers;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 
 namespace ZalbeVik.ViewModels.Charts.Mekko
 {

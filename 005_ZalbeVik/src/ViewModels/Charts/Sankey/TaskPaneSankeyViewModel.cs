@@ -20,6 +20,14 @@ using PuCommon.Model;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Colors;
+using ZaltaVan.ViewModels.Library.Charts;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 
 namespace ZalbeVik.ViewModels.Charts.Sankey
 {

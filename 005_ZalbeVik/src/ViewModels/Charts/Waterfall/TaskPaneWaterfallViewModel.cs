@@ -24,6 +24,13 @@ using ZaltaVan.Views.Helpers;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Office;
 using ZaltaVan.ViewModels.Library.Charts;
+using ZaltaVan.Model.ExcelCharts;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Colors;
+
+using PuSeries = ZaltaVan.Model.Serialization.Charts.PuSeries;
+using PuCategory = ZaltaVan.Model.Serialization.Charts.PuCategory;
 
 namespace ZalbeVik.ViewModels.Charts.Waterfall
 {
@@ -361,7 +368,7 @@ namespace ZalbeVik.ViewModels.Charts.Waterfall
 
                         // Values are never drawn here; the values checkbox only decides below
                         // whether the label is shown at all.
-                        shape.Text = ChartManager.GetMarketShapeText(marketInfo, displayValue: false, displayPercentage: true, _excelChartsNumberFormatsDecimalsValues,
+                        shape.Text = ChartManager.GetMarketShapeText(marketInfo, false, true, _excelChartsNumberFormatsDecimalsValues,
                             _excelChartsTotalsCategoryPercentageIsChecked, _excelChartsNumberFormatsDecimalsPercentage, _excelChartsNumberFormatsThousandsSeparatorIsChecked);
 
                         // Blank text and the values option being off both hide the label, so an
