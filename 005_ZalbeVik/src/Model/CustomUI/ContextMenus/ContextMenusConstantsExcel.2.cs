@@ -11,6 +11,7 @@ using ZalbeVik.Model.Mekko;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.CustomUI;
 
 #endregion
 
@@ -67,7 +68,7 @@ internal partial class ContextMenusConstantsExcel : ContextMenusConstants
                     }
                 },
                 GetImage = () => "create_mekko_110x111.png",
-                OnAction = nameof(OnButtonClicked),
+                OnAction = nameof(XmlCustomUi.OnButtonClicked),
                 ExecuteAction = () =>
                 {
                     try

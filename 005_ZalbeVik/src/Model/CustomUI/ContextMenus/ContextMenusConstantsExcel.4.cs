@@ -9,6 +9,7 @@ using ZalbeVik.Model.Waterfall;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -61,7 +62,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 
                     },
                     GetImage = () => "create_waterfall_123x110.png",
-                    OnAction = nameof(OnButtonClicked),
+                    OnAction = nameof(XmlCustomUi.OnButtonClicked),
                     ExecuteAction = () =>
                     {
                         try

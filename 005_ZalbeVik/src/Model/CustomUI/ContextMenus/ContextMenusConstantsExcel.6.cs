@@ -9,6 +9,7 @@ using ZaltaVan.Model.TaskPane;
 using ZalbeVik.Model.Tornado;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -57,7 +58,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 return false;
             },
             GetImage = () => "create_tornado_128x110.png",
-            OnAction = nameof(OnButtonClicked),
+            OnAction = nameof(XmlCustomUi.OnButtonClicked),
             ExecuteAction = () =>
             {
                 try

@@ -52,7 +52,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                         {
                             // Any failure is logged and hides the entry rather than breaking the
                             // menu.
-                            LogHelper.Error(ex, exLogFile: true);
+                            LogHelper.Error(ex);
                             return false;
                         }
                     },
@@ -68,7 +68,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                         {
                             // Errors from editing are logged and swallowed, so the click never
                             // raises.
-                            LogHelper.Error(ex, exLogFile: true);
+                            LogHelper.Error(ex);
                         }
                         return;
                     }

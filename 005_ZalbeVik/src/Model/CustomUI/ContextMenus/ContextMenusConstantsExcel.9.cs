@@ -19,6 +19,7 @@ using ZaltaVan.Model.Interfaces;
 using PuTranslations.Properties;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Localization;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -14,6 +14,7 @@ using ZalbeVik.Model.Tornado;
 using ZalbeVik.Model.Waterfall;
 using PuCommon.Model.Logging;
 using PuTranslations.Properties;
+using ZaltaVan.Model.CustomUI;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -140,7 +141,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             {
                 Id = id,
                 GetLabel = getLabel,
-                OnAction = nameof(OnButtonClicked),
+                OnAction = nameof(XmlCustomUi.OnButtonClicked),
                 ExecuteAction = () => ExecutePremium(select)
             });
         }
@@ -153,7 +154,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 GetLabel = getLabel,
                 GetVisible = () => IsSelectedChart(chartManager) && chartManager.HasCharts(),
                 GetImage = () => "refresh_39x41.png",
-                OnAction = nameof(OnButtonClicked),
+                OnAction = nameof(XmlCustomUi.OnButtonClicked),
                 ExecuteAction = () => ExecutePremium(refresh)
             });
         }
@@ -166,7 +167,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 GetLabel = getLabel,
                 GetVisible = () => IsSelectedChart(chartManager),
                 GetImage = () => image,
-                OnAction = nameof(OnButtonClicked),
+                OnAction = nameof(XmlCustomUi.OnButtonClicked),
                 ExecuteAction = () => ExecutePremium(() => _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(taskPane))
             });
         }

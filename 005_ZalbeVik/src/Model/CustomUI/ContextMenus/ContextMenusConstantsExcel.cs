@@ -21,6 +21,7 @@ using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Localization;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -383,6 +384,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         private ContextMenuButton TrendLabelChangeChartSeriesTrendLabelToValue => InitializeProperties(
             new ContextMenuButton("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_VALUE",
                 new TranslationsLocalizedString("DIFFERENCE_VALUE"),
+                imageName: null,
                 action: _actionProvider.GetAction("chart.series.trend.label.value"))
             { GetVisible = IsChartSeriesTrendLineLabel }
             );
@@ -390,6 +392,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         private ContextMenuButton TrendLabelChangeChartSeriesTrendLabelToPercent => InitializeProperties(
             new ContextMenuButton("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_PERCENT",
                 new TranslationsLocalizedString("DIFFERENCE_PERCENT"),
+                imageName: null,
                 action: _actionProvider.GetAction("chart.series.trend.label.percent"))
             { GetVisible = IsChartSeriesTrendLineLabel }
             );
@@ -397,6 +400,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         private ContextMenuButton TrendLabelChangeChartSeriesTrendLabelToCagr => InitializeProperties(
             new ContextMenuButton("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_CAGR",
                 new TranslationsLocalizedString("CAGR_UPPER"),
+                imageName: null,
                 action: _actionProvider.GetAction("chart.series.trend.label.cagr"))
             { GetVisible = IsChartSeriesTrendLineLabel }
             );
@@ -408,7 +412,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         private ContextMenuButton TrendLabelChangeChartSeriesTrendRange => InitializeProperties(
             new ContextMenuButton("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_RANGE",
                 new TranslationsLocalizedString("CHANGE_THE_VARIATION_ARROW_RANGE"),
-                image: "trend_arrow_32x32.png",
+                imageName: "trend_arrow_32x32.png",
                 action: _actionProvider.GetAction("chart.series.trend.range"))
             { GetVisible = IsChartSeriesTrendLineLabel }
             );
