@@ -46,5 +46,12 @@ namespace ZaltaVan.Model.Notifications
         {
 
         }
+
+        //image and external action (the form the add-ins' marketing hints take).
+        public HintNotification(string message, string image, NotificationAction action) :
+          this(message, image)
+        {
+            AddAction(action);
+        }
     }
 }

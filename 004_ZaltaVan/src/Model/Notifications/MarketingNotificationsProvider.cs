@@ -64,8 +64,14 @@ namespace ZaltaVan.Model.Notifications
 
         protected static NotificationImpl BlogNotificationFactory(string message, string blogPostPage)
         {
-            NotificationAction action = () => Process.Start(GetBlogPostUrl(blogPostPage));
+            return BlogNotificationFactory(message, () => Process.Start(GetBlogPostUrl(blogPostPage)));
+        }
 
+        /// <summary>
+        /// The form whose caller gives the click action itself (an article at an address of its own).
+        /// </summary>
+        protected static NotificationImpl BlogNotificationFactory(string message, NotificationAction action)
+        {
             // The license is checked when the notification is built, not when it is shown or
             // clicked.
             if (LicenseManager.Instance.IsValidLicense)

@@ -24,7 +24,7 @@ namespace ZalbeVik.Model.Helpers
             get
             {
                 if (_isInitialized) return _currentColor;
-                _currentColor = new PuColor(POWER_USER_BLUE);
+                _currentColor = new PuColor(ZALTAVAN_BLUE);
                 _isInitialized = true;
 
                 return _currentColor;
