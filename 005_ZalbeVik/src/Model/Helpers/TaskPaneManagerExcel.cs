@@ -34,6 +34,9 @@ using ZalbeVik.Views.Charts.Waterfall;
 using PuCommon.Model.Helpers;
 using CustomTaskPane = Microsoft.Office.Tools.CustomTaskPane;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Library.Maps;
+using ZalbeVik.Views.Library.Maps;
 
 namespace ZalbeVik.Model.Helpers
 {
@@ -42,6 +45,8 @@ namespace ZalbeVik.Model.Helpers
         private readonly IPuServiceProvider _serviceProviderExcel;
         private readonly IUserSettingsManagerExcel _userSettingsExcel;
         private readonly IMessenger _messenger;
+
+        private Dictionary<IWorkbookExcel, Dictionary<TaskPaneEnum, TaskPaneObjectExcel>> TaskPaneStorage { get; set; }
 
         #region Constructor
         public TaskPaneManagerExcel(IPuServiceProvider serviceProviderExcel, ICustomUiUpdater customUiUpdater) : base(customUiUpdater)

@@ -5,7 +5,7 @@ namespace ZalbeVik.Model.UserSettings
     /// <summary>
     /// Per-user Excel settings; the flags switch the cell pointer, auto-fit and calendar features.
     /// </summary>
-    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager, IServerManagerExcelSettings
+    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager, IServerManagerExcelSettings, ITabExplorerSettings, ITaskPaneLibrarySettings
     {
         bool IsPointerActive { get; set; }
 

@@ -30,6 +30,9 @@ namespace ZalbeVik.Views.TaskPane
         private readonly TaskPaneEnum _taskPaneEnum;
         private readonly IPuServiceProvider _serviceProvider;
         private readonly ICustomUiUpdater _customUiUpdater;
+        private Microsoft.Office.Tools.CustomTaskPane _hostTaskPane;
+
+        protected bool IsRegistered { get; set; }
 
         public TaskPaneTabExplorerView TaskPaneTabExplorer { get; set; }
         public TaskPaneLibraryView TaskPaneLibrary { get; set; }
@@ -118,6 +121,22 @@ namespace ZalbeVik.Views.TaskPane
             // handledEventsToo is true, so every click anywhere in the pane moves keyboard focus to
             // the host.
             WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
+        }
+
+        public void SetHostTaskPane(Microsoft.Office.Tools.CustomTaskPane taskPane)
+        {
+            _hostTaskPane = taskPane;
+        }
+
+        public void CleanUp()
+        {
+            // As in the Word pane: repeated calls return here until the flag is set again.
+            if (!IsRegistered)
+            {
+                return;
+            }
+
+            IsRegistered = false;
         }
 
         private void PreviewMouseDown_Event(object sender, RoutedEventArgs e)
