@@ -76,9 +76,9 @@ namespace DravaBex.Model
         // ribbon, task panes or Office events, so these stay unset.
         public override bool CanRibbonBeEnabled { get; }
         public override bool IsInitialized { get; }
-        public override RibbonConstants RibbonConstants { get; }
-        public override BackstageConstants BackstageConstants { get; }
-        public override ContextMenusConstants ContextMenusConstants { get; }
+        public override CustomUiControlsBuilder RibbonConstants { get; }
+        public override CustomUiControlsBuilder BackstageConstants { get; }
+        public override CustomUiControlsBuilder ContextMenusConstants { get; }
         public override CustomUiCreator CustomUiCreator { get; }
         public override UserSettingsManager UserSettingsManager { get; }
         public override string Version { get; }

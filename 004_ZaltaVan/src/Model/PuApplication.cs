@@ -50,9 +50,9 @@ namespace ZaltaVan.Model
         public virtual bool CanActivateRibbonTab => OfficeVersion > OfficeVersionType.Office2003;
 
         public abstract bool IsInitialized { get; }
-        public abstract RibbonConstants RibbonConstants { get; }
-        public abstract BackstageConstants BackstageConstants { get; }
-        public abstract ContextMenusConstants ContextMenusConstants { get; }
+        public abstract CustomUiControlsBuilder RibbonConstants { get; }
+        public abstract CustomUiControlsBuilder BackstageConstants { get; }
+        public abstract CustomUiControlsBuilder ContextMenusConstants { get; }
         public abstract CustomUiCreator CustomUiCreator { get; }
         public abstract ColorHelper ColorHelper { get; }
 

@@ -72,9 +72,9 @@ namespace ZalbeVik.Model
         public override bool IsInitialized => Application_Excel != null;
         // The ribbon, backstage and context-menu controls, the creator and the helpers are the ones
         // the add-in built and handed to the custom UI and the globals.
-        public override RibbonConstants RibbonConstants => (RibbonConstants)_customUiControls.RibbonConstants;
-        public override BackstageConstants BackstageConstants => (BackstageConstants)_customUiControls.BackstageConstants;
-        public override ContextMenusConstants ContextMenusConstants => (ContextMenusConstants)_customUiControls.ContextMenuConstants;
+        public override CustomUiControlsBuilder RibbonConstants => _customUiControls.RibbonConstants;
+        public override CustomUiControlsBuilder BackstageConstants => _customUiControls.BackstageConstants;
+        public override CustomUiControlsBuilder ContextMenusConstants => _customUiControls.ContextMenuConstants;
         public override CustomUiCreator CustomUiCreator => _customUiCreator;
         public override ColorHelper ColorHelper => OfficeGlobals.Instance.ColorHelper;
         public override FontHelper FontHelper => _officeFontHelper ?? (_officeFontHelper = new OfficeFontHelper());

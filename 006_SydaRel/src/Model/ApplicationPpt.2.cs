@@ -72,9 +72,9 @@ namespace SydaRel.Model.COM
         /// The ribbon, backstage and context-menu controls, the custom UI creator and the action
         /// manager are the ones the add-in built and handed over through Initialize.
         /// </summary>
-        public override RibbonConstants RibbonConstants => (RibbonConstants)_customUiControls.RibbonConstants;
-        public override BackstageConstants BackstageConstants => (BackstageConstants)_customUiControls.BackstageConstants;
-        public override ContextMenusConstants ContextMenusConstants => (ContextMenusConstants)_customUiControls.ContextMenuConstants;
+        public override CustomUiControlsBuilder RibbonConstants => _customUiControls.RibbonConstants;
+        public override CustomUiControlsBuilder BackstageConstants => _customUiControls.BackstageConstants;
+        public override CustomUiControlsBuilder ContextMenusConstants => _customUiControls.ContextMenuConstants;
         public override CustomUiCreator CustomUiCreator => _customUiCreator;
         public override ActionManager ActionManager =>
             _officeActionManager;

@@ -113,18 +113,18 @@ namespace CalreNix.Model
 
         #region Overridden constants
 
-        public override RibbonConstants RibbonConstants {
+        public override CustomUiControlsBuilder RibbonConstants {
             // Cached after the first read; a second read returns the same instance.
             get { return _myRibbonConstants ?? (_myRibbonConstants = new RibbonConstantsWord()); }
         }
 
-        public override BackstageConstants BackstageConstants {
+        public override CustomUiControlsBuilder BackstageConstants {
             // Captures the templates manager current at first read, so this must not be read
             // before Initialize.
             get { return _backstageConstants ?? (_backstageConstants = new BackstageConstantsWord(_fileTemplatesManager)); }
         }
 
-        public override ContextMenusConstants ContextMenusConstants {
+        public override CustomUiControlsBuilder ContextMenusConstants {
             // Captures the service provider current at first read, so this must not be read before
             // Initialize.
             get { return _myContextMenusConstants ?? (_myContextMenusConstants = new ContextMenusConstantsWord(_serviceProvider)); }
