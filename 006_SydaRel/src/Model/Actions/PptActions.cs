@@ -607,7 +607,7 @@ namespace SydaRel.Model.Actions
                     serviceProvider.GetService<IOfficeUndoService>(),
                     serviceProvider.GetService<IOfficeColorManager>());
                 serviceProvider.GetService<IExcelPptLinkHelper>()
-                    .InsertAndLink(pptShape, pptShape.GetSlide());
+                    .InsertAndLink(pptShape, new PptSlide(pptShape.GetSlide(), serviceProvider.GetService<IOfficeUndoService>()));
             }
             catch (Exception ex)
             {
@@ -719,6 +719,58 @@ namespace SydaRel.Model.Actions
                             break;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Collects each series' categories, lets the user pick a series, a label type and a
+        /// from/to category, then draws the arrow as a single undo entry.
+        /// </summary>
+        public static void AddChartSeriesTrendArrow(IPuServiceProvider serviceProvider)
+        {
+            if (!serviceProvider.GetService<ISelectionHelper>()
+                    .TryGetChart(out Microsoft.Office.Interop.PowerPoint.Chart chart))
+            {
+                LogHelper.Debug("Unable to add a trend arrow: the chart cannot be retrieved from the current selection.");
+                return;
+            }
+
+            var seriesCategoriesList = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZaltaVan.Model.Charts.ChartCategory>>();
+            int seriesCount = chart.SeriesCollection().Count;
+            for (var i = 1; i <= seriesCount; i++)
+            {
+                Series series = chart.SeriesCollection(i);
+                var categories = new System.Collections.Generic.List<ZaltaVan.Model.Charts.ChartCategory>();
+                var categoryIndex = 1;
+                // A percentage difference for a percent-formatted series, a value difference
+                // otherwise; category indexes are
+                // 1-based and follow the XValues order.
+                var labelType = ChartSeriesTrendAdorner.IsSeriesPercentFormatted(new PptSeries(series, UndoService.NoUndo))
+                    ? ChartSeriesTrendLabelType.DifferencePercentage
+                    : ChartSeriesTrendLabelType.DifferenceValue;
+                foreach (var xLabel in (Array)series.XValues)
+                {
+                    categories.Add(new ZaltaVan.Model.Charts.ChartCategory(xLabel.ToString(), categoryIndex, labelType));
+                    categoryIndex++;
+                }
+
+                seriesCategoriesList.Add(series.Name, categories);
+            }
+
+            var viewModel = new ZaltaVan.ViewModels.Charts.ChartTrendLineSeriesConfigurationViewModel(seriesCategoriesList, true);
+            DialogHelper.Instance.ShowAsOfficeDialog(new ZaltaVan.Views.Charts.ChartTrendLineSeriesConfigurationView(viewModel));
+            if (viewModel.IsCancelled)
+            {
+                return;
+            }
+
+            // The series colour is used only when the chart has more than one series.
+            var lineOptions = new ChartSeriesLineOptions { UseSeriesColor = seriesCategoriesList.Count > 1 };
+            using (serviceProvider.GetService<IOfficeUndoService>().GetUndoEntriesTransaction(Translations.ADD_TREND_ARROW))
+            using (ChartSeriesTrendAdorner adorner = serviceProvider.GetService<IChartSeriesTrendAdornerFactory>()
+                       .CreateFromSelectedSeries(chart.SeriesCollection(viewModel.SelectedSeriesName), lineOptions))
+            {
+                adorner.CreateTrendLine(viewModel.SelectedLabelType, viewModel.SelectedFromCategory.Index, viewModel.SelectedToCategory.Index);
             }
         }
 
