@@ -9,6 +9,7 @@ namespace ZaltaVan.Model.AddIn {
     {
         None = 0,
         AsposeSlides = 1,
-        AsposeCells = 2
+        AsposeCells = 2,
+        CustomUi = 4
     }
 }

@@ -5,6 +5,7 @@ namespace ZaltaVan.Model.AddIn {
     public enum ThirdPartyInitializationMode
     {
         Syncronous,
-        Asynchronous
+        Asynchronous,
+        UiBeforeRest
     }
 }

@@ -112,7 +112,7 @@ namespace SydaRel.Model.Services
             services.AddSingleton<IPptApplicationProvider>(app);
             services.AddSingleton<IPuOfficeApplication>(app);
             services.AddSingleton(customUiUpdater);
-            services.AddSingleton<INotificationManager, NotificationManager>();
+            services.AddSingleton<INotificationManager, ZaltaVan.Model.Helpers.PuNotificationManager>();
             services.AddSingleton<IVersionManager>(versionManager);
             // shortcuts stuff
             services.AddSingleton<IPuActionRegister, PuActionRegister>();
@@ -130,7 +130,7 @@ namespace SydaRel.Model.Services
             services.AddSingleton<ISendService, SendService>();
             services.AddSingleton<IPptComWrapperFactories, PptComWrapperFactories>();
             services.AddSingleton<IInstallationService, InstallationService>();
-            services.AddSingleton<IStartScreenService>(s => new StartScreenService(s.GetService<IUserSettingsManager>()!, s.GetService<IPuOfficeApplication>()!, () => ServerManager.Instance.GetFileTemplatesManager()));
+            services.AddSingleton<IStartScreenService>(s => new StartScreenService(s.GetService<IUserSettingsManager>()!, s.GetService<IPuOfficeApplication>()!, () => ZaltaVan.Model.Helpers.ServerManager.Instance.GetFileTemplatesManager()));
             services.AddSingleton<IDownloadFilesService, DownloadFilesService>();
             services.AddSingleton<ITombstonesInteropHelper, TombstonesInteropHelper>();
             services.AddSingleton<ITombstonesService, TombstonesService>();

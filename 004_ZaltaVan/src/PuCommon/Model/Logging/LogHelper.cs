@@ -119,5 +119,15 @@ namespace PuCommon.Model.Logging
         }
 
         public static void Error(string message, bool withoutDebugNotification) => Write(LogLevel.ERROR, message);
+
+        /// <summary>
+        /// A message template: each {Name} (or {Name:format}) placeholder takes the next value, in order.
+        /// </summary>
+        public static void Trace(string messageTemplate, params object[] propertyValues)
+        {
+            var index = 0;
+            Write(LogLevel.TRACE, System.Text.RegularExpressions.Regex.Replace(messageTemplate, @"\{[^{}]+\}",
+                match => index < propertyValues.Length ? Convert.ToString(propertyValues[index++], CultureInfo.InvariantCulture) : match.Value));
+        }
     }
 }
