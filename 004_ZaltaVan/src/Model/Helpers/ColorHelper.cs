@@ -136,9 +136,10 @@ namespace ZaltaVan.Model.Helpers
     
         /// <summary>
         /// Colour of the centre of the placeholder picture Office gives for an icon it lacks
-        /// (chosen here: the value stands nowhere).
+        /// (chosen here: the value stands nowhere). A property, not a field: a WPF-typed static field
+        /// keeps the whole class from loading where WPF is missing (Mono).
         /// </summary>
-        public static readonly System.Windows.Media.Color FallbackImageMsoColor = System.Windows.Media.Colors.Transparent;
+        public static System.Windows.Media.Color FallbackImageMsoColor => System.Windows.Media.Colors.Transparent;
 
         /// <summary>
         /// The colour of one pixel of a bitmap, read as 32-bit BGRA.
