@@ -11,6 +11,8 @@ using SydaRel.Model.Select;
 using SydaRel.Model.Spacing;
 using SydaRel.Model.Swap;
 using PuCommon.Model.Notifications;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;

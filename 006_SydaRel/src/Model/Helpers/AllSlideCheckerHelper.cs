@@ -1,5 +1,8 @@
 using SydaRel.Model.Clean;
 using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Notifications;
 using PuTranslations.Properties;
 using System;
 using System.Collections.Generic;
