@@ -14,5 +14,6 @@ namespace OfficeStandIn.PowerPoint
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual Microsoft.Office.Interop.PowerPoint.Slide this[object Index] { get => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+        public virtual void Select() { throw new NotSupportedException(); }
     }
 }

@@ -65,7 +65,7 @@ namespace SydaRel.Model.Clean.Cleaner.DocumentProperties
             var documentPropertiesValues = string.Format(Translations.REMOVE_DOCUMENT_PROPERTIES_COLONX,
                 Environment.NewLine);
 
-            foreach (var builtInProperty in _pptApplicationProvider.PptApplication.ActivePresentation
+            foreach (var builtInProperty in (System.Collections.IEnumerable)_pptApplicationProvider.PptApplication.ActivePresentation
                          .BuiltInDocumentProperties)
             {
                 // Reading some built-in property values can throw; such a property is skipped and

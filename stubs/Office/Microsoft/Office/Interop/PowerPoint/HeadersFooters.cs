@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         void Clear();
         HeaderFooter SlideNumber { get; }
+        HeaderFooter Footer { get; }
     }
 }

@@ -14,5 +14,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Slide Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Slide this[object Index] { get; }
+        void Select();
     }
 }

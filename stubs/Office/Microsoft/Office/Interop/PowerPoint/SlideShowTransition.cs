@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface SlideShowTransition
     {
         PpEntryEffect EntryEffect { get; set; }
+        MsoTriState Hidden { get; set; }
     }
 }

@@ -1,0 +1,47 @@
+using Microsoft.Office.Core;
+using Moq;
+using OfficeStandIn.PowerPoint;
+using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Clean;
+using SydaRel.Model.Clean.Cleaner;
+using SydaRel.Model.Clean.Cleaner.MultipleSpaces;
+using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
+using SydaRel.Model.COM;
+using Xunit;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Services;
+
+namespace SydaRel.Tests
+{
+    public class CleanerTests
+    {
+        /// <summary>
+        /// The cleaner's multiple-spaces check counts each run of two or more spaces on the slide
+        /// without touching the text; asked to fix all, it collapses every run to one space and
+        /// counts each change.
+        /// </summary>
+        [Fact]
+        public void The_cleaner_finds_multiple_spaces_and_fixes_them_all()
+        {
+            var slide = new PowerPointApplication().PresentationList.AddPresentation("Deck").SlideList.AddSlide(null);
+            var shape = slide.ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50);
+            shape.TextFrame.TextRange.Text = "Sales  grew   fast. Costs fell.";
+            var pptShape = new PptShape(shape, UndoService.NoUndo);
+            var manager = new MultipleSpacesManager(Mock.Of<IPptApplicationProvider>(), Mock.Of<IPresentationHelper>());
+            var services = Mock.Of<IPuServiceProvider>();
+
+            var find = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.MultipleSpaces };
+            manager.TryRemoveMultipleSpaces(find, new CleanElement(1, CleanElementType.MultipleSpaces), 1, pptShape);
+
+            Assert.Equal(2, find.MultipleSpaces.Count);
+            Assert.Equal("Sales  grew   fast. Costs fell.", shape.TextFrame.TextRange.Text);
+
+            var fix = new PuPresentationCleaner(services, CleanerActions.FixAll) { CurrentCleanElementType = CleanElementType.MultipleSpaces };
+            var changed = new CleanElement(1, CleanElementType.MultipleSpaces);
+            manager.TryRemoveMultipleSpaces(fix, changed, 1, pptShape);
+
+            Assert.Equal("Sales grew fast. Costs fell.", shape.TextFrame.TextRange.Text);
+            Assert.Equal(2, changed.ElementsChanged);
+        }
+    }
+}
