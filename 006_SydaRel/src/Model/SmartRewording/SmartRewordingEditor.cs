@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using PuTranslations.Properties;
 using PuCommon.Model.Notifications;
 using System.Collections.Generic;

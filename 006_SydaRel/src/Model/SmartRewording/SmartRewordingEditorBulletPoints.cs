@@ -1,3 +1,4 @@
+using System.Linq;
 using ZaltaVan.Model.FeatureUsages;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;

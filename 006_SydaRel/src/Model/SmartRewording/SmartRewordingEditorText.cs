@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Logging;

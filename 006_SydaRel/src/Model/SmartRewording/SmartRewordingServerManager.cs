@@ -1,3 +1,4 @@
+using System.Linq;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using System.Collections.Specialized;
