@@ -25,7 +25,6 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.ViewModels.Images;
     using PuCommon.Model;
     using ZaltaVan.Model;
-    using PuCommon.Model.Database;
     using PuCommon.Model.Helpers;
     using SydaRel.Model;
     using SydaRel.Model.Library;

@@ -15,7 +15,6 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.Model.Services;
     using ZaltaVan.ViewModels.Images;
     using ZaltaVan.Model;
-    using PuCommon.Model.Database;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;
     using SydaRel.Model.UserSettings;

@@ -17,7 +17,6 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.ViewModels.Images;
     using PuCommon.Model;
     using ZaltaVan.Model;
-    using PuCommon.Model.Database;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Notifications;
     using SydaRel.Model;

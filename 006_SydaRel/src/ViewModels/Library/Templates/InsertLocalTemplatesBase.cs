@@ -16,7 +16,6 @@ namespace SydaRel.ViewModels.Library.Templates
     using ZaltaVan.ViewModels.Images;
     using PuCommon.Model;
     using ZaltaVan.Model;
-    using PuCommon.Model.Database;
     using SydaRel.Model.UserSettings;
     using ZaltaVan.ViewModels.Common;
     using PuCommon.Model.Logging;

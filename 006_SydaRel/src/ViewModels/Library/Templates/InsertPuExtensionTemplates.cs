@@ -39,7 +39,7 @@ namespace SydaRel.ViewModels.Library.Templates
         public override List<PuImageBaseViewModel> AllImages { get; set; }
         protected override FilterableLibrarySettings FilterableLibrarySettings { get { return TemplatesSettings; } }
         public override string FeatureUsageInsertionKey { get { return "PPT.LIBRARY.TEMPLATES.EXTENSION.INSERT"; } }
-        public PuCommon.Model.Categories.PuCategory HorizontalCategory { get; set; }
+        public ZaltaVan.Model.PuCategory HorizontalCategory { get; set; }
         public ZaltaVan.Model.Library.IPuLibraryExtension LibraryExtension { get; set; }
         public SydaRel.Model.Library.Filters.TemplatesSettings TemplatesSettings { get; set; }
         public ZaltaVan.ViewModels.Library.Filters.LibraryFilterViewModel LibraryFilterViewModel { get; set; }
@@ -47,7 +47,7 @@ namespace SydaRel.ViewModels.Library.Templates
 
         #region METHODS
 
-        public InsertPuExtensionTemplates(PuCommon.Model.Categories.PuCategory horizontalCategory, IPuLibraryExtension libraryExtension, IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
+        public InsertPuExtensionTemplates(ZaltaVan.Model.PuCategory horizontalCategory, IPuLibraryExtension libraryExtension, IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
         {
             HorizontalCategory = horizontalCategory;
             LibraryExtension = libraryExtension;

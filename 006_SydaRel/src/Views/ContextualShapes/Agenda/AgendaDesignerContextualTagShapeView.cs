@@ -1,3 +1,4 @@
+using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.ViewModels.ContextualShapes.Agenda;

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Interfaces.Services;
 namespace SydaRel.Views.ContextualShapes.Agenda
 {
     using SydaRel.Model.Interfaces.Services;
