@@ -72,7 +72,7 @@ namespace ZaltaVan.Model.Excel
                {
                   // CopyPicture overwrites the clipboard, so its earlier content is saved here and
                   // put back in the finally below.
-                  oldClipboardContent = ClipboardHelper.StoreClipboardContent(ref clipboardType);
+                  oldClipboardContent = ClipboardHelper.StoreClipboardContent(out clipboardType);
                   object before = range.Activate();
                   range.CopyPicture(XlPictureAppearance.xlScreen, XlCopyPictureFormat.xlPicture);
                   // The chart is given the range's size so the pasted picture fills it.

@@ -34,15 +34,15 @@ namespace ZaltaVan.Model.Office
             try
             {
                 // An id of 0 or a process that has exited makes GetProcessById throw, which the
-                // catch turns into Core.
+                // catch turns into None.
                 string processName = Process.GetProcessById((int)GetClipboardOwnerProcessId())?.ProcessName;
                 switch (processName)
                 {
-                    case PPT_PROCESS_NAME: return OfficeApplication.Powerpoint;
+                    case PPT_PROCESS_NAME: return OfficeApplication.PowerPoint;
                     case WORD_PROCESS_NAME: return OfficeApplication.Word;
                     case EXCEL_PROCESS_NAME: return OfficeApplication.Excel;
-                    // Any owner that is not one of the three Office programs is reported as Core.
-                    default: return OfficeApplication.Core;
+                    // Any owner that is not one of the three Office programs is reported as None.
+                    default: return OfficeApplication.None;
                 }
             }
             catch (Exception e)
@@ -50,7 +50,7 @@ namespace ZaltaVan.Model.Office
                 LogHelper.Error(e);
             }
             
-            return OfficeApplication.Core;
+            return OfficeApplication.None;
         }
     }
 }
