@@ -827,7 +827,7 @@ namespace ZaltaVan.Model.OpenXml.Excel.Maps
             // The stylesheet is read from the resources; the table's HeaderRowFormatId and column
             // DataFormatIds refer to formats in it.
             var wbsp    = workbookPart.AddNewPart<WorkbookStylesPart>("styles.xml");
-            var stylesheet = new Stylesheet(Resources.MapWorkbookStyle);
+            var stylesheet = new Stylesheet(ZaltaVan.Properties.Resources.MapWorkbookStyle);
             wbsp.Stylesheet = stylesheet;
         }
 
