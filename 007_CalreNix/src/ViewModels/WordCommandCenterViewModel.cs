@@ -21,13 +21,17 @@ namespace CalreNix.ViewModels
             Microsoft.Office.Core.CommandBars commandBars,
             ICustomUiUpdater customUiUpdater,
             IPuServiceProvider serviceProvider)
-            : base(customUiControls,
+            : base(serviceProvider,
+                customUiControls,
                 commandBars,
                 customUiUpdater,
                 serviceProvider.GetService<IUserSettingsManagerWord>(),
-                serviceProvider.GetService<IShortcutSettingsRegister>(),
+                serviceProvider.GetService<ZaltaVan.Model.UserSettings.IShortcutSettingsRegister>(),
                 serviceProvider.GetService<IMessenger>(),
-                serviceProvider.GetService<IPuActionProvider>())
+                serviceProvider.GetService<IPuActionRegister>(),
+                ZaltaVan.Model.Office.OfficeGlobals.Instance.ActionManager,
+                serviceProvider.GetService<ZaltaVan.Model.UserSettings.IUserSettingsManagerPu>(),
+                serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>())
         {
             _serviceProvider = serviceProvider;
         }
@@ -41,8 +45,8 @@ namespace CalreNix.ViewModels
         protected override bool IsADuplicate(ControlBase controlBase)
         {
             return IsCommonDuplicate(controlBase) ||
-                   controlBase.Id == "btnDefaultCommandCenter" ||
-                   controlBase.Id == "btnWordShortcuts";
+                   ((ZaltaVan.Model.CustomUI.Interfaces.Support.ISupportId)controlBase).Id == "btnDefaultCommandCenter" ||
+                   ((ZaltaVan.Model.CustomUI.Interfaces.Support.ISupportId)controlBase).Id == "btnWordShortcuts";
         }
 
         protected override MsoAction CreateNonEditableMsoAction(string idMso, string keyboardShortcut)

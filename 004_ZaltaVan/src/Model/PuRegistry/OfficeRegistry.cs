@@ -81,6 +81,33 @@ namespace ZaltaVan.Model.PuRegistry
             }
         }
 
+        /// <summary>
+        /// Keeps the application's add-in from loading in the Office instances started from now on
+        /// (HKCU ...\Office\APP\Addins\ADDIN, LoadBehavior 2), e.g. a PowerPoint opened in the
+        /// background to copy a shape; ActivateZaltaVanAddin loads it at start-up again (3).
+        /// </summary>
+        public static void DeactivateZaltaVanAddin(OfficeApplication officeApplication)
+        {
+            SetAddInLoadBehavior(officeApplication, 2);
+        }
+
+        public static void ActivateZaltaVanAddin(OfficeApplication officeApplication)
+        {
+            SetAddInLoadBehavior(officeApplication, 3);
+        }
+
+        /// <summary>
+        /// The add-in of each application is registered under its assembly's name.
+        /// </summary>
+        private static void SetAddInLoadBehavior(OfficeApplication officeApplication, int loadBehavior)
+        {
+            var addInName = officeApplication == OfficeApplication.PowerPoint ? "SydaRel" : officeApplication == OfficeApplication.Excel ? "ZalbeVik" : "CalreNix";
+            using (var key = Registry.CurrentUser.CreateSubKey($@"Software\Microsoft\Office\{officeApplication}\Addins\{addInName}"))
+            {
+                key?.SetValue("LoadBehavior", loadBehavior, RegistryValueKind.DWord);
+            }
+        }
+
         private static string GetOfficeVersionNumber(OfficeVersionType officeVersion)
         {
             switch (officeVersion)

@@ -129,9 +129,9 @@ namespace CalreNix.Model.Actions
                 Microsoft.Office.Interop.Word.Series series = chart.SeriesCollection(i);
                 var categories = new List<ZaltaVan.Model.Charts.ChartCategory>();
                 var categoryIndex = 1;
-                // The label type is chosen per series. It is percents when the series is
-                // percent-formatted, and values otherwise.
-                var labelType = ZaltaVan.Model.Charts.ChartSeriesTrendAdorner.IsSeriesPercentFormatted(new WordSeries(series, UndoService.NoUndo)) ? ZaltaVan.Model.Charts.ChartSeriesTrendLabelType.Percents : ZaltaVan.Model.Charts.ChartSeriesTrendLabelType.Values;
+                // The label type is chosen per series, by the adorner's own rule: the difference in
+                // value when the series is percent-formatted, in percent otherwise.
+                var labelType = ZaltaVan.Model.Charts.ChartSeriesTrendAdorner.IsSeriesPercentFormatted(new WordSeries(series, UndoService.NoUndo)) ? ZaltaVan.Model.Library.Charts.Contextual.ChartSeriesTrendLabelType.DifferenceValue : ZaltaVan.Model.Library.Charts.Contextual.ChartSeriesTrendLabelType.DifferencePercentage;
                 // Category indexes are 1-based and follow XValues order. For example, labels Q1,
                 // Q2 and Q3 get indexes 1, 2 and 3, and these indexes are later passed to
                 // CreateTrendLine.
@@ -161,7 +161,7 @@ namespace CalreNix.Model.Actions
                 application.ScreenUpdating = false;
                 // The series colour is used only when the chart has more than one series, so that
                 // arrows on different series can be told apart.
-                var trendArrowStyleOptions = new ZaltaVan.Model.Charts.ChartSeriesLineOptions { UseSeriesColor = seriesCategoriesList.Count > 1 };
+                var trendArrowStyleOptions = new ZaltaVan.Model.ExcelCharts.ChartSeriesLineOptions { UseSeriesColor = seriesCategoriesList.Count > 1 };
                 // All changes are grouped into one undo entry named by ADD_TREND_ARROW.
                 using (serviceProvider.GetService<IOfficeUndoService>().GetUndoEntriesTransaction(Translations.ADD_TREND_ARROW))
                 {
@@ -194,7 +194,7 @@ namespace CalreNix.Model.Actions
 
             // Uses the same colour rule as adding, so a refreshed arrow keeps the style it was
             // created with.
-            var trendArrowStyleOptions = new ZaltaVan.Model.Charts.ChartSeriesLineOptions { UseSeriesColor = chart.SeriesCollection().Count > 1 };
+            var trendArrowStyleOptions = new ZaltaVan.Model.ExcelCharts.ChartSeriesLineOptions { UseSeriesColor = chart.SeriesCollection().Count > 1 };
 
             // The undo entry takes the ADD_TREND_ARROW label.
             using (serviceProvider.GetService<IOfficeUndoService>().GetUndoEntriesTransaction(Translations.ADD_TREND_ARROW))

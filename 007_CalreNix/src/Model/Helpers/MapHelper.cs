@@ -32,25 +32,46 @@ namespace CalreNix.Model.Helpers
         private List<PuMapArea> _currentStorageMap;
         private MapsGroup _currentMapsGroup;
 
-        public MapHelper(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater) : base(serviceProvider, customUiUpdater) { }
+        public MapHelper(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
+            : base(customUiUpdater, serviceProvider.GetService<ZaltaVan.Model.Office.IOfficeColorProvider>(), serviceProvider.GetService<IOfficeColorManager>(),
+                serviceProvider.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), serviceProvider.GetService<IVersionManager>(),
+                serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>(), serviceProvider.GetService<PuCommon.Model.Email.IEmailService>(),
+                serviceProvider.GetService<PuCommon.Model.Actions.IEmailActions>(), serviceProvider.GetService<ZaltaVan.Model.TaskPane.ITaskPaneManagerService>()) { }
 
         public List<RangeSettingsViewModel> GetRangesSettings(IOfficeShape mapsGroupShape, MapsGroup mapsGroup, EventHandler<RangeSettingsViewModel> onRangeSettingsViewModelChanged, bool isInDesignMode = false)
         {
             var mapAreas = GetAreaDictionary(mapsGroupShape);
 
-            return base.GetRangesSettings(mapsGroup, mapAreas, ConstantsWord.Instance.ColorHelper, onRangeSettingsViewModelChanged);
+            return base.GetRangesSettings(mapsGroup, mapAreas, onRangeSettingsViewModelChanged);
         }
 
         public RangeSettings CreateRangeSettings(IOfficeShape mapsGroupShape, MapsGroup mapsGroup, bool firstCreation, bool isInDesignMode)
         {
             var mapAreas = GetAreaDictionary(mapsGroupShape);
 
-            return base.CreateRangeSettings(mapsGroup, mapAreas, ConstantsWord.Instance.ColorHelper, firstCreation, isInDesignMode);
+            return base.CreateRangeSettings(mapsGroup, mapAreas, firstCreation, isInDesignMode);
         }
 
         protected override void UnselectShapes()
         {
             DocumentHelper.UnSelectShapes();
+        }
+
+        /// <summary>
+        /// The first selected shape; null when nothing is selected or the selection cannot be read.
+        /// </summary>
+        protected override IOfficeShape GetSelectedMapShape()
+        {
+            try
+            {
+                return DocumentHelper.GetSelectedShapes(ZaltaVan.Model.Services.UndoService.NoUndo).Count > 0
+                    ? DocumentHelper.GetSelectedShapes(ZaltaVan.Model.Services.UndoService.NoUndo)[0]
+                    : null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         protected override void UpdateLibraryMapsUpdateFeatureUsage()

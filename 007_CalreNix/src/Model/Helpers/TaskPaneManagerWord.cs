@@ -12,7 +12,7 @@ using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
-using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.Model.Messages;
 using ZaltaVan.Model.TaskPane;
 using ZaltaVan.Model.UserSettings;

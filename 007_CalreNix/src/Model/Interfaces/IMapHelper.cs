@@ -14,7 +14,7 @@ namespace CalreNix.Model.Interfaces
     /// Word-side map contract layered on the shared map helper; maps are built with PowerPoint
     /// shapes, hence the PowerPoint interop types.
     /// </summary>
-    public interface IMapHelper : ZaltaVan.Model.Maps.IPuMapHelper
+    public interface IMapHelper : IPuMapHelper
     {
         RangeSettings CreateRangeSettings(IOfficeShape officeShape, MapsGroup mapsGroup, bool firstCreation, bool isInDesignMode);
         /// <summary>

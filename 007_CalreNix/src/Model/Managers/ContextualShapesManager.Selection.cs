@@ -14,16 +14,14 @@ namespace CalreNix.Model.Managers
         {
             groupShape = null;
             var shapeRange = ConstantsWord.Instance.Application.ActiveWindow.Selection.ShapeRange;
-            if (shapeRange.Count != 1)
+            if (shapeRange.Count != 1 || shapeRange.Type != MsoShapeType.msoGroup)
             {
                 return false;
             }
-            var shape = shapeRange[1];
-            if (shape.Type != MsoShapeType.msoGroup)
+            foreach (Office.Shape shape in shapeRange)
             {
-                return false;
+                groupShape = shape;
             }
-            groupShape = shape;
             return true;
         }
     }

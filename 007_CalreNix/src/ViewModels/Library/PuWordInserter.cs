@@ -17,7 +17,6 @@ using CalreNix.Model.Helpers;
 using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.Library;
 using CalreNix.Model.Managers;
-using CalreNix.Views.Library;
 using PuCommon.Model;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
@@ -39,7 +38,14 @@ namespace CalreNix.ViewModels.Library
 	/// </summary>
 	class PuWordInserter : OfficeInserter, IWordInserter
 	{
-		public PuWordInserter(IPuServiceProvider serviceProvider) : base()
+		private const string PICTURE_INSERT_FROM_FILE = "PictureInsertFromFile";
+
+		private readonly IPuServiceProvider _serviceProvider;
+		private readonly IMessenger _messenger;
+
+		public PuWordInserter(IPuServiceProvider serviceProvider)
+			: base(serviceProvider.GetService<PuOfficeComWrapper.Office.IOfficeColorManager>(), serviceProvider.GetService<ZaltaVan.Model.UserSettings.IUserSettingsManagerPu>(),
+				serviceProvider.GetService<INotificationManager>(), serviceProvider.GetService<ZaltaVan.Model.Versions.Office.IOfficeVersionManager>())
 		{
 			_serviceProvider = serviceProvider;
 			_messenger = serviceProvider.GetService<IMessenger>();
@@ -51,7 +57,7 @@ namespace CalreNix.ViewModels.Library
 
 		public override bool IsPowerPoint => false;
 
-		public override LibraryType DefaultLibrary => LibraryType.WordTemplate;
+		public override LibraryType DefaultLibrary => LibraryType.WordTemplates;
 
 		public override bool CanInsertExcelTemplates => false;
 
@@ -117,12 +123,12 @@ namespace CalreNix.ViewModels.Library
 
 			// Returns the map settings and, through the out parameter, the new group of title,
 			// storage and map that is stored as the map shape.
-			var mapsGroup = CreateMapTitleShape(shape, puImage.Description, out var titleShape);
+			var mapsGroup = CreateMapTitleShape(shape, puImage.Description, _serviceProvider.GetService<IVersionManager>(), out var titleShape);
 
 			var mapService = _serviceProvider.GetService<IMapService>();
 			mapService.StoreNewMap(new WordShape(titleShape, _serviceProvider.GetService<IOfficeUndoService>()), mapsGroup, areas);
 			mapService.EditMapDesign();
-			ZaltaVan.Model.Notifications.NotificationManager.AddNotification(new LeftPositionNotification(
+			ZaltaVan.Model.Notifications.NotificationManager.AddNotification(new ZaltaVan.Model.Notifications.LeftPositionNotification(
 				string.Format(Translations.NOTIFICATION_TEXT_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, puImage.Description),
 				Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, ZaltaVan.Model.Enums.NotificationType.Information, 7));
 			// Runs after the map is stored, since the map was unpacked from an embedded
@@ -135,7 +141,7 @@ namespace CalreNix.ViewModels.Library
 		/// Builds a 50-point title bar above the map and groups it with the map and a storage
 		/// shape; e.g. a map at top 100 keeps its left and moves to top 150 under the title.
 		/// </summary>
-		private static MapsGroup CreateMapTitleShape(Microsoft.Office.Interop.Word.Shape mapShape, string mapDescription, out Microsoft.Office.Interop.Word.Shape mapGroupShape)
+		private static MapsGroup CreateMapTitleShape(Microsoft.Office.Interop.Word.Shape mapShape, string mapDescription, IVersionManager versionManager, out Microsoft.Office.Interop.Word.Shape mapGroupShape)
 		{
 			var itemLeft = mapShape.Left;
 			var itemTop = mapShape.Top;
@@ -169,7 +175,7 @@ namespace CalreNix.ViewModels.Library
 			// the Group call below takes all three.
 			mapShape.Select(ref select);
 
-			var us = new MapsGroup(PuMapHelper.GetRangeName(), PuCommon.Model.Helpers.VersionManager.CurrentVersion);
+			var us = new MapsGroup(versionManager, PuMapHelper.GetRangeName(), PuCommon.Model.Helpers.VersionManager.CurrentVersion);
 			us.GradientColor = "#D9D9D9";
 			us.IsGradientColor = true;
 			// Groups whatever is selected, so the select calls above must stay in this order.
@@ -269,20 +275,20 @@ namespace CalreNix.ViewModels.Library
 
 			// PowerPoint is obtained or started with add-ins kept off only while the application
 			// is fetched.
-			using (new OfficeWithNoAddInManager(OfficeApplication.PowerPoint))
+			using (new ZaltaVan.Model.Office.OfficeWithNoAddInManager(OfficeApplication.PowerPoint))
 			{
 				pptApp = OfficeApplicationHandlerFactory.GetOrCreateApplicationPpt();
 			}
 
 			// Unpacks the embedded presentation to a file so PowerPoint can open it by path.
-			var newpptname = EmbeddedResourceHelper.UnStreamFile(assembly, pptname);
+			var newpptname = EmbeddedResourceHelper.UnStreamAsFile(assembly, pptname, "");
 
 			// Opens the unpacked file; the flag values are passed through as they stand.
 			presentation = pptApp.OpenPresentation(newpptname, true, false, false);
 			var shape = GetShape(presentation, puImage.FileNameWithoutExtension);
 			if (shape == null)
 			{
-				NotificationManager.AddNotification(new Notification(
+				NotificationManager.AddNotification(new ZaltaVan.Model.Notifications.Notification(
 					Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
 					Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION, ZaltaVan.Model.Enums.NotificationType.Error, 7));
 				// Returns null after notifying the user; callers must handle a null shape.
@@ -299,6 +305,21 @@ namespace CalreNix.ViewModels.Library
 				FeatureUsageHelper.Update("WORD.LIBRARY.ICONS.EXTENSION.INSERT");
 			}
 			return inserted;
+		}
+
+		/// <summary>
+		/// The shape of that name on the presentation's slides; null when none has it.
+		/// </summary>
+		private static Microsoft.Office.Interop.PowerPoint.Shape GetShape(IPresentationPpt presentation, string shapeName)
+		{
+			foreach (Microsoft.Office.Interop.PowerPoint.Slide slide in presentation.Slides)
+			{
+				foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in slide.Shapes)
+				{
+					if (shape.Name == shapeName) return shape;
+				}
+			}
+			return null;
 		}
 
 		#region Paste
@@ -420,7 +441,7 @@ namespace CalreNix.ViewModels.Library
 			}
 			catch (Exception ex)
 			{
-				NotificationManager.AddErrorNotification(ex);
+				ZaltaVan.Model.Notifications.NotificationManager.AddErrorNotification(ex);
 				return false;
 			}
 		}
@@ -450,7 +471,7 @@ namespace CalreNix.ViewModels.Library
 			}
 			catch (Exception ex)
 			{
-				NotificationManager.AddErrorNotification(ex);
+				ZaltaVan.Model.Notifications.NotificationManager.AddErrorNotification(ex);
 				return false;
 			}
 		}

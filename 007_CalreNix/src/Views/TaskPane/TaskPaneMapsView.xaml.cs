@@ -1,5 +1,5 @@
 using System.Windows.Controls;
-using ZaltaVan.Model.Maps;
+using ZaltaVan.Model.Library.Maps;
 using ZaltaVan.ViewModels.Library.Maps;
 using ZaltaVan.ViewModels.TaskPane;
 using ZaltaVan.Views.TaskPane;

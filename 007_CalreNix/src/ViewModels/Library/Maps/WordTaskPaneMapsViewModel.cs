@@ -29,7 +29,8 @@ namespace CalreNix.ViewModels.Library.Maps
         /// Initializes a new instance of WordTaskPaneMapsViewModel class.
         /// </summary>
         public WordTaskPaneMapsViewModel(IPuServiceProvider serviceProvider)
-            : base(false, true, false)
+            : base(false, true, false, true,
+                serviceProvider.GetService<ZaltaVan.Model.Office.IOfficeColorProvider>(), serviceProvider.GetService<PuCommon.Model.Notifications.INotificationManager>())
         {
             _mapService = serviceProvider.GetService<IMapService>();
             _undoService = serviceProvider.GetService<IOfficeUndoService>();
