@@ -40,7 +40,8 @@ namespace ZaltaVan.Model.OfficeTheme
             // needed to form the key path under that hive.
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
 
-            if (identity.User == null)
+            // Where there is no Windows (Mono on Linux) there is no user SID nor WMI: no watcher.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || identity.User == null)
             {
                 LogHelper.Information(nameof(OfficeThemeWatcher) + ": StartThemeWatcher");
                 return;
