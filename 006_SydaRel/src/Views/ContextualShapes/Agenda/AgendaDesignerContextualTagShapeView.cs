@@ -8,6 +8,7 @@ using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
+using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ZaltaVan.Model.Interfaces.Services;
 
 
