@@ -30,5 +30,10 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// Takes the selected shapes, unlike the other creators, which need no argument.
         /// </summary>
         OrganizeContextualMultipleShapeViewModel CreateOrganize(ShapeRange shapeRange);
+        ArrowsContextualTagShapeViewModel CreateArrows();
+        ManageExcelPptLinkViewModel CreateManageExcelPptLink();
+        PyramidContextualTagShapeViewModel CreatePyramid();
+        RelationshipContextualTagShapeViewModel CreateRelationship();
+        ValueChainContextualTagShapeViewModel CreateValueChain();
     }
 }

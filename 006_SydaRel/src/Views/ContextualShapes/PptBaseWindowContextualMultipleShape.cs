@@ -18,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 		protected void DoInitialize(ShapeRange shapeRange, IScreenService screenService)
 		{
 			PuPoint position = GetTopLeftShape(shapeRange, screenService);
-			InitializePpt(position);
+			Initialize(position);
 		}
 
 		/// <summary>

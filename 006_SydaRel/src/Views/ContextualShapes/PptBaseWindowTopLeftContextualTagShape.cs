@@ -15,7 +15,7 @@ namespace SydaRel.Views.ContextualShapes
 		{
 			// The window opens at the shape's top-left corner on screen.
 			var position = shape.GetTopLeftAbsolutePosition(screenService);
-			InitializePpt(position);
+			Initialize(position);
 			// Needs PptViewModel set beforehand, so subclasses must assign it before calling this.
 			PptViewModel.PerformMigrationIfNeeded(shape);
 		}

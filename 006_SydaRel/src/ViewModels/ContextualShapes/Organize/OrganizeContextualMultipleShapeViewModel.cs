@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using System.Windows.Input;
 using ZaltaVan.Model.FeatureUsages;
 using SydaRel.Model.Helpers;

@@ -23,7 +23,7 @@ namespace SydaRel.Views.ContextualShapes.Charts
 			// Positioned directly instead of through a tag-shape base, so no migration step runs
 			// for this view.
 			var position = shape.GetTopLeftAbsolutePosition(screenService);
-			InitializePpt(position);
+			Initialize(position);
 			// The content is built in code and the window sizes itself to it.
 			Content = new GanttDatesSelectionControl(_viewModel);
 			SizeToContent = SizeToContent.WidthAndHeight;

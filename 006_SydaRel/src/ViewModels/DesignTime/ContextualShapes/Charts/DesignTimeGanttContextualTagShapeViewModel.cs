@@ -1,15 +1,16 @@
 using System;
 using System.Windows.Interop;
-using ZaltaVan.Model.Interfaces.Services;
-using SydaRel.Model.Charts;
+using ZaltaVan.Model.Office;
+using SydaRel.Model.Library.Charts.Contextual;
+using ZaltaVan.Model.Library.Charts.Contextual;
 using SydaRel.ViewModels.ContextualShapes.Charts;
 
 namespace SydaRel.ViewModels.DesignTime.ContextualShapes.Charts
 {
     class DesignTimeGanttContextualTagShapeViewModel : GanttContextualViewModel
     {
-        public DesignTimeGanttContextualTagShapeViewModel(IPuServiceProvider serviceProvider)
-            : base(serviceProvider, new DesignGanttChart())
+        public DesignTimeGanttContextualTagShapeViewModel(IOfficeColorProvider colorProvider)
+            : base(colorProvider, new DesignGanttChart())
         {
 
         }
