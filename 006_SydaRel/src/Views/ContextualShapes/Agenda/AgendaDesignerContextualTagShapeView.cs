@@ -9,7 +9,6 @@ using PuTranslations.Properties;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using ZaltaVan.Model.Interfaces.Services;
 
 
