@@ -8,7 +8,7 @@ namespace ZaltaVan.Model.PuRegistry
     /// Office's own settings in the user's registry: where an Office version keeps its common
     /// settings, and the UI theme chosen there.
     /// </summary>
-    public static partial class OfficeRegistry
+    public static class OfficeRegistry
     {
         private const string UI_THEME = "UI Theme";
 
