@@ -1,10 +1,20 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
+using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuTranslations.Properties;
+using Microsoft.Office.Core;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Resources;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.Model.Versions.Office;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
@@ -115,6 +125,82 @@ namespace ZaltaVan.ViewModels.Library
         public abstract bool InsertLocalConfiguredIcon(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, float insertFactor);
         public abstract bool InsertLogoDevLogo(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, float insertFactor);
         public abstract bool InsertLocalPicture(PuLibraryItemResource puLibraryItemResource, float insertFactor);
+
+        /// <summary>
+        /// Inserts a design icon of an extension in a host other than PowerPoint: the icon's category
+        /// file (one .pptx per default vertical category, spaces in its name made underscores) is
+        /// opened in PowerPoint, the shape named as the icon is sized as PowerPoint sizes it, copied,
+        /// and pasted in the host's own way: recolorable icons in the destination's theme, the others
+        /// with their source formatting. The category file is closed, and PowerPoint quit when it has
+        /// nothing else open. False when the icon is missing or a step fails.
+        /// </summary>
+        protected bool InsertPuDesignIconImpl(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
+        {
+            string embeddedFilePath = puImage.ExtensionNamespace + "." + puImage.ContentFolderAddIn + puImage.DefaultVerticalCategory.Name.Replace(" ", "_") + ".pptx";
+            IApplicationPpt pptApp = null;
+            IPresentationPpt presentation = null;
+            try
+            {
+                using (new OfficeWithNoAddInManager(OfficeApplication.PowerPoint))
+                {
+                    pptApp = OfficeApplicationHandlerFactory.GetOrCreateApplicationPpt();
+                }
+                string fileLocation = EmbeddedResourceHelper.UnStreamAsFile(libraryExtension.GetAssembly(), embeddedFilePath, "");
+                presentation = pptApp.OpenPresentation(fileLocation, true, false, false);
+                Microsoft.Office.Interop.PowerPoint.Shape shapeIcon = GetDesignIconShape(presentation, puImage.FileNameWithoutExtension);
+                if (shapeIcon == null)
+                {
+                    LogHelper.Warning("The shape icon " + puImage.Description + " was not found.");
+                    NotificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, puImage.FileNameWithoutExtension), Translations.NOTIFICATION_TITLE_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, NotificationType.Warning));
+                    return false;
+                }
+                shapeIcon.LockAspectRatio = MsoTriState.msoTrue;
+                if (libraryExtension.CanResizeIcon)
+                {
+                    PuSize iconSize = new PuSize(60, 60);
+                    iconSize.SetPreviewSize(shapeIcon.Width, shapeIcon.Height);
+                    shapeIcon.Width = iconSize.Width * libraryExtension.InsertFactor;
+                    shapeIcon.Height = iconSize.Height * libraryExtension.InsertFactor;
+                }
+                shapeIcon.Copy();
+                ComHelpers.ReleaseComObject(shapeIcon);
+                if (libraryExtension.CanRecolorIcons)
+                {
+                    InsertAsDestinationTheme();
+                }
+                else
+                {
+                    InsertWithSourceFormatting();
+                }
+                LogHelper.Information("Inserting shape icon " + puImage.FileNameWithoutExtension);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex);
+                return false;
+            }
+            finally
+            {
+                presentation?.Close();
+                if (pptApp != null && pptApp.PresentationsCount == 0)
+                {
+                    pptApp.Quit();
+                }
+            }
+        }
+
+        private static Microsoft.Office.Interop.PowerPoint.Shape GetDesignIconShape(IPresentationPpt presentation, string shapeName)
+        {
+            foreach (Microsoft.Office.Interop.PowerPoint.Slide slide in presentation.Slides)
+            {
+                foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in slide.Shapes)
+                {
+                    if (shape.Name == shapeName) return shape;
+                }
+            }
+            return null;
+        }
 
         public abstract List<PexelsPhotoFormatCategory> GetSpecificPexelsPicturesFormat();
         public abstract List<UnsplashPhotoFormatCategory> GetSpecificUnsplashPicturesFormat();
