@@ -70,11 +70,11 @@ namespace CalreNix.Model
 
 		// The ribbon, backstage and context-menu controls and the helpers are the ones the add-in built
 		// and handed to the custom UI and the globals.
-		public override RibbonConstants RibbonConstants => (RibbonConstants)_customUiControls.RibbonConstants;
+		public override CustomUiControlsBuilder RibbonConstants => _customUiControls.RibbonConstants;
 
-		public override BackstageConstants BackstageConstants => (BackstageConstants)_customUiControls.BackstageConstants;
+		public override CustomUiControlsBuilder BackstageConstants => _customUiControls.BackstageConstants;
 
-		public override ContextMenusConstants ContextMenusConstants => (ContextMenusConstants)_customUiControls.ContextMenuConstants;
+		public override CustomUiControlsBuilder ContextMenusConstants => _customUiControls.ContextMenuConstants;
 
 		public override CustomUiCreator CustomUiCreator => _customUiCreator;
 

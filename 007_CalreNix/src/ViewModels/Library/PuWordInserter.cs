@@ -11,6 +11,7 @@ using ZaltaVan.Model.Maps;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library;
 using ZaltaVan.Views.Library;
+using CalreNix.Views.Library;
 using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using CalreNix.Model.Helpers;
