@@ -27,7 +27,17 @@ namespace OfficeHost
         /// <summary>Reads the add-in's ribbon XML (GetCustomUI).</summary>
         public static RibbonDriver Read(IRibbonExtensibility ribbon, string ribbonId)
         {
-            var text = ribbon.GetCustomUI(ribbonId);
+            string text;
+            try
+            {
+                text = ribbon.GetCustomUI(ribbonId);
+            }
+            catch (Exception e)
+            {
+                // Office reports an add-in's custom UI error and goes on without its ribbon.
+                Console.Error.WriteLine($"The add-in's GetCustomUI failed: {e.GetType().Name}: {e.Message}");
+                return null;
+            }
             if (string.IsNullOrEmpty(text))
             {
                 Console.Error.WriteLine("The add-in's ribbon XML is empty.");
