@@ -47,6 +47,7 @@ namespace ZaltaVan.Model.COM
             PuContract.RequiresNotNull(PuContract.CheckParam(application, nameof(application)));
             _applicationWrapper = new ComWrapper<Application>(application);
             UndoService = new PptUndoService(this);
+            OfficeColorManager = new PptColorManager(this);
             SubscribeEvents();
         }
 
@@ -68,6 +69,8 @@ namespace ZaltaVan.Model.COM
         #region IApplicationPpt
 
         public IOfficeUndoService UndoService { get; }
+
+        public PuOfficeComWrapper.Office.IOfficeColorManager OfficeColorManager { get; }
         public string Version => _applicationWrapper.ComObject.Version;
         public string Build => _applicationWrapper.ComObject.Build;
         public float Width => _applicationWrapper.ComObject.Width;

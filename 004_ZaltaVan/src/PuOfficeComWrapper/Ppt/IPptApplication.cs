@@ -13,5 +13,7 @@ namespace PuOfficeComWrapper.Ppt
         new IPptPresentation ActivePresentation { get; }
 
         Sequence MainSequence { get; }
+
+        PuOfficeComWrapper.Office.IOfficeColorManager OfficeColorManager { get; }
     }
 }

@@ -21,5 +21,7 @@ namespace PuOfficeComWrapper.Ppt
         /// True when the presentation recommends read-only opening and was opened read-only.
         /// </summary>
         bool IsReadOnlyRecommendedRespected { get; }
+
+        PptDesigns Designs2 { get; }
     }
 }

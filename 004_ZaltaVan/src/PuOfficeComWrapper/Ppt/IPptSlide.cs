@@ -56,5 +56,14 @@ namespace PuOfficeComWrapper.Ppt
         void Select();
 
         void Delete();
+
+        /// <summary>
+        /// The slide's layout; setting it saves an undo state first.
+        /// </summary>
+        IPptCustomLayout CustomLayout { get; set; }
+
+        PptComments Comment { get; }
+
+        Application Application { get; }
     }
 }

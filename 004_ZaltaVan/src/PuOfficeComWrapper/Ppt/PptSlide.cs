@@ -117,6 +117,20 @@ namespace PuOfficeComWrapper.Ppt
             _slide.Delete();
         }
 
+        public IPptCustomLayout CustomLayout
+        {
+            get => new PptCustomLayout(_slide.CustomLayout, _undoService, _colorManager);
+            set
+            {
+                _undoService.SaveState();
+                _slide.CustomLayout = ((PptCustomLayout)value).InteropCustomLayout;
+            }
+        }
+
+        public PptComments Comment => new PptComments(_slide.Comments);
+
+        public Application Application => _slide.Application;
+
         private Shape GetNotesBody()
         {
             Placeholders placeholders = _slide.NotesPage.Shapes.Placeholders;

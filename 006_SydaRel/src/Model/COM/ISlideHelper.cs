@@ -13,6 +13,7 @@ using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using ZaltaVan.Model.Interfaces.Services;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.COM
 {
@@ -25,6 +26,24 @@ namespace SydaRel.Model.COM
         float SlideWidth { get; }
 
         float SlideHeight { get; }
+
+        PptShape AddShape(IPptSlide slide, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height);
+
+        PptShape AddDefaultShape(IPptSlide slide, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height);
+
+        PptShape AddShape(IPptCustomLayout customLayout, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height);
+
+        PptShape AddLine(IPptSlide slide, float beginX, float beginY, float endX, float endY);
+
+        IOfficeShape CreateOfficeShape(PptSlide slide, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height);
+
+        bool IsFullyOffSlide(PptShape shape);
+
+        bool IsPartiallyOffSlide(PptShape pptShape);
+
+        void DisplaySlideNotes(IPptSlide slide);
+
+        void SelectAndDisplayShape(PptShape pptShape);
 
         Shape AddTextBox(Slide slide,
                          MsoTextOrientation msoTextOrientation,

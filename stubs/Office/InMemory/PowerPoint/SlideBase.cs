@@ -32,5 +32,7 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.TimeLine TimeLine { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.PpSlideLayout Layout { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Master Master { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Comments Comments { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Application Application { get => throw new NotSupportedException(); }
     }
 }

@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface Designs : Collection
     {
         Design this[int index] { get; }
+        int Count { get; }
     }
 }

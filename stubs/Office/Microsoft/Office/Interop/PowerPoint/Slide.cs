@@ -33,5 +33,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         TimeLine TimeLine { get; }
         PpSlideLayout Layout { get; set; }
         Master Master { get; }
+        Comments Comments { get; }
+        Application Application { get; }
     }
 }
