@@ -96,12 +96,14 @@ namespace ZalbeVik.Model
             OfficeGlobals.Instance.PuOfficeApplication = puApplication;
             OfficeGlobals.Instance.LanguageManager = new OfficeLanguageManagerExcel(CustomUi.CustomUiUpdater, _applicationUserSettings, _serviceProvider.GetService<IMessenger>());
             OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperExcel();
-            LicenseManager.Instance.Initialize(_applicationUserSettings);
+            var versionManager = _serviceProvider.GetService<IVersionManager>();
+            var emailService = _serviceProvider.GetService<PuCommon.Model.Email.IEmailService>();
+            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, _serviceProvider.GetService<INotificationManager>(), emailService);
 
-            var powerUserTempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            var powerUserTempFolderPath = ZaltaVanFoldersProviders.GetTempFolderPath();
             // The log paths depend on the temp folder from the line above, so the paths must be
             // set before anything writes to the log.
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Excel.txt"),
+            ApplicationPaths.Initialize(ZaltaVanFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Excel.txt"),
                 Path.Combine(powerUserTempFolderPath, "Log_Excel_previous_session.txt"));
 
             // Uses ApplicationPaths.DocumentsFolderPath, so it has to come after
@@ -118,7 +120,9 @@ namespace ZalbeVik.Model
             var ribbonTabActivatable = new RibbonTabActivatable(LicenseManager.Instance, puApplication);
             // CustomUi gets its controls, creator and tab activation rule only after the action
             // manager is published to OfficeGlobals.
-            CustomUi.Initialize(_customUiControls, customUiCreatorExcel, ribbonTabActivatable);
+            CustomUi.Initialize(_customUiControls, customUiCreatorExcel, ribbonTabActivatable, _officeActionManager, UserSettingsManagerPu.Instance,
+                _serviceProvider.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), _serviceProvider.GetService<ZaltaVan.Model.Download.IDownloadFilesService>(), versionManager,
+                _serviceProvider.GetService<INotificationManager>(), emailService, _serviceProvider.GetService<IScopedMessengerProvider>());
             puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreatorExcel);
 
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);

@@ -1,5 +1,5 @@
 // Stand-in for Aspose.Cells.Workbook, WorksheetCollection, Worksheet, Cells, Range and PageSetup
-// (Aspose.Cells library): the members the suite's range-to-image export calls. Reading a workbook
+// (Aspose.Cells library): the members the suite's range-to-image export calls, and those the Excel extension chart inserter calls. Reading a workbook
 // file is the library's own work, which this stand-in does not do: opening one throws.
 using System;
 using System.IO;
@@ -15,6 +15,13 @@ namespace Aspose.Cells
 
         public WorksheetCollection Worksheets { get; } = new WorksheetCollection();
 
+        public Workbook(string fileName)
+        {
+            throw new NotSupportedException("Reading a workbook needs the Aspose.Cells library, which is not available here.");
+        }
+
+        public void Save(string fileName) => throw new NotSupportedException();
+
         public Workbook(string fileName, LoadOptions loadOptions)
         {
             throw new NotSupportedException("Reading a workbook needs the Aspose.Cells library, which is not available here.");
@@ -24,6 +31,8 @@ namespace Aspose.Cells
     public class WorksheetCollection
     {
         public Worksheet this[string name] => throw new NotSupportedException();
+
+        public Worksheet this[int index] => throw new NotSupportedException();
 
         public NameCollection Names { get; } = new NameCollection();
 
@@ -38,6 +47,8 @@ namespace Aspose.Cells
         public string Name { get; set; }
 
         public Pivot.PivotTableCollection PivotTables { get; } = new Pivot.PivotTableCollection();
+
+        public Charts.ChartCollection Charts { get; } = new Charts.ChartCollection();
     }
 
     public class Cells

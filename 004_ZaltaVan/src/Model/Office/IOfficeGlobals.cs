@@ -46,5 +46,7 @@ namespace ZaltaVan.Model.Office
 
         /// <summary>The server's address, as the connection notices name it.</summary>
         string ServerInternetAddress { get; }
+
+        string MY_EXCEL_TEMPLATES_FOLDER { get; }
     }
 }

@@ -440,5 +440,16 @@ namespace ZaltaVan.Model.Office
 
         /// <summary>The server's base address (the setting every server address resolves against); null without it.</summary>
         public string ServerInternetAddress => Helpers.ServerManager.ServerBaseAddress;
+
+        /// <summary>The user's own Excel templates, beside the Word ones in the personal documents; created when missing.</summary>
+        public string MY_EXCEL_TEMPLATES_FOLDER
+        {
+            get
+            {
+                var myExcelTemplatesFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.PersonalDocumentsFolderPath, "My Excel templates");
+                Helpers.DirectoryHelper.CreateDirectory(myExcelTemplatesFolder);
+                return myExcelTemplatesFolder;
+            }
+        }
     }
 }

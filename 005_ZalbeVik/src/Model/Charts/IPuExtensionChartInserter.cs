@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PowerUser;
 using ZaltaVan.Model.Enums;
 using PuCommon.Model.Enums;
 

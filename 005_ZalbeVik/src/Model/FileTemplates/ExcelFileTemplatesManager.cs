@@ -17,6 +17,7 @@ using ZaltaVan.Model.Office;
 using ZaltaVan.Model.OpenXml.Packages;
 using ZaltaVan.Model.PuRegistry;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Versions.Office;
 
 using PuCommon.Model.Contracts;
 using ZaltaVan.Model.FeatureUsages;
@@ -118,7 +119,7 @@ namespace ZalbeVik.Model.FileTemplates
         {
             try
             {
-                OfficeRegistry.DisableBootToOfficeStart(OfficeVersionManager.Instance.GetStrictOfficeVersionType(_applicationExcel.Version));
+                OfficeRegistry.DisableBootToOfficeStart(OfficeApplication.Excel, OfficeVersionManager.Instance.GetStrictOfficeVersionType(_applicationExcel.Version));
             }
             catch (Exception e)
             {
@@ -166,7 +167,7 @@ namespace ZalbeVik.Model.FileTemplates
                     if (fromServer)
                     {
                         _fileTemplatesSettings.LastDefaultFileTemplatePathFromServer = themePath;
-                        _fileTemplatesSettings.LastDefaultFileTemplateDateFromServer = DateTimeHelper.ToLongDate(modificationDate);
+                        _fileTemplatesSettings.LastDefaultFileTemplateDateFromServer = modificationDate;
                     }
                     isOk = true;
 

@@ -58,6 +58,13 @@ namespace ZalbeVik.Model.Services
             serviceCollection.AddSingleton<IUserSettingsManager>(userSettingsManagerExcel);
             serviceCollection.AddSingleton<IUserSettingsManagerPu>(UserSettingsManagerPu.Instance);
             serviceCollection.AddSingleton<IShortcutSettingsRegister>(new ShortcutSettingsRegister("excel.", OfficeGlobals.Instance.ShortcutSettingsFile));
+            // What the licence and the custom UI are initialized with.
+            serviceCollection.AddSingleton<IVersionManager, ZaltaVan.Model.Versions.PU.VersionManager>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.Versions.Office.IOfficeVersionManager, ZaltaVan.Model.Versions.Office.OfficeVersionManager>();
+            serviceCollection.AddSingleton<PuCommon.Model.Versions.Office.PU.IInstallationService, ZaltaVan.Model.Installer.InstallationService>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.Download.IDownloadFilesService, ZaltaVan.Model.DownloadFiles.DownloadFilesService>();
+            serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
+            serviceCollection.AddSingleton<PuCommon.Model.Email.IEmailService, PuCommon.Model.Email.EmailService>();
             // One contextual window manager is shared by the per-workbook chart and ranges
             // managers.
             var contextualWindowManager = new ContextualWindowManager();

@@ -1,4 +1,5 @@
 using ZaltaVan.ViewModels.Library;
+using ZaltaVan.Model.Images;
 using System;
 using ZalbeVik.Model.Interfaces.Services;
 using ZaltaVan.Model.Excel;
@@ -102,7 +103,7 @@ namespace ZalbeVik.ViewModels.Library
         /// Unpacks the embedded map workbook named from the extension namespace, content folder and
         /// file name, copies its first sheet after the current sheet, and returns the copy.
         /// </summary>
-        private Worksheet InsertExcelMapShape(PuImage puImage, Assembly assembly, Worksheet currentWorksheet, IWorkbookExcel currentWorkbook)
+        private Worksheet InsertExcelMapShape(PuLibraryItemResource puImage, Assembly assembly, Worksheet currentWorksheet, IWorkbookExcel currentWorkbook)
         {
             IApplicationExcel application;
             string excelMapFileName = puImage.ExtensionNamespace + "." + puImage.ContentFolderAddIn + puImage.FileNameWithoutExtension + ".xlsx";
@@ -146,7 +147,7 @@ namespace ZalbeVik.ViewModels.Library
             PuWorkbookManager.SetSheetName(ConstantsExcel.Instance.Application, worksheet, mapNameTranslated);
         }
 
-        public override bool InsertMap(PuImage puImage, Assembly assembly)
+        public override bool InsertMap(PuLibraryItemResource puImage, Assembly assembly)
         {
             try
             {
@@ -200,7 +201,7 @@ namespace ZalbeVik.ViewModels.Library
         /// Screen updating is frozen for the whole insertion, including the sheet renaming, so the
         /// user never sees intermediate sheets.
         /// </summary>
-        public override bool InsertChart(PuImage puImage, Assembly assembly)
+        public override bool InsertChart(PuLibraryItemResource puImage, Assembly assembly)
         {
             using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
@@ -208,7 +209,7 @@ namespace ZalbeVik.ViewModels.Library
             }
         }
 
-        private bool InsertChartImplementation(PuImage puImage, Assembly assembly)
+        private bool InsertChartImplementation(PuLibraryItemResource puImage, Assembly assembly)
         {
             try
             {
@@ -234,7 +235,7 @@ namespace ZalbeVik.ViewModels.Library
             }
         }
 
-        private void InsertChartWorksheet(PuImage puImage, Assembly assembly)
+        private void InsertChartWorksheet(PuLibraryItemResource puImage, Assembly assembly)
         {
             string excelChartFileName = puImage.ExtensionNamespace + "." + puImage.ContentFolderAddIn + puImage.FileNameWithoutExtension + ".xlsx";
             string excelChartFilePath = EmbeddedResourceHelper.UnStreamFile(assembly, excelChartFileName, "");
@@ -246,7 +247,7 @@ namespace ZalbeVik.ViewModels.Library
             FileHelper.Delete(excelChartFilePath);
         }
 
-        public override bool InsertExtensionPuDesignIcon(PuImage puImage, IPuLibraryExtension libraryExtension)
+        public override bool InsertExtensionPuDesignIcon(PuLibraryItemResource puImage, IPuLibraryExtension libraryExtension)
         {
             bool inserted = InsertPuDesignIconImpl(puImage, libraryExtension);
             if (inserted)
@@ -281,63 +282,63 @@ namespace ZalbeVik.ViewModels.Library
         /// <summary>
         /// Photo format is ignored in Excel; stock photos are always inserted at factor 1.
         /// </summary>
-        public override bool InsertPexelsImage(PuImage puImage, PexelPhotoFormat format)
+        public override bool InsertPexelsImage(PuLibraryItemResource puImage, PexelPhotoFormat format)
         {
             InsertExcelImage(puImage, false, false, 1);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.PEXELS_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertUnsplashImage(PuImage puImage, PuUnsplashPhotoFormat format)
+        public override bool InsertUnsplashImage(PuLibraryItemResource puImage, PuUnsplashPhotoFormat format)
         {
             InsertExcelImage(puImage, false, false, 1);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.UNSPLASH_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertFreepikImage(PuImage puImage)
+        public override bool InsertFreepikImage(PuLibraryItemResource puImage)
         {
             InsertExcelImage(puImage, false, false, 1);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.FREEPIK_IMAGES.INSERT");
             return true;
         }
 
-        public override bool InsertPicture(PuImage puImage, float insertFactor)
+        public override bool InsertPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             InsertExcelImage(puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.EXTENSION_PICTURES.INSERT");
             return true;
         }
 
-        public override bool InsertExtensionIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertExtensionIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             InsertExcelImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.ICONS.EXTENSION.INSERT");
             return true;
         }
 
-        public override bool InsertLocalSharedFolderIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalSharedFolderIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             InsertExcelImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.ICONS.SHARED_FOLDER.INSERT");
             return true;
         }
 
-        public override bool InsertLocalConfiguredIcon(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLocalConfiguredIcon(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             InsertExcelImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.ICONS.CONFIGURED.INSERT");
             return true;
         }
 
-        public override bool InsertLogoDevLogo(PuImage puImage, bool canRecolorIcons, float insertFactor)
+        public override bool InsertLogoDevLogo(PuLibraryItemResource puImage, bool canRecolorIcons, float insertFactor)
         {
             InsertExcelImage(puImage, true, canRecolorIcons, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.LOGO_DEV_LOGOS.INSERT");
             return true;
         }
 
-        public override bool InsertLocalPicture(PuImage puImage, float insertFactor)
+        public override bool InsertLocalPicture(PuLibraryItemResource puImage, float insertFactor)
         {
             InsertExcelImage(puImage, false, false, insertFactor);
             FeatureUsageHelper.Update("EXCEL.LIBRARY.LOCAL_PICTURES.INSERT");
@@ -348,7 +349,7 @@ namespace ZalbeVik.ViewModels.Library
         /// Pictures keep their native size; icons are fitted into a 60 by 60 box and then scaled by
         /// insertFactor, e.g. factor 1.5 gives at most 90 by 90.
         /// </summary>
-        private void InsertExcelImage(PuImage puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
+        private void InsertExcelImage(PuLibraryItemResource puImage, bool isIcon, bool canRecolorIcons, float insertFactor)
         {
             Shape shapePu = WorksheetManager.Instance.AddPicture(puImage.FilePath, MsoTriState.msoFalse,
                 MsoTriState.msoTrue, -1, -1, -1, -1);

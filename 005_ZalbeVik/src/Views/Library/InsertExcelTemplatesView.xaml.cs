@@ -58,7 +58,7 @@ namespace ZalbeVik.Views.Library
                 Source = _viewModel,
                 Path = new PropertyPath("IsConfigureLibraries"),
                 Mode = BindingMode.OneWay,
-                Converter = new BoolToVisibilityConverter()
+                Converter = new System.Windows.Controls.BooleanToVisibilityConverter()
             };
             BindingOperations.SetBinding(
                 ConfigureLibrariesHeader, VisibilityProperty, myBinding);

@@ -1,5 +1,6 @@
 using System.IO;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 
 namespace ZalbeVik.Model.Library.Templates
 {

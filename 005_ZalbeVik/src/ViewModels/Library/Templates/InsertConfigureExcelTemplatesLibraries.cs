@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Library.Templates;
 using System.Collections.Generic;
@@ -12,11 +13,13 @@ using Newtonsoft.Json;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Enums;
+using ZaltaVan.Model.Enums;
 using PuTranslations.Properties;
 using PuCommon.Model.Settings;
 using ZaltaVan.Model.Library;
 using System.Windows.Forms;
 using ZalbeVik.Model.UserSettings;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.ViewModels.Images;
 
 namespace ZalbeVik.ViewModels.Library.Templates
@@ -25,7 +28,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
     {
         public override List<PuImageBaseViewModel> Images { get; set; } = new List<PuImageBaseViewModel>();
 
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(Translations.LOADING_CONFIGURE_LIBRARIES);
         }
@@ -46,7 +49,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
                     // The list is changed in place and then assigned back so the settings setter
                     // runs and can persist the change.
                     List<CategorizedTemplates> configuredTemplates = ((IApplicationUserSettingsManager)userSettings).ConfiguredTemplatesLibraries;
-                    CategorizedTemplates newConfiguredTemplates = new CategorizedTemplates(openFileDialog.FileName);
+                    CategorizedTemplates newConfiguredTemplates = new CategorizedTemplates(openFileDialog.FileName, System.DateTime.Now);
 
                     // Duplicates are detected by exact path string comparison, so the same file
                     // reached through a differently cased or relative path is not caught.

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Library.Templates;
 using System.Collections.Generic;
@@ -78,7 +79,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
                 previewSize.SetPreviewSize(320, 160);
             }
 
-            PuImage puImage = new PuImage(
+            PuLibraryItemResource puImage = new PuLibraryItemResource(
                string.Empty,
                "",
                "",
@@ -115,7 +116,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
             return sharedTemplates;
         }
 
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(string.Format(Translations.INSERTING_CONFIGURED_EXCEL_TEMPLATE_COLON_X, puImageTemplate.Description));
         }

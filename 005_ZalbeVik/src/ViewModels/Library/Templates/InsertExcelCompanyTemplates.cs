@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.ViewModels;
 using ZaltaVan.Model.Library.Templates;
 using System.Collections.Generic;
@@ -39,7 +40,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
             return newFiles;
         }
 
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show(string.Format(Translations.INSERTING_COMPANY_EXCEL_TEMPLATE_COLON_X, puImageTemplate.Description));
         }

@@ -3,6 +3,7 @@ using ZaltaVan.Model;
 using ZaltaVan.Model.Excel;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Office;
 using ZaltaVan.ViewModels.Library.Templates;
 using ZalbeVik.Model.Helpers;
@@ -28,7 +29,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
         /// </summary>
         private const int SCALE_HEIGHT = 480;
 
-        protected abstract void StartProgressManager(PuImage puImageTemplate);
+        protected abstract void StartProgressManager(PuLibraryItemResource puImageTemplate);
 
         protected override string DefaultImage => "excel_512x512.png";
 
@@ -104,7 +105,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
         /// Returns false when the template file is not on disk; the progress display is closed on
         /// every path, including exceptions.
         /// </summary>
-        public bool TryInsertTemplateImpl(PuImage puImageTemplate, IExcelInserterService inserterService, bool isPowerUserLibrary)
+        public bool TryInsertTemplateImpl(PuLibraryItemResource puImageTemplate, IExcelInserterService inserterService, bool isPowerUserLibrary)
         {
             // Disposing the freezer restores screen updates even if opening the template throws.
             using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))

@@ -1,8 +1,11 @@
+using ZaltaVan.Model.Images;
+using ZaltaVan.ViewModels.Images;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.ViewModels;
 using ZaltaVan.ViewModels.Interfaces;
@@ -18,7 +21,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
     /// </summary>
     public class InsertMyExcelTemplates : InsertExcelTemplatesImpl
     {
-        public override List<IPuImageViewModel> Images { get; set; } = new List<IPuImageViewModel>();
+        public override List<PuImageBaseViewModel> Images { get; set; } = new List<PuImageBaseViewModel>();
 
         // ReSharper disable once MemberCanBeProtected.Global
         protected List<PuMyExcelTemplateFile> MyExcelTemplates = null;
@@ -52,11 +55,12 @@ namespace ZalbeVik.ViewModels.Library.Templates
                     puSize.SetPreviewSize(320, 160);
                 }
 
-                Images.Add(new PuImageViewModel(new PuImage(
+                Images.Add(new PuImageViewModel(new PuLibraryItemResource(
                         "BellaLio",
                         "",
                         "",
                         myExcelTemplate.PreviewLocalPath,
+                        string.Empty,
                         myExcelTemplate.Name,
                         new List<ZaltaVan.ViewModels.Common.PuCategoryViewModel>(),
                         new List<ZaltaVan.ViewModels.Common.PuCategoryViewModel>(),
@@ -80,7 +84,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
             var getFiles = Directory.GetFiles(OfficeGlobals.Instance.MY_EXCEL_TEMPLATES_FOLDER).ToList();
             foreach (var file in getFiles)
             {
-                if (!file.HasExcelExtension()) continue;
+                if (!Helper.HasExcelExtension(file)) continue;
 
                 var name = Path.GetFileNameWithoutExtension(file);
                 var puOfficeFile = new PuMyExcelTemplateFile(name, Path.GetExtension(file));
@@ -95,7 +99,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
         /// </summary>
         internal new bool HasExcelTemplates => MyExcelTemplates.Count > 0;
 
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
             ProgressManager.Show($"Inserting My Excel template: {puImageTemplate.Description}");
         }

@@ -1,3 +1,4 @@
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
@@ -51,9 +52,9 @@ namespace ZalbeVik.ViewModels.Library.Templates
         /// <summary>
         /// Shows progress with the template's description filled into the translated message.
         /// </summary>
-        protected override void StartProgressManager(PuImage puImageTemplate)
+        protected override void StartProgressManager(PuLibraryItemResource puImageTemplate)
         {
-            PuCommon.Model.ProgressManager.Show(string.Format(Translations.INSERTING_ZALBEVIK_TEMPLATE_COLON_X, puImageTemplate.Description));
+            ZaltaVan.Model.ProgressManager.Show(string.Format(Translations.INSERTING_ZALBEVIK_TEMPLATE_COLON_X, puImageTemplate.Description));
         }
     }
 }
