@@ -75,7 +75,7 @@ namespace ZalbeVik.Model
             var puOfficeApplication = OfficeApplicationHandlerFactory.CreateApplicationExcel(application);
             // The same dispatcher is passed twice to the service provider below and later to the
             // keyboard hook, so all three share one instance.
-            _keyboardShortcutDispatcher = new PuActionRegister(UserSettingsManagerPu.Instance);
+            _keyboardShortcutDispatcher = new PuActionRegister();
 
             _serviceProvider = new ExcelServicesProviderManager(new ScopeIdentifierByActiveWorkbookFullName(), puOfficeApplication, _keyboardShortcutDispatcher, _keyboardShortcutDispatcher, CustomUi.CustomUiUpdater, OfficeSynchronization);
 
@@ -108,9 +108,9 @@ namespace ZalbeVik.Model
 
             // Uses ApplicationPaths.DocumentsFolderPath, so it has to come after
             // ApplicationPaths.Initialize.
-            _fileTemplatesManager = new ExcelFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), puOfficeApplication, _serviceProvider.GetService<INotificationManager>(), new ExcelFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
+            _fileTemplatesManager = new ExcelFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath, ApplicationPaths.DocumentsFolderPath, Path.Combine(ApplicationPaths.DocumentsFolderPath, "Themes", OfficeGlobals.EXCEL_PREVIEWS_FOLDER_NAME)), puOfficeApplication, _serviceProvider.GetService<INotificationManager>(), new ExcelFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
 
-            var officeVersionType = OfficeVersionManager.Instance.GetStrictOfficeVersionType(puApplication.Version);
+            var officeVersionType = ZaltaVan.Model.Versions.Office.OfficeVersionManager.Instance.GetStrictOfficeVersionType(puApplication.Version);
             // The backstage constants need the file templates manager and the strict Office
             // version, so both are created first.
             _customUiControls = new PuCustomUiControls(new RibbonConstantsExcel(_serviceProvider), BackstageConstantsFactory.CreateBackstageConstants(_fileTemplatesManager, officeVersionType), new ContextMenusConstantsExcel(_serviceProvider, CustomUi.CustomUiUpdater));
@@ -136,7 +136,7 @@ namespace ZalbeVik.Model
             // use the Excel window.
             notificationManager.ApplicationUiStateChanged(ApplicationUiState.LicenseManagement);
             notificationManager.SetApplicationWindowState(puApplication);
-            DialogHelper.Instance.SetApplicationWindowState(puApplication);
+            ZaltaVan.Views.Common.DialogHelper.Instance.SetApplicationWindowState(puApplication);
             ProgressManager.SetApplicationWindowState(puApplication);
 
             WorkbookManager.Instance.SendFeatureUsageIfDefaultTheme(application.ActiveWorkbook);

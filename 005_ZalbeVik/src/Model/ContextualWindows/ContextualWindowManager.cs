@@ -2,6 +2,7 @@ using ZalbeVik.Views.Contextual;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
 using ZaltaVan.Views;
+using ZaltaVan.Views.Common;
 
 namespace ZalbeVik.Model.ContextualWindows
 {

@@ -5,7 +5,7 @@ namespace ZalbeVik.Model.UserSettings
     /// <summary>
     /// Per-user Excel settings; the flags switch the cell pointer, auto-fit and calendar features.
     /// </summary>
-    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager, IServerManagerExcelSettings, ITabExplorerSettings, ITaskPaneLibrarySettings
+    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager, IServerManagerExcelSettings, ITabExplorerSettings, ITaskPaneLibrarySettings, IFileTemplatesSettings
     {
         bool IsPointerActive { get; set; }
 
