@@ -75,7 +75,7 @@ namespace ZalbeVik.Model
             var puOfficeApplication = OfficeApplicationHandlerFactory.CreateApplicationExcel(application);
             // The same dispatcher is passed twice to the service provider below and later to the
             // keyboard hook, so all three share one instance.
-            _keyboardShortcutDispatcher = new PuActionRegister(UserSettingsManagerPu.Instance);
+            _keyboardShortcutDispatcher = new PuActionRegister();
 
             _serviceProvider = new ExcelServicesProviderManager(new ScopeIdentifierByActiveWorkbookFullName(), puOfficeApplication, _keyboardShortcutDispatcher, _keyboardShortcutDispatcher, CustomUi.CustomUiUpdater, OfficeSynchronization);
 
@@ -96,19 +96,21 @@ namespace ZalbeVik.Model
             OfficeGlobals.Instance.PuOfficeApplication = puApplication;
             OfficeGlobals.Instance.LanguageManager = new OfficeLanguageManagerExcel(CustomUi.CustomUiUpdater, _applicationUserSettings, _serviceProvider.GetService<IMessenger>());
             OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperExcel();
-            LicenseManager.Instance.Initialize(_applicationUserSettings);
+            var versionManager = _serviceProvider.GetService<IVersionManager>();
+            var emailService = _serviceProvider.GetService<PuCommon.Model.Email.IEmailService>();
+            LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, UserSettingsManagerPu.Instance, _serviceProvider.GetService<INotificationManager>(), emailService);
 
-            var powerUserTempFolderPath = PowerUserFoldersProviders.GetTempFolderPath();
+            var powerUserTempFolderPath = ZaltaVanFoldersProviders.GetTempFolderPath();
             // The log paths depend on the temp folder from the line above, so the paths must be
             // set before anything writes to the log.
-            ApplicationPaths.Initialize(PowerUserFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Excel.txt"),
+            ApplicationPaths.Initialize(ZaltaVanFoldersProviders.GetUserDocumentsFolderPath(UserSettingsManagerPu.Instance), powerUserTempFolderPath, Path.Combine(powerUserTempFolderPath, "Log_Excel.txt"),
                 Path.Combine(powerUserTempFolderPath, "Log_Excel_previous_session.txt"));
 
             // Uses ApplicationPaths.DocumentsFolderPath, so it has to come after
             // ApplicationPaths.Initialize.
-            _fileTemplatesManager = new ExcelFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath), puOfficeApplication, _serviceProvider.GetService<INotificationManager>(), new ExcelFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
+            _fileTemplatesManager = new ExcelFileTemplatesManager(FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.DocumentsFolderPath, ApplicationPaths.DocumentsFolderPath, Path.Combine(ApplicationPaths.DocumentsFolderPath, "Themes", OfficeGlobals.EXCEL_PREVIEWS_FOLDER_NAME)), puOfficeApplication, _serviceProvider.GetService<INotificationManager>(), new ExcelFileTemplateFromFileInfoFactory(), OfficeSynchronization, _applicationUserSettings);
 
-            var officeVersionType = OfficeVersionManager.Instance.GetStrictOfficeVersionType(puApplication.Version);
+            var officeVersionType = ZaltaVan.Model.Versions.Office.OfficeVersionManager.Instance.GetStrictOfficeVersionType(puApplication.Version);
             // The backstage constants need the file templates manager and the strict Office
             // version, so both are created first.
             _customUiControls = new PuCustomUiControls(new RibbonConstantsExcel(_serviceProvider), BackstageConstantsFactory.CreateBackstageConstants(_fileTemplatesManager, officeVersionType), new ContextMenusConstantsExcel(_serviceProvider, CustomUi.CustomUiUpdater));
@@ -118,7 +120,9 @@ namespace ZalbeVik.Model
             var ribbonTabActivatable = new RibbonTabActivatable(LicenseManager.Instance, puApplication);
             // CustomUi gets its controls, creator and tab activation rule only after the action
             // manager is published to OfficeGlobals.
-            CustomUi.Initialize(_customUiControls, customUiCreatorExcel, ribbonTabActivatable);
+            CustomUi.Initialize(_customUiControls, customUiCreatorExcel, ribbonTabActivatable, _officeActionManager, UserSettingsManagerPu.Instance,
+                _serviceProvider.GetService<PuCommon.Model.Versions.Office.PU.IInstallationService>(), _serviceProvider.GetService<ZaltaVan.Model.Download.IDownloadFilesService>(), versionManager,
+                _serviceProvider.GetService<INotificationManager>(), emailService, _serviceProvider.GetService<IScopedMessengerProvider>());
             puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreatorExcel);
 
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
@@ -132,7 +136,7 @@ namespace ZalbeVik.Model
             // use the Excel window.
             notificationManager.ApplicationUiStateChanged(ApplicationUiState.LicenseManagement);
             notificationManager.SetApplicationWindowState(puApplication);
-            DialogHelper.Instance.SetApplicationWindowState(puApplication);
+            ZaltaVan.Views.Common.DialogHelper.Instance.SetApplicationWindowState(puApplication);
             ProgressManager.SetApplicationWindowState(puApplication);
 
             WorkbookManager.Instance.SendFeatureUsageIfDefaultTheme(application.ActiveWorkbook);
