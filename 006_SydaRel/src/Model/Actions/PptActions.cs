@@ -414,7 +414,7 @@ namespace SydaRel.Model.Actions
         internal static void AddPassword(INotificationManager notificationManager)
         {
             var passwordViewModel = new PptAddPasswordViewModel(notificationManager);
-            var addPasswordView = new AddPasswordView(passwordViewModel);
+            var addPasswordView = new ZaltaVan.Views.PasswordView(passwordViewModel);
             DialogHelper.Instance.ShowAsOfficeDialog(addPasswordView);
         }
 
