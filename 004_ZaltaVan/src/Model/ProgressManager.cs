@@ -57,15 +57,14 @@ namespace ZaltaVan.Model
         private static AutoResetEvent _progressFormHidden;
         private static AutoResetEvent _progressFormClosed;
         private static System.Timers.Timer _timer;
-        private static PuApplication _application;
 
         /// <summary>
-        /// The Office application the progress dialog is shown for: no dialog opens while its window
-        /// is hidden.
+        /// The Office application the progress dialog is shown for (the one the notifications read):
+        /// no dialog opens while its window is hidden.
         /// </summary>
         public static void SetApplicationWindowState(PuApplication application)
         {
-            _application = application;
+            Constants.Instance.Application = application;
         }
 
         /// <summary>
@@ -170,7 +169,7 @@ namespace ZaltaVan.Model
                 {
                     // If the host cannot be queried, it is treated as not visible and no dialog
                     // opens.
-                    isApplicationVisible = _application.IsVisible;
+                    isApplicationVisible = Constants.Instance.Application.IsVisible;
                 }
                 catch (Exception ex)
                 {

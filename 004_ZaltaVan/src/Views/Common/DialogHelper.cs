@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Interop;
 using PuCommon.Model.Screens;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Helpers;
 using Forms = System.Windows.Forms;
 
 namespace ZaltaVan.Views.Common
@@ -26,13 +27,12 @@ namespace ZaltaVan.Views.Common
         private IScreenService _screensService;
 
         /// <summary>
-        /// The Office application whose window the dialogs are shown over (set by the add-in's start).
+        /// The Office application the dialogs are shown for (set by the add-in's start; the one the
+        /// notifications and the progress dialog read).
         /// </summary>
-        public PuApplication Application { get; private set; }
-
         public void SetApplicationWindowState(PuApplication application)
         {
-            Application = application;
+            Constants.Instance.Application = application;
         }
 
         /// <summary>
