@@ -1,5 +1,6 @@
 using PuCommon.Model.Helpers;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using PuCommon.Model.Logging;
 
@@ -104,6 +105,49 @@ namespace ZaltaVan.Model.Helpers {
 
             return false;
         } 
+
+        /// <summary>
+        /// The first day of each month from <paramref name="dateFrom"/> to <paramref name="dateTo"/>
+        /// (both included), as whole OLE Automation dates: the month ticks of a timeline.
+        /// </summary>
+        public static List<int> GetMonthlyDates(DateTime dateFrom, DateTime dateTo) {
+            var dates = new List<int>();
+            for (var month = new DateTime(dateFrom.Year, dateFrom.Month, 1); month <= dateTo; month = month.AddMonths(1)) {
+                if (month >= dateFrom.Date) {
+                    dates.Add((int)month.ToOADate());
+                }
+            }
+
+            return dates;
+        }
+
+        /// <summary>
+        /// Each Monday from <paramref name="dateFrom"/> to <paramref name="dateTo"/> (both included),
+        /// as whole OLE Automation dates: the week ticks of a timeline.
+        /// </summary>
+        public static List<int> GetWeeklyDates(DateTime dateFrom, DateTime dateTo) {
+            var dates = new List<int>();
+            var monday = dateFrom.Date.AddDays(((int)DayOfWeek.Monday - (int)dateFrom.DayOfWeek + 7) % 7);
+            for (; monday <= dateTo; monday = monday.AddDays(7)) {
+                dates.Add((int)monday.ToOADate());
+            }
+
+            return dates;
+        }
+
+        /// <summary>
+        /// At most <paramref name="maxCount"/> of <paramref name="dates"/>, evenly spaced and counted
+        /// back from the last one, which is always kept.
+        /// </summary>
+        public static HashSet<int> ShrinkListToFit(List<int> dates, int maxCount) {
+            var step = (dates.Count + maxCount - 1) / maxCount;
+            var kept = new HashSet<int>();
+            for (var i = dates.Count - 1; i >= 0; i -= Math.Max(step, 1)) {
+                kept.Add(dates[i]);
+            }
+
+            return kept;
+        }
 
         #endregion
     }
