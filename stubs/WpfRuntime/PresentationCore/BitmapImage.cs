@@ -1,0 +1,34 @@
+// Run-time stand-in of WPF (PresentationCore) for Mono: System.Windows.Media.Imaging.BitmapImage as the
+// resource manager builds one from a PNG stream (BeginInit, StreamSource, CacheOption, EndInit). It keeps
+// what it is given and decodes nothing.
+using System.IO;
+
+namespace System.Windows.Media.Imaging
+{
+    public enum BitmapCacheOption
+    {
+        Default = 0,
+        OnDemand = 0,
+        OnLoad = 1,
+        None = 2
+    }
+
+    public abstract class BitmapSource : ImageSource
+    {
+    }
+
+    public class BitmapImage : BitmapSource
+    {
+        public Stream StreamSource { get; set; }
+
+        public BitmapCacheOption CacheOption { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}
