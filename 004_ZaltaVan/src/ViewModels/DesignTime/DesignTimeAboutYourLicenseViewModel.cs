@@ -11,7 +11,7 @@ namespace ZaltaVan.ViewModels.DesignTime
 		/// Takes CustomUiUpdater itself, not DesignTimeCustomUiUpdater, whose members all throw.
 		/// </summary>
 		public DesignTimeAboutYourLicenseViewModel()
-			:base(new CustomUiUpdater())
+			:base(new CustomUiUpdater(), null, null, null, null, null)
 		{
 			Email = "someone@example.com";
 		}

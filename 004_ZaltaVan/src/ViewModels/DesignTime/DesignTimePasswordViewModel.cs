@@ -1,8 +1,10 @@
+using ZaltaVan.ViewModels.Passwords;
+
 namespace ZaltaVan.ViewModels.DesignTime
 {
 	internal class DesignTimePasswordViewModel : PasswordViewModel
 	{
-		public DesignTimePasswordViewModel()
+		public DesignTimePasswordViewModel() : base(null)
 		{
 		}
 		/// <summary>
