@@ -1,7 +1,7 @@
 // Starts an add-in as Office's VSTO loader would: finds the add-in assembly's ThisAddIn (the class the VSTO
 // runtime creates, derived from Microsoft.Office.Tools.AddInBase), creates it with a host context that answers
 // the host items (the application, the task pane collection), runs Initialize, asks for the ribbon, reads the
-// ribbon XML, raises Startup, then loads the ribbon (onLoad). The add-ins are reached by reflection only.
+// ribbon XML, raises Startup, then loads the ribbon (onLoad); the task panes the add-in makes visible are shown. The add-ins are reached by reflection only.
 using System;
 using System.IO;
 using System.Linq;
@@ -16,11 +16,13 @@ namespace OfficeHost
     {
         private readonly IAddInExtension _addIn;
         private readonly RibbonDriver _ribbon;
+        private readonly TaskPaneWindows _taskPanes;
 
-        private AddInHost(IAddInExtension addIn, RibbonDriver ribbon)
+        private AddInHost(IAddInExtension addIn, RibbonDriver ribbon, TaskPaneWindows taskPanes)
         {
             _addIn = addIn;
             _ribbon = ribbon;
+            _taskPanes = taskPanes;
         }
 
         /// <summary>The add-in assembly of each application.</summary>
@@ -59,7 +61,9 @@ namespace OfficeHost
                 Console.Error.WriteLine($"{assemblyName} has no ThisAddIn yet: the add-in is not started.");
                 return null;
             }
-            var context = new HostContext(officeApplication, new CustomTaskPaneCollectionObject());
+            var taskPanes = new CustomTaskPaneCollectionObject();
+            var windows = new TaskPaneWindows(taskPanes);
+            var context = new HostContext(officeApplication, taskPanes);
             var addIn = (IAddInExtension)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { context }, null);
             addIn.Initialize();
             // Office asks for the ribbon before Startup.
@@ -69,7 +73,7 @@ namespace OfficeHost
             if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
             addIn.OnStartup();
             ribbon?.Load();
-            return new AddInHost(addIn, ribbon);
+            return new AddInHost(addIn, ribbon, windows);
         }
 
         private static Type[] SafeTypes(Assembly assembly)
@@ -86,7 +90,11 @@ namespace OfficeHost
 
         public RibbonDriver Ribbon => _ribbon;
 
-        public void Shutdown() => _addIn.OnShutdown();
+        public void Shutdown()
+        {
+            _addIn.OnShutdown();
+            _taskPanes.Dispose();
+        }
 
         /// <summary>What the VSTO runtime answers to GetHostItem: the application and the task pane collection.</summary>
         private sealed class HostContext : IServiceProvider

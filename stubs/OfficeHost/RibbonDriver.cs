@@ -1,6 +1,8 @@
 // Office's side of a custom ribbon: reads the add-in's ribbon XML (GetCustomUI), calls its onLoad with the
 // ribbon object, lists the controls with their label, visible and enabled state, and presses a control by
-// calling its onAction, each callback found by name on the add-in's ribbon object as Office finds it.
+// calling its onAction, each callback found by name on the add-in's ribbon object as Office finds it. When
+// the ribbon XML could not be read, a press goes to the add-in's default callbacks by id: `ID` to
+// OnButtonClicked, `ID=true|false` to OnToggleButtonClicked.
 using System;
 using System.IO;
 using System.Linq;
@@ -36,12 +38,12 @@ namespace OfficeHost
             {
                 // Office reports an add-in's custom UI error and goes on without its ribbon.
                 Console.Error.WriteLine($"The add-in's GetCustomUI failed: {e.GetType().Name}: {e.Message}");
-                return null;
+                return new RibbonDriver(ribbon, null);
             }
             if (string.IsNullOrEmpty(text))
             {
                 Console.Error.WriteLine("The add-in's ribbon XML is empty.");
-                return null;
+                return new RibbonDriver(ribbon, null);
             }
             return new RibbonDriver(ribbon, XDocument.Parse(text));
         }
@@ -49,12 +51,13 @@ namespace OfficeHost
         /// <summary>Loads the ribbon: calls its onLoad with the ribbon object.</summary>
         public void Load()
         {
-            var onLoad = (string)_xml.Root?.Attribute("onLoad");
+            var onLoad = (string)_xml?.Root?.Attribute("onLoad");
             if (onLoad != null) Call(onLoad, RibbonUI);
         }
 
         public void ListControls(TextWriter output)
         {
+            if (_xml == null) return;
             foreach (var element in _xml.Descendants().Where(e => e.Attribute("id") != null))
             {
                 var control = new RibbonControlObject((string)element.Attribute("id"), (string)element.Attribute("tag"));
@@ -67,6 +70,14 @@ namespace OfficeHost
 
         public void Press(string id, TextWriter errors)
         {
+            if (_xml == null)
+            {
+                var parts = id.Split('=');
+                errors.WriteLine($"{parts[0]}: no ribbon XML, pressed through the add-in's default callback.");
+                if (parts.Length == 1) Call("OnButtonClicked", new RibbonControlObject(id, null));
+                else Call("OnToggleButtonClicked", new RibbonControlObject(parts[0], null), parts[1] == "true");
+                return;
+            }
             var element = _xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
             if (element == null)
             {

@@ -1,5 +1,6 @@
 // In-memory stand-in for the VSTO task panes (Microsoft.Office.Tools.CustomTaskPane and
-// CustomTaskPaneCollection): a pane keeps its control, title, window, size, dock position and visibility.
+// CustomTaskPaneCollection): a pane keeps its control, title, window, size, dock position and visibility;
+// the collection tells when a pane is added, for the host to show it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,6 +72,7 @@ namespace OfficeStandIn.Tools
         {
             var pane = new CustomTaskPaneObject(control, title, window == Type.Missing ? null : window);
             _panes.Add(pane);
+            Added?.Invoke(this, pane);
             return pane;
         }
 
@@ -89,5 +91,8 @@ namespace OfficeStandIn.Tools
         public void Dispose()
         {
         }
+
+        /// <summary>Raised when the add-in adds a pane, so that the host can show it (OfficeHost does).</summary>
+        public event EventHandler<CustomTaskPane> Added;
     }
 }
