@@ -24,7 +24,7 @@ namespace CalreNix.Model.COM
       }
 
       // Charts skip reflection and soft edges; only glow, shadow and 3D are cleared on them.
-      if (!dynShape.IsChart())
+      if (!IsChart(dynShape))
       {
         if (dynShape.Reflection.Type != MsoReflectionType.msoReflectionTypeNone)
         {
@@ -33,7 +33,7 @@ namespace CalreNix.Model.COM
         }
       }
 
-      if (!dynShape.IsChart())
+      if (!IsChart(dynShape))
       {
         if (dynShape.SoftEdge.Type != MsoSoftEdgeType.msoSoftEdgeTypeNone)
         {
@@ -78,7 +78,7 @@ namespace CalreNix.Model.COM
       }
 
       // Text effects are reached through TextFrame2 only when the shape reports a text frame.
-      if (dynShape.HasTextFrame())
+      if (HasTextFrame(dynShape))
       {
         if (Helper.HasValue(dynShape.TextFrame2.ThreeD.Z))
         {

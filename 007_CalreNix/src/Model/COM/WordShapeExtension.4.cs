@@ -28,7 +28,7 @@ namespace CalreNix.Model.COM
                     foundBevel = true;
                 }
 
-                if (shape.HasTextFrame())
+                if (HasTextFrame(shape))
                 {
                     if (shape.TextFrame2.ThreeD.BevelTopType != MsoBevelType.msoBevelNone)
                     {

@@ -78,6 +78,10 @@ namespace CalreNix.Model.Services
             serviceCollection.AddSingleton<IDownloadFilesService, DownloadFilesService>();
             serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
             serviceCollection.AddSingleton<IEmailService, EmailService>();
+            // What the library inserter and the maps read (as PowerPoint registers them): the Word theme colours.
+            serviceCollection.AddSingleton<PuOfficeComWrapper.Office.IOfficeColorManager>(_ => ConstantsWord.Instance.ColorHelper);
+            serviceCollection.AddScoped<IOfficeColorProvider, OfficeColorProvider>();
+            serviceCollection.AddSingleton<IEmailActions, EmailActions>();
 
             _serviceProvider = serviceCollection.BuildServiceProvider();
             _serviceScopeDictionary = new Dictionary<string, IServiceScope>();

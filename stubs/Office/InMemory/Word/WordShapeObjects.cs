@@ -122,6 +122,20 @@ namespace OfficeStandIn.Word
 
         public override MsoTriState HasSmartArt => MsoTriState.msoFalse;
 
+        public WordGlowFormatObject Glow { get; } = new WordGlowFormatObject();
+
+        public WordReflectionFormatObject Reflection { get; } = new WordReflectionFormatObject();
+
+        public WordSoftEdgeFormatObject SoftEdge { get; } = new WordSoftEdgeFormatObject();
+
+        public WordShadowFormatObject ShadowObject { get; } = new WordShadowFormatObject();
+
+        public override WD.ShadowFormat Shadow => ShadowObject;
+
+        public WordThreeDFormatObject ThreeDObject { get; } = new WordThreeDFormatObject();
+
+        public override WD.ThreeDFormat ThreeD => ThreeDObject;
+
         public override WD.GroupShapes GroupItems => _type == MsoShapeType.msoGroup ? new WordGroupShapesObject(Items) : base.GroupItems;
 
         private List<WordShapeObject> Siblings => ParentGroup?.Items ?? _shapes.Items;

@@ -1,0 +1,95 @@
+using System.Linq;
+using System.Reflection;
+using CalreNix.Model;
+using CalreNix.Model.COM;
+using CalreNix.Model.CustomUI.ContextMenus;
+using CalreNix.Model.Helpers;
+using CalreNix.Model.Interfaces.Services;
+using CalreNix.Model.Library.Icons;
+using Microsoft.Office.Core;
+using OfficeStandIn.Word;
+using Xunit;
+using ZaltaVan.Model;
+using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library.Icons;
+using ZaltaVan.Model.Office;
+
+namespace CalreNix.Tests
+{
+    /// <summary>The Word jobs, on the in-memory Word, through the add-in as BeginInit joins it.</summary>
+    [Collection("Word add-in")]
+    public class WordJobTests
+    {
+        private readonly WordApplication _word = new WordApplication();
+        private readonly DocumentObject _document;
+        private readonly IPuServiceProvider _services;
+
+        public WordJobTests()
+        {
+            _document = _word.DocumentList.AddDocument("doc");
+            new PuWordAddIn().BeginInit(_word);
+            _services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+        }
+
+        /// <summary>
+        /// Send as attachment (the "document.send" action runs it under ProgressManager, whose WPF
+        /// dialog Mono cannot load): Word's own send command is run.
+        /// </summary>
+        [Fact]
+        public void SendAsAttachmentRunsWordsSendCommand()
+        {
+            DocumentHelper.SendAsAttachment();
+
+            Assert.Equal(new[] { "FileSendAsAttachment" }, _word.CommandBarsObject.Executed);
+        }
+
+        [Fact]
+        public void LibraryIconIsInsertedFittedAndSelected()
+        {
+            var icon = new ZaltaVan.Model.Images.PuLibraryItemResource(null, null, null, "/icons/star.png", null, "Star", null, null, null, null, null, null, ".png");
+
+            Assert.True(_services.GetService<IWordInserterService>().OfficeInserter.InsertLocalConfiguredIcon(icon, false, 2f));
+
+            var shape = Assert.Single(_document.ShapesList.Items);
+            Assert.Equal(("/icons/star.png", 120f, 120f), (shape.PictureFileName, shape.Width, shape.Height));
+            Assert.Equal(new[] { shape }, _document.WordSelectionObject.Shapes);
+        }
+
+        [Fact]
+        public void IconStyleTwoPutsTheIconWhiteOnACircleOfItsColour()
+        {
+            var icon = _document.ShapesList.Add(MsoShapeType.msoPicture, "Icon", 10, 10, 40, 40);
+            icon.LineObject.Visible = MsoTriState.msoFalse;
+            var key = (string)typeof(ShapeIconsManagerBase).GetField("AlternativeTextValue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            icon.SetAlternativeTextKeyValue(key, ShapeIconStyle.Style1.GetValue());
+            icon.Select();
+
+            ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style2);
+
+            var group = Assert.Single(_document.ShapesList.Items);
+            Assert.Equal(new[] { ShapeIconStyle.Style2.GetValue(), "Icon" }, group.Items.Select(i => i.Name));
+            Assert.Equal((0x9C5B44, 0xFFFFFF), (group.Items[0].FillObject.ForeColorObject.RGB & 0xFFFFFF, icon.FillObject.ForeColorObject.RGB & 0xFFFFFF));
+            Assert.Equal("Icon", group.Name);
+        }
+
+        [Fact]
+        public void MapLegendIsSelectedBelowTheGateAndThePressStopsAtIt()
+        {
+            var shapes = _document.ShapesList;
+            var legend = shapes.Add(MsoShapeType.msoAutoShape, "etiquette - legend - area - dark - 1", 0, 0, 10, 10);
+            var area = shapes.Add(MsoShapeType.msoAutoShape, "France", 0, 0, 50, 50);
+            legend.Select(false);
+            area.Select(false);
+            var map = (WordShapeObject)_document.WordSelectionObject.ShapeRange.Group();
+            map.Select();
+            var press = (ContextMenuButton)new ContextMenusConstantsWord(_services).GetControlBase("CONTEXT_MENU_BTN_MAP_SELECT_SHAPES_LEGEND");
+
+            press.ExecuteAction();
+            Assert.Equal(new[] { map }, _document.WordSelectionObject.Shapes);
+
+            _services.GetService<IMapService>().SelectLegend();
+            Assert.Equal(new[] { legend }, _document.WordSelectionObject.Shapes);
+        }
+    }
+}
