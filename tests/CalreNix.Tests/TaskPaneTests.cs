@@ -1,23 +1,23 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace CalreNix.Tests
 {
+    /// <summary>
+    /// The Word task panes as the host shows them: OfficeHost under xvfb-run presses the toggles through
+    /// the add-in's ribbon callbacks and shows each pane the add-in makes visible in a window (the panes'
+    /// WPF views cannot be built under Mono and are left out).
+    /// </summary>
     public class TaskPaneTests
     {
-        /// <summary>
-        /// The tab explorer's toggle, pressed through the add-in's ribbon callback in the Word host, makes
-        /// the add-in's Windows Forms task pane visible, and the host shows its user control in a window
-        /// (OfficeHost under xvfb-run; the pane's WPF view cannot be built under Mono and is left out).
-        /// </summary>
-        [Fact]
-        public void TabExplorerToggleOpensTheTaskPaneUserControl()
+        private static string RunWordHost(string presses)
         {
             var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
             var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
-            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe Word samples/doc.json btnTabExplorer=true")
+            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe Word samples/doc.json " + presses)
             {
                 WorkingDirectory = Path.GetFullPath(host),
                 UseShellExecute = false,
@@ -29,9 +29,24 @@ namespace CalreNix.Tests
                 var errors = process.StandardError.ReadToEndAsync();
                 process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-
-                Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", errors.Result);
+                return errors.Result;
             }
+        }
+
+        [Fact]
+        public void TabExplorerToggleOpensTheTaskPaneUserControl()
+        {
+            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", RunWordHost("btnTabExplorer=true"));
+        }
+
+        /// <summary>The library toggle pressed again hides the pane it showed for the document, making no other.</summary>
+        [Fact]
+        public void LibraryToggleHidesThePaneItShowed()
+        {
+            var output = RunWordHost("btnDefaultLibrary=true btnDefaultLibrary=false");
+
+            Assert.Single(Regex.Matches(output, "task pane shown: \"Library"));
+            Assert.Contains("task pane hidden: \"Library", output);
         }
     }
 }

@@ -104,5 +104,11 @@ namespace ZaltaVan.Model.COM
         }
 
         public CommandBars CommandBars => _documentWrapper.ComObject.CommandBars;
+
+        // Each read of ActiveDocument makes a new wrapper: two wrappers of one document are equal (as the Excel
+        // workbook wrappers are), so the panes and maps kept per document are found again.
+        public override int GetHashCode() => _documentWrapper.ComObject.GetHashCode();
+
+        public override bool Equals(object obj) => obj is WordDocumentWrapper wrapper && _documentWrapper.ComObject.Equals(wrapper._documentWrapper.ComObject);
     }
 }
