@@ -122,7 +122,7 @@ namespace OfficeStandIn.Excel
         }
     }
 
-    public class SheetsObject : SheetsBase
+    public partial class SheetsObject : SheetsBase
     {
         private readonly WorkbookObject _workbook;
 
@@ -183,8 +183,10 @@ namespace OfficeStandIn.Excel
         {
             get
             {
-                if (CellMap.Count == 0) return new RangeObject(this, 1, 1, 1, 1);
-                return new RangeObject(this, CellMap.Keys.Min(k => k.Row), CellMap.Keys.Min(k => k.Column), CellMap.Keys.Max(k => k.Row), CellMap.Keys.Max(k => k.Column));
+                // Cells with contents or a fill, as Excel counts formatted cells in.
+                var used = CellMap.Keys.Concat(FillColorMap.Keys).Concat(ColorIndexMap.Keys).ToList();
+                if (used.Count == 0) return new RangeObject(this, 1, 1, 1, 1);
+                return new RangeObject(this, used.Min(k => k.Row), used.Min(k => k.Column), used.Max(k => k.Row), used.Max(k => k.Column));
             }
         }
 
@@ -218,7 +220,7 @@ namespace OfficeStandIn.Excel
         }
     }
 
-    public class CellData
+    public partial class CellData
     {
         public object Value { get; set; }
 
@@ -369,10 +371,11 @@ namespace OfficeStandIn.Excel
         private void SetCell(int row, int column, object value, bool asFormula)
         {
             var data = Data(row, column, true);
+            if (value is RangeObject source) value = source.get_Value();
             if (value is string text && text.StartsWith("="))
             {
                 data.Formula = text;
-                data.Value = null;
+                data.Value = Compute(text);
             }
             else
             {
@@ -388,8 +391,12 @@ namespace OfficeStandIn.Excel
             get
             {
                 if (RowIndex is string address && (ColumnIndex == null || ColumnIndex == Type.Missing)) return Sheet.GetRange(address, null);
-                var row = FirstRow + Convert.ToInt32(RowIndex) - 1;
-                var column = ColumnIndex == null || ColumnIndex == Type.Missing ? FirstColumn : FirstColumn + Convert.ToInt32(ColumnIndex) - 1;
+                // One index counts the cells row by row, as Excel's Item(index) does.
+                var single = ColumnIndex == null || ColumnIndex == Type.Missing;
+                var index = Convert.ToInt32(RowIndex) - 1;
+                var width = LastColumn - FirstColumn + 1;
+                var row = FirstRow + (single ? index / width : index);
+                var column = single ? FirstColumn + index % width : FirstColumn + Convert.ToInt32(ColumnIndex) - 1;
                 return new RangeObject(Sheet, row, column, row, column);
             }
             set => ((RangeObject)this[RowIndex, ColumnIndex]).Value2 = value;
@@ -415,11 +422,6 @@ namespace OfficeStandIn.Excel
             for (var r = FirstRow; r <= LastRow; r++)
                 for (var c = FirstColumn; c <= LastColumn; c++)
                     yield return new RangeObject(Sheet, r, c, r, c);
-        }
-
-        public override dynamic Select()
-        {
-            return true;
         }
     }
 }

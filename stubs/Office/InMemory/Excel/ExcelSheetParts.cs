@@ -312,10 +312,11 @@ namespace OfficeStandIn.Excel
             _range = range;
         }
 
+        /// <summary>Fill colour as RGB; white without a fill, null when the cells differ.</summary>
         public dynamic Color
         {
-            get => throw new NotSupportedException();
-            set => throw new NotSupportedException();
+            get => _range.FillColor;
+            set => _range.FillColor = value;
         }
 
         /// <summary>Palette index of the fill; xlColorIndexNone (-4142) without one, null when the cells differ.</summary>

@@ -1,0 +1,222 @@
+// In-memory stand-in for the parts of Excel that the add-in's ribbon jobs reach: the selection (what
+// Range.Select chose last), Application.InputBox asking the user for a range (answered from
+// InputBoxAnswers, the addresses a user would pick; none left is a cancel, which Excel answers with
+// False), Union and the areas of a range, Cut, the horizontal alignment and fill colour of cells, the
+// visible cells, a new sheet, and the text functions UPPER, LOWER and PROPER of a text constant
+// computed when written (every other formula stays uncomputed text).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace OfficeStandIn.Excel
+{
+    public partial class ExcelApplication
+    {
+        /// <summary>What the user selected last (a range), or null.</summary>
+        public object SelectedObject { get; set; }
+
+        /// <summary>The answers the user gives, one per InputBox, in order.</summary>
+        public Queue<string> InputBoxAnswers { get; } = new Queue<string>();
+
+        public override dynamic Selection => SelectedObject;
+
+        public override XL.RangeProperty Range => new XL.RangeProperty((cell1, cell2) => ResolveRange(cell1, cell2));
+
+        public override bool UseSystemSeparators { get; set; } = true;
+
+        public override string ThousandsSeparator { get; set; } = ",";
+
+        public override XL.XlCutCopyMode CutCopyMode { get; set; }
+
+        /// <summary>Type 8 asks for a range: the answer is resolved as an address; other types give the text typed.</summary>
+        public override dynamic InputBox(string Prompt, object Title = null, object Default = null, object Left = null, object Top = null, object HelpFile = null, object HelpContextID = null, object Type = null)
+        {
+            if (InputBoxAnswers.Count == 0) return false;
+            var answer = InputBoxAnswers.Dequeue();
+            return Type is int type && type == 8 ? (object)ResolveRange(answer, null) : answer;
+        }
+
+        public override XL.Range Union(XL.Range Arg1, XL.Range Arg2, object Arg3 = null, object Arg4 = null, object Arg5 = null, object Arg6 = null, object Arg7 = null, object Arg8 = null, object Arg9 = null, object Arg10 = null, object Arg11 = null, object Arg12 = null, object Arg13 = null, object Arg14 = null, object Arg15 = null, object Arg16 = null, object Arg17 = null, object Arg18 = null, object Arg19 = null, object Arg20 = null, object Arg21 = null, object Arg22 = null, object Arg23 = null, object Arg24 = null, object Arg25 = null, object Arg26 = null, object Arg27 = null, object Arg28 = null, object Arg29 = null, object Arg30 = null)
+            => AreasRange.Of(((RangeObject)Arg1).AreaList.Concat(((RangeObject)Arg2).AreaList));
+    }
+
+    public partial class SheetsObject
+    {
+        /// <summary>A new worksheet before the active one, made active, as Excel's Sheets.Add().</summary>
+        public override dynamic Add(object Before = null, object After = null, object Count = null, object Type = null)
+        {
+            var sheet = new WorksheetObject(_workbook, "Sheet" + (Items.Count + 1));
+            Items.Insert(Math.Max(0, Items.IndexOf(_workbook.ActiveWorksheet)), sheet);
+            _workbook.ActiveWorksheet = sheet;
+            return sheet;
+        }
+    }
+
+    public partial class WorkbookObject
+    {
+        public override string Password { get; set; } = "";
+    }
+
+    public partial class WorksheetObject
+    {
+        /// <summary>Fill colour (RGB) of the cells that have one; the others are white, as Excel reads them.</summary>
+        public Dictionary<(int Row, int Column), double> FillColorMap { get; } = new Dictionary<(int Row, int Column), double>();
+    }
+
+    public partial class CellData
+    {
+        public XL.XlHAlign HorizontalAlignment { get; set; } = XL.XlHAlign.xlHAlignGeneral;
+    }
+
+    public partial class RangeObject
+    {
+        private const double White = 16777215;
+
+        internal virtual IEnumerable<RangeObject> AreaList => new[] { this };
+
+        public override XL.Areas Areas => new AreasObject(AreaList.ToList());
+
+        /// <summary>The range becomes the selection; its sheet becomes the active one.</summary>
+        public override dynamic Select()
+        {
+            var workbook = (WorkbookObject)Sheet.Parent;
+            workbook.ActiveWorksheet = Sheet;
+            ((ExcelApplication)workbook.Application).SelectedObject = this;
+            return true;
+        }
+
+        /// <summary>The cells' contents and formats move to the destination's top-left cell; the source is left empty.</summary>
+        public override dynamic Cut(object Destination = null)
+        {
+            var target = (RangeObject)Destination;
+            var moved = Positions().Where(Sheet.CellMap.ContainsKey).ToDictionary(p => p, p => Sheet.CellMap[p]);
+            foreach (var p in Positions()) Sheet.CellMap.Remove(p);
+            for (var r = 0; r <= LastRow - FirstRow; r++)
+                for (var c = 0; c <= LastColumn - FirstColumn; c++)
+                {
+                    var to = (target.FirstRow + r, target.FirstColumn + c);
+                    if (moved.TryGetValue((FirstRow + r, FirstColumn + c), out var data)) target.Sheet.CellMap[to] = data;
+                    else target.Sheet.CellMap.Remove(to);
+                }
+            return true;
+        }
+
+        public object HorizontalAlignment
+        {
+            get => Positions().Select(p => At(p)?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral) : null;
+            set { foreach (var p in Positions()) Data(p.Row, p.Column, true).HorizontalAlignment = (XL.XlHAlign)Convert.ToInt32(value, CultureInfo.InvariantCulture); }
+        }
+
+        internal object FillColor
+        {
+            get
+            {
+                var colors = Positions().Select(p => Sheet.FillColorMap.TryGetValue(p, out var color) ? color : White).Distinct().Take(2).ToList();
+                return colors.Count == 1 ? (object)colors[0] : null;
+            }
+            set { foreach (var p in Positions()) Sheet.FillColorMap[p] = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>Visible cells: the blocks of the range between hidden rows and columns, as areas.</summary>
+        public override XL.Range SpecialCells(XL.XlCellType Type, object Value = null)
+        {
+            if (Type != XL.XlCellType.xlCellTypeVisible) throw new NotSupportedException();
+            var rows = Bands(FirstRow, LastRow, Sheet.HiddenRows);
+            var columns = Bands(FirstColumn, LastColumn, Sheet.HiddenColumns);
+            return AreasRange.Of(rows.SelectMany(r => columns.Select(c => new RangeObject(Sheet, r.First, c.First, r.Last, c.Last))));
+        }
+
+        private static List<(int First, int Last)> Bands(int first, int last, HashSet<int> hidden)
+        {
+            var bands = new List<(int First, int Last)>();
+            int? start = null;
+            for (var i = first; i <= last + 1; i++)
+            {
+                var visible = i <= last && !hidden.Contains(i);
+                if (visible && start == null) start = i;
+                if (!visible && start != null) { bands.Add((start.Value, i - 1)); start = null; }
+            }
+            return bands;
+        }
+
+        /// <summary>Excel's text functions of a text constant ("=PROPER(\"ab\")"); null for any other formula.</summary>
+        private static object Compute(string formula)
+        {
+            var m = Regex.Match(formula, "^=(UPPER|LOWER|PROPER)\\(\"((?:[^\"]|\"\")*)\"\\)$", RegexOptions.IgnoreCase);
+            if (!m.Success) return null;
+            var text = m.Groups[2].Value.Replace("\"\"", "\"");
+            switch (m.Groups[1].Value.ToUpperInvariant())
+            {
+                case "UPPER": return text.ToUpper(CultureInfo.CurrentCulture);
+                case "LOWER": return text.ToLower(CultureInfo.CurrentCulture);
+            }
+            var proper = new StringBuilder(text.Length);
+            for (var i = 0; i < text.Length; i++)
+                proper.Append(i == 0 || !char.IsLetter(text[i - 1]) ? char.ToUpper(text[i], CultureInfo.CurrentCulture) : char.ToLower(text[i], CultureInfo.CurrentCulture));
+            return proper.ToString();
+        }
+    }
+
+    /// <summary>
+    /// A range of several areas (a Ctrl-selection, a union): its first area gives its position; Count,
+    /// the address and the cells cover all areas. Areas that join into one block become one area, as
+    /// Excel joins them.
+    /// </summary>
+    public class AreasRange : RangeObject
+    {
+        private readonly List<RangeObject> _areas;
+
+        private AreasRange(List<RangeObject> areas) : base(areas[0].Sheet, areas[0].FirstRow, areas[0].FirstColumn, areas[0].LastRow, areas[0].LastColumn)
+        {
+            _areas = areas;
+        }
+
+        public static RangeObject Of(IEnumerable<RangeObject> ranges)
+        {
+            var areas = new List<RangeObject>();
+            foreach (var range in ranges)
+            {
+                var last = areas.LastOrDefault();
+                if (last != null && last.FirstColumn == range.FirstColumn && last.LastColumn == range.LastColumn && range.FirstRow == last.LastRow + 1)
+                    areas[areas.Count - 1] = new RangeObject(last.Sheet, last.FirstRow, last.FirstColumn, range.LastRow, last.LastColumn);
+                else if (last != null && last.FirstRow == range.FirstRow && last.LastRow == range.LastRow && range.FirstColumn == last.LastColumn + 1)
+                    areas[areas.Count - 1] = new RangeObject(last.Sheet, last.FirstRow, last.FirstColumn, last.LastRow, range.LastColumn);
+                else areas.Add(range);
+            }
+            return areas.Count == 1 ? areas[0] : new AreasRange(areas);
+        }
+
+        internal override IEnumerable<RangeObject> AreaList => _areas;
+
+        public override int Count => _areas.Sum(a => a.Count);
+
+        public override string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, XL.XlReferenceStyle ReferenceStyle = XL.XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)
+            => string.Join(",", _areas.Select(a => a.get_Address(RowAbsolute, ColumnAbsolute, ReferenceStyle, External, RelativeTo)));
+
+        public override IEnumerator GetEnumerator() => _areas.SelectMany(a => a.Cast<object>()).GetEnumerator();
+    }
+
+    public class AreasObject : XL.Areas
+    {
+        private readonly List<RangeObject> _areas;
+
+        public AreasObject(List<RangeObject> areas)
+        {
+            _areas = areas;
+        }
+
+        public int Count => _areas.Count;
+
+        public XL.Range Item(int Index) => _areas[Index - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public XL.Range this[int Index] => Item(Index);
+
+        public IEnumerator GetEnumerator() => _areas.GetEnumerator();
+    }
+}

@@ -1,0 +1,90 @@
+using Xunit;
+using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.Enums;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace ZalbeVik.Tests
+{
+    /// <summary>
+    /// Jobs of the Text, Move, Merge and Cells groups on the in-memory sheet, run as their buttons run
+    /// them below the licence gate; a range the job asks for is the user's answer to Excel's input box.
+    /// </summary>
+    public class CellJobsTests
+    {
+        private readonly ExcelSession _excel = new ExcelSession();
+
+        [Fact]
+        public void ProperCaseCapitalisesEachWordOfTextAndWrapsFormulasOnce()
+        {
+            _excel["A1"].Value2 = "hello wORLD o'neil";
+            _excel["A2"].Formula = "=A1";
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:A2");
+
+            ActionsExcel.ProperCase();
+
+            Assert.Equal("Hello World O'Neil", _excel.Value("A1"));
+            Assert.Equal("Hello World O'Neil", _excel.Formula("A1"));
+            Assert.Equal("=PROPER(A1)", _excel.Formula("A2"));
+
+            _excel.Excel.InputBoxAnswers.Enqueue("A2");
+            ActionsExcel.ProperCase();
+            Assert.Equal("=PROPER(A1)", _excel.Formula("A2"));
+        }
+
+        [Fact]
+        public void ACancelledRangeChangesNothing()
+        {
+            _excel["A1"].Value2 = "abc";
+
+            ActionsExcel.UpperCase();
+
+            Assert.Equal("abc", _excel.Value("A1"));
+        }
+
+        [Fact]
+        public void SwapExchangesTheTwoSelectedRangesAndSelectsBoth()
+        {
+            _excel["A1"].Value2 = 1.0;
+            _excel["A2"].Value2 = 2.0;
+            _excel["C1"].Value2 = 3.0;
+            _excel["C2"].Formula = "=C1";
+            _excel.Excel.Union(_excel["A1:A2"], _excel["C1:C2"]).Select();
+
+            ActionsExcel.SwapPositions();
+
+            Assert.Equal(3.0, _excel.Value("A1"));
+            Assert.Equal("=C1", _excel.Formula("A2"));
+            Assert.Equal(1.0, _excel.Value("C1"));
+            Assert.Equal(2.0, _excel.Value("C2"));
+            Assert.Equal(4, _excel.Sheet.CellMap.Count);
+            Assert.Equal("$A$1:$A$2,$C$1:$C$2", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
+        }
+
+        [Fact]
+        public void CenterAcrossSelectionAlignsEverySelectedCell()
+        {
+            _excel.Select("A1:C1");
+
+            ActionsExcel.CenterAcrossSelection();
+
+            Assert.Equal(XL.XlHAlign.xlHAlignCenterAcrossSelection, _excel["A1:C1"].HorizontalAlignment);
+            Assert.Equal(XL.XlHAlign.xlHAlignGeneral, _excel["D1"].HorizontalAlignment);
+        }
+
+        [Fact]
+        public void SelectByFillColourSelectsTheUsedCellsFilledLikeTheFirstSelectedCell()
+        {
+            const double yellow = 65535, red = 255;
+            _excel["C3"].Value2 = "end";
+            _excel["A1"].Interior.Color = yellow;
+            _excel["C2"].Interior.Color = yellow;
+            _excel["B3"].Interior.Color = yellow;
+            _excel["B1"].Interior.Color = red;
+            _excel.Select("A1");
+
+            ActionsExcel.Select(SelectType.FillColor);
+
+            Assert.Equal("$A$1,$C$2,$B$3", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using OfficeStandIn.Excel;
+using Xunit;
+using ZalbeVik.Model.Actions;
+
+namespace ZalbeVik.Tests
+{
+    /// <summary>Jobs of the Data, Formulas and Clean groups on the in-memory workbook, run as their buttons run them below the licence gate.</summary>
+    public class DataJobsTests
+    {
+        private readonly ExcelSession _excel = new ExcelSession();
+
+        [Fact]
+        public void UnpivotWritesOneRowPerDataCellOnANewSheet()
+        {
+            _excel["B1"].Value2 = "Q1";
+            _excel["C1"].Value2 = "Q2";
+            _excel["A2"].Value2 = "North";
+            _excel["A3"].Value2 = "South";
+            _excel["B2:C3"].Value2 = new object[,] { { 10.0, 20.0 }, { 30.0, 40.0 } };
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:C3");
+
+            ActionsExcel.UnPivotTable();
+
+            var workbook = (WorkbookObject)_excel.Excel.ActiveWorkbook;
+            var sheet = workbook.ActiveWorksheet;
+            Assert.Equal(2, workbook.SheetList.Count);
+            Assert.NotSame(_excel.Sheet, sheet);
+            Assert.Equal(new object[] { "North", "Q1", 10.0, "North", "Q2", 20.0, "South", "Q1", 30.0, "South", "Q2", 40.0 },
+                ((Array)sheet.GetRange("A1:C5", null).Value2).Cast<object>().Take(12));
+            Assert.Null(sheet.GetRange("A5", null).Value2);
+        }
+
+        [Fact]
+        public void PasteExactFormulaCopiesTheFormulasWithoutShiftingTheirReferences()
+        {
+            _excel["A1"].Formula = "=B1*2";
+            _excel["A2"].Formula = "=$B$2+B1";
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:A2");
+            _excel.Excel.InputBoxAnswers.Enqueue("D5:D6");
+
+            ActionsExcel.PasteExactFormula();
+
+            Assert.Equal("=B1*2", _excel.Formula("D5"));
+            Assert.Equal("=$B$2+B1", _excel.Formula("D6"));
+        }
+
+        [Fact]
+        public void CleanFormulasDropsTheActiveSheetsOwnNameFromItsFormulas()
+        {
+            _excel["A1"].Formula = "=Data!B1+1";
+            _excel["A2"].Formula = "=SUM(Data!B1:Data!B2)";
+            _excel["A3"].Formula = "=Other!B1";
+
+            ActionsExcel.CleanFormulas();
+
+            Assert.Equal("=B1+1", _excel.Formula("A1"));
+            Assert.Equal("=SUM(B1:B2)", _excel.Formula("A2"));
+            Assert.Equal("=Other!B1", _excel.Formula("A3"));
+        }
+    }
+}
