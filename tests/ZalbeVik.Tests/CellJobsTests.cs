@@ -1,3 +1,4 @@
+using OfficeStandIn.Excel;
 using Xunit;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Enums;
@@ -32,16 +33,6 @@ namespace ZalbeVik.Tests
         }
 
         [Fact]
-        public void ACancelledRangeChangesNothing()
-        {
-            _excel["A1"].Value2 = "abc";
-
-            ActionsExcel.UpperCase();
-
-            Assert.Equal("abc", _excel.Value("A1"));
-        }
-
-        [Fact]
         public void SwapExchangesTheTwoSelectedRangesAndSelectsBoth()
         {
             _excel["A1"].Value2 = 1.0;
@@ -58,6 +49,23 @@ namespace ZalbeVik.Tests
             Assert.Equal(2.0, _excel.Value("C2"));
             Assert.Equal(4, _excel.Sheet.CellMap.Count);
             Assert.Equal("$A$1:$A$2,$C$1:$C$2", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
+        }
+
+        [Fact]
+        public void SwapPassesThroughTheFirstEmptyBlockOfTheScratchColumnsAndLeavesTheirContents()
+        {
+            _excel["A1"].Value2 = "a";
+            _excel["B1"].Value2 = "b";
+            var scratch = RangeObject.ColumnName(11229);
+            _excel[scratch + "1"].Value2 = "kept";
+            _excel.Select("A1,B1");
+
+            ActionsExcel.SwapPositions();
+
+            Assert.Equal("b", _excel.Value("A1"));
+            Assert.Equal("a", _excel.Value("B1"));
+            Assert.Equal("kept", _excel.Value(scratch + "1"));
+            Assert.Null(_excel.Value(scratch + "2"));
         }
 
         [Fact]

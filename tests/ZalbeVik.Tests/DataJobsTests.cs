@@ -59,5 +59,31 @@ namespace ZalbeVik.Tests
             Assert.Equal("=SUM(B1:B2)", _excel.Formula("A2"));
             Assert.Equal("=Other!B1", _excel.Formula("A3"));
         }
+
+        [Fact]
+        public void CleanFormulasFindsASheetNameThatNeedsQuotes()
+        {
+            _excel.Sheet.Name = "2024 plan";
+            _excel["A1"].Formula = "='2024 plan'!B1&'2024 plan'!B2";
+
+            ActionsExcel.CleanFormulas();
+
+            Assert.Equal("=B1&B2", _excel.Formula("A1"));
+        }
+
+        [Fact]
+        public void ACancelledRangeStopsTheJob()
+        {
+            _excel["A1"].Value2 = "abc";
+            _excel["B1"].Formula = "=A1";
+            ActionsExcel.UpperCase();
+            ActionsExcel.UnPivotTable();
+            _excel.Excel.InputBoxAnswers.Enqueue("B1");
+            ActionsExcel.PasteExactFormula();
+
+            Assert.Equal("abc", _excel.Value("A1"));
+            Assert.Single(((WorkbookObject)_excel.Excel.ActiveWorkbook).SheetList.Items);
+            Assert.Equal(2, _excel.Sheet.CellMap.Count);
+        }
     }
 }

@@ -60,6 +60,75 @@ namespace OfficeStandIn.Excel
     public partial class WorkbookObject
     {
         public override string Password { get; set; } = "";
+
+        /// <summary>The folder the workbook was saved in; empty while it was never saved.</summary>
+        public string SavedFolder { get; set; } = "";
+
+        public override string Path => SavedFolder;
+
+        public override bool Saved { get; set; }
+
+        public override void Save() => Saved = true;
+
+        /// <summary>The chart the user selected, or null.</summary>
+        public ChartObject SelectedChart { get; set; }
+
+        public override XL.Chart ActiveChart => SelectedChart;
+    }
+
+    /// <summary>A chart: its area's size and its plot area's place and size, outer and inside.</summary>
+    public class ChartObject : XL.Chart, XL.ChartArea, XL.PlotArea
+    {
+        public XL.ChartArea ChartArea => this;
+
+        public XL.PlotArea PlotArea => this;
+
+        double XL.ChartArea.Height { get; set; }
+
+        double XL.ChartArea.Width { get; set; }
+
+        public double Top { get; set; }
+
+        public double Left { get; set; }
+
+        public double Height { get; set; }
+
+        public double Width { get; set; }
+
+        public double InsideTop { get; set; }
+
+        public double InsideLeft { get; set; }
+
+        public double InsideHeight { get; set; }
+
+        public double InsideWidth { get; set; }
+
+        public string Name { get; set; }
+
+        public event XL.ChartEvents_SelectEventHandler Select { add { } remove { } }
+
+        public XL.ChartTitle ChartTitle => throw new NotSupportedException();
+
+        public bool HasTitle { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public dynamic Axes(object Type = null, XL.XlAxisGroup AxisGroup = XL.XlAxisGroup.xlPrimary) => throw new NotSupportedException();
+
+        public Microsoft.Office.Core.XlChartType ChartType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public XL.PivotLayout PivotLayout => throw new NotSupportedException();
+
+        public XL.Shapes Shapes => throw new NotSupportedException();
+
+        public int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
+        public dynamic this[object Index1, object Index2] => throw new NotSupportedException();
+
+        public void Paste(object Type = null) => throw new NotSupportedException();
+
+        public dynamic SeriesCollection(object Index = null) => throw new NotSupportedException();
+
+        public bool Export(string Filename, object FilterName = null, object Interactive = null) => throw new NotSupportedException();
     }
 
     public partial class WorksheetObject
@@ -122,9 +191,20 @@ namespace OfficeStandIn.Excel
             set { foreach (var p in Positions()) Sheet.FillColorMap[p] = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
         }
 
-        /// <summary>Visible cells: the blocks of the range between hidden rows and columns, as areas.</summary>
+        /// <summary>
+        /// Visible cells: the blocks of the range between hidden rows and columns, as areas. Blank cells:
+        /// the empty cells of the range within the used range; none found is an error, as in Excel.
+        /// </summary>
         public override XL.Range SpecialCells(XL.XlCellType Type, object Value = null)
         {
+            if (Type == XL.XlCellType.xlCellTypeBlanks)
+            {
+                var used = (RangeObject)Sheet.UsedRange;
+                var blanks = Positions().Where(p => p.Row <= used.LastRow && p.Column <= used.LastColumn && At(p)?.Value == null && At(p)?.Formula == null)
+                    .OrderBy(p => p.Column).ThenBy(p => p.Row).Select(p => new RangeObject(Sheet, p.Row, p.Column, p.Row, p.Column)).ToList();
+                if (blanks.Count == 0) throw new System.Runtime.InteropServices.COMException("No cells were found.");
+                return AreasRange.Of(blanks);
+            }
             if (Type != XL.XlCellType.xlCellTypeVisible) throw new NotSupportedException();
             var rows = Bands(FirstRow, LastRow, Sheet.HiddenRows);
             var columns = Bands(FirstColumn, LastColumn, Sheet.HiddenColumns);
@@ -142,6 +222,30 @@ namespace OfficeStandIn.Excel
                 if (!visible && start != null) { bands.Add((start.Value, i - 1)); start = null; }
             }
             return bands;
+        }
+
+        /// <summary>
+        /// The cells of each area go; the cells below (xlShiftUp) or to the right (xlShiftToLeft) move
+        /// into their place, the lowest or rightmost area first so that no area moves before its turn.
+        /// </summary>
+        public override dynamic Delete(object Shift = null)
+        {
+            var up = Shift is XL.XlDeleteShiftDirection direction && direction == XL.XlDeleteShiftDirection.xlShiftUp;
+            foreach (var area in AreaList.OrderByDescending(a => up ? a.FirstRow : a.FirstColumn).ToList())
+            {
+                var map = area.Sheet.CellMap;
+                foreach (var p in area.Positions().ToList()) map.Remove(p);
+                var moving = map.Keys.Where(k => up
+                    ? k.Column >= area.FirstColumn && k.Column <= area.LastColumn && k.Row > area.LastRow
+                    : k.Row >= area.FirstRow && k.Row <= area.LastRow && k.Column > area.LastColumn).ToList();
+                foreach (var k in moving)
+                {
+                    var data = map[k];
+                    map.Remove(k);
+                    map[up ? (k.Row - (area.LastRow - area.FirstRow + 1), k.Column) : (k.Row, k.Column - (area.LastColumn - area.FirstColumn + 1))] = data;
+                }
+            }
+            return true;
         }
 
         /// <summary>Excel's text functions of a text constant ("=PROPER(\"ab\")"); null for any other formula.</summary>
@@ -164,8 +268,8 @@ namespace OfficeStandIn.Excel
 
     /// <summary>
     /// A range of several areas (a Ctrl-selection, a union): its first area gives its position; Count,
-    /// the address and the cells cover all areas. Areas that join into one block become one area, as
-    /// Excel joins them.
+    /// the address and the cells cover all areas. In a union, areas that join into one block become one
+    /// area, as Excel joins them.
     /// </summary>
     public class AreasRange : RangeObject
     {
@@ -176,12 +280,12 @@ namespace OfficeStandIn.Excel
             _areas = areas;
         }
 
-        public static RangeObject Of(IEnumerable<RangeObject> ranges)
+        public static RangeObject Of(IEnumerable<RangeObject> ranges, bool join = true)
         {
             var areas = new List<RangeObject>();
             foreach (var range in ranges)
             {
-                var last = areas.LastOrDefault();
+                var last = join ? areas.LastOrDefault() : null;
                 if (last != null && last.FirstColumn == range.FirstColumn && last.LastColumn == range.LastColumn && range.FirstRow == last.LastRow + 1)
                     areas[areas.Count - 1] = new RangeObject(last.Sheet, last.FirstRow, last.FirstColumn, range.LastRow, last.LastColumn);
                 else if (last != null && last.FirstRow == range.FirstRow && last.LastRow == range.LastRow && range.FirstColumn == last.LastColumn + 1)

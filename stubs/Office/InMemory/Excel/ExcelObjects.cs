@@ -204,6 +204,8 @@ namespace OfficeStandIn.Excel
 
         public RangeObject GetRange(object cell1, object cell2)
         {
+            // "A1,B1": one area per address, kept apart as Excel keeps them (only Union joins them).
+            if (cell1 is string list && list.Contains(",")) return AreasRange.Of(list.Split(',').Select(Parse), false);
             var first = cell1 is RangeObject r1 ? r1 : Parse(Convert.ToString(cell1, CultureInfo.InvariantCulture));
             if (cell2 == null || cell2 == Type.Missing) return first;
             var last = cell2 is RangeObject r2 ? r2 : Parse(Convert.ToString(cell2, CultureInfo.InvariantCulture));
