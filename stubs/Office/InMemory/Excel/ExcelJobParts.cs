@@ -140,6 +140,43 @@ namespace OfficeStandIn.Excel
     public partial class CellData
     {
         public XL.XlHAlign HorizontalAlignment { get; set; } = XL.XlHAlign.xlHAlignGeneral;
+
+        /// <summary>The cell's font: Bold, Italic, Underline, Color, Name, Size, with Excel's defaults until set.</summary>
+        public Dictionary<string, object> Font { get; } = new Dictionary<string, object>();
+    }
+
+    /// <summary>The font of a range's cells: a value all cells share, or null when they differ.</summary>
+    public class FontObject : XL.Font
+    {
+        private static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
+        {
+            ["Bold"] = false, ["Italic"] = false, ["Underline"] = (int)XL.XlUnderlineStyle.xlUnderlineStyleNone, ["Color"] = 0.0, ["Name"] = "Calibri", ["Size"] = 11.0,
+        };
+
+        private readonly RangeObject _range;
+
+        public FontObject(RangeObject range)
+        {
+            _range = range;
+        }
+
+        private object Get(string name)
+        {
+            var values = _range.Cast<RangeObject>().Select(c => c.Sheet.CellMap.TryGetValue((c.FirstRow, c.FirstColumn), out var d) && d.Font.TryGetValue(name, out var v) ? v : Defaults[name]).Distinct().Take(2).ToList();
+            return values.Count == 1 ? values[0] : null;
+        }
+
+        private void Set(string name, object value)
+        {
+            foreach (RangeObject cell in _range) cell.CellAt().Font[name] = value is Enum ? Convert.ToInt32(value, CultureInfo.InvariantCulture) : value;
+        }
+
+        public dynamic Bold { get => Get("Bold"); set => Set("Bold", value); }
+        public dynamic Color { get => Get("Color"); set => Set("Color", Convert.ToDouble(value, CultureInfo.InvariantCulture)); }
+        public dynamic Italic { get => Get("Italic"); set => Set("Italic", value); }
+        public dynamic Name { get => Get("Name"); set => Set("Name", value); }
+        public dynamic Size { get => Get("Size"); set => Set("Size", Convert.ToDouble(value, CultureInfo.InvariantCulture)); }
+        public dynamic Underline { get => Get("Underline"); set => Set("Underline", value); }
     }
 
     public partial class RangeObject
@@ -147,6 +184,10 @@ namespace OfficeStandIn.Excel
         private const double White = 16777215;
 
         internal virtual IEnumerable<RangeObject> AreaList => new[] { this };
+
+        public override XL.Font Font => new FontObject(this);
+
+        internal CellData CellAt() => Data(FirstRow, FirstColumn, true);
 
         public override XL.Areas Areas => new AreasObject(AreaList.ToList());
 
