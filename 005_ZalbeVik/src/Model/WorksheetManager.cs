@@ -1280,8 +1280,8 @@ namespace ZalbeVik.Model
                 for (var row = puRange.StartRow; row < puRange.StartRow + puRange.Rows; row++)
                 {
                     var cell = (Range)puRange.Worksheet.Cells[row, col];
-                    // Value2 is cast to string, so a number or date cell would fail the cast here.
-                    string input = cell.Value2;
+                    // Only text is changed; a number or date cell reads as no text and is left as it is.
+                    string input = cell.Value2 as string;
                     if (!string.IsNullOrEmpty(input))
                     {
                         var lowerInput = input.ToLower();
@@ -1309,7 +1309,7 @@ namespace ZalbeVik.Model
                 for (var row = puRange.StartRow; row < puRange.StartRow + puRange.Rows; row++)
                 {
                     var cell = (Range)puRange.Worksheet.Cells[row, col];
-                    var str = ((string)cell.Value2);
+                    var str = cell.Value2 as string;
                     var newValue = ChangeCaseHelper.GetToggledStr(str);
                     // Cells where the toggled result is null or empty are left unchanged.
                     if (!string.IsNullOrEmpty(newValue))
