@@ -39,6 +39,7 @@ namespace ZalbeVik.Tests
             _excel["A2"].Value2 = 2.0;
             _excel["C1"].Value2 = 3.0;
             _excel["C2"].Formula = "=C1";
+            _excel["A1"].Interior.Color = 255.0;
             _excel.Excel.Union(_excel["A1:A2"], _excel["C1:C2"]).Select();
 
             ActionsExcel.SwapPositions();
@@ -47,6 +48,7 @@ namespace ZalbeVik.Tests
             Assert.Equal("=C1", _excel.Formula("A2"));
             Assert.Equal(1.0, _excel.Value("C1"));
             Assert.Equal(2.0, _excel.Value("C2"));
+            Assert.Equal(255.0, _excel["C1"].Interior.Color);
             Assert.Equal(4, _excel.Sheet.CellMap.Count);
             Assert.Equal("$A$1:$A$2,$C$1:$C$2", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
         }

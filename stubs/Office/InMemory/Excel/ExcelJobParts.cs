@@ -25,6 +25,9 @@ namespace OfficeStandIn.Excel
 
         public override dynamic Selection => SelectedObject;
 
+        /// <summary>The range last copied (Range.Copy without a destination), or null.</summary>
+        public RangeObject CopiedRange { get; set; }
+
         public override XL.RangeProperty Range => new XL.RangeProperty((cell1, cell2) => ResolveRange(cell1, cell2));
 
         public override bool UseSystemSeparators { get; set; } = true;
@@ -204,16 +207,23 @@ namespace OfficeStandIn.Excel
         public override dynamic Cut(object Destination = null)
         {
             var target = (RangeObject)Destination;
-            var moved = Positions().Where(Sheet.CellMap.ContainsKey).ToDictionary(p => p, p => Sheet.CellMap[p]);
-            foreach (var p in Positions()) Sheet.CellMap.Remove(p);
+            Move(Sheet.CellMap, target.Sheet.CellMap, target);
+            Move(Sheet.FillColorMap, target.Sheet.FillColorMap, target);
+            Move(Sheet.ColorIndexMap, target.Sheet.ColorIndexMap, target);
+            return true;
+        }
+
+        private void Move<T>(IDictionary<(int Row, int Column), T> from, IDictionary<(int Row, int Column), T> to, RangeObject target)
+        {
+            var moved = Positions().Where(from.ContainsKey).ToDictionary(p => p, p => from[p]);
+            foreach (var p in Positions()) from.Remove(p);
             for (var r = 0; r <= LastRow - FirstRow; r++)
                 for (var c = 0; c <= LastColumn - FirstColumn; c++)
                 {
-                    var to = (target.FirstRow + r, target.FirstColumn + c);
-                    if (moved.TryGetValue((FirstRow + r, FirstColumn + c), out var data)) target.Sheet.CellMap[to] = data;
-                    else target.Sheet.CellMap.Remove(to);
+                    var cell = (target.FirstRow + r, target.FirstColumn + c);
+                    if (moved.TryGetValue((FirstRow + r, FirstColumn + c), out var data)) to[cell] = data;
+                    else to.Remove(cell);
                 }
-            return true;
         }
 
         public object HorizontalAlignment
@@ -263,6 +273,71 @@ namespace OfficeStandIn.Excel
                 if (!visible && start != null) { bands.Add((start.Value, i - 1)); start = null; }
             }
             return bands;
+        }
+
+        private ExcelApplication App => (ExcelApplication)((WorkbookObject)Sheet.Parent).Application;
+
+        /// <summary>Copied to the destination as a whole, or, without one, kept for a later paste.</summary>
+        public override dynamic Copy(object Destination = null)
+        {
+            if (Destination is RangeObject target) target.PasteFrom(this, XL.XlPasteType.xlPasteAll, false);
+            else
+            {
+                App.CopiedRange = this;
+                App.CutCopyMode = XL.XlCutCopyMode.xlCopy;
+            }
+            return true;
+        }
+
+        /// <summary>The copied range pasted from this range's first cell: all, formats only, or formulas or values with number formats; rows become columns when transposed.</summary>
+        public override dynamic PasteSpecial(XL.XlPasteType Paste = XL.XlPasteType.xlPasteAll, XL.XlPasteSpecialOperation Operation = (XL.XlPasteSpecialOperation)(-4142), object SkipBlanks = null, object Transpose = null)
+        {
+            PasteFrom(App.CopiedRange, Paste, Transpose is bool t && t);
+            return true;
+        }
+
+        private void PasteFrom(RangeObject source, XL.XlPasteType paste, bool transpose)
+        {
+            var cells = source.Positions().Select(p => (p, Data: source.At(p), Fill: source.Sheet.FillColorMap.TryGetValue(p, out var f) ? f : (double?)null,
+                Index: source.Sheet.ColorIndexMap.TryGetValue(p, out var i) ? i : (int?)null)).ToList();
+            foreach (var (p, data, fill, index) in cells)
+            {
+                int dr = p.Row - source.FirstRow, dc = p.Column - source.FirstColumn;
+                var to = transpose ? (FirstRow + dc, FirstColumn + dr) : (FirstRow + dr, FirstColumn + dc);
+                var cell = Data(to.Item1, to.Item2, true);
+                var formats = paste == XL.XlPasteType.xlPasteAll || paste == XL.XlPasteType.xlPasteFormats;
+                if (paste != XL.XlPasteType.xlPasteFormats)
+                {
+                    cell.Value = data?.Value;
+                    cell.Formula = paste == XL.XlPasteType.xlPasteValuesAndNumberFormats ? null : data?.Formula;
+                    cell.NumberFormat = data?.NumberFormat ?? "General";
+                }
+                if (!formats) continue;
+                cell.NumberFormat = data?.NumberFormat ?? "General";
+                cell.HorizontalAlignment = data?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral;
+                cell.Font.Clear();
+                foreach (var font in data?.Font ?? new Dictionary<string, object>()) cell.Font[font.Key] = font.Value;
+                if (fill.HasValue) Sheet.FillColorMap[to] = fill.Value; else Sheet.FillColorMap.Remove(to);
+                if (index.HasValue) Sheet.ColorIndexMap[to] = index.Value; else Sheet.ColorIndexMap.Remove(to);
+            }
+        }
+
+        /// <summary>Number format, alignment, font and fill back to Excel's defaults; contents stay.</summary>
+        public override dynamic ClearFormats()
+        {
+            foreach (var p in Positions())
+            {
+                if (At(p) is CellData data)
+                {
+                    data.NumberFormat = "General";
+                    data.HorizontalAlignment = XL.XlHAlign.xlHAlignGeneral;
+                    data.Font.Clear();
+                    if (data.Value == null && data.Formula == null) Sheet.CellMap.Remove(p);
+                }
+                Sheet.FillColorMap.Remove(p);
+                Sheet.ColorIndexMap.Remove(p);
+            }
+            return true;
         }
 
         /// <summary>

@@ -8,5 +8,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlCutCopyMode
     {
+        xlCopy = 1,
+        xlCut = 2,
     }
 }
