@@ -115,5 +115,16 @@ namespace ZaltaVan.Model.Images
             return (Description ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
                 || TagCategories.Any(c => (c.Name ?? string.Empty).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
         }
+
+        /// <summary>
+        /// The features of a library chart; none stored with the item, so the chart's own name and type give them
+        /// when it is inserted (ChartFeaturesProvider).
+        /// </summary>
+        public IEnumerable<PuCommon.Model.Enums.PuExtensionChartFeature> ExtensionChartFeatures { get; } = Array.Empty<PuCommon.Model.Enums.PuExtensionChartFeature>();
+
+        /// <summary>
+        /// Whether an inserted icon takes the default insertion colour: as the library allows.
+        /// </summary>
+        public bool CanRecolor(bool canRecolorIcons) => canRecolorIcons;
     }
 }

@@ -14,11 +14,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 
 namespace ZalbeVik.Model.Charts
 {
     internal partial class OpenedWorkbookUsingAsposeChartInserter : IPuExtensionChartInserter
     {
+        private readonly IApplicationExcel _applicationExcel;
+
         public OpenedWorkbookUsingAsposeChartInserter(IApplicationExcelProvider applicationExcelProvider)
         {
             _applicationExcel = applicationExcelProvider.Application_Excel;
@@ -38,7 +41,7 @@ namespace ZalbeVik.Model.Charts
             IApplicationExcel sourceApplicationExcel = null;
             // The source workbook may open in a separate Excel instance, returned through
             // sourceApplicationExcel.
-            var sourceWorkbookExcel = PuWorkbookManager.GetWorkbook(sourceWorkbookFilePath, ref sourceApplicationExcel);
+            var sourceWorkbookExcel = PuWorkbookManager.GetWorkbook(sourceWorkbookFilePath, out sourceApplicationExcel);
             try
             {
                 ((Worksheet)sourceWorkbookExcel.Worksheets[worksheetIndex]).Copy(System.Type.Missing, targetedSheet);

@@ -117,7 +117,7 @@ namespace ZalbeVik.Model.Services
 
         #endregion
 
-        T IPuServiceProvider.GetService<T>()
+        public T GetService<T>() where T : class
         {
             var currentScopeIdentifier = _scopeIdentifier.GetCurrentScopeIdentifier();
             // With the active-workbook identifier this is always true, but DocumentOpened ignores

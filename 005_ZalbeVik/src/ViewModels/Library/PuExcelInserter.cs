@@ -34,6 +34,10 @@ using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Library;
 using ZalbeVik.Views.Library;
 using PuCommon.Model.Logging;
+using PuCommon.Model.IO;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Library.Maps;
+using ZaltaVan.Model.Notifications;
 
 namespace ZalbeVik.ViewModels.Library
 {
@@ -57,7 +61,7 @@ namespace ZalbeVik.ViewModels.Library
         public override bool IsWord => false;
         public override bool IsExcel => true;
         public override bool IsPowerPoint => false;
-        public override LibraryType DefaultLibrary => LibraryType.Chart;
+        public override LibraryType DefaultLibrary => LibraryType.Charts;
 
         public override bool CanInsertExcelTemplates => true;
         public override bool CanInsertWordTemplates => false;
@@ -107,7 +111,7 @@ namespace ZalbeVik.ViewModels.Library
         {
             IApplicationExcel application;
             string excelMapFileName = puImage.ExtensionNamespace + "." + puImage.ContentFolderAddIn + puImage.FileNameWithoutExtension + ".xlsx";
-            string excelMapFilePath = EmbeddedResourceHelper.UnStreamFile(assembly, excelMapFileName, "");
+            string excelMapFilePath = EmbeddedResourceHelper.UnStreamAsFile(assembly, excelMapFileName, "");
 
             IWorkbookExcel workbookMap = null;
             using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
@@ -140,6 +144,15 @@ namespace ZalbeVik.ViewModels.Library
             _serviceProvider.GetService<IMapService>().SetMapDataColumnTitles(newWorksheet);
 
             return newWorksheet;
+        }
+
+        private void InitializeMapShapeTitleDuringMapInsertion(Worksheet worksheet, string mapNameTranslated)
+        {
+            Shape mapShape = _serviceProvider.GetService<IMapService>().GetMapShape(worksheet);
+            if (mapShape != null)
+            {
+                PuMapHelper.UpdateMapTitle(new ExcelShape(mapShape), mapNameTranslated);
+            }
         }
 
         private void UpdateWorksheetNameDuringMapInsertion(Worksheet worksheet, string mapNameTranslated)
@@ -179,7 +192,7 @@ namespace ZalbeVik.ViewModels.Library
                 _serviceProvider.GetService<IMapService>().UpdateMap(officeShape, settings);
                 NotificationManager.AddNotification(new LeftPositionNotification(string.Format(Translations.NOTIFICATION_TEXT_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, puImage.Description),
                     Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT,
-                    NotificationType.Notification, 7));
+                    NotificationType.Information, 7));
 
                 // The map sheet is activated before the design editor opens so the editor works on
                 // the just-inserted map.
@@ -238,7 +251,7 @@ namespace ZalbeVik.ViewModels.Library
         private void InsertChartWorksheet(PuLibraryItemResource puImage, Assembly assembly)
         {
             string excelChartFileName = puImage.ExtensionNamespace + "." + puImage.ContentFolderAddIn + puImage.FileNameWithoutExtension + ".xlsx";
-            string excelChartFilePath = EmbeddedResourceHelper.UnStreamFile(assembly, excelChartFileName, "");
+            string excelChartFilePath = EmbeddedResourceHelper.UnStreamAsFile(assembly, excelChartFileName, "");
 
             // The chart workbook is read from its first sheet; the temporary file is deleted only
             // when Insert returns normally, so a throw leaves it on disk.
@@ -263,11 +276,11 @@ namespace ZalbeVik.ViewModels.Library
             {
                 // Pasting into the active sheet can throw, for example when a chart sheet is
                 // active, so the first worksheet of the workbook is used as a fallback target.
-                ConstantsExcel.Instance.ActiveSheet.Paste(target: System.Type.Missing, nudge: System.Type.Missing);
+                ConstantsExcel.Instance.ActiveSheet.Paste();
             }
             catch (Exception)
             {
-                ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(1).Paste(target: System.Type.Missing, nudge: System.Type.Missing);
+                ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(1).Paste();
             }
         }
 
