@@ -8,6 +8,7 @@ using ZalbeVik.Model.Interfaces;
 using PuCommon.Model.Helpers;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
 
 namespace ZalbeVik.Model.Charts
 {
@@ -43,7 +44,7 @@ namespace ZalbeVik.Model.Charts
             // reported to the user.
             if (!requireUpdate)
             {
-                ServiceProvider.GetService<INotificationManager>().AddNotification(new PuCommon.Model.Notifications.Notification(Translations.NOTIFICATION_TEXT_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
+                ServiceProvider.GetService<INotificationManager>().AddNotification(new ZaltaVan.Model.Notifications.Notification(Translations.NOTIFICATION_TEXT_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT,
                     Translations.NOTIFICATION_TITLE_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_ZALTAVAN_FOR_TECHNICAL_SUPPORT, ZaltaVan.Model.Enums.NotificationType.Error, 7), true);
             }
 
@@ -60,7 +61,7 @@ namespace ZalbeVik.Model.Charts
 
         protected override void UpdateGanttUpdateFeatureUsage()
         {
-            PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("EXCEL.LIBRARY.CHARTS.GANTT.UPDATE", 1);
+            ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("EXCEL.LIBRARY.CHARTS.GANTT.UPDATE", 1);
         }
 
         /// <summary>

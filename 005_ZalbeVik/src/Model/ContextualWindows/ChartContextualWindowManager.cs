@@ -12,6 +12,7 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Linq;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 
 namespace ZalbeVik.Model.ContextualWindows
 {

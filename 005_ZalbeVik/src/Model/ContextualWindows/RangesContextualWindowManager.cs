@@ -61,8 +61,8 @@ namespace ZalbeVik.Model.ContextualWindows
         {
             switch (contextualRangeType)
             {
-                case ContextualRangeType.Formula:
-                    // The formula helper reuses the calendar view, with the flag set to true.
+                case ContextualRangeType.CalendarContextMenu:
+                    // From the context menu the calendar view opens with its date picker open.
                     return new CellCalendarContextualExcelView(range, true, _serviceProvider);
                 case ContextualRangeType.Calendar:
                     // A date picker appears only when the setting is on, the cell has no

@@ -10,6 +10,13 @@ namespace ZalbeVik.ViewModels.Contextual
     /// </summary>
     abstract class BaseWindowContextualExcelViewModel : BaseWindowContextualViewModel
     {
+        /// <summary>
+        /// The Excel windows pick no colour, so they have no colour provider.
+        /// </summary>
+        protected BaseWindowContextualExcelViewModel() : base(null)
+        {
+        }
+
         public Microsoft.Office.Interop.Excel.Range Range { get; set; }
         public abstract void Initialize(Microsoft.Office.Interop.Excel.Range range);
     }

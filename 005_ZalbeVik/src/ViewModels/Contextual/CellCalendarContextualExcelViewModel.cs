@@ -55,7 +55,7 @@ namespace ZalbeVik.ViewModels.Contextual
 
                 _canClose = false;
 
-                LogHelper.Information("Trying to update calendar cell", logInFile: true);
+                LogHelper.Information("Trying to update calendar cell");
 
                 FeatureUsageHelper.Update("EXCEL.CALENDAR_CELL.UPDATE");
 

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Views.Contextual;
 using ZalbeVik.ViewModels.Contextual;
@@ -10,7 +11,7 @@ namespace ZalbeVik.Views.Contextual
     /// </summary>
     public abstract class BaseWindowContextualExcel : BaseWindowContextual
     {
-        protected BaseWindowContextualExcel(IPuServiceProvider serviceProvider) : base(serviceProvider)
+        protected BaseWindowContextualExcel(IPuServiceProvider serviceProvider) : base(serviceProvider.GetService<IMessenger>())
         {
         }
 

@@ -20,7 +20,7 @@ namespace ZalbeVik.Views.Contextual
             // model gets the range before the bindings are created.
             ViewModelExcel = _viewModel;
             var point = range.GetAbsolutePosition();
-            InitializeExcelWindow(point);
+            Initialize(point);
             _viewModel.Initialize(range);
             
             InitializeComponent();

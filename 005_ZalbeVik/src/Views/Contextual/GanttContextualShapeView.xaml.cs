@@ -25,13 +25,13 @@ namespace ZalbeVik.Views.Contextual
             if (chart.TryGetParentShape(
                     serviceProvider.GetService<IApplicationExcelProvider>().Application_Excel, out shape))
             {
-                InitializeExcelWindow(shape.GetAbsolutePosition());
+                Initialize(shape.GetAbsolutePosition());
             }
             else
             {
                 Excel.Window activeWindow = serviceProvider.GetService<IApplicationExcelProvider>().Application_Excel.ActiveWindow;
                 var point = WindowsHelper.GetAbsolutePosition(chart, activeWindow);
-                InitializeExcelWindow(point);
+                Initialize(point);
             }
                 
             InitializeComponent();

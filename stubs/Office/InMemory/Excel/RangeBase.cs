@@ -65,5 +65,6 @@ namespace OfficeStandIn.Excel
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual dynamic this[object RowIndex, object ColumnIndex = null] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.Excel.Validation Validation { get => throw new NotSupportedException(); }
     }
 }

@@ -282,5 +282,13 @@ namespace ZalbeVik.Model.Helpers.Extensions
                 return false;
             }
         }
+
+        /// <summary>
+        /// The shape's top-left corner on screen, in pixels, in the active window.
+        /// </summary>
+        internal static PuCommon.Model.Notifications.PuPoint GetAbsolutePosition(this Shape shape)
+        {
+            return WindowsHelper.GetAbsolutePosition(shape.Left, shape.Top, ConstantsExcel.Instance.Application.ActiveWindow);
+        }
     }
 }

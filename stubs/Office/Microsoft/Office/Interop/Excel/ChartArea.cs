@@ -5,5 +5,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         double Height { get; set; }
         double Width { get; set; }
+        double Left { get; set; }
+        double Top { get; set; }
     }
 }

@@ -65,5 +65,6 @@ namespace Microsoft.Office.Interop.Excel
         dynamic get_Value(object RangeValueDataType = null);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         dynamic this[object RowIndex, object ColumnIndex = null] { get; set; }
+        Validation Validation { get; }
     }
 }

@@ -11,5 +11,7 @@ namespace Microsoft.Office.Interop.Excel
         bool Visible { get; set; }
         string Caption { get; set; }
         dynamic Selection { get; }
+        int PointsToScreenPixelsX(int Points);
+        int PointsToScreenPixelsY(int Points);
     }
 }
