@@ -28,6 +28,7 @@ using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Enums;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -19,9 +19,10 @@ public abstract partial class AgendaLineUpdater
 
     public abstract ShapePosition UpdateLine(ShapePosition previousLinePosition);
     protected abstract float GetFontSize(AgendaShapeType shapeType);
-    protected abstract (double width, double height) GetSize(AgendaShapeType shapeType);
+    protected abstract (double Width, double Height) GetSize(AgendaShapeType shapeType);
     public int SectionIndex { get; }
     public int SectionLevel { get; }
+    public Dictionary<AgendaShapeType, PptShape> Shapes { get; }
 
     public void AddShape(PptShape shape, AgendaShapeType shapeType)
     {

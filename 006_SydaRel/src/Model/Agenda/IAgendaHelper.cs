@@ -65,5 +65,14 @@ namespace SydaRel.Model.Agenda
         PuCoverPageSectionViewModel GetCoverPageSection(EventHandler<PuSlideSectionViewModel> onIsSelectedChange, List<AgendaLevel> agendaLevels);
         List<AgendaLevel> GetAgendaLevels(List<AgendaLevel> defaultAgendaLevels);
         bool PresentationHasAgenda();
+        void DeleteAgendaSlide(PuOfficeComWrapper.Ppt.IPptSlide slide);
+        void MoveSectionUp(PuSlideSectionViewModel section, PuOfficeComWrapper.Ppt.IPptApplication pptApplication);
+        void MoveSectionDown(PuSlideSectionViewModel section, PuOfficeComWrapper.Ppt.IPptApplication pptApplication);
+        PuOfficeComWrapper.Ppt.IPptSlide OnlyCreateSlide(int slideIndex, Microsoft.Office.Interop.PowerPoint.CustomLayout? defaultCustomLayout);
+        PuOfficeComWrapper.Ppt.PptShape? GetTitlePlaceHolder(AgendaShapeType agendaTitleShapeType, PuOfficeComWrapper.Ppt.PptSlide slide);
+        AgendaSlideType GetAgendaSlideType(PuOfficeComWrapper.Ppt.IPptSlide slide);
+        int GetSectionLevel(PuOfficeComWrapper.Ppt.PptShape referenceShape);
+        void UpdateSlideLayout(PuOfficeComWrapper.Ppt.IPptSlide slide, AgendaCreatorBase agendaCreatorBase);
+        PuAgendaSectionViewModel? GetSection(PuOfficeComWrapper.Ppt.IPptSlide slide, EventHandler<PuSlideSectionViewModel>? onIsSelectedChange, List<AgendaLevel> agendaLevels);
     }
 }

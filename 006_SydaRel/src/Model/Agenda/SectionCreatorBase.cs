@@ -4,6 +4,7 @@ using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Agenda.Designer;
 using ZaltaVan.Model.Extensions;
 using System;
+using ZaltaVan.Model.Scientific;
 
 namespace SydaRel.Model.Agenda
 {

@@ -10,7 +10,6 @@ using Microsoft.Office.Interop.Excel;
 using PuTranslations.Properties;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using Exception = System.Exception;
-using hc = HandyControl.Tools;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;

@@ -1,3 +1,6 @@
+using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Links;
+
 namespace SydaRel.Model.Links
 
 {
@@ -7,5 +10,7 @@ namespace SydaRel.Model.Links
     internal interface IExcelPptLinkCreator
     {
         void AddTextLink();
+
+        ExcelPptLinker AttachLinkerToShape(PptShape shape, bool hasLinkFormat);
     }
 }

@@ -505,6 +505,7 @@ namespace SydaRel.ViewModels.Agenda
         protected abstract int GetFirstSlideIndex();
         protected abstract int GetLastSlideIndex();
         public abstract bool EditSection();
+        public abstract IPptSlide GetSlide();
 
         public void SwitchSections(PuSlideSectionViewModel switchSection)
         {

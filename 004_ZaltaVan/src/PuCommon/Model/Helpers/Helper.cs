@@ -111,7 +111,7 @@ namespace PuCommon.Model.Helpers
         /// <summary>
         /// Column letters of a sheet column ("A", "Z", "AA"...).
         /// </summary>
-        public static string IndexToLetter(int index, BaseIndex baseIndex = BaseIndex.OneBased)
+        public static string IndexToLetter(this int index, BaseIndex baseIndex = BaseIndex.OneBased)
         {
             var number = baseIndex == BaseIndex.ZeroBased ? index + 1 : index;
             var letters = string.Empty;
@@ -209,6 +209,25 @@ namespace PuCommon.Model.Helpers
         public static bool IsMoreRecentVersion(Version version, ZaltaVan.Model.Interfaces.IVersionManager versionManager)
         {
             return Version.TryParse(versionManager.CurrentVersion, out var running) && version.CompareTo(running) > 0;
+        }
+
+        /// <summary>
+        /// Roman numerals of a positive number in capitals (4 gives "IV"); empty for 0 or less.
+        /// </summary>
+        public static string ToRoman(this int number)
+        {
+            int[] values = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 };
+            string[] numerals = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
+            var roman = string.Empty;
+            for (int i = 0; i < values.Length; i++)
+            {
+                while (number >= values[i])
+                {
+                    roman += numerals[i];
+                    number -= values[i];
+                }
+            }
+            return roman;
         }
     }
 }

@@ -11,6 +11,12 @@ namespace SydaRel.Model.Agenda.Designer
 {
     internal partial class LayoutPlaceholderBreadcrumbAgendaDesignerUpdater : BreadcrumbAgendaDesignerUpdater
     {
+        private readonly AgendaShapeType _agendaShapeType;
+        private readonly PptSlide _slide;
+        private readonly PptShape _placeholderShape;
+        private readonly string _layoutName;
+        private readonly BreadcrumbDesign _agendaDesign;
+
         /// <summary>
         /// The layout name and design are captured once here, so later changes to the placeholder
         /// or layout are not seen by this instance.

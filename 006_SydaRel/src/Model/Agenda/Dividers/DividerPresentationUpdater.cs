@@ -16,7 +16,7 @@ internal class DividerPresentationUpdater : AgendaPresentationUpdater
 
     protected override AgendaSlideUpdater CreateAgendaSlide(AgendaSlideType slideType)
     {
-        if (slideType == AgendaSlideType.Cover && _coverPageUpdater != null)
+        if (slideType == AgendaSlideType.CoverPage && _coverPageUpdater != null)
         {
             // The last cover slide updater created is kept.
             _coverPageSlideUpdater = _coverPageUpdater.CreateNewSlide(slideType);

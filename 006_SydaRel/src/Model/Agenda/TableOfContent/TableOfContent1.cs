@@ -32,7 +32,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
         {
             // One slide design is created per table, and it is a cover page type when the section
             // slide is a cover page.
-            var slideUpdaterDesign = presentationDesign.CreateNewSlide((SectionSlide.IsCoverPage ? AgendaSlideType.CoverPage : AgendaSlideType.Normal));
+            var slideUpdaterDesign = presentationDesign.CreateNewSlide((SectionSlide.IsCoverPage ? AgendaSlideType.CoverPage : AgendaSlideType.Regular));
 
             var agendaDesign = AgendaSettings.AgendaDesigner.TableOfContent1;
 

@@ -14,6 +14,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
     {
         private readonly AgendaTableOfContent3Design _design;
         private readonly Size _slideSize;
+        private PptShape _lineShape;
 
         public TableOfContent3AgendaSlideUpdater(IAgendaHelper agendaHelper,
            AgendaSlideType slideType, AgendaTableOfContent3Design design,

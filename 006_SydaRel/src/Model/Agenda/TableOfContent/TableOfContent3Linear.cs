@@ -54,7 +54,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
             // cover-page look rather than active or inactive.
             var slideUpdaterDesignUpdater = presentationDesign.CreateNewSlide(SectionSlide.IsCoverPage
                 ? AgendaSlideType.CoverPage
-                : AgendaSlideType.NormalSlide);
+                : AgendaSlideType.Regular);
             var agendaTableOfContent3Design = AgendaSettings.AgendaDesigner.TableOfContent3;
 
             // The loop index is passed through as the section number, so Sections must already be

@@ -49,7 +49,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
         {
             var slideUpdaterDesignUpdater = presentationDesign.CreateNewSlide(SectionSlide.IsCoverPage
                 ? AgendaSlideType.CoverPage
-                : AgendaSlideType.NormalSlide);
+                : AgendaSlideType.Regular);
             var agendaTableOfContent4Design = AgendaSettings.AgendaDesigner.TableOfContent4;
             // The loop index is used as the section number that places each section on the arc.
             for (var i = 0; i < Sections.Count; i++)

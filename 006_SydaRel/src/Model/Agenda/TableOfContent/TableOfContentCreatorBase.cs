@@ -76,6 +76,8 @@ namespace SydaRel.Model.Agenda.TableOfContent
         protected List<IAgendaSlide> Sections { get; }
         protected IAgendaSlide SectionSlide { get; }
         protected abstract AgendaShapeType AgendaTitleShapeType { get; }      
+        protected abstract void UpdateTitle(PptShape shape, PptSlide slide);
+        protected abstract void CreateTable(PptSlide slide, AgendaPresentationUpdater presentationDesign);
         #endregion
 
         #region private methods
