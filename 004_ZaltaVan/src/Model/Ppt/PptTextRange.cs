@@ -45,6 +45,19 @@ namespace ZaltaVan.Model.Ppt
             }
         }
 
+        /// <summary>
+        /// The reading direction of the range's paragraphs; setting it saves an undo state first.
+        /// </summary>
+        public PpDirection TextDirection
+        {
+            get => _textRange.ParagraphFormat.TextDirection;
+            set
+            {
+                _undoService.SaveState();
+                _textRange.ParagraphFormat.TextDirection = value;
+            }
+        }
+
         #endregion
     }
 }

@@ -40,6 +40,8 @@ namespace SydaRel.Model.Links
             Shape = shape;
         }
 
+        public PptShape Shape { get; }
+
         /// <summary>
         /// Settable counter that this class does not read or write itself.
         /// </summary>

@@ -14,5 +14,5 @@ internal class SmartRewordingEditorDefault : SmartRewordingEditorText
     /// <summary>
     /// An unchanged rewrite is treated as a failure, with a hint that the input may be too short.
     /// </summary>
-    protected override Notification GetUnchangedTextNotification() => new(Translations.NOTIFICATION_TEXT_REWRITE_WAS_UNSUCCESSFUL_IT_CAN_HAPPEN_IF_THE_ORIGINAL_TEXT_IS_TOO_SHORT_PLEASE_PROVIDE_A_LONGER_OR_MORE_DETAILED_TEXT, Translations.NOTIFICATION_TITLE_REWRITE_WAS_UNSUCCESSFUL_IT_CAN_HAPPEN_IF_THE_ORIGINAL_TEXT_IS_TOO_SHORT_PLEASE_PROVIDE_A_LONGER_OR_MORE_DETAILED_TEXT, PuCommon.Model.Notifications.NotificationType.Error);
+    protected override Notification GetUnchangedTextNotification() => new(Translations.NOTIFICATION_TEXT_REWRITE_WAS_UNSUCCESSFUL_IT_CAN_HAPPEN_IF_THE_ORIGINAL_TEXT_IS_TOO_SHORT_PLEASE_PROVIDE_A_LONGER_OR_MORE_DETAILED_TEXT, Translations.NOTIFICATION_TITLE_REWRITE_WAS_UNSUCCESSFUL_IT_CAN_HAPPEN_IF_THE_ORIGINAL_TEXT_IS_TOO_SHORT_PLEASE_PROVIDE_A_LONGER_OR_MORE_DETAILED_TEXT, ZaltaVan.Model.Enums.NotificationType.Error);
 }

@@ -1,3 +1,4 @@
+using System;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Localization;

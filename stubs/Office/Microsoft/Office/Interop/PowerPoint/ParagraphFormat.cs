@@ -16,5 +16,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         float SpaceAfter { get; set; }
         float SpaceBefore { get; set; }
         float SpaceWithin { get; set; }
+        PpDirection TextDirection { get; set; }
     }
 }
