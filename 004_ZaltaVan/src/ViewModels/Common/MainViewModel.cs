@@ -101,5 +101,16 @@ namespace ZaltaVan.ViewModels.Common
         }
 
         #endregion
+
+        public MainViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A view model that receives messages through the given messenger rather than the default one.
+        /// </summary>
+        public MainViewModel(GalaSoft.MvvmLight.Messaging.IMessenger messenger) : base(messenger)
+        {
+        }
     }
 }

@@ -731,7 +731,7 @@ namespace SydaRel.Model.Agenda
         if (shape.IsPlaceholder() == true && shape.PlaceholderFormat.IsTitle())
         {
           placeHolderTitle = shape;
-          AgendaShapeCreator.AddTag(placeHolderTitle, agendaTitleShapeType);
+          AgendaShapeCreator.AddTag(placeHolderTitle, agendaTitleShapeType, -1);
           break;
         }
       }
@@ -819,7 +819,7 @@ namespace SydaRel.Model.Agenda
     public void UpdateSlideLayout(IPptSlide slide, AgendaCreatorBase agendaCreatorBase)
     {
       agendaCreatorBase.SetCustomLayout(slide);
-      if (!LicenseManager.Instance.IsPremiumLicense && _userSettingsManagerPpt.AddCommercialSlideNotes)
+      if (!ZaltaVan.Model.Helpers.LicenseManager.Instance.IsPremiumLicense && _userSettingsManagerPpt.AddCommercialSlideNotes)
       {
         slide.InsertNote(SlideNote);
       }

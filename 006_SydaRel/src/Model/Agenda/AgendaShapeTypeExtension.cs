@@ -207,7 +207,7 @@ namespace SydaRel.Model.Agenda
         /// were already tagged will no longer map back to their type.
         /// </summary>
         public static AgendaShapeType GetAgendaShapeType(
-            string value)
+            this string value)
         {
             // The cases are grouped differently from GetTagValue, with each cover-page tag placed
             // next to its active-section variant. Order has no effect on a string switch, so this

@@ -15,6 +15,7 @@ using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.ViewModels.Agenda
 {

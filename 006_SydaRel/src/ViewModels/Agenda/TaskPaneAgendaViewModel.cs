@@ -56,6 +56,7 @@ namespace SydaRel.ViewModels.Agenda
         private readonly IPuDialogService _dialogService;
         private readonly INotificationManager _notificationManager;
         private readonly IPresentationHelper _presentationHelper;
+        private readonly IPptApplication _pptApplication;
         private readonly ISlideHelper _slideHelper;
         private readonly IOfficeUndoService _undoService;
         private readonly Throttler _updateTitleTextThrottler;
@@ -397,7 +398,7 @@ namespace SydaRel.ViewModels.Agenda
 
             _tableOfContentsStyle = agendaSettings.TableOfContentType;
             // An undefined style in the deck falls back to the style from the user settings.
-            if (_tableOfContentsStyle is TableOfContentType.Undefined)
+            if (_tableOfContentsStyle is TableOfContentType.None)
                 _tableOfContentsStyle = _userSettingsManagerPpt.TableOfContentType;
             RaisePropertyChangedMvvmLight("TableOfContentsStyle");
 

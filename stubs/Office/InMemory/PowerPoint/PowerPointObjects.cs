@@ -459,6 +459,25 @@ namespace OfficeStandIn.PowerPoint
             Text = Text.Substring(0, index) + ReplaceWhat + Text.Substring(index + FindWhat.Length);
             return this;
         }
+
+        public override PP.ParagraphFormat ParagraphFormat { get; } = new ParagraphFormatObject();
+    }
+
+    /// <summary>
+    /// The paragraphs' format of a text range: alignment, spacing and reading direction (left to
+    /// right by default, as Office's).
+    /// </summary>
+    public class ParagraphFormatObject : PP.ParagraphFormat
+    {
+        public PP.PpParagraphAlignment Alignment { get; set; } = PP.PpParagraphAlignment.ppAlignLeft;
+        public PP.BulletFormat Bullet => throw new NotSupportedException();
+        public MsoTriState LineRuleAfter { get; set; } = MsoTriState.msoTrue;
+        public MsoTriState LineRuleBefore { get; set; } = MsoTriState.msoTrue;
+        public MsoTriState LineRuleWithin { get; set; } = MsoTriState.msoTrue;
+        public float SpaceAfter { get; set; }
+        public float SpaceBefore { get; set; }
+        public float SpaceWithin { get; set; } = 1f;
+        public PP.PpDirection TextDirection { get; set; } = PP.PpDirection.ppDirectionLeftToRight;
     }
 
     public class FontObject : FontBase

@@ -89,7 +89,7 @@ namespace SydaRel.Model.Agenda.Designer
         /// </summary>
         public AgendaSectionSlideDesign GetDesign(bool isDivider, TableOfContentType tableOfContentType)
         {
-            var agendaSectionSlideDesign
+            AgendaSectionSlideDesign agendaSectionSlideDesign
                     = tableOfContentType switch
                     {
                         TableOfContentType.TableOfContent1 => TableOfContent1,

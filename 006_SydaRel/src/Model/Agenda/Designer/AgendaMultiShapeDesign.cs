@@ -47,14 +47,14 @@ namespace SydaRel.Model.Agenda.Designer
         /// Levels past the end are filled in first, so any level at or above 1 is valid provided
         /// level 0 exists.
         /// </summary>
-        public AgendaShapeDesign GetActiveDesign(int sectionLevel)
+        public AgendaShapeDesign GetActiveDesign(int sectionLevel = 0)
         {
             AddNewDesignIfNeeded(sectionLevel);
 
             return _activeDesigns[sectionLevel];
         }
 
-        public AgendaShapeDesign GetInactiveDesign(int sectionLevel)
+        public AgendaShapeDesign GetInactiveDesign(int sectionLevel = 0)
         {
             AddNewDesignIfNeeded(sectionLevel);
 

@@ -1,3 +1,4 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using System.Linq;
 using SydaRel.Model.Agenda.TableOfContent;
@@ -108,7 +109,7 @@ namespace SydaRel.Model.Agenda.Designer
                 _notificationManager.AddNotification(
                     new Notification(
                         Translations.NOTIFICATION_TEXT_THE_FONT_SIZE_HAS_BEEN_REDUCED_SO_THAT_THE_AGENDA_FITS_WITHIN_THE_DEFINED_AREA,
-                        Translations.NOTIFICATION_TITLE_THE_FONT_SIZE_HAS_BEEN_REDUCED_SO_THAT_THE_AGENDA_FITS_WITHIN_THE_DEFINED_AREA),
+                        Translations.NOTIFICATION_TITLE_THE_FONT_SIZE_HAS_BEEN_REDUCED_SO_THAT_THE_AGENDA_FITS_WITHIN_THE_DEFINED_AREA, NotificationType.Warning),
                     true);
             }
         }

@@ -205,7 +205,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
         {
             // Reads the width of the active presentation, not the stored slide size used elsewhere
             // in this class.
-            return PowerPointConstants.Application.ActivePresentation.SlideWidth - _design.MarginRight;
+            return ConstantsPpt.Instance.Application.ActivePresentation.SlideWidth - _design.MarginRight;
         }
     }
 }

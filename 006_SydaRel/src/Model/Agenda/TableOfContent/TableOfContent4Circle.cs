@@ -62,7 +62,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
             var arc = new TableOfContent4ArcCreator(_agendaShapeUpdater);
             // The arc is recomputed from the live slide height, with the section count determining
             // the spacing.
-            arc.Initialize(Sections.Count, PowerPointConstants.Application.ActivePresentation.SlideHeight,
+            arc.Initialize(Sections.Count, ConstantsPpt.Instance.Application.ActivePresentation.SlideHeight,
                 agendaTableOfContent4Design.MarginTop, agendaTableOfContent4Design.MarginBottom, agendaTableOfContent4Design.MarginLeft);
             arc.CreateArc(slide, AgendaSettings.AgendaDesigner.TableOfContent4.Arc, _slideHelper);
         }

@@ -1,3 +1,4 @@
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using System.Windows;
 using PuCommon.Model.Notifications;
@@ -38,15 +39,15 @@ namespace SydaRel.Model.Agenda.TableOfContent
             {
                 // Section shapes must carry their section number tag; a missing or non-numeric tag
                 // stops with a warning asking the user to update the agenda.
-                if (!shape.Tags.TryGetValue(PowerPointTags.AGENDA_TABLE_OF_CONTENT_SECTION_NUMBER, out var value))
+                if (!shape.Tags.TryGetValue("ZALTAVAN_AGENDA_TABLE_OF_CONTENT_SECTION_NUMBER", out var value))
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_AGENDA_IS_LACKING_SOME_REQUIRED_INFORMATION_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, Translations.NOTIFICATION_TITLE_THE_AGENDA_IS_LACKING_SOME_REQUIRED_INFORMATION_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE), true);
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_AGENDA_IS_LACKING_SOME_REQUIRED_INFORMATION_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, Translations.NOTIFICATION_TITLE_THE_AGENDA_IS_LACKING_SOME_REQUIRED_INFORMATION_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, NotificationType.Warning), true);
                     return false;
                 }
 
                 if (!int.TryParse(value, out sectionIndex))
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_AGENDA_CONTAINS_INCONSISTENT_DATA_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, Translations.NOTIFICATION_TITLE_THE_AGENDA_CONTAINS_INCONSISTENT_DATA_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE), true);
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_AGENDA_CONTAINS_INCONSISTENT_DATA_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, Translations.NOTIFICATION_TITLE_THE_AGENDA_CONTAINS_INCONSISTENT_DATA_PLEASE_UPDATE_THE_AGENDA_FIRST_USING_THE_UPDATE_BUTTON_OF_THE_AGENDA_PANE, NotificationType.Warning), true);
                     return false;
                 }
             }

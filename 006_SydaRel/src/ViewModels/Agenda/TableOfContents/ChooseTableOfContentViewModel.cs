@@ -103,7 +103,7 @@ internal class ChooseTableOfContentViewModel : MainViewModel
 
 public class PuTableOfContentViewModel : PuAgendaModifierViewModel
 {
-    public PuTableOfContentViewModel(TableOfContentType type, string imagePath, bool isFavorite, bool isPresentationType, bool hasPresentationType) : base(imagePath, isFavorite, isPresentationType, hasPresentationType)
+    public PuTableOfContentViewModel(TableOfContentType type, string imagePath, bool isFavorite, bool isPresentationType, bool hasPresentationType) : base(imagePath, isFavorite, isPresentationType, hasPresentationType, false)
     {
         Type = type;
     }
