@@ -28,6 +28,7 @@ using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Enums;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -730,7 +731,7 @@ namespace SydaRel.Model.Agenda
         if (shape.IsPlaceholder() == true && shape.PlaceholderFormat.IsTitle())
         {
           placeHolderTitle = shape;
-          AgendaShapeCreator.AddTag(placeHolderTitle, agendaTitleShapeType);
+          AgendaShapeCreator.AddTag(placeHolderTitle, agendaTitleShapeType, -1);
           break;
         }
       }
@@ -818,7 +819,7 @@ namespace SydaRel.Model.Agenda
     public void UpdateSlideLayout(IPptSlide slide, AgendaCreatorBase agendaCreatorBase)
     {
       agendaCreatorBase.SetCustomLayout(slide);
-      if (!LicenseManager.Instance.IsPremiumLicense && _userSettingsManagerPpt.AddCommercialSlideNotes)
+      if (!ZaltaVan.Model.Helpers.LicenseManager.Instance.IsPremiumLicense && _userSettingsManagerPpt.AddCommercialSlideNotes)
       {
         slide.InsertNote(SlideNote);
       }

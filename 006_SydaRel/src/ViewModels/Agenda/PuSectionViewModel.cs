@@ -15,6 +15,7 @@ using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces;
+using ZaltaVan.ViewModels.Common;
 
 namespace SydaRel.ViewModels.Agenda
 {
@@ -505,6 +506,7 @@ namespace SydaRel.ViewModels.Agenda
         protected abstract int GetFirstSlideIndex();
         protected abstract int GetLastSlideIndex();
         public abstract bool EditSection();
+        public abstract IPptSlide GetSlide();
 
         public void SwitchSections(PuSlideSectionViewModel switchSection)
         {
