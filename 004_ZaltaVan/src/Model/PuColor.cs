@@ -78,5 +78,15 @@ namespace ZaltaVan.Model
             var differenceAcceptedB = Math.Abs(media1.B - media2.B) <= 15;
             return differenceAcceptedR && differenceAcceptedG && differenceAcceptedB;
         }
+
+        /// <summary>
+        /// From Office's colour value, keeping the brightness and tint/shade Office gives beside it.
+        /// </summary>
+        public static PuColor CreateFromWin32(int win32Color, float brightness, float tintAndShade) =>
+            new PuColor(ColorTranslator.FromWin32(win32Color)) { Brightness = brightness, TintAndShade = tintAndShade };
+
+        public float Brightness { get; private set; }
+
+        public float TintAndShade { get; private set; }
     }
 }

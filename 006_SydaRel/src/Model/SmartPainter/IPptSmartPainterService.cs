@@ -1,3 +1,5 @@
+using PuOfficeComWrapper.Ppt;
+
 namespace SydaRel.Model.SmartPainter
 {
     /// <summary>
@@ -7,5 +9,6 @@ namespace SydaRel.Model.SmartPainter
     {
         bool CanPaste { get; }
         CopyFormatInformation GetCopyFormatInformation();
+        void CreateCopyFormatInformation(PptShape shape);
     }
 }

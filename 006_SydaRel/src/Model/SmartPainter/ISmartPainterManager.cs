@@ -1,4 +1,5 @@
 using SydaRel.Model.ShapeAction;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.SmartPainter
 {
@@ -9,5 +10,6 @@ namespace SydaRel.Model.SmartPainter
     {
         bool CanPaste { get; }
         CopyFormatInformation GetCopyFormatInformation();
+        void CreateCopyFormatInformation(PptShape shape);
     }
 }

@@ -19,6 +19,8 @@ namespace SydaRel.Model.Swap
         private readonly INotificationManager _notificationManager;
         private readonly ISlideHelper _slideHelper;
         private readonly IOfficeUndoService _undoService;
+        private readonly IPptApplication _pptApplication;
+        private readonly PptSequence _mainSequence;
 
         public ShapesSwapAnimation(IPptApplication pptApplication, IOfficeUndoService undoService,
             IOfficeColorManager colorManager, INotificationManager notificationManager, ISlideHelper slideHelper)
@@ -201,7 +203,7 @@ namespace SydaRel.Model.Swap
         private PptShape GetShapeWithoutAnimations()
         {
             var slide = new PptSlide(_pptApplication.ActiveWindow2.ActiveSlide, _undoService, _colorManager);
-            return _slideHelper.AddShape(slide, MsoAutoShapeType.msoShapeRectangle);
+            return _slideHelper.AddShape(slide, MsoAutoShapeType.msoShapeRectangle, 0, 0, 10, 10);
         }
     }
 }

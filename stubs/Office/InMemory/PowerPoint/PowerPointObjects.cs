@@ -513,6 +513,10 @@ namespace OfficeStandIn.PowerPoint
         {
             Visible = MsoTriState.msoTrue;
         }
+
+        public ColorFormatObject Back { get; } = new ColorFormatObject();
+
+        public override PP.ColorFormat BackColor => Back;
     }
 
     public class LineFormatObject : LineFormatBase
@@ -528,6 +532,10 @@ namespace OfficeStandIn.PowerPoint
         public override float Transparency { get; set; }
 
         public override MsoLineDashStyle DashStyle { get; set; } = MsoLineDashStyle.msoLineSolid;
+
+        public override MsoArrowheadStyle BeginArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
+
+        public override MsoArrowheadStyle EndArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
     }
 
     public class TagsObject : TagsBase
