@@ -1,4 +1,6 @@
 using ZaltaVan.ViewModels.Library;
+using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Library.Templates;
 
 namespace SydaRel.Model.Inserter
 {
@@ -12,5 +14,6 @@ namespace SydaRel.Model.Inserter
 		/// destinationSlideIndex is where the copy goes.
 		/// </summary>
 		void InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId);
+		SaveSlidesInMyTemplatesStatus SaveSlidesInMyTemplates(IPptPresentation sourcePresentation, Microsoft.Office.Interop.PowerPoint.SlideRange slideRange);
 	}
 }

@@ -8,12 +8,12 @@ using ZaltaVan.Model.Library;
 
 namespace SydaRel.Model.Library;
 
-internal class PptLibraryInserterProxy : OfficeInserterProxy, IPptInserter
+internal class PptLibraryInserterProxy : OfficeInserterProxy, Inserter.IPptInserter
 {
     private readonly LibraryInserterIpCheck _ipCheck;
-    private readonly IPptInserter _pptInserter;
+    private readonly Inserter.IPptInserter _pptInserter;
 
-    public PptLibraryInserterProxy(IPptInserter pptInserter, LibraryInserterIpCheck ipCheck) : base(pptInserter, ipCheck)
+    public PptLibraryInserterProxy(Inserter.IPptInserter pptInserter, LibraryInserterIpCheck ipCheck) : base(pptInserter, ipCheck)
     {
         _pptInserter = pptInserter;
         _ipCheck = ipCheck;
@@ -23,7 +23,7 @@ internal class PptLibraryInserterProxy : OfficeInserterProxy, IPptInserter
     /// Template rights are checked before delegating, so the wrapped inserter is reached only once
     /// CheckTemplates returns.
     /// </summary>
-    void IPptInserter.InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId)
+    void Inserter.IPptInserter.InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId)
     {
         _ipCheck.CheckTemplates(isPowerUserExtension);
         _pptInserter.InsertTemplate(pptTemplateFilePath, slideIndex, destinationSlideIndex,isPowerUserExtension,templateId);
@@ -32,7 +32,7 @@ internal class PptLibraryInserterProxy : OfficeInserterProxy, IPptInserter
     /// <summary>
     /// Saving to the user's own templates is passed straight through without a rights check.
     /// </summary>
-    SaveSlidesInMyTemplatesStatus IPptInserter.SaveSlidesInMyTemplates(IPptPresentation sourcePresentation, SlideRange slideRange)
+    SaveSlidesInMyTemplatesStatus Inserter.IPptInserter.SaveSlidesInMyTemplates(IPptPresentation sourcePresentation, SlideRange slideRange)
     {
         return _pptInserter.SaveSlidesInMyTemplates(sourcePresentation, slideRange);
     }

@@ -44,7 +44,7 @@ namespace SydaRel.Model.Library.Templates
             return new LoadImageResult(true, LoadImageResult.LoadImageStatus.Error, new List<PuImageBaseViewModel>());
         }
 
-        public (string FilePath, int SlideIndex) GetFileAndSlideIndex(int slideNumber)
+        public (string FileName, int SlideIndex) GetFileAndSlideIndex(int slideNumber)
         {
             // An empty path with index 0 signals that no slide can be resolved.
             return (string.Empty, 0);

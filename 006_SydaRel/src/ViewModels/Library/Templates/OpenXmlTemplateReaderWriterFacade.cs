@@ -60,7 +60,7 @@ namespace SydaRel.ViewModels.Library.Templates
 			return _templateReaderWriter.GetNextImageViewModels(count, loadedImagesCount, hashSetImagePath);
 		}
 
-		public (string TemplateFilePath, int SlideIndex) GetFileAndSlideIndex(int slideNumber)
+		public (string FileName, int SlideIndex) GetFileAndSlideIndex(int slideNumber)
 		{
 			return _templateReaderWriter.GetFileAndSlideIndex(slideNumber);
 		}
