@@ -106,6 +106,8 @@ namespace ZaltaVan.Model.Helpers
         /// <summary>
         /// The gray of map areas that hold no value (the Excel maps' default gray).
         /// </summary>
+        public static PuColor RedColor => new PuColor("#FF0000");
+
         public static PuColor MapGrayColor => new PuColor(MAP_GRAY_HEXA);
 
         /// <summary>

@@ -1357,7 +1357,13 @@ namespace PuOfficeComWrapper.Ppt {
         /// <summary>
         /// Returns the rotation of the specified shape in PowerPoint.
         /// </summary>
-        public float Rotation => _shape.Rotation;
+        public float Rotation {
+            get => _shape.Rotation;
+            set {
+                _undoService.SaveState();
+                _shape.Rotation = value;
+            }
+        }
 
         /// <summary>
         /// shape ZOrderPosition
@@ -1796,6 +1802,23 @@ namespace PuOfficeComWrapper.Ppt {
         public PptShape(Shape shape, IOfficeUndoService undoService, IOfficeColorManager colorManager)
             : this(shape, undoService)
         {
+        }
+
+        public MsoTriState HorizontalFlip => _shape.HorizontalFlip;
+
+        public MsoTriState VerticalFlip => _shape.VerticalFlip;
+
+        public void Flip(MsoFlipCmd flipCmd) {
+            _undoService.SaveState();
+            _shape.Flip(flipCmd);
+        }
+
+        /// <summary>
+        /// The group's items, wrapped, once ungrouped (UnGroup gives Office's range as it is).
+        /// </summary>
+        public PptShapeRange Ungroup() {
+            _undoService.SaveState();
+            return new PptShapeRange(_shape.Ungroup(), _undoService);
         }
     }
 }

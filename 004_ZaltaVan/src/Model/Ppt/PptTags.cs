@@ -51,6 +51,12 @@ namespace ZaltaVan.Model.Ppt
             return true;
         }
 
+        public void Delete(string name)
+        {
+            _officeUndoService.SaveState();
+            _tags.Delete(name);
+        }
+
         #endregion
     }
 }

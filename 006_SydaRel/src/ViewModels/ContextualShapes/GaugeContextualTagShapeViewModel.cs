@@ -102,15 +102,15 @@ namespace SydaRel.ViewModels.ContextualShapes
                 float smallEndRadius = .25f*endRadius;
                 // Connectors are re-attached before the end points move so the needle lines follow
                 // the new positions.
-                _shape.GroupItems[GAUGE_NEEDLE_LONG].ConnectorFormatBeginConnect(_shape.GroupItems[GAUGE_CENTER_AXE]);
-                _shape.GroupItems[GAUGE_NEEDLE_LONG].ConnectorFormatEndConnect(_shape.GroupItems[GAUGE_END]);
+                _shape.GroupItems[GAUGE_NEEDLE_LONG].ConnectorFormatBeginConnect(_shape.GroupItems[GAUGE_CENTER_AXE], 1);
+                _shape.GroupItems[GAUGE_NEEDLE_LONG].ConnectorFormatEndConnect(_shape.GroupItems[GAUGE_END], 1);
                 // Adding 4.2412 radians (243 degrees) makes 0% point at the lower left of the
                 // dial; the Top uses minus sine because slide coordinates grow downward.
                 _shape.GroupItems[GAUGE_END].Left = _shape.GroupItems[GAUGE_CIRCLE].Left + _shape.GroupItems[GAUGE_CIRCLE].Height / 2f + endRadius * (float) Math.Cos(a + 4.241150082346221);
                 _shape.GroupItems[GAUGE_END].Top = _shape.GroupItems[GAUGE_CIRCLE].Top + _shape.GroupItems[GAUGE_CIRCLE].Width / 2f - endRadius * (float) Math.Sin(a + 4.241150082346221);
 
-                _shape.GroupItems[GAUGE_NEEDLE_SHORT].ConnectorFormatBeginConnect(_shape.GroupItems[GAUGE_CENTER_AXE]);
-                _shape.GroupItems[GAUGE_NEEDLE_SHORT].ConnectorFormatEndConnect(_shape.GroupItems[GAUGE_SMALL_END]);
+                _shape.GroupItems[GAUGE_NEEDLE_SHORT].ConnectorFormatBeginConnect(_shape.GroupItems[GAUGE_CENTER_AXE], 1);
+                _shape.GroupItems[GAUGE_NEEDLE_SHORT].ConnectorFormatEndConnect(_shape.GroupItems[GAUGE_SMALL_END], 1);
                 // The tail is placed on the opposite side of the centre, hence the reversed signs.
                 _shape.GroupItems[GAUGE_SMALL_END].Left = _shape.GroupItems[GAUGE_CIRCLE].Left + _shape.GroupItems[GAUGE_CIRCLE].Height / 2f - smallEndRadius * (float) Math.Cos(a + 4.241150082346221);
                 _shape.GroupItems[GAUGE_SMALL_END].Top = _shape.GroupItems[GAUGE_CIRCLE].Top + _shape.GroupItems[GAUGE_CIRCLE].Width / 2f + smallEndRadius * (float) Math.Sin(a + 4.241150082346221);

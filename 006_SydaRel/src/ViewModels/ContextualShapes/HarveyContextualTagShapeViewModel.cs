@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using System;
 using System.Diagnostics.CodeAnalysis;

@@ -16,6 +16,8 @@ namespace SydaRel.ViewModels.ContextualShapes
     /// </summary>
     internal abstract class PptBaseWindowContextualTagShapeViewModel : PptBaseWindowContextualViewModel
     {
+        protected PptShape _shape;
+
         protected abstract string ContextualShapeTag { get; }
 
         public abstract void PerformMigrationIfNeeded(Shape shape);

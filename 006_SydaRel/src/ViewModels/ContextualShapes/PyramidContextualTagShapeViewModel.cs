@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using HandyControl.Controls;
 using HandyControl.Data;
@@ -15,6 +16,7 @@ using PuCommon.Model.Serialization;
 using ZaltaVan.Model.Resources;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using PuOfficeComWrapper.Ppt.Extensions;
 using ZaltaVan.Model.Ppt;
 using PuTranslations.Properties;
 using System;
@@ -324,7 +326,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
             // Grouping by slide index requires the indexes to still be valid, so no shape may be
             // added or removed between the scan above and this call, except the dummy.
-            ShapeRange shapeRange = _activeSlide.Shapes.Range(updatingShapes.ToArray());
+            ShapeRange shapeRange = _activeSlide.Shapes.Range(updatingShapes.ToArray()).InteropShapeRange;
             _shape = new PptShape(shapeRange.Group(), _undoService, _colorManager)
             {
                 Name = ContextualShapeTag
@@ -359,7 +361,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
             // The cell is found by the position key that was set on the triangle before the merge.
             // The key uses two-digit indexes, e.g. row 3, column 2 gives "03_02".
-            PptShape cell = ShapeHelper.GetShape(_activeSlide.Shapes as IPptShapesEnumerable, "POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_POSITION", GetKey(rowIndex, columnIndex));
+            PptShape cell = ShapeHelper.GetShape(_activeSlide.Shapes as IPptShapeCollection, "POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_POSITION", GetKey(rowIndex, columnIndex));
             cell.Name = string.Format("POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_ROW_{0:D2}_COLUMN_{1:D2}", rowIndex, columnIndex);
 
             StylePyramidCell(cell);

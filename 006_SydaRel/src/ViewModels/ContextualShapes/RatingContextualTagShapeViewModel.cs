@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.FeatureUsages;

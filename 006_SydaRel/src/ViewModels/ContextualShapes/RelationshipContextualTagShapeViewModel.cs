@@ -204,7 +204,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             {
                 shapeLine.Flip(MsoFlipCmd.msoFlipHorizontal);
             }
-            _ = pptShape.Delete();
+            pptShape.Delete();
         }
 
         private void HideUnusedShapes()

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Office;
 using SydaRel.Model.COM;

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.ContextualShapes.Enums;

@@ -232,7 +232,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             // The group is rebuilt so it includes the new copies. The tag goes on the new group,
             // because ungrouping drops the old group and its tags.
             _shape = UnGroupAndGroup();
-            _ = _shape.Select(true);
+            _shape.Select(true);
             // The tag is deleted and then added, so the count is stored only once.
             _shape.Tags.Delete(CHEVRONS_COUNT);
             _shape.Tags.Add(CHEVRONS_COUNT, _chevronsCount);
@@ -307,7 +307,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             PptShape rsl = new(parentSlide.Shapes.Range(indices.ToArray()).Group(), _undoService, _colorManager);
             rsl.Name = "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN";
             rsl.Tags.Add("POWER_USER_CONTEXTUAL_SHAPES_TAG", "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN");
-            _ = _contextualShapesManagerService.TryUpdateActiveInstance(value, rsl.Id);
+            _contextualShapesManagerService.TryUpdateActiveInstance(value, rsl.Id);
             return rsl;
         }
 
@@ -334,7 +334,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         public override void BeforeClose()
         {
-            _ = _contextualShapesManagerService.UnregisterActiveInstance(_shape.Id);
+            _contextualShapesManagerService.UnregisterActiveInstance(_shape.Id);
         }
     }
 }

@@ -32,5 +32,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.Shape this[object Index] { get => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
         public virtual void Distribute(Microsoft.Office.Core.MsoDistributeCmd DistributeCmd, Microsoft.Office.Core.MsoTriState RelativeTo) { throw new NotSupportedException(); }
+        public virtual void MergeShapes(Microsoft.Office.Core.MsoMergeCmd MergeCmd, Microsoft.Office.Interop.PowerPoint.Shape PrimaryShape = null) { throw new NotSupportedException(); }
     }
 }

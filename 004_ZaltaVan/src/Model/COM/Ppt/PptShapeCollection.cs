@@ -9,7 +9,7 @@ namespace ZaltaVan.Model.COM.Ppt
     /// <summary>
     /// The wrapped shapes of a group, in Office's order; the indexer is 1-based as Office's is.
     /// </summary>
-    public class PptShapeCollection : IEnumerable<PptShape>
+    public class PptShapeCollection : IPptShapeCollection
     {
         private readonly List<PptShape> _shapes;
 
@@ -25,5 +25,10 @@ namespace ZaltaVan.Model.COM.Ppt
         public IEnumerator<PptShape> GetEnumerator() => _shapes.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>
+        /// The item of that name, as Office's group indexer gives it; an unknown name throws.
+        /// </summary>
+        public PptShape this[string name] => _shapes.First(shape => shape.Name == name);
     }
 }

@@ -60,5 +60,14 @@ namespace PuOfficeComWrapper.Ppt
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>
+        /// Office's merge of the range's shapes; the result takes the primary shape's place.
+        /// </summary>
+        public void MergeShapes(MsoMergeCmd mergeCmd, Shape primaryShape)
+        {
+            _undoService.SaveState();
+            _shapeRange.MergeShapes(mergeCmd, primaryShape);
+        }
     }
 }

@@ -32,5 +32,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Shape Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Shape this[object Index] { get; }
+        void MergeShapes(MsoMergeCmd MergeCmd, Shape PrimaryShape = null);
     }
 }
