@@ -64,6 +64,24 @@ public static class PptColorFormatExtension
     }
 
     /// <summary>
+    /// The RGB is written first; a colour of the theme the colour manager reads is then tagged
+    /// with its theme slot (the text colours are the dark slots, the backgrounds the light ones).
+    /// </summary>
+    public static void SetColor( this ColorFormat colorFormat, PuColor puColor, PuOfficeComWrapper.Office.IOfficeColorManager colorManager )
+    {
+        colorFormat.RGB = puColor.Rgb;
+        switch ( colorManager.GetThemeColorType( puColor ) )
+        {
+            case ZaltaVan.Model.Enums.ThemeColorType.None: break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark1; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight1; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark2; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight2; break;
+            case var accent: colorFormat.ObjectThemeColor = (MsoThemeColorIndex)(int)accent; break;
+        }
+    }
+
+    /// <summary>
     /// Not an extension method, so a late-bound colour object can be passed without knowing its
     /// interop type.
     /// </summary>

@@ -15,6 +15,7 @@ using SydaRel.Model.Helpers;
 using PuCommon.Model.Notifications;
 using ProgressManager = ZaltaVan.Model.ProgressManager;
 using ZaltaVan.Model.Resources;
+using PuCommon.Model.Resources;
 using PuTranslations.Properties;
 using PuOfficeComWrapper.Office;
 

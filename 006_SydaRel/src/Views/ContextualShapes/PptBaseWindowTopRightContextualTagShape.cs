@@ -18,7 +18,7 @@ namespace SydaRel.Views.ContextualShapes
 			// The window opens at the shape's top-right corner, which is why AddStyle uses the
 			// top-right style.
 			var position = shape.GetTopRightAbsolutePosition(screenService);
-			InitializePpt(position);
+			Initialize(position);
 			PptViewModel.PerformMigrationIfNeeded(shape);
 		}
 

@@ -16,6 +16,8 @@ namespace SydaRel.Views.ContextualShapes
     /// </summary>
     public partial class ValueChainContextualTagShapeView : PptBaseWindowTopLeftContextualTagShape
     {
+        private readonly ValueChainContextualTagShapeViewModel _viewModel;
+
         #region Constructor
 
         /// <summary>
