@@ -107,9 +107,9 @@ namespace SydaRel.Model.COM
         /// </summary>
         bool HasOneShapeOrOneTextSelection(bool notify);
 
-        bool HasShapeOrTextSelection(bool notify);
+        bool HasShapeOrTextSelection(bool notify = true);
 
-        bool HasShapeSelection(bool notify);
+        bool HasShapeSelection(bool notify = true);
 
         /// <summary>
         /// Overloads without a notify flag sit beside those with one, so take care to call the

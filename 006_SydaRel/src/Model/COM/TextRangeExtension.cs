@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
+using SydaRel.Model.Helpers;
 using SydaRel.Model.Interfaces;
 using ZaltaVan.Model.Interfaces;
 using PuCommon.Model.Notifications;

@@ -311,6 +311,12 @@ namespace SydaRel.Model.Helpers
         public Microsoft.Office.Interop.PowerPoint.Slide ActiveSlide => Application?.ActiveWindow2?.ActiveSlide;
 
         /// <summary>
+        /// The colour helper of the current application, read like Application above; null when
+        /// the current application is not an ApplicationPpt.
+        /// </summary>
+        public OfficeColorHelperPpt ColorHelper => (OfficeGlobals.Instance.PuOfficeApplication as ApplicationPpt)?.ColorHelper as OfficeColorHelperPpt;
+
+        /// <summary>
         /// Settable from outside and not set by this class, so it stays null until something
         /// assigns it.
         /// </summary>

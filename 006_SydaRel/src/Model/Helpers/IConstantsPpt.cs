@@ -5,8 +5,8 @@ using PuOfficeComWrapper.Ppt;
 namespace SydaRel.Model.Helpers
 {
 	/// <summary>
-	/// Gives shared access to the PowerPoint application its active presentation and slide, the font
-	/// helper and a VBA component.
+	/// Gives shared access to the PowerPoint application its active presentation and slide, the colour
+	/// and font helpers and a VBA component.
 	/// </summary>
 	internal interface IConstantsPpt
 	{
@@ -15,6 +15,8 @@ namespace SydaRel.Model.Helpers
 		IPptPresentation ActivePresentation { get; }
 
 		Slide ActiveSlide { get; }
+
+		OfficeColorHelperPpt ColorHelper { get; }
 
 		OfficeFontHelperPpt FontHelper { get; set; }
 

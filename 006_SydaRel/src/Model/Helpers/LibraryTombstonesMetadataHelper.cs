@@ -4,6 +4,7 @@ using PuCommon.Model.Helpers;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.Helpers

@@ -4,6 +4,7 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using PuOfficeComWrapper.Ppt.Extensions;
+using ZaltaVan.Model.Ppt;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
 namespace SydaRel.Model.Helpers

@@ -97,7 +97,7 @@ namespace SydaRel.Model.UserSettings
         /// property may be read before it returns.
         /// </summary>
         public UserSettingsManagerPpt(IVersionManager versionManager)
-            : base(versionManager)
+            : base()
         {
             Initialize();
         }
@@ -555,13 +555,13 @@ namespace SydaRel.Model.UserSettings
             get
             {
                 // An empty or unreadable stored date gives null instead of a default DateTime.
-                DateTime dateTime = DateTimeHelper.Convert(GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value, out bool parsed);
+                DateTime dateTime = ZaltaVan.Model.Helpers.DateTimeHelper.Convert(GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value, out bool parsed);
                 return parsed ? dateTime : (DateTime?)null;
             }
             set
             {
                 // Null is saved as an empty string, which the getter turns back into null.
-                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.HasValue ? DateTimeHelper.ToLongDate(value.Value) : string.Empty;
+                GetSetting<PuStringSetting>(LAST_DEFAULT_FILE_TEMPLATE_DATE_FROM_SERVER).Value = value.HasValue ? ZaltaVan.Model.Helpers.DateTimeHelper.ToLongDate(value.Value) : string.Empty;
                 Serialize();
             }
         }
@@ -675,7 +675,7 @@ namespace SydaRel.Model.UserSettings
                 List<string> list = TryGetListValue(setting);
                 // An empty stored list falls back to the default languages.
                 if (list.Count == 0)
-                    list = GetStrToList(setting.DefaultValue.Value);
+                    list = GetStrToList(setting.DefaultValue);
                 return list;
             }
             set
@@ -838,44 +838,44 @@ namespace SydaRel.Model.UserSettings
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("PexelsPhotoFormatDefaultCategoryIndex",
-                new PuStringSetting(((int)PexelPhotoFormat.Table).ToString()),
-                new PuStringSetting(((int)PexelPhotoFormat.Table).ToString()),
+                new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
+                new PuStringSetting(((int)PexelPhotoFormat.Original).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("UnsplashPhotoFormatDefaultCategoryIndex",
-                new PuStringSetting(((int)PuUnsplashPhotoFormat.Panoramic).ToString()),
-                new PuStringSetting(((int)PuUnsplashPhotoFormat.Panoramic).ToString()),
+                new PuStringSetting(((int)PuUnsplashPhotoFormat.Large).ToString()),
+                new PuStringSetting(((int)PuUnsplashPhotoFormat.Large).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageSizeType",
-                new PuStringSetting(((int)FreepikImageSizeType.Panoramic).ToString()),
-                new PuStringSetting(((int)FreepikImageSizeType.Panoramic).ToString()),
+                new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageSizeType.None).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageStyleType",
-                new PuStringSetting(((int)FreepikImageStyleType.All).ToString()),
-                new PuStringSetting(((int)FreepikImageStyleType.All).ToString()),
+                new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageStyleType.None).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageColorType",
-                new PuStringSetting(((int)FreepikImageColorType.All).ToString()),
-                new PuStringSetting(((int)FreepikImageColorType.All).ToString()),
+                new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageColorType.None).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageLightningType",
-                new PuStringSetting(((int)FreepikImageLightningType.All).ToString()),
-                new PuStringSetting(((int)FreepikImageLightningType.All).ToString()),
+                new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageLightningType.None).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));
             AddSetting(new PuUserSetting<PuStringSetting>("FreepikDefaultImageFramingType",
-                new PuStringSetting(((int)FreepikImageFramingType.HalfView).ToString()),
-                new PuStringSetting(((int)FreepikImageFramingType.HalfView).ToString()),
+                new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
+                new PuStringSetting(((int)FreepikImageFramingType.None).ToString()),
                 "Library",
                 NotLocalizedString.Empty(),
                 Type, true, false));

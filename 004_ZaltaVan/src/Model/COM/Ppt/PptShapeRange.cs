@@ -60,5 +60,8 @@ namespace PuOfficeComWrapper.Ppt
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>Selects the range's shapes, in place of the selection unless told to add to it.</summary>
+        public void Select(bool shouldReplace = true) => _shapeRange.Select(shouldReplace ? MsoTriState.msoTrue : MsoTriState.msoFalse);
     }
 }

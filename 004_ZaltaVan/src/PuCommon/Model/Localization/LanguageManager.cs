@@ -37,5 +37,11 @@ namespace PuCommon.Model.Localization
             var text = Translations.ResourceManager.GetString(key, localized ? Translations.Culture : CultureInfo.InvariantCulture) ?? key;
             return args == null || args.Length == 0 ? text : string.Format(text, args);
         }
+
+        /// <summary>The languages <see cref="IsLanguageCode"/> accepts, each under its code (<c>Id</c>).</summary>
+        public static System.Collections.Generic.IEnumerable<(string Id, string Name)> GetSupportedLanguages()
+        {
+            return CultureInfo.GetCultures(CultureTypes.NeutralCultures).Select(c => (c.TwoLetterISOLanguageName, c.EnglishName));
+        }
     }
 }

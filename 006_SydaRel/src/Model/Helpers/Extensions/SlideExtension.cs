@@ -1,5 +1,6 @@
 using SydaRel.Model.Enums;
 using System;
+using PuCommon.Model.Logging;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.Helpers;
 using PuCommon.Model.Helpers;
