@@ -69,5 +69,8 @@ namespace PuOfficeComWrapper.Ppt
             _undoService.SaveState();
             _shapeRange.MergeShapes(mergeCmd, primaryShape);
         }
+
+        /// <summary>Selects the range's shapes, in place of the selection unless told to add to it.</summary>
+        public void Select(bool shouldReplace = true) => _shapeRange.Select(shouldReplace ? MsoTriState.msoTrue : MsoTriState.msoFalse);
     }
 }
