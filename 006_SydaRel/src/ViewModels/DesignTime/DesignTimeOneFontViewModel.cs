@@ -37,5 +37,7 @@ namespace SydaRel.ViewModels.DesignTime
 
         public System.Windows.Input.ICommand CancelCommand { get; }
         public System.Windows.Input.ICommand OkCommand { get; }
+
+        public bool CanExecute => true;
     }
 }
