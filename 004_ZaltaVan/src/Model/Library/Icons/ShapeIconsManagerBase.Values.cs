@@ -2,8 +2,8 @@ namespace ZaltaVan.Model.Library.Icons
 {
     public abstract partial class ShapeIconsManagerBase
     {
-        /// <summary>The alternative-text key under which an icon keeps its style's marker (chosen).</summary>
-        protected const string AlternativeTextValue = "ShapeIconStyle";
+        /// <summary>The alternative-text key under which an icon keeps its style's marker, as the inserters write it.</summary>
+        protected const string AlternativeTextValue = "POWER_USER_SHAPE_ICON";
 
         private const string Style2Value = ShapeIconStyleExtension.Style2Value;
         private const string Style3Value = ShapeIconStyleExtension.Style3Value;
