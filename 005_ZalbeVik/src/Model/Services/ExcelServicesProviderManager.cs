@@ -68,6 +68,11 @@ namespace ZalbeVik.Model.Services
             serviceCollection.AddSingleton<ZaltaVan.Model.Download.IDownloadFilesService, ZaltaVan.Model.DownloadFiles.DownloadFilesService>();
             serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
             serviceCollection.AddSingleton<PuCommon.Model.Email.IEmailService, PuCommon.Model.Email.EmailService>();
+            // What the library inserter, the maps and the chart colours read (as PowerPoint and Word register them):
+            // the workbook theme colours.
+            serviceCollection.AddSingleton<PuOfficeComWrapper.Office.IOfficeColorManager>(_ => ConstantsExcel.Instance.ColorHelper);
+            serviceCollection.AddScoped<IOfficeColorProvider, OfficeColorProvider>();
+            serviceCollection.AddSingleton<IEmailActions, EmailActions>();
             // One contextual window manager is shared by the per-workbook chart and ranges
             // managers.
             var contextualWindowManager = new ContextualWindowManager();

@@ -1,0 +1,55 @@
+// Part of the in-memory stand-in for Excel's application (Microsoft.Office.Interop.Excel.Application): the
+// members the add-in's start and its task panes read: the build number, and a window per workbook (the
+// one a task pane is attached to), placed at the screen's top-left corner at 96 pixels an inch.
+using System.Collections.Generic;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace OfficeStandIn.Excel
+{
+    public partial class ExcelApplication
+    {
+        private readonly Dictionary<XL.Workbook, ExcelWindowObject> _windows = new Dictionary<XL.Workbook, ExcelWindowObject>();
+
+        public override int Build => 0;
+
+        public override XL.Window ActiveWindow
+        {
+            get
+            {
+                if (Active == null)
+                {
+                    return null;
+                }
+
+                if (!_windows.TryGetValue(Active, out var window))
+                {
+                    window = new ExcelWindowObject(this, Active.Name);
+                    _windows.Add(Active, window);
+                }
+
+                return window;
+            }
+        }
+    }
+
+    public class ExcelWindowObject : XL.Window
+    {
+        private readonly ExcelApplication _application;
+
+        public ExcelWindowObject(ExcelApplication application, string caption)
+        {
+            _application = application;
+            Caption = caption;
+        }
+
+        public bool Visible { get; set; } = true;
+
+        public string Caption { get; set; }
+
+        public dynamic Selection => _application.Selection;
+
+        public int PointsToScreenPixelsX(int Points) => Points * 96 / 72;
+
+        public int PointsToScreenPixelsY(int Points) => Points * 96 / 72;
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using GalaSoft.MvvmLight.Messaging;
+using Microsoft.Office.Tools;
+using OfficeStandIn.Excel;
+using PuCommon.Model.Notifications;
+using Xunit;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Office;
+
+namespace ZalbeVik.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// The Excel start as Office runs it: ThisAddIn is created on the host's items, initialised, and
+        /// asked for its ribbon, which builds the add-in (BeginInit) on the Excel application.
+        /// </summary>
+        [Fact]
+        public void ExcelStartBuildsTheAddInAndGivesItsRibbon()
+        {
+            var application = new ExcelApplication();
+            application.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Sheet1");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+
+            addIn.Initialize();
+
+            Assert.NotNull(addIn.CreateRibbonExtensibilityObject());
+        }
+
+        /// <summary>
+        /// The started add-in resolves its services for the active workbook: each workbook has its own
+        /// (the messenger), found again by its name, while the shared ones stay one; an unknown workbook has none.
+        /// </summary>
+        [Fact]
+        public void EachWorkbookHasItsOwnServicesAndSharesTheOthers()
+        {
+            var application = new ExcelApplication();
+            var first = application.WorkbookList.AddWorkbook("A.xlsx");
+            first.SheetList.AddSheet("Sheet1");
+            application.WorkbookList.AddWorkbook("B.xlsx").SheetList.AddSheet("Sheet1");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+
+            var messengerOfB = services.GetService<IMessenger>();
+            var notificationsOfB = services.GetService<INotificationManager>();
+            application.Active = first;
+
+            Assert.NotSame(messengerOfB, services.GetService<IMessenger>());
+            Assert.Same(services.GetService<IMessenger>(), services.GetService<IMessenger>());
+            Assert.Same(messengerOfB, services.GetService<IMessenger>("B.xlsx"));
+            Assert.Same(notificationsOfB, services.GetService<INotificationManager>());
+            Assert.Null(services.GetService<IMessenger>("C.xlsx"));
+        }
+
+        private sealed class HostItems : IServiceProvider
+        {
+            private readonly object _application;
+
+            public HostItems(object application) => _application = application;
+
+            public object GetService(Type serviceType) => serviceType.IsInstanceOfType(_application) ? _application : null;
+        }
+    }
+}
