@@ -1,11 +1,13 @@
+using System.Linq;
 using OfficeStandIn.Excel;
 using Xunit;
 using ZalbeVik.Model.Actions;
+using ZalbeVik.ViewModels.Move;
 using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
 {
-    /// <summary>The Move group's format swap (btnSwapFormat) on the two selected ranges, run below the licence gate.</summary>
+    /// <summary>The Move group's format swap (btnSwapFormat) and transpose (its dialog's view model), run below the licence gate.</summary>
     public class MoveJobsTests
     {
         private readonly ExcelSession _excel = new ExcelSession();
@@ -28,6 +30,23 @@ namespace ZalbeVik.Tests
             Assert.Equal(new object[] { "text", "0.00", false, yellow }, new object[] { _excel.Value("C2"), _excel["C2"].NumberFormat, c.Font.Bold, c.Interior.Color });
             Assert.Equal(4, _excel.Sheet.CellMap.Count);
             Assert.Equal("$A$1:$A$2,$C$1:$C$2", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
+        }
+
+        [Fact]
+        public void TransposeTurnsTheSelectedRowsIntoColumnsInTheFirstEmptyBlockBelow()
+        {
+            _excel["A1:B3"].Value2 = new object[,] { { "a", "b" }, { 1.0, 2.0 }, { 3.0, 4.0 } };
+            _excel["B3"].NumberFormat = "0%";
+            _excel.Select("A1:B3");
+            var dialog = new TransposeViewModel();
+            dialog.Initialize(null);
+
+            dialog.OkCommand.Execute(null);
+
+            Assert.Equal("$A$4:$C$5", dialog.PuRangeDestination.Range.Address[true, true]);
+            Assert.Equal(new object[] { "a", 1.0, 3.0, "b", 2.0, 4.0 }, ((System.Array)_excel["A4:C5"].Value2).Cast<object>());
+            Assert.Equal("0%", _excel["C5"].NumberFormat);
+            Assert.Equal("a", _excel.Value("A1"));
         }
     }
 }

@@ -44,6 +44,23 @@ namespace OfficeStandIn.Excel
             return Type is int type && type == 8 ? (object)ResolveRange(answer, null) : answer;
         }
 
+        private static readonly Regex CellReference = new Regex(@"(?<![A-Za-z0-9_.$])\$?([A-Za-z]{1,3})\$?(\d+)(?![A-Za-z0-9_(])");
+
+        /// <summary>
+        /// The A1 references of a formula rewritten as absolute, absolute row, absolute column or
+        /// relative (ToAbsolute); text in quotes is left alone. A1 to A1 only.
+        /// </summary>
+        public override dynamic ConvertFormula(object Formula, XL.XlReferenceStyle FromReferenceStyle, object ToReferenceStyle = null, object ToAbsolute = null, object RelativeTo = null)
+        {
+            var type = ToAbsolute == null || ToAbsolute == Type.Missing ? XL.XlReferenceType.xlAbsolute : (XL.XlReferenceType)Convert.ToInt32(ToAbsolute, CultureInfo.InvariantCulture);
+            bool row = type == XL.XlReferenceType.xlAbsolute || type == XL.XlReferenceType.xlAbsRowRelColumn;
+            bool column = type == XL.XlReferenceType.xlAbsolute || type == XL.XlReferenceType.xlRelRowAbsColumn;
+            var parts = Convert.ToString(Formula, CultureInfo.InvariantCulture).Split('"');
+            for (var i = 0; i < parts.Length; i += 2)
+                parts[i] = CellReference.Replace(parts[i], m => (column ? "$" : "") + m.Groups[1].Value + (row ? "$" : "") + m.Groups[2].Value);
+            return string.Join("\"", parts);
+        }
+
         public override XL.Range Union(XL.Range Arg1, XL.Range Arg2, object Arg3 = null, object Arg4 = null, object Arg5 = null, object Arg6 = null, object Arg7 = null, object Arg8 = null, object Arg9 = null, object Arg10 = null, object Arg11 = null, object Arg12 = null, object Arg13 = null, object Arg14 = null, object Arg15 = null, object Arg16 = null, object Arg17 = null, object Arg18 = null, object Arg19 = null, object Arg20 = null, object Arg21 = null, object Arg22 = null, object Arg23 = null, object Arg24 = null, object Arg25 = null, object Arg26 = null, object Arg27 = null, object Arg28 = null, object Arg29 = null, object Arg30 = null)
             => AreasRange.Of(((RangeObject)Arg1).AreaList.Concat(((RangeObject)Arg2).AreaList));
     }
