@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using Moq;
 using PuCommon.Model.IO;
@@ -7,6 +9,7 @@ using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Versions.Office;
 using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
@@ -27,11 +30,15 @@ namespace ZalbeVik.Tests
         public ExcelSession()
         {
             Sheet = Excel.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Data");
-            OfficeGlobals.Instance.PuOfficeApplication = new ApplicationExcel(Mock.Of<IPuServiceProvider>(),
+            Services[typeof(IOfficeVersionManager)] = OfficeVersionManager.Instance;
+            OfficeGlobals.Instance.PuOfficeApplication = new ApplicationExcel(Services,
                 OfficeApplicationHandlerFactory.CreateApplicationExcel(Excel), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
         }
 
         public ExcelApplication Excel { get; } = new ExcelApplication();
+
+        /// <summary>The add-in's services the test gives, by type.</summary>
+        public ServiceMap Services { get; } = new ServiceMap();
 
         public WorksheetObject Sheet { get; }
 
@@ -42,5 +49,12 @@ namespace ZalbeVik.Tests
         public object Value(string address) => ((XL.Range)this[address]).Value2;
 
         public string Formula(string address) => ((XL.Range)this[address]).Formula;
+    }
+
+    internal sealed class ServiceMap : Dictionary<Type, object>, IPuServiceProvider
+    {
+        public T GetService<T>() where T : class => TryGetValue(typeof(T), out var service) ? (T)service : null;
+
+        public T GetService<T>(string scopeIdentifier) where T : class => GetService<T>();
     }
 }

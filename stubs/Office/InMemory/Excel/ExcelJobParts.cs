@@ -17,6 +17,9 @@ namespace OfficeStandIn.Excel
 {
     public partial class ExcelApplication
     {
+        /// <summary>The build of Excel 2016's first release (16.0.4266).</summary>
+        public override int Build => 4266;
+
         /// <summary>What the user selected last (a range), or null.</summary>
         public object SelectedObject { get; set; }
 

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Moq;
+using PuCommon.Model.Actions;
+using PuCommon.Model.Notifications;
+using Xunit;
+using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.CustomUI.Ribbon;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.UserSettings;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace ZalbeVik.Tests
+{
+    /// <summary>
+    /// Presses of the Format group's date buttons as the ribbon makes them (onAction OnButtonClicked,
+    /// by control id, through the add-in's action manager); without a licence the group is hidden.
+    /// </summary>
+    public class PressTests
+    {
+        private readonly ExcelSession _excel = new ExcelSession();
+
+        private static readonly IPuAction NoAction = new FreeLicenseAction("", () => { }, "");
+
+        private OfficeActionManagerExcel Manager()
+        {
+            var services = _excel.Services;
+            services[typeof(IPuActionRegister)] = new PuActionRegister();
+            services[typeof(IPuActionProvider)] = Mock.Of<IPuActionProvider>(a => a.GetAction(It.IsAny<string>()) == NoAction);
+            services[typeof(INotificationManager)] = Mock.Of<INotificationManager>();
+            services[typeof(IShortcutSettingsRegister)] = Mock.Of<IShortcutSettingsRegister>();
+            services[typeof(IPuOfficeApplication)] = OfficeGlobals.Instance.PuOfficeApplication;
+            var ribbon = new RibbonConstantsExcel(services);
+            var controls = new Mock<ICustomUiControls>();
+            controls.Setup(c => c.GetCustomUiControl(It.IsAny<string>())).Returns((string id) => ribbon.GetControlBase(id));
+            return new OfficeActionManagerExcel(services, Mock.Of<IFileTemplatesManager>(), controls.Object, Mock.Of<ICustomUiUpdater>());
+        }
+
+        [Fact]
+        public void DateButtonsFormatTheSelectionWithTheCulturesDateSeparator()
+        {
+            var manager = Manager();
+            _excel.Select("A1:A2");
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                manager.OnButtonClick("btnFormatDateAsDdMmYyyy");
+                Assert.Equal("dd.mm.yyyy", ((XL.Range)_excel["A2"]).NumberFormat);
+                manager.OnButtonClick("btnFormatDateAsLongDate");
+                Assert.Equal("dddd, mmmm dd, yyyy", ((XL.Range)_excel["A2"]).NumberFormat);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
+
+            Assert.False(manager.GetVisible("groupFormat"));
+            Assert.True(manager.GetVisible("groupHelp"));
+        }
+    }
+}
