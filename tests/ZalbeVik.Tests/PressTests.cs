@@ -7,6 +7,8 @@ using PuCommon.Model.Notifications;
 using Xunit;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.CustomUI.Ribbon;
+using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
@@ -21,11 +23,14 @@ namespace ZalbeVik.Tests
 {
     /// <summary>
     /// Presses of the Format group's date buttons as the ribbon makes them (onAction OnButtonClicked,
-    /// by control id, through the add-in's action manager); without a licence the group is hidden.
+    /// by control id, through the add-in's action manager); without a licence the group is hidden. The
+    /// Preferences group's calendar toggle, kept in the user's settings.
     /// </summary>
     public class PressTests
     {
         private readonly ExcelSession _excel = new ExcelSession();
+
+        private readonly UserSettingsManagerExcel Settings = new UserSettingsManagerExcel();
 
         private static readonly IPuAction NoAction = new FreeLicenseAction("", () => { }, "");
 
@@ -37,6 +42,7 @@ namespace ZalbeVik.Tests
             services[typeof(INotificationManager)] = Mock.Of<INotificationManager>();
             services[typeof(IShortcutSettingsRegister)] = Mock.Of<IShortcutSettingsRegister>();
             services[typeof(IPuOfficeApplication)] = OfficeGlobals.Instance.PuOfficeApplication;
+            services[typeof(IUserSettingsManagerExcel)] = Settings;
             var ribbon = new RibbonConstantsExcel(services);
             var controls = new Mock<ICustomUiControls>();
             controls.Setup(c => c.GetCustomUiControl(It.IsAny<string>())).Returns((string id) => ribbon.GetControlBase(id));
@@ -64,6 +70,24 @@ namespace ZalbeVik.Tests
 
             Assert.False(manager.GetVisible("groupFormat"));
             Assert.True(manager.GetVisible("groupHelp"));
+        }
+
+        [Fact]
+        public void TheCalendarToggleStoresTheUsersChoiceButNotWhileTheWorkbookIsProtected()
+        {
+            var manager = Manager();
+            var before = Settings.IsCalendarActive;
+            manager.OnToggleButtonClicked("btnCalendarOnOff", true);
+            Assert.True(new UserSettingsManagerExcel().IsCalendarActive);
+
+            OfficeGlobals.Instance.PuOfficeApplication.IsProtected = true;
+            manager.OnToggleButtonClicked("btnCalendarOnOff", false);
+            Assert.True(new UserSettingsManagerExcel().IsCalendarActive);
+
+            OfficeGlobals.Instance.PuOfficeApplication.IsProtected = false;
+            manager.OnToggleButtonClicked("btnCalendarOnOff", false);
+            Assert.False(new UserSettingsManagerExcel().IsCalendarActive);
+            Settings.IsCalendarActive = before;
         }
     }
 }
