@@ -5,7 +5,7 @@ using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
 {
-    /// <summary>The Cells group's other selections: each used cell is kept by its own flag, visible cells by the sheet's hidden rows.</summary>
+    /// <summary>The Cells group's other selections (each used cell kept by its own flag, visible cells by the sheet's hidden rows) and show all cells.</summary>
     public class SelectJobsTests
     {
         private readonly ExcelSession _excel = new ExcelSession();
@@ -40,6 +40,20 @@ namespace ZalbeVik.Tests
             _excel.Select("A1");
 
             Assert.Equal("$A$1:$B$1,$D$1:$XFD$1,$A$3:$B$1048576,$D$3:$XFD$1048576", Selected(SelectType.Visible));
+        }
+
+        [Fact]
+        public void ShowAllCellsUnhidesEveryRowAndColumnAndSelectsA1()
+        {
+            _excel.Sheet.HiddenRows.UnionWith(new[] { 2, 70000 });
+            _excel.Sheet.HiddenColumns.Add(3);
+            _excel.Select("B2:D4");
+
+            ActionsExcel.ShowAllCells();
+
+            Assert.Empty(_excel.Sheet.HiddenRows);
+            Assert.Empty(_excel.Sheet.HiddenColumns);
+            Assert.Equal("$A$1", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
         }
     }
 }

@@ -205,12 +205,12 @@ namespace OfficeStandIn.Excel
             }
             set
             {
+                // The whole sheet is both whole rows and whole columns: both are set.
                 var hide = (bool)value;
-                if (FirstColumn == 1 && LastColumn == LastSheetColumn)
-                    for (var r = FirstRow; r <= LastRow; r++) { if (hide) Sheet.HiddenRows.Add(r); else Sheet.HiddenRows.Remove(r); }
-                else if (FirstRow == 1 && LastRow == LastSheetRow)
-                    for (var c = FirstColumn; c <= LastColumn; c++) { if (hide) Sheet.HiddenColumns.Add(c); else Sheet.HiddenColumns.Remove(c); }
-                else throw new COMException("Unable to set the Hidden property of the Range class");
+                bool rows = FirstColumn == 1 && LastColumn == LastSheetColumn, columns = FirstRow == 1 && LastRow == LastSheetRow;
+                if (!rows && !columns) throw new COMException("Unable to set the Hidden property of the Range class");
+                if (rows) { if (hide) Sheet.HiddenRows.UnionWith(Enumerable.Range(FirstRow, LastRow - FirstRow + 1)); else Sheet.HiddenRows.RemoveWhere(r => r >= FirstRow && r <= LastRow); }
+                if (columns) { if (hide) Sheet.HiddenColumns.UnionWith(Enumerable.Range(FirstColumn, LastColumn - FirstColumn + 1)); else Sheet.HiddenColumns.RemoveWhere(c => c >= FirstColumn && c <= LastColumn); }
             }
         }
 
