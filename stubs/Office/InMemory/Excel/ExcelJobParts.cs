@@ -1,9 +1,11 @@
 // In-memory stand-in for the parts of Excel that the add-in's ribbon jobs reach: the selection (what
 // Range.Select chose last), Application.InputBox asking the user for a range (answered from
 // InputBoxAnswers, the addresses a user would pick; none left is a cancel, which Excel answers with
-// False), Union and the areas of a range, Cut, the horizontal alignment and fill colour of cells, the
-// visible cells, a new sheet, and the text functions UPPER, LOWER and PROPER of a text constant
-// computed when written (every other formula stays uncomputed text).
+// False), Union and the areas of a range, Cut, Copy and PasteSpecial, ClearFormats, Delete with shift,
+// the alignment, font and fill colour of cells, visible and blank cells, a new sheet, charts' chart
+// and plot areas, a workbook's folder and save, ConvertFormula's reference kinds, and the text
+// functions UPPER, LOWER and PROPER of a text constant computed when written (every other formula stays
+// uncomputed text).
 using System;
 using System.Collections;
 using System.Collections.Generic;
