@@ -15,5 +15,10 @@ namespace PuCommon.Model.Settings
         /// library, so it is always shown.
         /// </summary>
         public static bool CanDisplayLibraryPictures => true;
+
+        /// <summary>
+        /// Nor one that hides the AI pictures (Freepik), so they are always offered.
+        /// </summary>
+        public static bool CanDisplayLibraryPicturesAi => true;
     }
 }

@@ -38,6 +38,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
 using System.Windows.Media;
 using WpfToolkit.Controls;
 using Process = System.Diagnostics.Process;
@@ -164,7 +165,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
         /// <summary>
         /// Inserting from Bing is offered only from Office 2016 on.
         /// </summary>
-        public bool CanInsertFromBing => OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2016;
+        public bool CanInsertFromBing => OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2016;
 
         public bool IsPictures => IsPexelsPictures || IsUnsplashPictures || IsLogoDevLogos || IsExtensionPictures || IsFreepikPictures;
 
@@ -1556,6 +1557,8 @@ namespace ZaltaVan.ViewModels.Library.Pictures
         /// HasMoreResults then stays false.
         /// </summary>
         public int MoreResults => _totalsResults - PuImagesInCategory.Count;
+
+        public bool HasPuImagesInCategory => PuImagesInCategory.Count > 0;
 
         public bool IsPexelsAndHasMoreResults => IsPexelsPictures && HasPuImagesInCategory && HasMoreResults;
 

@@ -121,7 +121,7 @@ public static UnsplashLibrary GetUnsplashLibraryFromQuery(string searchedText, i
         {
             notificationManager.AddNotification(new Notification(
                 String.Format(Translations.NOTIFICATION_TEXT_THE_CONNECTION_FAILED_TO_REACH_THE_SERVER_MAKE_SURE_THAT_YOU_HAVE_A_STRONG_INTERNET_CONNECTION_AND_THAT_YOUR_SECURITY_SETTINGS_ARE_NOT_BLOCKING_THE_SERVER_X,
-                    OfficeGlobals.Instance.ServiceUrl),
+                    OfficeGlobals.Instance.ServerInternetAddress),
                 Translations.NOTIFICATION_TITLE_THE_CONNECTION_FAILED_TO_REACH_THE_SERVER_MAKE_SURE_THAT_YOU_HAVE_A_STRONG_INTERNET_CONNECTION_AND_THAT_YOUR_SECURITY_SETTINGS_ARE_NOT_BLOCKING_THE_SERVER_X,
                 NotificationType.Error, (int)NotificationDestination.Notifications), true);
 
