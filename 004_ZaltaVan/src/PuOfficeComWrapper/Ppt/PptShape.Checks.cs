@@ -13,5 +13,10 @@ namespace PuOfficeComWrapper.Ppt
         /// Whether the shape is a placeholder that holds nothing (read on the Office shape).
         /// </summary>
         public bool IsEmptyPlaceHolder() => _shape.IsEmptyPlaceHolder();
+
+        /// <summary>
+        /// Whether the shape is a placeholder (read on the Office shape).
+        /// </summary>
+        public bool IsPlaceholder() => _shape.IsPlaceholder();
     }
 }

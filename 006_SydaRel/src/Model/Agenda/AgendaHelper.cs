@@ -20,6 +20,7 @@ using SydaRel.Model.Agenda.TableOfContent;
 using SydaRel.Model.Analyzer;
 using SydaRel.Model.COM;
 using SydaRel.Model.COM.Extensions;
+using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Exceptions;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Layouts;

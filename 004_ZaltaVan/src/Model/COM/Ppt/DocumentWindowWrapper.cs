@@ -41,5 +41,12 @@ namespace ZaltaVan.Model.COM.Ppt
         public IPptSlide ActiveSlide2 => new PptSlide(ActiveSlide, _undoService);
 
         public PptPane ActivePane2 => new PptPane(_window.ActivePane);
+
+        /// <summary>
+        /// The slide in view, or a failure when the window shows none (a layout, a master).
+        /// </summary>
+        public PuCommon.Model.Pattern.Result<IPptSlide> GetActiveSlide() => _window.View.Slide is Slide slide
+            ? PuCommon.Model.Pattern.Result.Success<IPptSlide>(new PptSlide(slide, _undoService))
+            : PuCommon.Model.Pattern.Result.Failure<IPptSlide>();
     }
 }
