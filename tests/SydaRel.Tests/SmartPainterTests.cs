@@ -40,5 +40,30 @@ namespace SydaRel.Tests
             Assert.Equal(300f, copied.Width.Value);
             Assert.False(copied.FontSize.Updated);
         }
+
+        /// <summary>
+        /// The apply window offers a group of formats only when the copy read one of them (a line
+        /// gives line style and size, no font); a new copy replaces the one held.
+        /// </summary>
+        [Fact]
+        public void The_copied_groups_follow_the_last_copied_shape()
+        {
+            var slide = new PowerPointApplication().PresentationList.AddPresentation("Deck").SlideList.AddSlide(null);
+            var line = slide.ShapeList.AddLine(10, 20, 310, 20);
+            var thick = slide.ShapeList.AddLine(10, 40, 310, 40);
+            thick.Line.Weight = 6;
+            var colors = Mock.Of<IOfficeColorManager>();
+            var painter = new PptSmartPainterService(new SmartPainterServiceFactory(colors));
+
+            painter.CreateCopyFormatInformation(new PptShape(line, UndoService.NoUndo, colors));
+            var fromLine = painter.GetCopyFormatInformation();
+            Assert.True(fromLine.AnyUpdated(SmartPainterFunctionalGroup.ShapeFormatLineStyle));
+            Assert.True(fromLine.AnyUpdated(SmartPainterFunctionalGroup.ShapeFormatShapeSize));
+            Assert.False(fromLine.AnyUpdated(SmartPainterFunctionalGroup.TextFormatFontSizeColor));
+
+            painter.CreateCopyFormatInformation(new PptShape(thick, UndoService.NoUndo, colors));
+            Assert.NotSame(fromLine, painter.GetCopyFormatInformation());
+            Assert.Equal(6f, painter.GetCopyFormatInformation().LineWeight.Value);
+        }
     }
 }

@@ -8,6 +8,9 @@ namespace ZaltaVan.Model.Enums
         Ok,
         BadFormat,
         FileNotFound,
-        Failed
+        Failed,
+        Success,
+        Corrupted,
+        Timeout
     }
 }

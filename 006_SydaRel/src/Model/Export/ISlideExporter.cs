@@ -8,7 +8,7 @@ namespace SydaRel.Model.Export
 	/// <summary>
 	/// Renders slides to image files and raises an event as each file is written.
 	/// </summary>
-	interface ISlideExporter
+	interface ISlideExporter : IDisposable
 	{
 		OfficeDocumentOpenStatus Export(int slideIndex, string imageFilePath);
 		/// <summary>

@@ -85,7 +85,7 @@ internal class SlideExporterWithAspose : ISlideExporter
     {
         // 0.5f: Set half-size
         using IImage image = _presentation.Slides[slideIndex - 1].GetImage(0.5f, 0.5f);
-        image.Save(imageFilePath, Aspose.Slides.ImageFormat.Png);
+        image.Save(imageFilePath, global::Aspose.Slides.ImageFormat.Png);
         FileExportedEventHandler?.Invoke(this, new ImageExportedEventArgs(imageFilePath));
 
         return OfficeDocumentOpenStatus.Success;
@@ -125,7 +125,7 @@ internal class SlideExporterWithAspose : ISlideExporter
                          .GetImage(HIGH_RESOLUTION_SCALE, HIGH_RESOLUTION_SCALE);
         using MemoryStream fileMemoryStream = new MemoryStream();
         // convert to bitmap
-        image.Save(fileMemoryStream, Aspose.Slides.ImageFormat.Png);
+        image.Save(fileMemoryStream, global::Aspose.Slides.ImageFormat.Png);
         // The PNG bytes are decoded through System.Drawing so ImageResizer can work on a Bitmap.
         var bitmap = new System.Drawing.Bitmap(fileMemoryStream);
         // set the size of the png according to parameters

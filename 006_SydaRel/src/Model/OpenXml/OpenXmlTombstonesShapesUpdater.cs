@@ -11,7 +11,7 @@ using ZaltaVan.Model.Extensions;
 using System.Drawing.Imaging;
 using System.IO;
 using SydaRel.Model.Helpers;
-using MeasureUnitsHelper = PuCommon.Model.Helpers.MeasureUnitsHelper;
+using MeasureUnitsHelper = ZaltaVan.Model.Helpers.MeasureUnitsHelper;
 using Shape = DocumentFormat.OpenXml.Presentation.Shape;
 using GroupShape = DocumentFormat.OpenXml.Presentation.GroupShape;
 using ShapeProperties = DocumentFormat.OpenXml.Presentation.ShapeProperties;

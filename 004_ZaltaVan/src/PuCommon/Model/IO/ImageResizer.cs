@@ -34,5 +34,19 @@ namespace PuCommon.Model.IO
                 scaled.Save(destinationPath, imageFormat);
             }
         }
+
+        /// <summary>
+        /// The image drawn at <paramref name="width"/> by <paramref name="height"/>, as given.
+        /// </summary>
+        public static Image ResizeImage(Image image, int width, int height)
+        {
+            var resized = new Bitmap(width, height);
+            using (var graphics = Graphics.FromImage(resized))
+            {
+                graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                graphics.DrawImage(image, 0, 0, width, height);
+            }
+            return resized;
+        }
     }
 }

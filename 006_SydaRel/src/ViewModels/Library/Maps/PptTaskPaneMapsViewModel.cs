@@ -26,7 +26,7 @@ namespace SydaRel.ViewModels.Library.Maps
         /// The first and fourth base arguments are always opposite values, both driven by
         /// PuMapHelper.SmoothUpdate.
         /// </summary>
-        public PptTaskPaneMapsViewModel(ZaltaVan.Model.Services.IPuServiceProvider serviceProviderPpt) : base(PuMapHelper.SmoothUpdate, true, false, !PuMapHelper.SmoothUpdate,
+        public PptTaskPaneMapsViewModel(ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProviderPpt) : base(PuMapHelper.SmoothUpdate, true, false, !PuMapHelper.SmoothUpdate,
             serviceProviderPpt.GetService<IOfficeColorProvider>(),
             serviceProviderPpt.GetService<INotificationManager>())
         {

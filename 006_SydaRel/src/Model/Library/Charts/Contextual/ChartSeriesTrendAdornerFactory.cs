@@ -21,5 +21,8 @@ namespace SydaRel.Model.Library.Charts.Contextual
             _undoService = undoService;
             _colorManager = colorManager;
         }
+
+        public ChartSeriesTrendAdorner CreateFromSelectedSeries(Microsoft.Office.Interop.PowerPoint.Series selectedSeries, ZaltaVan.Model.ExcelCharts.ChartSeriesLineOptions options)
+            => new ChartSeriesTrendAdorner(new ZaltaVan.Model.Ppt.PptSeries(selectedSeries, _undoService), _notificationManager, _undoService, options);
     }
 }
