@@ -1797,5 +1797,10 @@ namespace PuOfficeComWrapper.Ppt {
             : this(shape, undoService)
         {
         }
+
+        /// <summary>
+        /// Makes this shape's formatting the presentation's default for new shapes.
+        /// </summary>
+        public void SetShapesDefaultProperties() => _shape.SetShapesDefaultProperties();
     }
 }

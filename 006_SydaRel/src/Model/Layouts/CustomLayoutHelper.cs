@@ -19,6 +19,7 @@ namespace SydaRel.Model.Layouts
         private IPptApplicationProvider _pptApplicationProvider;
         private INotificationManager _notificationManager;
         private ISlideHelper _slideHelper;
+        private IPptComWrapperFactories _comWrapperFactories;
         private const string DEFAULT_LAYOUT_NAME = "Master slide";
 
         public CustomLayoutHelper(IPptApplicationProvider pptApplicationProvider, IPptComWrapperFactories comWrapperFactories,

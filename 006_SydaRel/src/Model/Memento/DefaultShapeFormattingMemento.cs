@@ -6,6 +6,8 @@ namespace SydaRel.Model.Memento
 {
     internal partial class DefaultShapeFormattingMemento
     {
+        private readonly PptShape _initialStateShape;
+
         private DefaultShapeFormattingMemento(PptShape initialStateShape)
         {
             _initialStateShape = initialStateShape;

@@ -62,5 +62,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual float Width { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual void ZOrder(Microsoft.Office.Core.MsoZOrderCmd ZOrderCmd) { throw new NotSupportedException(); }
         public virtual int ZOrderPosition { get => throw new NotSupportedException(); }
+        public virtual void SetShapesDefaultProperties() { throw new NotSupportedException(); }
     }
 }

@@ -364,7 +364,7 @@ namespace SydaRel.Model.Clean.Cleaner
             var elementsChanged = _allSlideCheckerHelper.GetElementsChanged(presentationCleaner.CleanElements[presentationCleaner.CurrentCleanElementType]);
             if (notificationStrategy.TryGetNotification(elementsChanged, presentationCleaner.CleanerAction, out var result))
             {
-                _notificationManager.AddNotification(new LeftPositionNotification(result.Message, result.Action, NotificationType.Success, 7));
+                _notificationManager.AddNotification(new ZaltaVan.Model.Notifications.LeftPositionNotification(result.Message, result.Action, NotificationType.Success, 7));
             }
         }
 

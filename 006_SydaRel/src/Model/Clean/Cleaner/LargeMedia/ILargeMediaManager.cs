@@ -1,3 +1,6 @@
+using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.COM;
+
 namespace SydaRel.Model.Clean.Cleaner.LargeMedia
 {
     internal interface ILargeMediaManager
@@ -7,5 +10,7 @@ namespace SydaRel.Model.Clean.Cleaner.LargeMedia
         /// elsewhere.
         /// </summary>
         void AnalyzePresentation();
+        void TryManageLargeMedia(int slideIndex, PptShape pptShape, PuPresentationCleaner presentationCleaner,
+            PuPresentationCleaner uiBoundPresentationCleaner, ISlideHelper slideHelper, IPresentationHelper presentationHelper);
     }
 }

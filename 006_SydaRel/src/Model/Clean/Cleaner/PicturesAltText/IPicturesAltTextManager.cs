@@ -1,3 +1,5 @@
+using PuOfficeComWrapper.Ppt;
+
 namespace SydaRel.Model.Clean.Cleaner.PicturesAltText
 {
     /// <summary>
@@ -11,5 +13,6 @@ namespace SydaRel.Model.Clean.Cleaner.PicturesAltText
         /// <param name="text">The picture alternative text to validate</param>
         /// <returns>A boolean indicating if the picture alternative text can be removed</returns>
         bool IsPictureAlternativeTextValidToRemove(string text);
+        void TryRemovePicturesAltText(PuPresentationCleaner presentationCleaner, CleanElement cleanElement, int slideIndex, PptShape pptShape);
     }
 }

@@ -59,5 +59,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         float Width { get; set; }
         void ZOrder(MsoZOrderCmd ZOrderCmd);
         int ZOrderPosition { get; }
+        void SetShapesDefaultProperties();
     }
 }
