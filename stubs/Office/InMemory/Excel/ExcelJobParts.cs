@@ -1,0 +1,442 @@
+// In-memory stand-in for the parts of Excel that the add-in's ribbon jobs reach: the selection (what
+// Range.Select chose last), Application.InputBox asking the user for a range (answered from
+// InputBoxAnswers, the addresses a user would pick; none left is a cancel, which Excel answers with
+// False), Union and the areas of a range, Cut, the horizontal alignment and fill colour of cells, the
+// visible cells, a new sheet, and the text functions UPPER, LOWER and PROPER of a text constant
+// computed when written (every other formula stays uncomputed text).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using XL = Microsoft.Office.Interop.Excel;
+
+namespace OfficeStandIn.Excel
+{
+    public partial class ExcelApplication
+    {
+        /// <summary>What the user selected last (a range), or null.</summary>
+        public object SelectedObject { get; set; }
+
+        /// <summary>The answers the user gives, one per InputBox, in order.</summary>
+        public Queue<string> InputBoxAnswers { get; } = new Queue<string>();
+
+        public override dynamic Selection => SelectedObject;
+
+        /// <summary>The range last copied (Range.Copy without a destination), or null.</summary>
+        public RangeObject CopiedRange { get; set; }
+
+        public override XL.RangeProperty Range => new XL.RangeProperty((cell1, cell2) => ResolveRange(cell1, cell2));
+
+        public override bool UseSystemSeparators { get; set; } = true;
+
+        public override string ThousandsSeparator { get; set; } = ",";
+
+        public override XL.XlCutCopyMode CutCopyMode { get; set; }
+
+        /// <summary>Type 8 asks for a range: the answer is resolved as an address; other types give the text typed.</summary>
+        public override dynamic InputBox(string Prompt, object Title = null, object Default = null, object Left = null, object Top = null, object HelpFile = null, object HelpContextID = null, object Type = null)
+        {
+            if (InputBoxAnswers.Count == 0) return false;
+            var answer = InputBoxAnswers.Dequeue();
+            return Type is int type && type == 8 ? (object)ResolveRange(answer, null) : answer;
+        }
+
+        public override XL.Range Union(XL.Range Arg1, XL.Range Arg2, object Arg3 = null, object Arg4 = null, object Arg5 = null, object Arg6 = null, object Arg7 = null, object Arg8 = null, object Arg9 = null, object Arg10 = null, object Arg11 = null, object Arg12 = null, object Arg13 = null, object Arg14 = null, object Arg15 = null, object Arg16 = null, object Arg17 = null, object Arg18 = null, object Arg19 = null, object Arg20 = null, object Arg21 = null, object Arg22 = null, object Arg23 = null, object Arg24 = null, object Arg25 = null, object Arg26 = null, object Arg27 = null, object Arg28 = null, object Arg29 = null, object Arg30 = null)
+            => AreasRange.Of(((RangeObject)Arg1).AreaList.Concat(((RangeObject)Arg2).AreaList));
+    }
+
+    public partial class SheetsObject
+    {
+        /// <summary>A new worksheet before the active one, made active, as Excel's Sheets.Add().</summary>
+        public override dynamic Add(object Before = null, object After = null, object Count = null, object Type = null)
+        {
+            var sheet = new WorksheetObject(_workbook, "Sheet" + (Items.Count + 1));
+            Items.Insert(Math.Max(0, Items.IndexOf(_workbook.ActiveWorksheet)), sheet);
+            _workbook.ActiveWorksheet = sheet;
+            return sheet;
+        }
+    }
+
+    public partial class WorkbookObject
+    {
+        public override string Password { get; set; } = "";
+
+        /// <summary>The folder the workbook was saved in; empty while it was never saved.</summary>
+        public string SavedFolder { get; set; } = "";
+
+        public override string Path => SavedFolder;
+
+        public override bool Saved { get; set; }
+
+        public override void Save() => Saved = true;
+
+        /// <summary>The chart the user selected, or null.</summary>
+        public ChartObject SelectedChart { get; set; }
+
+        public override XL.Chart ActiveChart => SelectedChart;
+    }
+
+    /// <summary>A chart: its area's size and its plot area's place and size, outer and inside.</summary>
+    public class ChartObject : XL.Chart, XL.ChartArea, XL.PlotArea
+    {
+        public XL.ChartArea ChartArea => this;
+
+        public XL.PlotArea PlotArea => this;
+
+        double XL.ChartArea.Height { get; set; }
+
+        double XL.ChartArea.Width { get; set; }
+
+        public double Top { get; set; }
+
+        public double Left { get; set; }
+
+        public double Height { get; set; }
+
+        public double Width { get; set; }
+
+        public double InsideTop { get; set; }
+
+        public double InsideLeft { get; set; }
+
+        public double InsideHeight { get; set; }
+
+        public double InsideWidth { get; set; }
+
+        public string Name { get; set; }
+
+        public event XL.ChartEvents_SelectEventHandler Select { add { } remove { } }
+
+        public XL.ChartTitle ChartTitle => throw new NotSupportedException();
+
+        public bool HasTitle { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public dynamic Axes(object Type = null, XL.XlAxisGroup AxisGroup = XL.XlAxisGroup.xlPrimary) => throw new NotSupportedException();
+
+        public Microsoft.Office.Core.XlChartType ChartType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public XL.PivotLayout PivotLayout => throw new NotSupportedException();
+
+        public XL.Shapes Shapes => throw new NotSupportedException();
+
+        public int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
+        public dynamic this[object Index1, object Index2] => throw new NotSupportedException();
+
+        public void Paste(object Type = null) => throw new NotSupportedException();
+
+        public dynamic SeriesCollection(object Index = null) => throw new NotSupportedException();
+
+        public bool Export(string Filename, object FilterName = null, object Interactive = null) => throw new NotSupportedException();
+    }
+
+    public partial class WorksheetObject
+    {
+        /// <summary>Fill colour (RGB) of the cells that have one; the others are white, as Excel reads them.</summary>
+        public Dictionary<(int Row, int Column), double> FillColorMap { get; } = new Dictionary<(int Row, int Column), double>();
+    }
+
+    public partial class CellData
+    {
+        public XL.XlHAlign HorizontalAlignment { get; set; } = XL.XlHAlign.xlHAlignGeneral;
+
+        /// <summary>The cell's font: Bold, Italic, Underline, Color, Name, Size, with Excel's defaults until set.</summary>
+        public Dictionary<string, object> Font { get; } = new Dictionary<string, object>();
+    }
+
+    /// <summary>The font of a range's cells: a value all cells share, or null when they differ.</summary>
+    public class FontObject : XL.Font
+    {
+        private static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
+        {
+            ["Bold"] = false, ["Italic"] = false, ["Underline"] = (int)XL.XlUnderlineStyle.xlUnderlineStyleNone, ["Color"] = 0.0, ["Name"] = "Calibri", ["Size"] = 11.0,
+        };
+
+        private readonly RangeObject _range;
+
+        public FontObject(RangeObject range)
+        {
+            _range = range;
+        }
+
+        private object Get(string name)
+        {
+            var values = _range.Cast<RangeObject>().Select(c => c.Sheet.CellMap.TryGetValue((c.FirstRow, c.FirstColumn), out var d) && d.Font.TryGetValue(name, out var v) ? v : Defaults[name]).Distinct().Take(2).ToList();
+            return values.Count == 1 ? values[0] : null;
+        }
+
+        private void Set(string name, object value)
+        {
+            foreach (RangeObject cell in _range) cell.CellAt().Font[name] = value is Enum ? Convert.ToInt32(value, CultureInfo.InvariantCulture) : value;
+        }
+
+        public dynamic Bold { get => Get("Bold"); set => Set("Bold", value); }
+        public dynamic Color { get => Get("Color"); set => Set("Color", Convert.ToDouble(value, CultureInfo.InvariantCulture)); }
+        public dynamic Italic { get => Get("Italic"); set => Set("Italic", value); }
+        public dynamic Name { get => Get("Name"); set => Set("Name", value); }
+        public dynamic Size { get => Get("Size"); set => Set("Size", Convert.ToDouble(value, CultureInfo.InvariantCulture)); }
+        public dynamic Underline { get => Get("Underline"); set => Set("Underline", value); }
+    }
+
+    public partial class RangeObject
+    {
+        private const double White = 16777215;
+
+        internal virtual IEnumerable<RangeObject> AreaList => new[] { this };
+
+        public override XL.Font Font => new FontObject(this);
+
+        internal CellData CellAt() => Data(FirstRow, FirstColumn, true);
+
+        public override XL.Areas Areas => new AreasObject(AreaList.ToList());
+
+        /// <summary>The range becomes the selection; its sheet becomes the active one.</summary>
+        public override dynamic Select()
+        {
+            var workbook = (WorkbookObject)Sheet.Parent;
+            workbook.ActiveWorksheet = Sheet;
+            ((ExcelApplication)workbook.Application).SelectedObject = this;
+            return true;
+        }
+
+        /// <summary>The cells' contents and formats move to the destination's top-left cell; the source is left empty.</summary>
+        public override dynamic Cut(object Destination = null)
+        {
+            var target = (RangeObject)Destination;
+            Move(Sheet.CellMap, target.Sheet.CellMap, target);
+            Move(Sheet.FillColorMap, target.Sheet.FillColorMap, target);
+            Move(Sheet.ColorIndexMap, target.Sheet.ColorIndexMap, target);
+            return true;
+        }
+
+        private void Move<T>(IDictionary<(int Row, int Column), T> from, IDictionary<(int Row, int Column), T> to, RangeObject target)
+        {
+            var moved = Positions().Where(from.ContainsKey).ToDictionary(p => p, p => from[p]);
+            foreach (var p in Positions()) from.Remove(p);
+            for (var r = 0; r <= LastRow - FirstRow; r++)
+                for (var c = 0; c <= LastColumn - FirstColumn; c++)
+                {
+                    var cell = (target.FirstRow + r, target.FirstColumn + c);
+                    if (moved.TryGetValue((FirstRow + r, FirstColumn + c), out var data)) to[cell] = data;
+                    else to.Remove(cell);
+                }
+        }
+
+        public object HorizontalAlignment
+        {
+            get => Positions().Select(p => At(p)?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral) : null;
+            set { foreach (var p in Positions()) Data(p.Row, p.Column, true).HorizontalAlignment = (XL.XlHAlign)Convert.ToInt32(value, CultureInfo.InvariantCulture); }
+        }
+
+        internal object FillColor
+        {
+            get
+            {
+                var colors = Positions().Select(p => Sheet.FillColorMap.TryGetValue(p, out var color) ? color : White).Distinct().Take(2).ToList();
+                return colors.Count == 1 ? (object)colors[0] : null;
+            }
+            set { foreach (var p in Positions()) Sheet.FillColorMap[p] = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>
+        /// Visible cells: the blocks of the range between hidden rows and columns, as areas. Blank cells:
+        /// the empty cells of the range within the used range; none found is an error, as in Excel.
+        /// </summary>
+        public override XL.Range SpecialCells(XL.XlCellType Type, object Value = null)
+        {
+            if (Type == XL.XlCellType.xlCellTypeBlanks)
+            {
+                var used = (RangeObject)Sheet.UsedRange;
+                var blanks = Positions().Where(p => p.Row <= used.LastRow && p.Column <= used.LastColumn && At(p)?.Value == null && At(p)?.Formula == null)
+                    .OrderBy(p => p.Column).ThenBy(p => p.Row).Select(p => new RangeObject(Sheet, p.Row, p.Column, p.Row, p.Column)).ToList();
+                if (blanks.Count == 0) throw new System.Runtime.InteropServices.COMException("No cells were found.");
+                return AreasRange.Of(blanks);
+            }
+            if (Type != XL.XlCellType.xlCellTypeVisible) throw new NotSupportedException();
+            var rows = Bands(FirstRow, LastRow, Sheet.HiddenRows);
+            var columns = Bands(FirstColumn, LastColumn, Sheet.HiddenColumns);
+            return AreasRange.Of(rows.SelectMany(r => columns.Select(c => new RangeObject(Sheet, r.First, c.First, r.Last, c.Last))));
+        }
+
+        private static List<(int First, int Last)> Bands(int first, int last, HashSet<int> hidden)
+        {
+            var bands = new List<(int First, int Last)>();
+            int? start = null;
+            for (var i = first; i <= last + 1; i++)
+            {
+                var visible = i <= last && !hidden.Contains(i);
+                if (visible && start == null) start = i;
+                if (!visible && start != null) { bands.Add((start.Value, i - 1)); start = null; }
+            }
+            return bands;
+        }
+
+        private ExcelApplication App => (ExcelApplication)((WorkbookObject)Sheet.Parent).Application;
+
+        /// <summary>Copied to the destination as a whole, or, without one, kept for a later paste.</summary>
+        public override dynamic Copy(object Destination = null)
+        {
+            if (Destination is RangeObject target) target.PasteFrom(this, XL.XlPasteType.xlPasteAll, false);
+            else
+            {
+                App.CopiedRange = this;
+                App.CutCopyMode = XL.XlCutCopyMode.xlCopy;
+            }
+            return true;
+        }
+
+        /// <summary>The copied range pasted from this range's first cell: all, formats only, or formulas or values with number formats; rows become columns when transposed.</summary>
+        public override dynamic PasteSpecial(XL.XlPasteType Paste = XL.XlPasteType.xlPasteAll, XL.XlPasteSpecialOperation Operation = (XL.XlPasteSpecialOperation)(-4142), object SkipBlanks = null, object Transpose = null)
+        {
+            PasteFrom(App.CopiedRange, Paste, Transpose is bool t && t);
+            return true;
+        }
+
+        private void PasteFrom(RangeObject source, XL.XlPasteType paste, bool transpose)
+        {
+            var cells = source.Positions().Select(p => (p, Data: source.At(p), Fill: source.Sheet.FillColorMap.TryGetValue(p, out var f) ? f : (double?)null,
+                Index: source.Sheet.ColorIndexMap.TryGetValue(p, out var i) ? i : (int?)null)).ToList();
+            foreach (var (p, data, fill, index) in cells)
+            {
+                int dr = p.Row - source.FirstRow, dc = p.Column - source.FirstColumn;
+                var to = transpose ? (FirstRow + dc, FirstColumn + dr) : (FirstRow + dr, FirstColumn + dc);
+                var cell = Data(to.Item1, to.Item2, true);
+                var formats = paste == XL.XlPasteType.xlPasteAll || paste == XL.XlPasteType.xlPasteFormats;
+                if (paste != XL.XlPasteType.xlPasteFormats)
+                {
+                    cell.Value = data?.Value;
+                    cell.Formula = paste == XL.XlPasteType.xlPasteValuesAndNumberFormats ? null : data?.Formula;
+                    cell.NumberFormat = data?.NumberFormat ?? "General";
+                }
+                if (!formats) continue;
+                cell.NumberFormat = data?.NumberFormat ?? "General";
+                cell.HorizontalAlignment = data?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral;
+                cell.Font.Clear();
+                foreach (var font in data?.Font ?? new Dictionary<string, object>()) cell.Font[font.Key] = font.Value;
+                if (fill.HasValue) Sheet.FillColorMap[to] = fill.Value; else Sheet.FillColorMap.Remove(to);
+                if (index.HasValue) Sheet.ColorIndexMap[to] = index.Value; else Sheet.ColorIndexMap.Remove(to);
+            }
+        }
+
+        /// <summary>Number format, alignment, font and fill back to Excel's defaults; contents stay.</summary>
+        public override dynamic ClearFormats()
+        {
+            foreach (var p in Positions())
+            {
+                if (At(p) is CellData data)
+                {
+                    data.NumberFormat = "General";
+                    data.HorizontalAlignment = XL.XlHAlign.xlHAlignGeneral;
+                    data.Font.Clear();
+                    if (data.Value == null && data.Formula == null) Sheet.CellMap.Remove(p);
+                }
+                Sheet.FillColorMap.Remove(p);
+                Sheet.ColorIndexMap.Remove(p);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The cells of each area go; the cells below (xlShiftUp) or to the right (xlShiftToLeft) move
+        /// into their place, the lowest or rightmost area first so that no area moves before its turn.
+        /// </summary>
+        public override dynamic Delete(object Shift = null)
+        {
+            var up = Shift is XL.XlDeleteShiftDirection direction && direction == XL.XlDeleteShiftDirection.xlShiftUp;
+            foreach (var area in AreaList.OrderByDescending(a => up ? a.FirstRow : a.FirstColumn).ToList())
+            {
+                var map = area.Sheet.CellMap;
+                foreach (var p in area.Positions().ToList()) map.Remove(p);
+                var moving = map.Keys.Where(k => up
+                    ? k.Column >= area.FirstColumn && k.Column <= area.LastColumn && k.Row > area.LastRow
+                    : k.Row >= area.FirstRow && k.Row <= area.LastRow && k.Column > area.LastColumn).ToList();
+                foreach (var k in moving)
+                {
+                    var data = map[k];
+                    map.Remove(k);
+                    map[up ? (k.Row - (area.LastRow - area.FirstRow + 1), k.Column) : (k.Row, k.Column - (area.LastColumn - area.FirstColumn + 1))] = data;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Excel's text functions of a text constant ("=PROPER(\"ab\")"); null for any other formula.</summary>
+        private static object Compute(string formula)
+        {
+            var m = Regex.Match(formula, "^=(UPPER|LOWER|PROPER)\\(\"((?:[^\"]|\"\")*)\"\\)$", RegexOptions.IgnoreCase);
+            if (!m.Success) return null;
+            var text = m.Groups[2].Value.Replace("\"\"", "\"");
+            switch (m.Groups[1].Value.ToUpperInvariant())
+            {
+                case "UPPER": return text.ToUpper(CultureInfo.CurrentCulture);
+                case "LOWER": return text.ToLower(CultureInfo.CurrentCulture);
+            }
+            var proper = new StringBuilder(text.Length);
+            for (var i = 0; i < text.Length; i++)
+                proper.Append(i == 0 || !char.IsLetter(text[i - 1]) ? char.ToUpper(text[i], CultureInfo.CurrentCulture) : char.ToLower(text[i], CultureInfo.CurrentCulture));
+            return proper.ToString();
+        }
+    }
+
+    /// <summary>
+    /// A range of several areas (a Ctrl-selection, a union): its first area gives its position; Count,
+    /// the address and the cells cover all areas. In a union, areas that join into one block become one
+    /// area, as Excel joins them.
+    /// </summary>
+    public class AreasRange : RangeObject
+    {
+        private readonly List<RangeObject> _areas;
+
+        private AreasRange(List<RangeObject> areas) : base(areas[0].Sheet, areas[0].FirstRow, areas[0].FirstColumn, areas[0].LastRow, areas[0].LastColumn)
+        {
+            _areas = areas;
+        }
+
+        public static RangeObject Of(IEnumerable<RangeObject> ranges, bool join = true)
+        {
+            var areas = new List<RangeObject>();
+            foreach (var range in ranges)
+            {
+                var last = join ? areas.LastOrDefault() : null;
+                if (last != null && last.FirstColumn == range.FirstColumn && last.LastColumn == range.LastColumn && range.FirstRow == last.LastRow + 1)
+                    areas[areas.Count - 1] = new RangeObject(last.Sheet, last.FirstRow, last.FirstColumn, range.LastRow, last.LastColumn);
+                else if (last != null && last.FirstRow == range.FirstRow && last.LastRow == range.LastRow && range.FirstColumn == last.LastColumn + 1)
+                    areas[areas.Count - 1] = new RangeObject(last.Sheet, last.FirstRow, last.FirstColumn, last.LastRow, range.LastColumn);
+                else areas.Add(range);
+            }
+            return areas.Count == 1 ? areas[0] : new AreasRange(areas);
+        }
+
+        internal override IEnumerable<RangeObject> AreaList => _areas;
+
+        public override int Count => _areas.Sum(a => a.Count);
+
+        public override string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, XL.XlReferenceStyle ReferenceStyle = XL.XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)
+            => string.Join(",", _areas.Select(a => a.get_Address(RowAbsolute, ColumnAbsolute, ReferenceStyle, External, RelativeTo)));
+
+        public override IEnumerator GetEnumerator() => _areas.SelectMany(a => a.Cast<object>()).GetEnumerator();
+    }
+
+    public class AreasObject : XL.Areas
+    {
+        private readonly List<RangeObject> _areas;
+
+        public AreasObject(List<RangeObject> areas)
+        {
+            _areas = areas;
+        }
+
+        public int Count => _areas.Count;
+
+        public XL.Range Item(int Index) => _areas[Index - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public XL.Range this[int Index] => Item(Index);
+
+        public IEnumerator GetEnumerator() => _areas.GetEnumerator();
+    }
+}
