@@ -1804,6 +1804,11 @@ namespace PuOfficeComWrapper.Ppt {
         {
         }
 
+        /// <summary>
+        /// Makes this shape's formatting the presentation's default for new shapes.
+        /// </summary>
+        public void SetShapesDefaultProperties() => _shape.SetShapesDefaultProperties();
+
         public MsoTriState HorizontalFlip => _shape.HorizontalFlip;
 
         public MsoTriState VerticalFlip => _shape.VerticalFlip;
