@@ -5,9 +5,9 @@ using ZaltaVan.ViewModels.TaskPane;
 
 namespace SydaRel.ViewModels.DesignTime.Library.Maps
 {
-    class DesignTimeTaskPaneMapsViewModel : TaskPaneMapsViewModel
+    class DesignTimeTaskPaneMapsViewModel : PptTaskPaneMapsViewModel
     {
-        public DesignTimeTaskPaneMapsViewModel(ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
+        public DesignTimeTaskPaneMapsViewModel(ZaltaVan.Model.Services.IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
         {
             // Ranges on and gradient off, so the designer previews the ranged map style rather
             // than the gradient one.
