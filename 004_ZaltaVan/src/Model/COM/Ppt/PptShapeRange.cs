@@ -61,6 +61,15 @@ namespace PuOfficeComWrapper.Ppt
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
+        /// <summary>
+        /// Office's merge of the range's shapes; the result takes the primary shape's place.
+        /// </summary>
+        public void MergeShapes(MsoMergeCmd mergeCmd, Shape primaryShape)
+        {
+            _undoService.SaveState();
+            _shapeRange.MergeShapes(mergeCmd, primaryShape);
+        }
+
         /// <summary>Selects the range's shapes, in place of the selection unless told to add to it.</summary>
         public void Select(bool shouldReplace = true) => _shapeRange.Select(shouldReplace ? MsoTriState.msoTrue : MsoTriState.msoFalse);
     }
