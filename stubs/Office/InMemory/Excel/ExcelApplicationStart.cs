@@ -10,8 +10,6 @@ namespace OfficeStandIn.Excel
     {
         private readonly Dictionary<XL.Workbook, ExcelWindowObject> _windows = new Dictionary<XL.Workbook, ExcelWindowObject>();
 
-        public override int Build => 0;
-
         public override XL.Window ActiveWindow
         {
             get
