@@ -2,6 +2,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.ViewModels.Interfaces;
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.Model.Versions.PU;
 using System.Collections.Generic;
 using System.Windows.Input;
 
@@ -9,13 +10,15 @@ namespace ZaltaVan.ViewModels.DesignTime
 {
     public class DesignTimeUpdateVersionViewModel : MainViewModel, IUpdateVersionViewModel
     {
+        private static readonly VersionManager VersionManager = new VersionManager();
+
         public DesignTimeUpdateVersionViewModel()
         {
             // Fills the shared version list before the view model below is created and
             // initialized.
             FakeInitialization();
 
-            var viewModel = new UpdateVersionViewModel();
+            var viewModel = new ZaltaVan.ViewModels.Versions.UpdateVersionViewModel(null, VersionManager, null);
 
             viewModel.Initialize();
 
@@ -53,9 +56,9 @@ namespace ZaltaVan.ViewModels.DesignTime
                 }
             };
 
-            // This replaces the list on the shared singleton, so every reader of
-            // OfficeVersionManager.Instance sees these entries.
-            OfficeVersionManager.Instance.SerializedVersions = versions;
+            // This replaces the list on the sample's version manager, which the view
+            // model below reads.
+            VersionManager.SerializedVersions = versions;
         }
 
         #region IUpdateVersionViewModel
