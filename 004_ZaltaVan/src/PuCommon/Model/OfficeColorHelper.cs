@@ -1,4 +1,8 @@
 using System;
+using System.Linq;
+using PuCommon.Model.Coloring;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Enums;
 using Microsoft.Office.Core;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
@@ -9,7 +13,7 @@ namespace PuCommon.Model
     /// The colours of the Office document in use: its theme's colours, and the theme locked while
     /// the add-in recolours shapes. Each Office application gives its own.
     /// </summary>
-    public abstract class OfficeColorHelper : ColorHelper
+    public abstract class OfficeColorHelper : ColorHelper, IOfficeColorManager
     {
         public abstract PuColor ThemeColorBackground1 { get; }
         public abstract PuColor ThemeColorText1 { get; }
@@ -120,5 +124,30 @@ namespace PuCommon.Model
             if (hexa == ThemeColorBackground2.HexaColor) return MsoThemeColorIndex.msoThemeColorLight2;
             return MsoThemeColorIndex.msoNotThemeColor;
         }
+
+        #region IOfficeColorManager
+
+        // The shared code (the library inserter, the maps, the chart colours) reads the document's theme through
+        // IOfficeColorManager: its dark and light colours are the text and background colours, its palette
+        // Office's (each theme colour, then lighter 80%, 60%, 40%, darker 25%, 50%).
+        private static readonly float[] PaletteSteps = { 0.8f, 0.6f, 0.4f, -0.25f, -0.5f };
+
+        PuColor IOfficeColorManager.ThemeColorDark1 => ThemeColorText1;
+        PuColor IOfficeColorManager.ThemeColorDark2 => ThemeColorText2;
+        PuColor IOfficeColorManager.ThemeColorLight1 => ThemeColorBackground1;
+        PuColor IOfficeColorManager.ThemeColorLight2 => ThemeColorBackground2;
+
+        PuThemePalette IOfficeColorManager.GetThemePalette(ColorBackgroundStyle backgroundStyle)
+        {
+            var types = new[] { ThemeColorType.Background1, ThemeColorType.Text1, ThemeColorType.Background2, ThemeColorType.Text2, ThemeColorType.Accent1,
+                                ThemeColorType.Accent2, ThemeColorType.Accent3, ThemeColorType.Accent4, ThemeColorType.Accent5, ThemeColorType.Accent6 };
+            return new PuThemePalette(GetThemeColors().Select((color, i) => new PuThemeColors(types[i], color, PaletteSteps.Select(step => GetSubColor(color, step)).ToList())));
+        }
+
+        ThemeColorType IOfficeColorManager.GetThemeColorType(PuColor color) => ((IOfficeColorManager)this).GetThemePalette(ColorBackgroundStyle.Unspecified).IsInTheme(color);
+
+        void IOfficeColorManager.LockTheme(ColorBackgroundStyle backgroundStyle) => LockTheme();
+
+        #endregion
     }
 }

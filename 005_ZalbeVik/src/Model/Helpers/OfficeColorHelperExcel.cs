@@ -16,7 +16,7 @@ namespace ZalbeVik.Model.Helpers
     /// Exposes the active workbook's theme colours, either read live or from a snapshot taken by
     /// LockTheme, and applies them to Office colour formats.
     /// </summary>
-    public class OfficeColorHelperExcel : OfficeColorHelper, IOfficeColorManager
+    public class OfficeColorHelperExcel : OfficeColorHelper
     {
         /// <summary>
         /// Tells whether CurrentColor has been set, either explicitly or by falling back to Accent1
@@ -226,30 +226,5 @@ namespace ZalbeVik.Model.Helpers
         {
             _themeColorsRGB = null;
         }
-
-        #region IOfficeColorManager
-
-        // The shared code (the library inserter, the maps, the chart colours) reads the workbook theme through
-        // IOfficeColorManager, as Word's: its dark and light colours are the text and background colours, its
-        // palette Office's (each theme colour, then lighter 80%, 60%, 40%, darker 25%, 50%).
-        private static readonly float[] PaletteSteps = { 0.8f, 0.6f, 0.4f, -0.25f, -0.5f };
-
-        PuColor IOfficeColorManager.ThemeColorDark1 => ThemeColorText1;
-        PuColor IOfficeColorManager.ThemeColorDark2 => ThemeColorText2;
-        PuColor IOfficeColorManager.ThemeColorLight1 => ThemeColorBackground1;
-        PuColor IOfficeColorManager.ThemeColorLight2 => ThemeColorBackground2;
-
-        PuThemePalette IOfficeColorManager.GetThemePalette(ColorBackgroundStyle backgroundStyle)
-        {
-            var types = new[] { ThemeColorType.Background1, ThemeColorType.Text1, ThemeColorType.Background2, ThemeColorType.Text2, ThemeColorType.Accent1,
-                                ThemeColorType.Accent2, ThemeColorType.Accent3, ThemeColorType.Accent4, ThemeColorType.Accent5, ThemeColorType.Accent6 };
-            return new PuThemePalette(GetThemeColors().Select((color, i) => new PuThemeColors(types[i], color, PaletteSteps.Select(step => GetSubColor(color, step)).ToList())));
-        }
-
-        ThemeColorType IOfficeColorManager.GetThemeColorType(PuColor color) => ((IOfficeColorManager)this).GetThemePalette(ColorBackgroundStyle.Unspecified).IsInTheme(color);
-
-        void IOfficeColorManager.LockTheme(ColorBackgroundStyle backgroundStyle) => LockTheme();
-
-        #endregion
     }
 }

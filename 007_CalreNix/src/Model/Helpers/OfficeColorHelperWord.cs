@@ -16,7 +16,7 @@ namespace CalreNix.Model.Helpers
     /// Word-specific theme colour helper. Theme colours are read from the active document's theme
     /// unless LockTheme has taken a snapshot, in which case the snapshot is used until UnLockTheme.
     /// </summary>
-    public class OfficeColorHelperWord : OfficeColorHelper, IOfficeColorManager
+    public class OfficeColorHelperWord : OfficeColorHelper
     {
         private bool _isInitialized;
         private PuColor _currentColor;
@@ -319,30 +319,5 @@ namespace CalreNix.Model.Helpers
             }
         }
         #endregion //Méthodes publiques
-
-        #region IOfficeColorManager
-
-        // The shared code (the library inserter, the maps) reads the Word theme through IOfficeColorManager:
-        // its dark and light colours are Word's text and background colours, its palette Office's (each
-        // theme colour, then lighter 80%, 60%, 40%, darker 25%, 50%).
-        private static readonly float[] PaletteSteps = { 0.8f, 0.6f, 0.4f, -0.25f, -0.5f };
-
-        PuColor IOfficeColorManager.ThemeColorDark1 => ThemeColorText1;
-        PuColor IOfficeColorManager.ThemeColorDark2 => ThemeColorText2;
-        PuColor IOfficeColorManager.ThemeColorLight1 => ThemeColorBackground1;
-        PuColor IOfficeColorManager.ThemeColorLight2 => ThemeColorBackground2;
-
-        PuThemePalette IOfficeColorManager.GetThemePalette(ColorBackgroundStyle backgroundStyle)
-        {
-            var types = new[] { ThemeColorType.Background1, ThemeColorType.Text1, ThemeColorType.Background2, ThemeColorType.Text2, ThemeColorType.Accent1,
-                                ThemeColorType.Accent2, ThemeColorType.Accent3, ThemeColorType.Accent4, ThemeColorType.Accent5, ThemeColorType.Accent6 };
-            return new PuThemePalette(GetThemeColors().Select((color, i) => new PuThemeColors(types[i], color, PaletteSteps.Select(step => GetSubColor(color, step)).ToList())));
-        }
-
-        ThemeColorType IOfficeColorManager.GetThemeColorType(PuColor color) => ((IOfficeColorManager)this).GetThemePalette(ColorBackgroundStyle.Unspecified).IsInTheme(color);
-
-        void IOfficeColorManager.LockTheme(ColorBackgroundStyle backgroundStyle) => LockTheme();
-
-        #endregion
     }
 }
