@@ -44,6 +44,7 @@ namespace SydaRel.Model.COM
         /// </summary>
         Shape GetShape(Shapes shapes, string shapeTagKey, string shapeTagValue);
         Shape GetShape(GroupShapes shapes, string shapeTagKey, string shapeTagValue);
+        PptShape GetShape(IPptShapeCollection shapes, string shapeTagKey, string shapeTagValue);
         /// <summary>
         /// Selects the shapes of the slide that match the selected ones on the given criterion.
         /// </summary>

@@ -310,6 +310,8 @@ namespace SydaRel.Model.Helpers
         /// </summary>
         public Microsoft.Office.Interop.PowerPoint.Slide ActiveSlide => Application?.ActiveWindow2?.ActiveSlide;
 
+        public Size SlideSize => new Size(ActivePresentation.SlideWidth, ActivePresentation.SlideHeight);
+
         /// <summary>
         /// The colour helper of the current application, read like Application above; null when
         /// the current application is not an ApplicationPpt.

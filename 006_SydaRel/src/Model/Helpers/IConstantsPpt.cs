@@ -16,6 +16,8 @@ namespace SydaRel.Model.Helpers
 
 		Slide ActiveSlide { get; }
 
+		System.Windows.Size SlideSize { get; }
+
 		OfficeColorHelperPpt ColorHelper { get; }
 
 		OfficeFontHelperPpt FontHelper { get; set; }

@@ -3,6 +3,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using SydaRel.Model.UserSettings;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Languages
 {
@@ -17,6 +18,7 @@ namespace SydaRel.Model.Languages
 		/// Takes the UI updater so the ribbon can reflect the new language once it has changed.
 		/// </summary>
 		void ChangeLanguage(PptLanguage pptLanguage, ICustomUiUpdater customUiUpdater, IUserSettingsManagerPpt userSettingsPpt);
+		void ChangeLanguage(MsoLanguageID languageId, IPptSlide slide);
 		MsoLanguageID GetLanguage(Slide slide);
 		List<PptLanguage> GetOrderedLanguages(IUserSettingsManagerPpt userSettingsPpt);
 		/// <summary>

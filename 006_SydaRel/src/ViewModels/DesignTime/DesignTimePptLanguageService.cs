@@ -5,6 +5,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.ViewModels.DesignTime
 {
@@ -28,6 +29,11 @@ namespace SydaRel.ViewModels.DesignTime
         }
 
         public void ChangeLanguage(MsoLanguageID languageId, Slide slide)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void ChangeLanguage(MsoLanguageID languageId, IPptSlide slide)
         {
             throw new NotSupportedException();
         }

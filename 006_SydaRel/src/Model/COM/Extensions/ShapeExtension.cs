@@ -7,6 +7,7 @@ using PuCommon.Model.Screens;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;
 using PuOfficeComWrapper.Ppt.Factories;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.COM.Extensions
 {
@@ -22,12 +23,12 @@ namespace SydaRel.Model.COM.Extensions
 
         public static bool HasPictures(this Microsoft.Office.Interop.PowerPoint.Shape shape)
         {
-            return shape.CreateReadOnlyPptPicturesShape().HasPictures();
+            return PptShapeFactories.CreateReadOnlyPptPicturesShape(shape).HasPictures();
         }
 
         public static IEnumerable<Microsoft.Office.Interop.PowerPoint.Shape> GetPictures(this Microsoft.Office.Interop.PowerPoint.Shape shape)
         {
-            return shape.CreateReadOnlyPptPicturesShape().GetPictures();
+            return PptShapeFactories.CreateReadOnlyPptPicturesShape(shape).GetPictures();
         }
 
         public static PuPoint GetTopLeftAbsolutePosition(this Microsoft.Office.Interop.PowerPoint.Shape shape, IScreenService screenService, double leftOffset = LEFT_OFFSET, double topOffset = TOP_OFFSET)
