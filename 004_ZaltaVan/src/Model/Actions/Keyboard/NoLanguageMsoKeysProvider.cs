@@ -15,5 +15,9 @@ namespace ZaltaVan.Model.Actions.Keyboard
         }
 
         public override PuKeys GetDefaultKeys(string actionId) => null;
+
+        public NoLanguageMsoKeysProvider(IShortcutSettingsRegister shortcutSettingsRegister) : base(shortcutSettingsRegister)
+        {
+        }
     }
 }
