@@ -50,6 +50,7 @@ namespace ZaltaVan.Model
         private static string _title;
         private static string _message;
         private static CancelActionType _cancelRequestType;
+        private static CancellationTokenSource _cancellationTokenSource;
         private static Thread _thread;
         private static ProgressForm _progressForm;
         private static readonly object SyncObject = new object();
@@ -124,9 +125,18 @@ namespace ZaltaVan.Model
             Show(title, message, intPtr, time, CancelActionType.None);
         }
 
-        private static void Show(string title, string message, IntPtr intPtr, double time, CancelActionType cancelRequestType)
+        /// <summary>
+        /// A given source is cancelled by the dialog's Cancel button; without one (null) no button shows.
+        /// </summary>
+        public static void Show(string title, double time, CancellationTokenSource cancellationTokenSource)
+        {
+            Show(title, WORKING, IntPtr.Zero, time, CancelActionType.None, cancellationTokenSource);
+        }
+
+        private static void Show(string title, string message, IntPtr intPtr, double time, CancelActionType cancelRequestType, CancellationTokenSource cancellationTokenSource = null)
         {
             _title = title;
+            _cancellationTokenSource = cancellationTokenSource;
             // The text is stored with a trailing ellipsis, so "Working" is displayed as
             // "Working...".
             _message = $"{message}...";
@@ -305,6 +315,13 @@ namespace ZaltaVan.Model
 
                 if (_cancelRequestType != CancelActionType.None) 
                     _progressForm.CancelRequested += ProgressFormCancelRequested;
+
+                var cancellationTokenSource = _cancellationTokenSource;
+                if (cancellationTokenSource != null)
+                {
+                    _progressForm.ShowCancel();
+                    _progressForm.CancelRequested += (sender, e) => cancellationTokenSource.Cancel();
+                }
 
                 _progressForm.Shown += ProgressFormShown;
 

@@ -49,6 +49,8 @@ namespace ZaltaVan.Views
             _cancel.Visible = cancelActionType != CancelActionType.None;
         }
 
+        public void ShowCancel() => _cancel.Visible = true;
+
         public void Update(string message)
         {
             _message.Text = message;

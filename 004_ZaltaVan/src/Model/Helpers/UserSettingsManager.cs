@@ -696,9 +696,11 @@ namespace ZaltaVan.Model.Helpers
                 return GetStrToList(setting.DefaultValue);
             }
         }
-        protected static List<string> GetStrToList(PuStringSetting value)
+        protected static List<string> GetStrToList(PuStringSetting value) => GetStrToList(value.Value);
+
+        public static List<string> GetStrToList(string value)
         {
-            return value.Value.Split(new[] { "<<<NEW>>>" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            return value.Split(new[] { "<<<NEW>>>" }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         /// <summary>

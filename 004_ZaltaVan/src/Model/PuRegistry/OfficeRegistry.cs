@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Enums;
+using PuCommon.Model.Screens;
 
 namespace ZaltaVan.Model.PuRegistry
 {
@@ -105,6 +106,20 @@ namespace ZaltaVan.Model.PuRegistry
             using (var key = Registry.CurrentUser.CreateSubKey($@"Software\Microsoft\Office\{officeApplication}\Addins\{addInName}"))
             {
                 key?.SetValue("LoadBehavior", loadBehavior, RegistryValueKind.DWord);
+            }
+        }
+
+        /// <summary>
+        /// Office's display option for several monitors (HKCU ...\Office\NN.0\Common, RenderForMonitorDpi);
+        /// when Office stored none, its default: render for the current monitor.
+        /// </summary>
+        public static RenderForMonitorDpi GetPowerpointOptionRenderForMonitorDpiValue(OfficeVersionType officeVersion)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(GetOfficeCommonPath(officeVersion)))
+            {
+                return key?.GetValue("RenderForMonitorDpi") is int value && value == 0
+                    ? RenderForMonitorDpi.OptimizeForCompatibility
+                    : RenderForMonitorDpi.MatchToCurrenctMontior;
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Interfaces.Services;
@@ -31,7 +32,7 @@ namespace PuOfficeComWrapper.Ppt
 
         public PptShape Title => new PptShape(_shapes.Title, _undoService);
 
-        public Placeholders Placeholders => _shapes.Placeholders;
+        public IEnumerable<PptShape> Placeholders => _shapes.Placeholders.Cast<Shape>().Select(shape => new PptShape(shape, _undoService));
 
         public PptShape AddShape(MsoAutoShapeType type, float left, float top, float width, float height)
         {

@@ -20,6 +20,8 @@ using ServerManager = ZaltaVan.Model.Helpers.ServerManager;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Serialization;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.ViewModels.Interfaces;
+using System.Linq;
 
 #endregion
 
@@ -66,6 +68,7 @@ namespace ZaltaVan.ViewModels.Versions
                 // logs it, leaving Title and Versions unset.
                 Title = string.Format(Translations.VERSION_X_IS_NOW_AVAILABLE, versions[0].Version);
                 Versions = versions;
+                IsCriticalVersion = versions.Any(v => v.IsCriticalVersion);
             }
             catch (Exception ex)
             {
@@ -76,6 +79,11 @@ namespace ZaltaVan.ViewModels.Versions
         public System.Collections.Generic.List<SerializedVersion> Versions { get; private set; }
 
         public string Title { get; private set; }
+
+        /// <summary>
+        /// True when one of the newer versions on offer is flagged critical.
+        /// </summary>
+        public bool IsCriticalVersion { get; private set; }
 
         private void Update()
         {
