@@ -1825,5 +1825,10 @@ namespace PuOfficeComWrapper.Ppt {
             _undoService.SaveState();
             return new PptShapeRange(_shape.Ungroup(), _undoService);
         }
+
+        public void IncrementRotation(float increment) {
+            _undoService.SaveState();
+            _shape.IncrementRotation(increment);
+        }
     }
 }

@@ -12,5 +12,9 @@ namespace OfficeStandIn.PowerPoint
         public virtual void Activate() { throw new NotSupportedException(); }
         public virtual int HWND { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Pane ActivePane { get => throw new NotSupportedException(); }
+        public virtual int SplitVertical { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual void ScrollIntoView(float Left, float Top, float Width, float Height, Microsoft.Office.Core.MsoTriState Start = Microsoft.Office.Core.MsoTriState.msoTrue) { throw new NotSupportedException(); }
+        public virtual int PointsToScreenPixelsX(float Points) { throw new NotSupportedException(); }
+        public virtual int PointsToScreenPixelsY(float Points) { throw new NotSupportedException(); }
     }
 }

@@ -13,5 +13,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         void Activate();
         int HWND { get; }
         Pane ActivePane { get; }
+        int SplitVertical { get; set; }
+        void ScrollIntoView(float Left, float Top, float Width, float Height, MsoTriState Start = MsoTriState.msoTrue);
+        int PointsToScreenPixelsX(float Points);
+        int PointsToScreenPixelsY(float Points);
     }
 }
