@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using PuOfficeComWrapper.Ppt;
+
 namespace SydaRel.Model.Analyzer
 {
     /// <summary>
@@ -12,5 +15,11 @@ namespace SydaRel.Model.Analyzer
         /// <param name="slideId">The ID of the slide to check</param>
         /// <returns>True if the slide has a valid title, false otherwise</returns>
         bool HasTitle(int slideId);
+
+        bool TryGetPlaceholderWithTag(IViewSlide slide, string tagKey, out PptShape placeholderShape);
+
+        bool TryGetLayoutPlaceholderWithTag(IPptSlide slide, string tagKey, out PptShape placeholderShape);
+
+        IEnumerable<PptShape> GetPlaceholderShapesWithReference(IViewSlide slide, PptShape placeholderShape);
     }
 }

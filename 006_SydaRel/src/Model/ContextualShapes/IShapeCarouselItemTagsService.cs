@@ -20,5 +20,7 @@ namespace SydaRel.Model.ContextualShapes
         void SetVisibleItem(PptShape carouselGroup, int itemNumber);
 
         void StackShapes(PptShape carouselGroup);
+
+        void DeleteItem(PptShape carouselGroup, int itemIndex);
     }
 }

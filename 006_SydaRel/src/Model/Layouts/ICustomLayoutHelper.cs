@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Office.Interop.PowerPoint;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Layouts
 {
@@ -22,6 +23,7 @@ namespace SydaRel.Model.Layouts
 		/// Builds the name used when several layouts of one type exist.
 		/// </summary>
 		string GetMultipleLayoutName(CustomLayoutType customLayoutType, string multipleLayoutName);
+		void SetCustomLayout(IPptSlide slide, string layoutTechnicalName, bool usePreviousSlideLayoutAsBackup);
 		bool HasCustomLayout(string layoutName);
 		/// <summary>
 		/// Returns a cleaned functional name derived from the technical layout name.

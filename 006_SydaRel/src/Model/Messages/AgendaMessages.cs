@@ -6,5 +6,6 @@ namespace SydaRel.Model.Messages
     internal enum AgendaMessages
     {
         DesignChanged,
+        SlideChanged,
     }
 }

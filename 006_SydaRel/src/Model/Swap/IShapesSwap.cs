@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using PuOfficeComWrapper.Ppt;
+
 namespace SydaRel.Model.Swap
 {
     /// <summary>
@@ -6,5 +10,7 @@ namespace SydaRel.Model.Swap
     internal interface IShapesSwap
     {
         string FeatureUsageKeys { get; }
+
+        void Swap(PptShapeRange shapeRangeWrapper, Func<PptShapeRange, IList<PptShape>> orderShape);
     }
 }

@@ -284,9 +284,9 @@ namespace SydaRel.ViewModels.Organize
             }
         }
 
-        public float SlideWidth => _pptApplication.ActivePresentation.SlideWidth;
+        public virtual float SlideWidth => _pptApplication.ActivePresentation.SlideWidth;
 
-        public float SlideHeight => _pptApplication.ActivePresentation.SlideHeight;
+        public virtual float SlideHeight => _pptApplication.ActivePresentation.SlideHeight;
 
         public int MarginLeft
         {
