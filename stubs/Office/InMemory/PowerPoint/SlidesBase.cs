@@ -14,5 +14,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.SlideRange Range(object Index = null) { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Slide AddSlide(int Index, Microsoft.Office.Interop.PowerPoint.CustomLayout pCustomLayout) { throw new NotSupportedException(); }
+        public virtual int InsertFromFile(string FileName, int Index, int SlideStart = 1, int SlideEnd = -1) { throw new NotSupportedException(); }
     }
 }

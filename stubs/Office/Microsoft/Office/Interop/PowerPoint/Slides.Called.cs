@@ -14,5 +14,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Slide this[object Index] { get; }
         SlideRange Range(object Index = null);
         Slide AddSlide(int Index, CustomLayout pCustomLayout);
+        int InsertFromFile(string FileName, int Index, int SlideStart = 1, int SlideEnd = -1);
     }
 }
