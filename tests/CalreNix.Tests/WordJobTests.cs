@@ -57,13 +57,13 @@ namespace CalreNix.Tests
         }
 
         [Fact]
-        public void IconStyleTwoPutsTheIconWhiteOnACircleOfItsColour()
+        public void IconStyleTwoPutsALibraryIconWhiteOnACircleOfItsColour()
         {
-            var icon = _document.ShapesList.Add(MsoShapeType.msoPicture, "Icon", 10, 10, 40, 40);
+            var resource = new ZaltaVan.Model.Images.PuLibraryItemResource(null, null, null, "/icons/star.png", null, "Icon", null, null, null, null, null, null, ".png");
+            _services.GetService<IWordInserterService>().OfficeInserter.InsertLocalConfiguredIcon(resource, false, 1f);
+            var icon = Assert.Single(_document.ShapesList.Items);
+            icon.Name = "Icon";
             icon.LineObject.Visible = MsoTriState.msoFalse;
-            var key = (string)typeof(ShapeIconsManagerBase).GetField("AlternativeTextValue", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            icon.SetAlternativeTextKeyValue(key, ShapeIconStyle.Style1.GetValue());
-            icon.Select();
 
             ShapeIconsManager.Instance.UpdateStyle(ShapeIconStyle.Style2);
 
