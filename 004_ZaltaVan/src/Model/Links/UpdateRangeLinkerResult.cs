@@ -21,14 +21,14 @@ namespace ZaltaVan.Model.Links
 
 		public string CellValue { get; }
 
-		public UpdateRangeLinkerResult(IExcelPptLinkerAction excelPptLinkerAction, UpdateRangeLinkerResultType status, string imagePath, string excelFilePath, string sheetName, bool isProtectedSheet, string address, string cellValue)
+		public UpdateRangeLinkerResult(IExcelPptLinkerAction excelPptLinkerAction, UpdateRangeLinkerResultType status, string imagePath = "", string workbookFullName = "", string worksheetName = "", bool isWorksheetProtected = false, string address = "", string cellValue = "")
 		{
 			ExcelPptLinkerAction = excelPptLinkerAction;
 			Status = status;
 			ImagePath = imagePath;
-			ExcelFilePath = excelFilePath;
-			SheetName = sheetName;
-			IsProtectedSheet = isProtectedSheet;
+			ExcelFilePath = workbookFullName;
+			SheetName = worksheetName;
+			IsProtectedSheet = isWorksheetProtected;
 			Address = address;
 			CellValue = cellValue;
 		}

@@ -23,6 +23,26 @@ namespace ZaltaVan.Model.Links
         SkippedNonImageShapeLinked,
         FailedExcelWorkbookNull,
         FailedExcelImageNull,
-        FailedCorruptedPictureFile
+        FailedCorruptedPictureFile,
+        Success,
+        Empty,
+        Error,
+        Warning,
+        ErrorOccured,
+        UpdatedSuccessfully,
+        UpdateSuccess,
+        UpdateFailed,
+        UpdateFailedProtectedSheet,
+        ExcelPreviewNotCreated,
+        FailedExcelFileDoesNotExist,
+        FailedPreview,
+        FailedToGetData,
+        FailedToOpenExcelWithCellAddress,
+        FailedToOpenProtectedSheet,
+        FailedToOpenWorkbookReadOnly,
+        NAMED_RANGE_NOT_FOUND,
+        PROTECTED_SHEET,
+        UP_TO_DATE,
+        INVALID_ADDRESS
     }
 }
