@@ -13,6 +13,8 @@ namespace Aspose.Cells
         public int Count => _names.Count;
 
         public Name this[int index] => _names[index];
+
+        public void RemoveAt(int index) => _names.RemoveAt(index);
     }
 
     public class Name

@@ -6,7 +6,7 @@ using System.IO;
 
 namespace Aspose.Cells
 {
-    public class Workbook
+    public class Workbook : IDisposable
     {
         public Workbook(Stream stream)
         {
@@ -21,6 +21,10 @@ namespace Aspose.Cells
         }
 
         public void Save(string fileName) => throw new NotSupportedException();
+
+        public void Dispose()
+        {
+        }
 
         public Workbook(string fileName, LoadOptions loadOptions)
         {

@@ -31,6 +31,11 @@ namespace ZaltaVan.Model.Excel
             bool retryResult = ExportToPNG(excelWorkbook, worksheet, usedRange, destinationFile, scaleHeight, 5);
          }
       }
+      public static bool PrepareOpenXmlExportToPNG(IWorkbookExcel excelWorkbook, Worksheet worksheet, Range range, string destinationFile, int scaleHeight, int retry)
+      {
+         return ExportToPNG(excelWorkbook, worksheet, range, destinationFile, scaleHeight, retry);
+      }
+
       private static bool ExportToPNG(IWorkbookExcel excelWorkbook, Worksheet worksheet, Range range, string destinationFile, int scaleHeight, int retry)
       {
          try

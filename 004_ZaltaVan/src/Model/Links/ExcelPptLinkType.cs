@@ -7,6 +7,7 @@ namespace ZaltaVan.Model.Links
     {
         Chart = 1,
         Range = 2,
-        Text = 3
+        Text = 3,
+        Image = 4
     }
 }

@@ -20,6 +20,7 @@ namespace ZaltaVan.Model.Links
 		/// Excel range (PowerPoint's OLE link form "C:\\book.xlsx!Sheet1!R1C1:R3C2").
 		/// </summary>
 		public const string EXCEL_RANGE_LINK_SEPARATOR = "!";
+		public const string PU_LINK_TAG_NAME = "POWER_USER_POWER_POINT_EXCEL_LINK_TAG_NAME";
 
 		[JsonProperty(PropertyName = "Id")]
 		public string Id { get; set; }

@@ -7,6 +7,9 @@ namespace ZaltaVan.Model.Links
     {
         Cancel,
         ApplyOnce,
-        ApplyForAll
+        ApplyForAll,
+        Continue = ApplyOnce,
+        UserCanceled = Cancel,
+        AutoSelect = ApplyForAll
     }
 }

@@ -59,5 +59,7 @@ namespace PuOfficeComWrapper.Ppt
         /// The runs from the 1-based start, as a wrapper.
         /// </summary>
         public PptTextRange2 GetTextRange2Runs(int start, int length) => new PptTextRange2(_cell.Shape.TextFrame2.TextRange.get_Runs(start, length));
+
+        public Microsoft.Office.Interop.PowerPoint.TextRange Runs(int startIndex = -1, int endIndex = -1) => _cell.Shape.TextFrame.TextRange.Runs(startIndex, endIndex);
     }
 }

@@ -81,5 +81,24 @@ namespace PuOfficeComWrapper.Ppt
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    
+        /// <summary>
+        /// Pastes, trying again while the clipboard is busy: up to retries more times,
+        /// waitMilliseconds apart.
+        /// </summary>
+        public PptShapeRange TryPaste(int waitMilliseconds = 100, int retries = 5)
+        {
+            for (int attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    return Paste();
+                }
+                catch (System.Runtime.InteropServices.COMException) when (attempt < retries)
+                {
+                    System.Threading.Thread.Sleep(waitMilliseconds);
+                }
+            }
+        }
     }
 }

@@ -26,6 +26,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
 using ZaltaVan.Model.COM.Ppt;
+using ZaltaVan.Model.Enums;
 
 namespace SydaRel.Model.Links
 {

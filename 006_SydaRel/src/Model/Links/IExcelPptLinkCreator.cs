@@ -12,5 +12,7 @@ namespace SydaRel.Model.Links
         void AddTextLink();
 
         ExcelPptLinker AttachLinkerToShape(PptShape shape, bool hasLinkFormat);
+
+        void CreateLink(PptShape shape, bool shouldFitInShape);
     }
 }

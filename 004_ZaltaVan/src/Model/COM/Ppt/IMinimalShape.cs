@@ -15,5 +15,6 @@ namespace ZaltaVan.Model.COM.Ppt
         bool HasFill();
         bool HasText();
         TextRange2 Runs2(int startIndex = -1, int endIndex = -1);
+        Microsoft.Office.Interop.PowerPoint.TextRange Runs(int startIndex = -1, int endIndex = -1);
     }
 }

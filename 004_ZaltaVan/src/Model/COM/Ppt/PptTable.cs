@@ -42,5 +42,19 @@ namespace ZaltaVan.Model.COM.Ppt
                 }
             }
         }
+    
+        /// <summary>
+        /// Same row and column counts and the same trimmed text in every cell.
+        /// </summary>
+        public bool AreTablesEquivalent(System.Data.DataTable dataTable)
+        {
+            if (_table.Rows.Count != dataTable.Rows.Count || _table.Columns.Count != dataTable.Columns.Count)
+                return false;
+            for (int row = 1; row <= _table.Rows.Count; row++)
+                for (int column = 1; column <= _table.Columns.Count; column++)
+                    if (_table.Cell(row, column).Shape.TextFrame.TextRange.Text.Trim() != System.Convert.ToString(dataTable.Rows[row - 1][column - 1]).Trim())
+                        return false;
+            return true;
+        }
     }
 }

@@ -66,5 +66,20 @@ namespace PuCommon.Model.Helpers
         public static string GetText(TextDataFormat format) => Clipboard.GetText(format);
 
         public static void Clear() => Clipboard.Clear();
+    
+        /// <summary>
+        /// The clipboard's CSV data; without it, its text, which Excel writes tab-separated.
+        /// </summary>
+        public static string GetCsvData(out ClipboardCsvSeparator csvSeparator)
+        {
+            csvSeparator = ClipboardCsvSeparator.Comma;
+            object csv = Clipboard.GetData(DataFormats.CommaSeparatedValue);
+            if (csv is System.IO.Stream stream)
+                csv = new System.IO.StreamReader(stream).ReadToEnd().TrimEnd('\0');
+            if (csv is string csvText && csvText.Length > 0)
+                return csvText;
+            csvSeparator = ClipboardCsvSeparator.Tab;
+            return Clipboard.ContainsText() ? Clipboard.GetText(TextDataFormat.Text) : string.Empty;
+        }
     }
 }

@@ -54,5 +54,7 @@ namespace PuCommon.Model.Helpers
         {
             return System.Text.RegularExpressions.Regex.Matches(value, "[^(\\S\\r\\v\\n)]{2,}").Count;
         }
+    
+        public static string RemoveAccents(this string value) => Helper.RemoveAccents(value);
     }
 }

@@ -1,0 +1,8 @@
+namespace PuCommon.Model.Helpers
+{
+    public enum ClipboardCsvSeparator
+    {
+        Comma,
+        Tab
+    }
+}
