@@ -5,7 +5,7 @@ namespace ZaltaVan.Model.Links
 {
 	public abstract partial class ExcelPptLinkerAction : IExcelPptLinkerAction
 	{
-		public PptShape Shape { get; }
+		public PptShape Shape { get; protected set; }
 
 		public ExcelPptLinker ExcelPptLinker { get; }
 

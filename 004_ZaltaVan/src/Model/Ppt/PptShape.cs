@@ -1830,5 +1830,24 @@ namespace PuOfficeComWrapper.Ppt {
             _undoService.SaveState();
             _shape.IncrementRotation(increment);
         }
+    
+        /// <summary>
+        /// The group holding this shape, or null when it stands alone.
+        /// </summary>
+        public PptShape ParentShape => _shape.Child == MsoTriState.msoTrue ? new PptShape(_shape.ParentGroup, _undoService) : null;
+
+        /// <summary>
+        /// Ungroups this group and groups its shapes again together with the given ones, keeping
+        /// the group's name.
+        /// </summary>
+        public PptShape GroupWith(Slide slide, IEnumerable<PptShape> shapes)
+        {
+            string groupName = _shape.Name;
+            string[] names = _shape.GroupItems.Cast<Shape>().Select(item => item.Name).Concat(shapes.Select(item => item.Name)).ToArray();
+            _shape.Ungroup();
+            Shape group = slide.Shapes.Range(names).Group();
+            group.Name = groupName;
+            return new PptShape(group, _undoService);
+        }
     }
 }

@@ -21,6 +21,8 @@ namespace SydaRel.Model.Links
         /// </summary>
         private const string TAG_NAME = "ZALTAVAN_LINKS_STATUS_TAG";
 
+        private readonly IPptPresentation _presentation;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="ExcelPptLinkGlobalDataStore"/> class.
         /// </summary>

@@ -24,6 +24,21 @@ namespace SydaRel.Model.Links
         private readonly IFromSlideToSlideHelper _fromSlideToSlideHelper;
         private readonly IAllSlideCheckerHelper _allSlideCheckerHelper;
 
+        public ExcelPptLinkerRangeAction(ExcelPptLinker excelPptLinker, PptShape shape, int slideIndex, int slideNumber,
+            IPptApplicationProvider pptApplicationProvider, IOfficeColorManager officeColorManager, IOfficeUndoService undoService,
+            INotificationManager notificationManager, ISlideHelper slideHelper, IFromSlideToSlideHelper fromSlideToSlideHelper,
+            IAllSlideCheckerHelper allSlideCheckerHelper)
+            : base(excelPptLinker, shape, slideIndex, slideNumber)
+        {
+            _pptApplicationProvider = pptApplicationProvider;
+            _officeColorManager = officeColorManager;
+            _undoService = undoService;
+            _notificationManager = notificationManager;
+            _slideHelper = slideHelper;
+            _fromSlideToSlideHelper = fromSlideToSlideHelper;
+            _allSlideCheckerHelper = allSlideCheckerHelper;
+        }
+
         bool IChartOrRangeExcelPptLinkerAction.Update()
         {
             try
@@ -53,7 +68,7 @@ namespace SydaRel.Model.Links
 
                 var smartPainterPasteForLinksViewModel =
                     new SmartPainterApplyFormatViewModel(copyFormatInformation,
-                    PuOfficeComWrapper.Office.UndoService.NoUndo, _pptApplicationProvider.PptApplication, _officeColorManager, _notificationManager,
+                    ZaltaVan.Model.Services.UndoService.NoUndo, _pptApplicationProvider.PptApplication, _officeColorManager, _notificationManager,
                     _slideHelper,_fromSlideToSlideHelper, _allSlideCheckerHelper)
 
                     {

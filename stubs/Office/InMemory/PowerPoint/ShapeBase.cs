@@ -38,6 +38,7 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Core.MsoTriState LockAspectRatio { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual dynamic Parent { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Shape ParentGroup { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoTriState Child { get => throw new NotSupportedException(); }
         public virtual void PickupAnimation() { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.PictureFormat PictureFormat { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.PlaceholderFormat PlaceholderFormat { get => throw new NotSupportedException(); }

@@ -60,5 +60,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         void ZOrder(MsoZOrderCmd ZOrderCmd);
         int ZOrderPosition { get; }
         void SetShapesDefaultProperties();
+        MsoTriState Child { get; }
     }
 }
