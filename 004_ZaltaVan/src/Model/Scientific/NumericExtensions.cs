@@ -29,5 +29,10 @@ namespace ZaltaVan.Model.Scientific
         public static int Round(this double value) => (int)Math.Round(value);
 
         public static int Round(this float value) => (int)Math.Round(value);
+
+        /// <summary>
+        /// True when the value lies within min and max, both included.
+        /// </summary>
+        public static bool InBetween(this float value, float min, float max) => value >= min && value <= max;
     }
 }

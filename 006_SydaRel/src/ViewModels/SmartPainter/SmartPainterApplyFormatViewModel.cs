@@ -46,6 +46,7 @@ namespace SydaRel.ViewModels.SmartPainter
 
         private readonly INotificationManager _notificationManager;
         private readonly IOfficeUndoService _officeUndoService;
+        private readonly IPptApplication _pptApplication;
         private readonly ISlideHelper _slideHelper;
         private ICommand _okCommand;
 
@@ -215,7 +216,7 @@ namespace SydaRel.ViewModels.SmartPainter
                         _notificationManager.AddNotification(
                             new Notification(n.NOTIFICATION_TEXT_NO_SHAPE_IS_CURRENTLY_SELECTED_PLEASE_SELECT_A_SHAPE_OR_CHOOSE_APPLY_FROM_SLIDE_X_TO_SLIDE_Y,
                                 n.NOTIFICATION_TITLE_NO_SHAPE_IS_CURRENTLY_SELECTED_PLEASE_SELECT_A_SHAPE_OR_CHOOSE_APPLY_FROM_SLIDE_X_TO_SLIDE_Y,
-                                NotificationType.WarningLevel3, 7),
+                                NotificationType.Warning, 7),
                             true);
                     }
                 }
@@ -1016,7 +1017,7 @@ namespace SydaRel.ViewModels.SmartPainter
                 TextRange paragraph = shape.Paragraphs(paragraphIndex);
 
                 PptParagraphFormat pptParagraphFormat =
-                    new PptParagraphFormat(paragraph.ParagraphFormat, _officeUndoService, _colorManager);
+                    new PptParagraphFormat(paragraph.ParagraphFormat, _officeUndoService);
                 PptBulletFormat bullet = pptParagraphFormat.Bullet;
 
                 // Paragraphs without bullets, and numbered paragraphs, are skipped, so bullet
