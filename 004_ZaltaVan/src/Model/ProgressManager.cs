@@ -69,13 +69,12 @@ namespace ZaltaVan.Model
         }
 
         /// <summary>
-        /// The screens' service of the add-in, kept for the dialog's placement over the Office window.
+        /// The screens' service of the add-in: the dialog is placed over the Office window through
+        /// DialogHelper, which scales the window's bounds with it.
         /// </summary>
-        public static IScreenService ScreenService { get; private set; }
-
         public static void SetScreenService(IScreenService screenService)
         {
-            ScreenService = screenService;
+            DialogHelper.Instance.SetScreensService(screenService);
         }
 
         /// <summary>
