@@ -100,5 +100,11 @@ namespace PuOfficeComWrapper.Ppt
                 }
             }
         }
+    
+        public PptShape AddPlaceholder(PpPlaceholderType type, float left = -1, float top = -1, float width = -1, float height = -1)
+        {
+            _undoService.SaveState();
+            return new PptShape(_shapes.AddPlaceholder(type, left, top, width, height), _undoService);
+        }
     }
 }

@@ -61,5 +61,16 @@ namespace PuOfficeComWrapper.Ppt
 
             _textRange = null;
         }
+    
+        /// <summary>
+        /// The command acts on the slide in view, so the range's slide is shown first and the one in
+        /// view (if any) again after.
+        /// </summary>
+        public void RemoveHighlight(IViewSlide slide, CommandBars commandBars, INotificationManager notificationManager, IViewSlide viewSlide)
+        {
+            slide.Select();
+            RemoveHighlight(commandBars, notificationManager);
+            viewSlide?.Select();
+        }
     }
 }

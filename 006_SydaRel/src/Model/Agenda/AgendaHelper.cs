@@ -853,7 +853,7 @@ namespace SydaRel.Model.Agenda
     
     public static List<AgendaLevel> GetAgendaLevels(string agendaLevelsStr)
     {
-      return GetAgendaLevels(UserSettingsManager.GetStrToList(agendaLevelsStr));
+      return GetAgendaLevels(ZaltaVan.Model.Helpers.UserSettingsManager.GetStrToList(agendaLevelsStr));
     }
 
     private void RemoveDuplicates(EventHandler<PuSlideSectionViewModel>? onIsSelectedChange)
@@ -960,7 +960,7 @@ namespace SydaRel.Model.Agenda
     /// </summary>
     private void DeleteAgendaShapesButPlaceHolderTitle(PptSlide slide, bool isDivider)
     {
-      for (int shapeIndex = ((IPptShapesEnumerable)slide.Shapes).Count; shapeIndex >= 1; shapeIndex--)
+      for (int shapeIndex = ((IPptShapeCollection)slide.Shapes).Count; shapeIndex >= 1; shapeIndex--)
       {
         PptShape shape = slide.Shapes[shapeIndex];
         if (shape.IsPlaceholder() == false || shape.PlaceholderFormat.IsTitle() == false || isDivider)
@@ -978,7 +978,7 @@ namespace SydaRel.Model.Agenda
     /// </summary>
     private void RemoveEmptyPlaceHolders(PptSlide slide)
     {
-      for (int shapeIndex = ((IPptShapesEnumerable)slide.Shapes).Count; shapeIndex >= 1; shapeIndex--)
+      for (int shapeIndex = ((IPptShapeCollection)slide.Shapes).Count; shapeIndex >= 1; shapeIndex--)
       {
         PptShape shape = slide.Shapes[shapeIndex];
         if (shape.IsEmptyPlaceHolder() == true && shape.PlaceholderFormat.Type != PpPlaceholderType.ppPlaceholderPicture)

@@ -246,7 +246,7 @@ namespace SydaRel.Model.Agenda
                     viewSlide = _pptApplicationProvider.PptApplication.ActiveWindow2.ActiveMaster;
 
                 /* font highlight */
-                if (shape.FontHighlightType != MsoHighlight.msoHighlightMixed && 
+                if (shape.FontHighlightType != MsoTextHighlightType.msoTextHighlightMixed && 
                     string.IsNullOrEmpty(agendaShapeDesign.TextFrameTextRangeFontHighlightColorHexa))
                     shape.TextRange2.RemoveHighlight(slide, _pptApplicationProvider.PptApplication.CommandBars, _notificationManager, viewSlide);
                 else if (!string.IsNullOrEmpty(agendaShapeDesign.TextFrameTextRangeFontHighlightColorHexa))

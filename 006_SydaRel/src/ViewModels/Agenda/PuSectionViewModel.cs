@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Exceptions;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using ZaltaVan.Model.Resources;

@@ -27,5 +27,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual string Text { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.TextRange Characters(int Start = -1, int Length = -1) { throw new NotSupportedException(); }
+        public virtual float BoundWidth { get => throw new NotSupportedException(); }
     }
 }

@@ -104,7 +104,7 @@ namespace SydaRel.Model.Agenda.Designer
         /// </summary>
         private IAgendaDesignerUpdater GetBreadcrumbAgendaDesignerUpdater(AgendaDesigner agendaDesigner, AgendaShapeType agendaShapeType, PptShape shape)
         {
-            var slide = shape.GetSlide();
+            var slide = shape.GetSlide() is { } interopSlide ? new PptSlide(interopSlide, _officeUndoService, _officeColorManager) : null;
             // A shape not on a slide gives a null slide and falls through to the all-slides
             // updater.
             if (slide is not null

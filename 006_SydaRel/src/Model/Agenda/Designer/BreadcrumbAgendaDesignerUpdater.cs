@@ -58,7 +58,7 @@ namespace SydaRel.Model.Agenda.Designer
         private void UpdateDesignPosition(BreadcrumbDesign agendaDesign, PptShape referenceShape,
             AgendaShapeDesign shapeDesign)
         {
-            var slide = referenceShape.GetSlide();
+            var slide = referenceShape.GetSlide() is { } interopSlide ? new PptSlide(interopSlide, _undoService, _colorManager) : null;
             if (slide == null)
             {
                 LogHelper.Warning("Failed to find the slide in shape ancestry.");

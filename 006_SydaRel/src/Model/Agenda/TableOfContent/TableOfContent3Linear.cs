@@ -67,10 +67,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
                 sectionCreator.Create(slide, Sections, AgendaSettings, numberShapeLeft, agendaTableOfContent3Design, i);             
             }
 
-            // A section slide with index below 1 is treated as a cover page for the line, even
-            // when IsCoverPage is false.
-            var coverPage = SectionSlide.IsCoverPage || SectionSlide.SlideIndex < 1;
-            TableOfContent3SectionCreatorBase.CreateLine(slide, AgendaSettings, slideUpdaterDesignUpdater, _agendaShapeUpdater, _slideHelper, coverPage);
+            TableOfContent3SectionCreatorBase.CreateLine(slide, AgendaSettings, slideUpdaterDesignUpdater, _agendaShapeUpdater, _slideHelper);
             // Runs last so the centering accounts for every section shape and the line just
             // created.
             CenterVerticallyIfNeeded(slide);

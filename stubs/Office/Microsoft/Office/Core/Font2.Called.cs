@@ -11,5 +11,7 @@ namespace Microsoft.Office.Core
         LineFormat Line { get; }
         ColorFormat Highlight { get; }
         float Spacing { get; set; }
+        MsoTriState Allcaps { get; set; }
+        MsoTriState Smallcaps { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace Microsoft.Office.Core
         ColorFormat ForeColor { get; set; }
         MsoTriState Visible { get; set; }
         float Weight { get; set; }
+        MsoLineStyle Style { get; set; }
+        MsoLineDashStyle DashStyle { get; set; }
+        float Transparency { get; set; }
     }
 }

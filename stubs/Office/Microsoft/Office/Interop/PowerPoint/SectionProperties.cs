@@ -12,5 +12,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         int FirstSlide(int sectionIndex);
         string Name(int sectionIndex);
         int SlidesCount(int SectionIndex);
+        void Delete(int sectionIndex, bool deleteSlides);
+        int AddBeforeSlide(int SlideIndex, string sectionName);
     }
 }

@@ -35,5 +35,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Master Master { get; }
         Comments Comments { get; }
         Application Application { get; }
+        void MoveTo(int toPos);
     }
 }

@@ -27,5 +27,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         int Start { get; }
         string Text { get; set; }
         TextRange Characters(int Start = -1, int Length = -1);
+        float BoundWidth { get; }
     }
 }
