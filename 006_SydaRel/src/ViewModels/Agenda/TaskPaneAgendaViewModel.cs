@@ -1223,7 +1223,7 @@ namespace SydaRel.ViewModels.Agenda
                     string.Format(Translations.NOTIFICATION_TEXT_POWERPOINT_RETURNED_AN_ERROR_WHEN_STORING_THE_AGENDA_SETTING_X_IN_THE_PRESENTATION_COLON_Y,
                         propertyName, e.Message),
                     Translations.NOTIFICATION_TITLE_POWERPOINT_RETURNED_AN_ERROR_WHEN_STORING_THE_AGENDA_SETTING_X_IN_THE_PRESENTATION_COLON_Y,
-                    NotificationType.Error, NotificationViewType.CloudAndMessageBox));
+                    NotificationType.Error));
                 LogHelper.Error(e);
             }
         }

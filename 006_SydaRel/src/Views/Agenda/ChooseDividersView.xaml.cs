@@ -20,9 +20,6 @@ namespace SydaRel.Views.Agenda
                 CustomUiConstants.GetCustomUiControl<ZaltaVan.Model.CustomUI.Interfaces.Support.ISupportGetImage>(
                     "btnAgenda").GetImage());
             _viewModel = new ChooseDividersViewModel();
-            // Initialize runs before DataContext is set, so bindings see the loaded state straight
-            // away.
-            _viewModel.Initialize();
             DataContext = _viewModel;
             // A Close supplied by the view model is kept; otherwise the window's own Close is
             // used.

@@ -9,6 +9,7 @@ using SydaRel.Model.Helpers;
 using SydaRel.Model.UserSettings;
 using SydaRel.Views.Agenda;
 using PuCommon.Model.Logging;
+using PuOfficeComWrapper.Ppt;
 using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Model.Resources;
