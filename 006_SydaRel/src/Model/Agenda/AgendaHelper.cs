@@ -406,7 +406,7 @@ namespace SydaRel.Model.Agenda
           _officeUndoService.SaveState();
 
           TableOfContentCreatorBase.SetPresentationTag(agendaSettings.TableOfContentType);
-          Divider.SetPresentationTag(Divider.GetCustomLayoutPresentationTag("ZALTAVAN_LAYOUT_DIVIDER_CUSTOM"));
+          Divider.SetPresentationTag(Divider.GetCustomLayoutPresentationTag("POWER_USER_LAYOUT_DIVIDER_CUSTOM"));
 
           bool hasCoverPage = allSections.Any(s => s.IsCoverPage);
           if (!hasCoverPage && agendaSettings.IsCreateCoverPageChecked)
@@ -795,7 +795,7 @@ namespace SydaRel.Model.Agenda
     /// </summary>
     public int GetSectionLevel(PptShape referenceShape)
     {
-      if (referenceShape.Tags.TryGetAsInt("ZALTAVAN_CONTEXTUAL_SHAPES_AGENDA_SECTION_LEVEL", out var sectionLevel,
+      if (referenceShape.Tags.TryGetAsInt("POWER_USER_CONTEXTUAL_SHAPES_AGENDA_SECTION_LEVEL", out var sectionLevel,
             0))
       {
         return sectionLevel;
@@ -871,7 +871,7 @@ namespace SydaRel.Model.Agenda
     {
       for (int slideIndex = 1; slideIndex <= presentation.Slides2.Count; slideIndex++)
       {
-        if ( _slideAnalyzer.TryGetLayoutPlaceholderWithTag(presentation.Slides2[slideIndex], "ZALTAVAN_AGENDA_BREADCRUMB_PLACEHOLDER", out _))
+        if ( _slideAnalyzer.TryGetLayoutPlaceholderWithTag(presentation.Slides2[slideIndex], "POWER_USER_AGENDA_BREADCRUMB_PLACEHOLDER", out _))
         {
           return true;
         }
@@ -944,9 +944,9 @@ namespace SydaRel.Model.Agenda
           coverPageSection.SetTag(newSlide);
           // Copies the hidden slide numbers tag from the section, so the cover slide keeps the
           // same setting.
-          if (slide.HasTag("ZALTAVAN_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS"))
+          if (slide.HasTag("POWER_USER_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS"))
           {
-            newSlide.Tags.Add("ZALTAVAN_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS", "ZALTAVAN_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS");
+            newSlide.Tags.Add("POWER_USER_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS", "POWER_USER_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS");
           }
           return true;
         }
@@ -965,7 +965,7 @@ namespace SydaRel.Model.Agenda
         PptShape shape = slide.Shapes[shapeIndex];
         if (shape.IsPlaceholder() == false || shape.PlaceholderFormat.IsTitle() == false || isDivider)
         {
-          if (shape.Tags.TryGetValue("ZALTAVAN_AGENDA_SHAPE_NAME", out var _, ""))
+          if (shape.Tags.TryGetValue("POWER_USER_AGENDA_SHAPE_NAME", out var _, ""))
           {
             shape.Delete();
           }

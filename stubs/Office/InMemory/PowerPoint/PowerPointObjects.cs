@@ -192,6 +192,8 @@ namespace OfficeStandIn.PowerPoint
         {
             _presentation.SlideList.Items.Remove(this);
         }
+
+        public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject();
     }
 
     public class ShapesObject : ShapesBase
@@ -339,6 +341,10 @@ namespace OfficeStandIn.PowerPoint
                 default: items.Insert(Math.Max(index - 1, 0), this); break;
             }
         }
+
+        public override PP.TextFrame2 TextFrame2 => _textFrame2 ??= new TextFrame2Object(Frame);
+
+        private TextFrame2Object _textFrame2;
     }
 
     public class ShapeRangeObject : ShapeRangeBase

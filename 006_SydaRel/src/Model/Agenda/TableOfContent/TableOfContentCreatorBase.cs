@@ -54,10 +54,10 @@ namespace SydaRel.Model.Agenda.TableOfContent
             CreateTable(slide, presentationDesign);
 
             //delete slide number tag if needed and reset visibility slide number
-            if (slide.Tags.TryGetValue("ZALTAVAN_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS", out string _, ""))
+            if (slide.Tags.TryGetValue("POWER_USER_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS", out string _, ""))
             {
                 slide.HeadersFooters.SlideNumberVisible = MsoTriState.msoTrue;
-                slide.Tags.Delete("ZALTAVAN_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS");
+                slide.Tags.Delete("POWER_USER_AGENDA_HAS_HIDDEN_SLIDE_NUMBERS");
             }
         }
         #endregion
@@ -153,7 +153,7 @@ namespace SydaRel.Model.Agenda.TableOfContent
 
         public override IPptCustomLayout GetCustomLayout()
         {
-            return new PptCustomLayout(_customLayoutHelper.GetCustomLayout("ZALTAVAN_LAYOUT_AGENDA"), _undoService, _colorManager);
+            return new PptCustomLayout(_customLayoutHelper.GetCustomLayout("POWER_USER_LAYOUT_AGENDA"), _undoService, _colorManager);
         }
         #endregion
 
@@ -220,8 +220,8 @@ namespace SydaRel.Model.Agenda.TableOfContent
             // calculate the top and botton border of all shapes; title not considered
             foreach (PptShape pptShape in slide.Shapes)
             {
-                if (!pptShape.Tags.TryGetValue("ZALTAVAN_AGENDA_SHAPE_NAME", out string _, "")
-                    || !pptShape.Tags.TryGetValue("ZALTAVAN_CONTEXTUAL_SHAPES_TAG", out string tagValue, "") || tagValue == AgendaTitleShapeType.GetTagValue())
+                if (!pptShape.Tags.TryGetValue("POWER_USER_AGENDA_SHAPE_NAME", out string _, "")
+                    || !pptShape.Tags.TryGetValue("POWER_USER_CONTEXTUAL_SHAPES_TAG", out string tagValue, "") || tagValue == AgendaTitleShapeType.GetTagValue())
                 {
                     continue;
                 }
@@ -248,8 +248,8 @@ namespace SydaRel.Model.Agenda.TableOfContent
             // Move all shapes except the title shape down by the space difference
             foreach (PptShape pptShape in slide.Shapes)
             {
-                if (pptShape.Tags.TryGetValue("ZALTAVAN_AGENDA_SHAPE_NAME", out string _, "")
-                    && pptShape.Tags.TryGetValue("ZALTAVAN_CONTEXTUAL_SHAPES_TAG", out string tagValue, "")
+                if (pptShape.Tags.TryGetValue("POWER_USER_AGENDA_SHAPE_NAME", out string _, "")
+                    && pptShape.Tags.TryGetValue("POWER_USER_CONTEXTUAL_SHAPES_TAG", out string tagValue, "")
                     && tagValue != AgendaTitleShapeType.GetTagValue())
                 {
                     pptShape.Top += spaceDiff;
