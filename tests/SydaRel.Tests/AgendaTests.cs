@@ -1,6 +1,6 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 using Microsoft.Office.Core;
 using Moq;
 using OfficeStandIn.PowerPoint;
@@ -8,9 +8,7 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.Agenda;
-using SydaRel.Model.Agenda.Designer;
 using SydaRel.Model.Agenda.Breadcrumb;
-using SydaRel.Model.Agenda.Designer.Builders;
 using SydaRel.Model.Agenda.TableOfContent;
 using SydaRel.Model.Analyzer;
 using SydaRel.Model.COM;
@@ -26,61 +24,71 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Office;
+using Microsoft.Office.Interop.PowerPoint;
 
 namespace SydaRel.Tests
 {
-    public class AgendaTests
+    // The agenda on the in-memory PowerPoint, its presentation the add-in's current one; the styling service a mock.
+    public class AgendaTests : IDisposable
     {
-        /// <summary>
-        /// With dividers chosen, the agenda builds each section's slide as the update does, through
-        /// AgendaHelper.UpdateSlide: a number shape numbered by the section's level style (the second
-        /// level-0 section in upper-case Roman: "II.") and a title shape holding the section's title,
-        /// both tagged as agenda shapes; updating again replaces them. The styling service is left out (a mock).
-        /// </summary>
+        private readonly Presentation _deck = new PowerPointApplication().PresentationList.AddPresentation("Deck");
+        private readonly IPuOfficeApplication _previous = OfficeGlobals.Instance.PuOfficeApplication;
+        private readonly Mock<ISlideHelper> _slideHelper = new Mock<ISlideHelper>();
+        private readonly IAgendaShapeUpdater _updater = Mock.Of<IAgendaShapeUpdater>();
+        private readonly AgendaHelper _helper;
+
+        public AgendaTests()
+        {
+            var presentation = Mock.Of<IPptPresentation>(p => p.SlideWidth == 960 && p.SlideHeight == 540 && p.Tags == _deck.Tags);
+            OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), null,
+                Mock.Of<IPptApplication>(a => a.ActivePresentation == presentation), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
+            _slideHelper.Setup(h => h.AddDefaultShape(It.IsAny<IPptSlide>(), It.IsAny<MsoAutoShapeType>(), It.IsAny<float>(), It.IsAny<float>(), It.IsAny<float>(), It.IsAny<float>()))
+                .Returns((IPptSlide s, MsoAutoShapeType t, float l, float top, float w, float h) => s.Shapes.AddShape(t, l, top, w, h));
+            var colors = Mock.Of<IOfficeColorManager>(c => c.ThemeColorDark1 == new PuColor(0) && c.ThemeColorAccent1 == new PuColor(255));
+            var settings = Mock.Of<IUserSettingsManagerPpt>(u => u.TableOfContentType == TableOfContentType.TableOfContent1 && u.AgendaLevels == new List<AgendaLevel>());
+            _helper = new AgendaHelper(_updater, Mock.Of<IPptApplicationProvider>(), Mock.Of<ISlideAnalyzer>(), settings, Mock.Of<IVersionManager>(), Mock.Of<INotificationManager>(),
+                Mock.Of<IAgendaStateService>(), UndoService.NoUndo, colors, null, _slideHelper.Object, Mock.Of<IPresentationHelper>(), Mock.Of<ICustomLayoutHelper>(), Mock.Of<ITextHelper>());
+        }
+
+        public void Dispose() => OfficeGlobals.Instance.PuOfficeApplication = _previous;
+
+        // With dividers, UpdateSlide (the update's step on each section's slide) adds a number shape in the level's
+        // style (2nd level-0 section, upper-case Roman: "II.") and a title shape, both agenda-tagged; again replaces them.
         [Fact]
         public void The_agenda_builds_a_numbered_divider_slide_for_a_section_and_rebuilds_it_in_place()
         {
-            var deck = new PowerPointApplication().PresentationList.AddPresentation("Deck");
-            var slideObject = deck.SlideList.AddSlide(null);
-            var presentation = new Mock<IPptPresentation>();
-            presentation.Setup(p => p.SlideWidth).Returns(960);
-            presentation.Setup(p => p.SlideHeight).Returns(540);
-            presentation.Setup(p => p.Tags).Returns(deck.Tags);
-            var previous = OfficeGlobals.Instance.PuOfficeApplication;
-            OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), null,
-                Mock.Of<IPptApplication>(a => a.ActivePresentation == presentation.Object), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
-            var slideHelper = new Mock<ISlideHelper>();
-            slideHelper.Setup(h => h.AddDefaultShape(It.IsAny<IPptSlide>(), It.IsAny<MsoAutoShapeType>(), It.IsAny<float>(), It.IsAny<float>(), It.IsAny<float>(), It.IsAny<float>()))
-                .Returns((IPptSlide s, MsoAutoShapeType t, float l, float top, float w, float h) => s.Shapes.AddShape(t, l, top, w, h));
-            var updater = Mock.Of<IAgendaShapeUpdater>();
-            var helper = new AgendaHelper(updater, Mock.Of<IPptApplicationProvider>(), Mock.Of<ISlideAnalyzer>(), Mock.Of<IUserSettingsManagerPpt>(),
-                Mock.Of<IVersionManager>(), Mock.Of<INotificationManager>(), Mock.Of<IAgendaStateService>(), UndoService.NoUndo, Mock.Of<IOfficeColorManager>(),
-                null, slideHelper.Object, Mock.Of<IPresentationHelper>(), Mock.Of<ICustomLayoutHelper>(), Mock.Of<ITextHelper>());
-
+            var slideObject = ((PresentationObject)_deck).SlideList.AddSlide(null);
             var levels = new List<AgendaLevel> { new AgendaLevel(0, AgendaLevelType.RomanMaj) };
             var root = new RootSectionViewModel();
-            var market = new PuAgendaSectionViewModel("a", "Market", 0, 11, 1, "a", root, null, levels, null, helper, null);
-            var plan = new PuAgendaSectionViewModel("b", "Plan", 0, 12, 2, "b", root, null, levels, null, helper, null);
+            var market = new PuAgendaSectionViewModel("a", "Market", 0, 11, 1, "a", root, null, levels, null, _helper, null);
+            var plan = new PuAgendaSectionViewModel("b", "Plan", 0, 12, 2, "b", root, null, levels, null, _helper, null);
             var sections = new List<IAgendaSlide> { market, plan };
-            var size = new Size(960, 540);
-            var designer = new AgendaDesigner(1, AgendaDividerDesignBuilder.CreateDefault(size, new PuColor(0), new PuColor(255)),
-                AgendaTableOfContent1DesignBuilder.CreateDefault(size, new PuColor(0), new PuColor(255)), null, null, null);
+            var designer = _helper.GetAgendaDesigner();
             var settings = new AgendaSettings(false, TableOfContentType.TableOfContent1, "Agenda", true, false, true, true, false, BreadcrumbOption.None, levels, designer);
-            var presentationDesign = designer.GetDesign(true, settings.TableOfContentType).CreateAgendaPresentation(helper, updater, Mock.Of<INotificationManager>(), sections.Count);
+            var presentationDesign = designer.GetDesign(true, settings.TableOfContentType).CreateAgendaPresentation(_helper, _updater, Mock.Of<INotificationManager>(), sections.Count);
 
-            try
-            {
-                helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
-                helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
-            }
-            finally
-            {
-                OfficeGlobals.Instance.PuOfficeApplication = previous;
-            }
+            _helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
+            _helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
 
-            var texts = slideObject.ShapeList.Items.Select(s => s.TextFrame.TextRange.Text).ToList();
-            Assert.Equal(new[] { "II.", "Plan" }, texts);
+            Assert.Equal(new[] { "II.", "Plan" }, slideObject.ShapeList.Items.Select(s => s.TextFrame.TextRange.Text));
             Assert.All(slideObject.ShapeList.Items, s => Assert.False(string.IsNullOrEmpty(s.Tags["POWER_USER_AGENDA_SHAPE_NAME"])));
+        }
+
+        // The pane's choices are read back from the presentation's tags as the pane writes them (a flag as its text, the
+        // breadcrumb as its name, or "True" from older decks for the current section); unset ones take their defaults.
+        [Fact]
+        public void The_agenda_settings_are_read_back_from_the_presentation()
+        {
+            Assert.True(_helper.GetAgendaSettings().IsTableOfContentChecked);
+            Assert.Equal(BreadcrumbOption.None, _helper.GetAgendaSettings().BreadcrumbOption);
+
+            _deck.Tags.Add("SYDAREL_AGENDA_PRESENTATION_DIVIDERS_CHECKED_TAG", true);
+            _deck.Tags.Add("SYDAREL_AGENDA_PRESENTATION_SHOW_BREADCRUMB_CHECKED_TAG", BreadcrumbOption.AllSections.ToString());
+            Assert.True(_helper.GetAgendaSettings().IsDividersChecked);
+            Assert.Equal(BreadcrumbOption.AllSections, _helper.GetAgendaSettings().BreadcrumbOption);
+
+            _deck.Tags.Add("SYDAREL_AGENDA_PRESENTATION_SHOW_BREADCRUMB_CHECKED_TAG", "True");
+            Assert.Equal(BreadcrumbOption.CurrentSection, _helper.GetAgendaSettings().BreadcrumbOption);
         }
     }
 }
