@@ -26,5 +26,7 @@ namespace PuOfficeComWrapper.Ppt
         public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
 
         public PptTextRange TextRange2 => new PptTextRange(_selection.TextRange, _undoService);
+
+        public IPptSlideRange SlideRange => new PptSlideRange(_selection.SlideRange, _undoService);
     }
 }

@@ -3,6 +3,7 @@ using GalaSoft.MvvmLight.Messaging;
 using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.CustomUI.Interfaces.Support;
 using ZaltaVan.Model.CustomUI.Mso;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
@@ -85,17 +86,17 @@ namespace SydaRel.ViewModels.CommandCenter
         protected override bool IsADuplicate(ControlBase controlBase)
         {
             return IsCommonDuplicate(controlBase)
-                || controlBase.Id == "btnDefaultTools"
-                || controlBase.Id == "btnDefaultSwapPositions"
-                || controlBase.Id == "btnDefaultTextAndShapes"
-                || controlBase.Id == "btnDefaultStack"
-                || controlBase.Id == "btnDefaultSaveAndSend"
-                || controlBase.Id == "btnDefaultCommandCenter"
-                || controlBase.Id == "btnVerticalSymmetry"
-                || controlBase.Id == "btnDefaultLinkManager"
-                || controlBase.Id == "btnDefaultChangeCase"
-                || controlBase.Id == "btnLinkManagerUserGuide"
-                || controlBase.Id == "btnPptShortcuts"
+                || ((ISupportId)controlBase).Id == "btnDefaultTools"
+                || ((ISupportId)controlBase).Id == "btnDefaultSwapPositions"
+                || ((ISupportId)controlBase).Id == "btnDefaultTextAndShapes"
+                || ((ISupportId)controlBase).Id == "btnDefaultStack"
+                || ((ISupportId)controlBase).Id == "btnDefaultSaveAndSend"
+                || ((ISupportId)controlBase).Id == "btnDefaultCommandCenter"
+                || ((ISupportId)controlBase).Id == "btnVerticalSymmetry"
+                || ((ISupportId)controlBase).Id == "btnDefaultLinkManager"
+                || ((ISupportId)controlBase).Id == "btnDefaultChangeCase"
+                || ((ISupportId)controlBase).Id == "btnLinkManagerUserGuide"
+                || ((ISupportId)controlBase).Id == "btnPptShortcuts"
                 ;
         }
 

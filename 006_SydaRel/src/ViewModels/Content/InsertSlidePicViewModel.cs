@@ -21,6 +21,7 @@ namespace SydaRel.ViewModels.Content
     /// </summary>
     public class InsertSlidePicViewModel : MainViewModel, IOkCancelCommand
     {
+        private readonly IPptApplication _pptApplication;
         private readonly IOfficeColorManager _colorManager;
         private readonly ISlideHelper _slideHelper;
 

@@ -18,5 +18,16 @@ namespace PuCommon.Model.Email
         {
             EmailHelper.Instance.SendEmail(new List<string> { toAddress }, copyAddress == null ? null : new List<string> { copyAddress }, htmlBody, subject, null);
         }
+
+        public void SendEmail(string attachmentPath, INotificationManager notificationManager)
+        {
+            EmailHelper.Instance.SendEmail(attachmentPath);
+        }
+
+        /// <summary>The mail's one body is the plain body, else the HTML body (as the form above sends its HTML body).</summary>
+        public void SendEmail(List<string> toAddresses, List<string> copyAddresses, string body, string subject, List<string> attachments, string htmlBody, INotificationManager notificationManager)
+        {
+            EmailHelper.Instance.SendEmail(toAddresses, copyAddresses, body ?? htmlBody, subject, attachments);
+        }
     }
 }

@@ -48,10 +48,10 @@ namespace PuCommon.Model.Pattern
 
         public static implicit operator Result<T>(Error error) => Failure<T>(error);
 
-        public TOut Match<TOut>(Func<T, TOut> onSuccess, Func<Error, TOut> onFailure) =>
-            IsSuccess ? onSuccess(Value) : onFailure(Error);
+        public TOut Match<TOut>(Func<T, TOut> whenSuccess, Func<Error, TOut> whenFailure) =>
+            IsSuccess ? whenSuccess(Value) : whenFailure(Error);
 
-        public TOut Match<TOut>(Func<TOut> onSuccess, Func<TOut> onFailure) =>
-            IsSuccess ? onSuccess() : onFailure();
+        public TOut Match<TOut>(Func<TOut> whenSuccess, Func<TOut> whenFailure) =>
+            IsSuccess ? whenSuccess() : whenFailure();
     }
 }
