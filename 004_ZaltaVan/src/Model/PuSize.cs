@@ -45,5 +45,10 @@ namespace ZaltaVan.Model
             Width = (float)System.Math.Round(width * rnd);
             Height = (float)System.Math.Round(height * rnd);
         }
+
+        /// <summary>A box given in points; fractions are truncated, as SetPreviewSize truncates them.</summary>
+        public PuSize(float maxWidth, float maxHeight) : this((int)maxWidth, (int)maxHeight)
+        {
+        }
     }
 }

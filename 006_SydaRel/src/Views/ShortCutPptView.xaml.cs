@@ -8,7 +8,7 @@ namespace SydaRel.Views
     {
         protected override string PuTitle => PuTranslations.Properties.Translations.BEST_KEYBOARD_SHORTCUTS_FOR_POWERPOINT;
 
-        private readonly ShortCutPptViewModel _viewModel;
+        private readonly ShortCutViewModel _viewModel;
 
         public ShortCutPptView()
         {
@@ -16,7 +16,7 @@ namespace SydaRel.Views
             // ReSharper disable once PossibleNullReferenceException
             Icon = ResourcesManager.GetImageSource("help_keyboard_shortcuts_100x89.png");
 
-            _viewModel = new ShortCutPptViewModel();
+            _viewModel = new ShortCutViewModel();
 
             // Initialize runs before DataContext is set, so bindings see loaded shortcuts from the
             // first pass.

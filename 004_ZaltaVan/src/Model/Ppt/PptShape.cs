@@ -1849,5 +1849,18 @@ namespace PuOfficeComWrapper.Ppt {
             group.Name = groupName;
             return new PptShape(group, _undoService);
         }
+
+        public PuColor LineBackColor {
+            get => new PuColor(GetLineFormat().BackColor.RGB);
+            set {
+                _undoService.SaveState();
+                GetLineFormat().BackColor.SetColor(value);
+            }
+        }
+
+        public void FillWithPicture(string pictureFile) {
+            _undoService.SaveState();
+            GetFillFormat().UserPicture(pictureFile);
+        }
     }
 }

@@ -4,6 +4,7 @@ using PuSize = ZaltaVan.Model.PuSize;
 using ZaltaVan.Model.Interfaces.Services;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM;
 namespace SydaRel.Model.Organize
 {
     using System;
@@ -96,7 +97,7 @@ namespace SydaRel.Model.Organize
                 var newlyCreatedShapeRange = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.SlideRange.Shapes.Range(shapeNames.ToArray());
                 newlyCreatedShapeRange.Select();
                 FeatureUsageHelper.Update("PPT.ORGANIZE_SHAPES.ORGANIZE", shapeNames.Count);
-                return newlyCreatedShapeRange;
+                return newlyCreatedShapeRange.InteropShapeRange;
             }
         }
 

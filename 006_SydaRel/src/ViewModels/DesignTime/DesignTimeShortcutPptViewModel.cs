@@ -3,7 +3,7 @@ namespace SydaRel.ViewModels.DesignTime
     /// <summary>
     /// Designer instance that calls Initialize itself so the designer shows data.
     /// </summary>
-    class DesignTimeShortCutPptViewModel : ShortCutPptViewModel
+    class DesignTimeShortCutPptViewModel : ShortCutViewModel
     {
         public DesignTimeShortCutPptViewModel()
         {

@@ -12,6 +12,7 @@ using ZaltaVan.ViewModels.Colors;
 
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Tools;
 
 using PuCommon.Model.Coloring;
@@ -557,8 +558,8 @@ namespace SydaRel.ViewModels.Tools
             // because they clear old indicators silently.
             if (notify)
                 _notificationManager.AddNotification(found ? new Notification(Translations.NOTIFICATION_TEXT_ALL_PROGRESS_TOOLS_HAVE_BEEN_REMOVED_FROM_THE_PRESENTATION,
-                    Translations.NOTIFICATION_TITLE_ALL_PROGRESS_TOOLS_HAVE_BEEN_REMOVED_FROM_THE_PRESENTATION, notificationType: NotificationType.Success, millisecondsTillExpire: 7) : new Notification(Translations.NOTIFICATION_TEXT_NO_PROGRESS_TOOLS_HAVE_BEEN_FOUND,
-                    Translations.NOTIFICATION_TITLE_NO_PROGRESS_TOOLS_HAVE_BEEN_FOUND, notificationType: NotificationType.Default, millisecondsTillExpire: 7), true);
+                    Translations.NOTIFICATION_TITLE_ALL_PROGRESS_TOOLS_HAVE_BEEN_REMOVED_FROM_THE_PRESENTATION, type: NotificationType.Success, seconds: 7) : new Notification(Translations.NOTIFICATION_TEXT_NO_PROGRESS_TOOLS_HAVE_BEEN_FOUND,
+                    Translations.NOTIFICATION_TITLE_NO_PROGRESS_TOOLS_HAVE_BEEN_FOUND, type: NotificationType.Information, seconds: 7), true);
         }
 
         #endregion

@@ -370,6 +370,11 @@ namespace OfficeStandIn.PowerPoint
         {
             foreach (var shape in Items.ToList()) shape.Delete();
         }
+
+        public override void Select(MsoTriState Replace = MsoTriState.msoTrue)
+        {
+            for (var i = 0; i < Items.Count; i++) Items[i].Select(i == 0 ? Replace : MsoTriState.msoFalse);
+        }
     }
 
     public class SlideRangeObject : SlideRangeBase
@@ -390,6 +395,9 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Slide this[object Index] => Item(Index);
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        // As in PowerPoint, the shapes of a range of one slide are that slide's shapes.
+        public override PP.Shapes Shapes => Items.Single().Shapes;
     }
 
     public class TextFrameObject : TextFrameBase

@@ -8,7 +8,7 @@ namespace SydaRel.ViewModels.DesignTime.Content
     /// </summary>
     class DesignTimeInsertSlidePicViewModel : InsertSlidePicViewModel
     {
-        public DesignTimeInsertSlidePicViewModel()
+        public DesignTimeInsertSlidePicViewModel() : base(null, null, null)
         {
         }
     }

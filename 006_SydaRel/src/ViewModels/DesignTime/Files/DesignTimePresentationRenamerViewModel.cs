@@ -1,4 +1,5 @@
 using SydaRel.ViewModels.Files;
+using SydaRel.ViewModels.SaveAndSend;
 
 namespace SydaRel.ViewModels.DesignTime.Files
 {
@@ -7,7 +8,7 @@ namespace SydaRel.ViewModels.DesignTime.Files
     /// </summary>
     class DesignTimePresentationRenamerViewModel : PresentationRenamerViewModel
     {
-        public DesignTimePresentationRenamerViewModel()
+        public DesignTimePresentationRenamerViewModel() : base(null)
         {
         }
     }
@@ -17,7 +18,7 @@ namespace SydaRel.ViewModels.DesignTime.Files
     /// </summary>
     class DesignTimeSaveAndSendViewModel : SaveAndSendViewModel
     {
-        public DesignTimeSaveAndSendViewModel()
+        public DesignTimeSaveAndSendViewModel() : base(null, null)
         {
         }
     }

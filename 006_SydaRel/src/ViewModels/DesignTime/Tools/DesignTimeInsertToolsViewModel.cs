@@ -1,4 +1,4 @@
-using SydaRel.Model.Enums;
+using SydaRel.Model.Tools;
 using SydaRel.ViewModels.Tools;
 
 namespace SydaRel.ViewModels.DesignTime.Tools
@@ -8,10 +8,10 @@ namespace SydaRel.ViewModels.DesignTime.Tools
         /// <summary>
         /// Opens on the stamps tab with no services passed in.
         /// </summary>
-        public DesignTimeInsertToolsViewModel() : base(InsertTool.Stamps, null, null)
+        public DesignTimeInsertToolsViewModel() : base(InsertToolType.Stamps, null, null, null, null, null, null, null, null, null)
         {
             IsStampsTabSelected = true;
-            ManageStampsViewModel = new ManageStampsViewModel(null) { PercentageHeightToDisplay = 50, PercentageWidth =  50};
+            ManageStampsViewModel = new ManageStampsViewModel(null, null, null, null, null, null, null) { PercentageHeightToDisplay = 50, PercentageWidth =  50};
             // Assumes the stamp list is not empty; the first stamp is shown.
             ManageStampsViewModel.Stamp = ManageStampsViewModel.Stamps[0];
         }

@@ -8,7 +8,7 @@ namespace SydaRel.ViewModels.DesignTime.Tools
         /// <summary>
         /// Uses the no-undo service so the designer records no undo steps.
         /// </summary>
-        public DesignTimeManageProgressToolsViewModel() : base(UndoService.NoUndo)
+        public DesignTimeManageProgressToolsViewModel() : base(UndoService.NoUndo, null, null, null, null)
         {
         }
     }

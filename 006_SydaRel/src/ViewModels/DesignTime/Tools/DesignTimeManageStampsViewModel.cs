@@ -8,7 +8,7 @@ namespace SydaRel.ViewModels.DesignTime.Tools
         /// Shows the first stamp at 50 percent height and width; the stamp list must have at least
         /// one entry.
         /// </summary>
-        public DesignTimeManageStampsViewModel() : base(null)
+        public DesignTimeManageStampsViewModel() : base(null, null, null, null, null, null, null)
         {
             Stamp = Stamps[0];
             PercentageHeightToDisplay = PercentageWidth = 50;

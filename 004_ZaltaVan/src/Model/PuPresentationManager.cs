@@ -1,0 +1,58 @@
+using System.Diagnostics;
+using System.IO;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Ppt;
+using PuTranslations.Properties;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.TabExplorer;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+
+namespace ZaltaVan.Model
+{
+    /// <summary>
+    /// File tasks on open presentations, as PuWorkbookManager does them for workbooks.
+    /// </summary>
+    public static class PuPresentationManager
+    {
+        /// <summary>
+        /// Renames the open presentation's file to newFileName in its folder: saved under the new
+        /// name, then the old file deleted. A presentation never saved is saved through the location
+        /// prompt instead; one on the web, or a name already taken, is refused with a notice.
+        /// </summary>
+        public static bool TryRenamePptFile(IPptApplication application, PuPresentation puPresentation, string newFileName, INotificationManager notificationManager)
+        {
+            LogHelper.Information("Saving presentation " + puPresentation.Name);
+
+            var presentation = application.Presentations[puPresentation.Name];
+            var oldPath = presentation.FullName;
+            var folderPath = presentation.Path;
+
+            if (!OfficeFileHelper.IsSaved(folderPath))
+            {
+                return OfficeFileHelper.TrySavePresentation(application.ActivePresentation, string.Format(Translations.MESSAGE_BOX_TEXT_PLEASE_SPECIFY_THE_SAVING_LOCATION_FOR_X, presentation.Name), Translations.MESSAGE_BOX_TITLE_PRESENTATION_PLEASE_SPECIFY_THE_SAVING_LOCATION_FOR_X);
+            }
+
+            if (OfficeFileHelper.IsWeb(oldPath))
+            {
+                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, Translations.NOTIFICATION_TITLE_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, NotificationType.Error));
+                return false;
+            }
+
+            var filePath = Path.Combine(folderPath, newFileName);
+            if (File.Exists(filePath))
+            {
+                notificationManager.AddNotification(new Notification(
+                    Translations.NOTIFICATION_TEXT_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION,
+                    Translations.NOTIFICATION_TITLE_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION, NotificationType.Error,
+                    () => { Process.Start(folderPath); }));
+                return false;
+            }
+
+            presentation.SaveAs(filePath);
+            File.Delete(oldPath);
+            return true;
+        }
+    }
+}
