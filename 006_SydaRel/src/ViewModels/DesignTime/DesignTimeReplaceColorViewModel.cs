@@ -29,10 +29,10 @@ namespace SydaRel.ViewModels.DesignTime
 
             var colors = new System.Collections.Generic.List<PptColorViewModel>();
             // One unchecked colour and three checked ones show both states in the list.
-            var colorBlack = new PptColorViewModel(new PuColor("#000000"), OnIsCheckedChange) {IsChecked = false};
-            var colorWhite = new PptColorViewModel(new PuColor("#FFFFFF"), OnIsCheckedChange) {IsChecked = true};
-            var colorGrey = new PptColorViewModel(new PuColor("#AAAAAA"), OnIsCheckedChange) {IsChecked = true};
-            var colorLightGrey = new PptColorViewModel(new PuColor("#CCCCCC"), OnIsCheckedChange) {IsChecked = true};
+            var colorBlack = new PptColorViewModel(new PuColor("#000000"), OnIsCheckedChange, ZaltaVan.Model.Enums.ThemeColorType.None) {IsChecked = false};
+            var colorWhite = new PptColorViewModel(new PuColor("#FFFFFF"), OnIsCheckedChange, ZaltaVan.Model.Enums.ThemeColorType.None) {IsChecked = true};
+            var colorGrey = new PptColorViewModel(new PuColor("#AAAAAA"), OnIsCheckedChange, ZaltaVan.Model.Enums.ThemeColorType.None) {IsChecked = true};
+            var colorLightGrey = new PptColorViewModel(new PuColor("#CCCCCC"), OnIsCheckedChange, ZaltaVan.Model.Enums.ThemeColorType.None) {IsChecked = true};
 
             colors.Add(colorBlack);
             colors.Add(colorWhite);
@@ -56,7 +56,10 @@ namespace SydaRel.ViewModels.DesignTime
 
         public event System.EventHandler OnIsCheckedChange;
 
-        // IFromSlideToSlide
+        // IFromSlideToSlide: the whole deck is the range the sample offers.
+        public int SlideMin => 1;
+        public int SlideMax => SlidesCount;
+        public bool CanExecute => true;
         public int CurrentSlideMin { get; set; }
         public int SlidesCount { get; }
         public int CurrentSlideMax { get; set; }
