@@ -1,6 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using SydaRel.ViewModels;
+using SydaRel.ViewModels.Templates;
+using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.Views.Content
 {
