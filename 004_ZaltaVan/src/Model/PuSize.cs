@@ -45,5 +45,12 @@ namespace ZaltaVan.Model
             Width = (float)System.Math.Round(width * rnd);
             Height = (float)System.Math.Round(height * rnd);
         }
+
+        /// <summary>
+        /// A box given in points; fractions are truncated.
+        /// </summary>
+        public PuSize(float maxWidth, float maxHeight) : this((int)maxWidth, (int)maxHeight)
+        {
+        }
     }
 }

@@ -1,33 +1,54 @@
 // Stand-in for Aspose.Slides (Aspose.Slides library): the presentation, slide image and load options
-// the slide exporter calls, and the save formats the suite maps PowerPoint's to. Opening a
-// presentation throws NotSupportedException: nothing is read or rendered here.
+// the slide exporter, tombstones, library diagrams and template placeholders call, and the save formats
+// the suite maps PowerPoint's to. Opening or creating a presentation throws NotSupportedException:
+// nothing is read, written or rendered here.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using Aspose.Slides.Export;
 
 namespace Aspose.Slides
 {
-    public class Presentation : IDisposable
+    public class Presentation : IPresentation, IDisposable
     {
         public Presentation(Stream stream, LoadOptions loadOptions)
         {
             throw new NotSupportedException("Aspose.Slides is not available: presentations cannot be opened.");
         }
 
+        public Presentation(Stream stream) : this(stream, null) { }
+
+        public Presentation(string path) : this(null, null) { }
+
+        public Presentation() : this(null, null) { }
+
         public ISlideCollection Slides => throw new NotSupportedException();
+
+        public IImageCollection Images => throw new NotSupportedException();
+
+        public ISlideSize SlideSize => throw new NotSupportedException();
+
+        public void Save(string fname, SaveFormat format) => throw new NotSupportedException();
 
         public void Dispose()
         {
         }
     }
 
-    public interface ISlideCollection
+    public interface ISlideCollection : IEnumerable<ISlide>
     {
         ISlide this[int index] { get; }
+        int Count { get; }
+        void RemoveAt(int index);
+        ISlide AddClone(ISlide sourceSlide);
     }
 
-    public interface ISlide
+    public interface ISlide : IBaseSlide
     {
         IImage GetImage(float scaleX, float scaleY);
+        int SlideNumber { get; }
+        uint SlideId { get; }
+        ILayoutSlide LayoutSlide { get; }
     }
 
     public interface IImage : IDisposable

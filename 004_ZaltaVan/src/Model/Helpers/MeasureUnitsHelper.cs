@@ -23,5 +23,10 @@ namespace ZaltaVan.Model.Helpers {
 		}
 
 		public static double PointToInch(double valuePoint) => valuePoint / POINTS_PER_INCH;
+
+		/// <summary>
+		/// At the default 96 dpi, 72 points give 96 pixels.
+		/// </summary>
+		public static double PointsToPixel(double pointsValue, int dpi = STANDARD_DPI) => (pointsValue * dpi) / POINTS_PER_INCH;
 	}
 }

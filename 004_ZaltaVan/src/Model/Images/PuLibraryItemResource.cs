@@ -126,5 +126,20 @@ namespace ZaltaVan.Model.Images
         /// Whether an inserted icon takes the default insertion colour: as the library allows.
         /// </summary>
         public bool CanRecolor(bool canRecolorIcons) => canRecolorIcons;
+
+        /// <summary>
+        /// A shape of a shapes extension: its presentation, found under the extension's content folder, and the
+        /// features naming its diagram kind.
+        /// </summary>
+        public PuLibraryItemResource(string extensionNamespace, string contentFolderAddIn, string filePath, string previewFilePath,
+            string description, PuCategoryViewModel defaultVerticalCategory, List<PuCategoryViewModel> verticalCategories,
+            List<PuCategoryViewModel> horizontalCategories, List<PuCategoryViewModel> tagCategories, IEnumerable<string> extensionShapeFeatures)
+            : this(extensionNamespace, contentFolderAddIn, contentFolderAddIn, filePath, previewFilePath, description, defaultVerticalCategory,
+                verticalCategories, horizontalCategories, tagCategories, null, null, null)
+        {
+            ExtensionShapeFeatures = extensionShapeFeatures ?? Array.Empty<string>();
+        }
+
+        public IEnumerable<string> ExtensionShapeFeatures { get; } = Array.Empty<string>();
     }
 }

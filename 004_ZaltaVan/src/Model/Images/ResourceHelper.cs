@@ -27,5 +27,11 @@ namespace ZaltaVan.Model.Images
 
             return fileOutPut;
         }
+
+        /// <summary>
+        /// A path inside an extension (folders split by '/' or '\') as its manifest resource name, whose parts
+        /// are joined by dots (chosen here).
+        /// </summary>
+        public static string NormalizeResourcePath(string path) => path?.Replace('\\', '.').Replace('/', '.');
     }
 }

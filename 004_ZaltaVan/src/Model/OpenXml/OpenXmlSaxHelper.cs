@@ -11,7 +11,7 @@ namespace ZaltaVan.Model.OpenXml
         /// Returns one slot per requested name, in the order asked; a name with no matching
         /// attribute leaves its slot null.
         /// </summary>
-        public static string[] FindAttributes(IReadOnlyCollection<OpenXmlAttribute> attributes, params string[] attributesNames)
+        public static string[] FindAttributes(this IReadOnlyCollection<OpenXmlAttribute> attributes, params string[] attributesNames)
         {
             // An empty array rather than an array of nulls comes back when either input is missing
             // or empty, so callers must check the length before indexing.
@@ -46,7 +46,7 @@ namespace ZaltaVan.Model.OpenXml
         /// Like the string overload, but a non-empty prefix must also match; an empty or null
         /// prefix matches any prefix.
         /// </summary>
-        public static string[] FindAttributes(IReadOnlyCollection<OpenXmlAttribute> attributes, params OpenXmlSaxAttributeName[] attributesNames)
+        public static string[] FindAttributes(this IReadOnlyCollection<OpenXmlAttribute> attributes, params OpenXmlSaxAttributeName[] attributesNames)
         {
             if (attributes is null || attributes.Count == 0)
             {

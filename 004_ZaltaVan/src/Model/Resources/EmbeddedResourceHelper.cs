@@ -78,5 +78,24 @@ namespace ZaltaVan.Model.Resources
                 }
             }
         }
+
+        /// <summary>
+        /// The embedded file in memory, or null when the assembly holds no file of that name.
+        /// </summary>
+        public static MemoryStream UnStreamAsMemoryStream(this Assembly assembly, string resourceName)
+        {
+            using (Stream stream = assembly.GetManifestResourceStream(resourceName))
+            {
+                if (stream == null)
+                {
+                    return null;
+                }
+
+                var memory = new MemoryStream();
+                stream.CopyTo(memory);
+                memory.Position = 0;
+                return memory;
+            }
+        }
     }
 }

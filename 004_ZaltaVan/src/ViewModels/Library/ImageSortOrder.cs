@@ -5,6 +5,6 @@ namespace ZaltaVan.ViewModels.Library
     /// </summary>
     public enum ImageSortOrder
     {
-        None, ByDescription, SmallToLarge
+        None, ByDescription, SmallToLarge, Default
     }
 }

@@ -92,7 +92,7 @@ namespace SydaRel.Model.OpenXml
         {
             var tablePart = worksheetPart.GetPartsOfType<TableDefinitionPart>()
                 .FirstOrDefault(t => TOMBSTONES_SHEET_NAME_REFERENCE.Equals(t.Table.Name));
-            return string.IsNullOrEmpty(tablePart?.Table.Reference) ? null : ExcelCellAddressHelpers.RangeReferenceToIndex(tablePart.Table.Reference, BaseIndex.BaseOne);
+            return string.IsNullOrEmpty(tablePart?.Table.Reference) ? null : ExcelCellAddressHelpers.RangeReferenceToIndex(tablePart.Table.Reference, BaseIndex.OneBased);
         }
 
         private static Row AddHeaders(SheetData sheetData, SharedStringItem[] shareStringItems, List<Header> headers, WorkbookPart workbookPart, RangeIndexes tableSize)
@@ -140,7 +140,7 @@ namespace SydaRel.Model.OpenXml
                 var values =new (string Value, string Text)[tableSize.ColumnsCount];
                 foreach (var cell in row.Descendants<Cell>())
                 {
-                    var colIndex = ExcelCellAddressHelpers.CellReferenceToIndex(cell.CellReference?.Value, BaseIndex.BaseOne).ColumnIndex;
+                    var colIndex = ExcelCellAddressHelpers.CellReferenceToIndex(cell.CellReference?.Value, BaseIndex.OneBased).ColumnIndex;
                     // Offset of the cell inside the table; cells left of or beyond the table are
                     // skipped.
                     var isHeader = colIndex - tableSize.StartColumn;

@@ -53,5 +53,7 @@ namespace PuCommon.Model.Pattern
 
         public TOut Match<TOut>(Func<TOut> onSuccess, Func<TOut> onFailure) =>
             IsSuccess ? onSuccess() : onFailure();
+
+        public static implicit operator Result<T>(Exception exception) => Failure<T>(exception);
     }
 }

@@ -19,7 +19,7 @@ namespace SydaRel.Model.Library.Shapes
 
         public override string ShapeTag => "POWER_USER_CONTEXTUAL_SHAPES_ARROWS";
 
-        protected override (string notificationTitle, string notificationText) GetErrorNotification()
+        protected override (string Text, string Title) GetErrorNotification()
         {
             // The text comes first here and is unpacked in the same order by the base class, so
             // title and text reach the notification correctly.

@@ -57,7 +57,7 @@ namespace SydaRel.Model.Library.Shapes
                         // subclasses return.
                         var (notificationText, notificationTitle) = GetErrorNotification();
                         _notificationManager.AddNotification(new Notification(notificationTitle, notificationText,
-                            NotificationType.ERROR));
+                            NotificationType.Error));
                         // The temp path is deleted so a failed preparation leaves no file behind.
                         FileHelper.DeleteTechnicalFile(newShapePath);
                         return string.Empty;
@@ -72,7 +72,7 @@ namespace SydaRel.Model.Library.Shapes
             }
         }
 
-        protected abstract (string notificationTitle, string notificationText) GetErrorNotification();
+        protected abstract (string Text, string Title) GetErrorNotification();
 
         protected abstract void LocalizeText(IShape shape);
 

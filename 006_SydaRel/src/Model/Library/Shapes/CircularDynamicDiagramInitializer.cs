@@ -16,7 +16,7 @@ namespace SydaRel.Model.Library.Shapes
 
         public override string ShapeTag => "POWER_USER_CONTEXTUAL_SHAPES_DIAGRAMS_CIRCULAR";
 
-        protected override (string notificationTitle, string notificationText) GetErrorNotification()
+        protected override (string Text, string Title) GetErrorNotification()
         {
             return (Translations.NOTIFICATION_TEXT_THE_CIRCULAR_DIAGRAM_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION,
                     Translations.NOTIFICATION_TITLE_THE_CIRCULAR_DIAGRAM_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION);

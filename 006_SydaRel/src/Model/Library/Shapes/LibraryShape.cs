@@ -70,7 +70,7 @@ namespace SydaRel.Model.Library.Shapes
                     _notificationManager.AddNotification(new Notification(
                         Translations.NOTIFICATION_TEXT_THE_DYNAMIC_SHAPE_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION,
                         Translations.NOTIFICATION_TITLE_THE_DYNAMIC_SHAPE_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION,
-                        NotificationType.ERROR));
+                        NotificationType.Error));
                     return false;
                 }
 
@@ -84,7 +84,7 @@ namespace SydaRel.Model.Library.Shapes
 
                 switch (pastePosition)
                 {
-                    case PastePositionMode.OnScreenCenter:
+                    case PastePositionMode.OriginalPosition:
                         // Places the pasted shape at the source shape's coordinates.
                         _shapeHelper.SetPositionOfSelectedShape(shape.Left, shape.Top);
                         break;

@@ -74,62 +74,62 @@ namespace SydaRel.Model.Library.Shapes
             _shapeMap = new Dictionary<ExtensionShapeFeatures, LibraryShapeDescriptor>
             {
                 {
-                    ExtensionShapeFeatures.PyramidType,
+                    ExtensionShapeFeatures.Pyramid,
                     new LibraryShapeDescriptor((assembly, _, resourceName) =>
                         new PyramidDynamicDiagramInitializer(assembly, resourceName, _notificationManager), "PPT.DIAGRAMS.PYRAMID.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.CircularType,
+                    ExtensionShapeFeatures.Circular,
                     new LibraryShapeDescriptor((assembly, _, resourceName) =>
                         new CircularDynamicDiagramInitializer(assembly, resourceName, _notificationManager), "PPT.DIAGRAMS.CIRCULAR.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.RelationShipType,
+                    ExtensionShapeFeatures.Relationship,
                     new LibraryShapeDescriptor((assembly, _, resourceName) =>
                         new RelationShipDynamicDiagramInitializer(assembly, resourceName, _notificationManager), "PPT.DIAGRAMS.RELATIONSHIP.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.ValueChainType,
+                    ExtensionShapeFeatures.ValueChain,
                     new LibraryShapeDescriptor((assembly, _, resourceName) =>
                         new ValueChainDynamicDiagramInitializer(assembly, resourceName, _notificationManager), "PPT.DIAGRAMS.VALUE_CHAINS.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.HarveyType,
+                    ExtensionShapeFeatures.Harvey,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.HARVEY.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.ThermometerType,
+                    ExtensionShapeFeatures.Thermometer,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.THERMOMETER.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.BatteryType,
+                    ExtensionShapeFeatures.Battery,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.BATTERY.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.RatingType,
+                    ExtensionShapeFeatures.Rating,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.RATING.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.GaugeType,
+                    ExtensionShapeFeatures.Gauge,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.GAUGE.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.SphereType,
+                    ExtensionShapeFeatures.Sphere,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.SPHERE.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.TrafficLightsType,
+                    ExtensionShapeFeatures.TrafficLights,
                     new LibraryShapeDescriptor((_, shapeTag, resourceName) =>
                         new GenericLibraryShapeInitializer(_, shapeTag, resourceName), "PPT.DIAGRAMS.TRAFFIC_LIGHTS.INSERT")
                 },
                 {
-                    ExtensionShapeFeatures.ArrowsType,
+                    ExtensionShapeFeatures.Arrows,
                     new LibraryShapeDescriptor((assembly, _, resourceName) =>
                         new ArrowsDynamicDiagramInitializer(assembly, resourceName, _notificationManager), "PPT.DIAGRAMS.ARROWS.INSERT")
                 }

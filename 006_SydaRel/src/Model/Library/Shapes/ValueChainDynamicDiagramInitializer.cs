@@ -24,7 +24,7 @@ namespace SydaRel.Model.Library.Shapes
         private const string INDEX = "Index";
         private static readonly Regex _pattern = new Regex(@"^ZALTAVAN_CONTEXTUAL_SHAPES_VALUE_CHAIN_CHEVRON_(?<Index>\d+)$", RegexOptions.Compiled);
 
-        protected override (string text, string title) GetErrorNotification()
+        protected override (string Text, string Title) GetErrorNotification()
         {
             return (text: PuTranslations.Properties.Translations.NOTIFICATION_TEXT_THE_VALUE_CHAIN_DIAGRAM_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION,
                         title: PuTranslations.Properties.Translations.NOTIFICATION_TITLE_THE_VALUE_CHAIN_DIAGRAM_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION);

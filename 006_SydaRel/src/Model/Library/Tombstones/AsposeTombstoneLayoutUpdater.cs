@@ -320,7 +320,7 @@ namespace SydaRel.Model.Library.Tombstones
 			{
 				int tombstoneIndex = tombstoneIndexes[i];
 				GroupShape groupShape = sortedShapes[i];
-				TombstonesUpdateContext context = new(_currentSlideIndex, tombstonesImagesFolder, _initialShapePositions, mode: TombstonesEditingMode.InsertTombstone);
+				TombstonesUpdateContext context = new(_currentSlideIndex, tombstonesImagesFolder, _initialShapePositions, Mode: TombstonesEditingMode.InsertTombstone);
 
 				foreach(Header header in tombstonesSettings.Headers.Values)
 				{
@@ -371,7 +371,7 @@ namespace SydaRel.Model.Library.Tombstones
 				// Moves the backing rectangle to the back so it stays behind the card's content.
 				groupShape.Shapes.Reorder(0, newShape);
 
-				return Result<IShape>.Success(groupShape);
+				return Result.Success<IShape>(groupShape);
 			}
 			catch(Exception e)
 			{

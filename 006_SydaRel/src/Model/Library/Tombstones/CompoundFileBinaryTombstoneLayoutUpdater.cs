@@ -2,6 +2,7 @@ using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Tools.Common.Extensions;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.COM;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.Library.Tombstones;

@@ -960,7 +960,7 @@ namespace SydaRel.Model.Library.Tombstones
                     break;
                 }
 
-                (PuLibraryItemResourceFromFilePath puLibraryItemResource, PuSize imageSize, PuSize secondImageSize) = GetPuImageFromImageFilePath(imagePath, bigImagePath);
+                (PuLibraryItemResource puLibraryItemResource, PuSize imageSize, PuSize secondImageSize) = GetPuImageFromImageFilePath(imagePath, bigImagePath);
                 returns.Add(CreateImageViewModel(puLibraryItemResource, imageSize, secondImageSize, tombstonesSelectionChanged, _userSettingsPpt.TombstonesMultiInsertion));
                 dictDataLinks[imagePath] = index;
 
@@ -979,7 +979,7 @@ namespace SydaRel.Model.Library.Tombstones
             return returns;
         }
 
-        private static PuImageBaseViewModel CreateImageViewModel(PuLibraryItemResourceFromFilePath puLibraryItemResource, PuSize imageSize, PuSize secondImageSize, EventHandler<PuCheckBoxImageViewModel> tombstonesSelectionChanged, bool multiInsertionEnabled)
+        private static PuImageBaseViewModel CreateImageViewModel(PuLibraryItemResource puLibraryItemResource, PuSize imageSize, PuSize secondImageSize, EventHandler<PuCheckBoxImageViewModel> tombstonesSelectionChanged, bool multiInsertionEnabled)
         {
             if (!multiInsertionEnabled)
             {
@@ -1016,10 +1016,10 @@ namespace SydaRel.Model.Library.Tombstones
             return metadata;
         }
 
-        private (PuLibraryItemResourceFromFilePath puLibraryItemResource, PuSize imageSize, PuSize secondImageImageSize) GetPuImageFromImageFilePath(string imageFilePath, string bigImagePath)
+        private (PuLibraryItemResource puLibraryItemResource, PuSize imageSize, PuSize secondImageImageSize) GetPuImageFromImageFilePath(string imageFilePath, string bigImagePath)
         {
             TombstoneMetadata tombstoneMetadata = GetTombstoneMetadata(imageFilePath, bigImagePath);
-            return (new PuLibraryItemResourceFromFilePath(string.Empty, "", "", imageFilePath, bigImagePath, "", null, null, null, new List<PuCategoryViewModel>(), null, null, string.Empty),
+            return (new PuLibraryItemResource(string.Empty, "", "", imageFilePath, bigImagePath, "", null, null, null, new List<PuCategoryViewModel>(), null, null, string.Empty),
                 tombstoneMetadata.TombstonePreviewSize, tombstoneMetadata.TombstoneSecondPreviewSize);
         }
 

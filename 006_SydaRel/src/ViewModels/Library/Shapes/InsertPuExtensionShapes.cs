@@ -76,7 +76,7 @@ namespace SydaRel.ViewModels.Library.Shapes
 
 		public override List<PuCategoryViewModel> TryGetVerticalCategories()
 		{
-			return GetVerticalCategories(AllImages);
+			return InsertResourcesViewModel.GetVerticalCategories(AllImages);
 		}
 
 		private List<PuImageBaseViewModel> GetPuImages()

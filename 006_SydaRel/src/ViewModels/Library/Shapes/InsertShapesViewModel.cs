@@ -10,6 +10,7 @@ using ZaltaVan.Model.Library;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library;
+using ZaltaVan.ViewModels.Common;
 using ZaltaVan.Model;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -219,6 +220,11 @@ namespace SydaRel.ViewModels.Library.Shapes
 			}
 
 			return new List<PuCategoryViewModel>();
+		}
+
+		protected override List<PuImageBaseViewModel> PerformSearch(string text, List<PuImageBaseViewModel> images)
+		{
+			return ShouldSearch() && HasExtensionShapesInCategory ? GetCurrentShapesExtension().Search(text, VerticalCategory) : images;
 		}
 
 		private InsertPuExtensionShapes GetCurrentShapesExtension()
