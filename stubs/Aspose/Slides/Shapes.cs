@@ -1,10 +1,16 @@
 // Stand-in for Aspose.Slides' shape, slide, fill and theme model (Aspose.Slides library): the types and
 // members the suite's tombstones, library diagrams, template placeholders, background/theme formatters
-// and image analyzer call. Nothing here is ever built from a file (opening a presentation throws), so
-// the shape classes only declare the surface; any member reached throws NotSupportedException.
+// and image analyzer call. Of an opened presentation, shapes' names, group members, auto shapes' text
+// and shapes' tags are read and written over its Open XML parts (what the library's diagrams and
+// tombstone layouts read and change); any other member reached throws NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using A = DocumentFormat.OpenXml.Drawing;
+using P = DocumentFormat.OpenXml.Presentation;
 using Aspose.Slides.Effects;
 using Aspose.Slides.Theme;
 
@@ -101,25 +107,150 @@ namespace Aspose.Slides
     public interface IGroupShape : IShape { IShapeCollection Shapes { get; } }
     public interface IPictureFrame : IShape { IPictureFillFormat PictureFormat { get; } }
 
+    /// <summary>
+    /// A shape of an opened presentation, over its Open XML element: its name, a group's shapes, an
+    /// auto shape's text and the shape's tags are read and written; the rest is not available here.
+    /// </summary>
     public abstract class Shape : IShape
     {
-        public string Name => throw new NotSupportedException();
+        internal Shape(OpenXmlElement element, SlidePart slidePart)
+        {
+            Element = element;
+            SlidePart = slidePart;
+        }
+
+        internal OpenXmlElement Element { get; }
+        internal SlidePart SlidePart { get; }
+
+        public string Name => Element.Descendants<P.NonVisualDrawingProperties>().FirstOrDefault()?.Name?.Value ?? string.Empty;
         public float X { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public float Y { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public float Width { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public float Height { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public long OfficeInteropShapeId => throw new NotSupportedException();
-        public ICustomData CustomData => throw new NotSupportedException();
+        public ICustomData CustomData => new CustomData(Element, SlidePart);
         public IPlaceholder Placeholder => throw new NotSupportedException();
         public IFillFormat FillFormat => throw new NotSupportedException();
         public ILineFormat LineFormat => throw new NotSupportedException();
         public IBaseSlide Slide => throw new NotSupportedException();
         public IPresentation Presentation => throw new NotSupportedException();
         public IImage GetImage(ShapeThumbnailBounds bounds, float scaleX, float scaleY) => throw new NotSupportedException();
+
+        internal static IShape Create(OpenXmlElement element, SlidePart slidePart)
+        {
+            switch (element)
+            {
+                case P.Shape _: return new AutoShape(element, slidePart);
+                case P.GroupShape _: return new GroupShape(element, slidePart);
+                case P.Picture _: return new PictureFrame(element, slidePart);
+                case P.GraphicFrame _:
+                case P.ConnectionShape _: return new OtherShape(element, slidePart);
+                default: return null;
+            }
+        }
+
+        private sealed class OtherShape : Shape
+        {
+            internal OtherShape(OpenXmlElement element, SlidePart slidePart) : base(element, slidePart) { }
+        }
     }
-    public abstract class AutoShape : Shape, IAutoShape { public ITextFrame TextFrame => throw new NotSupportedException(); }
-    public abstract class GroupShape : Shape, IGroupShape { public IShapeCollection Shapes => throw new NotSupportedException(); }
-    public abstract class PictureFrame : Shape, IPictureFrame { public IPictureFillFormat PictureFormat => throw new NotSupportedException(); }
+
+    public class AutoShape : Shape, IAutoShape
+    {
+        internal AutoShape(OpenXmlElement element, SlidePart slidePart) : base(element, slidePart) { }
+
+        /// <summary>Null when the shape holds no text body.</summary>
+        public ITextFrame TextFrame => Element.GetFirstChild<P.TextBody>() is P.TextBody body ? new TextFrame(body) : null;
+    }
+
+    public class GroupShape : Shape, IGroupShape
+    {
+        internal GroupShape(OpenXmlElement element, SlidePart slidePart) : base(element, slidePart) { }
+
+        public IShapeCollection Shapes => new ShapeCollection(Element, SlidePart);
+    }
+
+    public class PictureFrame : Shape, IPictureFrame
+    {
+        internal PictureFrame(OpenXmlElement element, SlidePart slidePart) : base(element, slidePart) { }
+
+        public IPictureFillFormat PictureFormat => throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// The shapes directly under a shape tree or group, in their order.
+    /// </summary>
+    internal sealed class ShapeCollection : IShapeCollection
+    {
+        private readonly List<IShape> _shapes;
+
+        internal ShapeCollection(OpenXmlElement tree, SlidePart slidePart)
+        {
+            _shapes = tree.ChildElements.Select(e => Shape.Create(e, slidePart)).Where(s => s != null).ToList();
+        }
+
+        public int Count => _shapes.Count;
+        public IShape this[int index] => _shapes[index];
+        public IEnumerator<IShape> GetEnumerator() => _shapes.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        public IShape AddClone(IShape sourceShape) => throw new NotSupportedException();
+        public IAutoShape AddAutoShape(ShapeType shapeType, float x, float y, float width, float height) => throw new NotSupportedException();
+        public void Remove(IShape shape) => throw new NotSupportedException();
+        public void Reorder(int index, IShape shape) => throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// Setting the text leaves one paragraph of one run, formatted as the first run was.
+    /// </summary>
+    internal sealed class TextFrame : ITextFrame
+    {
+        private readonly P.TextBody _body;
+
+        internal TextFrame(P.TextBody body) => _body = body;
+
+        public string Text
+        {
+            get => string.Join("\r", _body.Elements<A.Paragraph>().Select(p => string.Concat(p.Descendants<A.Text>().Select(t => t.Text))));
+            set
+            {
+                var runProperties = _body.Descendants<A.RunProperties>().FirstOrDefault()?.CloneNode(true);
+                var paragraphProperties = _body.Descendants<A.ParagraphProperties>().FirstOrDefault()?.CloneNode(true);
+                foreach (var paragraph in _body.Elements<A.Paragraph>().ToList())
+                {
+                    paragraph.Remove();
+                }
+
+                var run = new A.Run();
+                if (runProperties != null) run.Append(runProperties);
+                run.Append(new A.Text(value ?? string.Empty));
+                var newParagraph = new A.Paragraph();
+                if (paragraphProperties != null) newParagraph.Append(paragraphProperties);
+                newParagraph.Append(run);
+                _body.Append(newParagraph);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The shape's tags: the tag list part its customer data names.
+    /// </summary>
+    internal sealed class CustomData : ICustomData, ITagCollection
+    {
+        private readonly List<KeyValuePair<string, string>> _tags;
+
+        internal CustomData(OpenXmlElement element, SlidePart slidePart)
+        {
+            var ids = (element.FirstChild?.Descendants<P.CustomerDataTags>() ?? Enumerable.Empty<P.CustomerDataTags>()).Select(t => t.Id?.Value).Where(id => id != null);
+            _tags = ids.Select(id => slidePart.GetPartById(id)).OfType<UserDefinedTagsPart>()
+                .SelectMany(part => part.TagList.Elements<P.Tag>())
+                .Select(t => new KeyValuePair<string, string>(t.Name?.Value, t.Val?.Value)).ToList();
+        }
+
+        public ITagCollection Tags => this;
+        public bool Contains(string name) => _tags.Any(t => string.Equals(t.Key, name, StringComparison.OrdinalIgnoreCase));
+        public IEnumerator<KeyValuePair<string, string>> GetEnumerator() => _tags.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
 
     public interface ISlideSize
     {
