@@ -36,7 +36,7 @@ namespace ZaltaVan.Model.Resources
             return UnStreamAsFile(typeof(EmbeddedResourceHelper).Assembly, resourceName, filePath);
         }
 
-        public static string UnStreamAsFile(Assembly assembly, string resourceName, string filePath)
+        public static string UnStreamAsFile(Assembly assembly, string resourceName, string filePath = null)
         {
             using (Stream stream = assembly.GetManifestResourceStream(resourceName))
             {

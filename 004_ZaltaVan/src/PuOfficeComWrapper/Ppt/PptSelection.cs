@@ -26,5 +26,26 @@ namespace PuOfficeComWrapper.Ppt
         public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
 
         public PptTextRange TextRange2 => new PptTextRange(_selection.TextRange, _undoService);
+
+        /// <summary>
+        /// The highest index of the selected slides (or of the slide the selected shapes or text stand on); the given
+        /// index when nothing is selected.
+        /// </summary>
+        public int GetLastSlideIndex(int defaultSlideIndex)
+        {
+            if (_selection.Type == PpSelectionType.ppSelectionNone)
+            {
+                return defaultSlideIndex;
+            }
+
+            var slides = _selection.SlideRange;
+            var last = defaultSlideIndex;
+            for (var i = 1; i <= slides.Count; i++)
+            {
+                last = i == 1 ? slides[i].SlideIndex : System.Math.Max(last, slides[i].SlideIndex);
+            }
+
+            return last;
+        }
     }
 }

@@ -67,7 +67,7 @@ namespace SydaRel.ViewModels.Library.Templates
                 LibraryFilterViewModel = new LibraryFilterViewModel(TemplatesSettings, onFilteringOpen, onFilteringClose, onSortingClose);
                 ZaltaVan.Model.Library.Filters.FilterHelper.InitFilters(TemplatesSettings, LibraryFilterViewModel);
 
-                List<PuImageBaseViewModel> images = LibraryExtension.GetPuImages(ExtensionType.Template);
+                List<PuImageBaseViewModel> images = LibraryExtension.GetPuImages(ExtensionType.Templates);
 
                 // Sorted by file name without extension so the order does not depend on the order
                 // the extension returns them in.
