@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using Moq;
 using PuCommon.Model.Notifications;
@@ -22,8 +23,8 @@ namespace SydaRel.Tests
         [Fact]
         public void A_pyramid_diagram_is_prepared_with_its_levels_in_the_default_text()
         {
-            var extension = new ExtensionAssembly(Deck(
-                Named("POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_LEVEL_1", "Niveau"), Named("Title", "Keep")));
+            var extension = new ExtensionAssembly(Deck(Group("Diagram",
+                Named("POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_LEVEL_1", "Niveau"), Named("Title", "Keep"))));
 
             var path = new PyramidDynamicDiagramInitializer(extension, "pyramid.pptx", Mock.Of<INotificationManager>()).GetLibraryShapePath();
 
@@ -49,26 +50,28 @@ namespace SydaRel.Tests
             notices.Verify(n => n.AddNotification(It.IsAny<INotification>(), It.IsAny<bool>()), Times.Once);
         }
 
-        private static P.Shape Named(string name, string text) => new P.Shape(
+        internal static P.Shape Named(string name, string text) => new P.Shape(
             new P.NonVisualShapeProperties(new P.NonVisualDrawingProperties { Id = 2, Name = name }, new P.NonVisualShapeDrawingProperties(), new P.ApplicationNonVisualDrawingProperties()),
             new P.ShapeProperties(),
             new P.TextBody(new D.BodyProperties(), new D.Paragraph(new D.Run(new D.RunProperties { Bold = true }, new D.Text(text)))));
 
-        /// <summary>A one-slide .pptx whose shape tree holds one group of the given shapes (none: an empty tree).</summary>
-        private static byte[] Deck(params P.Shape[] shapes)
+        internal static P.GroupShape Group(string name, params OpenXmlElement[] members)
+        {
+            var group = new P.GroupShape(new P.NonVisualGroupShapeProperties(new P.NonVisualDrawingProperties { Id = 10, Name = name }, new P.NonVisualGroupShapeDrawingProperties(), new P.ApplicationNonVisualDrawingProperties()), new P.GroupShapeProperties());
+            group.Append(members);
+            return group;
+        }
+
+        /// <summary>A one-slide .pptx whose shape tree holds the given shapes.</summary>
+        internal static byte[] Deck(params OpenXmlElement[] shapes)
         {
             var stream = new MemoryStream();
-            using (var document = PresentationDocument.Create(stream, DocumentFormat.OpenXml.PresentationDocumentType.Presentation))
+            using (var document = PresentationDocument.Create(stream, PresentationDocumentType.Presentation))
             {
                 var part = document.AddPresentationPart();
                 var slidePart = part.AddNewPart<SlidePart>("rId2");
                 var tree = new P.ShapeTree(new P.NonVisualGroupShapeProperties(new P.NonVisualDrawingProperties { Id = 1, Name = "" }, new P.NonVisualGroupShapeDrawingProperties(), new P.ApplicationNonVisualDrawingProperties()), new P.GroupShapeProperties());
-                if (shapes.Length > 0)
-                {
-                    var group = new P.GroupShape(new P.NonVisualGroupShapeProperties(new P.NonVisualDrawingProperties { Id = 10, Name = "Diagram" }, new P.NonVisualGroupShapeDrawingProperties(), new P.ApplicationNonVisualDrawingProperties()), new P.GroupShapeProperties());
-                    group.Append(shapes);
-                    tree.Append(group);
-                }
+                tree.Append(shapes);
                 slidePart.Slide = new P.Slide(new P.CommonSlideData(tree));
                 part.Presentation = new P.Presentation(new P.SlideIdList(new P.SlideId { Id = 256, RelationshipId = "rId2" }));
             }

@@ -44,5 +44,26 @@ namespace PuCommon.Model.Helpers
             }
             return false;
         }
+
+        /// <summary>
+        /// The image's size in pixels, read from its header; 0 by 0 when the file is missing or no image.
+        /// </summary>
+        public static void GetImageSizeFromFile(string filePath, out int width, out int height)
+        {
+            width = 0;
+            height = 0;
+            try
+            {
+                using (var stream = File.OpenRead(filePath))
+                using (var image = System.Drawing.Image.FromStream(stream, false, false))
+                {
+                    width = image.Width;
+                    height = image.Height;
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ArgumentException || e is UnauthorizedAccessException)
+            {
+            }
+        }
     }
 }
