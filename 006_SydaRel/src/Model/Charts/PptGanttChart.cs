@@ -98,7 +98,7 @@ namespace SydaRel.Model.Charts
                     ServiceProvider.GetService<INotificationManager>().AddNotification(new Notification(
                         Translations.NOTIFICATION_TEXT_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_POWER_USER_FOR_TECHNICAL_SUPPORT,
                         Translations.NOTIFICATION_TITLE_THE_SYSTEM_DIDN_T_SUCCEED_TO_UPDATE_THE_CATEGORIES_OF_THE_GANTT_CHART_IF_THE_PROBLEM_PERSISTS_PLEASE_CONTACT_POWER_USER_FOR_TECHNICAL_SUPPORT,
-                        PuCommon.Model.Enums.NotificationType.Error,
+                        ZaltaVan.Model.Enums.NotificationType.Error,
                         7), true);
                 }
                 ((IDisposable)excelApplication.ActiveWorkbook).Dispose();
