@@ -46,9 +46,7 @@ namespace ZaltaVan.Model
             Height = (float)System.Math.Round(height * rnd);
         }
 
-        /// <summary>
-        /// A box given in points; fractions are truncated.
-        /// </summary>
+        /// <summary>A box given in points; fractions are truncated, as SetPreviewSize truncates them.</summary>
         public PuSize(float maxWidth, float maxHeight) : this((int)maxWidth, (int)maxHeight)
         {
         }

@@ -23,10 +23,6 @@ namespace PuOfficeComWrapper.Ppt
 
         public PpSelectionType Type => _selection.Type;
 
-        public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
-
-        public PptTextRange TextRange2 => new PptTextRange(_selection.TextRange, _undoService);
-
         /// <summary>
         /// The highest index of the selected slides (or of the slide the selected shapes or text stand on); the given
         /// index when nothing is selected.
@@ -47,5 +43,9 @@ namespace PuOfficeComWrapper.Ppt
 
             return last;
         }
+
+        public PptShapeRange ShapeRange => new PptShapeRange(_selection.ShapeRange, _undoService);
+
+        public PptTextRange TextRange2 => new PptTextRange(_selection.TextRange, _undoService);
     }
 }

@@ -4,22 +4,19 @@ using System.Linq;
 namespace PuCommon.Model.Helpers
 {
     /// <summary>
-    /// Finds a file by name in a folder tree.
+    /// Finds files by name under a folder.
     /// </summary>
     public static class FileSystemSearchHelper
     {
         /// <summary>
-        /// The first file of that name in the folder or any folder below it; false when the folder or the file is missing.
+        /// Looks for a file of that name in the folder and all its subfolders; the first found is
+        /// given. False, with a null path, when the folder does not exist or holds no such file.
         /// </summary>
-        public static bool TryGetFileInAllDirectories(string folder, string fileName, out string filePath)
+        public static bool TryGetFileInAllDirectories(string folderPath, string fileName, out string filePath)
         {
-            filePath = null;
-            if (string.IsNullOrEmpty(folder) || string.IsNullOrEmpty(fileName) || !Directory.Exists(folder))
-            {
-                return false;
-            }
-
-            filePath = Directory.EnumerateFiles(folder, fileName, SearchOption.AllDirectories).FirstOrDefault();
+            filePath = Directory.Exists(folderPath)
+                ? Directory.EnumerateFiles(folderPath, fileName, SearchOption.AllDirectories).FirstOrDefault()
+                : null;
             return filePath != null;
         }
     }

@@ -46,6 +46,8 @@ namespace PuCommon.Model.Pattern
 
         public static implicit operator Result<T>(T value) => Success(value);
 
+        public static implicit operator Result<T>(Exception exception) => Failure<T>(exception);
+
         public static implicit operator Result<T>(Error error) => Failure<T>(error);
 
         public TOut Match<TOut>(Func<T, TOut> onSuccess, Func<Error, TOut> onFailure) =>
@@ -53,7 +55,5 @@ namespace PuCommon.Model.Pattern
 
         public TOut Match<TOut>(Func<TOut> onSuccess, Func<TOut> onFailure) =>
             IsSuccess ? onSuccess() : onFailure();
-
-        public static implicit operator Result<T>(Exception exception) => Failure<T>(exception);
     }
 }
