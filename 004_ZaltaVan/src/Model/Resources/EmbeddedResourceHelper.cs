@@ -36,7 +36,7 @@ namespace ZaltaVan.Model.Resources
             return UnStreamAsFile(typeof(EmbeddedResourceHelper).Assembly, resourceName, filePath);
         }
 
-        public static string UnStreamAsFile(Assembly assembly, string resourceName, string filePath)
+        public static string UnStreamAsFile(Assembly assembly, string resourceName, string filePath = null)
         {
             using (Stream stream = assembly.GetManifestResourceStream(resourceName))
             {
@@ -76,6 +76,25 @@ namespace ZaltaVan.Model.Resources
                     stream.CopyTo(memory);
                     return memory.ToArray();
                 }
+            }
+        }
+
+        /// <summary>
+        /// The embedded file in memory, or null when the assembly holds no file of that name.
+        /// </summary>
+        public static MemoryStream UnStreamAsMemoryStream(this Assembly assembly, string resourceName)
+        {
+            using (Stream stream = assembly.GetManifestResourceStream(resourceName))
+            {
+                if (stream == null)
+                {
+                    return null;
+                }
+
+                var memory = new MemoryStream();
+                stream.CopyTo(memory);
+                memory.Position = 0;
+                return memory;
             }
         }
     }

@@ -46,6 +46,8 @@ namespace PuCommon.Model.Pattern
 
         public static implicit operator Result<T>(T value) => Success(value);
 
+        public static implicit operator Result<T>(Exception exception) => Failure<T>(exception);
+
         public static implicit operator Result<T>(Error error) => Failure<T>(error);
 
         public TOut Match<TOut>(Func<T, TOut> whenSuccess, Func<Error, TOut> whenFailure) =>
