@@ -16,6 +16,8 @@ using NetApp = System.Windows.Forms.Application;
 using System.Windows.Forms;
 using GalaSoft.MvvmLight;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Model
 {

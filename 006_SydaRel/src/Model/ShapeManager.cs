@@ -13,6 +13,8 @@ using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;
 using GroupShapes = Microsoft.Office.Interop.PowerPoint.GroupShapes;
 using SydaRel.Model.Select;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Model
 {

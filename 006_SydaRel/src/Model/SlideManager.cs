@@ -2,12 +2,14 @@ using PuCommon.Model.Logging;
 namespace SydaRel.Model
 {
     using Helpers.Extensions;
+    using COM.Extensions;
+    using ZaltaVan.Model.Ppt;
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
     using ZaltaVan.Model.Enums;
     using ZaltaVan.Model.Helpers;
     using ZaltaVan.Model.Notifications;
-    using ZaltaVan.Model.Notifications.Actions;
+    using PuCommon.Model.Notifications.Actions;
     using ZaltaVan.Model.Resources;
     using System;
     using System.Collections.Generic;
@@ -22,7 +24,6 @@ namespace SydaRel.Model
     using Views;
     using Clipboard = System.Windows.Clipboard;
     using Font = Microsoft.Office.Interop.PowerPoint.Font;
-    using Mapping = Microsoft.Office.Interop.PowerPoint.Mapping;
     using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
     using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
     using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;

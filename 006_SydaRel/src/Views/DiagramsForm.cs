@@ -18,6 +18,8 @@ using Microsoft.Vbe.Interop;
 using SydaRel.Model;
 using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {
@@ -129,7 +131,7 @@ namespace SydaRel.Views
                 // centred on the middle circle.
                 var shape = shapes.AddShape(MsoAutoShapeType.msoShapeOval, _slideWidth / 2 - circleSize / 2 + circleSize * 1.875f * x,
                     _slideHeight / 2 + circleSize * 1.875f * y, circleSize, circleSize);
-                shape.CleanBeforeInsert();
+                shape.CleanAfterInsert();
                 shape.Tags.Add("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", i));
                 shape.Line.Visible = MsoTriState.msoFalse;
                 shape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
@@ -144,7 +146,7 @@ namespace SydaRel.Views
                 circleSize, circleSize);
             middleCircle.Tags.Add("POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE",
                 "POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE");
-            middleCircle.CleanBeforeInsert();
+            middleCircle.CleanAfterInsert();
             middleCircle.Line.Visible = MsoTriState.msoFalse;
             // The middle circle takes its fill from this tab's colour panel, while the outer
             // circles use the helper's current colour.
@@ -340,7 +342,7 @@ namespace SydaRel.Views
                     shape.Select(false);
                     var textShape = currentSlide.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle,
                         shape.Left + shape.Width / 2 - 50, shape.Top + shape.Height / 2 - 10, 100f, 20f);
-                    textShape.CleanBeforeInsert();
+                    textShape.CleanAfterInsert();
                     textShape.Fill.Visible = MsoTriState.msoFalse;
                     textShape.Line.Visible = MsoTriState.msoFalse;
                     textShape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
@@ -410,7 +412,7 @@ namespace SydaRel.Views
                     ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(
                         (i == 1 ? MsoAutoShapeType.msoShapePentagon : MsoAutoShapeType.msoShapeChevron),
                         leftPosition + (i - 1) * (chevronWidth - space), topPosition, chevronWidth, chevronHeight);
-                chevron.CleanBeforeInsert();
+                chevron.CleanAfterInsert();
                 chevron.Adjustments[1] = 0.2f;
                 chevron.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
                 chevron.Line.Visible = MsoTriState.msoFalse;
@@ -424,7 +426,7 @@ namespace SydaRel.Views
                     ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(
                         MsoAutoShapeType.msoShapeRectangle,
                         leftPosition + (i - 1) * (chevronWidth - space), topPosition + chevronHeight + 10, chevronWidth - space, 200);
-                textBox.CleanBeforeInsert();
+                textBox.CleanAfterInsert();
                 textBox.Fill.Visible = MsoTriState.msoFalse;
                 textBox.Line.Visible = MsoTriState.msoFalse;
                 textBox.TextFrame.TextRange.Text = "Text";
@@ -484,7 +486,7 @@ namespace SydaRel.Views
             {
                 var currentSquare = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle,
                     heightSquares + heightLegendSquares + (i - 1) * (widthSquares + spaceSquaresBetween), topSquaresPosition, widthSquares, topSquares);
-                currentSquare.CleanBeforeInsert();
+                currentSquare.CleanAfterInsert();
                 currentSquare.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
                 currentSquare.Line.Visible = MsoTriState.msoFalse;
                 currentSquare.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
@@ -526,7 +528,7 @@ namespace SydaRel.Views
                         MsoAutoShapeType.msoShapeRectangle,
                         heightSquares, topSquaresPosition + topSquares + heightCrits * i - (heightCircle / 2),
                         heightLegendSquares, heightCircle);
-                currentText.CleanBeforeInsert();
+                currentText.CleanAfterInsert();
                 currentText.Fill.Visible = MsoTriState.msoFalse;
                 currentText.Line.Visible = MsoTriState.msoFalse;
                 currentText.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
@@ -544,7 +546,7 @@ namespace SydaRel.Views
             // Both legends sit on the scale row. The left one is in the legend column at x = 40.
             // The right one starts where the last scale square ends, and nbOfNote is at least 1 by
             // the control minimum.
-            leastImportant.CleanBeforeInsert();
+            leastImportant.CleanAfterInsert();
             leastImportant.Fill.Visible = MsoTriState.msoFalse;
             leastImportant.Line.Visible = MsoTriState.msoFalse;
             leastImportant.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
@@ -558,7 +560,7 @@ namespace SydaRel.Views
                     MsoAutoShapeType.msoShapeRectangle,
                     squaresFirstRow[nbOfNote - 1].Left + squaresFirstRow[nbOfNote - 1].Width,
                     topSquaresPosition, heightLegendSquares, heightCircle);
-            mostImportant.CleanBeforeInsert();
+            mostImportant.CleanAfterInsert();
             mostImportant.Fill.Visible = MsoTriState.msoFalse;
             mostImportant.Line.Visible = MsoTriState.msoFalse;
             mostImportant.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
@@ -653,7 +655,7 @@ namespace SydaRel.Views
                 for (var column = 1; column <= numberOfColumns; column++)
                 {
                     var shape = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, leftPosition + (column - 1) * (boxWidth + spaceBetweenColumns), topPosition + (row - 1) * (boxHeight + spaceBetweenRows), boxWidth, boxHeight);
-                    shape.CleanBeforeInsert();
+                    shape.CleanAfterInsert();
                     shape.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
                     shape.TextFrame.TextRange.Text = "Text";
                     shape.TextFrame.TextRange.Font.Size = 12f;
@@ -763,7 +765,7 @@ namespace SydaRel.Views
                             "POWER_USER_DIAGRAM_PYRAMID_COMBINATION_KEY", combination);
                         var finalShape = ShapeManager.GetShape(currentSlide.Shapes,
                             "POWER_USER_DIAGRAM_PYRAMID_COMBINATION_KEY", combination);
-                        finalShape.CleanBeforeInsert();
+                        finalShape.CleanAfterInsert();
                         finalShape.Fill.Visible = MsoTriState.msoTrue;
                         finalShape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
                         finalShape.Line.Visible = MsoTriState.msoTrue;
@@ -946,7 +948,7 @@ namespace SydaRel.Views
             for (var i = 1; i <= 50; i++)
             {
                 var shape = shapes.AddShape(MsoAutoShapeType.msoShapeBlockArc, _slideWidth / 2 - arrowSize / 2, _slideHeight / 2 - arrowSize / 2, arrowSize, arrowSize);
-                shape.CleanBeforeInsert();
+                shape.CleanAfterInsert();
                 shape.Adjustments[2] = i * 360f / numberOfArrows;
                 shape.Adjustments[1] = i * 360f / numberOfArrows - 360f / numberOfArrows;
                 shape.Tags.Add("POWER_USER_DIAGRAM_CIRCULAR_ARROW_KEY", string.Format("POWER_USER_DIAGRAM_CIRCULAR_ARROW_VALUE_{0}", i));
@@ -969,7 +971,7 @@ namespace SydaRel.Views
             var textShape = shapes.AddShape(MsoAutoShapeType.msoShapeRectangle,
                 firstShape.Left + firstShape.Width / 2 - 50, firstShape.Top + firstShape.Height / 2 - 10, 100f, 20f);
             textShape.Tags.Add("POWER_USER_DIAGRAM_CIRCULAR_LABEL", "POWER_USER_DIAGRAM_CIRCULAR_LABEL");
-            textShape.CleanBeforeInsert();
+            textShape.CleanAfterInsert();
             textShape.Fill.Visible = MsoTriState.msoFalse;
             textShape.Line.Visible = MsoTriState.msoFalse;
             textShape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);

@@ -13,6 +13,8 @@ using SydaRel.Model.Helpers.Extensions;
 using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {
@@ -354,7 +356,7 @@ namespace SydaRel.Views
             for (int i = 1; i <= numberOfPeriods; i++)
             {
                 Shape periodShape = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, leftStart + slidesPeriodDiv + ((i - 1) * (periodWidth + 1)), 150, periodWidth, periodHeight);
-                periodShape.CleanBeforeInsert();
+                periodShape.CleanAfterInsert();
                 periodShape.Fill.ForeColor.RGB = Color.FromArgb(217, 217, 217).ToArgb();
                 periodShape.Line.Visible = MsoTriState.msoFalse;
                 periodShape.TextFrame.TextRange.Font.Color.RGB = Color.FromArgb(0, 0, 0).ToArgb();
@@ -428,7 +430,7 @@ namespace SydaRel.Views
                 // The bar spans the column plus its 1-point gap and fills the middle 80% of the
                 // row.
                 Shape taskShape = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, left, lineShape.Top + (0.1f * taskHeight), periodWidth + 1, 0.8f * taskHeight);
-                taskShape.CleanBeforeInsert();
+                taskShape.CleanAfterInsert();
                 taskShape.Line.Visible = MsoTriState.msoFalse;
                 taskShape.Fill.ForeColor.RGB = ZaltaVan.Model.Helpers.Constants.Instance.ColorHelper.GetColor(ZaltaVan.Model.Helpers.Constants.Instance.ColorHelper.CurrentColor);
                 taskShape.Fill.Solid();
@@ -438,7 +440,7 @@ namespace SydaRel.Views
 
                 // Create task name
                 Shape rectangleTaskNameShape = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, leftStart, periodShapes[0].Top + periodHeight + taskHeight * (i - 1), slidesPeriodDiv, taskHeight);
-                rectangleTaskNameShape.CleanBeforeInsert();
+                rectangleTaskNameShape.CleanAfterInsert();
                 rectangleTaskNameShape.Fill.Visible = MsoTriState.msoFalse;
                 rectangleTaskNameShape.Line.Visible = MsoTriState.msoFalse;
                 rectangleTaskNameShape.TextFrame.TextRange.Font.Color.RGB = Color.FromArgb(0, 0, 0).ToArgb();

@@ -12,6 +12,8 @@ using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.Managers;
 using SysForms = System.Windows.Forms;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {

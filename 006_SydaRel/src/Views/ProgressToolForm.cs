@@ -5,6 +5,8 @@ using ZaltaVan.Model.Helpers;
 using SydaRel.Model;
 using SydaRel.Model.Enums;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {

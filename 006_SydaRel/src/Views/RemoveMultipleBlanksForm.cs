@@ -5,6 +5,8 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Notifications;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {

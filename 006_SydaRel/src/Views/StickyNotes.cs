@@ -8,6 +8,8 @@ using SydaRel.Model;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Ppt;
+using SydaRel.Model.COM.Extensions;
 
 namespace SydaRel.Views
 {
@@ -47,7 +49,7 @@ namespace SydaRel.Views
                                          SlideManager.ActiveSlideIndex].Shapes.AddShape(
                                          MsoAutoShapeType.msoShapeFoldedCorner,
                                          ThisAddIn.application.ActivePresentation.PageSetup.SlideWidth - 210, 0, 210, 100);
-                shpStickyNotes.CleanBeforeInsert();
+                shpStickyNotes.CleanAfterInsert();
 
                 // ShowComment finds notes by this tag; without it the note would not be hidden or
                 // shown with the others.

@@ -6,19 +6,11 @@ using System.Reflection;
 
 namespace System.Windows
 {
-    public class Window
+    public class Window : FrameworkElement
     {
-        public object DataContext { get; set; }
-
-        public bool IsLoaded { get; private set; }
-
         public double Left { get; set; }
 
         public double Top { get; set; }
-
-        public double Width { get; set; }
-
-        public double Height { get; set; }
 
         public bool? DialogResult { get; set; }
 

@@ -120,5 +120,14 @@ namespace ZaltaVan.Model.Helpers
                 CopyDirectory(subfolder.FullName, Path.Combine(destinationPath, subfolder.Name), recursive, overwrite);
         }
 
+
+        /// <summary>
+        /// Deletes the folder with its content, if any, and creates it again empty.
+        /// </summary>
+        public static void RecreateFolder(string folderPath)
+        {
+            Delete(folderPath, true);
+            CreateDirectory(folderPath);
+        }
     }
 }

@@ -68,5 +68,10 @@ namespace ZaltaVan.Model.Notifications
             }
         }
 
+
+        //title and text only: an information, the type's first value.
+        public Notification(string message, string title) : this(message, title, NotificationType.Information)
+        {
+        }
     }
 }

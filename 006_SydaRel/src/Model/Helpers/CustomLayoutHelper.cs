@@ -1,6 +1,7 @@
 using ZaltaVan.Model.Interfaces;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers.Extensions;
+using ZaltaVan.Model.Notifications;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuTranslations.Properties;

@@ -17,6 +17,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.Helpers.Extensions;
+using SydaRel.Model.StickyNotes;
 using SydaRel.Model.Links;
 using PuCommon.Model;
 using PuCommon.Model.Enums;

@@ -40,7 +40,7 @@ namespace SydaRel.Model.Library.Templates
             }
             catch (Exception e)
             {
-                LogHelper.Error(e, catchException: true);
+                LogHelper.Error(e, null, catchException: true);
             }
         }
 
@@ -93,14 +93,14 @@ namespace SydaRel.Model.Library.Templates
             {
                 // Any read or parse failure counts as a cache miss rather than an error for the
                 // caller.
-                LogHelper.Error(e, catchException: true);
+                LogHelper.Error(e, null, catchException: true);
                 return false;
             }
         }
 
         public static void CleanCache(string cacheFolder)
         {
-            PuCommon.Model.IO.DirectoryHelper.RecreateFolder(cacheFolder);
+            ZaltaVan.Model.Helpers.DirectoryHelper.RecreateFolder(cacheFolder);
         }
     }
 }
