@@ -1,6 +1,8 @@
 using Microsoft.Office.Interop.PowerPoint;
 using SydaRel.Model.Analyzer;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
+using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Scientific;
 using PuOfficeComWrapper.Ppt;
 using PuOfficeComWrapper.Ppt.Extensions;

@@ -20,6 +20,7 @@ using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.COM.Extensions;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
 using SydaRel.Model.SmartPainter;
 using SydaRel.Model.StickyNotes;
 using SydaRel.Model.Tools;
@@ -238,7 +239,7 @@ namespace SydaRel.Model.COM
 
         public void InsertImage(IPptPresentation activePresentation, Microsoft.Office.Interop.PowerPoint.Slide activeSlide, PuLibraryItemResource puLibraryItemResource, IUserSettingsManagerPu userSettingsPu)
         {
-            InsertImage(activePresentation, activeSlide, puLibraryItemResource, PuPhotoFormat.EntireSlide, false, false, 1f, userSettingsPu);
+            InsertImage(activePresentation, activeSlide, puLibraryItemResource, PuPhotoFormat.FullSlide, false, false, 1f, userSettingsPu);
         }
 
         /// <summary>
@@ -292,7 +293,7 @@ namespace SydaRel.Model.COM
         {
             if (HasInternalMargins(shape))
             {
-                shape.RemoveRulerIndentation();
+                shape.InteropShape.RemoveRulerIndentation();
                 shape.MarginBottom = 0;
                 shape.MarginTop = 0;
                 shape.MarginLeft = 0;
@@ -327,7 +328,7 @@ namespace SydaRel.Model.COM
             if (!shape.HasText())
                 return false;
 
-            if (shape.HasRulerIndentation())
+            if (shape.InteropShape.HasRulerIndentation())
                 return true;
 
             if (shape.MarginTop.HasValue() && shape.MarginLeft.HasValue() && shape.MarginRight.HasValue() && shape.MarginBottom.HasValue())
@@ -342,7 +343,7 @@ namespace SydaRel.Model.COM
 
             // Ruler indentation is cleared before margins are checked, so indentation and margins
             // never coexist after an add.
-            shape.RemoveRulerIndentation();
+            shape.InteropShape.RemoveRulerIndentation();
 
             // New margins are written only when at least one side has none: 3 pt top and bottom, 7
             // pt left and right. A shape whose four margins all have values reports false.
@@ -447,7 +448,7 @@ namespace SydaRel.Model.COM
                 _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME, Translations.NOTIFICATION_TITLE_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME, NotificationType.Warning));
                 return null;
             }
-            return new PptTextRange(shape.TextFrame.TextRange, _undoService, _colorManager);
+            return new PptTextRange(shape.TextFrame.TextRange, _undoService);
         }
 
         public void StraightenLine()
@@ -943,16 +944,16 @@ namespace SydaRel.Model.COM
             // its rotated extent rather than its unrotated box.
             PuRectangle rectangle = PuRectangleFactory.Create(shape, SlideHeight);
             rectangle = rectangle.Rotate(shape.Rotation, true);
-            PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight, 1);
-            return slideRectangle.GetIntersectionState(rectangle) == IntersectionState.None;
+            PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight);
+            return slideRectangle.GetIntersectionState(rectangle) == IntersectionState.NoOverlap;
         }
 
         public bool IsPartiallyOffSlide(PptShape pptShape)
         {
             PuRectangle rectangle = PuRectangleFactory.Create(pptShape, SlideHeight);
             rectangle = rectangle.Rotate(pptShape.Rotation, true);
-            PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight, 1);
-            return slideRectangle.GetIntersectionState(rectangle) == IntersectionState.Partial;
+            PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight);
+            return slideRectangle.GetIntersectionState(rectangle) == IntersectionState.PartialOverlap;
         }
 
         public void InsertStickyNotes(bool isStickyNotesOnTheInside)
@@ -974,7 +975,7 @@ namespace SydaRel.Model.COM
                 shape.VerticalAnchor = MsoVerticalAnchor.msoAnchorTop;
                 shape.FillForeColor = stickyNotesSettings.FillColor;
                 shape.FontColor = stickyNotesSettings.FontColor;
-                shape.Bullet.Type = PpBulletType.ppBulletNone;
+                shape.InteropShape.TextFrame.TextRange.ParagraphFormat.Bullet.Type = PpBulletType.ppBulletNone;
                 shape.WordWrap = MsoTriState.msoTrue;
                 // Text shrinks to fit, so the note keeps the size copied from the previous note.
                 shape.AutoSize = MsoAutoSize.msoAutoSizeTextToFitShape;
@@ -1043,7 +1044,7 @@ namespace SydaRel.Model.COM
                 case Direction.Right:
                     shape.Left += 1;
                     break;
-                case Direction.Top:
+                case Direction.Up:
                     shape.Top -= 1;
                     break;
                 case Direction.Down:
@@ -1408,10 +1409,10 @@ namespace SydaRel.Model.COM
             PuPhotoFormat puPhotoFormat;
             switch (format)
             {
-                case PexelPhotoFormat.PortraitLarge2X:
+                case PexelPhotoFormat.Portrait:
                     puPhotoFormat = PuPhotoFormat.Portrait;
                     break;
-                case PexelPhotoFormat.LandscapeLarge2X:
+                case PexelPhotoFormat.Landscape:
                     puPhotoFormat = PuPhotoFormat.Landscape;
                     break;
                 case PexelPhotoFormat.Tiny:
@@ -1424,7 +1425,7 @@ namespace SydaRel.Model.COM
                     puPhotoFormat = PuPhotoFormat.PanoramicRight;
                     break;
                 case PexelPhotoFormat.Original:
-                    puPhotoFormat = PuPhotoFormat.EntireSlide;
+                    puPhotoFormat = PuPhotoFormat.FullSlide;
                     break;
                 // Only the listed formats are mapped. Any other value throws.
                 default:
@@ -1448,7 +1449,7 @@ namespace SydaRel.Model.COM
                     puPhotoFormat = PuPhotoFormat.Square;
                     break;
                 case PuUnsplashPhotoFormat.panorama:
-                    puPhotoFormat = PuPhotoFormat.EntireSlide;
+                    puPhotoFormat = PuPhotoFormat.FullSlide;
                     break;
                 default:
                     throw new InvalidEnumArgumentException();
@@ -1498,7 +1499,7 @@ namespace SydaRel.Model.COM
                 shapeInserted.Left = -1;
                 shapeInserted.Top = -1;
 
-                if (format == PuPhotoFormat.Portrait || format == PuPhotoFormat.EntireSlide)
+                if (format == PuPhotoFormat.Portrait || format == PuPhotoFormat.FullSlide)
                 {
                     // isHeight is true when the picture is relatively taller than the slide.
                     // Setting only the width then lets the height follow the picture's proportions
@@ -1695,7 +1696,7 @@ namespace SydaRel.Model.COM
             for (int shapeNumber = activeSlide.Shapes.Count; shapeNumber >= 1; shapeNumber--)
             {
                 PptShape shape = activeSlide.Shapes[shapeNumber];
-                if (shape.IsStickyNotes())
+                if (shape.IsStickyNotes)
                 {
                     stickyNotesSettings.Top = shape.Top + shape.Height + 5;
                     stickyNotesSettings.Left = shape.Left;

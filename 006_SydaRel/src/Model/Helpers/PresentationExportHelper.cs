@@ -21,8 +21,8 @@ namespace SydaRel.Model.Helpers
             string destinationFile)
         {
             // Example: a 960 x 540 point slide gives a 480 x 270 image.
-            var slideWidth = presentation.SlideWidth.ToInt();
-            var slideHeight = presentation.SlideHeight.ToInt();
+            var slideWidth = presentation.SlideWidth.Round();
+            var slideHeight = presentation.SlideHeight.Round();
             slideWidth /= 2;
             slideHeight /= 2;
             ExportSlideToPNG(slide, destinationFile, slideWidth, slideHeight);

@@ -5,6 +5,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
     /// </summary>
     public enum PuPhotoFormat
     {
-        Original, Large, Medium, Small, FullSlide, Portrait, Landscape
+        Original, Large, Medium, Small, FullSlide, Portrait, Landscape,
+        Unknown, Square, PanoramicLeft, PanoramicRight
     }
 }

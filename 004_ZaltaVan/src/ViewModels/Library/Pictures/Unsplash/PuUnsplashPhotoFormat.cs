@@ -8,6 +8,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures.Unsplash
         /// <summary>
         /// Stored by position, so add new entries only at the end.
         /// </summary>
-        Large, Medium, Small, FullSlide
+        Large, Medium, Small, FullSlide,
+        portrait, landscape, squarish, panorama
     }
 }

@@ -1,9 +1,9 @@
-namespace ZalbeVik.Model.Helpers
+namespace ZaltaVan.Model.Helpers
 {
     /// <summary>
-    /// Case changes of cell texts that Excel's own functions (UPPER, LOWER, PROPER) do not offer.
+    /// Case changes of texts that Office's own functions (Excel's UPPER, LOWER, PROPER) do not offer.
     /// </summary>
-    internal static class ChangeCaseHelper
+    public static class ChangeCaseHelper
     {
         /// <summary>
         /// Swaps the case of every letter ("Hello World" gives "hELLO wORLD"); other characters
