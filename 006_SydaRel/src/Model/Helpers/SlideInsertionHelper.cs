@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Office.Core;
 using ZaltaVan.Model.License;
+using ZaltaVan.Model.Helpers;
 using SydaRel.Model.Languages;
 using SydaRel.Model.Layouts;
 using SydaRel.Model.UserSettings;
@@ -79,11 +80,11 @@ namespace SydaRel.Model.Helpers
                 Environment.NewLine, WEBSITE_URL, TERMS_URL));
 
             // This assumes the note body is the second shape on the notes page.
-            slide.NotesPage.Shapes[2].FindText(WEBSITE_URL).MouseClickActionSetting.Action = Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink;
-            slide.NotesPage.Shapes[2].FindText(WEBSITE_URL).MouseClickActionSetting.Hyperlink.Address = WEBSITE_URL;
+            slide.NotesPage.Shapes[2].TextFrameTextFind(WEBSITE_URL, 0).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Action = Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink;
+            slide.NotesPage.Shapes[2].TextFrameTextFind(WEBSITE_URL, 0).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Hyperlink.Address = WEBSITE_URL;
 
-            slide.NotesPage.Shapes[2].FindText(TERMS_URL).MouseClickActionSetting.Action = Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink;
-            slide.NotesPage.Shapes[2].FindText(TERMS_URL).MouseClickActionSetting.Hyperlink.Address = TERMS_URL;
+            slide.NotesPage.Shapes[2].TextFrameTextFind(TERMS_URL, 0).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Action = Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink;
+            slide.NotesPage.Shapes[2].TextFrameTextFind(TERMS_URL, 0).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Hyperlink.Address = TERMS_URL;
         }
     }
 }
