@@ -37,5 +37,10 @@ namespace ZaltaVan.Model.Notifications
         /// The task pane the notification concerns, where its caller names one.
         /// </summary>
         public TaskPaneEnum? TaskPane { get; }
+
+        public LeftPositionNotification(string message, string title, NotificationType type, NotificationIcon icon) :
+            base(message, title, type, icon)
+        {
+        }
     }
 }

@@ -63,6 +63,8 @@ namespace ZaltaVan.Model.Notifications
             {
                 case NotificationIcon.Error:
                     return NotificationManager.ERROR_IMAGE;
+                case NotificationIcon.CleanerIcon:
+                    return "Clean.png";
                 default:
                     throw new System.ComponentModel.InvalidEnumArgumentException();
             }

@@ -5,6 +5,7 @@ namespace ZaltaVan.Model.Notifications
     /// </summary>
     public enum NotificationIcon
     {
-        Error
+        Error,
+        CleanerIcon
     }
 }

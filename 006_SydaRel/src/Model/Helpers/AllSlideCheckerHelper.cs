@@ -90,13 +90,13 @@ namespace SydaRel.Model.Helpers
             {
                 notification2 = new LeftPositionNotification(
                     string.Format(Translations.NOTIFICATION_TEXT_X_EXECUTED_SUCCESSFULLY_BUT_DIDN_T_FIND_ANY_SHAPE_TO_MODIFY, featureName),
-                    featureName, NotificationType.Info, NotificationIcon.CleanerIcon);
+                    featureName, NotificationType.Information, NotificationIcon.CleanerIcon);
             }
             else
             {
                 notification2 = new Notification(
                     string.Format(Translations.NOTIFICATION_TEXT_X_EXECUTED_SUCCESSFULLY_BUT_DIDN_T_FIND_ANY_SHAPE_TO_MODIFY, featureName),
-                    featureName, NotificationType.Info, NotificationIcon.CleanerIcon);
+                    featureName, NotificationType.Information, NotificationIcon.CleanerIcon);
             }
             _notificationManager.AddNotification(notification2, true);
         }

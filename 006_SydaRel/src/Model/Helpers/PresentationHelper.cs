@@ -11,7 +11,6 @@ using SydaRel.Model.Library;
 using SydaRel.Views.Clean;
 using PuCommon.Model;
 using PuCommon.Model.Enums;
-using PuCommon.Model.Exceptions;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;

@@ -8,6 +8,7 @@ using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.Helpers.Extensions;
+using SydaRel.Model.Library.Tombstones;
 using PuCommon.Model.Helpers;
 using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 
@@ -188,7 +189,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            var pictureLimitSize = new PuCommon.Model.PuSize((int)imageData.Width, (int)imageData.Height);
+            var pictureLimitSize = new ZaltaVan.Model.PuSize((int)imageData.Width, (int)imageData.Height);
             // The box is reduced to the image's aspect ratio. The Min calls below also stop a
             // small image from being scaled up beyond its pixel size.
             pictureLimitSize.SetPreviewSize(image.Width, image.Height);
