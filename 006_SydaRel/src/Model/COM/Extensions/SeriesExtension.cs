@@ -1,7 +1,7 @@
 using System;
 using ZaltaVan.Model.Formulas;
 using ZaltaVan.Model.Links;
-using PuOfficeComWrapper.Excel.Extensions;
+using ZaltaVan.Model.Excel;
 using PuCommon.Model.Logging;
 
 namespace SydaRel.Model.COM.Extensions
