@@ -63,10 +63,17 @@ namespace ZaltaVan.Model.Notifications
             {
                 case NotificationIcon.Error:
                     return NotificationManager.ERROR_IMAGE;
+                case NotificationIcon.CleanerIcon:
+                    return "Clean.png";
                 default:
                     throw new System.ComponentModel.InvalidEnumArgumentException();
             }
         }
 
+
+        //title and text only: an information, the type's first value.
+        public Notification(string message, string title) : this(message, title, NotificationType.Information)
+        {
+        }
     }
 }
