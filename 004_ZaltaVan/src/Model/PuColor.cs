@@ -88,5 +88,10 @@ namespace ZaltaVan.Model
         public float Brightness { get; private set; }
 
         public float TintAndShade { get; private set; }
+
+        /// <summary>Colours are values: the same ARGB, brightness and tint are one colour (select same compares them in lists).</summary>
+        public override bool Equals(object obj) => obj is PuColor other && other.Color.ToArgb() == Color.ToArgb() && other.Brightness == Brightness && other.TintAndShade == TintAndShade;
+
+        public override int GetHashCode() => Color.ToArgb();
     }
 }

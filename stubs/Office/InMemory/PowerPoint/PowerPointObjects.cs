@@ -608,9 +608,12 @@ namespace OfficeStandIn.PowerPoint
         public void SelectShape(ShapeObject shape, bool replace)
         {
             var shapes = replace || Current.Shapes == null ? new List<ShapeObject>() : Current.Shapes.ToList();
-            shapes.Add(shape);
+            if (!shapes.Contains(shape)) shapes.Add(shape);
             Current = new SelectionObject { Slides = new List<SlideObject> { (SlideObject)shape.Parent }, Shapes = shapes };
         }
+
+        /// <summary>The view shows the selected slide, else the active presentation's first.</summary>
+        public override PP.View View => new ViewObject(this, _application);
     }
 
     public class SelectionObject : SelectionBase
@@ -630,5 +633,25 @@ namespace OfficeStandIn.PowerPoint
     public class PaneObject : PP.Pane
     {
         public PP.PpViewType ViewType => PP.PpViewType.ppViewNormal;
+    }
+
+    public class ViewObject : PP.View
+    {
+        private readonly DocumentWindowObject _window;
+        private readonly PowerPointApplication _application;
+
+        public ViewObject(DocumentWindowObject window, PowerPointApplication application)
+        {
+            _window = window;
+            _application = application;
+        }
+
+        public dynamic Slide
+        {
+            get => _window.Current.Slides?.FirstOrDefault() ?? _application.Active?.SlideList.Items.FirstOrDefault();
+            set => ((SlideObject)value).Select();
+        }
+
+        public void GotoSlide(int Index) => _application.Active.SlideList.Items[Index - 1].Select();
     }
 }

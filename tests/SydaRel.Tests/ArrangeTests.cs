@@ -1,0 +1,107 @@
+using Microsoft.Office.Core;
+using Moq;
+using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Interfaces;
+using SydaRel.Model.Spacing;
+using SydaRel.Model.Stack;
+using SydaRel.Model.Swap;
+using Xunit;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+
+namespace SydaRel.Tests
+{
+    /// <summary>Arrange (spacing, symmetry, stack, swap) and size: ShapeHelper on the selected shapes.</summary>
+    public class ArrangeTests
+    {
+        private readonly PptSession _ppt = new PptSession();
+
+        /// <summary>Stack left puts each shape against the right edge of the one left of it; tops stay.</summary>
+        [Fact]
+        public void Stack_left_puts_the_shapes_side_by_side()
+        {
+            var right = _ppt.Box(300, 100, 100, 50);
+            var left = _ppt.Box(50, 200, 80, 50);
+            var far = _ppt.Box(600, 10, 40, 50);
+
+            _ppt.Shapes().Stack(StackType.Left);
+
+            Assert.Equal(new[] { 50f, 130f, 230f }, new[] { left.Left, right.Left, far.Left });
+            Assert.Equal(100, right.Top);
+        }
+
+        /// <summary>Spacing moves the shapes 5 points per step away from the centre slot (an even count has an empty one).</summary>
+        [Fact]
+        public void Spacing_moves_the_shapes_away_from_the_centre()
+        {
+            var a = _ppt.Box(100, 0, 50, 50);
+            var b = _ppt.Box(300, 0, 50, 50);
+            var c = _ppt.Box(500, 0, 50, 50);
+
+            _ppt.Shapes().Spacing(SpacingType.IncreaseHorizontal);
+            Assert.Equal(new[] { 95f, 300f, 505f }, new[] { a.Left, b.Left, c.Left });
+
+            a.Select(); b.Select(MsoTriState.msoFalse);
+            _ppt.Shapes().Spacing(SpacingType.DecreaseHorizontal);
+            Assert.Equal(new[] { 100f, 295f }, new[] { a.Left, b.Left });
+        }
+
+        /// <summary>Vertical symmetry mirrors the right shape of a pair from the left one across the slide's centre.</summary>
+        [Fact]
+        public void Vertical_symmetry_mirrors_a_pair_across_the_slide()
+        {
+            var a = _ppt.Box(100, 50, 200, 50);
+            var b = _ppt.Box(500, 300, 100, 50);
+
+            _ppt.Shapes().VerticalSymmetry();
+
+            Assert.Equal(100, a.Left);
+            Assert.Equal(960 - 100 - 200, b.Left);
+            Assert.Equal(300, b.Top);
+        }
+
+        /// <summary>Swapping by the top-left anchor exchanges the positions and the stacking order.</summary>
+        [Fact]
+        public void Swap_exchanges_positions_and_z_order()
+        {
+            var a = _ppt.Box(100, 100, 50, 50);
+            var b = _ppt.Box(400, 200, 80, 80);
+
+            _ppt.Shapes().SwapShapes(SwapShapesPositionsType.TopLeftAnchor);
+
+            Assert.Equal((400f, 200f), (a.Left, a.Top));
+            Assert.Equal((100f, 100f), (b.Left, b.Top));
+            Assert.Equal((2, 1), (a.ZOrderPosition, b.ZOrderPosition));
+        }
+
+        /// <summary>Same size gives every other selected shape the first one's size, its aspect lock lifted and put back.</summary>
+        [Fact]
+        public void Same_size_follows_the_first_selected_shape()
+        {
+            var source = _ppt.Box(0, 0, 100, 50);
+            var locked = _ppt.Box(200, 0, 40, 80);
+            locked.LockAspectRatio = MsoTriState.msoTrue;
+
+            _ppt.Shapes().SetSameSize();
+
+            Assert.Equal((100f, 50f), (locked.Width, locked.Height));
+            Assert.Equal(MsoTriState.msoTrue, locked.LockAspectRatio);
+            Assert.Equal((100f, 50f), (source.Width, source.Height));
+        }
+
+        /// <summary>With one shape selected, arranging and sizing only tell the user to select two.</summary>
+        [Fact]
+        public void One_shape_is_not_arranged()
+        {
+            var only = _ppt.Box(100, 100, 50, 50);
+            var shapes = _ppt.Shapes();
+
+            shapes.Stack(StackType.Top);
+            shapes.Spacing(SpacingType.IncreaseVertical);
+            shapes.SetSameWidth();
+            shapes.SwapShapes(SwapShapesPositionsType.MiddleCenterAnchor);
+
+            Assert.Equal((100f, 100f, 50f), (only.Left, only.Top, only.Width));
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Information), true), Times.Exactly(4));
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using Microsoft.Office.Core;
+using Moq;
+using PuCommon.Model.Notifications;
+using SydaRel.Model.Select;
+using Xunit;
+using ZaltaVan.Model.Interfaces;
+
+namespace SydaRel.Tests
+{
+    /// <summary>Select same and the text-and-shape toggles: ShapeHelper on the selected shapes.</summary>
+    public class SelectAndTextTests
+    {
+        private readonly PptSession _ppt = new PptSession();
+
+        /// <summary>Select same fill colour adds every shape of the slide filled like a selected one to the selection.</summary>
+        [Fact]
+        public void Select_same_fill_selects_the_shapes_of_that_colour()
+        {
+            var red = _ppt.Box(0, 0, 50, 50);
+            var blue = _ppt.Box(100, 0, 50, 50);
+            var otherRed = _ppt.Box(200, 0, 50, 50);
+            var unfilled = _ppt.Box(300, 0, 50, 50);
+            red.FillFormat.Fore.RGB = otherRed.FillFormat.Fore.RGB = unfilled.FillFormat.Fore.RGB = 0x0000FF;
+            blue.FillFormat.Fore.RGB = 0xFF0000;
+            unfilled.FillFormat.Visible = MsoTriState.msoFalse;
+            red.Select();
+            var application = _ppt.Provider.PptApplication;
+
+            _ppt.Shapes().SelectSameTool(SelectToolType.FillColor, application.ActiveWindow2.Selection.ShapeRange, application.ActiveWindow2.ActiveSlide2);
+
+            Assert.Equal(new[] { red, otherRed }, _ppt.PowerPoint.Window.Current.Shapes);
+        }
+
+        /// <summary>Fit text to shape turns word wrap the other way on every selected shape, following the first.</summary>
+        [Fact]
+        public void Fit_text_to_shape_toggles_word_wrap_after_the_first_shape()
+        {
+            var first = _ppt.Box(0, 0, 50, 50, "Revenue");
+            var second = _ppt.Box(100, 0, 50, 50, "Costs");
+            second.TextFrame.WordWrap = MsoTriState.msoFalse;
+            var shapes = _ppt.Shapes();
+
+            shapes.FitTextToShape();
+
+            Assert.Equal(MsoTriState.msoFalse, first.TextFrame.WordWrap);
+            Assert.Equal(MsoTriState.msoFalse, second.TextFrame.WordWrap);
+            Assert.True(shapes.IsFitTextToShape());
+        }
+
+        /// <summary>A first selected shape without text is left as it is, with a notice.</summary>
+        [Fact]
+        public void Fit_text_needs_text_in_the_first_shape()
+        {
+            var empty = _ppt.Box(0, 0, 50, 50);
+
+            _ppt.Shapes().FitTextToShape();
+
+            Assert.Equal(MsoTriState.msoTrue, empty.TextFrame.WordWrap);
+            _ppt.Notifications.Verify(n => n.AddNotification(It.IsAny<INotification>(), true), Times.Once);
+        }
+    }
+}
