@@ -8,6 +8,9 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.AddIn;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Services;
 
 namespace SydaRel.Tests
@@ -38,6 +41,16 @@ namespace SydaRel.Tests
         public IPptApplicationProvider Provider { get; }
 
         public Mock<INotificationManager> Notifications { get; } = new Mock<INotificationManager>();
+
+        /// <summary>
+        /// The add-in's PowerPoint application object, set where the add-in's start sets it; the
+        /// helpers that read the active presentation through ConstantsPpt find it there.
+        /// </summary>
+        public void Start()
+        {
+            OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), null, Provider.PptApplication,
+                Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
+        }
 
         /// <summary>A rectangle added to the slide and to the selection.</summary>
         public ShapeObject Box(float left, float top, float width, float height, string text = "")

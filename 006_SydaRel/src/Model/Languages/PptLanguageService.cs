@@ -563,7 +563,7 @@ namespace SydaRel.Model.Languages
             ManageInRegularShape(languageId, shape);
             // The release is reached only on the regular-shape path, because the other handlers
             // return earlier.
-            Marshal.ReleaseComObject(shape);
+            PuCommon.Model.Helpers.ComHelpers.ReleaseComObject(shape);
         }
 
         /// <summary>

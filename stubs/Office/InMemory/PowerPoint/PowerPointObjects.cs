@@ -112,6 +112,15 @@ namespace OfficeStandIn.PowerPoint
             App.PresentationList.Items.Remove(this);
             if (App.Active == this) App.Active = App.PresentationList.Items.LastOrDefault();
         }
+
+        /// <summary>The presentation's one design, whose master holds the layouts.</summary>
+        public DesignObject MainDesign => _design ?? (_design = new DesignObject(this));
+
+        private DesignObject _design;
+
+        public override PP.Designs Designs => new DesignsObject(MainDesign);
+
+        public override MsoLanguageID DefaultLanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
     }
 
     public class PageSetupObject : PageSetupBase
@@ -192,6 +201,15 @@ namespace OfficeStandIn.PowerPoint
         {
             _presentation.SlideList.Items.Remove(this);
         }
+
+        public override PP.CustomLayout CustomLayout { get; set; }
+
+        /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
+        public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
+
+        private SlideObject _notes;
+
+        public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
     }
 
     public class ShapesObject : ShapesBase
@@ -390,6 +408,9 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Slide this[object Index] => Item(Index);
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        /// <summary>The shapes of a range of one slide (PowerPoint refuses it for several).</summary>
+        public override PP.Shapes Shapes => Items.Count == 1 ? Items[0].Shapes : throw new InvalidOperationException("The range holds several slides.");
     }
 
     public class TextFrameObject : TextFrameBase
@@ -461,6 +482,8 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public override PP.ParagraphFormat ParagraphFormat { get; } = new ParagraphFormatObject();
+
+        public override MsoLanguageID LanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
     }
 
     /// <summary>
