@@ -58,5 +58,22 @@ namespace SydaRel.Tests
             Assert.Equal(MsoTriState.msoTrue, empty.TextFrame.WordWrap);
             _ppt.Notifications.Verify(n => n.AddNotification(It.IsAny<INotification>(), true), Times.Once);
         }
+
+        /// <summary>
+        /// Merging puts the texts of the selected shapes, top to bottom, into the first selected one,
+        /// which then fits its text, and deletes the others with text.
+        /// </summary>
+        [Fact]
+        public void Merge_gathers_the_texts_top_to_bottom_into_the_first_selected_shape()
+        {
+            var lower = _ppt.Box(0, 200, 100, 50, "Second");
+            var upper = _ppt.Box(0, 10, 100, 50, "First");
+
+            _ppt.Shapes().MergeShapes();
+
+            Assert.Equal(new[] { lower }, _ppt.Slide.ShapeList.Items);
+            Assert.Equal("First" + System.Environment.NewLine + "Second", lower.TextFrame.TextRange.Text);
+            Assert.Equal(MsoAutoSize.msoAutoSizeShapeToFitText, lower.TextFrame2.AutoSize);
+        }
     }
 }

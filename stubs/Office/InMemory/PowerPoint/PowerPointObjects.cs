@@ -357,6 +357,18 @@ namespace OfficeStandIn.PowerPoint
                 default: items.Insert(Math.Max(index - 1, 0), this); break;
             }
         }
+
+        public override PP.TextFrame2 TextFrame2 => _frame2 ?? (_frame2 = new TextFrame2Object(Frame));
+
+        private TextFrame2Object _frame2;
+
+        /// <summary>A group's shapes, taken off the slide when grouped.</summary>
+        public List<ShapeObject> Members { get; } = new List<ShapeObject>();
+
+        /// <summary>As PowerPoint gives them, a group's items are its leaf shapes: a nested group's members stand in its place.</summary>
+        public override PP.GroupShapes GroupItems => _type == MsoShapeType.msoGroup
+            ? new GroupShapesObject(Members.SelectMany(m => m.Type == MsoShapeType.msoGroup ? ((GroupShapesObject)m.GroupItems).Items : new List<ShapeObject> { m }).ToList())
+            : throw new InvalidOperationException("This shape is not a group.");
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -387,6 +399,19 @@ namespace OfficeStandIn.PowerPoint
         public override void Delete()
         {
             foreach (var shape in Items.ToList()) shape.Delete();
+        }
+
+        /// <summary>Groups the range's shapes: the group takes the place of the topmost one and spans them all.</summary>
+        public override PP.Shape Group()
+        {
+            var shapes = ((SlideObject)Items[0].Parent).ShapeList;
+            var left = Items.Min(s => s.Left);
+            var top = Items.Min(s => s.Top);
+            var group = shapes.AddNew(MsoShapeType.msoGroup, MsoAutoShapeType.msoShapeNotPrimitive, left, top,
+                Items.Max(s => s.Left + s.Width) - left, Items.Max(s => s.Top + s.Height) - top, "Group " + (shapes.Count + 2));
+            group.Members.AddRange(Items.OrderBy(s => s.ZOrderPosition));
+            shapes.Items.RemoveAll(Items.Contains);
+            return group;
         }
     }
 
@@ -676,5 +701,24 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public void GotoSlide(int Index) => _application.Active.SlideList.Items[Index - 1].Select();
+    }
+
+    public class GroupShapesObject : PP.GroupShapes
+    {
+        public GroupShapesObject(List<ShapeObject> shapes)
+        {
+            Items = shapes;
+        }
+
+        public List<ShapeObject> Items { get; }
+
+        public int Count => Items.Count;
+
+        public PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PP.Shape this[object Index] => Item(Index);
+
+        public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 }
