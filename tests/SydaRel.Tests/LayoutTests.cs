@@ -3,6 +3,7 @@ using PuOfficeComWrapper.Ppt.Factories;
 using SydaRel.Model.COM;
 using SydaRel.Model.Layouts;
 using Xunit;
+using ZaltaVan.Model.Services;
 
 namespace SydaRel.Tests
 {
@@ -30,6 +31,34 @@ namespace SydaRel.Tests
             Assert.Equal("Title and ContentPOWER_USER_LAYOUT_AGENDA", content.Name);
             Assert.Equal("Section", former.Name);
             Assert.Same(content, helper.GetCustomLayout("POWER_USER_LAYOUT_AGENDA"));
+        }
+
+        /// <summary>
+        /// A slide given a layout no master holds takes the previous slide's layout when asked to; its old
+        /// layout, used by no slide any more, is deleted, while one still in use stays.
+        /// </summary>
+        [Fact]
+        public void A_missing_layout_falls_back_to_the_previous_slide_layout()
+        {
+            var ppt = new PptSession();
+            var presentation = (OfficeStandIn.PowerPoint.PresentationObject)ppt.PowerPoint.ActivePresentation;
+            var layouts = presentation.MainDesign.Master.Layouts;
+            var title = layouts.AddLayout("Title");
+            var blank = layouts.AddLayout("Blank");
+            ppt.Slide.CustomLayout = title;
+            var second = presentation.SlideList.AddSlide(null);
+            second.CustomLayout = blank;
+            var third = presentation.SlideList.AddSlide(null);
+            third.CustomLayout = blank;
+            var helper = new CustomLayoutHelper(ppt.Provider, new PptComWrapperFactories(UndoService.NoUndo, null), ppt.Notifications.Object, Mock.Of<ISlideHelper>());
+
+            helper.SetCustomLayout(ppt.Provider.PptApplication.ActivePresentation.Slides2[2], "POWER_USER_LAYOUT_AGENDA", true);
+            Assert.Same(title, second.CustomLayout);
+            Assert.Equal(new[] { title, blank }, layouts.Items);
+
+            helper.SetCustomLayout(ppt.Provider.PptApplication.ActivePresentation.Slides2[3], "POWER_USER_LAYOUT_AGENDA", true);
+            Assert.Same(title, third.CustomLayout);
+            Assert.Equal(new[] { title }, layouts.Items);
         }
     }
 }

@@ -75,5 +75,22 @@ namespace SydaRel.Tests
             Assert.Equal("First" + System.Environment.NewLine + "Second", lower.TextFrame.TextRange.Text);
             Assert.Equal(MsoAutoSize.msoAutoSizeShapeToFitText, lower.TextFrame2.AutoSize);
         }
+
+        /// <summary>Merging needs text in the first selected shape and two shapes with text; else nothing is merged.</summary>
+        [Fact]
+        public void Merge_needs_text_in_the_first_selected_shape()
+        {
+            _ppt.Box(0, 200, 100, 50);
+            var texts = new[] { _ppt.Box(0, 10, 100, 50, "First"), _ppt.Box(0, 100, 100, 50, "Second") };
+            var shapes = _ppt.Shapes();
+
+            shapes.MergeShapes();
+            texts[0].Select();
+            shapes.MergeShapes();
+
+            Assert.Equal(3, _ppt.Slide.ShapeList.Count);
+            Assert.Equal(new[] { "First", "Second" }, System.Array.ConvertAll(texts, t => t.TextFrame.TextRange.Text));
+            _ppt.Notifications.Verify(n => n.AddNotification(It.IsAny<INotification>(), true), Times.Exactly(2));
+        }
     }
 }
