@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.Office.Core;
 using Moq;
 using PuCommon.Model.Notifications;
@@ -73,6 +74,21 @@ namespace SydaRel.Tests
             Assert.Equal((2, 1), (a.ZOrderPosition, b.ZOrderPosition));
         }
 
+        /// <summary>Swapping texts only moves each text to the next shape from left to right, the last to the first; the shapes stay.</summary>
+        [Fact]
+        public void Swap_text_only_rotates_the_texts()
+        {
+            var a = _ppt.Box(100, 0, 50, 50, "One");
+            var c = _ppt.Box(500, 0, 50, 50, "Three");
+            var b = _ppt.Box(300, 0, 50, 50, "Two");
+
+            _ppt.Shapes().SwapShapes(SwapShapesPositionsType.TextOnly);
+
+            Assert.Equal(new[] { "Three", "One", "Two" }, new[] { a, b, c }.Select(s => s.TextFrame.TextRange.Text).ToArray());
+            Assert.Equal(new[] { a, c, b }, _ppt.Slide.ShapeList.Items);
+            Assert.Equal(100, a.Left);
+        }
+
         /// <summary>Same size gives every other selected shape the first one's size, its aspect lock lifted and put back.</summary>
         [Fact]
         public void Same_size_follows_the_first_selected_shape()
@@ -86,6 +102,22 @@ namespace SydaRel.Tests
             Assert.Equal((100f, 50f), (locked.Width, locked.Height));
             Assert.Equal(MsoTriState.msoTrue, locked.LockAspectRatio);
             Assert.Equal((100f, 50f), (source.Width, source.Height));
+        }
+
+        /// <summary>A shape turned a quarter shows its width as its height: same height reads and sets the other side.</summary>
+        [Fact]
+        public void Same_height_counts_a_quarter_turned_shape_by_its_width()
+        {
+            var source = _ppt.Box(0, 0, 120, 40);
+            source.Rotation = 90;
+            var plain = _ppt.Box(200, 0, 50, 50);
+            var turned = _ppt.Box(400, 0, 50, 50);
+            turned.Rotation = 270;
+
+            _ppt.Shapes().SetSameHeight();
+
+            Assert.Equal((50f, 120f), (plain.Width, plain.Height));
+            Assert.Equal((120f, 50f), (turned.Width, turned.Height));
         }
 
         /// <summary>With one shape selected, arranging and sizing only tell the user to select two.</summary>

@@ -369,6 +369,16 @@ namespace OfficeStandIn.PowerPoint
         public override PP.GroupShapes GroupItems => _type == MsoShapeType.msoGroup
             ? new GroupShapesObject(Members.SelectMany(m => m.Type == MsoShapeType.msoGroup ? ((GroupShapesObject)m.GroupItems).Items : new List<ShapeObject> { m }).ToList())
             : throw new InvalidOperationException("This shape is not a group.");
+
+        /// <summary>A copy of the shape (geometry, text, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
+        public override PP.ShapeRange Duplicate()
+        {
+            var copy = _shapes.AddNew(_type, AutoShapeType, Left + 10, Top + 10, Width, Height);
+            copy.Frame.Range.Text = Frame.Range.Text;
+            copy.FillFormat.Fore.RGB = FillFormat.Fore.RGB;
+            copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
+            return new ShapeRangeObject(new[] { copy });
+        }
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -509,6 +519,11 @@ namespace OfficeStandIn.PowerPoint
         public override PP.ParagraphFormat ParagraphFormat { get; } = new ParagraphFormatObject();
 
         public override MsoLanguageID LanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
+
+        /// <summary>The text is one run of one format: a range of it counts one, an empty one none.</summary>
+        public override int Count => Text.Length > 0 ? 1 : 0;
+
+        public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
     }
 
     /// <summary>

@@ -1,5 +1,5 @@
 // In-memory stand-in for PowerPoint's TextFrame2 (Microsoft.Office.Interop.PowerPoint): the newer text
-// frame of a shape, sharing its margins and anchors with the shape's TextFrame, with its own autosize.
+// frame of a shape, sharing its margins, anchors and text with the shape's TextFrame, with its own autosize.
 using System;
 using Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;
@@ -35,6 +35,44 @@ namespace OfficeStandIn.PowerPoint
 
         public MsoWarpFormat WarpFormat { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 
-        public TextRange2 TextRange => throw new NotSupportedException();
+        public TextRange2 TextRange => new TextRange2Object(_frame.Range);
+    }
+
+    /// <summary>The newer text range over the shape's text: the same characters, one run.</summary>
+    public class TextRange2Object : TextRange2
+    {
+        private readonly TextRangeObject _range;
+
+        public TextRange2Object(TextRangeObject range)
+        {
+            _range = range;
+        }
+
+        public string Text { get => _range.Text; set => _range.Text = value; }
+
+        public int Count => _range.Count;
+
+        public MsoLanguageID LanguageID { get => _range.LanguageID; set => _range.LanguageID = value; }
+
+        /// <summary>The whole text (-1, -1) or a part of it.</summary>
+        public TextRange2 Characters(int Start = -1, int Length = -1) => Start == -1 && Length == -1 ? this : throw new NotSupportedException();
+
+        public TextRange2 get_Characters(int Start = -1, int Length = -1) => Characters(Start, Length);
+
+        public TextRange2 Runs(int Start = -1, int Length = -1) => Characters(Start, Length);
+
+        public TextRange2 get_Runs(int Start = -1, int Length = -1) => Runs(Start, Length);
+
+        public Font2 Font => throw new NotSupportedException();
+
+        public ParagraphFormat2 ParagraphFormat => throw new NotSupportedException();
+
+        public TextRange2 Select() => throw new NotSupportedException();
+
+        public System.Collections.IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
+
+        public object Application => throw new NotSupportedException();
+
+        public int Creator => throw new NotSupportedException();
     }
 }
