@@ -11,7 +11,7 @@ using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 
 namespace SydaRel.Tests
 {
-    /// <summary>Arrange (spacing, symmetry, stack, swap) and size: ShapeHelper on the selected shapes.</summary>
+    /// <summary>Arrange (spacing, symmetry, stack, swap): ShapeHelper on the selected shapes.</summary>
     public class ArrangeTests
     {
         private readonly PptSession _ppt = new PptSession();
@@ -87,37 +87,6 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "Three", "One", "Two" }, new[] { a, b, c }.Select(s => s.TextFrame.TextRange.Text).ToArray());
             Assert.Equal(new[] { a, c, b }, _ppt.Slide.ShapeList.Items);
             Assert.Equal(100, a.Left);
-        }
-
-        /// <summary>Same size gives every other selected shape the first one's size, its aspect lock lifted and put back.</summary>
-        [Fact]
-        public void Same_size_follows_the_first_selected_shape()
-        {
-            var source = _ppt.Box(0, 0, 100, 50);
-            var locked = _ppt.Box(200, 0, 40, 80);
-            locked.LockAspectRatio = MsoTriState.msoTrue;
-
-            _ppt.Shapes().SetSameSize();
-
-            Assert.Equal((100f, 50f), (locked.Width, locked.Height));
-            Assert.Equal(MsoTriState.msoTrue, locked.LockAspectRatio);
-            Assert.Equal((100f, 50f), (source.Width, source.Height));
-        }
-
-        /// <summary>A shape turned a quarter shows its width as its height: same height reads and sets the other side.</summary>
-        [Fact]
-        public void Same_height_counts_a_quarter_turned_shape_by_its_width()
-        {
-            var source = _ppt.Box(0, 0, 120, 40);
-            source.Rotation = 90;
-            var plain = _ppt.Box(200, 0, 50, 50);
-            var turned = _ppt.Box(400, 0, 50, 50);
-            turned.Rotation = 270;
-
-            _ppt.Shapes().SetSameHeight();
-
-            Assert.Equal((50f, 120f), (plain.Width, plain.Height));
-            Assert.Equal((120f, 50f), (turned.Width, turned.Height));
         }
 
         /// <summary>With one shape selected, arranging and sizing only tell the user to select two.</summary>

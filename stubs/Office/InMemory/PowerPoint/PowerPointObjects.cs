@@ -242,7 +242,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override int Count => Items.Count;
 
-        public override PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+        /// <summary>PowerPoint refuses an unknown name as an invalid argument.</summary>
+        public override PP.Shape Item(object Index) => Index is string name ? Items.FirstOrDefault(s => s.Name == name) ?? throw new ArgumentException("No shape is named " + name + ".")
+            : Items[Convert.ToInt32(Index) - 1];
 
         [System.Runtime.CompilerServices.IndexerName("_Default")]
 

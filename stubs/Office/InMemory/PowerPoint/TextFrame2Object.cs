@@ -63,9 +63,9 @@ namespace OfficeStandIn.PowerPoint
 
         public TextRange2 get_Runs(int Start = -1, int Length = -1) => Runs(Start, Length);
 
-        public Font2 Font => throw new NotSupportedException();
+        public Font2 Font => new Font2Object(_range.FontFormat);
 
-        public ParagraphFormat2 ParagraphFormat => throw new NotSupportedException();
+        public ParagraphFormat2 ParagraphFormat => new ParagraphFormat2Object((ParagraphFormatObject)_range.ParagraphFormat);
 
         public TextRange2 Select() => throw new NotSupportedException();
 
@@ -74,5 +74,66 @@ namespace OfficeStandIn.PowerPoint
         public object Application => throw new NotSupportedException();
 
         public int Creator => throw new NotSupportedException();
+    }
+
+    /// <summary>The newer font over the text's font: the same size, weight, name and colour (its fill).</summary>
+    public class Font2Object : Font2Base
+    {
+        private readonly FontObject _font;
+
+        public Font2Object(FontObject font)
+        {
+            _font = font;
+        }
+
+        public override float Size { get => _font.Size; set => _font.Size = value; }
+
+        public override MsoTriState Bold { get => _font.Bold; set => _font.Bold = value; }
+
+        public override string Name { get => _font.Name; set => _font.Name = value; }
+
+        public override FillFormat Fill => new MsoFillFormatObject(_font.ColorFormat);
+    }
+
+    /// <summary>A text's fill: its colour.</summary>
+    public class MsoFillFormatObject : MsoFillFormatBase
+    {
+        private readonly ColorFormatObject _color;
+
+        public MsoFillFormatObject(ColorFormatObject color)
+        {
+            _color = color;
+        }
+
+        public override ColorFormat ForeColor { get => new MsoColorFormatObject(_color); set => _color.RGB = value.RGB; }
+    }
+
+    public class MsoColorFormatObject : MsoColorFormatBase
+    {
+        private readonly ColorFormatObject _color;
+
+        public MsoColorFormatObject(ColorFormatObject color)
+        {
+            _color = color;
+        }
+
+        public override int RGB { get => _color.RGB; set => _color.RGB = value; }
+
+        public override MsoThemeColorIndex ObjectThemeColor { get => _color.ObjectThemeColor; set => _color.ObjectThemeColor = value; }
+
+        public override MsoColorType Type => _color.Type;
+    }
+
+    /// <summary>The newer paragraph format over the text's: the same alignment (Office numbers both alike).</summary>
+    public class ParagraphFormat2Object : ParagraphFormat2Base
+    {
+        private readonly ParagraphFormatObject _format;
+
+        public ParagraphFormat2Object(ParagraphFormatObject format)
+        {
+            _format = format;
+        }
+
+        public override MsoParagraphAlignment Alignment { get => (MsoParagraphAlignment)(int)_format.Alignment; set => _format.Alignment = (PP.PpParagraphAlignment)(int)value; }
     }
 }
