@@ -41,5 +41,21 @@ namespace SydaRel.Tests
             Assert.Equal(french.Id, settings.ChosenLanguagesIds[0]);
             ppt.Notifications.Verify(n => n.AddNotification(It.IsAny<INotification>(), true), Times.Once);
         }
+
+        /// <summary>An empty shape that grows with its text is left in its language; other empty shapes take the new one.</summary>
+        [Fact]
+        public void An_empty_shape_fitting_its_text_keeps_its_language()
+        {
+            var ppt = new PptSession();
+            var growing = ppt.Box(0, 0, 100, 50);
+            growing.TextFrame2.AutoSize = MsoAutoSize.msoAutoSizeShapeToFitText;
+            var fixedSize = ppt.Box(0, 100, 100, 50);
+            var service = new PptLanguageService(new Messenger(), ppt.Notifications.Object, Mock.Of<IAllSlideCheckerHelper>());
+
+            service.ChangeLanguage(MsoLanguageID.msoLanguageIDGerman, new PuOfficeComWrapper.Ppt.PptSlide(ppt.Slide, ZaltaVan.Model.Services.UndoService.NoUndo));
+
+            Assert.Equal(MsoLanguageID.msoLanguageIDEnglishUS, growing.TextFrame.TextRange.LanguageID);
+            Assert.Equal(MsoLanguageID.msoLanguageIDGerman, fixedSize.TextFrame.TextRange.LanguageID);
+        }
     }
 }
