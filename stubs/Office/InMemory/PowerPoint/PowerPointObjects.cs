@@ -112,6 +112,15 @@ namespace OfficeStandIn.PowerPoint
             App.PresentationList.Items.Remove(this);
             if (App.Active == this) App.Active = App.PresentationList.Items.LastOrDefault();
         }
+
+        /// <summary>The presentation's one design, whose master holds the layouts.</summary>
+        public DesignObject MainDesign => _design ?? (_design = new DesignObject(this));
+
+        private DesignObject _design;
+
+        public override PP.Designs Designs => new DesignsObject(MainDesign);
+
+        public override MsoLanguageID DefaultLanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
     }
 
     public class PageSetupObject : PageSetupBase
@@ -193,7 +202,14 @@ namespace OfficeStandIn.PowerPoint
             _presentation.SlideList.Items.Remove(this);
         }
 
-        public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject();
+        public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject(null, null) { Name = "Blank" };
+
+        /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
+        public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
+
+        private SlideObject _notes;
+
+        public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
     }
 
     public class ShapesObject : ShapesBase
@@ -226,7 +242,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override int Count => Items.Count;
 
-        public override PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+        /// <summary>PowerPoint refuses an unknown name as an invalid argument.</summary>
+        public override PP.Shape Item(object Index) => Index is string name ? Items.FirstOrDefault(s => s.Name == name) ?? throw new ArgumentException("No shape is named " + name + ".")
+            : Items[Convert.ToInt32(Index) - 1];
 
         [System.Runtime.CompilerServices.IndexerName("_Default")]
 
@@ -342,9 +360,27 @@ namespace OfficeStandIn.PowerPoint
             }
         }
 
-        public override PP.TextFrame2 TextFrame2 => _textFrame2 ??= new TextFrame2Object(Frame);
+        public override PP.TextFrame2 TextFrame2 => _frame2 ?? (_frame2 = new TextFrame2Object(Frame));
 
-        private TextFrame2Object _textFrame2;
+        private TextFrame2Object _frame2;
+
+        /// <summary>A group's shapes, taken off the slide when grouped.</summary>
+        public List<ShapeObject> Members { get; } = new List<ShapeObject>();
+
+        /// <summary>As PowerPoint gives them, a group's items are its leaf shapes: a nested group's members stand in its place.</summary>
+        public override PP.GroupShapes GroupItems => _type == MsoShapeType.msoGroup
+            ? new GroupShapesObject(Members.SelectMany(m => m.Type == MsoShapeType.msoGroup ? ((GroupShapesObject)m.GroupItems).Items : new List<ShapeObject> { m }).ToList())
+            : throw new InvalidOperationException("This shape is not a group.");
+
+        /// <summary>A copy of the shape (geometry, text, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
+        public override PP.ShapeRange Duplicate()
+        {
+            var copy = _shapes.AddNew(_type, AutoShapeType, Left + 10, Top + 10, Width, Height);
+            copy.Frame.Range.Text = Frame.Range.Text;
+            copy.FillFormat.Fore.RGB = FillFormat.Fore.RGB;
+            copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
+            return new ShapeRangeObject(new[] { copy });
+        }
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -377,6 +413,19 @@ namespace OfficeStandIn.PowerPoint
             foreach (var shape in Items.ToList()) shape.Delete();
         }
 
+        /// <summary>Groups the range's shapes: the group takes the place of the topmost one and spans them all.</summary>
+        public override PP.Shape Group()
+        {
+            var shapes = ((SlideObject)Items[0].Parent).ShapeList;
+            var left = Items.Min(s => s.Left);
+            var top = Items.Min(s => s.Top);
+            var group = shapes.AddNew(MsoShapeType.msoGroup, MsoAutoShapeType.msoShapeNotPrimitive, left, top,
+                Items.Max(s => s.Left + s.Width) - left, Items.Max(s => s.Top + s.Height) - top, "Group " + (shapes.Count + 2));
+            group.Members.AddRange(Items.OrderBy(s => s.ZOrderPosition));
+            shapes.Items.RemoveAll(Items.Contains);
+            return group;
+        }
+
         public override void Select(MsoTriState Replace = MsoTriState.msoTrue)
         {
             for (var i = 0; i < Items.Count; i++) Items[i].Select(i == 0 ? Replace : MsoTriState.msoFalse);
@@ -402,8 +451,8 @@ namespace OfficeStandIn.PowerPoint
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
 
-        // As in PowerPoint, the shapes of a range of one slide are that slide's shapes.
-        public override PP.Shapes Shapes => Items.Single().Shapes;
+        /// <summary>The shapes of a range of one slide (PowerPoint refuses it for several).</summary>
+        public override PP.Shapes Shapes => Items.Count == 1 ? Items[0].Shapes : throw new InvalidOperationException("The range holds several slides.");
     }
 
     public class TextFrameObject : TextFrameBase
@@ -475,6 +524,13 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public override PP.ParagraphFormat ParagraphFormat { get; } = new ParagraphFormatObject();
+
+        public override MsoLanguageID LanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
+
+        /// <summary>The text is one run of one format: a range of it counts one, an empty one none.</summary>
+        public override int Count => Text.Length > 0 ? 1 : 0;
+
+        public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
     }
 
     /// <summary>
@@ -622,9 +678,12 @@ namespace OfficeStandIn.PowerPoint
         public void SelectShape(ShapeObject shape, bool replace)
         {
             var shapes = replace || Current.Shapes == null ? new List<ShapeObject>() : Current.Shapes.ToList();
-            shapes.Add(shape);
+            if (!shapes.Contains(shape)) shapes.Add(shape);
             Current = new SelectionObject { Slides = new List<SlideObject> { (SlideObject)shape.Parent }, Shapes = shapes };
         }
+
+        /// <summary>The view shows the selected slide, else the active presentation's first.</summary>
+        public override PP.View View => new ViewObject(this, _application);
     }
 
     public class SelectionObject : SelectionBase
@@ -644,5 +703,44 @@ namespace OfficeStandIn.PowerPoint
     public class PaneObject : PP.Pane
     {
         public PP.PpViewType ViewType => PP.PpViewType.ppViewNormal;
+    }
+
+    public class ViewObject : PP.View
+    {
+        private readonly DocumentWindowObject _window;
+        private readonly PowerPointApplication _application;
+
+        public ViewObject(DocumentWindowObject window, PowerPointApplication application)
+        {
+            _window = window;
+            _application = application;
+        }
+
+        public dynamic Slide
+        {
+            get => _window.Current.Slides?.FirstOrDefault() ?? _application.Active?.SlideList.Items.FirstOrDefault();
+            set => ((SlideObject)value).Select();
+        }
+
+        public void GotoSlide(int Index) => _application.Active.SlideList.Items[Index - 1].Select();
+    }
+
+    public class GroupShapesObject : PP.GroupShapes
+    {
+        public GroupShapesObject(List<ShapeObject> shapes)
+        {
+            Items = shapes;
+        }
+
+        public List<ShapeObject> Items { get; }
+
+        public int Count => Items.Count;
+
+        public PP.Shape Item(object Index) => Index is string name ? Items.First(s => s.Name == name) : Items[Convert.ToInt32(Index) - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PP.Shape this[object Index] => Item(Index);
+
+        public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 }

@@ -1,9 +1,6 @@
-// In-memory stand-in for a shape's second text frame (Microsoft.Office.Interop.PowerPoint.TextFrame2) and its text
-// (Microsoft.Office.Core.TextRange2): views of the shape's one text frame, so text written through either frame
-// is the same text; the whole text stands for its characters and runs. Members no job reaches throw
-// NotSupportedException.
+// In-memory stand-in for PowerPoint's TextFrame2 (Microsoft.Office.Interop.PowerPoint): the newer text
+// frame of a shape, sharing its margins, anchors and text with the shape's TextFrame, with its own autosize.
 using System;
-using System.Collections;
 using Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;
 
@@ -16,12 +13,11 @@ namespace OfficeStandIn.PowerPoint
         public TextFrame2Object(TextFrameObject frame)
         {
             _frame = frame;
-            Range = new TextRange2Object(frame.Range);
         }
 
-        public TextRange2Object Range { get; }
+        public MsoAutoSize AutoSize { get; set; } = MsoAutoSize.msoAutoSizeNone;
 
-        public TextRange2 TextRange => Range;
+        public MsoTriState HasText => _frame.HasText;
 
         public float MarginBottom { get => _frame.MarginBottom; set => _frame.MarginBottom = value; }
 
@@ -31,10 +27,6 @@ namespace OfficeStandIn.PowerPoint
 
         public float MarginTop { get => _frame.MarginTop; set => _frame.MarginTop = value; }
 
-        public MsoTriState HasText => _frame.HasText;
-
-        public MsoAutoSize AutoSize { get; set; } = MsoAutoSize.msoAutoSizeNone;
-
         public MsoHorizontalAnchor HorizontalAnchor { get => _frame.HorizontalAnchor; set => _frame.HorizontalAnchor = value; }
 
         public MsoVerticalAnchor VerticalAnchor { get => _frame.VerticalAnchor; set => _frame.VerticalAnchor = value; }
@@ -42,8 +34,11 @@ namespace OfficeStandIn.PowerPoint
         public PP.ThreeDFormat ThreeD => throw new NotSupportedException();
 
         public MsoWarpFormat WarpFormat { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public TextRange2 TextRange => new TextRange2Object(_frame.Range);
     }
 
+    /// <summary>The newer text range over the shape's text: the same characters, one run.</summary>
     public class TextRange2Object : TextRange2
     {
         private readonly TextRangeObject _range;
@@ -55,28 +50,90 @@ namespace OfficeStandIn.PowerPoint
 
         public string Text { get => _range.Text; set => _range.Text = value; }
 
-        public int Count => 1;
+        public int Count => _range.Count;
 
-        public TextRange2 Characters(int Start = -1, int Length = -1) => this;
+        public MsoLanguageID LanguageID { get => _range.LanguageID; set => _range.LanguageID = value; }
 
-        public TextRange2 get_Characters(int Start = -1, int Length = -1) => this;
+        /// <summary>The whole text (-1, -1) or a part of it.</summary>
+        public TextRange2 Characters(int Start = -1, int Length = -1) => Start == -1 && Length == -1 ? this : throw new NotSupportedException();
 
-        public TextRange2 Runs(int Start = -1, int Length = -1) => this;
+        public TextRange2 get_Characters(int Start = -1, int Length = -1) => Characters(Start, Length);
 
-        public TextRange2 get_Runs(int Start = -1, int Length = -1) => this;
+        public TextRange2 Runs(int Start = -1, int Length = -1) => Characters(Start, Length);
 
-        public MsoLanguageID LanguageID { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public TextRange2 get_Runs(int Start = -1, int Length = -1) => Runs(Start, Length);
 
-        public Font2 Font => throw new NotSupportedException();
+        public Font2 Font => new Font2Object(_range.FontFormat);
 
-        public ParagraphFormat2 ParagraphFormat => throw new NotSupportedException();
+        public ParagraphFormat2 ParagraphFormat => new ParagraphFormat2Object((ParagraphFormatObject)_range.ParagraphFormat);
 
         public TextRange2 Select() => throw new NotSupportedException();
+
+        public System.Collections.IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
 
         public object Application => throw new NotSupportedException();
 
         public int Creator => throw new NotSupportedException();
+    }
 
-        public IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
+    /// <summary>The newer font over the text's font: the same size, weight, name and colour (its fill).</summary>
+    public class Font2Object : Font2Base
+    {
+        private readonly FontObject _font;
+
+        public Font2Object(FontObject font)
+        {
+            _font = font;
+        }
+
+        public override float Size { get => _font.Size; set => _font.Size = value; }
+
+        public override MsoTriState Bold { get => _font.Bold; set => _font.Bold = value; }
+
+        public override string Name { get => _font.Name; set => _font.Name = value; }
+
+        public override FillFormat Fill => new MsoFillFormatObject(_font.ColorFormat);
+    }
+
+    /// <summary>A text's fill: its colour.</summary>
+    public class MsoFillFormatObject : MsoFillFormatBase
+    {
+        private readonly ColorFormatObject _color;
+
+        public MsoFillFormatObject(ColorFormatObject color)
+        {
+            _color = color;
+        }
+
+        public override ColorFormat ForeColor { get => new MsoColorFormatObject(_color); set => _color.RGB = value.RGB; }
+    }
+
+    public class MsoColorFormatObject : MsoColorFormatBase
+    {
+        private readonly ColorFormatObject _color;
+
+        public MsoColorFormatObject(ColorFormatObject color)
+        {
+            _color = color;
+        }
+
+        public override int RGB { get => _color.RGB; set => _color.RGB = value; }
+
+        public override MsoThemeColorIndex ObjectThemeColor { get => _color.ObjectThemeColor; set => _color.ObjectThemeColor = value; }
+
+        public override MsoColorType Type => _color.Type;
+    }
+
+    /// <summary>The newer paragraph format over the text's: the same alignment (Office numbers both alike).</summary>
+    public class ParagraphFormat2Object : ParagraphFormat2Base
+    {
+        private readonly ParagraphFormatObject _format;
+
+        public ParagraphFormat2Object(ParagraphFormatObject format)
+        {
+            _format = format;
+        }
+
+        public override MsoParagraphAlignment Alignment { get => (MsoParagraphAlignment)(int)_format.Alignment; set => _format.Alignment = (PP.PpParagraphAlignment)(int)value; }
     }
 }
