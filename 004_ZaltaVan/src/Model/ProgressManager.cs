@@ -235,6 +235,7 @@ namespace ZaltaVan.Model
         public static void Close()
         {
             Hide();
+            _wasHidden = false;
         }
 
         public static void Hide(Window window = null)
@@ -243,6 +244,7 @@ namespace ZaltaVan.Model
             {
                 lock (SyncObject)
                 {
+                    _wasHidden = IsActive;
                     if (IsActive)
                     {
                         Hide(null, null);
@@ -443,6 +445,33 @@ namespace ZaltaVan.Model
             };
             _timer.Elapsed += startEvent;
             _timer.Start();
+        }
+
+        private static bool _wasHidden;
+
+        /// <summary>
+        /// Shows again, with its title and message, the dialog that Hide closed while it was open
+        /// (put aside for a modal window); nothing when none was open.
+        /// </summary>
+        public static void ShowHidden()
+        {
+            if (!_wasHidden) return;
+            _wasHidden = false;
+            ShowAsync(new ProgressFormEventArgs(_title, _message, _cancelRequestType), IntPtr.Zero);
+        }
+
+        /// <summary>
+        /// Closes the dialog, then gives the focus back to the window, if any.
+        /// </summary>
+        public static void Close(Window window)
+        {
+            Hide(window);
+            _wasHidden = false;
+        }
+
+        public static void Show(string title, CancellationTokenSource cancellationTokenSource)
+        {
+            Show(title, TIME_BEFORE_PROGRESS, cancellationTokenSource);
         }
     }
 }

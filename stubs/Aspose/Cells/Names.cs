@@ -63,6 +63,8 @@ namespace Aspose.Cells
         }
 
         public LoadFilter LoadFilter { get; } = new LoadFilter();
+
+        public System.Globalization.CultureInfo CultureInfo { get; set; }
     }
 
     public struct CellArea

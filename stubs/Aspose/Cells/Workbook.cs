@@ -53,6 +53,8 @@ namespace Aspose.Cells
         public Pivot.PivotTableCollection PivotTables { get; } = new Pivot.PivotTableCollection();
 
         public Charts.ChartCollection Charts { get; } = new Charts.ChartCollection();
+
+        public bool IsProtected => throw new NotSupportedException();
     }
 
     public class Cells

@@ -1376,5 +1376,7 @@ namespace ZaltaVan.Model.COM
         #endregion
         #endregion
         #endregion
+
+        public string DecimalSeparator => _applicationWrapper.ComObject.DecimalSeparator;
     }
 }

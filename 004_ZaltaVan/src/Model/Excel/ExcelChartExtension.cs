@@ -204,6 +204,11 @@ namespace ZaltaVan.Model.Excel
                 return false;
             }
         }
+
+        public static bool IsMapChart(this Chart chart)
+        {
+            return chart.ChartType == (Microsoft.Office.Core.XlChartType)MAP_CHART_ID;
+        }
     }
 
     public static class ColorFormatExtension

@@ -220,5 +220,7 @@ namespace ZaltaVan.Model.Interfaces
         event AppEvents_NewWorkbookEventHandler NewWorkbook; // NewWorkbook(Workbook Wb)
 
         #endregion Excel App Events
+
+        string DecimalSeparator { get; }
     }
 }

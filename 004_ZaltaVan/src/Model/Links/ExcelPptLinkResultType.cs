@@ -28,6 +28,16 @@ namespace ZaltaVan.Model.Links
         /// <summary>
         /// Chart link creation failed because source full name exceeds the maximum length.
         /// </summary>
-        ChartCreationFailSourceFullNameMaxLengthReached
+        ChartCreationFailSourceFullNameMaxLengthReached,
+        /// <summary>
+        /// The names the PowerPoint link creator gives the same results, and the failures it adds
+        /// (no Excel application, no shape to link, a chart alone on its sheet).
+        /// </summary>
+        Success = CreationSuccess,
+        ReadOnlyError = CreationFailWorkbookReadOnly,
+        MaxLinkLengthReached = ChartCreationFailSourceFullNameMaxLengthReached,
+        AppNull = 6,
+        ShapeNotFoundError,
+        StandaloneChartLinkingNotSupportedError
     }
 }

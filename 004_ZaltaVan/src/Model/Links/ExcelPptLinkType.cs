@@ -8,6 +8,11 @@ namespace ZaltaVan.Model.Links
         Chart = 1,
         Range = 2,
         Text = 3,
-        Image = 4
+        Image = 4,
+        /// <summary>
+        /// The names the PowerPoint links' list and manager give the range and text links.
+        /// </summary>
+        RangeName = Range,
+        PuTextLink = Text
     }
 }

@@ -11,6 +11,14 @@ namespace ZaltaVan.Model.Links
         Cancelled,
         WorkbookReadOnly,
         NotFoundAndChartSheetDetected,
-        NotFound
+        NotFound,
+        /// <summary>
+        /// The names the PowerPoint chart links' action manager reads: a protected sheet is its
+        /// failure; a native link is left to PowerPoint's own update.
+        /// </summary>
+        Failed = ProtectedSheet,
+        ReadOnly = WorkbookReadOnly,
+        ChartSheet = NotFoundAndChartSheetDetected,
+        NativeLinkUpdate = 7
     }
 }

@@ -61,5 +61,12 @@ namespace PuOfficeComWrapper.Ppt
 
             _textRange = null;
         }
+
+        /// <summary>
+        /// The first match of the text within this range, searched from character <paramref name="after"/> on.
+        /// </summary>
+        public PptTextRange2 Find(string findWhat, int after, MsoTriState matchCase, MsoTriState wholeWords) => new PptTextRange2(_textRange.Find(findWhat, after, matchCase, wholeWords));
+
+        public void Replace(string findWhat, string replaceWhat) => _textRange.Replace(findWhat, replaceWhat);
     }
 }

@@ -64,5 +64,19 @@ namespace ZaltaVan.Views.Helpers
 
             return parent as T;
         }
+
+        /// <summary>
+        /// Every descendant of the given type, depth first in visual order.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<T> FindVisualChildren<T>(DependencyObject parent) where T : DependencyObject
+        {
+            if (parent == null) yield break;
+            for (var i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                var child = VisualTreeHelper.GetChild(parent, i);
+                if (child is T found) yield return found;
+                foreach (var descendant in FindVisualChildren<T>(child)) yield return descendant;
+            }
+        }
     }
 }

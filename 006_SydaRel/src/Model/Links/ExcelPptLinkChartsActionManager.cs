@@ -4,6 +4,7 @@ using ZaltaVan.Model.Links;
 using SydaRel.Model.COM;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Ppt;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -88,7 +89,7 @@ namespace SydaRel.Model.Links
             List<UpdateChartLinkerResult> updateChartLinkerResults =
                 PuWorkbookManager.TryUpdateExcelPptChartLinkers(
                     excelPptLinkerActions.Select(a => a as IExcelPptLinkerNativeLink).ToList(),
-                    _linkerFilter, _selectedSources, cancellationToken);
+                    _linkerFilter, _selectedSources, cancellationToken).ToList();
             foreach (UpdateChartLinkerResult updateChartLinkerResult in updateChartLinkerResults)
             {
                 // Results that come after a cancellation are dropped, so the returned list may be

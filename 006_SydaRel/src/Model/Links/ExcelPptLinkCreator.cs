@@ -92,7 +92,7 @@ namespace SydaRel.Model.Links
                         Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_THE_LINK_MAKE_SURE_EXCEL_IS_STILL_OPEN_AND_NOT_IN_PROTECTED_VIEW_MODE,
                         Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_THE_LINK_MAKE_SURE_EXCEL_IS_STILL_OPEN_AND_NOT_IN_PROTECTED_VIEW_MODE,
                         NotificationType.Error,
-                        treatmentType: 7),
+                        seconds: 7),
                     true);
             }
             catch (Exception e)
@@ -120,7 +120,7 @@ namespace SydaRel.Model.Links
             {
                 _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_NO_EDITABLE_WORKBOOK_WAS_FOUND_IF_EXCEL_IS_OPEN_MAKE_SURE_IT_S_NOT_IN_PROTECTED_VIEW_MODE,
                                                                         Translations.NOTIFICATION_TITLE_NO_EDITABLE_WORKBOOK_WAS_FOUND_IF_EXCEL_IS_OPEN_MAKE_SURE_IT_S_NOT_IN_PROTECTED_VIEW_MODE,
-                                                                        NotificationType.Error, treatmentType: 7), true);
+                                                                        NotificationType.Error, seconds: 7), true);
                 return;
             }
 
@@ -138,7 +138,7 @@ namespace SydaRel.Model.Links
             {
                 _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PLEASE_SELECT_A_SINGLE_CELL_IN_EXCEL,
                                                                         Translations.NOTIFICATION_TITLE_PLEASE_SELECT_A_SINGLE_CELL_IN_EXCEL,
-                                                                        NotificationType.Error, treatmentType: 7), true);
+                                                                        NotificationType.Error, seconds: 7), true);
                 return;
             }
 
@@ -150,20 +150,20 @@ namespace SydaRel.Model.Links
             ExcelPptLinker excelPptLinker = _slideHelper.CreateExcelPptLinker(
                 ExcelPptLinkType.Text, $"{linkFullName}!{excelSheet.Name}!{selectedRange.get_Address(ReferenceStyle: Excel.XlReferenceStyle.xlR1C1)}", false);
 
-            ExcelPptLinkResultType excelPptLinkResult = PuWorkbookManager.TryLinkExcelRange(excelPptLinker);
-            if (excelPptLinkResult != ExcelPptLinkResultType.Success)
+            ZaltaVan.Model.Links.ExcelPptLinkResultType excelPptLinkResult = PuWorkbookManager.TryLinkExcelRange(excelPptLinker);
+            if (excelPptLinkResult != ZaltaVan.Model.Links.ExcelPptLinkResultType.Success)
             {
-                if (excelPptLinkResult == ExcelPptLinkResultType.ReadOnlyError)
+                if (excelPptLinkResult == ZaltaVan.Model.Links.ExcelPptLinkResultType.ReadOnlyError)
                 {
                     _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_WORKBOOK_IS_IN_READ_ONLY_PLEASE_ENABLE_EDITING_BEFORE_CREATING_A_LINK,
                                                                         Translations.NOTIFICATION_TITLE_THE_WORKBOOK_IS_IN_READ_ONLY_PLEASE_ENABLE_EDITING_BEFORE_CREATING_A_LINK,
-                                                                        NotificationType.Error, treatmentType: 7), true);
+                                                                        NotificationType.Error, seconds: 7), true);
                 }
                 else
                 {
                     _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_EXCEL_SOURCE_WAS_FOUND_FOR_THIS_OBJECT,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_EXCEL_SOURCE_WAS_FOUND_FOR_THIS_OBJECT,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                 }
 
                 return;
@@ -267,7 +267,7 @@ namespace SydaRel.Model.Links
 
             // Associate the link to the shape
             var ppShape = new PptShape(asposePptShape, _undoService, _officeColorManager);
-            ExcelPptLinkResultType excelPptLinkResult = ExcelPptLinkResultType.AppNull;
+            ZaltaVan.Model.Links.ExcelPptLinkResultType excelPptLinkResult = ZaltaVan.Model.Links.ExcelPptLinkResultType.AppNull;
             if (ExcelPptLinkShape.Create(ppShape).HasLinkFormat())
             {
                 // Aspect lock and position are read from the old shape, so they must be copied
@@ -294,7 +294,7 @@ namespace SydaRel.Model.Links
                 asposePptShape.Delete();
             }
 
-            if (excelPptLinkResult != ExcelPptLinkResultType.Success)
+            if (excelPptLinkResult != ZaltaVan.Model.Links.ExcelPptLinkResultType.Success)
             {
                 return;
             }
@@ -309,7 +309,7 @@ namespace SydaRel.Model.Links
             LogHelper.Debug("Shape linked to Excel range with success.");
         }
 
-        private static void FailLinkExcel(PptShape shape, ExcelPptLinker excelPptLinker, ExcelPptLinkResultType excelPptLinkResult, INotificationManager notificationManager)
+        private static void FailLinkExcel(PptShape shape, ExcelPptLinker excelPptLinker, ZaltaVan.Model.Links.ExcelPptLinkResultType excelPptLinkResult, INotificationManager notificationManager)
         {
             excelPptLinker.IsLinked = false;
             excelPptLinker.IsBrokenLink = true;
@@ -318,34 +318,34 @@ namespace SydaRel.Model.Links
 
             switch (excelPptLinkResult)
             {
-                case ExcelPptLinkResultType.ReadOnlyError:
+                case ZaltaVan.Model.Links.ExcelPptLinkResultType.ReadOnlyError:
                     notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_THE_LINK_MAKE_SURE_EXCEL_IS_STILL_OPEN_AND_NOT_IN_PROTECTED_VIEW_MODE,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_THE_LINK_MAKE_SURE_EXCEL_IS_STILL_OPEN_AND_NOT_IN_PROTECTED_VIEW_MODE,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                     break;
 
-                case ExcelPptLinkResultType.AppNull:
+                case ZaltaVan.Model.Links.ExcelPptLinkResultType.AppNull:
                     notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_EXCEL_SOURCE_WAS_FOUND_FOR_THIS_OBJECT,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_EXCEL_SOURCE_WAS_FOUND_FOR_THIS_OBJECT,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                     break;
 
-                case ExcelPptLinkResultType.ShapeNotFoundError:
+                case ZaltaVan.Model.Links.ExcelPptLinkResultType.ShapeNotFoundError:
                     notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_MATCHING_EXCEL_CHART_WAS_FOUND_IN_THE_SELECTION,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_NO_MATCHING_EXCEL_CHART_WAS_FOUND_IN_THE_SELECTION,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                     break;
 
-                case ExcelPptLinkResultType.MaxLinkLengthReached:
+                case ZaltaVan.Model.Links.ExcelPptLinkResultType.MaxLinkLengthReached:
                     notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_CANNOT_CREATE_THE_LINK_BECAUSE_THE_PATH_TO_THE_EXCEL_FILE_IS_LONGER_THAT_THE_SUPPORTED_LIMIT_PLEASE_SHORTEN_THE_PATH_AND_TRY_AGAIN,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_CANNOT_CREATE_THE_LINK_BECAUSE_THE_PATH_TO_THE_EXCEL_FILE_IS_LONGER_THAT_THE_SUPPORTED_LIMIT_PLEASE_SHORTEN_THE_PATH_AND_TRY_AGAIN,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                     break;
 
-                case ExcelPptLinkResultType.StandaloneChartLinkingNotSupportedError:
+                case ZaltaVan.Model.Links.ExcelPptLinkResultType.StandaloneChartLinkingNotSupportedError:
                     notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_ONLY_CHARTS_EMBEDDED_WITHIN_WORKSHEETS_ARE_SUPPORTED_THE_OPERATION_FAILED_BECAUSE_THE_SOURCE_SHEET_IS_A_STANDALONE_CHART,
                                                                             Translations.NOTIFICATION_TITLE_POWER_USER_COULDN_T_CREATE_A_LINK_BECAUSE_ONLY_CHARTS_EMBEDDED_WITHIN_WORKSHEETS_ARE_SUPPORTED_THE_OPERATION_FAILED_BECAUSE_THE_SOURCE_SHEET_IS_A_STANDALONE_CHART,
-                                                                            NotificationType.Error, treatmentType: 7), true);
+                                                                            NotificationType.Error, seconds: 7), true);
                     break;
             }
         }
@@ -355,12 +355,12 @@ namespace SydaRel.Model.Links
         /// up-to-date serialized linker on the shape. On failure the shape is tagged as broken and
         /// the user is notified before the result is returned.
         /// </summary>
-        private ExcelPptLinkResultType CreateLink(PptShape shape, ExcelPptLinker excelPptLinker)
+        private ZaltaVan.Model.Links.ExcelPptLinkResultType CreateLink(PptShape shape, ExcelPptLinker excelPptLinker)
         {
             // The failure path writes the tag itself, so this method returns early without
             // overwriting it.
-            ExcelPptLinkResultType excelPptLinkResult = TryLinkExcel(shape, excelPptLinker);
-            if (excelPptLinkResult != ExcelPptLinkResultType.Success)
+            ZaltaVan.Model.Links.ExcelPptLinkResultType excelPptLinkResult = TryLinkExcel(shape, excelPptLinker);
+            if (excelPptLinkResult != ZaltaVan.Model.Links.ExcelPptLinkResultType.Success)
             {
                 FailLinkExcel(shape, excelPptLinker, excelPptLinkResult, _notificationManager);
                 return excelPptLinkResult;
@@ -382,33 +382,33 @@ namespace SydaRel.Model.Links
         /// the process.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        private static ExcelPptLinkResultType TryLinkExcel(PptShape shape, ExcelPptLinker excelPptLinker)
+        private static ZaltaVan.Model.Links.ExcelPptLinkResultType TryLinkExcel(PptShape shape, ExcelPptLinker excelPptLinker)
         {
             try
             {
                 // Chart matching is tried first. Only AppNull means "not a chart case" and falls
                 // through to range linking. Any other failure, such as ReadOnly or ShapeNotFound,
                 // is returned as is.
-                ExcelPptLinkResultType result = TryLinkExcelChart(shape, excelPptLinker);
-                if (result == ExcelPptLinkResultType.Success)
+                ZaltaVan.Model.Links.ExcelPptLinkResultType result = TryLinkExcelChart(shape, excelPptLinker);
+                if (result == ZaltaVan.Model.Links.ExcelPptLinkResultType.Success)
                 {
                     FeatureUsageHelper.Update("PPT.LINK.CHART.CREATE", 1);
                     return result;
                 }
 
-                if (result != ExcelPptLinkResultType.AppNull)
+                if (result != ZaltaVan.Model.Links.ExcelPptLinkResultType.AppNull)
                 {
                     return result;
                 }
 
                 result = PuWorkbookManager.TryLinkExcelRange(excelPptLinker);
-                if (result == ExcelPptLinkResultType.Success)
+                if (result == ZaltaVan.Model.Links.ExcelPptLinkResultType.Success)
                 {
                     FeatureUsageHelper.Update("PPT.LINK.RANGE.CREATE", 1);
                     // Set to manual so PowerPoint does not refresh the OLE link by itself; updates
                     // are driven by the add-in.
                     shape.LinkFormat.AutoUpdate = PowerPoint.PpUpdateOption.ppUpdateOptionManual;
-                    return ExcelPptLinkResultType.Success;
+                    return ZaltaVan.Model.Links.ExcelPptLinkResultType.Success;
                 }
 
                 return result;
@@ -416,23 +416,23 @@ namespace SydaRel.Model.Links
             catch (Exception ex)
             {
                 LogHelper.Error(ex);
-                return ExcelPptLinkResultType.AppNull;
+                return ZaltaVan.Model.Links.ExcelPptLinkResultType.AppNull;
             }
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        private static ExcelPptLinkResultType TryLinkExcelChart(PptShape shape, ExcelPptLinker excelPptLinker)
+        private static ZaltaVan.Model.Links.ExcelPptLinkResultType TryLinkExcelChart(PptShape shape, ExcelPptLinker excelPptLinker)
         {
             LogHelper.Debug($"TryLinkExcelChart: shape '{shape.Name}', excelPptLinker '{excelPptLinker.SourceFullName}'");
 
             if (!shape.IsChart())
             {
                 LogHelper.Debug($"TryLinkExcelChart: Shape '{shape.Name}' is not a chart");
-                return ExcelPptLinkResultType.AppNull;
+                return ZaltaVan.Model.Links.ExcelPptLinkResultType.AppNull;
             }
             if (excelPptLinker.SourceFullNameMaxLengthReached)
             {
-                return ExcelPptLinkResultType.MaxLinkLengthReached;
+                return ZaltaVan.Model.Links.ExcelPptLinkResultType.MaxLinkLengthReached;
             }
 
             // Try to find a match with an opened workbook
@@ -482,7 +482,7 @@ namespace SydaRel.Model.Links
                         // workbook still reaches the fallback.
                         if (excelWorkbook.ReadOnly)
                         {
-                            return ExcelPptLinkResultType.ReadOnlyError;
+                            return ZaltaVan.Model.Links.ExcelPptLinkResultType.ReadOnlyError;
                         }
 
                         return DoLinkExcelChart(excelPptLinker, excelShapeObj, excelSheet.Name);
@@ -504,19 +504,19 @@ namespace SydaRel.Model.Links
         /// equals the linker's source name. Only the first workbook with that name is examined,
         /// since every branch inside returns or continues.
         /// </summary>
-        private static ExcelPptLinkResultType TryLinkExcelChartFallBack(PptShape shape, ExcelPptLinker excelPptLinker)
+        private static ZaltaVan.Model.Links.ExcelPptLinkResultType TryLinkExcelChartFallBack(PptShape shape, ExcelPptLinker excelPptLinker)
         {
             LogHelper.Debug($"TryLinkExcelChartFallBack: shape '{shape.Name}', excelPptLinker '{excelPptLinker.SourceFullName}'");
 
             var app = OfficeApplicationHandlerFactory.GetActiveExcelApplication();
             if (app == null)
             {
-                return ExcelPptLinkResultType.ShapeNotFoundError;
+                return ZaltaVan.Model.Links.ExcelPptLinkResultType.ShapeNotFoundError;
             }
 
             if (excelPptLinker.SourceFullNameMaxLengthReached)
             {
-                return ExcelPptLinkResultType.MaxLinkLengthReached;
+                return ZaltaVan.Model.Links.ExcelPptLinkResultType.MaxLinkLengthReached;
             }
 
             foreach (var workbook in app.Workbooks)
@@ -532,7 +532,7 @@ namespace SydaRel.Model.Links
                 if (activeChart == null)
                 {
                     LogHelper.Debug("TryLinkExcelChartFallBack: there is no selected chart in the Excel file");
-                    return ExcelPptLinkResultType.ShapeNotFoundError;
+                    return ZaltaVan.Model.Links.ExcelPptLinkResultType.ShapeNotFoundError;
                 }
 
                 Excel.Worksheet excelSheet;
@@ -546,7 +546,7 @@ namespace SydaRel.Model.Links
                 catch (InvalidCastException)
                 {
                     LogHelper.Debug("TryLinkExcelChartFallBack: Cannot link Excel chart - Sheet is a Chart sheet");
-                    return ExcelPptLinkResultType.StandaloneChartLinkingNotSupportedError;
+                    return ZaltaVan.Model.Links.ExcelPptLinkResultType.StandaloneChartLinkingNotSupportedError;
                 }
 
                 Excel.Shape excelShapeObj = GetShapeFromActiveChart(shape, excelSheet, workbook.ActiveChart);
@@ -554,7 +554,7 @@ namespace SydaRel.Model.Links
                 if (excelShapeObj == null)
                 {
                     LogHelper.Debug("TryLinkExcelChartFallBack: Shape not found from the selected chart");
-                    return ExcelPptLinkResultType.ShapeNotFoundError;
+                    return ZaltaVan.Model.Links.ExcelPptLinkResultType.ShapeNotFoundError;
                 }
 
                 // The titles must agree: either both are missing, or both are present with equal
@@ -565,21 +565,21 @@ namespace SydaRel.Model.Links
                 {
                     if (workbook.ReadOnly)
                     {
-                        return ExcelPptLinkResultType.ReadOnlyError;
+                        return ZaltaVan.Model.Links.ExcelPptLinkResultType.ReadOnlyError;
                     }
 
                     return DoLinkExcelChart(excelPptLinker, excelShapeObj, excelSheet.Name);
                 }
             }
 
-            return ExcelPptLinkResultType.ShapeNotFoundError;
+            return ZaltaVan.Model.Links.ExcelPptLinkResultType.ShapeNotFoundError;
         }
 
         /// <summary>
         /// Stores the Excel shape id and sheet name on the linker and writes the linker into the
         /// Excel shape's AlternativeText, so the Excel side can be found again.
         /// </summary>
-        private static ExcelPptLinkResultType DoLinkExcelChart(ExcelPptLinker excelPptLinker, Excel.Shape shapeExcel, string worksheetName)
+        private static ZaltaVan.Model.Links.ExcelPptLinkResultType DoLinkExcelChart(ExcelPptLinker excelPptLinker, Excel.Shape shapeExcel, string worksheetName)
         {
             LogHelper.Debug($"DoLinkExcelChart: excelPptLinker '{excelPptLinker.SourceFullName}', shapeExcel '{shapeExcel.Name}', worksheetName '{worksheetName}'");
 
@@ -605,7 +605,7 @@ namespace SydaRel.Model.Links
             }
 
             LogHelper.Debug("DoLinkExcelChart: CreationSuccess");
-            return ExcelPptLinkResultType.Success;
+            return ZaltaVan.Model.Links.ExcelPptLinkResultType.Success;
         }
 
         /// <summary>

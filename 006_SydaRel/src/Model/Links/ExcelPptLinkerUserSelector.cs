@@ -120,7 +120,7 @@ namespace SydaRel.Model.Links
             if (selectedExcelName == null)
             {
                 CancelMode cancelMode = AskUserToSelectExcelName(linkerAction, validExcelNames, workbook, out selectedExcelName);
-                shouldContinue = cancelMode != CancelMode.AbortCompleteOperation;
+                shouldContinue = cancelMode != CancelMode.CancelAll;
             }
             else
             {

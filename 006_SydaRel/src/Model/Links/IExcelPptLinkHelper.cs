@@ -1,5 +1,6 @@
 using ZaltaVan.Model.Links;
 using System.Collections.Generic;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.Links
 {
@@ -16,5 +17,12 @@ namespace SydaRel.Model.Links
         /// </summary>
         List<ExcelPptLinkShape> GetAllShapesWithSameLinkerId(ExcelPptLinker excelPptLinker);
         void CleanLinksTempFolder();
+        void OpenSource(ZaltaVan.Model.Interfaces.IWorkbookExcel workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape excelShape);
+        ExcelPptLinkResult UpdateOnce(PptShape shape, ExcelPptLinker excelPptLinker, int slideIndex, int slideNumber, IExcelPptLinkerFilter linkerFilter);
+        IExcelPptLinkerAction GetExcelPptLinkerAction(PptShape shape, ExcelPptLinker excelPptLinker, int slideIndex, int slideNumber);
+        bool BreakLink(ExcelPptLinker excelPptLinker, PptShape shape);
+        bool DoToggleTextLinksUnderline(PptShape shape, List<ExcelPptLinker> puTextLinks, bool shouldHideUnderline);
+        Dictionary<ExcelPptLinker, List<PptShape>> GetShapes(IEnumerable<ExcelPptLinker> excelPptLinkersBase);
+        void AddLinkStatusInPresentation(IPptPresentation presentation, ExcelPptLinker excelPptLinker);
     }
 }

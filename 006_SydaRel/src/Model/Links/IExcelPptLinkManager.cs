@@ -19,5 +19,6 @@ namespace SydaRel.Model.Links
         /// Selects the named shape on the slide with the given index.
         /// </summary>
         void GoToShape(ExcelPptLinker excelPptLinker, int slideIndex, string shapeName);
+        PuOfficeComWrapper.Ppt.PptShape GetShape(ExcelPptLinkerModel excelPptLinkerVm);
     }
 }

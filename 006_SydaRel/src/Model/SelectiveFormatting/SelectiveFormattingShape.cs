@@ -39,7 +39,7 @@ namespace SydaRel.Model.SelectiveFormatting
             }
 
             // The case if iterating over Tables, SmartArt and Charts are outsourced into their code.
-            ApplySelectiveFormattingInTextRange(shape.TextRange);
+            ApplySelectiveFormattingInTextRange(shape.PptTextRange);
         }
 
         public void ApplySelectiveFormatting(PptCellShape shape)

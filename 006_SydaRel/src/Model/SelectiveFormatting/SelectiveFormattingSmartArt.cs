@@ -7,6 +7,8 @@ using ZaltaVan.Model;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Office.Extensions;
 using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.COM;
+using ZaltaVan.Model.Ppt;
 
 namespace SydaRel.Model.SelectiveFormatting
 {

@@ -8,6 +8,8 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using System.Collections.Generic;
+using ZaltaVan.Model.Ppt;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Model.SmartRewording;
 
@@ -20,12 +22,14 @@ internal class SmartRewordingSelector : ISmartRewordingSelector
     private readonly INotificationManager _notificationManager;
     private readonly IPptApplicationProvider _pptApplicationProvider;
     private readonly ISlideHelper _slideHelper;
+    private readonly IOfficeUndoService _undoService;
 
-    public SmartRewordingSelector(INotificationManager notificationManager, IPptApplicationProvider pptApplicationProvider, ISlideHelper slideHelper)
+    public SmartRewordingSelector(INotificationManager notificationManager, IPptApplicationProvider pptApplicationProvider, ISlideHelper slideHelper, IOfficeUndoService undoService)
     {
         _notificationManager = notificationManager;
         _pptApplicationProvider = pptApplicationProvider;
         _slideHelper = slideHelper;
+        _undoService = undoService;
     }
 
     public IReadOnlyList<SmartRewordingInput>? GetPptTextRanges()
@@ -198,6 +202,6 @@ internal class SmartRewordingSelector : ISmartRewordingSelector
             return;
         }
 
-        list.Add(new SmartRewordingInput(shape.Id.ToString(), shape.TextRange));
+        list.Add(new SmartRewordingInput(shape.Id.ToString(), new PptTextRange(shape.TextRange, _undoService)));
     }
 }

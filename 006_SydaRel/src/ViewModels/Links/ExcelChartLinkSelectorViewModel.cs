@@ -19,6 +19,9 @@ namespace SydaRel.ViewModels.Links
         private readonly IExcelPptLinkHelper _excelPptLinkHelper;
         private readonly IPresentationHelper _presentationHelper;
         private bool _applyForAll;
+        private ExcelLinkerAndShape _selectedExcelLinkerAndShape;
+
+        public IEnumerable<ExcelLinkerAndShape> LinkersAndShapes { get; }
 
         /// <summary>
         /// Dialog view model for choosing which chart source to use when a slide link is ambiguous.

@@ -25,6 +25,7 @@ namespace SydaRel.ViewModels.Links
         private readonly INotificationManager _notificationManager;
         private readonly IExcelPptLinkManagerFactory _excelPptLinkManagerFactory;
         private ExcelName _selectedExcelName;
+        private readonly IWorkbookExcel _workbook;
 
         /// <summary>
         /// Dialog view model for choosing a named range. The names are copied into a list so that
@@ -84,7 +85,7 @@ namespace SydaRel.ViewModels.Links
         /// <summary>
         /// A plain cancel skips only the current link. CancelAll stops the whole task.
         /// </summary>
-        protected override void DoCancel() => CancelStatus = CancelMode.CancelCurrentTask;
+        protected override void DoCancel() => CancelStatus = CancelMode.CancelOnce;
 
         private void SeeSource(ExcelName excelName)
         {
@@ -114,7 +115,7 @@ namespace SydaRel.ViewModels.Links
         {
             try
             {
-                var excelPptLinkManager = _excelPptLinkManagerFactory.Create();
+                var excelPptLinkManager = _excelPptLinkManagerFactory.Create(Enumerable.Empty<ExcelPptLinkerModel>());
                 excelPptLinkManager.GoToShape(
                     LinkerAction.ExcelPptLinker,
                     LinkerAction.SlideIndex,
@@ -131,7 +132,7 @@ namespace SydaRel.ViewModels.Links
         /// </summary>
         private void CancelAll()
         {
-            CancelStatus = CancelMode.CancelTask;
+            CancelStatus = CancelMode.CancelAll;
             Close();
         }
     }

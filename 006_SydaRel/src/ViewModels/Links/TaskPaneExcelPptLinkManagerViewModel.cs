@@ -27,6 +27,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Interfaces;
 
 namespace SydaRel.ViewModels.Links
 {
@@ -46,6 +47,7 @@ namespace SydaRel.ViewModels.Links
         private readonly IPuDialogService _puDialogService;
         private readonly ITaskPaneManagerService _taskPaneManagerService;
         private readonly IOfficeUndoService _undoService;
+        private readonly IPptApplication _pptApplication;
         private ICommand _helpCommand;
         private bool _isTaskPaneInitialized;
         private bool _hasTextLinks;
@@ -301,18 +303,18 @@ namespace SydaRel.ViewModels.Links
                 // updated.
                 if (list.Count > 0)
                 {
-                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, Translations.NOTIFICATION_TITLE_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, NotificationType.error, delegate
+                    _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, Translations.NOTIFICATION_TITLE_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, NotificationType.Error, delegate
                     {
-                        _taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.excelPptLinkManager, true);
+                        _taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.LinkManager, true);
                     }));
                 }
                 else if (cancellationTokenSource.IsCancellationRequested)
                 {
-                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_UPDATE_OF_THE_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_CANCELLED, selectedLinkers.Count.ToString()), Translations.NOTIFICATION_TITLE_THE_UPDATE_OF_THE_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_CANCELLED, NotificationType.error));
+                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_UPDATE_OF_THE_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_CANCELLED, selectedLinkers.Count.ToString()), Translations.NOTIFICATION_TITLE_THE_UPDATE_OF_THE_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_CANCELLED, NotificationType.Error));
                 }
                 else
                 {
-                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_X_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_SUCCESSFULLY_UPDATED, selectedLinkers.Count.ToString()), Translations.NOTIFICATION_TITLE_X_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_SUCCESSFULLY_UPDATED));
+                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_X_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_SUCCESSFULLY_UPDATED, selectedLinkers.Count.ToString()), Translations.NOTIFICATION_TITLE_X_LINKED_OBJECTS_IN_THE_PRESENTATION_HAVE_BEEN_SUCCESSFULLY_UPDATED, NotificationType.Success));
                 }
             }
             catch (Exception ex)
@@ -375,7 +377,7 @@ namespace SydaRel.ViewModels.Links
 
                 // The status comes from the row view model after the update. Its click action uses
                 // the slide and shape taken from the update result.
-                INotification statusNotification = linkerViewModel.GetStatusNotification();
+                INotification statusNotification = ExcelPptLinkNotificationProvider.GetStatusNotification(linkerViewModel.Model);
                 if (statusNotification != null)
                 {
                     statusNotification.AddAction(delegate
@@ -499,7 +501,7 @@ namespace SydaRel.ViewModels.Links
                     return true;
                 }
 
-                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_FAILED_TO_BREAK_THE_EXCEL_POWERPOINT_LINK_THAT_MAY_MEAN_THAT_THE_LINK_WAS_ALREADY_REMOVED, Translations.NOTIFICATION_TITLE_FAILED_TO_BREAK_THE_EXCEL_POWERPOINT_LINK_THAT_MAY_MEAN_THAT_THE_LINK_WAS_ALREADY_REMOVED, NotificationType.error));
+                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_FAILED_TO_BREAK_THE_EXCEL_POWERPOINT_LINK_THAT_MAY_MEAN_THAT_THE_LINK_WAS_ALREADY_REMOVED, Translations.NOTIFICATION_TITLE_FAILED_TO_BREAK_THE_EXCEL_POWERPOINT_LINK_THAT_MAY_MEAN_THAT_THE_LINK_WAS_ALREADY_REMOVED, NotificationType.Error));
             }
             catch (Exception ex)
             {
@@ -722,7 +724,7 @@ namespace SydaRel.ViewModels.Links
                 if (hashSet.Any())
                 {
                     string slideIndexes = string.Join(", ", hashSet);
-                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, slideIndexes), Translations.NOTIFICATION_TITLE_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, NotificationType.error));
+                    _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, slideIndexes), Translations.NOTIFICATION_TITLE_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, NotificationType.Error));
                 }
             }
             catch (Exception ex)

@@ -10,6 +10,7 @@ using ZaltaVan.Model.Services;
 using SydaRel.Model.Messages;
 using SydaRel.ViewModels.Links;
 using ZaltaVan.Views.Common;
+using ZaltaVan.Views.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.Views.Links

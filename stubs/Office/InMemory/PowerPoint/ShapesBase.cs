@@ -22,5 +22,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.Shape Item(object Index) { throw new NotSupportedException(); }
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual Microsoft.Office.Interop.PowerPoint.Shape this[object Index] { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.ShapeRange PasteSpecial(Microsoft.Office.Interop.PowerPoint.PpPasteDataType DataType = Microsoft.Office.Interop.PowerPoint.PpPasteDataType.ppPasteDefault, Microsoft.Office.Core.MsoTriState DisplayAsIcon = Microsoft.Office.Core.MsoTriState.msoFalse, string IconFileName = "", int IconIndex = 0, string IconLabel = "", Microsoft.Office.Core.MsoTriState Link = Microsoft.Office.Core.MsoTriState.msoFalse) { throw new NotSupportedException(); }
     }
 }

@@ -63,5 +63,12 @@ namespace ZaltaVan.Model.Excel.Aspose
                 return false;
             }
         }
+
+        /// <summary>
+        /// The PowerPoint range links pass a flag whose effect can't be read from the code: kept, unused.
+        /// </summary>
+        public AsposeToEmfImageWorkbookExporter(global::Aspose.Cells.Workbook workbook, bool flag) : this(workbook)
+        {
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Threading;
 using Aspose.Cells;
 using ZaltaVan.Model.Dialog;
 using ZaltaVan.Model.Excel;
+using ZaltaVan.Model.Excel.Aspose;
 using ZaltaVan.Model.Links;
 using SydaRel.Model.UserSettings;
 using PuCommon.Model.Helpers;

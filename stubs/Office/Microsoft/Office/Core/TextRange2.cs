@@ -17,5 +17,7 @@ namespace Microsoft.Office.Core
         string Text { get; set; }
         TextRange2 get_Characters(int Start = -1, int Length = -1);
         TextRange2 get_Runs(int Start = -1, int Length = -1);
+        TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse);
+        TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse);
     }
 }

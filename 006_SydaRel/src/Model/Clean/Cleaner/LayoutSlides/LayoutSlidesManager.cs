@@ -2,6 +2,7 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using System;
 using System.Collections.Generic;
+using SydaRel.Model.Layouts;
 
 
 namespace SydaRel.Model.Clean.Cleaner.LayoutSlides;
@@ -10,7 +11,8 @@ namespace SydaRel.Model.Clean.Cleaner.LayoutSlides;
 /// Deletes custom layouts that no slide uses, then deletes any master left with no layouts.
 /// </summary>
 internal class LayoutSlidesManager(
-    IPptApplicationProvider pptApplicationProvider)
+    IPptApplicationProvider pptApplicationProvider,
+    ICustomLayoutHelper customLayoutHelper)
     : ILayoutSlidesManager
 {
     public void TryRemoveUnusedLayoutSlides(
@@ -53,7 +55,7 @@ internal class LayoutSlidesManager(
                 {
                     var layout = design.SlideMaster.CustomLayouts[j];
 
-                    if (layout.HasCustomLayout)
+                    if (customLayoutHelper.HasCustomLayout(layout.Name))
                     { continue; }
 
                     if (usedLayoutIndex.Contains($"{i:D}-{layout.Index:D}"))
@@ -131,7 +133,7 @@ internal class LayoutSlidesManager(
             {
                 var layout = design.SlideMaster.CustomLayouts[j];
 
-                if (layout.HasCustomLayout)
+                if (customLayoutHelper.HasCustomLayout(layout.Name))
                 { continue; }
 
                 if (!usedLayoutIndex.Contains($"{i:D}-{layout.Index:D}"))

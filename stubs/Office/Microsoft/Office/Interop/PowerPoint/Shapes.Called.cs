@@ -22,5 +22,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Shape Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Shape this[object Index] { get; }
+        ShapeRange PasteSpecial(PpPasteDataType DataType = PpPasteDataType.ppPasteDefault, MsoTriState DisplayAsIcon = MsoTriState.msoFalse, string IconFileName = "", int IconIndex = 0, string IconLabel = "", MsoTriState Link = MsoTriState.msoFalse);
     }
 }
