@@ -88,5 +88,11 @@ namespace ZaltaVan.Model
         public float Brightness { get; private set; }
 
         public float TintAndShade { get; private set; }
+
+        /// <summary>
+        /// From a hex colour, with the brightness and tint/shade Office gives beside a colour.
+        /// </summary>
+        public static PuColor CreateFromHtmlColor(string hexaColor, float brightness, float tintAndShade) =>
+            new PuColor(hexaColor) { Brightness = brightness, TintAndShade = tintAndShade };
     }
 }

@@ -89,4 +89,21 @@ public static class PptColorFormatExtension
     {
         OfficeGlobals.Instance.ColorHelper.SetColor( colorFormat, puColor );
     }
+
+    /// <summary>
+    /// The same for Office's core colour format (text fills, SmartArt).
+    /// </summary>
+    public static void SetColor( this MsoColorFormat colorFormat, PuColor puColor, PuOfficeComWrapper.Office.IOfficeColorManager colorManager )
+    {
+        colorFormat.RGB = puColor.Rgb;
+        switch ( colorManager.GetThemeColorType( puColor ) )
+        {
+            case ZaltaVan.Model.Enums.ThemeColorType.None: break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark1; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight1; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark2; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight2; break;
+            case var accent: colorFormat.ObjectThemeColor = (MsoThemeColorIndex)(int)accent; break;
+        }
+    }
 }

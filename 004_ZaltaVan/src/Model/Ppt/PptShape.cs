@@ -1849,5 +1849,10 @@ namespace PuOfficeComWrapper.Ppt {
             group.Name = groupName;
             return new PptShape(group, _undoService);
         }
+
+        /// <summary>
+        /// The shape's text as the text range wrapper.
+        /// </summary>
+        public PptTextRange PptTextRange => new PptTextRange(GetTextRange(), _undoService);
     }
 }

@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.Interfaces.Services;
+using Microsoft.Office.Core;
 
 namespace ZaltaVan.Model.Ppt
 {
@@ -59,5 +60,50 @@ namespace ZaltaVan.Model.Ppt
         }
 
         #endregion
+
+        /// <summary>
+        /// Characters counted from 1, as Office counts them.
+        /// </summary>
+        public PptTextRange Characters(int start, int length) => new PptTextRange(_textRange.Characters(start, length), _undoService);
+
+        public MsoTriState FontBold
+        {
+            get => _textRange.Font.Bold;
+            set
+            {
+                _undoService.SaveState();
+                _textRange.Font.Bold = value;
+            }
+        }
+
+        public MsoTriState FontItalic
+        {
+            get => _textRange.Font.Italic;
+            set
+            {
+                _undoService.SaveState();
+                _textRange.Font.Italic = value;
+            }
+        }
+
+        public MsoTriState FontUnderline
+        {
+            get => _textRange.Font.Underline;
+            set
+            {
+                _undoService.SaveState();
+                _textRange.Font.Underline = value;
+            }
+        }
+
+        public PuColor FontColor
+        {
+            get => PuColor.CreateFromWin32(_textRange.Font.Color.RGB);
+            set
+            {
+                _undoService.SaveState();
+                _textRange.Font.Color.SetColor(value);
+            }
+        }
     }
 }

@@ -61,5 +61,7 @@ namespace PuOfficeComWrapper.Ppt
         public PptTextRange2 GetTextRange2Runs(int start, int length) => new PptTextRange2(_cell.Shape.TextFrame2.TextRange.get_Runs(start, length));
 
         public Microsoft.Office.Interop.PowerPoint.TextRange Runs(int startIndex = -1, int endIndex = -1) => _cell.Shape.TextFrame.TextRange.Runs(startIndex, endIndex);
+
+        public PptTextRange TextRange => new PptTextRange(_cell.Shape.TextFrame.TextRange, _undoService);
     }
 }

@@ -207,7 +207,7 @@ namespace SydaRel.ViewModels.Clean.SelectiveFormatting
             // matched the text.
             _notificationManager.AddNotification(nbrShapesUpdated > 0
                 ? new Notification($"{string.Format(Translations.NOTIFICATION_TEXT_EXECUTED_SUCCESSFULLY_THE_DESIRED_FORMAT_HAS_BEEN_APPLIED_X_TIMES, nbrShapesUpdated)}", Translations.NOTIFICATION_TITLE_EXECUTED_SUCCESSFULLY_THE_DESIRED_FORMAT_HAS_BEEN_APPLIED_X_TIMES, NotificationType.Success, 7)
-                : new Notification(Translations.NOTIFICATION_TEXT_THIS_STRING_OF_CHARACTERS_WAS_NOT_FOUND_IN_THE_CURRENT_PRESENTATION, Translations.NOTIFICATION_TITLE_THIS_STRING_OF_CHARACTERS_WAS_NOT_FOUND_IN_THE_CURRENT_PRESENTATION)
+                : new Notification(Translations.NOTIFICATION_TEXT_THIS_STRING_OF_CHARACTERS_WAS_NOT_FOUND_IN_THE_CURRENT_PRESENTATION, Translations.NOTIFICATION_TITLE_THIS_STRING_OF_CHARACTERS_WAS_NOT_FOUND_IN_THE_CURRENT_PRESENTATION, NotificationType.Information)
                 , true);
         }
 

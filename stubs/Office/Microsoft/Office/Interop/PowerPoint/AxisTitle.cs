@@ -10,5 +10,8 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         ChartFormat Format { get; }
         dynamic Select();
+        /// <summary>The characters of the text (Office's Characters(Start, Length), the default member).</summary>
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        ChartCharacters this[object Start, object Length] { get; }
     }
 }

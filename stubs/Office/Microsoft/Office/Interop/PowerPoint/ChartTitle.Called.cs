@@ -11,5 +11,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         string Caption { get; set; }
         ChartFont Font { get; }
         ChartFormat Format { get; }
+        /// <summary>The characters of the text (Office's Characters(Start, Length), the default member).</summary>
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        ChartCharacters this[object Start, object Length] { get; }
     }
 }

@@ -12,5 +12,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         ChartFormat Format { get; }
         dynamic NumberFormat { get; set; }
         bool ShowSeriesName { get; set; }
+        /// <summary>The characters of the text (Office's Characters(Start, Length), the default member).</summary>
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        ChartCharacters this[object Start, object Length] { get; }
     }
 }
