@@ -17,5 +17,10 @@ namespace ZaltaVan.Model
         public string Name { get; set; }
 
         public string DisplayName => Name;
+
+        /// <summary>
+        /// How many times the font is used (the cleaner's inconsistent fonts list).
+        /// </summary>
+        public int Count { get; set; }
     }
 }

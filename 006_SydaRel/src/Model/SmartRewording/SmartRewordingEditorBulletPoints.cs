@@ -8,6 +8,8 @@ using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ZaltaVan.Model.Ppt;
+using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Model.SmartRewording;
 
@@ -16,6 +18,11 @@ internal partial class SmartRewordingEditorBulletPoints : SmartRewordingEditor
     private readonly IOfficeColorManager _colorManager;
     private readonly ISmartRewordingServerManager _serverManager;
     private readonly IOfficeUndoService _undoService;
+
+    /// <summary>
+    /// The bullet of the first bulleted paragraph of the last shape read.
+    /// </summary>
+    private PptBulletFormat BulletFormat { get; set; }
 
     public SmartRewordingEditorBulletPoints(INotificationManager notificationManager, IOfficeUndoService undoService, ISmartRewordingServerManager serverManager, IOfficeColorManager colorManager, ISmartRewordingSelector smartRewordingSelector)
         : base(notificationManager, smartRewordingSelector, OpenAiAction.BULLET_POINTS)
@@ -91,7 +98,7 @@ internal partial class SmartRewordingEditorBulletPoints : SmartRewordingEditor
         int paragraphsCount = shape.Paragraphs().Count;
         for (var i = 1; i <= paragraphsCount; i++)
         {
-            PptParagraphFormat paraFormat = new(shape.Paragraphs(i).Paragraphs().ParagraphFormat, _undoService, _colorManager);
+            PptParagraphFormat paraFormat = new(shape.Paragraphs(i).Paragraphs().ParagraphFormat, _undoService);
             if (paraFormat.Bullet.Type == PpBulletType.ppBulletNone) continue;
 
             BulletFormat = paraFormat.Bullet;

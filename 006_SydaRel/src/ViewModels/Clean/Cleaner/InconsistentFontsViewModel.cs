@@ -30,6 +30,7 @@ namespace SydaRel.ViewModels.Clean.Cleaner
         private readonly ISlideHelper _slideHelper;
         private readonly IThemeFontManager _themeFontManager;
         private readonly IOfficeUndoService _undoService;
+        private readonly IPptApplication _pptApplication;
 
         private PuSlideCleanerElementsByFonts _slideCleanerElementsByFonts;
 
