@@ -105,5 +105,44 @@ namespace ZaltaVan.Model.Ppt
                 _textRange.Font.Color.SetColor(value);
             }
         }
+
+        /// <summary>
+        /// Paragraphs counted from 1, as Office counts them.
+        /// </summary>
+        public PptTextRange Paragraphs(int start, int length) => new PptTextRange(_textRange.Paragraphs(start, length), _undoService);
+
+        public int IndentLevel
+        {
+            get => _textRange.IndentLevel;
+            set
+            {
+                _undoService.SaveState();
+                _textRange.IndentLevel = value;
+            }
+        }
+
+        /// <summary>
+        /// Gives the paragraphs the bullet of another text: its type, character and font, size and colour
+        /// (or the text's colour); without one, the paragraphs keep their own bullet.
+        /// </summary>
+        public void SetBulletFormat(PptBulletFormat bulletFormat)
+        {
+            if (bulletFormat == null) return;
+            _undoService.SaveState();
+            var bullet = _textRange.ParagraphFormat.Bullet;
+            bullet.Type = bulletFormat.Type;
+            if (bulletFormat.Type == PpBulletType.ppBulletUnnumbered)
+            {
+                bullet.Character = bulletFormat.Character;
+                bullet.Font.Name = bulletFormat.FontName;
+            }
+
+            bullet.RelativeSize = bulletFormat.RelativeSize;
+            bullet.UseTextColor = bulletFormat.UseTextColor;
+            if (bulletFormat.UseTextColor != MsoTriState.msoTrue && bulletFormat.CanGetFontColorRgb())
+            {
+                bullet.Font.Color.RGB = bulletFormat.FontColor.Rgb;
+            }
+        }
     }
 }

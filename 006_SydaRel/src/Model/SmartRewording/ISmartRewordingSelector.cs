@@ -9,5 +9,6 @@ namespace SydaRel.Model.SmartRewording
     {
         IReadOnlyList<SmartRewordingInput> GetPptTextRanges();
         SmartRewordingSelectionType GetSelectionType();
+        PuOfficeComWrapper.Ppt.PptShape? GetShapeById(int id);
     }
 }
