@@ -1,4 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Microsoft.Office.Core;
+using OfficeStandIn.PowerPoint;
+using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Model.Services;
 using Moq;
 using PuCommon.Model.Notifications;
 using SydaRel.Model.COM;
@@ -21,8 +28,8 @@ namespace SydaRel.Tests
         }
 
         /// <summary>
-        /// Updating a range link whose workbook holds several names: the link manager's filter takes,
-        /// without asking, the name on the sheet the link was made from (quotes and case aside).
+        /// A range link's workbook holds several names: the update's filter takes, without asking, the
+        /// one on the link's sheet (quotes and case aside).
         /// </summary>
         [Fact]
         public void A_range_link_update_takes_the_name_on_the_links_sheet()
@@ -35,8 +42,7 @@ namespace SydaRel.Tests
         }
 
         /// <summary>
-        /// With no name on the link's sheet, names whose reference is broken (#REF!) are dropped and a
-        /// single one left is taken.
+        /// None on the link's sheet: broken names (#REF!) are dropped, a single one left is taken.
         /// </summary>
         [Fact]
         public void Broken_names_are_dropped_and_the_only_one_left_is_taken()
@@ -45,6 +51,30 @@ namespace SydaRel.Tests
 
             Assert.True(Filter(@"C:\data\book.xlsx!Gone!R1C1", names, out var chosen, out _));
             Assert.Equal("Totals", chosen.Name);
+        }
+
+        /// <summary>
+        /// Update all: two rows of one link on a shape update it once; another link there still updates.
+        /// </summary>
+        [Fact]
+        public void Update_all_updates_each_link_of_a_shape_once()
+        {
+            var shape = new PptShape(new PowerPointApplication().PresentationList.AddPresentation("Deck").SlideList.AddSlide(null)
+                .ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 10, 10), UndoService.NoUndo);
+            var sales = new ExcelPptLinker("sales", "", false, ExcelPptLinkType.Text);
+            var costs = new ExcelPptLinker("costs", "", false, ExcelPptLinkType.Text);
+            var helper = new Mock<IExcelPptLinkHelper>();
+            helper.Setup(h => h.GetShapes(It.IsAny<IEnumerable<ExcelPptLinker>>())).Returns(new Dictionary<ExcelPptLinker, List<PptShape>> { [sales] = [shape], [costs] = [shape] });
+            helper.Setup(h => h.GetExcelPptLinkerAction(shape, It.IsAny<ExcelPptLinker>(), 1, 1))
+                .Returns((PptShape _, ExcelPptLinker l, int _, int _) => Mock.Of<IExcelPptLinkerAction>(a => a.ExcelPptLinker == l && a.ShapeIdentifier == "7_1"));
+            var service = new Mock<IExcelPptLinksActionService>();
+            List<IExcelPptLinkerAction> updated = null;
+            service.Setup(s => s.UpdateAll(It.IsAny<List<IExcelPptLinkerAction>>(), null, default)).Callback((List<IExcelPptLinkerAction> a, IExcelPptLinkerFilter _, CancellationToken _) => updated = a);
+            var rows = new[] { new ExcelPptLinkerModel(sales, 1, 1, "Box"), new ExcelPptLinkerModel(sales, 1, 1, "Box"), new ExcelPptLinkerModel(costs, 1, 1, "Box") };
+
+            new ExcelPptLinkManager(rows, helper.Object, null, null, service.Object).UpdateAll(rows, null, default);
+
+            Assert.Equal(new[] { "sales", "costs" }, updated.Select(a => a.ExcelPptLinker.Id));
         }
     }
 }
