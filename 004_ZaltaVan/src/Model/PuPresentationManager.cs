@@ -4,9 +4,9 @@ using ZaltaVan.Model.Interfaces;
 namespace ZaltaVan.Model
 {
     /// <summary>
-    /// The PowerPoint counterpart of PuWorkbookManager and PuDocumentManager.
+    /// File tasks on open presentations, as PuWorkbookManager does them for workbooks.
     /// </summary>
-    public class PuPresentationManager
+    public static class PuPresentationManager
     {
         /// <summary>
         /// Brings the presentation's first window to the foreground, then activates it.

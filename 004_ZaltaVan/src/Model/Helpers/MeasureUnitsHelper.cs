@@ -23,5 +23,24 @@ namespace ZaltaVan.Model.Helpers {
 		}
 
 		public static double PointToInch(double valuePoint) => valuePoint / POINTS_PER_INCH;
+
+		/// <summary>
+		/// A size as Windows shows it: bytes under 1 KB, else KB, MB, GB or TB (the next unit from
+		/// 1000 on), three significant digits, truncated ("532 bytes", "250 KB", "1.17 MB").
+		/// </summary>
+		public static string GetWindowsRepresentationSizeInBytes(long sizeInBytes) {
+			if (sizeInBytes < 1024) return $"{sizeInBytes} bytes";
+			string[] units = { "KB", "MB", "GB", "TB" };
+			var value = sizeInBytes / 1024.0;
+			var unit = 0;
+			while (value >= 1000 && unit < units.Length - 1) {
+				value /= 1024;
+				unit++;
+			}
+
+			var decimals = value < 10 ? 2 : value < 100 ? 1 : 0;
+			var factor = System.Math.Pow(10, decimals);
+			return (System.Math.Floor(value * factor) / factor).ToString("F" + decimals) + " " + units[unit];
+		}
 	}
 }

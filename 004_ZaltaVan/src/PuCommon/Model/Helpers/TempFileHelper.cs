@@ -16,5 +16,11 @@ namespace PuCommon.Model.Helpers
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
         }
+
+        /// <summary>
+        /// The same, for the callers that pass a number beside the extension (what it asks for can't be
+        /// read from the code: kept, unused).
+        /// </summary>
+        public static string GetTempFile(string extension, int number) => GetTempFile(extension);
     }
 }
