@@ -93,5 +93,11 @@ namespace ZaltaVan.Model
         public override bool Equals(object obj) => obj is PuColor other && other.Color.ToArgb() == Color.ToArgb() && other.Brightness == Brightness && other.TintAndShade == TintAndShade;
 
         public override int GetHashCode() => Color.ToArgb();
+
+        /// <summary>
+        /// From a hex colour, with the brightness and tint/shade Office gives beside a colour.
+        /// </summary>
+        public static PuColor CreateFromHtmlColor(string hexaColor, float brightness, float tintAndShade) =>
+            new PuColor(hexaColor) { Brightness = brightness, TintAndShade = tintAndShade };
     }
 }

@@ -6,6 +6,8 @@ using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.TabExplorer;
+using System;
+using ZaltaVan.Model.Interfaces;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 
@@ -53,6 +55,16 @@ namespace ZaltaVan.Model
             presentation.SaveAs(filePath);
             File.Delete(oldPath);
             return true;
+        }
+
+        /// <summary>
+        /// Brings the presentation's first window to the foreground, then activates it.
+        /// </summary>
+        public static void Activate(IPresentationPpt presentation)
+        {
+            if (!presentation.HasDocumentWindow()) return;
+            PuCommon.Model.Helpers.Helper.SetForegroundWindow(new IntPtr(presentation.GetDocumentWindowHandle()));
+            presentation.ActivateDocumentWindow();
         }
     }
 }

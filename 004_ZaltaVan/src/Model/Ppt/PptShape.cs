@@ -1862,5 +1862,10 @@ namespace PuOfficeComWrapper.Ppt {
             _undoService.SaveState();
             GetFillFormat().UserPicture(pictureFile);
         }
+
+        /// <summary>
+        /// The shape's text as the text range wrapper.
+        /// </summary>
+        public PptTextRange PptTextRange => new PptTextRange(GetTextRange(), _undoService);
     }
 }
