@@ -18,6 +18,12 @@ namespace Aspose.Slides
         public void Dispose()
         {
         }
+
+        public Presentation(string path) : this((Stream)null, null)
+        {
+        }
+
+        public void Save(string fname, Export.SaveFormat format) => throw new NotSupportedException();
     }
 
     public interface ISlideCollection

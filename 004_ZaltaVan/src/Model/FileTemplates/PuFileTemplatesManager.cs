@@ -58,11 +58,11 @@ namespace ZaltaVan.Model.FileTemplates
 
         protected abstract IEnumerable<FileInfo> Filter(IEnumerable<FileInfo> files);
 
-        public abstract void ChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer);
+        public virtual void ChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer) => ChangeDefaultFileTemplateCore(fileTemplatePath, modificationDate, fromServer);
 
         protected abstract string GetDefaultFileTemplatePath();
 
-        public abstract bool CanChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer);
+        public virtual bool CanChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer) => CanChangeDefaultFileTemplateCore(fileTemplatePath, modificationDate, fromServer);
 
         protected abstract int GetThumbnailHeight();
 
@@ -323,5 +323,28 @@ namespace ZaltaVan.Model.FileTemplates
             return !string.IsNullOrEmpty(path) && !string.IsNullOrEmpty(otherPath)
                    && string.Equals(Path.GetFullPath(path), Path.GetFullPath(otherPath), StringComparison.OrdinalIgnoreCase);
         }
+
+        // PowerPoint's thumbnails (16:9) and its default template, Blank.pot(x) in the user's templates folder (chosen here).
+        protected const int SCALE_WIDTH = 320;
+        protected const int SCALE_HEIGHT = 180;
+        protected const string DEFAULT_TEMPLATE_FILE_NAME_WITHOUT_EXTENSION = "Blank";
+        private readonly IStartScreenService _startScreenService;
+
+        protected PuFileTemplatesManager(IFileTemplatesDirectories fileTemplatesDirectories, INotificationManager notificationManager,
+            IFileTemplateFactory fileTemplateFactory, IOfficeSynchronization officeSynchronization, IUserSettingsManagerPu userSettingsPu, IStartScreenService startScreenService)
+            : this(fileTemplatesDirectories, notificationManager, fileTemplateFactory, officeSynchronization)
+        {
+            _startScreenService = startScreenService;
+        }
+
+        /// <summary>
+        /// The host's own change of the default template, for a host that keeps the outer methods of this class
+        /// (Excel and Word override those instead).
+        /// </summary>
+        protected virtual void ChangeDefaultFileTemplateCore(string fileTemplatePath, DateTime modificationDate, bool fromServer) => throw new NotSupportedException();
+
+        protected virtual bool CanChangeDefaultFileTemplateCore(string fileTemplatePath, DateTime modificationDate, bool fromServer) => throw new NotSupportedException();
+
+        protected void ApplyStartScreenPolicyAfterDefaultThemeChanged() => _startScreenService?.OnDefaultThemeApplied();
     }
 }

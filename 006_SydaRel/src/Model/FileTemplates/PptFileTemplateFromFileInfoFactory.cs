@@ -6,6 +6,8 @@ namespace SydaRel.Model.FileTemplates;
 
 internal partial class PptFileTemplateFromFileInfoFactory : FileTemplateFromFileInfoFactory
 {
+    private readonly IPptApplication _pptApplication;
+
     public PptFileTemplateFromFileInfoFactory(IPptApplication pptApplication)
     {
         // Fails fast on a null application, since every template this factory creates needs it.

@@ -168,7 +168,7 @@ namespace SydaRel.Model.FileTemplates
             try
             {
                 presentation = new Presentation(fileTemplatePath);
-                var saveFormat = fileTemplatePath.GetSaveAsTemplateFileType();
+                var saveFormat = PptFileHelper.GetSaveAsTemplateFileType(fileTemplatePath);
                 defaultPresentationPath = GetDefaultTemplateLocation(saveFormat);
 
                 presentation.Save(defaultPresentationPath, saveFormat.ConvertToAsposeSaveFormat());
@@ -218,7 +218,7 @@ namespace SydaRel.Model.FileTemplates
         {
             // The save-as type chosen from the source extension decides the file name, and so
             // which existing default file is compared.
-            var fileExtension = fileTemplatePath.GetSaveAsTemplateFileType();
+            var fileExtension = PptFileHelper.GetSaveAsTemplateFileType(fileTemplatePath);
             // We default to pptx or potx
             var defaultTemplateLocation = GetDefaultTemplateLocation(fileExtension);
             return base.CanChangeDefaultFileTemplate(fileTemplatePath, modificationDate, fromServer, _fileTemplatesSettings, defaultTemplateLocation);

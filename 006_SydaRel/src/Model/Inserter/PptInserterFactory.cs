@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Inserter;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Services;
 using ZaltaVan.ViewModels.Library;
 using SydaRel.Model.Library;

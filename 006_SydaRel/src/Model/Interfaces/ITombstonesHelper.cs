@@ -6,6 +6,7 @@ using SydaRel.Model.Tombstones;
 using SydaRel.ViewModels.Library.Tombstones;
 using SydaRel.ViewModels.Tombstones;
 using ZaltaVan.ViewModels.Images;
+using PuCheckBoxImageViewModel = ZaltaVan.ViewModels.Images.PuCheckBoxImageViewModel;
 
 namespace SydaRel.Model.Interfaces
 {

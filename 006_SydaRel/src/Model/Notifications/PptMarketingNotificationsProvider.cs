@@ -144,7 +144,7 @@ namespace SydaRel.Model.Notifications
 					Translations
 						.HINT_NOTIFICATION_HAVE_YOU_TRIED_THE_TEMPLATES_BUTTON_YOU_CAN_PICK_REALLY_NICE_READY_MADE_SLIDES_TO_BUILD_BEAUTIFUL_PRESENTATIONS_IN_NO_TIME,
 					_customUiControls.GetControlImageName("btnInsertTemplates"), () => 
-						PptActions.ToggleLibraryPane(true, LibraryType.Slide, _serviceProvider)),
+						PptActions.ToggleLibraryPane(true, LibraryType.Templates, _serviceProvider)),
 				new HintNotification(
 					Translations
 						.HINT_NOTIFICATION_USE_STICKY_NOTES_TO_KEEP_NOTES_OR_SHARE_COMMENTS_WITH_COLLEAGUES,
@@ -170,12 +170,12 @@ namespace SydaRel.Model.Notifications
 					Translations
 						.HINT_NOTIFICATION_YOU_CAN_CREATE_VALUE_CHAINS_WITH_THE_DIAGRAM_GENERATOR,
 					_customUiControls.GetControlImageName("btnInsertShapes"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Shape, _serviceProvider)),
+						PptActions.ToggleLibraryPane(true, LibraryType.Shapes, _serviceProvider)),
 				new HintNotification(
 					Translations
 						.HINT_NOTIFICATION_RATING_DIAGRAMS_ARE_USEFUL_TO_EVALUATE_A_PROJECT_OR_A_PROCESS_ON_MULTIPLE_CRITERIA,
 					_customUiControls.GetControlImageName("btnInsertShapes"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Shape, _serviceProvider)),
+						PptActions.ToggleLibraryPane(true, LibraryType.Shapes, _serviceProvider)),
 				new HintNotification(
 					Translations
 						.HINT_NOTIFICATION_THE_REPLACE_COLOR_FEATURE_IN_THE_FORMAT_MENU_LETS_YOU_REPLACE_1_COLOR_BY_ANOTHER_EVERYWHERE_IN_YOUR_PRESENTATION,
@@ -230,7 +230,7 @@ namespace SydaRel.Model.Notifications
 					Translations
 						.HINT_NOTIFICATION_NEED_TO_SHOW_A_PROJECT_S_TIMELINE_CREATE_A_GANTT_CHART_FROM_THE_LIBRARY,
 					_customUiControls.GetControlImageName("btnInsertCharts"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Chart, _serviceProvider)),
+						PptActions.ToggleLibraryPane(true, LibraryType.Charts, _serviceProvider)),
 				new HintNotification(
 					Translations
 						.HINT_NOTIFICATION_BEFORE_YOU_SEND_YOUR_PRESENTATION_ENSURE_CONSISTENCY_WITH_THE_CLEAN_BUTTON,
@@ -383,12 +383,12 @@ namespace SydaRel.Model.Notifications
 				notifications.Add(new HintNotification(
 					Translations.HINT_NOTIFICATION_BROWSE_MILLIONS_OF_HIGH_QUALITY_ROYALTY_FREE_PICTURES_FROM_THE_LIBRARY,
 					_customUiControls.GetControlImageName("btnInsertPictures"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Picture, _serviceProvider)));
+						PptActions.ToggleLibraryPane(true, LibraryType.Pictures, _serviceProvider)));
 				notifications.Add(new HintNotification(
 					Translations
 						.HINT_NOTIFICATION_YOU_CAN_BROWSE_AND_INSERT_LOGOS_DIRECTLY_FROM_THE_LIBRARY_PICTURES_LOGOS,
 					_customUiControls.GetControlImageName("btnInsertPictures"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Picture, _serviceProvider)));
+						PptActions.ToggleLibraryPane(true, LibraryType.Pictures, _serviceProvider)));
 			}
 			// Reference library tips follow the same rule as the picture tips: they exist only if
 			// company settings allow the tombstone library at construction time.
@@ -398,7 +398,7 @@ namespace SydaRel.Model.Notifications
 					Translations
 						.HINT_NOTIFICATION_THE_TOMBSTONES_FEATURE_ALLOWS_YOU_TO_EASILY_BROWSE_YOUR_FIRM_S_REFERENCES_AND_INSERT_THEM_PERFECTLY_FORMATTED_WITH_YOUR_CORPORATE_DESIGN,
 					_customUiControls.GetControlImageName("btnInsertTombstones"), () =>
-						PptActions.ToggleLibraryPane(true, LibraryType.Tombstone, _serviceProvider)));
+						PptActions.ToggleLibraryPane(true, LibraryType.Tombstones, _serviceProvider)));
 			}
 			return notifications;
 		}

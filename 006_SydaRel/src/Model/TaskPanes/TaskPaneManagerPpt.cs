@@ -48,6 +48,8 @@ namespace SydaRel.Model.TaskPanes
         private readonly IPuServiceProvider _serviceProviderPpt;
         private readonly IUserSettingsManagerPpt _userSettingsPpt;
 
+        private Dictionary<IPptPresentation, Dictionary<TaskPaneEnum, TaskPaneObjectPpt>> TaskPaneStorage { get; set; }
+
         #endregion Fields
 
         #region Constructors

@@ -149,7 +149,7 @@ namespace SydaRel.Views.TaskPane
                     WpfHost.Child = TaskPaneCleanerManager;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.ExcelPptLinkManager:
+                case TaskPaneEnum.LinkManager:
                     TaskPaneExcelPptLinkManager = new TaskPaneExcelPptLinkManagerView(_serviceProvider);
                     WpfHost.Child = TaskPaneExcelPptLinkManager;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);

@@ -665,7 +665,7 @@ namespace SydaRel.Model.CustomUI.ContextMenus
             {
                 try
                 {
-                    _serviceProvider.GetService<IAgendaHelper>().Update();
+                    _serviceProvider.GetService<IAgendaHelper>().Update(null);
                 }
                 catch (Exception exception)
                 {
