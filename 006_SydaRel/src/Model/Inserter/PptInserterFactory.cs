@@ -15,9 +15,9 @@ namespace SydaRel.Model.Inserter
         public IPptInserter Create(IPuServiceProvider serviceProvider)
         {
             var model = new PuPptInserter(serviceProvider);
-            // The proxy below receives this check together with the model. The values 50 and 150
+            // The proxy below receives this check together with the model. The thresholds 50, 150, 15 and 15
             // are passed to its constructor as given.
-            var inserterIPCheck = new LibraryInserterIpCheck(serviceProvider.GetService<ZaltaVan.Model.Interfaces.IPuOfficeApplication>(), 50, 150);
+            var inserterIPCheck = new LibraryInserterIpCheck(serviceProvider.GetService<ZaltaVan.Model.Interfaces.IPuOfficeApplication>(), 50, 150, 15, 15);
             // Callers always receive the proxy, never the bare PuPptInserter, so every insert goes
             // through the check first.
             return new PptLibraryInserterProxy(model, inserterIPCheck);
