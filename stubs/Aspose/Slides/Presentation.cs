@@ -95,12 +95,6 @@ namespace Aspose.Slides
             public uint SlideId => throw new NotSupportedException();
             public ILayoutSlide LayoutSlide => throw new NotSupportedException();
         }
-
-        public Presentation(string path) : this((Stream)null, null)
-        {
-        }
-
-        public void Save(string fname, Export.SaveFormat format) => throw new NotSupportedException();
     }
 
     public interface ISlideCollection : IEnumerable<ISlide>

@@ -69,6 +69,10 @@ namespace OfficeStandIn.PowerPoint
 
         public TextRange2 Select() => throw new NotSupportedException();
 
+        public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+
+        public TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+
         public System.Collections.IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
 
         public object Application => throw new NotSupportedException();
