@@ -1,3 +1,4 @@
+using ExcelNumberFormat;
 using ZaltaVan.Model.Localization;
 using System;
 using System.Text.RegularExpressions;
