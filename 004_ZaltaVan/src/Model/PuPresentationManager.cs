@@ -36,25 +36,7 @@ namespace ZaltaVan.Model
                 return OfficeFileHelper.TrySavePresentation(application.ActivePresentation, string.Format(Translations.MESSAGE_BOX_TEXT_PLEASE_SPECIFY_THE_SAVING_LOCATION_FOR_X, presentation.Name), Translations.MESSAGE_BOX_TITLE_PRESENTATION_PLEASE_SPECIFY_THE_SAVING_LOCATION_FOR_X);
             }
 
-            if (OfficeFileHelper.IsWeb(oldPath))
-            {
-                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, Translations.NOTIFICATION_TITLE_THE_FILE_COULDN_T_BE_RENAMED_BECAUSE_IT_IS_SAVED_ON_A_CLOUD_LOCATION, NotificationType.Error));
-                return false;
-            }
-
-            var filePath = Path.Combine(folderPath, newFileName);
-            if (File.Exists(filePath))
-            {
-                notificationManager.AddNotification(new Notification(
-                    Translations.NOTIFICATION_TEXT_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION,
-                    Translations.NOTIFICATION_TITLE_A_FILE_WITH_THE_SAME_NAME_ALREADY_EXISTS_AT_THIS_LOCATION, NotificationType.Error,
-                    () => { Process.Start(folderPath); }));
-                return false;
-            }
-
-            presentation.SaveAs(filePath);
-            File.Delete(oldPath);
-            return true;
+            return Excel.PuWorkbookManager.TryRenameSavedFile(oldPath, folderPath, newFileName, path => presentation.SaveAs(path), notificationManager);
         }
 
         /// <summary>

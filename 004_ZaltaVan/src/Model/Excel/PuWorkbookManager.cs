@@ -235,7 +235,16 @@ namespace ZaltaVan.Model.Excel
                 return true;
             }
 
-            // Workbooks stored at a web location are not renamed, because the old file cannot be
+            return TryRenameSavedFile(oldPath, folderPath, newFileName, path => workbook.SaveAs(path), notificationManager);
+        }
+
+        /// <summary>
+        /// Renames a saved Office file (a workbook or a presentation) to newFileName in its folder, through the
+        /// open file's save-as; the workbook's and the presentation's rename share it.
+        /// </summary>
+        public static bool TryRenameSavedFile(string oldPath, string folderPath, string newFileName, Action<string> saveAs, INotificationManager notificationManager)
+        {
+            // Files stored at a web location are not renamed, because the old file cannot be
             // deleted through the file system.
             if (OfficeFileHelper.IsWeb(oldPath))
             {
@@ -259,8 +268,8 @@ namespace ZaltaVan.Model.Excel
             }
 
             // SaveAs must succeed before the old file is deleted, so that the content always
-            // exists in at least one file. The open workbook now points to the new path.
-            workbook.SaveAs(filePath);
+            // exists in at least one file. The open file now points to the new path.
+            saveAs(filePath);
             File.Delete(oldPath);
 
             return true;
