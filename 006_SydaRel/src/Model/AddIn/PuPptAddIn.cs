@@ -152,6 +152,7 @@ namespace SydaRel.Model.AddIn
             _puPptApplication = puApplication;
 
             OfficeGlobals.Instance.PuOfficeApplication = puApplication;
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
 
             ConstantsPpt.Instance.FontHelper = new OfficeFontHelperPpt();
 

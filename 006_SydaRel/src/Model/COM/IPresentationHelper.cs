@@ -61,5 +61,9 @@ namespace SydaRel.Model.COM
         bool SendFeatureUsageIfDefaultTheme(Presentation presentation);
 
         void RemoveKeywordBuiltInDocumentProperty(Presentation presentation, string keyword);
+
+        PuCommon.Model.Pattern.Result<PuOfficeComWrapper.Ppt.IPptPresentation> GetNewPresentationWithAllSlides();
+
+        PuCommon.Model.Pattern.Result<PuOfficeComWrapper.Ppt.IPptPresentation> GetNewPresentationWithSelectedSlides();
     }
 }

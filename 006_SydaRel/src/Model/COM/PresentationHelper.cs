@@ -7,6 +7,9 @@ using SydaRel.Model.Inserter;
 using SydaRel.Model.Library.Templates;
 using SydaRel.Views.ChartEditor;
 using SydaRel.Views.Clean.ReplaceColor;
+using SydaRel.Views.Files;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -53,7 +56,7 @@ namespace SydaRel.Model.COM
 
         public IPptPresentation Open(string path, bool isReadOnly, bool isUntitled, bool isWithWindow)
         {
-            return pptApplicationProvider.PptApplication.OpenPresentation(path, isReadOnly, isUntitled, isWithWindow);
+            return (IPptPresentation)pptApplicationProvider.PptApplication.OpenPresentation(path, isReadOnly, isUntitled, isWithWindow);
         }
 
         public void CreateChartEditor(IOfficeColorManager colorManager, ZaltaVan.Model.Office.IOfficeColorProvider colorProvider, INotificationManager notificationManager)
@@ -244,7 +247,7 @@ namespace SydaRel.Model.COM
                 {
                     try
                     {
-                        activeSlide.Shapes[1].Select(true);
+                        activeSlide.Shapes[1].Select(MsoTriState.msoTrue);
                     }
                     catch (Exception)
                     {

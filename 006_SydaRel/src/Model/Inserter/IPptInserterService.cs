@@ -1,4 +1,5 @@
 using ZaltaVan.Model.Inserter;
+using SydaRel.Model.Library.Templates;
 
 namespace SydaRel.Model.Inserter
 {
@@ -8,5 +9,7 @@ namespace SydaRel.Model.Inserter
 	public interface IPptInserterService : IOfficeInserterService
 	{
 		void InsertTemplate(string pptTemplateFilePath, int slideIndex, int destinationSlideIndex, bool isPowerUserExtension, string templateId);
+
+		SaveSlidesInMyTemplatesStatus SaveSlidesInMyTemplates(PuOfficeComWrapper.Ppt.IPptPresentation sourcePresentation, Microsoft.Office.Interop.PowerPoint.SlideRange slideRange);
 	}
 }

@@ -132,7 +132,7 @@ namespace SydaRel.Model.Services
             services.AddSingleton<IInstallationService, InstallationService>();
             services.AddSingleton<IStartScreenService>(s => new StartScreenService(s.GetService<IUserSettingsManager>()!, s.GetService<IPuOfficeApplication>()!, () => ZaltaVan.Model.Helpers.ServerManager.Instance.GetFileTemplatesManager()));
             services.AddSingleton<IDownloadFilesService, DownloadFilesService>();
-            services.AddSingleton<ITombstonesInteropHelper, TombstonesInteropHelper>();
+            services.AddSingleton<ITombstonesInteropHelper, Library.Tombstones.TombstonesInteropHelper>();
             services.AddSingleton<ITombstonesService, TombstonesService>();
             // Both settings interfaces resolve to the same pre-built instance, which is also the
             // one already handed the version manager above.

@@ -16,5 +16,7 @@ namespace OfficeStandIn.PowerPoint
         public virtual void ScrollIntoView(float Left, float Top, float Width, float Height, Microsoft.Office.Core.MsoTriState Start = Microsoft.Office.Core.MsoTriState.msoTrue) { throw new NotSupportedException(); }
         public virtual int PointsToScreenPixelsX(float Points) { throw new NotSupportedException(); }
         public virtual int PointsToScreenPixelsY(float Points) { throw new NotSupportedException(); }
+        public virtual bool IsSectionExpanded(int sectionIndex) { throw new NotSupportedException(); }
+        public virtual void ExpandSection(int sectionIndex, bool Expand) { throw new NotSupportedException(); }
     }
 }

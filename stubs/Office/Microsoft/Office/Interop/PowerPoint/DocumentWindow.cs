@@ -17,5 +17,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         void ScrollIntoView(float Left, float Top, float Width, float Height, MsoTriState Start = MsoTriState.msoTrue);
         int PointsToScreenPixelsX(float Points);
         int PointsToScreenPixelsY(float Points);
+        bool IsSectionExpanded(int sectionIndex);
+        void ExpandSection(int sectionIndex, bool Expand);
     }
 }
