@@ -473,5 +473,10 @@ namespace ZaltaVan.Model
         {
             Show(title, TIME_BEFORE_PROGRESS, cancellationTokenSource);
         }
+
+        public static void Show(string title, string message, double time, CancellationTokenSource cancellationTokenSource)
+        {
+            Show(title, message, IntPtr.Zero, time, CancelActionType.None, cancellationTokenSource);
+        }
     }
 }

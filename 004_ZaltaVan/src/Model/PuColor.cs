@@ -99,5 +99,8 @@ namespace ZaltaVan.Model
         /// </summary>
         public static PuColor CreateFromHtmlColor(string hexaColor, float brightness, float tintAndShade) =>
             new PuColor(hexaColor) { Brightness = brightness, TintAndShade = tintAndShade };
+
+        /// <summary>The replace-colour tool's match: a tolerance of 1, as the palette's own lookups use (chosen here).</summary>
+        public bool AlmostEquals(PuColor other) => AlmostEquals(other, 1);
     }
 }

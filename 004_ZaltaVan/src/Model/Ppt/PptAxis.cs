@@ -63,4 +63,39 @@ public class PptAxis : IOfficeAxis
             _axis.TickLabels.NumberFormat = value;
         }
     }
+
+    /// <summary>The title's text, whose runs the replace-colour tool reads.</summary>
+    public Microsoft.Office.Core.TextRange2 AxisTitleText => _axis.AxisTitle.Format.TextFrame2.TextRange;
+
+    public PuColor AxisTitleFontForeColor
+    {
+        get => PuColor.CreateFromWin32(AxisTitleText.Font.Fill.ForeColor.RGB);
+        set { _undoService.SaveState(); AxisTitleText.Font.Fill.ForeColor.SetColor(value); }
+    }
+
+    public bool CanChangeAxisTitleFontForeColor() =>
+        AxisTitleText.Font.Fill.Visible.IsTrue() && AxisTitleText.Font.Fill.ForeColor.CanGetRgb();
+
+    public PuColor AxisTitleLineForeColor
+    {
+        get => PuColor.CreateFromWin32(_axis.AxisTitle.Format.Line.ForeColor.RGB);
+        set { _undoService.SaveState(); _axis.AxisTitle.Format.Line.ForeColor.SetColor(value); }
+    }
+
+    public bool CanChangeAxisTitleLineForeColor() =>
+        _axis.AxisTitle.Format.Line.Visible.IsTrue() && _axis.AxisTitle.Format.Line.ForeColor.CanGetRgb();
+
+    public PuColor LineForeColor
+    {
+        get => PuColor.CreateFromWin32(_axis.Format.Line.ForeColor.RGB);
+        set { _undoService.SaveState(); _axis.Format.Line.ForeColor.SetColor(value); }
+    }
+
+    public bool CanChangeLineForeColor() => _axis.Format.Line.Visible.IsTrue() && _axis.Format.Line.ForeColor.CanGetRgb();
+
+    public PuColor TickLabelsFontColor
+    {
+        get => PuColor.CreateFromWin32(System.Convert.ToInt32(_axis.TickLabels.Font.Color));
+        set { _undoService.SaveState(); _axis.TickLabels.Font.Color = value.ToWin32Color(); }
+    }
 }

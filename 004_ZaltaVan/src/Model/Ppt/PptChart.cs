@@ -390,7 +390,9 @@ namespace ZaltaVan.Model.Ppt
             return _chart[axisType.ToPptEnum(), axisGroup.ToPptEnum()];
         }
 
-        public IOfficeAxis GetAxis(AxisType axisType, AxisGroup axisGroup)
+        IOfficeAxis IOfficeChart.GetAxis(AxisType axisType, AxisGroup axisGroup) => GetAxis(axisType, axisGroup);
+
+        public PptAxis GetAxis(AxisType axisType, AxisGroup axisGroup)
         {
             // The cast throws if Axes returns something other than an Axis, and no existence check
             // is made first; HasAxis can be called before this.

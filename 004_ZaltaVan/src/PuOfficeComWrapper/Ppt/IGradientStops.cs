@@ -33,5 +33,8 @@ namespace PuOfficeComWrapper.Ppt
         float Position { get; set; }
 
         float Transparency { get; set; }
+
+        /// <summary>False when the stop's colour can't be read as RGB (mixed or unreadable).</summary>
+        bool CanGetRgb();
     }
 }

@@ -65,5 +65,8 @@ namespace PuOfficeComWrapper.Ppt
         PptComments Comment { get; }
 
         Application Application { get; }
+
+        /// <summary>The background the colour palettes are read against (the colour managers take it; chosen here: Automatic, the slide's own).</summary>
+        PuOfficeComWrapper.Office.ColorBackgroundStyle BackgroundStyle { get; }
     }
 }

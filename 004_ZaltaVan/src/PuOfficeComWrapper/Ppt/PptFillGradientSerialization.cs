@@ -112,5 +112,7 @@ namespace PuOfficeComWrapper.Ppt
 
         [JsonProperty(nameof(Transparency))]
         public float Transparency { get; set; }
+
+        public bool CanGetRgb() => true;
     }
 }

@@ -111,5 +111,7 @@ namespace PuOfficeComWrapper.Ppt
                 _stop.Transparency = value;
             }
         }
+
+        public bool CanGetRgb() => _stop.Color.CanGetRgb();
     }
 }

@@ -136,5 +136,7 @@ namespace PuOfficeComWrapper.Ppt
             Placeholders placeholders = _slide.NotesPage.Shapes.Placeholders;
             return placeholders.Count < NOTES_BODY_PLACEHOLDER_INDEX ? null : placeholders[NOTES_BODY_PLACEHOLDER_INDEX];
         }
+
+        public PuOfficeComWrapper.Office.ColorBackgroundStyle BackgroundStyle => PuOfficeComWrapper.Office.ColorBackgroundStyle.Automatic;
     }
 }

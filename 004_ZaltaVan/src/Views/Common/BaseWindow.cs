@@ -88,5 +88,13 @@ namespace ZaltaVan.Views.Common
             }
         }
 
+        /// <summary>
+        /// A window shaped by its options: a tool window's narrow frame, a fixed size.
+        /// </summary>
+        protected BaseWindow(BaseWindowOptions options) : this()
+        {
+            if (options.IsToolWindow) WindowStyle = WindowStyle.ToolWindow;
+            if (!options.UserCanResize) ResizeMode = ResizeMode.NoResize;
+        }
     }
 }

@@ -105,7 +105,7 @@ namespace SydaRel.Model.COM
         /// In the selection checks, passing notify as true lets the check tell the user why it
         /// failed, while false checks silently.
         /// </summary>
-        bool HasOneShapeOrOneTextSelection(bool notify);
+        bool HasOneShapeOrOneTextSelection(bool notify = true);
 
         bool HasShapeOrTextSelection(bool notify = true);
 
@@ -185,5 +185,7 @@ namespace SydaRel.Model.COM
         IOfficeShape GroupShapes(List<IOfficeShape> shapes);
 
         List<IOfficeShape> UnGroupShape(IOfficeShape shape);
+
+        bool TryRemoveInternalMargins(PptShape shape);
     }
 }

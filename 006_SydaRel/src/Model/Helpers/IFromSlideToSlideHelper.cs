@@ -19,5 +19,7 @@ namespace SydaRel.Model.Helpers
 		/// Check the range with this before iterating it.
 		/// </summary>
 		bool IsFromSlideToSlideConsistent(IFromSlideToSlide fromSlideToSlide);
+
+		void ForeachTargetedSlides(IFromSlideToSlide fromSlideToSlide, Action<PuOfficeComWrapper.Ppt.IPptSlide> action);
 	}
 }

@@ -21,6 +21,6 @@ namespace SydaRel.Model.Clean.Cleaner
 
         void RunClean(PuPresentationCleaner presentationCleaner,
                       PuPresentationCleaner previousPresentationCleaner,
-                      Action initialize);
+                      Action initialize = null);
     }
 }

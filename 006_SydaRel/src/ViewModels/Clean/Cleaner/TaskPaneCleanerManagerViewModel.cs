@@ -25,6 +25,13 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using PuTranslations.Properties;
 using ZaltaVan.Model.Interfaces.Services;
+using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
+using PuShapeEffects = SydaRel.Model.Clean.Cleaner.PuShapeEffects;
+using PuStickyNotes = SydaRel.Model.Clean.Cleaner.PuStickyNotes;
+using PuRemoveSlideNumbers = SydaRel.Model.Clean.Cleaner.PuRemoveSlideNumbers;
+using PuMissingSlideNumberFooters = SydaRel.Model.Clean.Cleaner.PuMissingSlideNumberFooters;
+using PuRemoveCentralFooters = SydaRel.Model.Clean.Cleaner.PuRemoveCentralFooters;
+using PuMissingCentralFooters = SydaRel.Model.Clean.Cleaner.PuMissingCentralFooters;
 
 
 namespace SydaRel.ViewModels.Clean.Cleaner
@@ -37,6 +44,7 @@ namespace SydaRel.ViewModels.Clean.Cleaner
 		private readonly SydaRel.Model.Clean.Cleaner.LargeMedia.ILargeMediaManager _largeMediaManager;
         private readonly SydaRel.Model.COM.IPresentationHelper _presentationHelper;
         private readonly IPuServiceProvider _serviceProviderPpt;
+        private readonly IPptApplication _pptApplication;
 
         private bool _isTaskPaneInitialized;
         private SydaRel.Model.Clean.Cleaner.PuPresentationCleaner _presentationCleaner;
@@ -91,7 +99,7 @@ namespace SydaRel.ViewModels.Clean.Cleaner
 
 			var notificationManager = serviceProviderPpt.GetService<PuCommon.Model.Notifications.INotificationManager>();
 			// Highlighting is offered only when the Office version is at least Msooffice14.
-			HighlightIsAvailable = serviceProviderPpt.GetService<IPuOfficeApplication>().OfficeVersion >= T10OfficeVersion.Msooffice14;
+			HighlightIsAvailable = serviceProviderPpt.GetService<ZaltaVan.Model.Interfaces.IPuOfficeApplication>().OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2010;
 
             #region commands
 

@@ -39,6 +39,7 @@ using XlAxisType = Microsoft.Office.Interop.PowerPoint.XlAxisType;
 using XlAxisGroup = Microsoft.Office.Interop.PowerPoint.XlAxisGroup;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.COM.Ppt;
+using ZaltaVan.Model.COM;
 
 #nullable enable
 namespace SydaRel.ViewModels.Clean.ReplaceColor
@@ -53,6 +54,7 @@ namespace SydaRel.ViewModels.Clean.ReplaceColor
         private readonly IOfficeColorProvider _colorProvider;
         private readonly IFromSlideToSlideHelper _fromSlideToSlideHelper;
         private readonly IOfficeUndoService _undoService;
+        private readonly IPptApplication _pptApplication;
         private List<PptColorViewModel> _usedColors;
         private int _currentSlideMin = 1;
         private int _currentSlideMax;

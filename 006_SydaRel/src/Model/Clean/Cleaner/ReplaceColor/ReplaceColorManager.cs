@@ -163,7 +163,7 @@ namespace SydaRel.Model.Clean.Cleaner.ReplaceColor
             {
                 for (var i = 1; i <= shape.FillFormat.GradientStops.Count; i++)
                 {
-                    OfficeGradientStop gradientStop = shape.FillFormat.GradientStops[i];
+                    IGradientStop gradientStop = shape.FillFormat.GradientStops[i];
                     if (!gradientStop.CanGetRgb() || !colorToChange.AlmostEquals(gradientStop.Color)) continue;
                     gradientStop.Color = newColor;
                     // Unlike text, every matching gradient stop adds one to the count. A gradient
@@ -468,7 +468,7 @@ namespace SydaRel.Model.Clean.Cleaner.ReplaceColor
             // The presence of the axis is checked first, because a chart can lack any of the four
             // axis and group combinations.
             if (!shape.Chart.HasAxis(xlAxisType.ToPuEnum(), xlAxisGroup.ToPuEnum())) return;
-            IOfficeAxis axis = shape.Chart.GetAxis(xlAxisType.ToPuEnum(), xlAxisGroup.ToPuEnum());
+            PptAxis axis = shape.Chart.GetAxis(xlAxisType.ToPuEnum(), xlAxisGroup.ToPuEnum());
             TryReplaceColorInChartAxisTitle(cleanElement, colorToChange, newColor, axis);
             if (_isTextChecked)
             {
@@ -496,7 +496,7 @@ namespace SydaRel.Model.Clean.Cleaner.ReplaceColor
         }
 
         private void TryReplaceColorInChartAxisTitle(CleanElement cleanElement, PuColor colorToChange,
-            PuColor newColor, IOfficeAxis axis)
+            PuColor newColor, PptAxis axis)
         {
             // A missing axis title ends the title step only. The caller still goes on to check the
             // tick labels and the axis line.

@@ -11,5 +11,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         ChartFont Font { get; }
         ChartFormat Format { get; }
         XlLegendPosition Position { get; set; }
+        ChartBorder Border { get; }
     }
 }

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface TickLabels
     {
-        Font Font { get; }
+        ChartFont Font { get; }
         dynamic NumberFormat { get; set; }
         dynamic Select();
     }
