@@ -213,7 +213,7 @@ namespace ZaltaVan.Model
             }
         }
 
-        private static bool IsActive
+        public static bool IsActive
         {
             get
             {

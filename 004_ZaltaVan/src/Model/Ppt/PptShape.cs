@@ -1867,5 +1867,7 @@ namespace PuOfficeComWrapper.Ppt {
         /// The shape's text as the text range wrapper.
         /// </summary>
         public PptTextRange PptTextRange => new PptTextRange(GetTextRange(), _undoService);
+
+        public void Copy() => _shape.Copy();
     }
 }

@@ -61,5 +61,7 @@ namespace SydaRel.Model.COM
         bool SendFeatureUsageIfDefaultTheme(Presentation presentation);
 
         void RemoveKeywordBuiltInDocumentProperty(Presentation presentation, string keyword);
+
+        PuOfficeComWrapper.Ppt.IPptPresentation Open(string path, bool isReadOnly, bool isUntitled = false, bool isWithWindow = false);
     }
 }

@@ -15,5 +15,14 @@ namespace PuCommon.Model.DateAndTime
             isValid = DateTime.TryParse(value?.Replace("_", "-"), CultureInfo.InvariantCulture, DateTimeStyles.None, out var result);
             return result;
         }
+
+        /// <summary>Sets <paramref name="calendar"/> on the culture's date format when the culture offers it;
+        /// false (culture unchanged) otherwise.</summary>
+        public static bool ChangeCalendar(this CultureInfo cultureInfo, Calendar calendar)
+        {
+            if (cultureInfo.IsReadOnly || Array.FindIndex(cultureInfo.OptionalCalendars, c => c.GetType() == calendar.GetType()) < 0) return false;
+            cultureInfo.DateTimeFormat.Calendar = calendar;
+            return true;
+        }
     }
 }

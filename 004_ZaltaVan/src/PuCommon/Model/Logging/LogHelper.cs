@@ -129,5 +129,7 @@ namespace PuCommon.Model.Logging
             Write(LogLevel.TRACE, System.Text.RegularExpressions.Regex.Replace(messageTemplate, @"\{[^{}]+\}",
                 match => index < propertyValues.Length ? Convert.ToString(propertyValues[index++], CultureInfo.InvariantCulture) : match.Value));
         }
+
+        public static void Error(Exception exception, bool catchException) => Error(exception, null, catchException);
     }
 }

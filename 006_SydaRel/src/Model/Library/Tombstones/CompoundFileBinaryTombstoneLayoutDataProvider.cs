@@ -13,6 +13,8 @@ namespace SydaRel.Model.Library.Tombstones
 	/// </summary>
 	internal partial class CompoundFileBinaryTombstoneLayoutDataProvider : ITombstoneLayoutDataProvider
 	{
+		private ZaltaVan.Model.Interfaces.IPresentationPpt _presentation;
+
 		public CompoundFileBinaryTombstoneLayoutDataProvider(string pptTombstoneLocalPath)
 		{
 			IPptApplication pptApplication = OfficeApplicationHandlerFactory.GetActivePowerPointApplication();

@@ -12,6 +12,7 @@ using PuOfficeComWrapper.Ppt;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace SydaRel.Model.Library.Tombstones
 {
@@ -32,6 +33,7 @@ namespace SydaRel.Model.Library.Tombstones
         private int _slidesCount;
         private Dictionary<int, int> _tombstonesCountPerLayoutSlides;
         private IEnumerable<Shape> _tombstonesShapes;
+        private IPptPresentation _presentation;
 
 
         /// <summary>
@@ -102,7 +104,7 @@ namespace SydaRel.Model.Library.Tombstones
         public int GetTombstonesCountInCurrentSlide()
         {
             int count = 0;
-            using (ComWrapper<Shapes> shapesWrapper = new ComWrapper<Shapes>(_currentSlide.ComObject.Shapes))
+            using (ComWrapper<Microsoft.Office.Interop.PowerPoint.Shapes> shapesWrapper = new ComWrapper<Microsoft.Office.Interop.PowerPoint.Shapes>(_currentSlide.ComObject.Shapes))
             {
                 for (int i = 1; i <= shapesWrapper.ComObject.Count; i++)
                 {
@@ -238,7 +240,7 @@ namespace SydaRel.Model.Library.Tombstones
             slideHelper.UnSelectShapes();
             // From Office 2010 onward the slide is pasted with the destination theme; older
             // versions fall back to a plain paste.
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.V2010)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2010)
             {
                 ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PasteDestinationTheme");
             }

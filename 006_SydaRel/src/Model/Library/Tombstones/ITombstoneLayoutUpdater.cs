@@ -29,5 +29,7 @@ namespace SydaRel.Model.Library.Tombstones
         void ExportCurrentSlideTombstoneShapeToImage(string imagePath, int widthMax, int widthMin, int heightMax, float zoom);
         void ExportCurrentLayoutSlideToImage(string previewImagePath);
         void UpdateShape(Header header, int layoutIndex, string displayValue, TombstonesSettings tombstonesSettings);
+        List<int> InsertTombstonesSlideInCurrentPresentation(PuOfficeComWrapper.Ppt.IPptPresentation activePresentation, List<int> tombstoneIndexes,
+            TombstonesSettings tombstonesSettings, string tombstonesImagesFolder, int slideIndex, SydaRel.Model.COM.ISlideHelper slideHelper);
     }
 }

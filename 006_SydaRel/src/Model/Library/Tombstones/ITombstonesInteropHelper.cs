@@ -23,5 +23,7 @@ namespace SydaRel.Model.Library.Tombstones
         /// repositioned even when they would otherwise stay in place.
         /// </summary>
         void UpdateShape(IEnumerable<Shape> shapes, Header header, int layoutIndex, string displayValue, string tombstonesImagesFolder, Dictionary<string, PuImageData> puImageDataDictionary, bool forcePositionChange);
+        void ExportSlideToImage(string imagePath, PuOfficeComWrapper.Ppt.IPptPresentation presentation, Slide slide);
+        void ExportTombstoneShapeAtIndexToImage(PuOfficeComWrapper.Ppt.IPptPresentation presentation, Slide slide, int shapeIndex, string filePath, int widthMax, int widthMin, int heightMax);
     }
 }

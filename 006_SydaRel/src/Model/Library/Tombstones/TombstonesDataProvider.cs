@@ -1,5 +1,8 @@
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using NotificationIcon = ZaltaVan.Model.Notifications.NotificationIcon;
+using LeftPositionNotification = ZaltaVan.Model.Notifications.LeftPositionNotification;
+using ZaltaVan.Model.COM;
 using ZaltaVan.Model.Library.Filters;
 using SydaRel.Model.OpenXml;
 using PuCommon.Model.Helpers;
@@ -49,19 +52,19 @@ namespace SydaRel.Model.Library.Tombstones
                     notificationManager.AddNotification(
                         new Notification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_EXCEL_FILE_CANNOT_BE_OPENED_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                         PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_EXCEL_FILE_CANNOT_BE_OPENED_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                        NotificationType.Problem, ToolTipIcon.Error), true);
+                        NotificationType.Error, NotificationIcon.Error), true);
                     break;
                 case TombstonesStatus.ErrorTombstonesSheetNotFound:
                     notificationManager.AddNotification(
                         new LeftPositionNotification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_SHEET_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                         PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_SHEET_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                        NotificationType.Problem, ToolTipIcon.Error), true);
+                        NotificationType.Error, NotificationIcon.Error), true);
                     break;
                 case TombstonesStatus.ErrorTombstonesTableNotFound:
                     notificationManager.AddNotification(
                         new LeftPositionNotification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_RANGE_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                         PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_RANGE_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                        NotificationType.Problem, ToolTipIcon.Error), true);
+                        NotificationType.Error, NotificationIcon.Error), true);
                     break;
             }
 
@@ -96,7 +99,7 @@ namespace SydaRel.Model.Library.Tombstones
                         new Notification(
                             PuTranslations.Properties.Translations.NOTIFICATION_TEXT_SOMETHING_PREVENTED_POWER_USER_FROM_OPENING_THE_TOMBSTONES_FILE_PLEASE_MANUALLY_LAUNCH_EXCEL_FIRST_AND_REOPEN_THE_TOMBSTONES,
                             PuTranslations.Properties.Translations.NOTIFICATION_TITLE_SOMETHING_PREVENTED_POWER_USER_FROM_OPENING_THE_TOMBSTONES_FILE_PLEASE_MANUALLY_LAUNCH_EXCEL_FIRST_AND_REOPEN_THE_TOMBSTONES,
-                            NotificationType.Problem, ToolTipIcon.Error), true);
+                            NotificationType.Error, NotificationIcon.Error), true);
                     // An empty dictionary tells the caller that no data was loaded.
                     return new Dictionary<string, Header>();
                 }
@@ -120,7 +123,7 @@ namespace SydaRel.Model.Library.Tombstones
                     new Notification(
                         PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_EXCEL_FILE_CANNOT_BE_OPENED_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                         PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_EXCEL_FILE_CANNOT_BE_OPENED_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                        NotificationType.Problem, ToolTipIcon.Error), true);
+                        NotificationType.Error, NotificationIcon.Error), true);
                 // OpenWorkbook is the only call that can leave xlWorkbook null here; the check
                 // covers a throw from the DisplayAlerts assignment after a successful open.
                 if (xlWorkbook is not null)
@@ -143,7 +146,7 @@ namespace SydaRel.Model.Library.Tombstones
                 notificationManager.AddNotification(
                     new LeftPositionNotification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_SHEET_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                     PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_SHEET_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                    NotificationType.Problem, ToolTipIcon.Error), true);
+                    NotificationType.Error, NotificationIcon.Error), true);
                 xlWorkbook.Close(false);
 
                 if (xlApplicationOpened)
@@ -161,7 +164,7 @@ namespace SydaRel.Model.Library.Tombstones
                     notificationManager.AddNotification(
                         new LeftPositionNotification(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_RANGE_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
                         PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TOMBSTONES_DATABASE_IS_MISSING_A_TOMBSTONES_RANGE_PLEASE_CONTACT_YOUR_ADMINISTRATOR,
-                        NotificationType.Problem, ToolTipIcon.Error), true);
+                        NotificationType.Error, NotificationIcon.Error), true);
                     xlWorkbook.Close(false);
 
                     if (xlApplicationOpened)

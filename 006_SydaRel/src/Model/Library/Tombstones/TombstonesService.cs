@@ -1,5 +1,8 @@
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
+using LeftPositionNotification = ZaltaVan.Model.Notifications.LeftPositionNotification;
+using ZaltaVan.Model.Files;
+using ZaltaVan.ViewModels.Managers;
 using ZaltaVan.Model.Download;
 using ZaltaVan.Model.FeatureUsages;
 using ZaltaVan.Model.Images;
@@ -369,7 +372,7 @@ namespace SydaRel.Model.Library.Tombstones
 
                 // The callback corrects the archive extension from the file that was actually
                 // downloaded. It does nothing when no archive was queued or no view is returned.
-                _downloadFilesService.DownloadFiles(files, false, true, DownloadContext.Empty, true, downloadFilesView =>
+                _downloadFilesService.DownloadFiles(files, false, true, DownloadContext.TombstonesMainFiles, true, downloadFilesView =>
                 {
                     if (downloadFilesView == null || tombstoneDownloadFile == null)
                     {
@@ -751,12 +754,12 @@ namespace SydaRel.Model.Library.Tombstones
             }
             
             ProgressManager.Update(Translations.DOWNLOADING_TOMBSTONE_IMAGES);
-            _downloadFilesService.DownloadFiles(downloadableFiles, false, true, true, Translations.TOMBSTONES_IMAGES, DownloadContext.Tombstones, true);
+            _downloadFilesService.DownloadFiles(downloadableFiles, false, true, true, Translations.TOMBSTONES_IMAGES, DownloadContext.TombstonesImages, true, null);
 
             // Reads the results that DownloadFiles stored under the Tombstones context. This
             // assumes that entry exists once the call returns.
-            Dictionary<DownloadDetail, List<DownloadFile>> downloadedFile = _downloadFilesService.DownloadsDictionary[DownloadContext.Tombstones];
-            if (downloadedFile.TryGetValue(DownloadDetail.NoAccessRightFile, out List<DownloadFile> missingAccessRightFiles))
+            Dictionary<DownloadDetail, List<DownloadFile>> downloadedFile = _downloadFilesService.DownloadsDictionary[DownloadContext.TombstonesImages];
+            if (downloadedFile.TryGetValue(DownloadDetail.DownloadFailedMultiServerPath, out List<DownloadFile> missingAccessRightFiles))
             {
                 foreach (DownloadFile noAccessRightFile in missingAccessRightFiles)
                 {
@@ -764,7 +767,7 @@ namespace SydaRel.Model.Library.Tombstones
                 }
             }
 
-            if (downloadedFile.TryGetValue(DownloadDetail.ErrorFile, out List<DownloadFile> errorFiles))
+            if (downloadedFile.TryGetValue(DownloadDetail.DownloadFailed, out List<DownloadFile> errorFiles))
             {
                 foreach (DownloadFile errorFile in errorFiles)
                 {
