@@ -27,5 +27,6 @@ namespace SydaRel.ViewModels.Interfaces
         /// Returns whether the slide was actually removed from its template.
         /// </summary>
         bool RemoveSlideFromTemplate(PuLibraryItemResource puLibraryItemResourceTemplates);
+        bool AddSlidesToTemplate(PuOfficeComWrapper.Ppt.IPptPresentation sourcePresentation, Microsoft.Office.Interop.PowerPoint.SlideRange slideRange);
     }
 }

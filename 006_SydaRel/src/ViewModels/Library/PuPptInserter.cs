@@ -58,6 +58,25 @@ namespace SydaRel.ViewModels.Library
 {
 	internal partial class PuPptInserter : OfficeInserter, IPptInserter, IOfficeInserter
 	{
+		private readonly IPuServiceProvider _serviceProviderPpt;
+		private readonly InsertMyTemplates _insertMyTemplates;
+		private readonly IMessenger _messenger;
+		private readonly IUserSettingsManagerPpt _userSettingsManagerPpt;
+		private readonly IPptLanguageService _pptLanguageService;
+		private readonly IOfficeUndoService _undoService;
+		private readonly IOfficeColorManager _colorManager;
+		private readonly IPptApplicationProvider _applicationProvider;
+		private readonly ZaltaVan.Model.Interfaces.IVersionManager _versionManager;
+		private readonly ISharedLibrariesService _sharedLibrariesService;
+		private readonly IExtensionsService _extensionsService;
+		private readonly IExtensionsLoaderService _extensionsLoaderService;
+		private readonly INotificationManager _notificationManager;
+		private readonly ILibraryShapeFactory _libraryShapeFactory;
+		private readonly ISlideHelper _slideHelper;
+		private readonly IShapeHelper _shapeHelper;
+		private readonly ISlideInsertionHelper _slideInsertionHelper;
+		private readonly IPresentationHelper _presentationHelper;
+
 		public PuPptInserter(IPuServiceProvider serviceProvider)
 			: base(serviceProvider.GetService<IOfficeColorManager>(), serviceProvider.GetService<IUserSettingsManagerPu>(), serviceProvider.GetService<INotificationManager>(), serviceProvider.GetService<IOfficeVersionManager>())
 		{
@@ -69,7 +88,7 @@ namespace SydaRel.ViewModels.Library
 			_undoService = _serviceProviderPpt.GetService<IOfficeUndoService>();
 			_colorManager = _serviceProviderPpt.GetService<IOfficeColorManager>();
 			_applicationProvider = _serviceProviderPpt.GetService<IPptApplicationProvider>();
-			_versionManager = _serviceProviderPpt.GetService<IVersionManager>();
+			_versionManager = _serviceProviderPpt.GetService<ZaltaVan.Model.Interfaces.IVersionManager>();
 			_sharedLibrariesService = _serviceProviderPpt.GetService<ISharedLibrariesService>();
 			_extensionsService = _serviceProviderPpt.GetService<IExtensionsService>();
 			_extensionsLoaderService = _serviceProviderPpt.GetService<IExtensionsLoaderService>();

@@ -6,5 +6,6 @@ namespace SydaRel.Model.Library.Templates
 		/// Reverses the naming used for previews, so it must stay in step with GetImageFilePath.
 		/// </summary>
 		int GetSlideNumberFromImageFilePath(string imageFilePath);
+		Microsoft.Office.Interop.PowerPoint.Slide GetSlideFromImagePath(PuOfficeComWrapper.Ppt.IPptPresentation presentation, string imageFilePath);
 	}
 }

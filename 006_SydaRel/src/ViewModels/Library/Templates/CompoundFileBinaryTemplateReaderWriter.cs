@@ -41,6 +41,7 @@ namespace SydaRel.ViewModels.Library.Templates
         private readonly string _templateFilePath;
         private readonly ITemplatesImageHelper _templatesImageHelper;
         private readonly ITemplatesSlidesHelper _templatesSlidesHelper;
+        private IPptPresentation _currentPptPresentation;
 
         public CompoundFileBinaryTemplateReaderWriter(string templateFilePath, bool isLocalPresentationReadOnly,
             PuCategory horizontalCategory, INotificationManager notificationManager, IOfficeVersionManager officeVersionManager, ISlideHelper slideHelper, IPresentationHelper presentationHelper, ITemplatesSlidesHelper templatesSlidesHelper, ITemplatesImageHelper templatesImageHelper)

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Managers;
 using DirectoryHelper = ZaltaVan.Model.Helpers.DirectoryHelper;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
@@ -207,7 +208,7 @@ namespace SydaRel.ViewModels.Library.Templates
                 {
                     DownloadFileViewModelFactory.Create(new PuLibraryFile(slideLibrary, Translations.PLEASE_PROVIDE_CREDENTIALS_FOR_SLIDES), true, _userSettingsManagerPu.SharePointLimitedRightsRequired)
                 };
-                _downloadFilesService.DownloadFiles(puDownloadableFileList, false, DownloadContext.Library, true);
+                _downloadFilesService.DownloadFiles(puDownloadableFileList, false, DownloadContext.SharedTemplates, true, null);
                 return true;
             }
             catch (Exception e)
