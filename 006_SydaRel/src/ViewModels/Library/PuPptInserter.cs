@@ -1,5 +1,6 @@
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using LeftPositionNotification = ZaltaVan.Model.Notifications.LeftPositionNotification;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using System;
 using System.Collections.Generic;
@@ -427,7 +428,7 @@ namespace SydaRel.ViewModels.Library
 			LogHelper.Information("Inserting as destination theme");
 			// Office versions before 2013 use the plain Paste command here instead of the
 			// theme-specific paste command.
-			if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Version_2013)
+			if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2013)
 			{
 				ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PasteDestinationTheme");
 			}
@@ -454,7 +455,7 @@ namespace SydaRel.ViewModels.Library
 			else
 			{
 				LogHelper.Information("Inserting with source formatting");
-				if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Version_2013)
+				if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2013)
 				{
 					ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PasteSourceFormatting");
 				}
