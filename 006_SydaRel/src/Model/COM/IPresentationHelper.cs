@@ -65,5 +65,7 @@ namespace SydaRel.Model.COM
         PuCommon.Model.Pattern.Result<PuOfficeComWrapper.Ppt.IPptPresentation> GetNewPresentationWithAllSlides();
 
         PuCommon.Model.Pattern.Result<PuOfficeComWrapper.Ppt.IPptPresentation> GetNewPresentationWithSelectedSlides();
+
+        PuOfficeComWrapper.Ppt.IPptPresentation Open(string path, bool isReadOnly, bool isUntitled = false, bool isWithWindow = false);
     }
 }

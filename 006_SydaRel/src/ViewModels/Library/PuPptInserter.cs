@@ -1,5 +1,6 @@
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using LeftPositionNotification = ZaltaVan.Model.Notifications.LeftPositionNotification;
 using ColorHelper = ZaltaVan.Model.Helpers.ColorHelper;
 using System;
 using System.Collections.Generic;
@@ -58,6 +59,25 @@ namespace SydaRel.ViewModels.Library
 {
 	internal partial class PuPptInserter : OfficeInserter, IPptInserter, IOfficeInserter
 	{
+		private readonly IPuServiceProvider _serviceProviderPpt;
+		private readonly InsertMyTemplates _insertMyTemplates;
+		private readonly IMessenger _messenger;
+		private readonly IUserSettingsManagerPpt _userSettingsManagerPpt;
+		private readonly IPptLanguageService _pptLanguageService;
+		private readonly IOfficeUndoService _undoService;
+		private readonly IOfficeColorManager _colorManager;
+		private readonly IPptApplicationProvider _applicationProvider;
+		private readonly ZaltaVan.Model.Interfaces.IVersionManager _versionManager;
+		private readonly ISharedLibrariesService _sharedLibrariesService;
+		private readonly IExtensionsService _extensionsService;
+		private readonly IExtensionsLoaderService _extensionsLoaderService;
+		private readonly INotificationManager _notificationManager;
+		private readonly ILibraryShapeFactory _libraryShapeFactory;
+		private readonly ISlideHelper _slideHelper;
+		private readonly IShapeHelper _shapeHelper;
+		private readonly ISlideInsertionHelper _slideInsertionHelper;
+		private readonly IPresentationHelper _presentationHelper;
+
 		public PuPptInserter(IPuServiceProvider serviceProvider)
 			: base(serviceProvider.GetService<IOfficeColorManager>(), serviceProvider.GetService<IUserSettingsManagerPu>(), serviceProvider.GetService<INotificationManager>(), serviceProvider.GetService<IOfficeVersionManager>())
 		{
@@ -69,7 +89,7 @@ namespace SydaRel.ViewModels.Library
 			_undoService = _serviceProviderPpt.GetService<IOfficeUndoService>();
 			_colorManager = _serviceProviderPpt.GetService<IOfficeColorManager>();
 			_applicationProvider = _serviceProviderPpt.GetService<IPptApplicationProvider>();
-			_versionManager = _serviceProviderPpt.GetService<IVersionManager>();
+			_versionManager = _serviceProviderPpt.GetService<ZaltaVan.Model.Interfaces.IVersionManager>();
 			_sharedLibrariesService = _serviceProviderPpt.GetService<ISharedLibrariesService>();
 			_extensionsService = _serviceProviderPpt.GetService<IExtensionsService>();
 			_extensionsLoaderService = _serviceProviderPpt.GetService<IExtensionsLoaderService>();
@@ -408,7 +428,7 @@ namespace SydaRel.ViewModels.Library
 			LogHelper.Information("Inserting as destination theme");
 			// Office versions before 2013 use the plain Paste command here instead of the
 			// theme-specific paste command.
-			if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Version_2013)
+			if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2013)
 			{
 				ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PasteDestinationTheme");
 			}
@@ -435,7 +455,7 @@ namespace SydaRel.ViewModels.Library
 			else
 			{
 				LogHelper.Information("Inserting with source formatting");
-				if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Version_2013)
+				if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2013)
 				{
 					ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PasteSourceFormatting");
 				}
