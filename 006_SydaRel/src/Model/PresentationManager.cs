@@ -9,6 +9,7 @@ using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using SydaRel.Views;
+using ZaltaVan.Views.Common;
 using Color = System.Drawing.Color;
 using Core = Microsoft.Office.Core;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
@@ -90,7 +91,7 @@ namespace SydaRel.Model
         /// </summary>
         internal static void InsertProgressTool()
         {
-            OfficeHelper.ShowForm(new ProgressToolForm());
+            DialogHelper.Instance.ShowForm(new ProgressToolForm());
         }
 
 
@@ -269,7 +270,7 @@ namespace SydaRel.Model
 
         internal static void RemoveMultipleBlanks()
         {
-            OfficeHelper.ShowForm(new RemoveMultipleBlanksForm());
+            DialogHelper.Instance.ShowForm(new RemoveMultipleBlanksForm());
         }
 
         internal static void RemoveEmptyPlaceHolders()
@@ -305,7 +306,7 @@ namespace SydaRel.Model
         internal static void RemoveShapeEffects()
         {
             if (!SlideManager.HasShapeOrTextSelection(true)) return;
-            ThisAddIn.application.ActiveWindow.Selection.ShapeRange.RemoveShapeEffects();
+            foreach (Shape shape in ThisAddIn.application.ActiveWindow.Selection.ShapeRange) shape.RemoveShapeEffects();
         }
 
         internal static void RemoveFooters()
@@ -416,7 +417,7 @@ namespace SydaRel.Model
 
         internal static void CreateChartEditor()
         {
-            OfficeHelper.ShowForm(new ChartEditor());
+            DialogHelper.Instance.ShowForm(new ChartEditor());
         }
 
         internal static void PasteToAllSlides()
@@ -488,7 +489,7 @@ namespace SydaRel.Model
             ReplaceColorView replaceColorView = new ReplaceColorView();
             if (replaceColorView.HasColors)
             {
-                OfficeHelper.ShowAsOfficeDialog(replaceColorView);
+                DialogHelper.Instance.ShowAsOfficeDialog(replaceColorView);
             }
             else
             {

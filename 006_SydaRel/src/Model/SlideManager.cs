@@ -22,6 +22,7 @@ namespace SydaRel.Model
     using System.Windows.Forms;
     using System.Windows.Media;
     using Views;
+    using ZaltaVan.Views.Common;
     using Clipboard = System.Windows.Clipboard;
     using Font = Microsoft.Office.Interop.PowerPoint.Font;
     using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
@@ -206,19 +207,19 @@ namespace SydaRel.Model
             switch (insertResourceType)
             {
                 case InsertResourceType.Icon:
-                    OfficeHelper.ShowDialog(new InsertIconsView());
+                    DialogHelper.Instance.ShowDialog(new InsertIconsView());
                     break;
                 case InsertResourceType.Image:
-                    OfficeHelper.ShowDialog(new InsertPicturesView());
+                    DialogHelper.Instance.ShowDialog(new InsertPicturesView());
                     break;
                 case InsertResourceType.Map:
-                    OfficeHelper.ShowDialog(new InsertMapsView());
+                    DialogHelper.Instance.ShowDialog(new InsertMapsView());
                     break;
                 case InsertResourceType.Chart:
-                    OfficeHelper.ShowDialog(new InsertSpecialChartsView());
+                    DialogHelper.Instance.ShowDialog(new InsertSpecialChartsView());
                     break;
                 case InsertResourceType.Template:
-                    OfficeHelper.ShowAsOfficeDialog(new InsertTemplatesView());
+                    DialogHelper.Instance.ShowAsOfficeDialog(new InsertTemplatesView());
                     break;
                 default:
                     throw new InvalidEnumArgumentException();
@@ -230,7 +231,7 @@ namespace SydaRel.Model
         /// </summary>
         internal static void InsertStickyNotes()
         {
-            OfficeHelper.ShowForm(new StickyNotes());
+            DialogHelper.Instance.ShowForm(new StickyNotes());
         }
 
         /// <summary>
@@ -383,7 +384,7 @@ namespace SydaRel.Model
         /// </summary>
         internal static void PipetteApplyFormat()
         {
-            OfficeHelper.ShowForm(new PipetteApplyFormatForm());
+            DialogHelper.Instance.ShowForm(new PipetteApplyFormatForm());
         }
 
         /// <summary>
@@ -447,7 +448,7 @@ namespace SydaRel.Model
             // and not into a selected shape.
             ThisAddIn.application.ActiveWindow.Selection.Unselect();
             var insertSlidePicForm = new InsertSlidePicForm();
-            OfficeHelper.ShowForm(insertSlidePicForm);
+            DialogHelper.Instance.ShowForm(insertSlidePicForm);
             var positionNum = insertSlidePicForm.GetSlidePosition();
             // A position of 0 or less means no slide was chosen, and nothing is inserted.
             if (positionNum <= 0)
@@ -787,7 +788,7 @@ namespace SydaRel.Model
         /// </summary>
         internal static void CreateGanttDiagram()
         {
-            OfficeHelper.ShowForm(new GanttDiagramForm());
+            DialogHelper.Instance.ShowForm(new GanttDiagramForm());
         }
 
         /// <summary>

@@ -635,5 +635,12 @@ namespace ZaltaVan.Model.Ppt
         }
 
         #endregion
+
+        /// <summary>The legacy generation's delete of one shape (written nowhere; chosen here: Office's Delete).</summary>
+        public static void PuDelete(this Shape shape) => shape.Delete();
+
+        public static bool HasLine(this ShapeRange shapeRange) => shapeRange.Count > 0 && System.Linq.Enumerable.All(System.Linq.Enumerable.Cast<Shape>(shapeRange), s => s.HasLine());
+
+        public static bool HasTextFrame(this ShapeRange shapeRange) => shapeRange.Count > 0 && System.Linq.Enumerable.All(System.Linq.Enumerable.Cast<Shape>(shapeRange), s => s.HasTextFrame());
     }
 }

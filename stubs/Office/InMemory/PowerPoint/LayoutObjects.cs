@@ -59,6 +59,8 @@ namespace OfficeStandIn.PowerPoint
         public Microsoft.Office.Core.OfficeTheme Theme => throw new NotSupportedException();
 
         public void Delete() => throw new NotSupportedException();
+
+        public PP.HeadersFooters HeadersFooters => throw new NotSupportedException();
     }
 
     public class CustomLayoutsObject : PP.CustomLayouts

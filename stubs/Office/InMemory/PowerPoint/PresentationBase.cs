@@ -36,5 +36,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Core.MsoTriState HasTitleMaster { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Master TitleMaster { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Core.MsoTriState ReadOnly { get => throw new NotSupportedException(); }
+        public virtual bool HasHandoutMaster { get => throw new NotSupportedException(); }
     }
 }

@@ -33,5 +33,8 @@ namespace OfficeStandIn.PowerPoint
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }
         public virtual void Distribute(Microsoft.Office.Core.MsoDistributeCmd DistributeCmd, Microsoft.Office.Core.MsoTriState RelativeTo) { throw new NotSupportedException(); }
         public virtual void MergeShapes(Microsoft.Office.Core.MsoMergeCmd MergeCmd, Microsoft.Office.Interop.PowerPoint.Shape PrimaryShape = null) { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Adjustments Adjustments { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.MsoAutoShapeType AutoShapeType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.TextFrame TextFrame { get => throw new NotSupportedException(); }
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Core
     public interface CommandBar : _IMsoDispObj
     {
         CommandBarControls Controls { get; }
+        bool Visible { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         void Clear();
         HeaderFooter SlideNumber { get; }
         HeaderFooter Footer { get; }
+        HeaderFooter DateAndTime { get; }
+        HeaderFooter Header { get; }
     }
 }

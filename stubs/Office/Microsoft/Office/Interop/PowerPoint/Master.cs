@@ -12,5 +12,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         CustomerData CustomerData { get; }
         void Delete();
         OfficeTheme Theme { get; }
+        HeadersFooters HeadersFooters { get; }
     }
 }

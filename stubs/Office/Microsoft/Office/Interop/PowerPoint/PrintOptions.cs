@@ -8,5 +8,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public interface PrintOptions
     {
+        PpPrintColorType PrintColorType { get; set; }
+        PpPrintOutputType OutputType { get; set; }
+        MsoTriState FrameSlides { get; set; }
     }
 }

@@ -33,5 +33,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         Shape this[object Index] { get; }
         void MergeShapes(MsoMergeCmd MergeCmd, Shape PrimaryShape = null);
+        TextFrame TextFrame { get; }
+        MsoAutoShapeType AutoShapeType { get; set; }
+        Adjustments Adjustments { get; }
     }
 }

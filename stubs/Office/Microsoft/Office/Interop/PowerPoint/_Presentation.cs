@@ -37,5 +37,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Master TitleMaster { get; }
         MsoTriState HasTitleMaster { get; }
         MsoTriState ReadOnly { get; }
+        bool HasHandoutMaster { get; }
     }
 }
