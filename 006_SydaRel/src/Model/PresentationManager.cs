@@ -447,7 +447,7 @@ namespace SydaRel.Model
             newPresentation.Close();
 
             Presentation presentation = Open(outputPath);
-            OutlookHelper.SendWithOutlook(presentation);
+            Helpers.OutlookHelperPpt.SendWithOutlook(presentation);
             presentation.Close();
         }
 

@@ -209,16 +209,16 @@ namespace SydaRel.Model
                 case InsertResourceType.Icon:
                     DialogHelper.Instance.ShowDialog(new InsertIconsView());
                     break;
-                case InsertResourceType.Image:
+                case InsertResourceType.Picture:
                     DialogHelper.Instance.ShowDialog(new InsertPicturesView());
                     break;
                 case InsertResourceType.Map:
                     DialogHelper.Instance.ShowDialog(new InsertMapsView());
                     break;
-                case InsertResourceType.Chart:
+                case InsertResourceType.SpecialChart:
                     DialogHelper.Instance.ShowDialog(new InsertSpecialChartsView());
                     break;
-                case InsertResourceType.Template:
+                case InsertResourceType.Templates:
                     DialogHelper.Instance.ShowAsOfficeDialog(new InsertTemplatesView());
                     break;
                 default:
@@ -231,7 +231,7 @@ namespace SydaRel.Model
         /// </summary>
         internal static void InsertStickyNotes()
         {
-            DialogHelper.Instance.ShowForm(new StickyNotes());
+            DialogHelper.Instance.ShowForm(new Views.StickyNotes());
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ using SydaRel.Model.Helpers.Extensions;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.COM.Extensions;
+using Point = System.Drawing.Point;
 
 namespace SydaRel.Views
 {
@@ -100,7 +101,7 @@ namespace SydaRel.Views
 
         private void panelRelationShipColor_Click(object sender, EventArgs e)
         {
-            panelRelationShipColor.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelRelationShipColor.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnRelationShipInsert_Click(object sender, EventArgs e)
@@ -134,8 +135,8 @@ namespace SydaRel.Views
                 shape.CleanAfterInsert();
                 shape.Tags.Add("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", i));
                 shape.Line.Visible = MsoTriState.msoFalse;
-                shape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
-                shape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                shape.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
+                shape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                 shape.TextFrame.TextRange.Font.Size = 14f;
                 shape.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
                 shape.TextFrame.TextRange.Text = "Text";
@@ -150,8 +151,8 @@ namespace SydaRel.Views
             middleCircle.Line.Visible = MsoTriState.msoFalse;
             // The middle circle takes its fill from this tab's colour panel, while the outer
             // circles use the helper's current colour.
-            middleCircle.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(panelRelationShipColor.BackColor);
-            middleCircle.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+            middleCircle.Fill.ForeColor.RGB = ColorHelper.GetColor(panelRelationShipColor.BackColor);
+            middleCircle.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
             middleCircle.TextFrame.TextRange.Font.Size = 14f;
             middleCircle.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
             middleCircle.TextFrame.TextRange.Text = "Text";
@@ -236,7 +237,7 @@ namespace SydaRel.Views
 
         private void panelColorArrows_Click(object sender, EventArgs e)
         {
-            panelColorArrows.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorArrows.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnArrowsInsert_Click(object sender, EventArgs e)
@@ -333,8 +334,8 @@ namespace SydaRel.Views
                     var shape = ShapeManager.GetShape(currentSlide.Shapes,
                         "POWER_USER_DIAGRAM_ARROWS_FINAL_ARROW_KEY",
                         string.Format("POWER_USER_DIAGRAM_ARROWS_FINAL_ARROW_VALUE_{0}", i));
-                    shape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
-                    shape.Line.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                    shape.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
+                    shape.Line.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                     shape.Line.Weight = 1f;
                     shape.Line.DashStyle = MsoLineDashStyle.msoLineSolid;
                     // Select(false) adds to the selection, so arrows and labels build up into the
@@ -345,7 +346,7 @@ namespace SydaRel.Views
                     textShape.CleanAfterInsert();
                     textShape.Fill.Visible = MsoTriState.msoFalse;
                     textShape.Line.Visible = MsoTriState.msoFalse;
-                    textShape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+                    textShape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
                     textShape.TextFrame.TextRange.Font.Size = 12f;
                     textShape.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
                     textShape.TextFrame.TextRange.Text = "Text";
@@ -381,7 +382,7 @@ namespace SydaRel.Views
 
         private void panelColorValueChain_Click(object sender, EventArgs e)
         {
-            panelColorValueChain.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorValueChain.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnValueChainInsert_Click(object sender, EventArgs e)
@@ -414,11 +415,11 @@ namespace SydaRel.Views
                         leftPosition + (i - 1) * (chevronWidth - space), topPosition, chevronWidth, chevronHeight);
                 chevron.CleanAfterInsert();
                 chevron.Adjustments[1] = 0.2f;
-                chevron.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+                chevron.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
                 chevron.Line.Visible = MsoTriState.msoFalse;
                 chevron.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
                 chevron.TextFrame.TextRange.Text = "Phase " + i;
-                chevron.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                chevron.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
 
                 // Each text box is one step (width − space) wide, so neighbouring boxes touch
                 // without overlapping. It sits 10 points below the chevrons.
@@ -430,7 +431,7 @@ namespace SydaRel.Views
                 textBox.Fill.Visible = MsoTriState.msoFalse;
                 textBox.Line.Visible = MsoTriState.msoFalse;
                 textBox.TextFrame.TextRange.Text = "Text";
-                textBox.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+                textBox.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
                 textBox.TextFrame.TextRange.Font.Size = 12f;
                 textBox.TextFrame2.VerticalAnchor = MsoVerticalAnchor.msoAnchorTop;
                 textBox.TextFrame.TextRange.ParagraphFormat.Alignment = PpParagraphAlignment.ppAlignLeft;
@@ -453,7 +454,7 @@ namespace SydaRel.Views
 
         private void panelColorRating_Click(object sender, EventArgs e)
         {
-            panelColorRating.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorRating.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnRatingInsert_Click(object sender, EventArgs e)
@@ -487,9 +488,9 @@ namespace SydaRel.Views
                 var currentSquare = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle,
                     heightSquares + heightLegendSquares + (i - 1) * (widthSquares + spaceSquaresBetween), topSquaresPosition, widthSquares, topSquares);
                 currentSquare.CleanAfterInsert();
-                currentSquare.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+                currentSquare.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
                 currentSquare.Line.Visible = MsoTriState.msoFalse;
-                currentSquare.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                currentSquare.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                 currentSquare.TextFrame.TextRange.Text = i.ToString();
                 currentSquare.TextFrame.TextRange.Font.Size = 12f;
                 currentSquare.TextFrame2.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
@@ -511,7 +512,7 @@ namespace SydaRel.Views
                     topSquaresPosition + topSquares + heightCrits * i);
 
                 currentLine.Line.Weight = 2.5f;
-                currentLine.Line.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+                currentLine.Line.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
                 currentLine.Select(false);
 
                 var currentCircle =
@@ -531,7 +532,7 @@ namespace SydaRel.Views
                 currentText.CleanAfterInsert();
                 currentText.Fill.Visible = MsoTriState.msoFalse;
                 currentText.Line.Visible = MsoTriState.msoFalse;
-                currentText.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+                currentText.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
                 currentText.TextFrame.TextRange.Font.Size = 12f;
                 currentText.TextFrame.TextRange.Text = "Criteria " + i;
                 currentText.Select(false);
@@ -549,7 +550,7 @@ namespace SydaRel.Views
             leastImportant.CleanAfterInsert();
             leastImportant.Fill.Visible = MsoTriState.msoFalse;
             leastImportant.Line.Visible = MsoTriState.msoFalse;
-            leastImportant.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+            leastImportant.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
             leastImportant.TextFrame.TextRange.Font.Size = 12f;
             leastImportant.TextFrame.TextRange.Text = "Least important";
             leastImportant.Select(false);
@@ -563,7 +564,7 @@ namespace SydaRel.Views
             mostImportant.CleanAfterInsert();
             mostImportant.Fill.Visible = MsoTriState.msoFalse;
             mostImportant.Line.Visible = MsoTriState.msoFalse;
-            mostImportant.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+            mostImportant.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
             mostImportant.TextFrame.TextRange.Font.Size = 12f;
             mostImportant.TextFrame.TextRange.Text = "Most important";
             mostImportant.Select(false);
@@ -574,7 +575,7 @@ namespace SydaRel.Views
 
         private void panelColorHarvey_Click(object sender, EventArgs e)
         {
-            panelColorHarvey.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorHarvey.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnHarveyInsert_Click(object sender, EventArgs e)
@@ -588,28 +589,28 @@ namespace SydaRel.Views
             // close.
             if (radbtnHarvey0.Checked)
             {
-                SlideManager.InsertHarvey(0, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor));
+                SlideManager.InsertHarvey(0, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color));
             }
             else if (radbtnHarvey25.Checked)
             {
-                SlideManager.InsertHarvey(25, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor));
+                SlideManager.InsertHarvey(25, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color));
             }
             else if (radbtnHarvey50.Checked)
             {
-                SlideManager.InsertHarvey(50, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor));
+                SlideManager.InsertHarvey(50, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color));
 
             }
             else if (radbtnHarvey75.Checked)
             {
-                SlideManager.InsertHarvey(75, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor));
+                SlideManager.InsertHarvey(75, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color));
             }
             else if (radbtnHarvey100.Checked)
             {
-                SlideManager.InsertHarvey(100, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor)); ;
+                SlideManager.InsertHarvey(100, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color)); ;
             }
             else if (radbtnHarveyCustom.Checked)
             {
-                SlideManager.InsertHarvey((int)numHarveyPercentage.Value, Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor));
+                SlideManager.InsertHarvey((int)numHarveyPercentage.Value, ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color));
             }
             Close();
         }
@@ -630,7 +631,7 @@ namespace SydaRel.Views
 
         private void panelColorMatrix_Click(object sender, EventArgs e)
         {
-            panelColorMatrix.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorMatrix.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnMatrixInsert_Click(object sender, EventArgs e)
@@ -665,12 +666,12 @@ namespace SydaRel.Views
                     // fill and black text.
                     if ((checkboxColHeading.Checked && row == 1) || (checkboxRowHeading.Checked && column == 1))
                     {
-                        shape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
-                        shape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+                        shape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                        shape.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
                     }
                     else
                     {
-                        shape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
+                        shape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.BLACK_COLOR);
                         shape.Fill.Visible = MsoTriState.msoFalse;
                     }
                     shape.Select(false);
@@ -682,7 +683,7 @@ namespace SydaRel.Views
 
         private void panelColorPyramid_Click(object sender, EventArgs e)
         {
-            panelColorPyramid.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorPyramid.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnPyramidInsert_Click(object sender, EventArgs e)
@@ -767,14 +768,14 @@ namespace SydaRel.Views
                             "POWER_USER_DIAGRAM_PYRAMID_COMBINATION_KEY", combination);
                         finalShape.CleanAfterInsert();
                         finalShape.Fill.Visible = MsoTriState.msoTrue;
-                        finalShape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+                        finalShape.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
                         finalShape.Line.Visible = MsoTriState.msoTrue;
-                        finalShape.Line.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                        finalShape.Line.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                         finalShape.Line.DashStyle = MsoLineDashStyle.msoLineSolid;
                         finalShape.Line.Weight = 1f;
                         finalShape.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
                         finalShape.TextFrame.TextRange.Text = "Text";
-                        finalShape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                        finalShape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                         finalShape.TextFrame.TextRange.Font.Size = 12f;
                     }
                 }
@@ -813,7 +814,7 @@ namespace SydaRel.Views
         {
             // After posting the warning it returns false, and callers return before unselecting or
             // drawing anything.
-            if (Constants.Instance.Application.OfficeVersion >= Enums.OfficeVersion.Ppt2013)
+            if (Constants.Instance.Application.OfficeVersion >= OfficeVersionType.Office2013)
                 return true;
             NotificationManager.AddNotification(new Notification("You must have PowerPoint 2013 or higher to create this diagram.", "Diagram not available", NotificationType.Warning));
             return false;
@@ -929,7 +930,7 @@ namespace SydaRel.Views
 
         private void panelColorCircular_Click(object sender, EventArgs e)
         {
-            panelColorCircular.BackColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            panelColorCircular.BackColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
         }
 
         private void btnCircularInsert_Click(object sender, EventArgs e)
@@ -952,7 +953,7 @@ namespace SydaRel.Views
                 shape.Adjustments[2] = i * 360f / numberOfArrows;
                 shape.Adjustments[1] = i * 360f / numberOfArrows - 360f / numberOfArrows;
                 shape.Tags.Add("POWER_USER_DIAGRAM_CIRCULAR_ARROW_KEY", string.Format("POWER_USER_DIAGRAM_CIRCULAR_ARROW_VALUE_{0}", i));
-                shape.Fill.ForeColor.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+                shape.Fill.ForeColor.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
                 shape.Line.Visible = MsoTriState.msoTrue;
                 shape.Line.ForeColor.RGB = Color.FromArgb(255, 255, 255).ToArgb();
                 shape.Line.Weight = 2;
@@ -961,7 +962,7 @@ namespace SydaRel.Views
                 shape.TextFrame.HorizontalAnchor = MsoHorizontalAnchor.msoAnchorCenter;
                 shape.TextFrame.TextRange.Text = "Text";
                 shape.TextFrame.TextRange.Font.Size = 12f;
-                shape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
+                shape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.WHITE_COLOR);
                 shape.Select(false);
             }
             var firstShape = ShapeManager.GetShape(shapes, "POWER_USER_DIAGRAM_CIRCULAR_ARROW_KEY",
@@ -974,7 +975,7 @@ namespace SydaRel.Views
             textShape.CleanAfterInsert();
             textShape.Fill.Visible = MsoTriState.msoFalse;
             textShape.Line.Visible = MsoTriState.msoFalse;
-            textShape.TextFrame.TextRange.Font.Color.RGB = Constants.Instance.ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor);
+            textShape.TextFrame.TextRange.Font.Color.RGB = ColorHelper.GetColor(Constants.Instance.ColorHelper.CurrentColor.Color);
             textShape.TextFrame.TextRange.Font.Size = 12f;
             textShape.TextFrame.VerticalAnchor = MsoVerticalAnchor.msoAnchorMiddle;
             textShape.TextFrame.HorizontalAnchor = MsoHorizontalAnchor.msoAnchorCenter;
@@ -1013,7 +1014,7 @@ namespace SydaRel.Views
                             panelColorHarvey.BackColor =
                                 panelColorMatrix.BackColor =
                                     panelColorPyramid.BackColor =
-                                        panelColorCircular.BackColor = Constants.Instance.ColorHelper.CurrentColor;
+                                        panelColorCircular.BackColor = Constants.Instance.ColorHelper.CurrentColor.Color;
         }
 
         private void UpdatePreview()

@@ -225,7 +225,7 @@ namespace SydaRel.Views
             }
             else if (radbtnYearly.Checked)
             {
-                NotificationManager.AddNotification(new Notification("You can't create a Gantt diagram with more than " + _maxPeriods + " periods of 1 year", "Gantt diagram", NotificationType.error));
+                NotificationManager.AddNotification(new Notification("You can't create a Gantt diagram with more than " + _maxPeriods + " periods of 1 year", "Gantt diagram", NotificationType.Error));
             }
 
             return numberOfPeriods;
@@ -432,7 +432,7 @@ namespace SydaRel.Views
                 Shape taskShape = ThisAddIn.application.ActivePresentation.Slides[SlideManager.ActiveSlideIndex].Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, left, lineShape.Top + (0.1f * taskHeight), periodWidth + 1, 0.8f * taskHeight);
                 taskShape.CleanAfterInsert();
                 taskShape.Line.Visible = MsoTriState.msoFalse;
-                taskShape.Fill.ForeColor.RGB = ZaltaVan.Model.Helpers.Constants.Instance.ColorHelper.GetColor(ZaltaVan.Model.Helpers.Constants.Instance.ColorHelper.CurrentColor);
+                taskShape.Fill.ForeColor.RGB = ZaltaVan.Model.Helpers.ColorHelper.GetColor(ZaltaVan.Model.Helpers.Constants.Instance.ColorHelper.CurrentColor.Color);
                 taskShape.Fill.Solid();
 
                 boxTaskShapes.Add(taskShape);

@@ -29,13 +29,13 @@ namespace SydaRel.Views
 
         private void btnProgressBackground_Click(object sender, EventArgs e)
         {
-            _fillColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            _fillColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
             UpdateProgressToolsPreview();
         }
 
         private void btnProgressText_Click(object sender, EventArgs e)
         {
-            _fontColor = Constants.Instance.ColorHelper.GetCurrentColor();
+            _fontColor = Constants.Instance.ColorHelper.GetCurrentColor().Color;
             UpdateProgressToolsPreview();
         }
 

@@ -13,5 +13,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Core.TextRange2 TextRange2 { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.PpSelectionType Type { get => throw new NotSupportedException(); }
         public virtual void Unselect() => throw new NotSupportedException();
+        public virtual void Delete() { throw new NotSupportedException(); }
     }
 }

@@ -36,5 +36,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.Adjustments Adjustments { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Core.MsoAutoShapeType AutoShapeType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.TextFrame TextFrame { get => throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Interop.PowerPoint.Tags Tags { get => throw new NotSupportedException(); }
     }
 }

@@ -14,5 +14,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         TextRange2 TextRange2 { get; }
         PpSelectionType Type { get; }
         void Unselect();
+        void Delete();
     }
 }

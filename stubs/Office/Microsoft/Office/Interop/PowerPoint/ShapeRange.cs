@@ -36,5 +36,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         TextFrame TextFrame { get; }
         MsoAutoShapeType AutoShapeType { get; set; }
         Adjustments Adjustments { get; }
+        Tags Tags { get; }
     }
 }
