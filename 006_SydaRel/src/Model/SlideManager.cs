@@ -462,7 +462,7 @@ namespace SydaRel.Model
             var height = Convert.ToInt32(width * SlideHeight / SlideWidth);
             // The PNG always goes to the same temp file name, so each insertion overwrites the
             // previous image.
-            var path = Path.Combine(Constants.Instance.GetPowerUserTempFolder(), "Image.png");
+            var path = Path.Combine(Constants.Instance.GetZaltaVanTempFolder(), "Image.png");
             var tmpslide = ThisAddIn.application.ActivePresentation.Slides[positionNum];
             tmpslide.Export(path, "PNG", width, height);
 

@@ -23,6 +23,7 @@ namespace SydaRel.Model.Select
         Height,
         Type,
         ShapeName,
-        FillColor
+        FillColor,
+        AutoShape
     }
 }
