@@ -545,5 +545,7 @@ namespace ZaltaVan.Model.Helpers
         /// Start of the log line when Office has no icon of an idMso (chosen here: the text stands nowhere).
         /// </summary>
         public const string MsoIconNotFoundWarning = "Office icon ";
+
+        public string VERTICAL_CATEGORIES => "POWER_USER_VERTICAL_CATEGORIES";
     }
 }

@@ -62,5 +62,8 @@ namespace ZaltaVan.Model.Interfaces
         /// here.
         /// </summary>
         bool IsZaltaVanUpdating { get; }
+
+        /// <summary>The tag holding a template slide's categories (the name the templates library writes).</summary>
+        string VERTICAL_CATEGORIES { get; }
     }
 }
