@@ -24,5 +24,7 @@ namespace SydaRel.Model.Links
         bool DoToggleTextLinksUnderline(PptShape shape, List<ExcelPptLinker> puTextLinks, bool shouldHideUnderline);
         Dictionary<ExcelPptLinker, List<PptShape>> GetShapes(IEnumerable<ExcelPptLinker> excelPptLinkersBase);
         void AddLinkStatusInPresentation(IPptPresentation presentation, ExcelPptLinker excelPptLinker);
+        void InsertAndLink(PptShape pptShape, IPptSlide slide);
+        bool GetShouldHideUnderline(List<ExcelPptLinker> puTextLinks, PptShape shape);
     }
 }
