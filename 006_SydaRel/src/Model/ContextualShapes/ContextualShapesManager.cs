@@ -497,7 +497,7 @@ namespace SydaRel.Model.ContextualShapes
             // Styling comes before showing and PostInitialize after it, so the post step runs on a
             // window that is already displayed.
             pptBaseWindowContextual.AddStyle();
-            DialogHelper.Instance.Show(pptBaseWindowContextual, -1);
+            DialogHelper.Instance.Show(pptBaseWindowContextual);
             pptBaseWindowContextual.PostInitialize();
         }
     }

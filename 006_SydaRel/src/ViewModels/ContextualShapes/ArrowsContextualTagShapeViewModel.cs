@@ -401,7 +401,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                 }
             }
 
-            Microsoft.Office.Interop.PowerPoint.ShapeRange range = _activeSlide.Shapes.Range(indicesToGroup.ToArray());
+            Microsoft.Office.Interop.PowerPoint.ShapeRange range = _activeSlide.Shapes.Range(indicesToGroup.ToArray()).InteropShapeRange;
 
             _shape = new PptShape(range.Group(), _undoService, _colorManager)
             {

@@ -45,7 +45,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         private readonly IAgendaDesignerUpdaterProvider _agendaDesignerUpdaterProvider;
         private readonly IAgendaHelper _agendaHelper;
         private readonly IOfficeColorProvider _colorProvider;
-        private readonly Application _pptApplication;
+        private readonly IPptApplication _pptApplication;
         private readonly ISlideHelper _slideHelper;
         /// <summary>
         /// Fully qualified to bind to the MVVM Light messenger and not another IMessenger type in

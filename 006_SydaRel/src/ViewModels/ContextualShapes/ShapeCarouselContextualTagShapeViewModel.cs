@@ -417,7 +417,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                 var presentation = ConstantsPpt.Instance.ActivePresentation;
                 PptImageExporter.ExportShapeToImage(
                     tempFilePath,
-                    carouselGroup,
+                    carouselGroup.InteropShape,
                     MAX_PREVIEW_PIXEL_SIZE,
                     MAX_PREVIEW_PIXEL_SIZE,
                     MAX_PREVIEW_PIXEL_SIZE,

@@ -26,5 +26,18 @@ namespace PuOfficeComWrapper.Ppt.Extensions
         {
             tags.Add(name, value.ToString(CultureInfo.InvariantCulture));
         }
+
+        /// <summary>
+        /// A bool is stored as its text ("True"/"False"), as the interop tags' Add(object) does.
+        /// </summary>
+        public static void Add(this PptTags tags, string name, bool value)
+        {
+            tags.Add(name, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void Add(this PptTags tags, string name, int value, string format)
+        {
+            tags.Add(name, value.ToString(format, CultureInfo.InvariantCulture));
+        }
     }
 }

@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 using ZaltaVan.Model.TaskPane;

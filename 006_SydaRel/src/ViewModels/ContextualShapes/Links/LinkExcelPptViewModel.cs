@@ -1,3 +1,4 @@
+using ZaltaVan.ViewModels.Common;
 using SydaRel.Model.COM;
 using SydaRel.Model.Links;
 using ZaltaVan.Model.Resources;

@@ -1,3 +1,5 @@
+using LicenseManager = ZaltaVan.Model.Helpers.LicenseManager;
+using ZaltaVan.ViewModels.Common;
 using Notification = ZaltaVan.Model.Notifications.Notification;
 using ZaltaVan.Model.Actions.Keyboard;
 using ZaltaVan.Model.Links;
@@ -99,6 +101,10 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
 
 
         #region Properties
+
+        public ImageSource LinkImage { get; }
+
+        public ImageSource TargetImage { get; }
 
         protected override string ContextualShapeTag
         {
@@ -273,7 +279,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
                             // CanClose is held false while the task pane toggles, so the panel
                             // isn't closed by the focus change this causes.
                             CanClose = false;
-                            _taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.ExcelPptLinkManager);
+                            _taskPaneManagerService.ToggleTaskPaneVisibility(TaskPaneEnum.LinkManager, true);
                         }
                         catch (Exception exc)
                         {
@@ -378,7 +384,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
                                     string.Format(PuTranslations.Properties.Translations.NOTIFICATION_TEXT_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE,
                                         _pptApplication.ActiveWindow2.ActiveSlide.SlideIndex),
                                 PuTranslations.Properties.Translations.NOTIFICATION_TITLE_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE,
-                                NotificationType.Warning, secondsToClose: 7), true);
+                                NotificationType.Warning, seconds: 7), true);
                                 return;
                             }
 

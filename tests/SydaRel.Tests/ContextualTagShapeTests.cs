@@ -1,0 +1,44 @@
+using Moq;
+using PuOfficeComWrapper.Office;
+using SydaRel.Model.COM;
+using SydaRel.Model.Helpers;
+using SydaRel.ViewModels.ContextualShapes;
+using Xunit;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Services;
+using PuOfficeComWrapper.Ppt;
+
+namespace SydaRel.Tests
+{
+    public class ContextualTagShapeTests
+    {
+        private const string Tag = "POWER_USER_CONTEXTUAL_SHAPES_BATTERY_";
+
+        /// <summary>
+        /// The battery editor reads the charge from its label; a new percentage redraws the charge bar
+        /// (76% of the body at full charge) upward from the bottom piece and writes the label.
+        /// </summary>
+        [Fact]
+        public void The_battery_editor_sets_the_charge_bar_to_the_percentage()
+        {
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var ppt = new PptSession();
+            ppt.Box(0, 0, 60, 200).Name = Tag + "BATTERY";
+            ppt.Box(10, 150, 40, 50).Name = Tag + "CHARGE_MAIN";
+            ppt.Box(10, 190, 40, 10).Name = Tag + "CHARGE_BOTTOM";
+            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_TOP";
+            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_BORDER_TOP";
+            ppt.Box(0, 210, 60, 20, "25%").Name = Tag + "PERCENTAGE_VALUE";
+            var battery = new PptShape(ppt.Slide.ShapeList.Range(new object[] { 1, 2, 3, 4, 5, 6 }).Group(), UndoService.NoUndo);
+            var editor = new BatteryContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+            editor.Initialize(battery);
+
+            editor.Percentage = 50;
+
+            var main = battery.GroupItems[Tag + "CHARGE_MAIN"];
+            Assert.Equal(76f, main.Height, 1);
+            Assert.Equal(190f - 76f, main.Top, 1);
+            Assert.Equal("50%", battery.GroupItems[Tag + "PERCENTAGE_VALUE"].Text);
+        }
+    }
+}
