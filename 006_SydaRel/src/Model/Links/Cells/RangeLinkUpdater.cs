@@ -12,6 +12,9 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuTranslations.Properties;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using ZaltaVan.Model.Dialog;
+using SydaRel.Model.UserSettings;
 
 namespace SydaRel.Model.Links.Cells
 {
@@ -19,8 +22,8 @@ namespace SydaRel.Model.Links.Cells
     {
         #region Methods
 
-        public RangeLinkUpdater(IExcelPptLinkerFilter filter)
-            : base(filter)
+        public RangeLinkUpdater(IExcelPptLinkerFilter filter, IPuDialogService puDialogService, INotificationManager notificationManager, IUserSettingsManagerPpt userSettingsPpt)
+            : base(filter, puDialogService, notificationManager, userSettingsPpt)
         {
         }
 
