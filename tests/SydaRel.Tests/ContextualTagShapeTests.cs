@@ -1,12 +1,12 @@
 using Moq;
 using PuOfficeComWrapper.Office;
+using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
 using SydaRel.ViewModels.ContextualShapes;
 using Xunit;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
-using PuOfficeComWrapper.Ppt;
 
 namespace SydaRel.Tests
 {
@@ -21,17 +21,7 @@ namespace SydaRel.Tests
         [Fact]
         public void The_battery_editor_sets_the_charge_bar_to_the_percentage()
         {
-            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
-            var ppt = new PptSession();
-            ppt.Box(0, 0, 60, 200).Name = Tag + "BATTERY";
-            ppt.Box(10, 150, 40, 50).Name = Tag + "CHARGE_MAIN";
-            ppt.Box(10, 190, 40, 10).Name = Tag + "CHARGE_BOTTOM";
-            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_TOP";
-            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_BORDER_TOP";
-            ppt.Box(0, 210, 60, 20, "25%").Name = Tag + "PERCENTAGE_VALUE";
-            var battery = new PptShape(ppt.Slide.ShapeList.Range(new object[] { 1, 2, 3, 4, 5, 6 }).Group(), UndoService.NoUndo);
-            var editor = new BatteryContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
-            editor.Initialize(battery);
+            var (battery, editor) = Battery("25%");
 
             editor.Percentage = 50;
 
@@ -39,6 +29,36 @@ namespace SydaRel.Tests
             Assert.Equal(76f, main.Height, 1);
             Assert.Equal(190f - 76f, main.Top, 1);
             Assert.Equal("50%", battery.GroupItems[Tag + "PERCENTAGE_VALUE"].Text);
+        }
+
+        /// <summary>
+        /// A label that is no number reads as 50, one outside 0-100 as 0; either is written back.
+        /// </summary>
+        [Theory]
+        [InlineData("full", 50)]
+        [InlineData("150%", 0)]
+        public void A_battery_label_that_is_no_percentage_is_replaced(string label, int expected)
+        {
+            var (battery, editor) = Battery(label);
+
+            Assert.Equal(expected, editor.Percentage);
+            Assert.Equal(expected.ToString(), battery.GroupItems[Tag + "PERCENTAGE_VALUE"].Text);
+        }
+
+        private static (PptShape, BatteryContextualTagShapeViewModel) Battery(string label)
+        {
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var ppt = new PptSession();
+            ppt.Box(0, 0, 60, 200).Name = Tag + "BATTERY";
+            ppt.Box(10, 150, 40, 50).Name = Tag + "CHARGE_MAIN";
+            ppt.Box(10, 190, 40, 10).Name = Tag + "CHARGE_BOTTOM";
+            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_TOP";
+            ppt.Box(10, 140, 40, 5).Name = Tag + "CHARGE_BORDER_TOP";
+            ppt.Box(0, 210, 60, 20, label).Name = Tag + "PERCENTAGE_VALUE";
+            var battery = new PptShape(ppt.Slide.ShapeList.Range(new object[] { 1, 2, 3, 4, 5, 6 }).Group(), UndoService.NoUndo);
+            var editor = new BatteryContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+            editor.Initialize(battery);
+            return (battery, editor);
         }
     }
 }
