@@ -187,5 +187,7 @@ namespace SydaRel.Model.COM
         List<IOfficeShape> UnGroupShape(IOfficeShape shape);
 
         bool TryRemoveInternalMargins(PptShape shape);
+
+        string GetSectionName(IPptPresentation presentation, Microsoft.Office.Interop.PowerPoint.Slide slide);
     }
 }

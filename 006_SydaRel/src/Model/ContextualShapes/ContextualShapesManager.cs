@@ -46,6 +46,7 @@ namespace SydaRel.Model.ContextualShapes
         private readonly ISlideHelper _slideHelper;
         private readonly IUserSettingsManagerPpt _userSettingsManagerPpt;
         private readonly IContextualTagShapeViewModelFactory _viewModelFactory;
+        private readonly IPuServiceProvider _serviceProvider;
 
 
         public ContextualShapesManager(
@@ -60,8 +61,8 @@ namespace SydaRel.Model.ContextualShapes
             ISlideHelper slideHelper,
             IShapeIconManager shapeIconManager,
             IUserSettingsManagerPpt userSettingsManagerPpt,
-            IOrganizeManager organizeManager
-
+            IOrganizeManager organizeManager,
+            IPuServiceProvider serviceProvider
         )
         {
             _contextualShapesRegistry = contextualShapesRegistry;
@@ -76,6 +77,7 @@ namespace SydaRel.Model.ContextualShapes
             _shapeIconManager = shapeIconManager;
             _userSettingsManagerPpt = userSettingsManagerPpt;
             _organizeManager = organizeManager;
+            _serviceProvider = serviceProvider;
 
         }
 
@@ -283,7 +285,7 @@ namespace SydaRel.Model.ContextualShapes
                         // Gantt toolbars are wired by hand rather than through the view model
                         // factory, and their view takes no undo service or colour manager of its
                         // own.
-                        PptGanttChart actions = new PptGanttChart(shape, _officeColorManager, _officeUndoService, _notificationManager);
+                        var actions = new Charts.PptGanttChart(shape, _serviceProvider);
 
                         var viewModel = new GanttContextualViewModel(_officeColorProvider, actions);
 

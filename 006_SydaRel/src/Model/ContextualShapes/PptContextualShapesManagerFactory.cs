@@ -36,7 +36,8 @@ namespace SydaRel.Model.ContextualShapes
                 serviceProviderPpt.GetService<ISlideHelper>(),
                 serviceProviderPpt.GetService<IShapeIconManager>(),
                 serviceProviderPpt.GetService<IUserSettingsManagerPpt>(),
-                serviceProviderPpt.GetService<IOrganizeManager>());
+                serviceProviderPpt.GetService<IOrganizeManager>(),
+                serviceProviderPpt);
         }
     }
 }

@@ -8,7 +8,8 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
-using PuFillFormat = PuOfficeComWrapper.Office.IFillFormat;
+using PuFillFormat = PuOfficeComWrapper.Ppt.IFillFormat;
+using IFillFormat = Aspose.Slides.IFillFormat;
 
 namespace SydaRel.Model.Format
 {

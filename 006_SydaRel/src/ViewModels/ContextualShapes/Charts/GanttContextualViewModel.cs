@@ -1,6 +1,6 @@
 using ZaltaVan.Model.Library.Charts.Contextual;
 using SydaRel.Model.Helpers;
-using SydaRel.Model.Library.Charts.Contextual;
+using SydaRel.Model.Charts;
 using PuCommon.Model.Helpers;
 using System;
 using System.Globalization;

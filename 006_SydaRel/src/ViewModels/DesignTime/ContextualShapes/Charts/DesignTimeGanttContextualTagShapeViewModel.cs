@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Interop;
 using ZaltaVan.Model.Office;
-using SydaRel.Model.Library.Charts.Contextual;
-using ZaltaVan.Model.Library.Charts.Contextual;
+using SydaRel.Model.Charts;
 using SydaRel.ViewModels.ContextualShapes.Charts;
 
 namespace SydaRel.ViewModels.DesignTime.ContextualShapes.Charts
