@@ -1,4 +1,5 @@
 using Microsoft.Office.Core;
+using ZaltaVan.Model;
 
 namespace PuOfficeComWrapper.Ppt
 {
@@ -28,5 +29,31 @@ namespace PuOfficeComWrapper.Ppt
         void TwoColorGradient(MsoGradientStyle style, int variant);
 
         void PresetGradient(MsoGradientStyle style, int variant, MsoPresetGradientType presetGradientType);
+
+        PuColor ForeColor { get; set; }
+
+        PuColor BackColor { get; set; }
+
+        float Transparency { get; set; }
+
+        float TextureOffsetX { get; set; }
+
+        float TextureOffsetY { get; set; }
+
+        float TextureHorizontalScale { get; set; }
+
+        float TextureVerticalScale { get; set; }
+
+        MsoTextureAlignment TextureAlignment { get; set; }
+
+        void Patterned(MsoPatternType pattern);
+
+        void UserPicture(string pictureFile);
+
+        void UserTextured(string textureFile);
+
+        void InsertGradientStop(PuColor color, float position, float transparency, int index);
+
+        void DeleteGradientStop(int index);
     }
 }

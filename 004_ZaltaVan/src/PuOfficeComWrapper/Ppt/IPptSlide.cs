@@ -68,5 +68,8 @@ namespace PuOfficeComWrapper.Ppt
 
         /// <summary>The background the colour palettes are read against (the colour managers take it; chosen here: Automatic, the slide's own).</summary>
         PuOfficeComWrapper.Office.ColorBackgroundStyle BackgroundStyle { get; }
+
+        /// <summary>The background's fill, wrapped so changes save an undo state.</summary>
+        IFillFormat BackgroundFill { get; }
     }
 }

@@ -1,4 +1,5 @@
 using Microsoft.Office.Core;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
 
 namespace PuOfficeComWrapper.Ppt
@@ -66,6 +67,116 @@ namespace PuOfficeComWrapper.Ppt
         {
             _undoService.SaveState();
             _fill.PresetGradient(style, variant, presetGradientType);
+        }
+
+        public PuColor ForeColor
+        {
+            get => new PuColor((int)_fill.ForeColor.RGB);
+            set
+            {
+                _undoService.SaveState();
+                _fill.ForeColor.RGB = value.Rgb;
+            }
+        }
+
+        public PuColor BackColor
+        {
+            get => new PuColor((int)_fill.BackColor.RGB);
+            set
+            {
+                _undoService.SaveState();
+                _fill.BackColor.RGB = value.Rgb;
+            }
+        }
+
+        public float Transparency
+        {
+            get => (float)_fill.Transparency;
+            set
+            {
+                _undoService.SaveState();
+                _fill.Transparency = value;
+            }
+        }
+
+        public float TextureOffsetX
+        {
+            get => (float)_fill.TextureOffsetX;
+            set
+            {
+                _undoService.SaveState();
+                _fill.TextureOffsetX = value;
+            }
+        }
+
+        public float TextureOffsetY
+        {
+            get => (float)_fill.TextureOffsetY;
+            set
+            {
+                _undoService.SaveState();
+                _fill.TextureOffsetY = value;
+            }
+        }
+
+        public float TextureHorizontalScale
+        {
+            get => (float)_fill.TextureHorizontalScale;
+            set
+            {
+                _undoService.SaveState();
+                _fill.TextureHorizontalScale = value;
+            }
+        }
+
+        public float TextureVerticalScale
+        {
+            get => (float)_fill.TextureVerticalScale;
+            set
+            {
+                _undoService.SaveState();
+                _fill.TextureVerticalScale = value;
+            }
+        }
+
+        public MsoTextureAlignment TextureAlignment
+        {
+            get => (MsoTextureAlignment)_fill.TextureAlignment;
+            set
+            {
+                _undoService.SaveState();
+                _fill.TextureAlignment = value;
+            }
+        }
+
+        public void Patterned(MsoPatternType pattern)
+        {
+            _undoService.SaveState();
+            _fill.Patterned(pattern);
+        }
+
+        public void UserPicture(string pictureFile)
+        {
+            _undoService.SaveState();
+            _fill.UserPicture(pictureFile);
+        }
+
+        public void UserTextured(string textureFile)
+        {
+            _undoService.SaveState();
+            _fill.UserTextured(textureFile);
+        }
+
+        public void InsertGradientStop(PuColor color, float position, float transparency, int index)
+        {
+            _undoService.SaveState();
+            _fill.GradientStops.Insert(color.Rgb, position, transparency, index);
+        }
+
+        public void DeleteGradientStop(int index)
+        {
+            _undoService.SaveState();
+            _fill.GradientStops.Delete(index);
         }
     }
 }

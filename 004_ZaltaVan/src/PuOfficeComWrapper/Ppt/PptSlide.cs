@@ -138,5 +138,7 @@ namespace PuOfficeComWrapper.Ppt
         }
 
         public PuOfficeComWrapper.Office.ColorBackgroundStyle BackgroundStyle => PuOfficeComWrapper.Office.ColorBackgroundStyle.Automatic;
+
+        public IFillFormat BackgroundFill => new PptFillFormat(_slide.Background.Fill, _undoService);
     }
 }

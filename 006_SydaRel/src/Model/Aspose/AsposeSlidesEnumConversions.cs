@@ -61,4 +61,13 @@ internal static class AsposeSlidesEnumConversions
 
     #endregion
 
+    /// <summary>
+    /// Aspose and Office name the same patterns and tile alignments alike; a name Office lacks
+    /// gives the mixed value.
+    /// </summary>
+    public static Microsoft.Office.Core.MsoPatternType ToPuPatternType(this global::Aspose.Slides.PatternStyle style) =>
+        Enum.TryParse("msoPattern" + style, out Microsoft.Office.Core.MsoPatternType type) ? type : Microsoft.Office.Core.MsoPatternType.msoPatternMixed;
+
+    public static Microsoft.Office.Core.MsoTextureAlignment ToPuTextureAlignment(this global::Aspose.Slides.RectangleAlignment alignment) =>
+        Enum.TryParse("msoTexture" + alignment, out Microsoft.Office.Core.MsoTextureAlignment type) ? type : Microsoft.Office.Core.MsoTextureAlignment.msoTextureAlignmentMixed;
 }

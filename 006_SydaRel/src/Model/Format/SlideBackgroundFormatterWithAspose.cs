@@ -10,6 +10,8 @@ using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
 using PuFillFormat = PuOfficeComWrapper.Ppt.IFillFormat;
 using IFillFormat = Aspose.Slides.IFillFormat;
+using IGradientStop = Aspose.Slides.IGradientStop;
+using SydaRel.Model.Aspose;
 
 namespace SydaRel.Model.Format
 {
@@ -48,7 +50,7 @@ namespace SydaRel.Model.Format
                 // slideIndex is 1-based, while the Aspose collection is 0-based.
                 var backgroundSlide = presentation.Slides[slideIndex - 1];
                 var templateFill = backgroundSlide.Background.FillFormat;
-                var slideFill = _slide.Background.Fill;
+                var slideFill = _slide.BackgroundFill;
 
                 // Only picture, solid, gradient and pattern fills are copied. Every other fill
                 // type leaves the target unchanged.
