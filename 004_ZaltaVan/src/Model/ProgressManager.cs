@@ -234,8 +234,7 @@ namespace ZaltaVan.Model
         /// </summary>
         public static void Close()
         {
-            Hide();
-            _wasHidden = false;
+            Close(null);
         }
 
         public static void Hide(Window window = null)

@@ -70,15 +70,9 @@ public static class PptColorFormatExtension
     public static void SetColor( this ColorFormat colorFormat, PuColor puColor, PuOfficeComWrapper.Office.IOfficeColorManager colorManager )
     {
         colorFormat.RGB = puColor.Rgb;
-        switch ( colorManager.GetThemeColorType( puColor ) )
-        {
-            case ZaltaVan.Model.Enums.ThemeColorType.None: break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Text1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark1; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Background1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight1; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Text2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark2; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Background2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight2; break;
-            case var accent: colorFormat.ObjectThemeColor = (MsoThemeColorIndex)(int)accent; break;
-        }
+        var themeColor = GetObjectThemeColor( colorManager.GetThemeColorType( puColor ) );
+        if ( themeColor != null )
+            colorFormat.ObjectThemeColor = themeColor.Value;
     }
 
     /// <summary>
@@ -96,14 +90,25 @@ public static class PptColorFormatExtension
     public static void SetColor( this MsoColorFormat colorFormat, PuColor puColor, PuOfficeComWrapper.Office.IOfficeColorManager colorManager )
     {
         colorFormat.RGB = puColor.Rgb;
-        switch ( colorManager.GetThemeColorType( puColor ) )
+        var themeColor = GetObjectThemeColor( colorManager.GetThemeColorType( puColor ) );
+        if ( themeColor != null )
+            colorFormat.ObjectThemeColor = themeColor.Value;
+    }
+
+    /// <summary>
+    /// The theme slot of a colour of the theme (the text colours are the dark slots, the backgrounds
+    /// the light ones); none for a colour outside the theme.
+    /// </summary>
+    private static MsoThemeColorIndex? GetObjectThemeColor( ZaltaVan.Model.Enums.ThemeColorType themeColorType )
+    {
+        switch ( themeColorType )
         {
-            case ZaltaVan.Model.Enums.ThemeColorType.None: break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Text1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark1; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Background1: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight1; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Text2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorDark2; break;
-            case ZaltaVan.Model.Enums.ThemeColorType.Background2: colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight2; break;
-            case var accent: colorFormat.ObjectThemeColor = (MsoThemeColorIndex)(int)accent; break;
+            case ZaltaVan.Model.Enums.ThemeColorType.None: return null;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text1: return MsoThemeColorIndex.msoThemeColorDark1;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background1: return MsoThemeColorIndex.msoThemeColorLight1;
+            case ZaltaVan.Model.Enums.ThemeColorType.Text2: return MsoThemeColorIndex.msoThemeColorDark2;
+            case ZaltaVan.Model.Enums.ThemeColorType.Background2: return MsoThemeColorIndex.msoThemeColorLight2;
+            default: return (MsoThemeColorIndex)(int)themeColorType;
         }
     }
 }
