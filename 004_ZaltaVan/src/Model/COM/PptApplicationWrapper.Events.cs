@@ -45,6 +45,9 @@ namespace ZaltaVan.Model.COM
         /// </summary>
         IPptPresentation IPptApplication.ActivePresentation => (IPptPresentation)ActivePresentation;
 
+        IPptPresentation IPptApplication.OpenPresentation(string path, bool isReadOnly, bool isUntitled, bool withWindow) =>
+            (IPptPresentation)OpenPresentation(path, isReadOnly, isUntitled, withWindow);
+
         /// <summary>
         /// The main animation sequence of the slide shown in the active window.
         /// </summary>

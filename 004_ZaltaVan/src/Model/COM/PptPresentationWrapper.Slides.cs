@@ -6,6 +6,6 @@ namespace ZaltaVan.Model.COM
     {
         public PptSlides Slides2 => new PptSlides(Presentation.Slides, Application.UndoService);
 
-        public PptDesigns Designs2 => new PptDesigns(Presentation.Designs);
+        public PptDesigns Designs2 => new PptDesigns(Presentation.Designs, Application.UndoService);
     }
 }

@@ -167,5 +167,11 @@ namespace ZaltaVan.Model.COM
         public void SetUndoText(string text)
         {
         }
+
+        /// <summary>
+        /// A presentation's application is PowerPoint's wrapper, the application form the newer
+        /// code reads.
+        /// </summary>
+        IPptApplication IPptPresentation.Application => (IPptApplication)Application;
     }
 }

@@ -15,5 +15,7 @@ namespace PuOfficeComWrapper.Ppt
         Sequence MainSequence { get; }
 
         PuOfficeComWrapper.Office.IOfficeColorManager OfficeColorManager { get; }
+
+        new IPptPresentation OpenPresentation(string path, bool isReadOnly = false, bool isUntitled = false, bool withWindow = true);
     }
 }

@@ -13,8 +13,10 @@ namespace PuOfficeComWrapper.Ppt
 
         IPptDesign PptDesign { get; }
 
-        ThemeColorScheme ThemeColorScheme { get; }
+        PuOfficeComWrapper.Office.IThemeColorScheme ThemeColorScheme { get; }
 
         void Delete();
+
+        Microsoft.Office.Interop.PowerPoint.CustomLayout InteropCustomLayout { get; }
     }
 }

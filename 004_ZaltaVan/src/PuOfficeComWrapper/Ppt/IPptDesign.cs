@@ -9,6 +9,8 @@ namespace PuOfficeComWrapper.Ppt
     {
         int Index { get; }
 
-        Master SlideMaster { get; }
+        IPptMaster SlideMaster { get; }
+
+        Design InteropDesign { get; }
     }
 }

@@ -23,5 +23,7 @@ namespace PuOfficeComWrapper.Ppt
         bool IsReadOnlyRecommendedRespected { get; }
 
         PptDesigns Designs2 { get; }
+
+        new IPptApplication Application { get; }
     }
 }

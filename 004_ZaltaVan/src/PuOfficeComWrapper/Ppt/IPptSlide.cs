@@ -71,5 +71,10 @@ namespace PuOfficeComWrapper.Ppt
 
         /// <summary>The background's fill, wrapped so changes save an undo state.</summary>
         IFillFormat BackgroundFill { get; }
+
+        /// <summary>The slide's design; setting it saves an undo state first.</summary>
+        IPptDesign Design { get; set; }
+
+        PuOfficeComWrapper.Office.IThemeColorScheme ThemeColorScheme { get; }
     }
 }

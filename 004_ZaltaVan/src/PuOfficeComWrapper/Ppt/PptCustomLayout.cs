@@ -39,9 +39,9 @@ namespace PuOfficeComWrapper.Ppt
 
         public string SlideMasterName => _customLayout.Design.Name;
 
-        public IPptDesign PptDesign => new PptDesign(_customLayout.Design);
+        public IPptDesign PptDesign => new PptDesign(_customLayout.Design, _undoService, _colorManager);
 
-        public ThemeColorScheme ThemeColorScheme => _customLayout.ThemeColorScheme;
+        public IThemeColorScheme ThemeColorScheme => new OfficeThemeColorScheme(_customLayout.ThemeColorScheme, _undoService);
 
         public void Select() => _customLayout.Select();
 

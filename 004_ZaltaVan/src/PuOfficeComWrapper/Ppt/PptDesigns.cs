@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.PowerPoint;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace PuOfficeComWrapper.Ppt
 {
@@ -11,15 +12,17 @@ namespace PuOfficeComWrapper.Ppt
     public class PptDesigns : IEnumerable<IPptDesign>
     {
         private readonly Designs _designs;
+        private readonly IOfficeUndoService _undoService;
 
-        public PptDesigns(Designs designs)
+        public PptDesigns(Designs designs, IOfficeUndoService undoService = null)
         {
             _designs = designs;
+            _undoService = undoService;
         }
 
         public int Count => _designs.Count;
 
-        public IPptDesign this[int index] => new PptDesign(_designs[index]);
+        public IPptDesign this[int index] => new PptDesign(_designs[index], _undoService);
 
         public IEnumerator<IPptDesign> GetEnumerator()
         {

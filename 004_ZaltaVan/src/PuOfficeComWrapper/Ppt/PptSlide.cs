@@ -140,5 +140,17 @@ namespace PuOfficeComWrapper.Ppt
         public PuOfficeComWrapper.Office.ColorBackgroundStyle BackgroundStyle => PuOfficeComWrapper.Office.ColorBackgroundStyle.Automatic;
 
         public IFillFormat BackgroundFill => new PptFillFormat(_slide.Background.Fill, _undoService);
+
+        public IPptDesign Design
+        {
+            get => new PptDesign(_slide.Design, _undoService, _colorManager);
+            set
+            {
+                _undoService.SaveState();
+                _slide.Design = value.InteropDesign;
+            }
+        }
+
+        public IThemeColorScheme ThemeColorScheme => new OfficeThemeColorScheme(_slide.ThemeColorScheme, _undoService);
     }
 }

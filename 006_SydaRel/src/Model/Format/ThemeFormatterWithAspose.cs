@@ -1,3 +1,4 @@
+using System;
 using Aspose.Slides;
 using Aspose.Slides.Theme;
 using PuCommon.Model.Coloring;
@@ -13,6 +14,8 @@ namespace SydaRel.Model.Format;
 /// </summary>
 internal partial class ThemeFormatterWithAspose
 {
+    private readonly IPptSlide _slide;
+
     /// <summary>
     /// The slide is kept for later imports; the constructor does not check it for null.
     /// </summary>
@@ -73,21 +76,19 @@ internal partial class ThemeFormatterWithAspose
 
         // All twelve scheme colors are copied so the destination matches the source exactly; a
         // partial copy would mix two palettes.
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent1, PuColor.CreateFromGdi(sourceColorScheme.Accent1.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent2, PuColor.CreateFromGdi(sourceColorScheme.Accent2.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent3, PuColor.CreateFromGdi(sourceColorScheme.Accent3.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent4, PuColor.CreateFromGdi(sourceColorScheme.Accent4.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent5, PuColor.CreateFromGdi(sourceColorScheme.Accent5.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Accent6, PuColor.CreateFromGdi(sourceColorScheme.Accent6.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent1, PuColor.CreateFromGdi(sourceColorScheme.Accent1.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent2, PuColor.CreateFromGdi(sourceColorScheme.Accent2.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent3, PuColor.CreateFromGdi(sourceColorScheme.Accent3.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent4, PuColor.CreateFromGdi(sourceColorScheme.Accent4.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent5, PuColor.CreateFromGdi(sourceColorScheme.Accent5.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeAccent6, PuColor.CreateFromGdi(sourceColorScheme.Accent6.Color));
 
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Dark1, PuColor.CreateFromGdi(sourceColorScheme.Dark1.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Dark2, PuColor.CreateFromGdi(sourceColorScheme.Dark2.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Light1, PuColor.CreateFromGdi(sourceColorScheme.Light1.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Light2, PuColor.CreateFromGdi(sourceColorScheme.Light2.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeDark1, PuColor.CreateFromGdi(sourceColorScheme.Dark1.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeDark2, PuColor.CreateFromGdi(sourceColorScheme.Dark2.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeLight1, PuColor.CreateFromGdi(sourceColorScheme.Light1.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeLight2, PuColor.CreateFromGdi(sourceColorScheme.Light2.Color));
 
-        // Aspose names the visited link color FollowedHyperlink while the wrapper calls it
-        // HyperlinkFollowed; they are the same slot.
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.Hyperlink, PuColor.CreateFromGdi(sourceColorScheme.Hyperlink.Color));
-        destinationColorScheme.ChangeColor(PuOfficeComWrapper.Office.ThemeColorType.HyperlinkFollowed, PuColor.CreateFromGdi(sourceColorScheme.FollowedHyperlink.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeHyperlink, PuColor.CreateFromGdi(sourceColorScheme.Hyperlink.Color));
+        destinationColorScheme.ChangeColor(Microsoft.Office.Core.MsoThemeColorSchemeIndex.msoThemeFollowedHyperlink, PuColor.CreateFromGdi(sourceColorScheme.FollowedHyperlink.Color));
     }
 }

@@ -29,5 +29,9 @@ namespace SydaRel.Model.Layouts
 		/// Returns a cleaned functional name derived from the technical layout name.
 		/// </summary>
 		string GetCleanedFunctionalName(string customLayoutName);
+		/// <summary>
+		/// The designs whose master holds custom XML data with root element baseName and text value.
+		/// </summary>
+		bool TryGetLayoutsWithCustomData(IPptPresentation presentation, string baseName, string value, out IEnumerable<IPptDesign> foundDesigns);
 	}
 }

@@ -22,6 +22,8 @@ namespace OfficeStandIn.PowerPoint
         public int Count => 1;
 
         public IEnumerator GetEnumerator() => new[] { _design }.GetEnumerator();
+
+        public PP.Design Load(string TemplateName, int Index = -1) => throw new NotSupportedException();
     }
 
     public class DesignObject : PP.Design
@@ -61,6 +63,10 @@ namespace OfficeStandIn.PowerPoint
         public void Delete() => throw new NotSupportedException();
 
         public PP.HeadersFooters HeadersFooters => throw new NotSupportedException();
+
+        public string Name { get; set; } = "Office Theme";
+
+        public PP.Shapes Shapes { get; } = new ShapesObject(null);
     }
 
     public class CustomLayoutsObject : PP.CustomLayouts
@@ -89,6 +95,8 @@ namespace OfficeStandIn.PowerPoint
         public PP.CustomLayout this[object Index] => Item(Index);
 
         public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+
+        public PP.CustomLayout Paste(int Index = -1) => throw new NotSupportedException();
     }
 
     public class CustomLayoutObject : PP.CustomLayout
@@ -126,5 +134,7 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public void Select() => throw new NotSupportedException();
+
+        public void Copy() => throw new NotSupportedException();
     }
 }

@@ -35,5 +35,6 @@ namespace OfficeStandIn.PowerPoint
         public virtual Microsoft.Office.Interop.PowerPoint.Comments Comments { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.PowerPoint.Application Application { get => throw new NotSupportedException(); }
         public virtual void MoveTo(int toPos) { throw new NotSupportedException(); }
+        public virtual Microsoft.Office.Core.ThemeColorScheme ThemeColorScheme { get => throw new NotSupportedException(); }
     }
 }

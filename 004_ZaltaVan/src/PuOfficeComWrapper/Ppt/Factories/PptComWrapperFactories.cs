@@ -20,7 +20,7 @@ namespace PuOfficeComWrapper.Ppt.Factories
 
         public IPptSlide CreateSlide(Slide slide) => new PptSlide(slide, _undoService, _colorManager);
 
-        public IPptDesign CreateDesign(Design design) => new PptDesign(design);
+        public IPptDesign CreateDesign(Design design) => new PptDesign(design, _undoService, _colorManager);
 
         public IPptCustomLayout CreateCustomLayout(CustomLayout customLayout) => new PptCustomLayout(customLayout, _undoService, _colorManager);
     }

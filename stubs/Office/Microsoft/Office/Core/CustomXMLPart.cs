@@ -8,5 +8,6 @@ namespace Microsoft.Office.Core
     public interface CustomXMLPart : _IMsoDispObj
     {
         dynamic DocumentElement { get; }
+        bool LoadXml(string XML);
     }
 }

@@ -27,5 +27,7 @@ namespace Microsoft.Office.Core
         _msoThemeAccent4 = 8,
         _msoThemeAccent5 = 9,
         _msoThemeAccent6 = 10,
+        msoThemeHyperlink = 11,
+        msoThemeFollowedHyperlink = 12,
     }
 }

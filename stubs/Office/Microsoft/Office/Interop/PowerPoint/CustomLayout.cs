@@ -16,5 +16,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Design Design { get; }
         ThemeColorScheme ThemeColorScheme { get; }
         void Select();
+        void Copy();
     }
 }

@@ -12,5 +12,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         CustomLayout Item(object Index);
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         CustomLayout this[object Index] { get; }
+        CustomLayout Paste(int Index = -1);
     }
 }

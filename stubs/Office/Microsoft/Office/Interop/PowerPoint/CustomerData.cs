@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public interface CustomerData : IEnumerable
     {
         int Count { get; }
+        CustomXMLPart Add();
     }
 }

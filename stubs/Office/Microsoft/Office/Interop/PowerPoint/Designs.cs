@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         Design this[int index] { get; }
         int Count { get; }
+        Design Load(string TemplateName, int Index = -1);
     }
 }

@@ -13,5 +13,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         void Delete();
         OfficeTheme Theme { get; }
         HeadersFooters HeadersFooters { get; }
+        string Name { get; set; }
+        Shapes Shapes { get; }
     }
 }

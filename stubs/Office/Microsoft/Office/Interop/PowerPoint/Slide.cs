@@ -36,5 +36,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         Comments Comments { get; }
         Application Application { get; }
         void MoveTo(int toPos);
+        ThemeColorScheme ThemeColorScheme { get; }
     }
 }
