@@ -43,7 +43,7 @@ namespace ZaltaVan.ViewModels.Library
         /// <summary>
         /// Each change searches the current category again and shows the result.
         /// </summary>
-        public string SearchText
+        public override string SearchText
         {
             get => _searchText;
             set
@@ -89,13 +89,6 @@ namespace ZaltaVan.ViewModels.Library
         /// The images matching text among images; images themselves when there is nothing to search.
         /// </summary>
         protected abstract List<PuImageBaseViewModel> PerformSearch(string text, List<PuImageBaseViewModel> images);
-
-        /// <summary>
-        /// Runs once the result of a search is shown.
-        /// </summary>
-        protected virtual void AfterSearch()
-        {
-        }
 
         protected bool ShouldSearch() => !string.IsNullOrWhiteSpace(SearchText);
 

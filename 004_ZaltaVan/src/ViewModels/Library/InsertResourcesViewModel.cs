@@ -64,5 +64,17 @@ namespace ZaltaVan.ViewModels.Library
         {
             categories[index].IsChecked = true;
         }
+
+        /// <summary>
+        /// The search of a library that has one: its text, whether a search ran, and what runs once
+        /// a search's result is shown.
+        /// </summary>
+        public virtual string SearchText { get; set; } = string.Empty;
+
+        public bool HasSearched { get; protected set; }
+
+        protected virtual void AfterSearch()
+        {
+        }
     }
 }

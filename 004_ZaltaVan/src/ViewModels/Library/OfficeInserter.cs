@@ -204,5 +204,10 @@ namespace ZaltaVan.ViewModels.Library
 
         public abstract List<PexelsPhotoFormatCategory> GetSpecificPexelsPicturesFormat();
         public abstract List<UnsplashPhotoFormatCategory> GetSpecificUnsplashPicturesFormat();
+
+        /// <summary>
+        /// PowerPoint's insert-picture-from-file command (the id Excel's inserter names for the same command).
+        /// </summary>
+        public const string PICTURE_INSERT_FROM_FILE_POWER_POINT = "PictureInsertFromFile";
     }
 }

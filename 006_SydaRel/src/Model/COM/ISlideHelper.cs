@@ -189,5 +189,13 @@ namespace SydaRel.Model.COM
         bool TryRemoveInternalMargins(PptShape shape);
 
         string GetSectionName(IPptPresentation presentation, Microsoft.Office.Interop.PowerPoint.Slide slide);
+
+        void InsertImage(IPptPresentation activePresentation, Microsoft.Office.Interop.PowerPoint.Slide activeSlide, ZaltaVan.Model.Images.PuLibraryItemResource puLibraryItemResource, bool isIcon, bool canRecolorIcons, float insertFactor, ZaltaVan.Model.UserSettings.IUserSettingsManagerPu userSettingsPu);
+
+        void InsertImage(IPptPresentation activePresentation, Microsoft.Office.Interop.PowerPoint.Slide activeSlide, ZaltaVan.Model.Images.PuLibraryItemResource puLibraryItemResource, ZaltaVan.ViewModels.Library.Pictures.Pexels.PexelPhotoFormat format, ZaltaVan.Model.UserSettings.IUserSettingsManagerPu userSettingsPu);
+
+        void InsertImage(IPptPresentation activePresentation, Microsoft.Office.Interop.PowerPoint.Slide activeSlide, ZaltaVan.Model.Images.PuLibraryItemResource puLibraryItemResource, ZaltaVan.ViewModels.Library.Pictures.Unsplash.PuUnsplashPhotoFormat format, ZaltaVan.Model.UserSettings.IUserSettingsManagerPu userSettingsPu);
+
+        void InsertImage(IPptPresentation activePresentation, Microsoft.Office.Interop.PowerPoint.Slide activeSlide, ZaltaVan.Model.Images.PuLibraryItemResource puLibraryItemResource, ZaltaVan.Model.UserSettings.IUserSettingsManagerPu userSettingsPu);
     }
 }

@@ -39,6 +39,7 @@ using SydaRel.Model.Layouts;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
 using SydaRel.Views.Library.Shapes;
+using SydaRel.Views.Library.Templates;
 using SydaRel.Views.Library.Tombstones;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.IO;
@@ -559,7 +560,7 @@ namespace SydaRel.ViewModels.Library
 			{
 				if (useDestinationThemeColor)
 				{
-					destination.Shapes.Paste().Select(false);
+					destination.Shapes.Paste().Select(MsoTriState.msoFalse);
 				}
 				else
 				{
@@ -572,12 +573,47 @@ namespace SydaRel.ViewModels.Library
 				System.Windows.Forms.Application.DoEvents();
 				if (useDestinationThemeColor)
 				{
-					destination.Shapes.Paste().Select(false);
+					destination.Shapes.Paste().Select(MsoTriState.msoFalse);
 				}
 				else
 				{
 					InsertWithSourceFormatting();
 				}
+			}
+		}
+
+		/// <summary>
+		/// The first shape, over every slide, named as the icon's file; null (logged) when none is.
+		/// </summary>
+		private Shape GetShapeIcon(IPptPresentation presentation, PuLibraryItemResource shapeIcon)
+		{
+			Shape shape = null;
+			if (new InteropPresentationReader(presentation).TryFindShape(((PuFilePath)shapeIcon).FileNameWithoutExtension, ref shape))
+			{
+				return shape;
+			}
+			LogHelper.Warning("Cannot find the shape icon: " + shapeIcon.Description);
+			return null;
+		}
+
+		/// <summary>
+		/// A recolorable icon takes the user's default icon colour, on its line and its fill, each
+		/// only when the icon has one.
+		/// </summary>
+		private void RecolorIconIfNeeded(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, Shape shapeIcon)
+		{
+			if (!puLibraryItemResource.CanRecolor(canRecolorIcons))
+			{
+				return;
+			}
+			ZaltaVan.Model.PuColor color = ZaltaVan.Model.PuColor.CreateFromHtmlColor(base.UserSettingsPu.LibraryIconsDefaultInsertionColor.HexaColor);
+			if (shapeIcon.HasLine())
+			{
+				shapeIcon.Line.ForeColor.SetColor(color, _colorManager);
+			}
+			if (shapeIcon.HasFill())
+			{
+				shapeIcon.Fill.ForeColor.SetColor(color, _colorManager);
 			}
 		}
 
@@ -645,13 +681,13 @@ namespace SydaRel.ViewModels.Library
 		}
 
 		/// <summary>
-		/// PowerPoint adds the Film format to the Pexels format list and Wide to the Unsplash list.
+		/// PowerPoint adds the full-slide format to the Pexels and Unsplash format lists.
 		/// </summary>
 		public override List<PexelsPhotoFormatCategory> GetSpecificPexelsPicturesFormat()
 		{
 			return new List<PexelsPhotoFormatCategory>
 			{
-				new PexelsPhotoFormatCategory(PexelPhotoFormat.Film)
+				new PexelsPhotoFormatCategory(PexelPhotoFormat.FullSlide)
 			};
 		}
 
@@ -659,7 +695,7 @@ namespace SydaRel.ViewModels.Library
 		{
 			return new List<UnsplashPhotoFormatCategory>
 			{
-				new UnsplashPhotoFormatCategory(PuUnsplashPhotoFormat.Wide)
+				new UnsplashPhotoFormatCategory(PuUnsplashPhotoFormat.FullSlide)
 			};
 		}
 	}

@@ -31,5 +31,6 @@ namespace SydaRel.Model.Library.Tombstones
         /// needed.
         /// </summary>
         bool DownloadFilesIfNeeded(PuSharedTombstone tombstone);
+        List<int> InsertTombstones(PuOfficeComWrapper.Ppt.IPptPresentation presentation, List<int> tombstoneIndexes, TombstonesSettings tombstonesSettings, int tombstoneLayoutSlideIndex, string tombstonesImagesFolder, int slideIndex);
     }
 }

@@ -1,4 +1,5 @@
 using NotificationType = ZaltaVan.Model.Enums.NotificationType;
+using LeftPositionNotification = ZaltaVan.Model.Notifications.LeftPositionNotification;
 using ZaltaVan.Model.Library.Filters;
 using ZaltaVan.Model.UserSettings;
 using ZaltaVan.ViewModels.Images;
@@ -42,6 +43,8 @@ namespace SydaRel.ViewModels.Library.Tombstones
         private readonly HashSet<int>                _stylesIndexesOpened;
         private readonly ITombstonesService      _tombstonesService;
         private readonly IUserSettingsManagerPpt _userSettingsPpt;
+        private readonly IPptApplication _pptApplication;
+        private System.Collections.ObjectModel.ObservableCollection<PuImageBaseViewModel> _puImagesInCategory;
         private List<int>             _filteredElements;
         private int                   _maxTombstonesPerSlide;
         private bool                  _suspendTombstonesSelectionChanged;
@@ -323,6 +326,32 @@ namespace SydaRel.ViewModels.Library.Tombstones
             RaisePropertyChangedMvvmLight(nameof(TombstonesCountStr));
             RaisePropertyChangedMvvmLight(nameof(SelectedTombstonesCountStr));
         }
+        /// <summary>
+        /// The tombstones read (PuImages) and those shown (PuImagesInCategory).
+        /// </summary>
+        public List<PuImageBaseViewModel> PuImages { get; set; }
+        public System.Collections.ObjectModel.ObservableCollection<PuImageBaseViewModel> PuImagesInCategory
+        {
+            get => _puImagesInCategory;
+            set => SetProperty(ref _puImagesInCategory, value);
+        }
+        private void UpdateImageInCategories(List<PuImageBaseViewModel> images)
+        {
+            PuImagesInCategory = [.. images];
+        }
+        private void OnFilteringOpen(object sender, EventArgs e)
+        {
+            RaisePropertyChangedMvvmLight(nameof(IsFilterOrLayoutExpanded));
+        }
+        /// <summary>
+        /// Closing the filters shows the tombstones they now select, when they changed.
+        /// </summary>
+        private void OnFilteringClose(object sender, EventArgs e)
+        {
+            RaisePropertyChangedMvvmLight(nameof(IsFilterOrLayoutExpanded));
+            UpdateFilteredElements();
+            RefreshFilters(false);
+        }
         private void OnlyRefreshFilters()
         {
             RefreshFilters(true);
@@ -332,8 +361,8 @@ namespace SydaRel.ViewModels.Library.Tombstones
             RefreshFilters(true);
         }
         /// <summary>
-        /// With forceRefresh false and no pending filter or layout change, this does nothing. Every
-        /// caller shown passes true.
+        /// With forceRefresh false (closing the filters) and no pending filter or layout change, this
+        /// does nothing.
         /// </summary>
         private void RefreshFilters(bool forceRefresh)
         {
