@@ -19,6 +19,12 @@ using GalaSoft.MvvmLight;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Ppt;
 using SydaRel.Model.COM.Extensions;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Office;
+using SydaRel.Views.ChartEditor;
+using SydaRel.Views.Clean.ReplaceColor;
+using Helper = PuCommon.Model.Helpers.Helper;
 
 namespace SydaRel.Model
 {
@@ -417,7 +423,7 @@ namespace SydaRel.Model
 
         internal static void CreateChartEditor()
         {
-            DialogHelper.Instance.ShowForm(new ChartEditor());
+            DialogHelper.Instance.ShowForm(new ChartEditor(ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<IOfficeColorProvider>(), ThisAddIn.serviceProvider.GetService<INotificationManager>()));
         }
 
         internal static void PasteToAllSlides()
@@ -486,7 +492,7 @@ namespace SydaRel.Model
 
         internal static void ReplaceColor()
         {
-            ReplaceColorView replaceColorView = new ReplaceColorView();
+            ReplaceColorView replaceColorView = new ReplaceColorView(ThisAddIn.serviceProvider);
             if (replaceColorView.HasColors)
             {
                 DialogHelper.Instance.ShowAsOfficeDialog(replaceColorView);

@@ -30,6 +30,8 @@ namespace SydaRel.Model
     using Shapes = Microsoft.Office.Interop.PowerPoint.Shapes;
     using Slide = Microsoft.Office.Interop.PowerPoint.Slide;
     using Slides = Microsoft.Office.Interop.PowerPoint.Slides;
+    using LibraryType = ZaltaVan.Model.Library.LibraryType;
+    using IPptInserterService = SydaRel.Model.Interfaces.Services.IPptInserterService;
 
     /// <summary>
     /// Slide manager class.
@@ -207,19 +209,19 @@ namespace SydaRel.Model
             switch (insertResourceType)
             {
                 case InsertResourceType.Icon:
-                    DialogHelper.Instance.ShowDialog(new InsertIconsView());
+                    ThisAddIn.serviceProvider.GetService<IPptInserterService>().OpenLibraryPane(LibraryType.Icons);
                     break;
                 case InsertResourceType.Picture:
-                    DialogHelper.Instance.ShowDialog(new InsertPicturesView());
+                    ThisAddIn.serviceProvider.GetService<IPptInserterService>().OpenLibraryPane(LibraryType.Pictures);
                     break;
                 case InsertResourceType.Map:
-                    DialogHelper.Instance.ShowDialog(new InsertMapsView());
+                    ThisAddIn.serviceProvider.GetService<IPptInserterService>().OpenLibraryPane(LibraryType.Maps);
                     break;
                 case InsertResourceType.SpecialChart:
-                    DialogHelper.Instance.ShowDialog(new InsertSpecialChartsView());
+                    ThisAddIn.serviceProvider.GetService<IPptInserterService>().OpenLibraryPane(LibraryType.Charts);
                     break;
                 case InsertResourceType.Templates:
-                    DialogHelper.Instance.ShowAsOfficeDialog(new InsertTemplatesView());
+                    ThisAddIn.serviceProvider.GetService<IPptInserterService>().OpenLibraryPane(LibraryType.Templates);
                     break;
                 default:
                     throw new InvalidEnumArgumentException();
@@ -301,7 +303,7 @@ namespace SydaRel.Model
             // The warning offers an action that ungroups the selection.
             if (shapeRange.Type == MsoShapeType.msoGroup)
             {
-                NotificationManager.AddNotification(new Notification("Please ungroup shapes before using the pipette.", "Ungroup shapes", NotificationType.Warning, new NotificationAction(Helpers.ActionsPpt.UnGroupShape)));
+                NotificationManager.AddNotification(new Notification("Please ungroup shapes before using the pipette.", "Ungroup shapes", NotificationType.Warning, new NotificationAction(() => { if (HasShapeSelection()) ThisAddIn.application.ActiveWindow.Selection.ShapeRange.Ungroup(); })));
                 return;
             }
 

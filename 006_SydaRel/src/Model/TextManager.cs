@@ -10,6 +10,9 @@ using PuCommon.Model.Helpers;
 using ZaltaVan.Views.Common;
 using ZaltaVan.Views;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Office;
+using ZaltaVan.Model.Office;
 
 namespace SydaRel.Model {
     /// <summary>
@@ -38,7 +41,8 @@ namespace SydaRel.Model {
 
         #region Public Methods
         internal void ApplySelectiveFormatting() {
-            var view = new SelectiveFormattingView();
+            var view = new SelectiveFormattingView(ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<IOfficeColorProvider>(),
+                ThisAddIn.serviceProvider.GetService<INotificationManager>(), ThisAddIn.serviceProvider.GetService<IAllSlideCheckerHelper>());
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 

@@ -9,7 +9,6 @@ using ZaltaVan.Model.Notifications;
 using SydaRel.Model;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Helpers.Extensions;
-using SydaRel.Model.Managers;
 using SysForms = System.Windows.Forms;
 using PuCommon.Model.Logging;
 using ZaltaVan.Model.Ppt;
@@ -97,7 +96,7 @@ namespace SydaRel.Views
             // both go through the slide range, and titles are filtered per shape.
             if (radBtnApplyToSelection.Checked)
             {
-                if (SlideManager.Instance.HasShapeOrTextSelection(true))
+                if (SlideManager.HasShapeOrTextSelection(true))
                 {
                     ApplyFormatToSelection();
                 }

@@ -229,5 +229,16 @@ namespace PuCommon.Model.Helpers
             }
             return roman;
         }
+
+        /// <summary>
+        /// Nudges the mouse pointer one pixel and back; called after a presentation is closed and
+        /// after a template category is added.
+        /// </summary>
+        public static void MoveMouse()
+        {
+            var position = System.Windows.Forms.Cursor.Position;
+            System.Windows.Forms.Cursor.Position = new Point(position.X + 1, position.Y);
+            System.Windows.Forms.Cursor.Position = position;
+        }
     }
 }
