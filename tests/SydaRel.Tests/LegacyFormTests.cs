@@ -16,7 +16,19 @@ using ZaltaVan.Model.Office;
 
 namespace SydaRel.Tests
 {
-    public class LegacyFormTests
+    /// <summary>
+    /// One virtual display for the class: Windows Forms under Mono keeps its first X connection.
+    /// </summary>
+    public sealed class VirtualDisplay : IDisposable
+    {
+        private readonly Process _xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+
+        public VirtualDisplay() => Environment.SetEnvironmentVariable("DISPLAY", ":" + _xvfb.StandardOutput.ReadLine());
+
+        public void Dispose() => _xvfb.Kill();
+    }
+
+    public class LegacyFormTests : IClassFixture<VirtualDisplay>
     {
         /// <summary>
         /// The legacy remove-multiple-blanks screen opens (Windows Forms, on a virtual display) with
@@ -32,16 +44,8 @@ namespace SydaRel.Tests
             first.TextFrame.TextRange.Text = "Sales  grew     fast.";
             var second = deck.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50);
             second.TextFrame.TextRange.Text = "Costs  fell.";
-            var office = OfficeGlobals.Instance.PuOfficeApplication;
-            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
-            try
+            OnVirtualDisplay(powerPoint, () =>
             {
-                Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
-                ConstantsUnitTests.UNIT_TESTING = true;
-                ThisAddIn.application = powerPoint;
-                OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), Mock.Of<IDocumentStateListener>(),
-                    OfficeApplicationHandlerFactory.CreateApplicationPpt(powerPoint), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
-
                 var form = new RemoveMultipleBlanksForm();
                 form.Show();
                 Assert.True(form.Visible);
@@ -54,13 +58,52 @@ namespace SydaRel.Tests
                 Assert.Equal("Sales grew fast.", first.TextFrame.TextRange.Text);
                 Assert.Equal("Costs  fell.", second.TextFrame.TextRange.Text);
                 Assert.False(form.Visible);
+            });
+        }
+
+        /// <summary>
+        /// The legacy progress tool screen inserts a bottom progress bar on every slide, its length
+        /// and percentage following the slide's place; inserting again replaces the bars.
+        /// </summary>
+        [Fact]
+        public void The_progress_tool_form_inserts_one_progress_bar_per_slide()
+        {
+            var powerPoint = new PowerPointApplication();
+            var deck = powerPoint.PresentationList.AddPresentation("Deck");
+            deck.SlideList.AddSlide(null);
+            deck.SlideList.AddSlide(null);
+            OnVirtualDisplay(powerPoint, () =>
+            {
+                for (var i = 0; i < 2; i++)
+                {
+                    var form = new ProgressToolForm();
+                    form.Show();
+                    ((Button)form.Controls.Find("btnInsert", true).Single()).PerformClick();
+                    Assert.False(form.Visible);
+                }
+                var bars = deck.SlideList.Items.Select(slide => slide.ShapeList.Items.Single()).ToList();
+                Assert.Equal(new[] { "50%", "100%" }, bars.Select(bar => bar.TextFrame.TextRange.Text));
+                Assert.Equal(new[] { deck.PageSetup.SlideWidth / 2, deck.PageSetup.SlideWidth }, bars.Select(bar => bar.Width));
+                Assert.All(bars, bar => Assert.Equal(deck.PageSetup.SlideHeight - 12, bar.Top));
+            });
+        }
+
+        private static void OnVirtualDisplay(PowerPointApplication powerPoint, Action test)
+        {
+            var office = OfficeGlobals.Instance.PuOfficeApplication;
+            try
+            {
+                ConstantsUnitTests.UNIT_TESTING = true;
+                ThisAddIn.application = powerPoint;
+                OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), Mock.Of<IDocumentStateListener>(),
+                    OfficeApplicationHandlerFactory.CreateApplicationPpt(powerPoint), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
+                test();
             }
             finally
             {
                 OfficeGlobals.Instance.PuOfficeApplication = office;
                 ThisAddIn.application = null;
                 ConstantsUnitTests.UNIT_TESTING = false;
-                xvfb.Kill();
             }
         }
     }
