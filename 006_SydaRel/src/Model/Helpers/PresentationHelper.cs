@@ -1,3 +1,5 @@
+using ZaltaVan.Model;
+using ZaltaVan.Model.Notifications;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using Ookii.Dialogs.Wpf;
@@ -25,6 +27,13 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using PuCommon.Model.Logging;
+using ZaltaVan.Model.Office;
+using SydaRel.Model.Library.Templates;
+using SydaRel.Views.ChartEditor;
+using SydaRel.Views.Clean.ReplaceColor;
+using SydaRel.Views.Files;
+using PuOfficeComWrapper.Office;
+using IPptInserterService = SydaRel.Model.Inserter.IPptInserterService;
 
 namespace SydaRel.Model.Helpers
 {
@@ -40,7 +49,7 @@ namespace SydaRel.Model.Helpers
 
         internal static void CreateChartEditor()
         {
-            var chartEditor = new ChartEditor();
+            var chartEditor = new ChartEditor(ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<IOfficeColorProvider>(), ThisAddIn.serviceProvider.GetService<INotificationManager>());
             DialogHelper.Instance.ShowForm(chartEditor);
         }
 
@@ -752,7 +761,7 @@ namespace SydaRel.Model.Helpers
                 }
                 else
                 {
-                    var presentationRenamerView = new PresentationRenamerView();
+                    var presentationRenamerView = new PresentationRenamerView(ThisAddIn.serviceProvider.GetService<INotificationManager>());
                     DialogHelper.Instance.ShowAsOfficeDialog(presentationRenamerView);
                 }
             }

@@ -1,3 +1,6 @@
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model;
+using ZaltaVan.Model.Notifications;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using ZaltaVan.Model.COM.Ppt;
@@ -5,7 +8,6 @@ using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Extensions;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Ppt;
-using SydaRel.Model.COM.Shapes;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Select;
 using SydaRel.Model.ShapeAction;
@@ -17,6 +19,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SydaRel.Model.Swap;
 using PuOfficeComWrapper.Ppt;
+using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Helpers
 {
@@ -39,7 +42,7 @@ namespace SydaRel.Model.Helpers
             }
 
             // Shape 1 in the selection is the reference. Every other shape takes its height.
-            ShapeRangeWrapper shapeRangeWrapper = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRangeWrapper = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (shapeRangeWrapper.Count < 2)
             {
@@ -77,13 +80,13 @@ namespace SydaRel.Model.Helpers
                     // A reference turned by 90° or 270° shows its Width as its visible height, so
                     // that value is used. The 0.001 tolerance allows for floating-point rotation
                     // values.
-                    if (referenceShape.Rotation.EqualsTo(90, epsilon: 0.001f) || referenceShape.Rotation.EqualsTo(270, epsilon: 0.001f))
+                    if (referenceShape.Rotation.EqualsTo(90, tolerance: 0.001f) || referenceShape.Rotation.EqualsTo(270, tolerance: 0.001f))
                     {
                         referenceHeight = referenceShape.Width;
                     }
 
                     //If the shape's rotated 90 degrees, it's actually the width, that should be equal to the reference height.
-                    if (pptShape.Rotation.EqualsTo(90, epsilon: 0.001f) || pptShape.Rotation.EqualsTo(270, epsilon: 0.001f))
+                    if (pptShape.Rotation.EqualsTo(90, tolerance: 0.001f) || pptShape.Rotation.EqualsTo(270, tolerance: 0.001f))
                     {
                         pptShape.Width = referenceHeight;
                     }
@@ -113,7 +116,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            ShapeRangeWrapper shapeRangeWrapper = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRangeWrapper = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (shapeRangeWrapper.Count < 2)
             {
@@ -145,13 +148,13 @@ namespace SydaRel.Model.Helpers
                     // its visible width.
                     float referenceWidth = referenceShape.Width;
 
-                    if (referenceShape.Rotation.EqualsTo(90, epsilon: 0.001f) || referenceShape.Rotation.EqualsTo(270, epsilon: 0.001f))
+                    if (referenceShape.Rotation.EqualsTo(90, tolerance: 0.001f) || referenceShape.Rotation.EqualsTo(270, tolerance: 0.001f))
                     {
                         referenceWidth = referenceShape.Height;
                     }
 
                     //If the shape's rotated 90 degrees, it's actually the height, that should be equal to the reference width.
-                    if (pptShape.Rotation.EqualsTo(90, epsilon: 0.001f) || pptShape.Rotation.EqualsTo(270, epsilon: 0.001f))
+                    if (pptShape.Rotation.EqualsTo(90, tolerance: 0.001f) || pptShape.Rotation.EqualsTo(270, tolerance: 0.001f))
                     {
                         pptShape.Height = referenceWidth;
                     }
@@ -210,19 +213,19 @@ namespace SydaRel.Model.Helpers
         {
             switch (stackType)
             {
-                case StackType.RIGHT:
+                case StackType.Right:
                     // The previous shape's right edge becomes this shape's left edge.
                     // GetRotateDelta is subtracted for both shapes, so that rotated shapes butt up
                     // by their visible bounds rather than their unrotated frames.
                     shape.Left = (previousShape.Left + previousShape.Width) - shape.GetRotateDelta() - previousShape.GetRotateDelta();
                     break;
-                case StackType.LEFT:
+                case StackType.Left:
                     shape.Left = (previousShape.Left - shape.Width) + shape.GetRotateDelta() + previousShape.GetRotateDelta();
                     break;
-                case StackType.DOWN:
+                case StackType.Bottom:
                     shape.Top = (previousShape.Top + previousShape.Height) + shape.GetRotateDelta() + previousShape.GetRotateDelta();
                     break;
-                case StackType.UP:
+                case StackType.Top:
                     shape.Top = (previousShape.Top - shape.Height) - shape.GetRotateDelta() - previousShape.GetRotateDelta();
                     break;
             }
@@ -237,7 +240,7 @@ namespace SydaRel.Model.Helpers
 
             // Texts are joined top to bottom, then left to right, whatever the order they were
             // clicked in.
-            List<PptShape> shapes = GetSortedShapes(StackType.DOWN);
+            List<PptShape> shapes = GetSortedShapes(StackType.Bottom);
 
             int countShapesWithText = 0;
 
@@ -370,7 +373,7 @@ namespace SydaRel.Model.Helpers
                     if (!string.IsNullOrWhiteSpace(paragraphText.Replace("\r", string.Empty)))
                     {
                         // If we use "pptShape.Duplicate(1)" it will throw an exception.
-                        pptShape.Duplicate().Select(replace: false);
+                        pptShape.Duplicate().Select(shouldReplace: false);
                         // The duplicate was added to the selection, not swapped in for it. The
                         // last index is therefore the new shape.
                         var selectionIndex = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange.Count;
@@ -408,11 +411,11 @@ namespace SydaRel.Model.Helpers
 
             if (spacingType == SpacingType.IncreaseHorizontal || spacingType == SpacingType.DecreaseHorizontal)
             {
-                sortedShapes = GetSortedShapes(StackType.RIGHT);
+                sortedShapes = GetSortedShapes(StackType.Right);
             }
             else
             {
-                sortedShapes = GetSortedShapes(StackType.DOWN);
+                sortedShapes = GetSortedShapes(StackType.Bottom);
             }
 
             int initialSortedShapesCount = sortedShapes.Count;
@@ -502,12 +505,12 @@ namespace SydaRel.Model.Helpers
         /// Walks every shape on the slide with an action built from the selection. The usage count
         /// is the number of shapes the action selected.
         /// </summary>
-        public static void SelectSameTool(SelectToolType selectToolType, ShapeRangeWrapper selectedShapes, Slide slide)
+        public static void SelectSameTool(SelectToolType selectToolType, PptShapeRange selectedShapes, Slide slide)
         {
             var selectSimilarInformation = SelectActionFactory.CreateSelectAction(selectToolType, selectedShapes);
 
             var shapeActionManager = new ShapeActionManager(false, false, false, false, false, false, false, false, false);
-            shapeActionManager.GoThroughAllShapes(slide.Shapes, selectSimilarInformation);
+            shapeActionManager.GoThroughAllShapes(new PptShapes(slide.Shapes, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()), selectSimilarInformation);
 
             FeatureUsageHelper.Update("PPT.SELECT_SIMILAR_SHAPES.SELECT", selectSimilarInformation.SelectedShapesCount);
         }
@@ -529,9 +532,9 @@ namespace SydaRel.Model.Helpers
                 return false;
             }
 
-            List<PptShape> shapes = GetSortedShapes(StackType.DOWN);
+            List<PptShape> shapes = GetSortedShapes(StackType.Bottom);
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
             int shapeCentralIndex;
 
             //Verify if the number of shapes is odd
@@ -569,7 +572,7 @@ namespace SydaRel.Model.Helpers
             return true;
         }
 
-        private static void SetCentralShapeTop(ShapeRangeWrapper shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
+        private static void SetCentralShapeTop(PptShapeRange shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
         {
             // This holds half the slide height, not the full height.
             float slideHeight = ConstantsPpt.Instance.Application.ActivePresentation.SlideHeight / 2;
@@ -605,9 +608,9 @@ namespace SydaRel.Model.Helpers
                 return false;
             }
 
-            List<PptShape> shapes = GetSortedShapes(StackType.RIGHT);
+            List<PptShape> shapes = GetSortedShapes(StackType.Right);
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
             int shapeCentralIndex;
 
             //It verifies if the number of shapes is odd
@@ -640,7 +643,7 @@ namespace SydaRel.Model.Helpers
             return true;
         }
 
-        private static void SetCentralShapeLeft(ShapeRangeWrapper shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
+        private static void SetCentralShapeLeft(PptShapeRange shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
         {
             float slideWidth = ConstantsPpt.Instance.Application.ActivePresentation.SlideWidth / 2;
 
@@ -828,7 +831,7 @@ namespace SydaRel.Model.Helpers
             PptShape shape2 = shapeRange[2];
 
             IShapesSwap shapesSwap = CreateShapesSwap(swapShapesPositionsType, undoService);
-            shapesSwap.Swap(shape1, shape2);
+            shapesSwap.Swap(shapeRange, _ => new List<PptShape> { shape1, shape2 });
             FeatureUsageHelper.Update("PPT.SWAP_SHAPES.SWAP", 1);
         }
 
@@ -847,8 +850,8 @@ namespace SydaRel.Model.Helpers
                     return new ShapesSwapByTopCenterAnchor(undoService);
                 case SwapShapesPositionsType.MiddleCenterAnchor:
                     return new ShapesSwapByMiddleCenterAnchor(undoService);
-                case SwapShapesPositionsType.Text:
-                    return new ShapeTextsSwap(undoService);
+                case SwapShapesPositionsType.FormattedText:
+                    return new ShapesSwapFormattedText(undoService, ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<INotificationManager>());
                 default:
                     throw new ArgumentOutOfRangeException(nameof(swapShapesPositionsType), swapShapesPositionsType, null);
             }
@@ -866,7 +869,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             //Check if the first shape has text
             if (!shapeRange[1].HasText())
@@ -901,7 +904,7 @@ namespace SydaRel.Model.Helpers
                 return false;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (!shapeRange[1].HasText())
             {
@@ -922,7 +925,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             //Check if the first shape has text
             if (!shapeRange[1].HasText())
@@ -951,7 +954,7 @@ namespace SydaRel.Model.Helpers
                 return false;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (!shapeRange[1].HasText())
             {
@@ -969,7 +972,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (!shapeRange[1].HasText())
             {
@@ -999,7 +1002,7 @@ namespace SydaRel.Model.Helpers
                 return false;
             }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             if (!shapeRange[1].HasText())
             {
@@ -1018,7 +1021,7 @@ namespace SydaRel.Model.Helpers
         /// </summary>
         public static List<PptShape> GetSortedShapes(StackType stackType)
         {
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
             List<PptShape> shapes = new List<PptShape>();
 
             for (int i = 1; i <= shapeRange.Count; i++)
@@ -1053,13 +1056,13 @@ namespace SydaRel.Model.Helpers
         {
             switch (stackType)
             {
-                case StackType.RIGHT:
+                case StackType.Right:
                     return shapes.OrderBy(shape => shape.Left).ThenBy(shape => shape.Top).ToList();
-                case StackType.LEFT:
+                case StackType.Left:
                     return shapes.OrderBy(shape => shape.Left).ThenBy(shape => shape.Top).Reverse().ToList();
-                case StackType.DOWN:
+                case StackType.Bottom:
                     return shapes.OrderBy(shape => shape.Top).ThenBy(shape => shape.Left).ToList();
-                case StackType.UP:
+                case StackType.Top:
                     return shapes.OrderBy(shape => shape.Top).ThenBy(shape => shape.Left).Reverse().ToList();
             }
 

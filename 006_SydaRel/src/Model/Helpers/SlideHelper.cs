@@ -1,3 +1,5 @@
+using ZaltaVan.Model.Scientific;
+using ZaltaVan.Model.Notifications;
 using ZaltaVan.Model.Images;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
@@ -24,6 +26,9 @@ using PuCommon.Model.Enums;
 using ZaltaVan.Model.FeatureUsages;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
+using PuCommon.Model.Serialization;
+using ZaltaVan.Model.Excel;
+using ExcelPptLinkResultType = ZaltaVan.Model.Links.ExcelPptLinkResultType;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Resources;
 using ZaltaVan.Views.Common;
@@ -297,7 +302,7 @@ namespace SydaRel.Model.Helpers
 
         internal static void InsertImage(IPresentationPpt activePresentation, Slide activeSlide, PuLibraryItemResource puImage)
         {
-            InsertImage(activePresentation, activeSlide, puImage, PuPhotoFormat.Raw, false, false, 1);
+            InsertImage(activePresentation, activeSlide, puImage, PuPhotoFormat.FullSlide, false, false, 1);
         }
 
         private static PuPhotoFormat GetPuPhotoInsertionFormat(PexelPhotoFormat format)
@@ -306,12 +311,12 @@ namespace SydaRel.Model.Helpers
             {
                 // Each photo size is mapped to an insertion format. An unknown value throws
                 // instead of picking a default.
-                case PexelPhotoFormat.PreviewWidth200100Px: return PuPhotoFormat.Preview;
-                case PexelPhotoFormat.Tiny300200Px: return PuPhotoFormat.TwitterRecommandation;
-                case PexelPhotoFormat.Small500Px: return PuPhotoFormat.DefaultLowDefinition;
-                case PexelPhotoFormat.Landscape627427Px: return PuPhotoFormat.DefaultWidth;
-                case PexelPhotoFormat.WidthSetByTheUser: return PuPhotoFormat.InsertAsRatioLocked;
-                case PexelPhotoFormat.Original: return PuPhotoFormat.Raw;
+                case PexelPhotoFormat.Portrait: return PuPhotoFormat.Portrait;
+                case PexelPhotoFormat.Tiny: return PuPhotoFormat.Square;
+                case PexelPhotoFormat.Small: return PuPhotoFormat.PanoramicLeft;
+                case PexelPhotoFormat.Landscape: return PuPhotoFormat.Landscape;
+                case PexelPhotoFormat.Large2X: return PuPhotoFormat.PanoramicRight;
+                case PexelPhotoFormat.Original: return PuPhotoFormat.FullSlide;
                 default: throw new InvalidEnumArgumentException();
             }
         }
@@ -320,10 +325,10 @@ namespace SydaRel.Model.Helpers
         {
             switch (format)
             {
-                case PuUnsplashPhotoFormat.Raw: return PuPhotoFormat.Preview;
-                case PuUnsplashPhotoFormat.Full: return PuPhotoFormat.TwitterRecommandation;
-                case PuUnsplashPhotoFormat.Regular: return PuPhotoFormat.DefaultLowDefinition;
-                case PuUnsplashPhotoFormat.Small: return PuPhotoFormat.Raw;
+                case PuUnsplashPhotoFormat.portrait: return PuPhotoFormat.Portrait;
+                case PuUnsplashPhotoFormat.squarish: return PuPhotoFormat.Square;
+                case PuUnsplashPhotoFormat.landscape: return PuPhotoFormat.PanoramicLeft;
+                case PuUnsplashPhotoFormat.Small: return PuPhotoFormat.FullSlide;
                 default: throw new InvalidEnumArgumentException();
             }
         }
@@ -369,7 +374,7 @@ namespace SydaRel.Model.Helpers
                 // evenly.
                 pictureShape.Left = -1;
                 pictureShape.Top = -1;
-                if ((format == PuPhotoFormat.Preview || format == PuPhotoFormat.Raw))
+                if ((format == PuPhotoFormat.Portrait || format == PuPhotoFormat.FullSlide))
                 {
                     // The picture's height and width are each compared as a fraction of the slide.
                     // For example, on a 960x540 slide a 480x540 picture gives 1.0 against 0.5, so
@@ -379,7 +384,7 @@ namespace SydaRel.Model.Helpers
                     // Preview reverses the choice. Raw sets the dimension that makes the picture
                     // cover the whole slide; Preview sets the other one, which fits the picture
                     // inside the slide.
-                    if (format == PuPhotoFormat.Preview)
+                    if (format == PuPhotoFormat.Portrait)
                     {
                         isHeightMaxSizedInsteadOfWidth = !isHeightMaxSizedInsteadOfWidth;
                     }
@@ -525,7 +530,7 @@ namespace SydaRel.Model.Helpers
         
         internal static void ManageTools(SydaRel.Model.Enums.InsertTool insertTool, IPuServiceProvider serviceProvider)
         {
-            SydaRel.Views.Content.Tools.InsertToolsView view = new SydaRel.Views.Content.Tools.InsertToolsView(insertTool, serviceProvider);
+            SydaRel.Views.Content.Tools.InsertToolsView view = new SydaRel.Views.Content.Tools.InsertToolsView((SydaRel.Model.Tools.InsertToolType)insertTool, serviceProvider);
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 
@@ -644,11 +649,11 @@ namespace SydaRel.Model.Helpers
                 Shape shape = shapeRange[1];
                 if (shape.IsGroup())
                 {
-                    NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PLEASE_UNGROUP_SHAPES_BEFORE_USING_THE_PIPETTE, Translations.NOTIFICATION_TITLE_PLEASE_UNGROUP_SHAPES_BEFORE_USING_THE_PIPETTE, NotificationType.Warning, () => SydaRel.Model.Actions.ActionsPpt.UnGroupShape(serviceProvider.GetService<IOfficeUndoService>())));
+                    NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PLEASE_UNGROUP_SHAPES_BEFORE_USING_THE_PIPETTE, Translations.NOTIFICATION_TITLE_PLEASE_UNGROUP_SHAPES_BEFORE_USING_THE_PIPETTE, NotificationType.Warning, () => UnGroupShape(serviceProvider.GetService<IOfficeUndoService>())));
                 }
                 else
                 {
-                    serviceProvider.GetService<SydaRel.Model.Interfaces.Services.IPptPipetteService>().CreateCopyFormatInformation(new PptShape(shape, serviceProvider.GetService<IOfficeUndoService>()));
+                    serviceProvider.GetService<SydaRel.Model.SmartPainter.IPptSmartPainterService>().CreateCopyFormatInformation(new PptShape(shape, serviceProvider.GetService<IOfficeUndoService>()));
                     NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_SELECTED_SHAPE_HAS_BEEN_COPIED_USE_PIPETTE_APPLY_TO_REUSE_ITS_PROPERTIES_ON_ANOTHER_SHAPE, Translations.NOTIFICATION_TITLE_THE_SELECTED_SHAPE_HAS_BEEN_COPIED_USE_PIPETTE_APPLY_TO_REUSE_ITS_PROPERTIES_ON_ANOTHER_SHAPE, NotificationType.Success));
                 }
             }
@@ -656,14 +661,14 @@ namespace SydaRel.Model.Helpers
 
         internal static void PipetteApplyFormat(IPuServiceProvider serviceProvider)
         {
-            SydaRel.Model.Interfaces.Services.IPptPipetteService pptPipetteService = serviceProvider.GetService<SydaRel.Model.Interfaces.Services.IPptPipetteService>();
+            SydaRel.Model.SmartPainter.IPptSmartPainterService pptPipetteService = serviceProvider.GetService<SydaRel.Model.SmartPainter.IPptSmartPainterService>();
             if (!pptPipetteService.CanPaste)
             {
                 NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_YOU_MUST_CHOOSE_A_SHAPE_AND_COPY_ITS_FORMAT_BEFORE, Translations.NOTIFICATION_TITLE_YOU_MUST_CHOOSE_A_SHAPE_AND_COPY_ITS_FORMAT_BEFORE, NotificationType.Warning));
                 return;
             }
 
-            SydaRel.Views.Clean.PipetteApplyFormatView view = new SydaRel.Views.Clean.PipetteApplyFormatView(pptPipetteService, serviceProvider);
+            SydaRel.Views.SmartPainter.SmartPainterApplyFormatView view = new SydaRel.Views.SmartPainter.SmartPainterApplyFormatView(pptPipetteService, serviceProvider);
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 
@@ -672,7 +677,7 @@ namespace SydaRel.Model.Helpers
             if (!HasTextSelection(true))
             { return null; }
 
-            PptTextRange textRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.TextRangeWrapper;
+            PptTextRange textRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.TextRange2;
 
             // An empty selected text means only a caret is shown, so the whole text of the single
             // selected shape is used instead.
@@ -706,7 +711,7 @@ namespace SydaRel.Model.Helpers
             Shape shape = shapeRange[1];
             if (shape.IsGroup())
             {
-                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PLEASE_UNGROUP_SHAPES_BEFORE_USING_AI_REWORDING, Translations.NOTIFICATION_TITLE_PLEASE_UNGROUP_SHAPES_BEFORE_USING_AI_REWORDING, NotificationType.Warning, () => SydaRel.Model.Actions.ActionsPpt.UnGroupShape(undoService)), true);
+                notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_PLEASE_UNGROUP_SHAPES_BEFORE_USING_AI_REWORDING, Translations.NOTIFICATION_TITLE_PLEASE_UNGROUP_SHAPES_BEFORE_USING_AI_REWORDING, NotificationType.Warning, () => UnGroupShape(undoService)), true);
                 return null;
             }
 
@@ -769,14 +774,14 @@ namespace SydaRel.Model.Helpers
             }
             else
             {
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.STRAIGHTEN_LINE.APPLY", straitenedLinesCount);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.STRAIGHTEN_LINE.APPLY", straitenedLinesCount);
             }
         }
 
         internal static void InsertMiniSlide()
         {
             UnSelectShapes();
-            Views.Content.InsertSlidePicView view = new Views.Content.InsertSlidePicView();
+            Views.Content.InsertSlidePicView view = new Views.Content.InsertSlidePicView(ConstantsPpt.Instance.Application, ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<SydaRel.Model.COM.ISlideHelper>());
             DialogHelper.Instance.ShowAsOfficeDialog(view);
         }
 
@@ -949,7 +954,7 @@ namespace SydaRel.Model.Helpers
             if (!HasShapeOrTextSelection(true))
             { return; }
 
-            ShapeRangeWrapper shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
+            PptShapeRange shapeRange = ConstantsPpt.Instance.Application.ActiveWindow2.Selection.ShapeRange;
 
             // valueToSet stays true only if every shape is already locked. In that case all shapes
             // are unlocked; otherwise all are locked, so a mixed selection ends up locked.
@@ -1211,7 +1216,7 @@ namespace SydaRel.Model.Helpers
 
             try
             {
-                string sourceFile = EmbeddedResourceHelper.UnStreamFile("PuCommon.Resources.DynamicShapes.DynamicShapes.pptx", "");
+                string sourceFile = EmbeddedResourceHelper.UnStreamAsFile("PuCommon.Resources.DynamicShapes.DynamicShapes.pptx", "");
                 gabarit = PresentationHelper.Open(sourceFile, false, false, false);
                 // The embedded template is unpacked to a temporary file and saved there again
                 // before shapes are read from it.
@@ -1336,7 +1341,7 @@ namespace SydaRel.Model.Helpers
                 // opens its own dialog.
                 ConstantsPpt.Instance.Application.CommandBars.ExecuteMso("PicturesCompress");
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update(puCleaner.FeatureUsageFixKey, 1);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update(puCleaner.FeatureUsageFixKey, 1);
             }
             catch (Exception ex)
             {
@@ -1394,16 +1399,16 @@ namespace SydaRel.Model.Helpers
         {
             // Both rectangles are built with the same slide height, so the shape and the slide are
             // compared in one coordinate frame.
-            PuRectangle shapeRectangle = PuRectangleFactory.Create(shape, SlideHeight).Rotate(shape.Rotation); //order is not important for intersection computation
+            PuRectangle shapeRectangle = PuRectangleFactory.Create(new PptShape(shape, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()), SlideHeight).Rotate(shape.Rotation); //order is not important for intersection computation
             PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight);
-            return slideRectangle.GetIntersectionState(shapeRectangle) == IntersectionState.NoIntersection;
+            return slideRectangle.GetIntersectionState(shapeRectangle) == IntersectionState.NoOverlap;
         }
 
         public static bool IsPartiallyOffSlide(Shape shape)
         {
-            PuRectangle shapeRectangle = PuRectangleFactory.Create(shape, SlideHeight).Rotate(shape.Rotation); //order is not important for intersection computation
+            PuRectangle shapeRectangle = PuRectangleFactory.Create(new PptShape(shape, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()), SlideHeight).Rotate(shape.Rotation); //order is not important for intersection computation
             PuRectangle slideRectangle = new PuRectangle(0, SlideHeight, SlideWidth, SlideHeight);
-            return slideRectangle.GetIntersectionState(shapeRectangle) == IntersectionState.Intersection;
+            return slideRectangle.GetIntersectionState(shapeRectangle) == IntersectionState.PartialOverlap;
         }
 
         internal static void InsertStickyNotes(bool isStickyNotesOnTheInside, IOfficeUndoService undoService)
@@ -1585,7 +1590,7 @@ namespace SydaRel.Model.Helpers
             if (!HasTextSelection(true))
             { return; }
 
-            TextRange textRange = serviceProvider.GetService<SydaRel.Model.Interfaces.IApplicationPptProvider>().Application_Ppt.ActiveWindow.Selection.TextRange;
+            TextRange textRange = serviceProvider.GetService<IPptApplicationProvider>().PptApplication.ActiveWindow.Selection.TextRange;
 
             IApplicationExcel excelApplication = OfficeApplicationHandlerFactory.GetFirstExcelApplication();
             if (excelApplication == null || excelApplication.WorkbooksCount == 0)
@@ -1623,11 +1628,11 @@ namespace SydaRel.Model.Helpers
 
             // The source is first named with the cell's R1C1 address. Once the link succeeds, the
             // linker id takes its place.
-            ExcelPptLinker excelPptLinker = CreateExcelPptLinker(ExcelPptLinkType.Default, fileName + "!" + worksheet.Name + "!" + rangeToLink.get_Address(ReferenceStyle: Microsoft.Office.Interop.Excel.XlReferenceStyle.xlR1C1), false);
+            ExcelPptLinker excelPptLinker = CreateExcelPptLinker(ExcelPptLinkType.Text, fileName + "!" + worksheet.Name + "!" + rangeToLink.get_Address(ReferenceStyle: Microsoft.Office.Interop.Excel.XlReferenceStyle.xlR1C1), false);
             ExcelPptLinkResultType linkResult = PuWorkbookManager.TryLinkExcelRange(excelPptLinker);
-            if (linkResult != ExcelPptLinkResultType.LinkSucceeded)
+            if (linkResult != ExcelPptLinkResultType.Success)
             {
-                if (linkResult == ExcelPptLinkResultType.ReadOnlyMode)
+                if (linkResult == ExcelPptLinkResultType.ReadOnlyError)
                 {
                     NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_WORKBOOK_IS_IN_READ_ONLY_PLEASE_ENABLE_EDITING_BEFORE_CREATING_A_LINK, Translations.NOTIFICATION_TITLE_THE_WORKBOOK_IS_IN_READ_ONLY_PLEASE_ENABLE_EDITING_BEFORE_CREATING_A_LINK, NotificationType.Warning));
                     return;
@@ -1636,7 +1641,7 @@ namespace SydaRel.Model.Helpers
                 return;
             }
 
-            PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.LINK.TEXT.CREATE", 1);
+            ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.LINK.TEXT.CREATE", 1);
 
             Microsoft.Office.Interop.Excel.Range cellToLink = rangeToLink;
             Microsoft.Office.Interop.Excel._Worksheet workSheetInExcel = (Microsoft.Office.Interop.Excel._Worksheet)excelApplication.ActiveWorkbook.GetWorksheet(worksheet.Name);
@@ -1645,7 +1650,7 @@ namespace SydaRel.Model.Helpers
             // address.
             excelPptLinker.SourceFullName = fileName + "!" + worksheet.Name + "!" + excelPptLinker.Id;
             // The cell's Text is used, so the linked text shows the value as Excel formats it.
-            string textToLink = (string)workSheetInExcel.get_Range(cellToLink.get_Address(ReferenceStyle: Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1), System.Type.Missing).Text;
+            string textToLink = (string)workSheetInExcel.Range[cellToLink.get_Address(ReferenceStyle: Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1)].Text;
 
             // The colour to keep is read before the text is replaced, because replacing the text
             // can change its formatting.
@@ -1653,10 +1658,10 @@ namespace SydaRel.Model.Helpers
 
             DoUpdateTextLink(textRange, textToLink, fileName, cellToLink.get_Address(ReferenceStyle: Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1), excelPptLinker, new PuColor(textRangeReference.Font.Color.RGB));
 
-            ExcelPptLinkHelper.AddLinkStatusInPresentation(ConstantsPpt.Instance.ActivePresentation, excelPptLinker);
+            serviceProvider.GetService<IExcelPptLinkHelper>().AddLinkStatusInPresentation(ConstantsPpt.Instance.ActivePresentation, excelPptLinker);
 
             PptShape parentShape = GetParentShape(textRange, serviceProvider.GetService<IOfficeUndoService>());
-            parentShape?.DoToggleTextLinksUnderline(new List<ExcelPptLinker>(new[] { excelPptLinker }), true);
+            if (parentShape != null) serviceProvider.GetService<IExcelPptLinkHelper>().DoToggleTextLinksUnderline(parentShape, new List<ExcelPptLinker>(new[] { excelPptLinker }), true);
             PuPresentationManager.Activate(ConstantsPpt.Instance.ActivePresentation);
         }
 
@@ -1790,7 +1795,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1815,7 +1820,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1840,7 +1845,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1869,7 +1874,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1904,7 +1909,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1929,7 +1934,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 
@@ -1954,7 +1959,7 @@ namespace SydaRel.Model.Helpers
                     }
                 }
 
-                PuCommon.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
+                ZaltaVan.Model.FeatureUsages.FeatureUsageHelper.Update("PPT.CHANGE_CASE.APPLY", counter);
             }
         }
 

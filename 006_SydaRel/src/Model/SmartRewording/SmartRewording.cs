@@ -13,6 +13,7 @@ using PuCommon.Model.Notifications;
 using PuTranslations.Properties;
 using SharpCompress;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
 
 namespace SydaRel.Model.SmartRewording
 {
@@ -227,7 +228,7 @@ namespace SydaRel.Model.SmartRewording
 
                 // The progress display opened here is closed in the finally block, even when the
                 // call or deserialization throws.
-                PuCommon.Model.ProgressManager.Show(Translations.REWORDING_IN_PROGRESS);
+                ZaltaVan.Model.ProgressManager.Show(Translations.REWORDING_IN_PROGRESS);
 
                 var serializedResponse = _smartRewordingResponseManager.GetSmartRewordingResponse(textToReword);
 
@@ -252,7 +253,7 @@ namespace SydaRel.Model.SmartRewording
 
                 // A server-sent notification is shown alongside the result; it does not stop the
                 // new text being applied.
-                var notification = NotificationManager.TryGetNotification(serializedSmartRewordingResponse.Notification);
+                var notification = _notificationManager.TryGetNotification(serializedSmartRewordingResponse.Notification);
                 if (notification != null)
                 {
                     _notificationManager.AddNotification(notification, true);
@@ -265,7 +266,7 @@ namespace SydaRel.Model.SmartRewording
             }
             finally
             {
-                PuCommon.Model.ProgressManager.Close();
+                ZaltaVan.Model.ProgressManager.Close();
             }
         }
 
@@ -324,7 +325,7 @@ namespace SydaRel.Model.SmartRewording
                 {"Query", textToReword},
                 {"Action", ((int)OpenAiAction).ToString()}
             };
-            return ZaltaVan.Model.Helpers.ServerManager.Instance.ContactPuServerAsZip(ZaltaVan.Model.Helpers.OfficeGlobals.Instance.SmartRewordingUrl, parameters, new ZaltaVan.Model.ClientContext.UserClientContext());
+            return ZaltaVan.Model.Helpers.ServerManager.Instance.ContactPuServerAsZip(ZaltaVan.Model.Office.OfficeGlobals.Instance.SmartRewordingUrl, parameters, new ZaltaVan.Model.ClientContext.UserClientContext());
         }
     }
 
@@ -386,7 +387,7 @@ namespace SydaRel.Model.SmartRewording
                 {"Action", ((int)OpenAiAction).ToString()},
                 {"TargetLanguage", _targetLanguage}
             };
-            return ZaltaVan.Model.Helpers.ServerManager.Instance.ContactPuServerAsZip(ZaltaVan.Model.Helpers.OfficeGlobals.Instance.SmartRewordingTranslateUrl, parameters, new ZaltaVan.Model.ClientContext.UserClientContext());
+            return ZaltaVan.Model.Helpers.ServerManager.Instance.ContactPuServerAsZip(ZaltaVan.Model.Office.OfficeGlobals.Instance.SmartRewordingTranslateUrl, parameters, new ZaltaVan.Model.ClientContext.UserClientContext());
         }
     }
 }
