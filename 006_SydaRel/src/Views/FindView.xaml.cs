@@ -23,7 +23,7 @@ namespace SydaRel.Views
 			Icon = ResourcesManager.GetImageSource(CustomUiConstants.GetCustomUiControl<ZaltaVan.Model.CustomUI.Interfaces.Support.ISupportGetImage>("btnFind").GetImage());
 
 
-			_viewModel = new FindViewModel();
+			_viewModel = new PptFindViewModel();
 			_viewModel.Initialize();
 			DataContext = _viewModel;
 

@@ -1,6 +1,7 @@
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
+using SelectAgendaLevelTypeViewModel = SydaRel.ViewModels.Agenda.SectionNumbers.SelectAgendaLevelTypeViewModel;
 
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {
