@@ -1,4 +1,9 @@
+using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.COM;
+using SydaRel.Model.Organize;
+using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Organize;
+using ZaltaVan.Model.Interfaces.Services;
 
 namespace SydaRel.ViewModels.DesignTime.Organize
 {
@@ -7,7 +12,8 @@ namespace SydaRel.ViewModels.DesignTime.Organize
         /// <summary>
         /// Sample grid of 3 by 3 with spacing 15.
         /// </summary>
-        public DesignTimeOrganizeViewModel() : base(null, null)
+        public DesignTimeOrganizeViewModel(IPuServiceProvider serviceProvider)
+            : base(serviceProvider.GetService<IUserSettingsManagerPpt>(), serviceProvider.GetService<IPptApplication>(), serviceProvider.GetService<ISlideHelper>(), serviceProvider.GetService<IOrganizeManager>())
         {
             RowsQuantity = ColumnsQuantity = 3;
             RowsSpacing = ColumnsSpacing = 15;
