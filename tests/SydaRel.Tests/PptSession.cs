@@ -12,6 +12,14 @@ using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
+using ZaltaVan.Model.SharedLibraries.Services;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Actions.Keyboard;
+using SydaRel.Model.Actions.Keyboard;
+using SydaRel.Model.Helpers;
+using SydaRel.Model.Actions;
 
 namespace SydaRel.Tests
 {
@@ -66,6 +74,28 @@ namespace SydaRel.Tests
         {
             var slides = Mock.Of<ISlideHelper>(s => s.HasShapeSelection(It.IsAny<bool>()) && s.HasShapeOrTextSelection(It.IsAny<bool>()));
             return new ShapeHelper(Notifications.Object, slides, UndoService.NoUndo, Mock.Of<IOfficeColorManager>(), Provider);
+        }
+
+        /// <summary>The slide helper as the add-in's services make it (the change case, size lock and insert tools act through it).</summary>
+        public SlideHelper SlideHelper() => new SlideHelper(Notifications.Object, Mock.Of<IOfficeColorManager>(), UndoService.NoUndo, Provider);
+
+        /// <summary>
+        /// A press of a ribbon button without an action of its own (the change-case menu's), as Office
+        /// makes it: through the add-in's action manager, on the real slide helper.
+        /// </summary>
+        public void Press(string id)
+        {
+            var services = new Mock<IPuServiceProvider> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<IPptApplicationProvider>()).Returns(Provider);
+            services.Setup(s => s.GetService<INotificationManager>()).Returns(Notifications.Object);
+            services.Setup(s => s.GetService<ISlideHelper>()).Returns(SlideHelper());
+            services.Setup(s => s.GetService<ISharedLibrariesService>()).Returns((ISharedLibrariesService)null);
+            services.Setup(s => s.GetService<IShortcutSettingsRegister>()).Returns(new Mock<IShortcutSettingsRegister>().Object);
+            services.Setup(s => s.GetService<IMsoKeysProviderFactory>()).Returns(Mock.Of<IMsoKeysProviderFactory>(f => f.CreateMsoKeysProvider() == new NoLanguageMsoKeysProvider((IShortcutSettingsRegister)null)));
+            services.Setup(s => s.GetService<IPptActionPrerequisites>()).Returns(new PptActionPrerequisites(Provider, Notifications.Object));
+            var controls = Mock.Of<ICustomUiControls>(c => c.GetCustomUiControl(id) == new RibbonClassicButton { Id = id });
+
+            new PptOfficeActionManager(services.Object, null, controls, Mock.Of<ICustomUiUpdater>()).OnButtonClick(id);
         }
     }
 }

@@ -1,4 +1,9 @@
 using Microsoft.Office.Core;
+using Moq;
+using SydaRel.Model.Actions;
+using SydaRel.Model.COM;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Services;
 using Xunit;
 
 namespace SydaRel.Tests
@@ -37,6 +42,23 @@ namespace SydaRel.Tests
 
             Assert.Equal((50f, 120f), (plain.Width, plain.Height));
             Assert.Equal((120f, 50f), (turned.Width, turned.Height));
+        }
+
+        /// <summary>Lock aspect ratio locks every selected shape while one is unlocked; pressed again on locked shapes, it unlocks them.</summary>
+        [Fact]
+        public void Lock_aspect_ratio_locks_all_then_unlocks_all()
+        {
+            var locked = _ppt.Box(0, 0, 100, 50);
+            locked.LockAspectRatio = MsoTriState.msoTrue;
+            var free = _ppt.Box(200, 0, 40, 80);
+            free.LockAspectRatio = MsoTriState.msoFalse;
+            var services = Mock.Of<IPuServiceProvider>(p => p.GetService<IOfficeUndoService>() == UndoService.NoUndo && p.GetService<ISlideHelper>() == _ppt.SlideHelper());
+
+            PptActions.LockAspectRatio(services);
+            Assert.Equal((MsoTriState.msoTrue, MsoTriState.msoTrue), (locked.LockAspectRatio, free.LockAspectRatio));
+
+            PptActions.LockAspectRatio(services);
+            Assert.Equal((MsoTriState.msoFalse, MsoTriState.msoFalse), (locked.LockAspectRatio, free.LockAspectRatio));
         }
     }
 }
