@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Security;
 using System.Security.Policy;
 
@@ -14,11 +15,18 @@ namespace PuCommon.Model.IO
     {
         public static void SetIsolatedStorageToComputer()
         {
+            // The runtime keeps the domain's evidence in this field; a runtime without it (Mono) needs no step,
+            // and has no host evidence to make either.
+            typeof(AppDomain).GetField("_SecurityIdentity", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?.SetValue(AppDomain.CurrentDomain, ComputerEvidence());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Evidence ComputerEvidence()
+        {
             var evidence = new Evidence();
             evidence.AddHostEvidence(new Zone(SecurityZone.MyComputer));
-            // The runtime keeps the domain's evidence in this field; a runtime without it (Mono) needs no step.
-            typeof(AppDomain).GetField("_SecurityIdentity", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?.SetValue(AppDomain.CurrentDomain, evidence);
+            return evidence;
         }
     }
 }
