@@ -35,6 +35,11 @@ namespace OfficeStandIn.PowerPoint
 
         public override string Version => "16.0";
 
+        /// <summary>The build of PowerPoint 2016's first release (16.0.4266), as the in-memory Excel gives.</summary>
+        public override string Build => "4266";
+
+        public override PP.PpWindowState WindowState { get; set; } = PP.PpWindowState.ppWindowNormal;
+
         public override void Quit()
         {
         }

@@ -225,7 +225,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("PuSettings");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_SETTINGS);
                 return new RibbonButtonInGroup("btnSettings", RibbonConstantsLabels.BtnSettings, RibbonConstantsScreentip.BtnSettings,
                     RibbonConstantsSupertip.BtnSettings, "putranslate1", "YourZaltaVanShortcut1()", action, _userSettingsPu)
                 {IsFreeVersionCompatible = true};
@@ -252,7 +252,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("AboutYourZaltaVan");
+                var action = ActionRegister.GetAction(ActionsIds.ABOUT_ZALTAVAN_LICENSE);
                 return new RibbonClassicButton("btnAboutYourZaltaVanLicense", RibbonConstantsLabels.BtnAboutYourZaltaVanLicense,
                               RibbonConstantsScreentip.BtnAboutYourZaltaVanLicense, RibbonConstantsSupertip.BtnAboutYourZaltaVanLicense, string.Empty,
                               action, _userSettingsPu)
@@ -267,7 +267,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("Feedback");
+                var action = ActionRegister.GetAction(ActionsIds.RECOMMEND_ZALTAVAN);
                 return new RibbonClassicButton("btnRecommendZaltaVan", RibbonConstantsLabels.BtnRecommendZaltaVan,
                     RibbonConstantsScreentip.BtnRecommendZaltaVan, RibbonConstantsSupertip.BtnRecommendZaltaVan, "RecommendZaltaVan", action, _userSettingsPu)
                 {IsFreeVersionCompatible = true};
@@ -278,7 +278,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("InsertLicenseKey");
+                var action = ActionRegister.GetAction(ActionsIds.ACTIVATE_LICENSE);
                 return new RibbonClassicButton("btnOpenInsertLicenseKey", RibbonConstantsLabels.BtnInsertLicenseKey,
                     RibbonConstantsScreentip.BtnInsertLicenseKey, RibbonConstantsSupertip.BtnInsertLicenseKey, "ContactSupport", action, _userSettingsPu)
                 {IsFreeVersionCompatible = true};
@@ -289,7 +289,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("UserGuide");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_USER_GUIDE);
                 return new RibbonClassicButton("btnUserGuide", RibbonConstantsLabels.BtnUserGuide, RibbonConstantsScreentip.BtnUserGuide,
                               RibbonConstantsSupertip.BtnUserGuide, "Language", action, _userSettingsPu) {IsFreeVersionCompatible = true};
             }
@@ -299,7 +299,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("Tutorials");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_YOUTUBE_CHANNEL);
                 return new RibbonClassicButton("btnYoutube", RibbonConstantsLabels.BtnYoutube, RibbonConstantsScreentip.BtnYoutube,
                               RibbonConstantsSupertip.BtnYoutube, "Youtube", action, _userSettingsPu) {IsFreeVersionCompatible = true};
             }
@@ -309,7 +309,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("Blogs");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_BLOGS);
                 return new RibbonClassicButton("btnBlogs", RibbonConstantsLabels.BtnBlogs, RibbonConstantsScreentip.BtnBlogs, RibbonConstantsSupertip.BtnBlogs,
                     "ScrollDown", action, _userSettingsPu) {IsFreeVersionCompatible = true};
             }
@@ -319,7 +319,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("TabExplorer");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_TAB_EXPLORER);
                 return new RibbonToggleButtonInGroup("btnTabExplorer", RibbonConstantsLabels.BtnTabExplorer, RibbonConstantsScreentip.BtnTabExplorer,
                     RibbonConstantsSupertip.BtnTabExplorer, "TabExplorer1", "TabExplorer1", () =>
                     {
@@ -340,7 +340,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("InsertLicenseKey");
+                var action = ActionRegister.GetAction(ActionsIds.ACTIVATE_LICENSE);
                 return new RibbonButtonInGroup("btnOpenInsertLicenseKeyFreeVersion", RibbonConstantsLabels.BtnInsertLicenseKeyFreeVersion,
                     RibbonConstantsScreentip.BtnInsertLicenseKey, RibbonConstantsSupertip.BtnInsertLicenseKey, "ContactSupport", action, _userSettingsPu)
                 {GetSize = () => PuRibbonControlSize.Large, IsFreeVersionSpecific = true};
@@ -421,7 +421,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("TogglePanel");
+                var action = ActionRegister.GetAction(ActionsIds.OPEN_LIBRARY_PANE);
                 return new RibbonToggleButton("BtnShowOrHideCatalogue", RibbonConstantsLabels.BtnDefaultLibrary, RibbonConstantsScreentip.BtnDefaultLibrary,
                     RibbonConstantsSupertip.BtnDefaultLibrary, string.Empty, "Rectangularsnip", () =>
                     {
@@ -438,7 +438,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("InsertIcon");
+                var action = ActionRegister.GetAction(ActionsIds.INSERT_ICONS);
                 return new RibbonClassicButton("btnInsertIcons", RibbonConstantsLabels.BtnInsertIcons,
                               RibbonConstantsScreentip.BtnInsertIcons, RibbonConstantsSupertip.BtnInsertIcons, "GIcon", action, _userSettingsPu)
                           {IsFreeVersionCompatible = true};
@@ -453,7 +453,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
                 // registers or adds this control has to accept a null entry.
                 if (!CompanySettingsHelper.CanDisplayLibraryPictures) return null;
 
-                var action = ActionRegister.GetAction("InsertImage");
+                var action = ActionRegister.GetAction(ActionsIds.INSERT_PICTURES);
                 return new RibbonClassicButton("btnInsertPictures", RibbonConstantsLabels.BtnInsertPictures,
                               RibbonConstantsScreentip.BtnInsertPictures, RibbonConstantsSupertip.BtnInsertPictures, "PicturesInsert", action,
                               _userSettingsPu) {IsFreeVersionCompatible = true};
@@ -464,7 +464,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("InsertChart");
+                var action = ActionRegister.GetAction(ActionsIds.INSERT_CHARTS);
                 return new RibbonClassicButton("btnInsertCharts", RibbonConstantsLabels.BtnInsertCharts,
                               RibbonConstantsScreentip.BtnInsertCharts, RibbonConstantsSupertip.BtnInsertCharts, "ChartsInsert1", action,
                               _userSettingsPu) {IsFreeVersionCompatible = true};
@@ -475,7 +475,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         {
             get
             {
-                var action = ActionRegister.GetAction("InsertMap");
+                var action = ActionRegister.GetAction(ActionsIds.INSERT_MAPS);
                 return new RibbonClassicButton("btnInsertMaps", RibbonConstantsLabels.BtnInsertMaps, RibbonConstantsScreentip.BtnInsertMaps,
                               RibbonConstantsSupertip.BtnInsertMaps, "MapsInsert1", action, _userSettingsPu) {IsFreeVersionCompatible = true};
             }

@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Microsoft.Office.Tools;
+using OfficeStandIn.PowerPoint;
+using Xunit;
+
+namespace SydaRel.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// The PowerPoint start as Office runs it: ThisAddIn is created on the host's items, initialised, and
+        /// asked for its ribbon, which builds the add-in (BeginInit) on the PowerPoint application.
+        /// </summary>
+        [Fact]
+        public void PowerPointStartBuildsTheAddInAndGivesItsRibbon()
+        {
+            var application = new PowerPointApplication();
+            application.Active = application.PresentationList.AddPresentation("deck");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+
+            addIn.Initialize();
+
+            Assert.NotNull(addIn.CreateRibbonExtensibilityObject());
+        }
+
+        /// <summary>
+        /// OfficeHost under xvfb-run presses the library toggle twice through the add-in's ribbon callbacks:
+        /// the pane it shows for the presentation is hidden again, no other made.
+        /// </summary>
+        [Fact]
+        public void LibraryToggleShowsThenHidesTheTaskPane()
+        {
+            var output = RunPowerPointHost("btnDefaultLibrary=true btnDefaultLibrary=false");
+
+            Assert.Single(Regex.Matches(output, "task pane shown: .*PptMainTaskPaneUserControl"));
+            Assert.Contains("task pane hidden:", output);
+        }
+
+        /// <summary>The tab explorer is premium: with the licence server refusing, its press stops at the gate.</summary>
+        [Fact]
+        public void TabExplorerPressStopsAtTheLicenceGate()
+        {
+            var output = RunPowerPointHost("btnTabExplorer=true");
+
+            Assert.Contains("Upgrade to premium", output);
+            Assert.DoesNotContain("task pane shown", output);
+        }
+
+        private static string RunPowerPointHost(string presses)
+        {
+            var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
+            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe PowerPoint samples/deck.json " + presses)
+            {
+                WorkingDirectory = Path.GetFullPath(host),
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var process = Process.Start(start))
+            {
+                var errors = process.StandardError.ReadToEndAsync();
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return errors.Result;
+            }
+        }
+
+        private sealed class HostItems : IServiceProvider
+        {
+            private readonly object _application;
+
+            public HostItems(object application) => _application = application;
+
+            public object GetService(Type serviceType) => serviceType.IsInstanceOfType(_application) ? _application : null;
+        }
+    }
+}
