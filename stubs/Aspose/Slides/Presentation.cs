@@ -89,11 +89,11 @@ namespace Aspose.Slides
 
             public IShapeCollection Shapes => new ShapeCollection(_part.Slide.CommonSlideData.ShapeTree, _part);
             public IBackground Background => throw new NotSupportedException();
-            public IThemeManager ThemeManager => throw new NotSupportedException();
+            public IThemeManager ThemeManager => new ThemeManager(null);
             public IImage GetImage(float scaleX, float scaleY) => throw new NotSupportedException();
             public int SlideNumber => throw new NotSupportedException();
             public uint SlideId => throw new NotSupportedException();
-            public ILayoutSlide LayoutSlide => throw new NotSupportedException();
+            public ILayoutSlide LayoutSlide => new LayoutSlide(_part.SlideLayoutPart);
         }
     }
 

@@ -58,7 +58,9 @@ namespace OfficeStandIn.PowerPoint
 
         public PP.CustomerData CustomerData => throw new NotSupportedException();
 
-        public Microsoft.Office.Core.OfficeTheme Theme => throw new NotSupportedException();
+        public OfficeThemeObject ThemeObject { get; } = new OfficeThemeObject();
+
+        public Microsoft.Office.Core.OfficeTheme Theme => ThemeObject;
 
         public void Delete() => throw new NotSupportedException();
 
