@@ -11,6 +11,7 @@ namespace ZaltaVan.Model.Enums
         Failed,
         Success,
         Corrupted,
-        Timeout
+        Timeout,
+        AlreadyOpened
     }
 }

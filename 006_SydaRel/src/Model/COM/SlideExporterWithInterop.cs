@@ -15,6 +15,7 @@ namespace SydaRel.Model.COM
         /// </summary>
         private string _baseFilePath;
         private IPresentationHelper _pptHelper;
+        private PuOfficeComWrapper.Ppt.IPptPresentation _presentation;
 
         public SlideExporterWithInterop(string templateFilePath, IPresentationHelper presentationHelper)
         {
@@ -38,12 +39,12 @@ namespace SydaRel.Model.COM
                 {
                     // Opened read-only and hidden so the user's window and the file stay
                     // untouched.
-                    _presentation = _pptHelper.Open(_baseFilePath, loadAsReadOnly: true, showWindow: false, createAsUntitled: false);
+                    _presentation = _pptHelper.Open(_baseFilePath, isReadOnly: true, isUntitled: false, isWithWindow: false);
 
                     if (_presentation == null)
                     {
                         return ConstantsPpt.Instance.Application.LastOpenStatus == OfficeDocumentOpenStatus.AlreadyOpened
-                            ? OfficeDocumentOpenStatus.AlreadyOpened : OfficeDocumentOpenStatus.OpenFailed;
+                            ? OfficeDocumentOpenStatus.AlreadyOpened : OfficeDocumentOpenStatus.Failed;
                     }
                 }
 

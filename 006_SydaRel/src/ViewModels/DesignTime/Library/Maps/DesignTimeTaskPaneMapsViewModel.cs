@@ -7,7 +7,7 @@ namespace SydaRel.ViewModels.DesignTime.Library.Maps
 {
     class DesignTimeTaskPaneMapsViewModel : PptTaskPaneMapsViewModel
     {
-        public DesignTimeTaskPaneMapsViewModel(ZaltaVan.Model.Services.IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
+        public DesignTimeTaskPaneMapsViewModel(ZaltaVan.Model.Interfaces.Services.IPuServiceProvider serviceProviderPpt) : base(serviceProviderPpt)
         {
             // Ranges on and gradient off, so the designer previews the ranged map style rather
             // than the gradient one.
