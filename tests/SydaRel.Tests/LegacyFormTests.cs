@@ -8,6 +8,7 @@ using OfficeStandIn.PowerPoint;
 using SydaRel.Model.COM;
 using SydaRel.Views;
 using Xunit;
+using ZaltaVan.Model;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Helpers;
@@ -88,20 +89,46 @@ namespace SydaRel.Tests
             });
         }
 
+        /// <summary>
+        /// The legacy sticky-notes screen opens on the add-in's colour helper and hides every
+        /// tagged note of the deck, leaving other shapes shown.
+        /// </summary>
+        [Fact]
+        public void The_sticky_notes_form_hides_the_notes_of_every_slide()
+        {
+            var powerPoint = new PowerPointApplication();
+            var deck = powerPoint.PresentationList.AddPresentation("Deck");
+            var note = deck.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeFoldedCorner, 0, 0, 210, 100);
+            note.Tags.Add("POWER_USER_STICKY_NOTES", "POWER_USER_STICKY_NOTES");
+            var other = deck.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 10, 10);
+            OnVirtualDisplay(powerPoint, () =>
+            {
+                var form = new StickyNotes();
+                form.Show();
+                ((RadioButton)form.Controls.Find("radbtnHideAll", true).Single()).Checked = true;
+                ((Button)form.Controls.Find("btnInsert", true).Single()).PerformClick();
+                Assert.Equal(MsoTriState.msoFalse, note.Visible);
+                Assert.Equal(MsoTriState.msoTrue, other.Visible);
+            });
+        }
+
         private static void OnVirtualDisplay(PowerPointApplication powerPoint, Action test)
         {
             var office = OfficeGlobals.Instance.PuOfficeApplication;
+            var application = Constants.Instance.Application;
             try
             {
                 ConstantsUnitTests.UNIT_TESTING = true;
                 ThisAddIn.application = powerPoint;
                 OfficeGlobals.Instance.PuOfficeApplication = new ApplicationPpt(Mock.Of<IPuServiceProvider>(), Mock.Of<IDocumentStateListener>(),
                     OfficeApplicationHandlerFactory.CreateApplicationPpt(powerPoint), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
+                Constants.Instance.Application = (PuApplication)OfficeGlobals.Instance.PuOfficeApplication;
                 test();
             }
             finally
             {
                 OfficeGlobals.Instance.PuOfficeApplication = office;
+                Constants.Instance.Application = application;
                 ThisAddIn.application = null;
                 ConstantsUnitTests.UNIT_TESTING = false;
             }

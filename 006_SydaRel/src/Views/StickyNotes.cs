@@ -22,7 +22,7 @@ namespace SydaRel.Views
         public StickyNotes()
         {
             InitializeComponent();
-            txtboxStickyNotes.BackColor = panelColor.BackColor = ((ColorHelperPpt) Constants.Instance.ColorHelper).StickyNotesColor.Color;
+            txtboxStickyNotes.BackColor = panelColor.BackColor = ((OfficeColorHelperPpt) Constants.Instance.ColorHelper).StickyNotesColor.Color;
         }
 
         private void StickyNotes_KeyDown(object sender, KeyEventArgs e)
@@ -34,7 +34,7 @@ namespace SydaRel.Views
 
         private void panelColor_Click(object sender, EventArgs e)
         {
-            panelColor.BackColor = ((ColorHelperPpt)Constants.Instance.ColorHelper).GetStickyNotesColor().Color;
+            panelColor.BackColor = ((OfficeColorHelperPpt)Constants.Instance.ColorHelper).GetStickyNotesColor().Color;
             txtboxStickyNotes.BackColor = panelColor.BackColor;
         }
 
@@ -59,7 +59,7 @@ namespace SydaRel.Views
                 shpStickyNotes.TextFrame.TextRange.Font.Size = 14;
                 shpStickyNotes.TextFrame.TextRange.ParagraphFormat.Alignment = PpParagraphAlignment.ppAlignLeft;
                 shpStickyNotes.TextFrame2.VerticalAnchor = MsoVerticalAnchor.msoAnchorTop;
-                shpStickyNotes.Fill.ForeColor.RGB = ColorHelper.GetColor(((ColorHelperPpt)Constants.Instance.ColorHelper).StickyNotesColor.Color);
+                shpStickyNotes.Fill.ForeColor.RGB = ColorHelper.GetColor(((OfficeColorHelperPpt)Constants.Instance.ColorHelper).StickyNotesColor.Color);
                 // Only black or white text is offered, and the designer checks black by default.
                 shpStickyNotes.TextFrame.TextRange.Font.Color.RGB = radbtnBlack.Checked
                                                                      ? Color.FromArgb(0, 0, 0).ToArgb()

@@ -31,9 +31,9 @@ namespace SydaRel.Model.Helpers
         #region Public Methods
 
         /// <summary>
-        /// A new instance is built on every access from the fixed hex value.
+        /// "#FFFF80" until GetStickyNotesColor takes a current colour.
         /// </summary>
-        public PuColor StickyNotesColor => new PuColor(STICKY_NOTES_YELLOW_HEXA);
+        public PuColor StickyNotesColor { get; private set; } = new PuColor(STICKY_NOTES_YELLOW_HEXA);
 
         /// <summary>
         /// Gets or sets the current color.
@@ -326,5 +326,19 @@ namespace SydaRel.Model.Helpers
             _themeColorsRGB = null;
         }
         #endregion
+
+        /// <summary>
+        /// When a current colour is available it replaces the sticky-notes colour and is kept for
+        /// later calls. Otherwise the last stored value is returned, which at first is "#FFFF80".
+        /// </summary>
+        public PuColor GetStickyNotesColor()
+        {
+            var color = GetCurrentColor(false);
+            if (color != null)
+            {
+                StickyNotesColor = color;
+            }
+            return StickyNotesColor;
+        }
     }
 }
