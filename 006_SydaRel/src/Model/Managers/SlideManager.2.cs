@@ -13,10 +13,6 @@ using ZaltaVan.Model.Managers;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Ppt;
 using ZaltaVan.Model.Scientific.Geometry;
-using ZaltaVan.ViewModels.Contextual.SlideNote;
-using ZaltaVan.ViewModels.Content;
-using ZaltaVan.ViewModels.Content.Tools;
-using ZaltaVan.ViewModels.Content.Tools.Update;
 using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using SydaRel.Model.Enums;
 using SydaRel.Model.Helpers;
@@ -28,10 +24,8 @@ using SydaRel.Views.Clean;
 using SydaRel.Views.Content;
 using SydaRel.Views.Content.Tools;
 using PuCommon.Model;
-using PuCommon.Model.Contextual.SlideNote;
 using PuCommon.Model.Enums;
 using PuCommon.Model.Helpers;
-using PuCommon.Model.Models;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Notifications.Actions;
 using ZaltaVan.Model.Resources;
@@ -58,10 +52,11 @@ using SlideRange = Microsoft.Office.Interop.PowerPoint.SlideRange;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
 using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
 using PuCommon.Model.Logging;
+using SydaRel.Model.StickyNotes;
 
 namespace SydaRel.Model.Managers
 {
-    internal class SlideManager : OfficeObjectManager
+    internal partial class SlideManager : OfficeObjectManager
     {
         #region private
 
@@ -1761,25 +1756,6 @@ namespace SydaRel.Model.Managers
             }
 
             return string.Empty;
-        }
-
-        /// <summary>
-        ///     UnGroup a shape
-        /// </summary>
-        /// <param name="shape"></param>
-        public override List<OfficeShape> UnGroupShape(OfficeShape shape)
-        {
-            // A non-group is returned as a one-item list, so callers can always iterate the
-            // result.
-            if (!shape.IsGroup())
-            {
-                return new List<OfficeShape>() {shape};
-            }
-
-            var unGroupedShapes =
-                shape.UnGroup() as ShapeRange;
-
-            return GetShapes(unGroupedShapes);
         }
 
         /// <summary>

@@ -9,49 +9,9 @@ using PuOfficeComWrapper.Office;
 
 namespace SydaRel.Model.Managers
 {
-    internal class SlideManager : OfficeObjectManager
+    internal partial class SlideManager : OfficeObjectManager
     {
-        #region Fields
-
-        /// <summary>
-        /// Volatile so the double-checked lock in Instance never hands another thread a reference
-        /// to a half-constructed manager.
-        /// </summary>
-        private static volatile SlideManager _instance;
-        private static readonly object Lock = new object();
-
-        #endregion
-
-        #region Constructors
-
-        private SlideManager()
-        {
-        }
-
-        #endregion
-
         #region Properties
-
-        public static SlideManager Instance
-        {
-            get
-            {
-                if (_instance == null)
-                {
-                    lock (Lock)
-                    {
-                        // Checked again inside the lock because another thread may have created
-                        // the instance while this one waited.
-                        if (_instance == null)
-                        {
-                            _instance = new SlideManager();
-                        }
-                    }
-                }
-
-                return _instance;
-            }
-        }
 
         internal SlideRange ActiveSlideRange { get; set; }
 
@@ -62,22 +22,6 @@ namespace SydaRel.Model.Managers
         public override IOfficeShape CreateOfficeShape(MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height)
         {
             return new PptShape(SlideHelper.AddShape(msoAutoShapeType, left, top, width, height));
-        }
-
-        public override void UnSelectShapes()
-        {
-            if (ConstantsPpt.Instance.Application.ActiveWindow.Selection.Type == PpSelectionType.ppSelectionNone)
-            {
-                return;
-            }
-
-            // A slide-level selection is left as is; only shape or text selections are cleared.
-            if (ConstantsPpt.Instance.Application.ActiveWindow.Selection.Type == PpSelectionType.ppSelectionSlides)
-            {
-                return;
-            }
-
-            ConstantsPpt.Instance.Application.ActiveWindow.Selection.Unselect();
         }
 
         public override IOfficeShape GroupShapes(params IOfficeShape[] shapes)
