@@ -1,7 +1,6 @@
 using SydaRel.Model.Agenda;
 using SydaRel.ViewModels.Agenda;
 using SydaRel.ViewModels.Agenda.SectionNumbers;
-using SelectAgendaLevelTypeViewModel = SydaRel.ViewModels.Agenda.SectionNumbers.SelectAgendaLevelTypeViewModel;
 
 namespace SydaRel.ViewModels.DesignTime.Agenda
 {
