@@ -57,18 +57,7 @@ namespace SydaRel.Tests
         [Fact]
         public void The_agenda_builds_a_numbered_divider_slide_for_a_section_and_rebuilds_it_in_place()
         {
-            var slideObject = ((PresentationObject)_deck).SlideList.AddSlide(null);
-            var levels = new List<AgendaLevel> { new AgendaLevel(0, AgendaLevelType.RomanMaj) };
-            var root = new RootSectionViewModel();
-            var market = new PuAgendaSectionViewModel("a", "Market", 0, 11, 1, "a", root, null, levels, null, _helper, null);
-            var plan = new PuAgendaSectionViewModel("b", "Plan", 0, 12, 2, "b", root, null, levels, null, _helper, null);
-            var sections = new List<IAgendaSlide> { market, plan };
-            var designer = _helper.GetAgendaDesigner();
-            var settings = new AgendaSettings(false, TableOfContentType.TableOfContent1, "Agenda", true, false, true, true, false, BreadcrumbOption.None, levels, designer);
-            var presentationDesign = designer.GetDesign(true, settings.TableOfContentType).CreateAgendaPresentation(_helper, _updater, Mock.Of<INotificationManager>(), sections.Count);
-
-            _helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
-            _helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
+            var slideObject = UpdatePlanSlide(AgendaLevelType.RomanMaj, false, 2);
 
             Assert.Equal(new[] { "II.", "Plan" }, slideObject.ShapeList.Items.Select(s => s.TextFrame.TextRange.Text));
             Assert.All(slideObject.ShapeList.Items, s => Assert.False(string.IsNullOrEmpty(s.Tags["POWER_USER_AGENDA_SHAPE_NAME"])));
@@ -89,6 +78,36 @@ namespace SydaRel.Tests
 
             _deck.Tags.Add("SYDAREL_AGENDA_PRESENTATION_SHOW_BREADCRUMB_CHECKED_TAG", "True");
             Assert.Equal(BreadcrumbOption.CurrentSection, _helper.GetAgendaSettings().BreadcrumbOption);
+        }
+
+        // The table of contents (style 1) on a section's slide: its title, then per section a line (background, number
+        // in the level's style, title) whose click goes to the section's slide; all agenda-tagged.
+        [Fact]
+        public void The_agenda_builds_a_table_of_contents_slide_listing_the_sections()
+        {
+            var shapes = UpdatePlanSlide(AgendaLevelType.NumbersDot, true, 1).ShapeList.Items;
+
+            Assert.Equal(new[] { "Agenda", "", "1.", "Market", "", "2.", "Plan" }, shapes.Select(s => s.TextFrame.TextRange.Text));
+            Assert.Equal("12,2,2", shapes.Last().ActionSettings[PpMouseActivation.ppMouseClick].Hyperlink.SubAddress);
+            Assert.All(shapes, s => Assert.False(string.IsNullOrEmpty(s.Tags["POWER_USER_AGENDA_SHAPE_NAME"])));
+        }
+
+        // Plan, the second of two level-0 sections (slides 11 and 12), updated on a new slide: as a divider (with slide
+        // numbers) or as a table of contents, numbered in the given style.
+        private SlideObject UpdatePlanSlide(AgendaLevelType style, bool tableOfContents, int times)
+        {
+            var slideObject = ((PresentationObject)_deck).SlideList.AddSlide(null);
+            var levels = new List<AgendaLevel> { new AgendaLevel(0, style) };
+            var root = new RootSectionViewModel();
+            var market = new PuAgendaSectionViewModel("a", "Market", 0, 11, 1, "a", root, null, levels, null, _helper, null);
+            var plan = new PuAgendaSectionViewModel("b", "Plan", 0, 12, 2, "b", root, null, levels, null, _helper, null);
+            var sections = new List<IAgendaSlide> { market, plan };
+            var designer = _helper.GetAgendaDesigner();
+            var settings = new AgendaSettings(tableOfContents, TableOfContentType.TableOfContent1, "Agenda", !tableOfContents, false, !tableOfContents, true, false, BreadcrumbOption.None, levels, designer);
+            var presentationDesign = designer.GetDesign(!tableOfContents, settings.TableOfContentType).CreateAgendaPresentation(_helper, _updater, Mock.Of<INotificationManager>(), sections.Count);
+            for (var i = 0; i < times; i++)
+                _helper.UpdateSlide(new PptSlide(slideObject, UndoService.NoUndo), settings, sections, plan, presentationDesign);
+            return slideObject;
         }
     }
 }

@@ -381,6 +381,8 @@ namespace OfficeStandIn.PowerPoint
             copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
             return new ShapeRangeObject(new[] { copy });
         }
+
+        public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
     }
 
     public class ShapeRangeObject : ShapeRangeBase
