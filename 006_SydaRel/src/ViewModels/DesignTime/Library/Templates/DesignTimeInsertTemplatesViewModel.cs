@@ -1,7 +1,6 @@
 using ZaltaVan.Model.Interfaces.Services;
 using SydaRel.Model.Library.Templates;
 using SydaRel.ViewModels.Library.Templates;
-using SydaRel.ViewModels.Templates;
 
 namespace SydaRel.ViewModels.DesignTime.Library.Templates
 {

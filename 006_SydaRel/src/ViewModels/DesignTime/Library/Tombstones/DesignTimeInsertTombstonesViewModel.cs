@@ -1,15 +1,15 @@
-using SydaRel.Model.Helpers;
+using SydaRel.Model.Library.Tombstones;
 using SydaRel.ViewModels.Library.Tombstones;
 
 namespace SydaRel.ViewModels.DesignTime.Library.Tombstones
 {
     /// <summary>
-    /// Designer instance whose helper and second argument are null.
+    /// Designer instance on a tombstones service whose parts, like the other arguments, are null.
     /// </summary>
     class DesignTimeInsertTombstonesViewModel : InsertTombstonesViewModel
     {
         public DesignTimeInsertTombstonesViewModel()
-            : base(new TombstonesHelper(null), null)
+            : base(new TombstonesService(null, null, null, null, null, null, null, null), null, null, null, null)
         {
         }
     }
