@@ -264,6 +264,19 @@ namespace OfficeStandIn.PowerPoint
             var keys = Index is Array array ? array.Cast<object>() : new[] { Index };
             return new ShapeRangeObject(keys.Select(k => (ShapeObject)Item(k)).ToList());
         }
+
+        /// <summary>A picture of the file; a width or height of -1 is the image's own, in points.</summary>
+        public override PP.Shape AddPicture(string FileName, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1f, float Height = -1f)
+        {
+            using (var image = System.Drawing.Image.FromFile(FileName))
+            {
+                return AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width * 72f / image.HorizontalResolution : Width,
+                    Height < 0 ? image.Height * 72f / image.VerticalResolution : Height, "Picture " + _nextId);
+            }
+        }
+
+        /// <summary>The slide's placeholders: its shapes of placeholder type.</summary>
+        public override PP.Placeholders Placeholders => new PlaceholdersObject(Items.Where(s => s.Type == MsoShapeType.msoPlaceholder).ToList());
     }
 
     public class ShapeObject : ShapeBase
