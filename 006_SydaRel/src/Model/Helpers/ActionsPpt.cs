@@ -28,7 +28,7 @@ namespace SydaRel.Model.Helpers
     /// Static entry points for the ribbon commands; each method forwards to a manager singleton or
     /// opens a dialog, so the command logic lives in those managers rather than here.
     /// </summary>
-    internal class ActionsPpt : Actions
+    internal class ActionsPpt : ZaltaVan.Model.Notifications.Actions
     {
         internal static void OpenShortCuts()
         {

@@ -27,6 +27,15 @@ using ZaltaVan.Views;
 using MessageBox = System.Windows.Forms.MessageBox;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using PuCommon.Model.Logging;
+using PuCommon.Model.IO;
+using ZaltaVan.Model.Notifications;
+using ZaltaVan.Model.Enums;
+using SydaRel.Model.Library.Templates;
+using SydaRel.Views.ChartEditor;
+using SydaRel.Views.Clean.ReplaceColor;
+using SydaRel.Views.Files;
+using PuOfficeComWrapper.Office;
+using IPptInserterService = SydaRel.Model.Inserter.IPptInserterService;
 
 namespace SydaRel.Model.Managers
 {
@@ -69,7 +78,7 @@ namespace SydaRel.Model.Managers
         // Edit
         internal void CreateChartEditor()
         {
-            ChartEditor chartEditor = new ChartEditor();
+            ChartEditor chartEditor = new ChartEditor(ThisAddIn.serviceProvider.GetService<IOfficeColorManager>(), ThisAddIn.serviceProvider.GetService<ZaltaVan.Model.Office.IOfficeColorProvider>(), ThisAddIn.serviceProvider.GetService<INotificationManager>());
 
             DialogHelper.Instance.ShowForm(chartEditor);
         }
@@ -363,7 +372,7 @@ namespace SydaRel.Model.Managers
                 // The output name is built from the slide's position in the presentation, not its
                 // position in the range, so exporting slides 3 and 7 gives "Slide 3" and "Slide 7"
                 // in place of 1 and 2.
-                string filePath = ((ResourcesManager)Resource.Instance).GetAvailableOutputFilePath(destinationFolder, string.Format($"Slide {slide.SlideIndex}"), ".png");
+                string filePath = ApplicationPaths.GetAvailableOutputFilePath(destinationFolder, string.Format($"Slide {slide.SlideIndex}"), ".png");
 
                 // Every slide taken from slideRange is by construction in slideRange, so this
                 // check skips nothing; it runs once per slide over the whole range, which costs a
@@ -450,7 +459,7 @@ namespace SydaRel.Model.Managers
         {
             try
             {
-                ReplaceColorView replaceColorView = new ReplaceColorView();
+                ReplaceColorView replaceColorView = new ReplaceColorView(ThisAddIn.serviceProvider);
                 if (replaceColorView.HasColors)
                 {
                     ProgressManager.Update(Translations.OPENING);
@@ -552,7 +561,7 @@ namespace SydaRel.Model.Managers
                 ProgressManager.Show(Translations.SEND_ALL_SLIDES_AS_PNG);
 
                 // Get all slides as PNG
-                presentationPath = GetAllSlidesAsPng(Globals.Application.GetTempFolder(false));
+                presentationPath = GetAllSlidesAsPng(ApplicationPaths.TempFolderPath);
             }
             finally
             {
@@ -679,7 +688,7 @@ namespace SydaRel.Model.Managers
                 ProgressManager.Show(Translations.SEND_SELECTED_SLIDES_AS_PNG);
 
                 // Get selected slide as PNG
-                presentationPath = GetSelectedSlidesAsPng(Globals.Application.GetTempFolder(false));
+                presentationPath = GetSelectedSlidesAsPng(ApplicationPaths.TempFolderPath);
             }
             finally
             {
@@ -911,7 +920,7 @@ namespace SydaRel.Model.Managers
                 }
                 else
                 {
-                    PresentationRenamerView presentationRenamerView = new PresentationRenamerView();
+                    PresentationRenamerView presentationRenamerView = new PresentationRenamerView(ThisAddIn.serviceProvider.GetService<INotificationManager>());
                     DialogHelper.Instance.ShowAsOfficeDialog(presentationRenamerView);
                 }
             }
