@@ -21,6 +21,17 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using SydaRel.Model.Select;
 using SydaRel.Model.Swap;
+using SydaRel.Model.COM;
+using SydaRel.Model.ContextualShapes;
+using SydaRel.Model.Organize;
+using SydaRel.Model.UserSettings;
+using SydaRel.ViewModels.Passwords;
+using SydaRel.Views.SaveAndSend;
+using PuOfficeComWrapper.Ppt;
+using Notification = ZaltaVan.Model.Notifications.Notification;
+using NotificationManager = ZaltaVan.Model.Notifications.NotificationManager;
+using ProgressManager = ZaltaVan.Model.ProgressManager;
+using ITaskPaneManagerService = ZaltaVan.Model.TaskPane.ITaskPaneManagerService;
 
 namespace SydaRel.Model.Helpers
 {
@@ -68,7 +79,7 @@ namespace SydaRel.Model.Helpers
 
         internal static void Find()
         {
-            var dlg = new PptFindView();
+            var dlg = new FindView();
             DialogHelper.Instance.ShowAsOfficeDialog(dlg);
         }
 
@@ -174,7 +185,7 @@ namespace SydaRel.Model.Helpers
 
         internal static void OrganizeShapes()
         {
-            OrganizeView dlg = new OrganizeView();
+            OrganizeView dlg = new OrganizeView(ThisAddIn.serviceProvider.GetService<IUserSettingsManagerPpt>(), ThisAddIn.serviceProvider.GetService<IPptApplicationProvider>().PptApplication, ThisAddIn.serviceProvider.GetService<ISlideHelper>(), ThisAddIn.serviceProvider.GetService<IOrganizeManager>());
             DialogHelper.Instance.ShowAsOfficeDialog(dlg);
         }
 
@@ -225,7 +236,7 @@ namespace SydaRel.Model.Helpers
 
         internal static void SetPassword()
         {
-            var vm = new PptPasswordViewModel();
+            var vm = new PptAddPasswordViewModel(ThisAddIn.serviceProvider.GetService<INotificationManager>());
             var view = new PasswordView(vm);
 
             DialogHelper.Instance.ShowAsOfficeDialog(view);
@@ -242,7 +253,7 @@ namespace SydaRel.Model.Helpers
             // this throws if no presentation is open.
             ConstantsPpt.Instance.Application.ActivePresentation.Password = string.Empty;
             NotificationManager.AddNotification(
-                new PuCommon.Model.Notifications.Notification(
+                new Notification(
                     Translations.NOTIFICATION_TEXT_THE_PASSWORD_HAS_BEEN_REMOVED,
                     Translations.NOTIFICATION_TITLE_THE_PASSWORD_HAS_BEEN_REMOVED));
         }
@@ -368,7 +379,7 @@ namespace SydaRel.Model.Helpers
         /// </summary>
         internal static void ToggleCleanManagerPane(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.CleanManagerView, isPressed);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Cleaner, isPressed);
         }
 
         internal static void ToggleTabExplorerPane(bool isPressed, IPuServiceProvider serviceProvider)
@@ -378,12 +389,12 @@ namespace SydaRel.Model.Helpers
 
         internal static void ToggleAgendaPane(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.AgendaView, isPressed);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Agenda, isPressed);
         }
 
         internal static void ToggleLinkManager(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.LinksView, isPressed);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.LinkManager, isPressed);
         }
 
         /// <summary>
@@ -394,7 +405,7 @@ namespace SydaRel.Model.Helpers
         {
             try
             {
-                ExtensionManager.DownloadExtensionsIfNeeded();
+                serviceProvider.GetService<IExtensionManagerService>().DownloadExtensionsIfNeeded();
 
                 // The finally block hides the progress dialog even when setting the startup
                 // library or toggling the pane throws; the exception itself still propagates.
@@ -402,7 +413,7 @@ namespace SydaRel.Model.Helpers
                 // The startup library is set before the pane is toggled, so the pane opens on the
                 // requested library type.
                 serviceProvider.GetService<IPptInserterService>().SetStartupLibrary(libraryType);
-                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.LibraryView, isPressed);
+                serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Library, isPressed);
             }
             finally
             {
@@ -429,7 +440,7 @@ namespace SydaRel.Model.Helpers
         {
             try
             {
-                var view = new SaveAndSendView();
+                var view = new SaveAndSendView(ThisAddIn.serviceProvider, false);
                 DialogHelper.Instance.ShowAsOfficeDialog(view);
             }
             catch (Exception ex)
