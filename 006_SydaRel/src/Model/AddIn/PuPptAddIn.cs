@@ -118,6 +118,7 @@ namespace SydaRel.Model.AddIn
 
             _serviceProvider = new PptServicesProviderManager(new ScopeIdentifierByActivePresentationFullName(),
                 puOfficeApplication, CustomUi.CustomUiUpdater, OfficeSynchronization);
+            ThisAddIn.serviceProvider = _serviceProvider;
             var puApplication = _serviceProvider.GetService<IPuOfficeApplication>() as ApplicationPpt;
             // The rest of the add-in depends on PowerPoint-specific members of ApplicationPpt, so
             // a different application type stops initialization here.

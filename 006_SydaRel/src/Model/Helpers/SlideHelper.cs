@@ -19,6 +19,7 @@ using ZaltaVan.ViewModels.Library.Pictures.Pexels;
 using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.Helpers.Extensions;
+using SydaRel.Model.COM.Extensions;
 using SydaRel.Model.StickyNotes;
 using SydaRel.Model.Links;
 using PuCommon.Model;
@@ -109,7 +110,7 @@ namespace SydaRel.Model.Helpers
         public static Shape AddShape(Slide slide, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height)
         {
             Shape shape = slide.Shapes.AddShape(msoAutoShapeType, left, top, width, height);
-            shape.SetShapeDefaultProperties();
+            new PptShape(shape, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()).SetDefaultShapeProperties();
 
             // The caller's position and size are set again after the defaults, so they take
             // precedence over anything the defaults change.
@@ -131,7 +132,7 @@ namespace SydaRel.Model.Helpers
         public static Shape AddShape(CustomLayout customLayout, MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height)
         {
             Shape shape = customLayout.Shapes.AddShape(msoAutoShapeType, left, top, width, height);
-            shape.SetShapeDefaultProperties();
+            new PptShape(shape, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()).SetDefaultShapeProperties();
 
             shape.Left = left;
             shape.Top = top;
@@ -166,7 +167,7 @@ namespace SydaRel.Model.Helpers
         public static Shape AddLine(Slide slide, float beginX, float beginY, float endX, float endY)
         {
             Shape shape = slide.Shapes.AddLine(beginX, beginY, endX, endY);
-            shape.SetLineDefaultProperties();
+            new PptShape(shape, ThisAddIn.serviceProvider.GetService<IOfficeUndoService>()).SetDefaultLineProperties();
             return shape;
         }
 
