@@ -2,6 +2,7 @@ using System.IO;
 using Microsoft.Office.Core;
 using Moq;
 using OfficeStandIn.PowerPoint;
+using PuCommon.Model.Actions;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
@@ -69,7 +70,7 @@ namespace SydaRel.Tests
             return shape;
         }
 
-        /// <summary>The shape helper as the add-in's services make it; the slide helper (not yet in the build) answers that shapes are selected.</summary>
+        /// <summary>The shape helper as the add-in's services make it, on a slide helper that answers that shapes are selected.</summary>
         public ShapeHelper Shapes()
         {
             var slides = Mock.Of<ISlideHelper>(s => s.HasShapeSelection(It.IsAny<bool>()) && s.HasShapeOrTextSelection(It.IsAny<bool>()));
@@ -80,10 +81,10 @@ namespace SydaRel.Tests
         public SlideHelper SlideHelper() => new SlideHelper(Notifications.Object, Mock.Of<IOfficeColorManager>(), UndoService.NoUndo, Provider);
 
         /// <summary>
-        /// A press of a ribbon button without an action of its own (the change-case menu's), as Office
-        /// makes it: through the add-in's action manager, on the real slide helper.
+        /// The add-in's action manager on the real slide helper, its actions registered in the given
+        /// register (a stand-in one without).
         /// </summary>
-        public void Press(string id)
+        public PptOfficeActionManager ActionManager(ICustomUiControls controls, IPuActionRegister register = null)
         {
             var services = new Mock<IPuServiceProvider> { DefaultValue = DefaultValue.Mock };
             services.Setup(s => s.GetService<IPptApplicationProvider>()).Returns(Provider);
@@ -93,9 +94,11 @@ namespace SydaRel.Tests
             services.Setup(s => s.GetService<IShortcutSettingsRegister>()).Returns(new Mock<IShortcutSettingsRegister>().Object);
             services.Setup(s => s.GetService<IMsoKeysProviderFactory>()).Returns(Mock.Of<IMsoKeysProviderFactory>(f => f.CreateMsoKeysProvider() == new NoLanguageMsoKeysProvider((IShortcutSettingsRegister)null)));
             services.Setup(s => s.GetService<IPptActionPrerequisites>()).Returns(new PptActionPrerequisites(Provider, Notifications.Object));
-            var controls = Mock.Of<ICustomUiControls>(c => c.GetCustomUiControl(id) == new RibbonClassicButton { Id = id });
-
-            new PptOfficeActionManager(services.Object, null, controls, Mock.Of<ICustomUiUpdater>()).OnButtonClick(id);
+            if (register != null) services.Setup(s => s.GetService<IPuActionRegister>()).Returns(register);
+            return new PptOfficeActionManager(services.Object, null, controls, Mock.Of<ICustomUiUpdater>());
         }
+
+        /// <summary>A press, as Office makes it, of a ribbon button without an action of its own (the change-case menu's).</summary>
+        public void Press(string id) => ActionManager(Mock.Of<ICustomUiControls>(c => c.GetCustomUiControl(id) == new RibbonClassicButton { Id = id })).OnButtonClick(id);
     }
 }

@@ -3,7 +3,7 @@
 // this class): the data context, the loaded state and the size.
 namespace System.Windows
 {
-    public class FrameworkElement
+    public class FrameworkElement : UIElement
     {
         public object DataContext { get; set; }
 

@@ -29,8 +29,6 @@ namespace System.Windows
         {
         }
 
-        public bool Focus() => false;
-
         private void Report(string how)
         {
             var text = Text("Title") + (Text("Message") is string message && message.Length > 0 ? ": " + message : "");

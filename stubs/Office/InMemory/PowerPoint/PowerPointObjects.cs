@@ -38,6 +38,13 @@ namespace OfficeStandIn.PowerPoint
         public override void Quit()
         {
         }
+
+        public OfficeStandIn.Core.CommandBarsObject CommandBarsObject { get; } = new OfficeStandIn.Core.CommandBarsObject();
+
+        public override CommandBars CommandBars => CommandBarsObject;
+
+        /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
+        public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
     }
 
     public class PresentationsObject : PresentationsBase
@@ -70,6 +77,16 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Presentation this[object Index] => Item(Index);
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        /// <summary>A file saved here opens as a presentation with its slides; it becomes active only with a window.</summary>
+        public override PP.Presentation Open(string FileName, MsoTriState ReadOnly = MsoTriState.msoFalse, MsoTriState Untitled = MsoTriState.msoFalse, MsoTriState WithWindow = MsoTriState.msoTrue)
+        {
+            var presentation = new PresentationObject(_application, FileName);
+            _application.Files[FileName].Slides.ForEach(name => presentation.SlideList.AddSlide(name));
+            Items.Add(presentation);
+            if (WithWindow == MsoTriState.msoTrue) _application.Active = presentation;
+            return presentation;
+        }
     }
 
     public class PresentationObject : PresentationBase
@@ -121,6 +138,17 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Designs Designs => new DesignsObject(MainDesign);
 
         public override MsoLanguageID DefaultLanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
+
+        public override string Password { get; set; } = "";
+
+        /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>
+        public override void SaveAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed) => SaveCopyAs(FileName, FileFormat, EmbedTrueTypeFonts);
+
+        public override void SaveCopyAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed)
+        {
+            System.IO.File.WriteAllText(FileName, _name);
+            App.Files[FileName] = (FileFormat, SlideList.Items.Select(slide => slide.Name).ToList());
+        }
     }
 
     public class PageSetupObject : PageSetupBase
