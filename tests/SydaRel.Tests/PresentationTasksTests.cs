@@ -5,6 +5,7 @@ using OfficeStandIn.PowerPoint;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using SydaRel.Model.Actions;
 using SydaRel.Model.COM;
 using SydaRel.Model.SaveAndSend;
 using Xunit;
@@ -58,6 +59,19 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "Slide1", "Plan" }, _ppt.PowerPoint.Files[attached].Slides);
             Assert.Equal(new[] { deck }, _ppt.PowerPoint.PresentationList.Items);
             Assert.Equal(3, deck.SlideList.Count);
+        }
+
+        /// <summary>Remove password clears the deck's password and tells the user so.</summary>
+        [Fact]
+        public void Removing_the_password_clears_it()
+        {
+            _ppt.Start();
+            _ppt.PowerPoint.Active.Password = "secret";
+
+            PptActions.RemovePassword(_ppt.Notifications.Object);
+
+            Assert.Equal("", _ppt.PowerPoint.Active.Password);
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Information)), Times.Once);
         }
 
         /// <summary>With no slide selected nothing is sent, and the user is told to select a slide.</summary>
