@@ -409,6 +409,18 @@ namespace OfficeStandIn.PowerPoint
             copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
             return new ShapeRangeObject(new[] { copy });
         }
+
+        public override PP.ThreeDFormat ThreeD { get; } = new ThreeDFormatObject();
+
+        public override PP.ShadowFormat Shadow { get; } = new ShadowFormatObject();
+
+        public EffectFormatObject Effects { get; } = new EffectFormatObject();
+
+        public override GlowFormat Glow => Effects;
+
+        public override SoftEdgeFormat SoftEdge => Effects;
+
+        public override ReflectionFormat Reflection => Effects;
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -514,6 +526,8 @@ namespace OfficeStandIn.PowerPoint
         public override MsoVerticalAnchor VerticalAnchor { get; set; } = MsoVerticalAnchor.msoAnchorTop;
 
         public override MsoHorizontalAnchor HorizontalAnchor { get; set; } = MsoHorizontalAnchor.msoAnchorNone;
+
+        public override PP.Ruler Ruler { get; } = new RulerObject();
     }
 
     public class TextRangeObject : TextRangeBase
@@ -568,7 +582,7 @@ namespace OfficeStandIn.PowerPoint
     public class ParagraphFormatObject : PP.ParagraphFormat
     {
         public PP.PpParagraphAlignment Alignment { get; set; } = PP.PpParagraphAlignment.ppAlignLeft;
-        public PP.BulletFormat Bullet => throw new NotSupportedException();
+        public PP.BulletFormat Bullet { get; } = new BulletFormatObject();
         public MsoTriState LineRuleAfter { get; set; } = MsoTriState.msoTrue;
         public MsoTriState LineRuleBefore { get; set; } = MsoTriState.msoTrue;
         public MsoTriState LineRuleWithin { get; set; } = MsoTriState.msoTrue;

@@ -31,9 +31,9 @@ namespace OfficeStandIn.PowerPoint
 
         public MsoVerticalAnchor VerticalAnchor { get => _frame.VerticalAnchor; set => _frame.VerticalAnchor = value; }
 
-        public PP.ThreeDFormat ThreeD => throw new NotSupportedException();
+        public PP.ThreeDFormat ThreeD { get; } = new ThreeDFormatObject();
 
-        public MsoWarpFormat WarpFormat { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public MsoWarpFormat WarpFormat { get; set; } = MsoWarpFormat.msoWarpFormat1;
 
         public TextRange2 TextRange => new TextRange2Object(_frame.Range);
     }
@@ -97,6 +97,14 @@ namespace OfficeStandIn.PowerPoint
         public override string Name { get => _font.Name; set => _font.Name = value; }
 
         public override FillFormat Fill => new MsoFillFormatObject(_font.ColorFormat);
+
+        public EffectFormatObject Effects { get; } = new EffectFormatObject();
+
+        public override GlowFormat Glow => Effects;
+
+        public override ReflectionFormat Reflection => Effects;
+
+        public override ShadowFormat Shadow => Effects;
     }
 
     /// <summary>A text's fill: its colour.</summary>
@@ -139,5 +147,12 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public override MsoParagraphAlignment Alignment { get => (MsoParagraphAlignment)(int)_format.Alignment; set => _format.Alignment = (PP.PpParagraphAlignment)(int)value; }
+        public override int IndentLevel { get; set; } = 1;
+
+        public override float FirstLineIndent { get; set; }
+
+        public override float LeftIndent { get; set; }
+
+        public override float RightIndent { get; set; }
     }
 }
