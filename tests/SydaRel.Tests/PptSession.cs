@@ -21,6 +21,8 @@ using ZaltaVan.Model.Actions.Keyboard;
 using SydaRel.Model.Actions.Keyboard;
 using SydaRel.Model.Helpers;
 using SydaRel.Model.Actions;
+using ShapeHelper = SydaRel.Model.COM.ShapeHelper;
+using SlideHelper = SydaRel.Model.COM.SlideHelper;
 
 namespace SydaRel.Tests
 {
