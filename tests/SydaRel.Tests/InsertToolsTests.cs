@@ -1,11 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using OfficeStandIn.PowerPoint;
 using SydaRel.Model.Helpers;
 using Xunit;
 using ZaltaVan.Model.Office;
 
 namespace SydaRel.Tests
 {
-    /// <summary>Insert tools: sticky notes through the slide helper the ribbon's action calls.</summary>
+    /// <summary>Insert tools: sticky notes and the summary slide, through the slide helper the ribbon's actions call.</summary>
     public class InsertToolsTests
     {
         private readonly PptSession _ppt = new PptSession();
@@ -35,6 +38,33 @@ namespace SydaRel.Tests
             Assert.Equal((750f, 130f), (notes[2].Left, notes[2].Top));
             Assert.All(notes, n => Assert.Equal("POWER_USER_STICKY_NOTES", n.Tags["POWER_USER_STICKY_NOTES"]));
             Assert.Equal(new[] { notes[2] }, _ppt.PowerPoint.Window.Current.Shapes);
+        }
+
+        /// <summary>
+        /// The summary slide goes before the first selected slide, on the second slide's layout: a
+        /// "Summary" title and the selected slides' titles in slide order, each a link to its slide.
+        /// </summary>
+        [Fact]
+        public void The_summary_lists_the_selected_slides_titles_linked_to_them()
+        {
+            _ppt.Start();
+            var deck = _ppt.PowerPoint.Active;
+            var slides = new[] { deck.SlideList.AddSlide("Market"), deck.SlideList.AddSlide("Plan") };
+            foreach (var slide in slides)
+            {
+                slide.ShapeList.TitleShape = slide.ShapeList.AddNew(Microsoft.Office.Core.MsoShapeType.msoPlaceholder, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 0, 0, 900, 80);
+                slide.ShapeList.TitleShape.TextFrame.TextRange.Text = slide.Name;
+            }
+            _ppt.PowerPoint.Window.Current.Slides = new List<SlideObject> { slides[1], slides[0] };
+
+            _ppt.SlideHelper().CreateSummary();
+
+            var summary = deck.SlideList.Items[1];
+            Assert.Equal(slides[0].CustomLayout, summary.CustomLayout);
+            var texts = summary.ShapeList.Items.Select(s => s.TextFrame.TextRange).ToList();
+            Assert.Equal("Summary", texts[0].Text);
+            Assert.Equal("Market" + Environment.NewLine + "Plan" + Environment.NewLine, texts[1].Text);
+            Assert.Equal(new Dictionary<string, string> { ["Market"] = "257,3,Market", ["Plan"] = "258,4,Plan" }, ((TextRangeObject)texts[1]).Links);
         }
     }
 }

@@ -188,6 +188,16 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Slide this[object Index] => Item(Index);
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        /// <summary>A new slide at the given place (1 is the first), on the given layout.</summary>
+        public override PP.Slide AddSlide(int Index, PP.CustomLayout pCustomLayout)
+        {
+            var slide = AddSlide(null);
+            Items.Remove(slide);
+            Items.Insert(Index - 1, slide);
+            slide.CustomLayout = pCustomLayout;
+            return slide;
+        }
     }
 
     public class SlideObject : SlideBase
@@ -292,6 +302,13 @@ namespace OfficeStandIn.PowerPoint
             var keys = Index is Array array ? array.Cast<object>() : new[] { Index };
             return new ShapeRangeObject(keys.Select(k => (ShapeObject)Item(k)).ToList());
         }
+
+        /// <summary>The slide's title (its title placeholder), if it has one.</summary>
+        public ShapeObject TitleShape { get; set; }
+
+        public override MsoTriState HasTitle => TitleShape != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        public override PP.Shape Title => TitleShape ?? throw new InvalidOperationException("The slide has no title.");
     }
 
     public class ShapeObject : ShapeBase
@@ -573,6 +590,12 @@ namespace OfficeStandIn.PowerPoint
         public override int Count => Text.Length > 0 ? 1 : 0;
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
+
+        /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
+        public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
+
+        public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
+            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat);
     }
 
     /// <summary>
