@@ -248,6 +248,13 @@ namespace OfficeStandIn.PowerPoint
         private SlideObject _notes;
 
         public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
+
+        /// <summary>A blank picture of the slide, of the size asked (the slide's by default).</summary>
+        public override void Export(string FileName, string FilterName, int ScaleWidth = 0, int ScaleHeight = 0)
+        {
+            using (var picture = new System.Drawing.Bitmap(ScaleWidth > 0 ? ScaleWidth : (int)_presentation.Page.SlideWidth, ScaleHeight > 0 ? ScaleHeight : (int)_presentation.Page.SlideHeight))
+                picture.Save(FileName, System.Drawing.Imaging.ImageFormat.Png);
+        }
     }
 
     public class ShapesObject : ShapesBase
@@ -309,6 +316,17 @@ namespace OfficeStandIn.PowerPoint
         public override MsoTriState HasTitle => TitleShape != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
 
         public override PP.Shape Title => TitleShape ?? throw new InvalidOperationException("The slide has no title.");
+
+        /// <summary>A picture from a file, at its own size (one point a pixel) unless a size is given.</summary>
+        public override PP.Shape AddPicture(string FileName, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1f, float Height = -1f)
+        {
+            using (var image = System.Drawing.Image.FromFile(FileName))
+            {
+                var picture = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width : Width, Height < 0 ? image.Height : Height);
+                picture.OriginalSize = (image.Width, image.Height);
+                return picture;
+            }
+        }
     }
 
     public class ShapeObject : ShapeBase
@@ -438,6 +456,15 @@ namespace OfficeStandIn.PowerPoint
         public override SoftEdgeFormat SoftEdge => Effects;
 
         public override ReflectionFormat Reflection => Effects;
+
+        /// <summary>A picture's own size, which scaling relative to the original size starts from.</summary>
+        public (float Width, float Height) OriginalSize { get; set; }
+
+        public override void ScaleHeight(float Factor, MsoTriState RelativeToOriginalSize, MsoScaleFrom fScale = MsoScaleFrom.msoScaleFromTopLeft) =>
+            Height = Factor * (RelativeToOriginalSize == MsoTriState.msoTrue ? OriginalSize.Height : Height);
+
+        public override void ScaleWidth(float Factor, MsoTriState RelativeToOriginalSize, MsoScaleFrom fScale = MsoScaleFrom.msoScaleFromTopLeft) =>
+            Width = Factor * (RelativeToOriginalSize == MsoTriState.msoTrue ? OriginalSize.Width : Width);
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -690,6 +717,12 @@ namespace OfficeStandIn.PowerPoint
         public override MsoArrowheadStyle BeginArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
 
         public override MsoArrowheadStyle EndArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
+
+        public override MsoLineStyle Style { get; set; } = MsoLineStyle.msoLineSingle;
+
+        public ColorFormatObject Back { get; } = new ColorFormatObject();
+
+        public override PP.ColorFormat BackColor => Back;
     }
 
     public class TagsObject : TagsBase
