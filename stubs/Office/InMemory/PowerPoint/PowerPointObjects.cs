@@ -193,6 +193,16 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Slide this[object Index] => Item(Index);
 
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
+
+        /// <summary>A new slide at the given place (1 is the first), on the given layout.</summary>
+        public override PP.Slide AddSlide(int Index, PP.CustomLayout pCustomLayout)
+        {
+            var slide = AddSlide(null);
+            Items.Remove(slide);
+            Items.Insert(Index - 1, slide);
+            slide.CustomLayout = pCustomLayout;
+            return slide;
+        }
     }
 
     public class SlideObject : SlideBase
@@ -243,6 +253,13 @@ namespace OfficeStandIn.PowerPoint
         private SlideObject _notes;
 
         public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
+
+        /// <summary>A blank picture of the slide, of the size asked (the slide's by default).</summary>
+        public override void Export(string FileName, string FilterName, int ScaleWidth = 0, int ScaleHeight = 0)
+        {
+            using (var picture = new System.Drawing.Bitmap(ScaleWidth > 0 ? ScaleWidth : (int)_presentation.Page.SlideWidth, ScaleHeight > 0 ? ScaleHeight : (int)_presentation.Page.SlideHeight))
+                picture.Save(FileName, System.Drawing.Imaging.ImageFormat.Png);
+        }
     }
 
     public class ShapesObject : ShapesBase
@@ -298,13 +315,21 @@ namespace OfficeStandIn.PowerPoint
             return new ShapeRangeObject(keys.Select(k => (ShapeObject)Item(k)).ToList());
         }
 
-        /// <summary>A picture of the file; a width or height of -1 is the image's own, in points.</summary>
+        /// <summary>The slide's title (its title placeholder), if it has one.</summary>
+        public ShapeObject TitleShape { get; set; }
+
+        public override MsoTriState HasTitle => TitleShape != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        public override PP.Shape Title => TitleShape ?? throw new InvalidOperationException("The slide has no title.");
+
+        /// <summary>A picture from a file, at its own size (one point a pixel) unless a size is given.</summary>
         public override PP.Shape AddPicture(string FileName, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1f, float Height = -1f)
         {
             using (var image = System.Drawing.Image.FromFile(FileName))
             {
-                return AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width * 72f / image.HorizontalResolution : Width,
-                    Height < 0 ? image.Height * 72f / image.VerticalResolution : Height, "Picture " + _nextId);
+                var picture = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width : Width, Height < 0 ? image.Height : Height);
+                picture.OriginalSize = (image.Width, image.Height);
+                return picture;
             }
         }
 
@@ -441,6 +466,15 @@ namespace OfficeStandIn.PowerPoint
         public override SoftEdgeFormat SoftEdge => Effects;
 
         public override ReflectionFormat Reflection => Effects;
+
+        /// <summary>A picture's own size, which scaling relative to the original size starts from.</summary>
+        public (float Width, float Height) OriginalSize { get; set; }
+
+        public override void ScaleHeight(float Factor, MsoTriState RelativeToOriginalSize, MsoScaleFrom fScale = MsoScaleFrom.msoScaleFromTopLeft) =>
+            Height = Factor * (RelativeToOriginalSize == MsoTriState.msoTrue ? OriginalSize.Height : Height);
+
+        public override void ScaleWidth(float Factor, MsoTriState RelativeToOriginalSize, MsoScaleFrom fScale = MsoScaleFrom.msoScaleFromTopLeft) =>
+            Width = Factor * (RelativeToOriginalSize == MsoTriState.msoTrue ? OriginalSize.Width : Width);
     }
 
     public class ShapeRangeObject : ShapeRangeBase
@@ -593,6 +627,12 @@ namespace OfficeStandIn.PowerPoint
         public override int Count => Text.Length > 0 ? 1 : 0;
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
+
+        /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
+        public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
+
+        public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
+            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat);
     }
 
     /// <summary>
@@ -687,6 +727,12 @@ namespace OfficeStandIn.PowerPoint
         public override MsoArrowheadStyle BeginArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
 
         public override MsoArrowheadStyle EndArrowheadStyle { get; set; } = MsoArrowheadStyle.msoArrowheadNone;
+
+        public override MsoLineStyle Style { get; set; } = MsoLineStyle.msoLineSingle;
+
+        public ColorFormatObject Back { get; } = new ColorFormatObject();
+
+        public override PP.ColorFormat BackColor => Back;
     }
 
     public class TagsObject : TagsBase
