@@ -18,15 +18,22 @@ using ZaltaVan.Model.Office;
 namespace SydaRel.Tests
 {
     /// <summary>
-    /// One virtual display for the class: Windows Forms under Mono keeps its first X connection.
+    /// One virtual display for the whole test run, closed when the run ends: Windows Forms under Mono keeps
+    /// its first X connection, so a display closed after one class would break any later Windows Forms use.
     /// </summary>
-    public sealed class VirtualDisplay : IDisposable
+    public sealed class VirtualDisplay
     {
-        private readonly Process _xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+        private static readonly Process Xvfb = Start();
 
-        public VirtualDisplay() => Environment.SetEnvironmentVariable("DISPLAY", ":" + _xvfb.StandardOutput.ReadLine());
+        private static Process Start()
+        {
+            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => xvfb.Kill();
+            return xvfb;
+        }
 
-        public void Dispose() => _xvfb.Kill();
+        public VirtualDisplay() => GC.KeepAlive(Xvfb);
     }
 
     public class LegacyFormTests : IClassFixture<VirtualDisplay>

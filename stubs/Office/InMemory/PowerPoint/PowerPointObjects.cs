@@ -806,6 +806,11 @@ namespace OfficeStandIn.PowerPoint
         public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
 
         public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
+
+        /// <summary>No text is ever selected here; PowerPoint answers so with a COM error.</summary>
+        public override PP.TextRange TextRange => throw new System.Runtime.InteropServices.COMException("Nothing appropriate is currently selected.");
+
+        public override TextRange2 TextRange2 => throw new System.Runtime.InteropServices.COMException("Nothing appropriate is currently selected.");
     }
 
     public class PaneObject : PP.Pane

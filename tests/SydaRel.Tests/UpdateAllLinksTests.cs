@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Moq;
+using PuCommon.Model.Notifications;
+using SydaRel.Model.COM;
+using SydaRel.Model.Links;
+using SydaRel.ViewModels.Links;
+using Xunit;
+using ZaltaVan.Model.Enums;
+using ZaltaVan.Model.Interfaces;
+using ZaltaVan.Model.Links;
+using ZaltaVan.Model.Services;
+using ZaltaVan.Model.TaskPane;
+
+namespace SydaRel.Tests
+{
+    /// <summary>Update all links: the ribbon's action runs the link manager's "update all" without its pane.</summary>
+    public class UpdateAllLinksTests : IClassFixture<VirtualDisplay>
+    {
+        private readonly PptSession _ppt = new PptSession();
+        private readonly Mock<IExcelPptLinkManager> _links = new Mock<IExcelPptLinkManager>();
+        private readonly ExcelPptLinkerModel[] _rows = { Row("sales"), Row("costs") };
+        private List<ExcelPptLinkerModel> _updated;
+
+        private static ExcelPptLinkerModel Row(string id) => new ExcelPptLinkerModel(new ExcelPptLinker(id, "", false, ExcelPptLinkType.Range), 1, 1, "Box");
+
+        private void UpdateAll(params ExcelPptLinkResult[] results)
+        {
+            _ppt.Slide.Select();
+            _links.Setup(l => l.UpdateAll(It.IsAny<IEnumerable<ExcelPptLinkerModel>>(), null, It.IsAny<CancellationToken>()))
+                .Callback((IEnumerable<ExcelPptLinkerModel> rows, IExcelPptLinkerFilter _, CancellationToken _) => _updated = rows.ToList()).Returns(results.ToList());
+            var viewModel = new TaskPaneExcelPptLinkManagerViewModel(UndoService.NoUndo, _ppt.Provider, _ppt.Notifications.Object, Mock.Of<IExcelPptLinkHelper>(),
+                Mock.Of<IExcelPptLinkManagerFactory>(f => f.Create(It.IsAny<IEnumerable<ExcelPptLinkerModel>>()) == _links.Object),
+                Mock.Of<IExcelPptLinkerModelListBuilder>(b => b.BuildList(It.IsAny<PuOfficeComWrapper.Ppt.IPptPresentation>()) == _rows),
+                Mock.Of<IPresentationHelper>(), null, Mock.Of<ITaskPaneManagerService>(), null);
+
+            viewModel.Initialize();
+            viewModel.UpdateAllCommand.Execute(null);
+        }
+
+        /// <summary>Every link of the presentation is updated, and the user is told it went well.</summary>
+        [Fact]
+        public void Every_link_is_updated_and_success_is_reported()
+        {
+            UpdateAll();
+
+            Assert.Equal(_rows, _updated);
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Success)), Times.Once);
+        }
+
+        /// <summary>A link that fails makes the report an error (which opens the link manager) instead of a success.</summary>
+        [Fact]
+        public void A_failed_link_is_reported_as_an_error()
+        {
+            UpdateAll(new ExcelPptLinkResult(SydaRel.Model.Links.ExcelPptLinkResultType.UpdateFailed, _rows[1].ExcelPptLinker, 1, 1, "Box"));
+
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Error)), Times.Once);
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Success)), Times.Never);
+        }
+    }
+}
