@@ -1,10 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Moq;
 using OfficeStandIn.PowerPoint;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using PuOfficeComWrapper.Office;
+using PuOfficeComWrapper.Ppt;
+using ZaltaVan.Views.Common;
 using SydaRel.Model.COM;
 using SydaRel.Views;
 using Xunit;
@@ -110,6 +116,38 @@ namespace SydaRel.Tests
                 Assert.Equal(MsoTriState.msoFalse, note.Visible);
                 Assert.Equal(MsoTriState.msoTrue, other.Visible);
             });
+        }
+
+        /// <summary>
+        /// The diagrams, Gantt, pipette and chart editor screens open on the deck along the paths the
+        /// add-in opens them (each modal through the dialog helper; closed once shown).
+        /// </summary>
+        [Fact]
+        public void The_diagram_gantt_pipette_and_chart_editor_screens_open()
+        {
+            var powerPoint = new PowerPointApplication();
+            powerPoint.PresentationList.AddPresentation("Deck").SlideList.AddSlide(null);
+            var colors = new Mock<IOfficeColorManager>();
+            colors.SetupGet(c => c.CurrentColor).Returns(new PuColor("#0070C0"));
+            var opened = new List<string>();
+            EventHandler close = (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(form => { opened.Add(form.GetType().Name); form.Close(); });
+            OnVirtualDisplay(powerPoint, () =>
+            {
+                Application.Idle += close;
+                try
+                {
+                    DialogHelper.Instance.ShowForm(new DiagramsForm()); // as ActionsPpt.InsertDiagrams (out of the build yet)
+                    Model.SlideManager.CreateGanttDiagram();
+                    Model.SlideManager.PipetteApplyFormat();
+                    new PresentationHelper(Mock.Of<IPptApplicationProvider>(), Mock.Of<ISlideHelper>(), Mock.Of<ILogService<PresentationHelper>>())
+                        .CreateChartEditor(colors.Object, Mock.Of<IOfficeColorProvider>(), Mock.Of<INotificationManager>());
+                }
+                finally
+                {
+                    Application.Idle -= close;
+                }
+            });
+            Assert.Equal(new[] { "DiagramsForm", "GanttDiagramForm", "PipetteApplyFormatForm", "ChartEditor" }, opened);
         }
 
         private static void OnVirtualDisplay(PowerPointApplication powerPoint, Action test)

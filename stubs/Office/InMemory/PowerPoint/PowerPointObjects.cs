@@ -243,6 +243,9 @@ namespace OfficeStandIn.PowerPoint
         private SlideObject _notes;
 
         public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
+
+        /// <summary>A slide follows the presentation's one design.</summary>
+        public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
     }
 
     public class ShapesObject : ShapesBase
