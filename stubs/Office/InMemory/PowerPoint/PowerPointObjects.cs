@@ -237,15 +237,15 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject(null, null) { Name = "Blank" };
 
+        /// <summary>A slide follows the presentation's one design.</summary>
+        public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
+
         /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
         public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
 
         private SlideObject _notes;
 
         public override PP.SlideRange NotesPage => new SlideRangeObject(new[] { Notes });
-
-        /// <summary>A slide follows the presentation's one design.</summary>
-        public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
     }
 
     public class ShapesObject : ShapesBase
