@@ -1,7 +1,5 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using System.Text.RegularExpressions;
+using OfficeHostTests;
 using Xunit;
 
 namespace CalreNix.Tests
@@ -13,25 +11,7 @@ namespace CalreNix.Tests
     /// </summary>
     public class TaskPaneTests
     {
-        private static string RunWordHost(string presses)
-        {
-            var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
-            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe Word samples/doc.json " + presses)
-            {
-                WorkingDirectory = Path.GetFullPath(host),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            using (var process = Process.Start(start))
-            {
-                var errors = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return errors.Result;
-            }
-        }
+        private static string RunWordHost(string presses) => OfficeHostRun.Errors("Word samples/doc.json " + presses);
 
         [Fact]
         public void TabExplorerToggleOpensTheTaskPaneUserControl()

@@ -1,8 +1,7 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.Office.Tools;
+using OfficeHostTests;
 using OfficeStandIn.PowerPoint;
 using Xunit;
 
@@ -49,25 +48,7 @@ namespace SydaRel.Tests
             Assert.DoesNotContain("task pane shown", output);
         }
 
-        private static string RunPowerPointHost(string presses)
-        {
-            var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
-            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe PowerPoint samples/deck.json " + presses)
-            {
-                WorkingDirectory = Path.GetFullPath(host),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            using (var process = Process.Start(start))
-            {
-                var errors = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return errors.Result;
-            }
-        }
+        private static string RunPowerPointHost(string presses) => OfficeHostRun.Errors("PowerPoint samples/deck.json " + presses);
 
         private sealed class HostItems : IServiceProvider
         {

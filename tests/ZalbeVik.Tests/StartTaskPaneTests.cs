@@ -1,6 +1,4 @@
-using System;
-using System.Diagnostics;
-using System.IO;
+using OfficeHostTests;
 using Xunit;
 
 namespace ZalbeVik.Tests
@@ -15,23 +13,7 @@ namespace ZalbeVik.Tests
         [Fact]
         public void TabExplorerToggleOpensTheTaskPaneUserControl()
         {
-            var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
-            var start = new ProcessStartInfo("xvfb-run", "-a mono OfficeHost.exe Excel samples/book.json btnTabExplorer=true")
-            {
-                WorkingDirectory = Path.GetFullPath(host),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            using (var process = Process.Start(start))
-            {
-                var errors = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-
-                Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlExcel", errors.Result);
-            }
+            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlExcel", OfficeHostRun.Errors("Excel samples/book.json btnTabExplorer=true"));
         }
     }
 }
