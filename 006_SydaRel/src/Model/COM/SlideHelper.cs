@@ -1427,6 +1427,9 @@ namespace SydaRel.Model.COM
                 case PexelPhotoFormat.Original:
                     puPhotoFormat = PuPhotoFormat.FullSlide;
                     break;
+                case PexelPhotoFormat.Large: puPhotoFormat = PuPhotoFormat.Large; break;
+                case PexelPhotoFormat.Medium: puPhotoFormat = PuPhotoFormat.Medium; break;
+                case PexelPhotoFormat.FullSlide: puPhotoFormat = PuPhotoFormat.FullSlide; break;
                 // Only the listed formats are mapped. Any other value throws.
                 default:
                     throw new InvalidEnumArgumentException();
@@ -1451,6 +1454,10 @@ namespace SydaRel.Model.COM
                 case PuUnsplashPhotoFormat.panorama:
                     puPhotoFormat = PuPhotoFormat.FullSlide;
                     break;
+                case PuUnsplashPhotoFormat.Large: puPhotoFormat = PuPhotoFormat.Large; break;
+                case PuUnsplashPhotoFormat.Medium: puPhotoFormat = PuPhotoFormat.Medium; break;
+                case PuUnsplashPhotoFormat.Small: puPhotoFormat = PuPhotoFormat.Small; break;
+                case PuUnsplashPhotoFormat.FullSlide: puPhotoFormat = PuPhotoFormat.FullSlide; break;
                 default:
                     throw new InvalidEnumArgumentException();
             }

@@ -760,6 +760,8 @@ namespace OfficeStandIn.PowerPoint
         public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
 
         public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
+
+        public override void Unselect() => Shapes = null;
     }
 
     public class PaneObject : PP.Pane
