@@ -147,5 +147,10 @@ namespace ZalbeVik.Model
 
             return false;
         }
+
+        /// <summary>
+        /// A range known by its address only, with no live Excel range (the designer's samples).
+        /// </summary>
+        public PuRange(string address) : this(address, null) { }
     }
 }
