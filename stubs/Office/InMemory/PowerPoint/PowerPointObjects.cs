@@ -754,14 +754,14 @@ namespace OfficeStandIn.PowerPoint
 
         public List<ShapeObject> Shapes { get; set; }
 
+        public override void Unselect() => Shapes = null;
+
         public override PP.PpSelectionType Type => Shapes != null && Shapes.Count > 0 ? PP.PpSelectionType.ppSelectionShapes
             : Slides != null && Slides.Count > 0 ? PP.PpSelectionType.ppSelectionSlides : PP.PpSelectionType.ppSelectionNone;
 
         public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
 
         public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
-
-        public override void Unselect() => Shapes = null;
     }
 
     public class PaneObject : PP.Pane
