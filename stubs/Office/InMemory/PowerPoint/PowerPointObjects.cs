@@ -803,6 +803,8 @@ namespace OfficeStandIn.PowerPoint
 
         public List<ShapeObject> Shapes { get; set; }
 
+        public override void Unselect() => Shapes = null;
+
         public override PP.PpSelectionType Type => Shapes != null && Shapes.Count > 0 ? PP.PpSelectionType.ppSelectionShapes
             : Slides != null && Slides.Count > 0 ? PP.PpSelectionType.ppSelectionSlides : PP.PpSelectionType.ppSelectionNone;
 
