@@ -5,6 +5,7 @@ using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.Clean.Cleaner.MultipleSpaces;
+using SydaRel.Model.Clean.Cleaner.ShapeEffects;
 using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
 using SydaRel.Model.COM;
 using Xunit;
@@ -42,6 +43,36 @@ namespace SydaRel.Tests
 
             Assert.Equal("Sales grew fast. Costs fell.", shape.TextFrame.TextRange.Text);
             Assert.Equal(2, changed.ElementsChanged);
+        }
+
+        /// <summary>
+        /// The shape-effects check counts a shape with a shadow and a glow once; asked to fix
+        /// all, it strips both and counts the shape once.
+        /// </summary>
+        [Fact]
+        public void The_cleaner_finds_shape_effects_and_strips_them()
+        {
+            var slide = new PowerPointApplication().PresentationList.AddPresentation("Deck").SlideList.AddSlide(null);
+            var shape = slide.ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50);
+            shape.Shadow.Visible = MsoTriState.msoTrue;
+            shape.Glow.Radius = 8;
+            var pptShape = new PptShape(shape, UndoService.NoUndo);
+            var manager = new ShapeEffectsManager(UndoService.NoUndo, Mock.Of<IPptApplicationProvider>(), Mock.Of<ISlideHelper>(), Mock.Of<IPresentationHelper>());
+            var services = Mock.Of<IPuServiceProvider>();
+
+            var find = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.ShapeEffects };
+            manager.TryRemoveShapeEffects(find, new CleanElement(1, CleanElementType.ShapeEffects), 1, pptShape);
+
+            Assert.Equal(1, find.ShapeEffects.Count);
+            Assert.Equal(MsoTriState.msoTrue, shape.Shadow.Visible);
+
+            var fix = new PuPresentationCleaner(services, CleanerActions.FixAll) { CurrentCleanElementType = CleanElementType.ShapeEffects };
+            var changed = new CleanElement(1, CleanElementType.ShapeEffects);
+            manager.TryRemoveShapeEffects(fix, changed, 1, pptShape);
+
+            Assert.Equal(MsoTriState.msoFalse, shape.Shadow.Visible);
+            Assert.Equal(0, shape.Glow.Radius);
+            Assert.Equal(1, changed.ElementsChanged);
         }
     }
 }
