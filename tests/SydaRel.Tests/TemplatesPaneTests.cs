@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using Moq;
+using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Inserter;
+using SydaRel.ViewModels.Library.Templates;
+using Xunit;
+using ZaltaVan.Model.Extensions;
+using ZaltaVan.Model.Images;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Library.Filters;
+using ZaltaVan.Model.SharedLibraries.Services;
+using ZaltaVan.ViewModels.Images;
+
+namespace SydaRel.Tests
+{
+    /// <summary>The templates pane: a tab per template source, its slides listed and inserted from the pane.</summary>
+    public class TemplatesPaneTests
+    {
+        /// <summary>
+        /// An installed templates extension gets its own tab between My templates and Configure libraries;
+        /// choosing it lists the extension's templates, and a click on one inserts the template file's first
+        /// slide after the active slide, as an extension template under the extension's name.
+        /// </summary>
+        [Fact]
+        public void An_extension_s_templates_are_listed_in_its_tab_and_inserted_after_the_active_slide()
+        {
+            var ppt = new PptSession();
+            ppt.Start();
+            var template = new PuImageViewModel(new PuLibraryItemResource("Sales", "Templates.", "Agenda.png", "Agenda.png", "Agenda", null, null, null, null, null), 0, 0);
+            var extension = Mock.Of<IPuLibraryExtension>(e => e.Id == "sales" && e.Name == "Sales kit" && e.Namespace == "Sales" && e.Filters == new List<Header>()
+                && e.GetPuImages(ExtensionType.Templates) == new List<PuImageBaseViewModel> { template } && e.GetAssembly() == typeof(TemplatesPaneTests).Assembly);
+            var inserter = new Mock<IPptInserterService>();
+            var services = new Mock<IPuServiceProvider> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<ISharedLibrariesService>()).Returns((ISharedLibrariesService)null);
+            services.Setup(s => s.GetService<IExtensionsLoaderService>()).Returns(Mock.Of<IExtensionsLoaderService>(l => l.GetTemplatesExtensions(It.IsAny<bool>()) == new List<IPuLibraryExtension> { extension }));
+            services.Setup(s => s.GetService<IPptApplicationProvider>()).Returns(ppt.Provider);
+            services.Setup(s => s.GetService<IPptInserterService>()).Returns(inserter.Object);
+            var pane = new InsertTemplatesViewModel(services.Object, new InsertMyTemplates(services.Object));
+
+            pane.Initialize();
+            Assert.Equal(new[] { InsertMyTemplates.MY_TEMPLATES_CATEGORY_ID, "sales", "Configure libraries" }, pane.HorizontalCategories.Select(c => c.Id));
+            pane.HorizontalCategory = pane.HorizontalCategories[1];
+            Assert.Same(template, pane.PuImagesInCategory.Single());
+
+            pane.SelectTuileCommand.Execute(template);
+            inserter.Verify(i => i.InsertTemplate(It.IsAny<string>(), 1, 1, false, "Sales kit"));
+        }
+    }
+}
