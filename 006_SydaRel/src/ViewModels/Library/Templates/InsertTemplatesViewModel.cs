@@ -73,12 +73,24 @@ namespace SydaRel.ViewModels.Library.Templates
 
         /// <summary>
         /// A click on a template tile inserts its slide; a template that could not be inserted is logged.
+        /// The sources show a progress while inserting; the pane closes it, as the older pane did.
         /// </summary>
         public ICommand SelectTuileCommand => _selectTuileCommand ?? (_selectTuileCommand = RelayCommandFactory.CreateRelayCommand<PuImageBaseViewModel>(puImage =>
         {
-            if (!CurrentSource.Templates.TryInsertTemplate(puImage.PuLibraryItemResource))
+            try
             {
-                LogHelper.Warning("The template " + puImage.PuLibraryItemResource.Description + " could not be inserted.");
+                if (!CurrentSource.Templates.TryInsertTemplate(puImage.PuLibraryItemResource))
+                {
+                    LogHelper.Warning("The template " + puImage.PuLibraryItemResource.Description + " could not be inserted.");
+                }
+            }
+            catch (Exception e)
+            {
+                LogHelper.Error(e);
+            }
+            finally
+            {
+                ProgressManager.Close();
             }
         }, puImage => puImage != null && !IsConfigureLibraries));
 
