@@ -97,7 +97,8 @@ namespace SydaRel.ViewModels.Library.Templates
         /// <summary>
         /// Lists the tabs (the company libraries of the server, or found on disk offline; the installed
         /// templates extensions; the libraries the user configured), clears the folders of company
-        /// libraries no longer shared, and shows the first tab.
+        /// libraries no longer shared and the previews of libraries no longer listed, and shows the
+        /// first tab.
         /// </summary>
         public void Initialize()
         {
@@ -122,6 +123,7 @@ namespace SydaRel.ViewModels.Library.Templates
                 AddSource(configured.HorizontalCategory, configured, configured.Initialize);
             }
             AddSource(new PuCategory(CONFIGURE_LIBRARIES_KEY, Translations.CONFIGURE_LIBRARIES), _configureLibraries, () => _configureLibraries.AllImages);
+            InsertCategorizableTemplates.TryCleanUnusedPreviews();
             CheckCategory(HorizontalCategories, 0);
             FilterWithHorizontalCategory(HorizontalCategories[0]);
         }
