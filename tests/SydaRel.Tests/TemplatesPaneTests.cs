@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Moq;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.Inserter;
+using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
 using Xunit;
 using ZaltaVan.Model.Extensions;
@@ -10,21 +12,22 @@ using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Filters;
+using ZaltaVan.Model.Library.Templates;
+using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.ViewModels.Images;
 
 namespace SydaRel.Tests
 {
-    /// <summary>The templates pane: a tab per template source, its slides listed and inserted from the pane.</summary>
+    /// <summary>The templates pane: a tab per template source.</summary>
     public class TemplatesPaneTests
     {
         /// <summary>
-        /// An installed templates extension gets its own tab between My templates and Configure libraries;
-        /// choosing it lists the extension's templates, and a click on one inserts the template file's first
-        /// slide after the active slide, as an extension template under the extension's name.
+        /// A templates extension gets its own tab; choosing it lists its templates, and a click on one
+        /// inserts the template file's first slide after the active slide, under the extension's name.
         /// </summary>
         [Fact]
-        public void An_extension_s_templates_are_listed_in_its_tab_and_inserted_after_the_active_slide()
+        public void An_extension_s_templates_are_listed_and_inserted_after_the_active_slide()
         {
             var ppt = new PptSession();
             ppt.Start();
@@ -46,6 +49,26 @@ namespace SydaRel.Tests
 
             pane.SelectTuileCommand.Execute(template);
             inserter.Verify(i => i.InsertTemplate(It.IsAny<string>(), 1, 1, false, "Sales kit"));
+        }
+
+        /// <summary>Each company slide library the server shares and each library the user configured gets a tab.</summary>
+        [Fact]
+        public void Company_and_configured_libraries_get_a_tab_each()
+        {
+            new PptSession().Start();
+            var company = new PuSharedSlideLibrary("Acme", "Sales", "https://server/brand.pptx", "Brand deck", "2026-01-02T03:04:05", ".pptx");
+            var settings = Mock.Of<IUserSettingsManagerPpt>(u => u.ConfiguredTemplatesLibraries == new List<CategorizedTemplates> { new CategorizedTemplates("/decks/Board.pptx", DateTime.Now) });
+            var services = new Mock<IPuServiceProvider> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<IUserSettingsManagerPpt>()).Returns(settings);
+            services.Setup(s => s.GetService<IExtensionsLoaderService>()).Returns((IExtensionsLoaderService)null);
+            var shared = new PuSharedLibrariesServices();
+            shared.AddSharedLibraries(SharedPptTemplateLibrariesProvider.CreateOnlineLibrariesProvider(new[] { company }));
+            services.Setup(s => s.GetService<ISharedLibrariesService>()).Returns(shared);
+            var pane = new InsertTemplatesViewModel(services.Object, new InsertMyTemplates(services.Object));
+
+            pane.Initialize();
+
+            Assert.Equal(new[] { InsertMyTemplates.ConfiguredTemplateCategoryName, "Brand deck", "Board", "Configure libraries" }, pane.HorizontalCategories.Select(c => c.Name));
         }
     }
 }
