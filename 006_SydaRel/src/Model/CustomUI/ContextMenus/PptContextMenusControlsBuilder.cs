@@ -901,7 +901,9 @@ namespace SydaRel.Model.CustomUI.ContextMenus
                 }
             },
             GetImage = () => "edit_map_data_40x40.png",
-            OnAction = "OnButtonClicked"
+            OnAction = "OnButtonClicked",
+            // The map's data is edited from the maps pane (its edit-data command), which this opens on the selected map.
+            ExecuteAction = () => PptActions.EditMapDesign(_serviceProvider)
         };
 
         protected ContextMenuButton CreateShapeCarousel
