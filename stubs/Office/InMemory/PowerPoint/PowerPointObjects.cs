@@ -1,12 +1,15 @@
 // In-memory stand-in for PowerPoint's objects (Microsoft.Office.Interop.PowerPoint): a plain application
-// holding presentations, slides, shapes with their text, fill and line, tags and the selection. Only
-// what the jobs reach is modelled; every other member comes from the generated *Base classes and
-// throws NotSupportedException.
+// holding presentations, slides (also inserted from a .pptx), shapes with their text, fill and line, tags
+// and the selection. Only what the jobs reach is modelled; every other member comes from the generated
+// *Base classes and throws NotSupportedException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using DocumentFormat.OpenXml.Packaging;
 using Microsoft.Office.Core;
+using A = DocumentFormat.OpenXml.Drawing;
+using P = DocumentFormat.OpenXml.Presentation;
 using PP = Microsoft.Office.Interop.PowerPoint;
 
 namespace OfficeStandIn.PowerPoint
@@ -202,6 +205,36 @@ namespace OfficeStandIn.PowerPoint
             Items.Insert(Index - 1, slide);
             slide.CustomLayout = pCustomLayout;
             return slide;
+        }
+
+        /// <summary>
+        /// Slides SlideStart..SlideEnd (-1: the last) of a .pptx, read over its Open XML parts, put after
+        /// slide Index with their shapes' names, positions, sizes (EMU to points) and text; the number inserted.
+        /// </summary>
+        public override int InsertFromFile(string FileName, int Index, int SlideStart = 1, int SlideEnd = -1)
+        {
+            using (var document = PresentationDocument.Open(FileName, false))
+            {
+                var part = document.PresentationPart;
+                var parts = part.Presentation.SlideIdList.Elements<P.SlideId>().Select(id => (SlidePart)part.GetPartById(id.RelationshipId)).ToList();
+                var chosen = parts.Skip(SlideStart - 1).Take((SlideEnd == -1 ? parts.Count : SlideEnd) - SlideStart + 1).ToList();
+                foreach (var slidePart in chosen)
+                {
+                    var slide = AddSlide(null);
+                    Items.Remove(slide);
+                    Items.Insert(Index++, slide);
+                    foreach (var shape in slidePart.Slide.CommonSlideData.ShapeTree.Elements<P.Shape>())
+                    {
+                        var box = shape.ShapeProperties?.Transform2D;
+                        var textBox = shape.NonVisualShapeProperties?.NonVisualShapeDrawingProperties?.TextBox?.Value == true;
+                        slide.ShapeList.AddNew(textBox ? MsoShapeType.msoTextBox : MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeRectangle,
+                            (box?.Offset?.X ?? 0) / 12700f, (box?.Offset?.Y ?? 0) / 12700f, (box?.Extents?.Cx ?? 0) / 12700f, (box?.Extents?.Cy ?? 0) / 12700f,
+                            shape.NonVisualShapeProperties?.NonVisualDrawingProperties?.Name?.Value).TextFrame.TextRange.Text =
+                            string.Join("\r", shape.TextBody?.Elements<A.Paragraph>().Select(p => string.Concat(p.Descendants<A.Text>().Select(t => t.Text))) ?? new string[0]);
+                    }
+                }
+                return chosen.Count;
+            }
         }
     }
 
