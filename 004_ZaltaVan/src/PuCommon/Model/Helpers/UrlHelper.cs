@@ -1,15 +1,13 @@
-using System;
+using ZaltaVan.Model.Office;
 
 namespace PuCommon.Model.Helpers
 {
     /// <summary>
-    /// Tells a web address (a document opened from SharePoint or OneDrive) from a file path.
+    /// Tells a web address (a document opened from SharePoint or OneDrive) from a file path: a web
+    /// document as OfficeFileHelper tells one.
     /// </summary>
     public static class UrlHelper
     {
-        public static bool IsUrl(string path)
-        {
-            return Uri.TryCreate(path, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
-        }
+        public static bool IsUrl(string path) => OfficeFileHelper.IsWeb(path);
     }
 }
