@@ -14,7 +14,7 @@ namespace SydaRel.Model.Helpers
     public class OfficeColorHelperPpt : OfficeColorHelper
     {
 
-        private const string STICKY_NOTES_YELLOW_HEXA = "#FFFF80";
+        internal const string STICKY_NOTES_YELLOW_HEXA = "#FFFF80";
         #region Private Fields
 
         //If themecolors need to be locked
