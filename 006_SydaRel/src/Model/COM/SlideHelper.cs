@@ -1620,17 +1620,25 @@ namespace SydaRel.Model.COM
             // The alternative-text key marks the shape as a library icon. The marker is written
             // whether or not the icon is recolored.
             shapeIcon.SetAlternativeTextKeyValue("POWER_USER_SHAPE_ICON", "POWER_USER_SHAPE_ICON_STYLE_1");
+            RecolorIconIfNeeded(shapeIcon, puLibraryItemResource, canRecolorIcons, defaultColor, _colorManager);
+        }
+
+        /// <summary>
+        /// A recolorable icon takes the default icon colour (the library inserter's icons too).
+        /// </summary>
+        internal static void RecolorIconIfNeeded(Microsoft.Office.Interop.PowerPoint.Shape shapeIcon, PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, DefaultInsertionColor defaultColor, IOfficeColorManager colorManager)
+        {
             // Line and fill are recolored separately and only when present, so a fill-only icon
             // does not gain an outline color.
             if (puLibraryItemResource.CanRecolor(canRecolorIcons))
             {
                 if (shapeIcon.HasLine())
                 {
-                    shapeIcon.Line.ForeColor.SetColor(PuColor.CreateFromHtmlColor(defaultColor.HexaColor), _colorManager);
+                    shapeIcon.Line.ForeColor.SetColor(PuColor.CreateFromHtmlColor(defaultColor.HexaColor), colorManager);
                 }
                 if (shapeIcon.HasFill())
                 {
-                    shapeIcon.Fill.ForeColor.SetColor(PuColor.CreateFromHtmlColor(defaultColor.HexaColor), _colorManager);
+                    shapeIcon.Fill.ForeColor.SetColor(PuColor.CreateFromHtmlColor(defaultColor.HexaColor), colorManager);
                 }
             }
         }

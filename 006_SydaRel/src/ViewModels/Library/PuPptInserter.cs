@@ -597,24 +597,11 @@ namespace SydaRel.ViewModels.Library
 		}
 
 		/// <summary>
-		/// A recolorable icon takes the user's default icon colour, on its line and its fill, each
-		/// only when the icon has one.
+		/// A recolorable icon takes the user's default icon colour, as the slide helper's inserted icons do.
 		/// </summary>
 		private void RecolorIconIfNeeded(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, Shape shapeIcon)
 		{
-			if (!puLibraryItemResource.CanRecolor(canRecolorIcons))
-			{
-				return;
-			}
-			ZaltaVan.Model.PuColor color = ZaltaVan.Model.PuColor.CreateFromHtmlColor(base.UserSettingsPu.LibraryIconsDefaultInsertionColor.HexaColor);
-			if (shapeIcon.HasLine())
-			{
-				shapeIcon.Line.ForeColor.SetColor(color, _colorManager);
-			}
-			if (shapeIcon.HasFill())
-			{
-				shapeIcon.Fill.ForeColor.SetColor(color, _colorManager);
-			}
+			Model.COM.SlideHelper.RecolorIconIfNeeded(shapeIcon, puLibraryItemResource, canRecolorIcons, base.UserSettingsPu.LibraryIconsDefaultInsertionColor, _colorManager);
 		}
 
 		public override bool InsertPexelsImage(PuLibraryItemResource puLibraryItemResource, PexelPhotoFormat format)
