@@ -13,10 +13,14 @@ namespace CalreNix.Tests
     {
         private static string RunWordHost(string presses) => OfficeHostRun.Errors("Word samples/doc.json " + presses);
 
+        /// <summary>The tab explorer toggle shows its pane, and pressed again hides it.</summary>
         [Fact]
-        public void TabExplorerToggleOpensTheTaskPaneUserControl()
+        public void TabExplorerToggleShowsThenHidesTheTaskPaneUserControl()
         {
-            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", RunWordHost("btnTabExplorer=true"));
+            var output = RunWordHost("btnTabExplorer=true btnTabExplorer=false");
+
+            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", output);
+            Assert.Contains("task pane hidden: \"Tab explorer\"", output);
         }
 
         /// <summary>The library toggle pressed again hides the pane it showed for the document, making no other.</summary>

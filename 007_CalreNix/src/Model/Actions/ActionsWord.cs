@@ -64,7 +64,7 @@ namespace CalreNix.Model.Actions
         }
         public static void ToggleTabExplorerPane(bool isPressed, IPuServiceProvider serviceProvider)
         {
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.TabExplorer, true);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(ZaltaVan.Model.TaskPane.TaskPaneEnum.TabExplorer, isPressed);
         }
 
         public static void OpenCommandCenter(ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, IPuServiceProvider serviceProvider)
