@@ -2,6 +2,12 @@ using System;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Word;
 using Xunit;
+using ZaltaVan.Model;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Versions.Office;
 
 namespace CalreNix.Tests
 {
@@ -21,6 +27,27 @@ namespace CalreNix.Tests
             addIn.Initialize();
 
             Assert.NotNull(addIn.CreateRibbonExtensibilityObject());
+        }
+
+        /// <summary>
+        /// Settings (OfficeActions.OpenUserSettings) gives its window these services of the active document.
+        /// </summary>
+        [Fact]
+        public void SettingsFindsTheServicesItsWindowTakes()
+        {
+            var application = new WordApplication();
+            application.DocumentList.AddDocument("doc");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+
+            Assert.NotNull(services.GetService<IUserSettingsManager>());
+            Assert.NotNull(services.GetService<IUserSettingsManagerPu>());
+            Assert.NotNull(services.GetService<IOfficeColorProvider>());
+            Assert.NotNull(services.GetService<IExtensionManagerService>());
+            Assert.NotNull(services.GetService<IOfficeVersionManager>());
+            Assert.NotNull(services.GetService<IStartScreenService>());
         }
 
         private sealed class HostItems : IServiceProvider

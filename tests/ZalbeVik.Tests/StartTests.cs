@@ -5,7 +5,11 @@ using OfficeStandIn.Excel;
 using PuCommon.Model.Notifications;
 using Xunit;
 using ZaltaVan.Model;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.Model.Versions.Office;
 
 namespace ZalbeVik.Tests
 {
@@ -52,6 +56,27 @@ namespace ZalbeVik.Tests
             Assert.Same(messengerOfB, services.GetService<IMessenger>("B.xlsx"));
             Assert.Same(notificationsOfB, services.GetService<INotificationManager>());
             Assert.Null(services.GetService<IMessenger>("C.xlsx"));
+        }
+
+        /// <summary>
+        /// Settings (OfficeActions.OpenUserSettings) gives its window these services of the active workbook.
+        /// </summary>
+        [Fact]
+        public void SettingsFindsTheServicesItsWindowTakes()
+        {
+            var application = new ExcelApplication();
+            application.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Sheet1");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+
+            Assert.NotNull(services.GetService<IUserSettingsManager>());
+            Assert.NotNull(services.GetService<IUserSettingsManagerPu>());
+            Assert.NotNull(services.GetService<IOfficeColorProvider>());
+            Assert.NotNull(services.GetService<IExtensionManagerService>());
+            Assert.NotNull(services.GetService<IOfficeVersionManager>());
+            Assert.NotNull(services.GetService<IStartScreenService>());
         }
 
         private sealed class HostItems : IServiceProvider

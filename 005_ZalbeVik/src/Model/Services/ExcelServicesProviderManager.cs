@@ -73,6 +73,11 @@ namespace ZalbeVik.Model.Services
             serviceCollection.AddSingleton<PuOfficeComWrapper.Office.IOfficeColorManager>(_ => ConstantsExcel.Instance.ColorHelper);
             serviceCollection.AddScoped<IOfficeColorProvider, OfficeColorProvider>();
             serviceCollection.AddSingleton<IEmailActions, EmailActions>();
+            // What the settings window reads (as PowerPoint registers them).
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.ILibraryFolders>(_ => OfficeGlobals.Instance);
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionsLoaderService, ZaltaVan.Model.Library.ExtensionsLoaderService>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionManagerService, ZaltaVan.Model.Library.ExtensionManagerService>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.FileTemplates.IStartScreenService>(s => new ZaltaVan.Model.FileTemplates.StartScreenService(s.GetService<IUserSettingsManager>(), s.GetService<IPuOfficeApplication>(), () => ServerManager.Instance.GetFileTemplatesManager()));
             // One contextual window manager is shared by the per-workbook chart and ranges
             // managers.
             var contextualWindowManager = new ContextualWindowManager();

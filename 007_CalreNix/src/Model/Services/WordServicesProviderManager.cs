@@ -82,6 +82,11 @@ namespace CalreNix.Model.Services
             serviceCollection.AddSingleton<PuOfficeComWrapper.Office.IOfficeColorManager>(_ => ConstantsWord.Instance.ColorHelper);
             serviceCollection.AddScoped<IOfficeColorProvider, OfficeColorProvider>();
             serviceCollection.AddSingleton<IEmailActions, EmailActions>();
+            // What the settings window reads (as PowerPoint registers them).
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.ILibraryFolders>(_ => OfficeGlobals.Instance);
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionsLoaderService, ZaltaVan.Model.Library.ExtensionsLoaderService>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionManagerService, ZaltaVan.Model.Library.ExtensionManagerService>();
+            serviceCollection.AddSingleton<ZaltaVan.Model.FileTemplates.IStartScreenService>(s => new ZaltaVan.Model.FileTemplates.StartScreenService(s.GetService<IUserSettingsManager>(), s.GetService<IPuOfficeApplication>(), () => ServerManager.Instance.GetFileTemplatesManager()));
 
             _serviceProvider = serviceCollection.BuildServiceProvider();
             _serviceScopeDictionary = new Dictionary<string, IServiceScope>();
