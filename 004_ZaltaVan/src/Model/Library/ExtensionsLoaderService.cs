@@ -61,7 +61,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_iconsExtensions == null || forceUpdate)
             {
-                _iconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_ICONS_EXTENSION);
+                _iconsExtensions = WithBuiltIn("ShapeIcons", GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_ICONS_EXTENSION));
             }
 
             return _iconsExtensions;
@@ -71,7 +71,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_pictureIconsExtensions == null || forceUpdate)
             {
-                _pictureIconsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_PICTURE_ICONS_EXTENSION);
+                _pictureIconsExtensions = WithBuiltIn("Flags", GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_PICTURE_ICONS_EXTENSION));
             }
 
             return _pictureIconsExtensions;
@@ -91,7 +91,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_templatesExtensions == null || forceUpdate)
             {
-                _templatesExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_TEMPLATES_EXTENSION);
+                _templatesExtensions = WithBuiltIn("Templates", GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_TEMPLATES_EXTENSION));
             }
 
             return _templatesExtensions;
@@ -111,7 +111,7 @@ namespace ZaltaVan.Model.Library
         {
             if (_mapsExtensions == null || forceUpdate)
             {
-                _mapsExtensions = GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_MAPS_EXTENSION);
+                _mapsExtensions = WithBuiltIn("Maps", GetExtensions<IPuLibraryExtension>(ExtensionsHelper.PU_MAPS_EXTENSION));
             }
 
             return _mapsExtensions;
@@ -125,6 +125,15 @@ namespace ZaltaVan.Model.Library
             }
 
             return _chartsExtensions;
+        }
+
+        /// <summary>
+        /// The built-in library of the set (BellaLioProperties' resource class), then the packs.
+        /// </summary>
+        private static List<IPuLibraryExtension> WithBuiltIn(string set, List<IPuLibraryExtension> extensions)
+        {
+            extensions.Insert(0, new BellaLioLibraryExtension(set));
+            return extensions;
         }
 
         /// <summary>

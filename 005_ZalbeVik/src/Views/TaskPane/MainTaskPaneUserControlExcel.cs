@@ -86,7 +86,12 @@ namespace ZalbeVik.Views.TaskPane
                     TaskPaneLibrary = new TaskPaneLibraryView(_serviceProvider.GetService<IExcelInserterService>().OfficeInserter,
                                                               _serviceProvider.GetService<IMessenger>(),
                                                               _serviceProvider.GetService<INotificationManager>(),
-                                                              _serviceProvider.GetService<IUserSettingsManagerExcel>());
+                                                              _serviceProvider.GetService<IUserSettingsManagerExcel>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.UserSettings.IUserSettingsManagerPu>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Versions.Office.IOfficeVersionManager>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Download.IDownloadFilesService>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Library.IExtensionsLoaderService>());
                     WpfHost.Child = TaskPaneLibrary;
                     break;
                 case TaskPaneEnum.Maps:

@@ -23,6 +23,7 @@ namespace SydaRel.Views.TaskPane
     {
         private readonly TaskPaneLibraryViewModel _viewModel;
         private readonly ITaskPaneLibrarySettings _taskPaneLibrarySettings;
+        private readonly IOfficeInserter _officeInserter;
 
         public TaskPaneLibraryView(IOfficeInserter officeInserter, IMessenger messenger, INotificationManager notificationManager,
             ITaskPaneLibrarySettings taskPaneLibrarySettings, IOfficeColorProvider officeColorProvider, IOfficeColorManager officeColorManager,
@@ -31,14 +32,22 @@ namespace SydaRel.Views.TaskPane
         {
             InitializeComponent();
             _taskPaneLibrarySettings = taskPaneLibrarySettings;
-            _viewModel = new TaskPaneLibraryViewModel(officeInserter, messenger, notificationManager);
+            _officeInserter = officeInserter;
+            _viewModel = new TaskPaneLibraryViewModel(officeInserter, messenger, notificationManager, taskPaneLibrarySettings,
+                userSettingsPu, officeVersionManager, sharedLibrariesService, downloadFilesService, extensionsLoaderService);
 
             DataContext = _viewModel;
         }
 
+        /// <summary>
+        /// The templates, shapes and tombstones tabs hold the inserter's own panes, made when first shown.
+        /// </summary>
         public void Initialize()
         {
             _viewModel.Initialize();
+            if (_viewModel.CanInsertTemplates) TemplatesTab.Content ??= _officeInserter.TemplatesLibraryUserControl;
+            if (_viewModel.CanInsertShapes) ShapesTab.Content ??= _officeInserter.ShapesLibraryUserControl;
+            if (_viewModel.CanInsertTombstones) TombstonesTab.Content ??= _officeInserter.TombstonesLibraryUserControl;
         }
     }
 }

@@ -82,7 +82,12 @@ namespace CalreNix.Views.TaskPane
                     TaskPaneLibrary = new TaskPaneLibraryView(_serviceProvider.GetService<IWordInserterService>().OfficeInserter,
                                                               _serviceProvider.GetService<IMessenger>(),
                                                               _serviceProvider.GetService<INotificationManager>(),
-                                                              _serviceProvider.GetService<IUserSettingsManagerWord>());
+                                                              _serviceProvider.GetService<IUserSettingsManagerWord>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.UserSettings.IUserSettingsManagerPu>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Versions.Office.IOfficeVersionManager>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Download.IDownloadFilesService>(),
+                                                              _serviceProvider.GetService<ZaltaVan.Model.Library.IExtensionsLoaderService>());
                     WpfHost.Child = TaskPaneLibrary;
                     // handledEventsToo is true, so this runs even when a button or list inside the
                     // panel has already handled the mouse-down. Every click anywhere in the panel
