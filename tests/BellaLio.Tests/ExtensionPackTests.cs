@@ -50,12 +50,13 @@ namespace PuIconsExtensionSample
             OfficeGlobals.Instance.PuOfficeApplication = new OfficeOfVersion(OfficeVersionType.Office2016);
             var loader = new ExtensionsLoaderService(new Folders(folder));
 
-            var pack = Assert.Single(loader.GetIconsExtensions());
+            // The built-in shape icons come first, then the pack.
+            var pack = Assert.Single(loader.GetIconsExtensions(), e => !e.IsZaltaVanExtension);
             Assert.Equal("PuIconsExtensionSample", pack.Namespace);
             Assert.Equal("PuIconsExtensionSampleSample", pack.Id);
             Assert.Equal("Resources.Content.", pack.ContentFolderAddIn);
             Assert.NotNull(pack.Filters);
-            Assert.Empty(loader.GetMapsExtensions());
+            Assert.DoesNotContain(loader.GetMapsExtensions(), e => !e.IsZaltaVanExtension);
         }
 
         private sealed class Folders : ILibraryFolders

@@ -1,0 +1,123 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using Microsoft.CSharp;
+using Moq;
+using SydaRel.Model.COM;
+using SydaRel.ViewModels.Library;
+using Xunit;
+using ZaltaVan.Model.Extensions.Services;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library.Icons;
+using ZaltaVan.Model.Library;
+using ZaltaVan.Model.SharedLibraries.Services;
+using ZaltaVan.Model.UserSettings;
+using ZaltaVan.ViewModels.TaskPane;
+
+namespace SydaRel.Tests
+{
+    /// <summary>The library pane, opened as the insert buttons open it.</summary>
+    public class LibraryPaneTests
+    {
+        private const string PackSource = @"
+namespace PuPictureIconsExtensionSample
+{
+    public class Main : PuExtension.Model.PuPictureIconsLibraryExtension
+    {
+        public override string Name => ""Sample"";
+        public override System.Reflection.Assembly GetAssembly() => typeof(Main).Assembly;
+    }
+}";
+
+        /// <summary>
+        /// The insert icons and maps buttons open the pane on their library, which lists the built-in
+        /// sets and an extension pack dropped in the extensions folder; a click on the pack's icon puts
+        /// it on the slide.
+        /// </summary>
+        [Fact]
+        public void The_pane_opens_on_the_library_asked_for_and_lists_built_in_and_pack_items()
+        {
+            var ppt = new PptSession();
+            ppt.Start();
+            var services = new Mock<IPuServiceProvider> { DefaultValue = DefaultValue.Mock };
+            services.Setup(s => s.GetService<ISlideHelper>()).Returns(ppt.SlideHelper());
+            // The shared libraries and extensions as the add-in's offline start leaves them: no tombstones, no shapes.
+            var shared = new ZaltaVan.Model.SharedLibraries.PuSharedLibrariesServices();
+            shared.AddSharedLibraries(SharedTombstoneLibrariesProvider.CreateOfflineLibrariesProvider(false));
+            services.Setup(s => s.GetService<ISharedLibrariesService>()).Returns(shared);
+            var loader = new ExtensionsLoaderService(Mock.Of<ILibraryFolders>(f => f.ExtensionFolder == BuildPack()));
+            var extensions = new ExtensionsService();
+            extensions.AddExtensions(ExtensionsShapesProvider.CreateOfflineLibrariesProvider(loader));
+            services.Setup(s => s.GetService<IExtensionsService>()).Returns(extensions);
+            var userSettings = Mock.Of<IUserSettingsManagerPu>(u => u.LibraryIconsDefaultInsertionColor == new DefaultInsertionColor { HexaColor = "#FF0000" }
+                && u.ConfiguredIconsLibraries == new System.Collections.Generic.List<ZaltaVan.Model.Library.Icons.ConfiguredIcons>());
+            services.Setup(s => s.GetService<IUserSettingsManagerPu>()).Returns(userSettings);
+            var inserter = new PuPptInserter(services.Object);
+
+            // A pack's compatibility check reads the Office version, fixed under unit tests.
+            ConstantsUnitTests.UNIT_TESTING = true;
+            try
+            {
+                inserter.SetStartupLibrary(LibraryType.Icons);
+                var pane = new TaskPaneLibraryViewModel(inserter, null, ppt.Notifications.Object, null, userSettings, null, null, null, loader);
+                pane.Initialize();
+
+                Assert.Equal(LibraryType.Icons, pane.Library);
+                var flags = pane.Icons.PuExtensionsIcons.Single(i => i.LibraryExtension.Name == "Flags");
+                Assert.Equal(typeof(BellaLio.Properties.Flags).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), flags.AllImages.Count);
+                var pack = pane.Icons.PuExtensionsIcons.Single(i => !i.LibraryExtension.IsZaltaVanExtension);
+                var star = Assert.Single(pack.AllImages);
+                pane.Icons.HorizontalCategory = pane.Icons.HorizontalCategories.Single(c => c.Id == pack.HorizontalCategory.Id);
+                pane.Icons.SelectTileCommand.Execute(star);
+                Assert.Single(ppt.Slide.ShapeList.Items);
+
+                inserter.SetStartupLibrary(LibraryType.Maps);
+                pane.Initialize();
+                Assert.Equal(LibraryType.Maps, pane.Library);
+                Assert.Equal(typeof(BellaLio.Properties.Maps).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), pane.Maps.PuExtensionsMaps.Single().AllImages.Count);
+            }
+            finally
+            {
+                ConstantsUnitTests.UNIT_TESTING = false;
+            }
+        }
+
+        /// <summary>A picture icons pack holding one icon, "Star", in the extensions folder returned.</summary>
+        private static string BuildPack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "extensions-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string items = Path.Combine(folder, "PuPictureIconsExtensionSample.Properties.PictureIcons.resources");
+            using (var writer = new ResourceWriter(items))
+            {
+                writer.AddResource("Star", new byte[] { 1 });
+                writer.AddResource("Star_Description", "Star");
+            }
+            string content = Path.Combine(folder, "PuPictureIconsExtensionSample.g.resources");
+            var png = new MemoryStream();
+            using (var bitmap = new Bitmap(40, 40)) bitmap.Save(png, ImageFormat.Png);
+            using (var writer = new ResourceWriter(content))
+            {
+                writer.AddResource("resources/content/star.png", new MemoryStream(png.ToArray()));
+            }
+            string built = Path.Combine(folder, "PuPictureIconsExtensionSample.dll");
+            var parameters = new CompilerParameters(new[]
+            {
+                "System.dll", typeof(PuExtension.Model.PuLibraryExtension).Assembly.Location, typeof(IPuLibraryExtension).Assembly.Location
+            }, built);
+            parameters.EmbeddedResources.Add(items);
+            parameters.EmbeddedResources.Add(content);
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, PackSource);
+            Assert.Empty(result.Errors.Cast<CompilerError>().Where(e => !e.IsWarning));
+            File.Move(built, Path.Combine(folder, "PuPictureIconsExtension_TST.zip"));
+            File.Delete(items);
+            File.Delete(content);
+            return folder;
+        }
+    }
+}
