@@ -66,9 +66,8 @@ namespace ZalbeVik.Model.Services
             serviceCollection.AddSingleton<ZaltaVan.Model.Versions.Office.IOfficeVersionManager, ZaltaVan.Model.Versions.Office.OfficeVersionManager>();
             serviceCollection.AddSingleton<PuCommon.Model.Versions.Office.PU.IInstallationService, ZaltaVan.Model.Installer.InstallationService>();
             serviceCollection.AddSingleton<ZaltaVan.Model.Download.IDownloadFilesService, ZaltaVan.Model.DownloadFiles.DownloadFilesService>();
-            // What the library pane lists (as PowerPoint registers them): the shared libraries and the extensions.
+            // What the library pane lists (as PowerPoint registers them): the shared libraries (the extensions below).
             serviceCollection.AddSingleton<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService, ZaltaVan.Model.SharedLibraries.PuSharedLibrariesServices>();
-            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionsLoaderService>(_ => new ZaltaVan.Model.Library.ExtensionsLoaderService(OfficeGlobals.Instance));
             serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
             serviceCollection.AddSingleton<PuCommon.Model.Email.IEmailService, PuCommon.Model.Email.EmailService>();
             // What the library inserter, the maps and the chart colours read (as PowerPoint and Word register them):

@@ -76,9 +76,8 @@ namespace CalreNix.Model.Services
             serviceCollection.AddSingleton<IOfficeVersionManager, OfficeVersionManager>();
             serviceCollection.AddSingleton<IInstallationService, InstallationService>();
             serviceCollection.AddSingleton<IDownloadFilesService, DownloadFilesService>();
-            // What the library pane lists (as PowerPoint registers them): the shared libraries and the extensions.
+            // What the library pane lists (as PowerPoint registers them): the shared libraries (the extensions below).
             serviceCollection.AddSingleton<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService, ZaltaVan.Model.SharedLibraries.PuSharedLibrariesServices>();
-            serviceCollection.AddSingleton<ZaltaVan.Model.Library.IExtensionsLoaderService>(_ => new ZaltaVan.Model.Library.ExtensionsLoaderService(OfficeGlobals.Instance));
             serviceCollection.AddSingleton<IScopedMessengerProvider>(_ => new ScopedMessengerProvider(this));
             serviceCollection.AddSingleton<IEmailService, EmailService>();
             // What the library inserter and the maps read (as PowerPoint registers them): the Word theme colours.
