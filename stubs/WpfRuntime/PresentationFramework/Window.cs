@@ -1,7 +1,7 @@
 // Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Window, a window that never
-// shows. Showing one writes a line to the standard error naming the window and, when its data context has
-// them, its Title and Message (what a notification pop-up would show), so a run under OfficeHost tells
-// where it reached a WPF window.
+// shows; the title, icon and frame its code sets are kept. Showing one writes a line to the standard error naming
+// the window and, when its data context has them, its Title and Message (what a notification pop-up would
+// show), so a run under OfficeHost tells where it reached a WPF window.
 using System.Reflection;
 
 namespace System.Windows
@@ -13,6 +13,18 @@ namespace System.Windows
         public double Top { get; set; }
 
         public bool? DialogResult { get; set; }
+
+        public string Title { get; set; }
+
+        public System.Windows.Media.ImageSource Icon { get; set; }
+
+        public bool ShowInTaskbar { get; set; } = true;
+
+        public WindowStyle WindowStyle { get; set; } = WindowStyle.SingleBorderWindow;
+
+        public ResizeMode ResizeMode { get; set; } = ResizeMode.CanResize;
+
+        public event ComponentModel.CancelEventHandler Closing;
 
         public void Show()
         {
