@@ -1,5 +1,12 @@
 // Reads the small JSON description of a presentation, workbook or document into the in-memory stand-in
-// (stubs/Office, namespace OfficeStandIn) and prints the stand-in back in the same form.
+// (stubs/Office, namespace OfficeStandIn) and prints the stand-in back in the same form, with what the user
+// selected and the built-in commands the add-in ran ("executedMso"):
+//   deck:  a slide's "selected": ["Title 1"] (the current slide and its selected shapes) or true (a selected
+//          slide); a shape's "selectedText": "review" (that part of its text selected)
+//   book:  a sheet's "active": true and "selection": "B2:C3"; "inputBoxAnswers": ["A1:A2"], the ranges the
+//          user picks when the add-in asks, in order
+//   document: "shapes" (type, place, size, fill, line, "alternativeText", "picture", a group's "items") and
+//          "selected": ["Icon"]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,6 +17,7 @@ using Newtonsoft.Json.Linq;
 using OfficeStandIn.Excel;
 using OfficeStandIn.PowerPoint;
 using OfficeStandIn.Word;
+using ShapeObject = OfficeStandIn.PowerPoint.ShapeObject;
 
 namespace OfficeHost
 {
@@ -44,7 +52,7 @@ namespace OfficeHost
             {
                 case PresentationObject presentation: root = PrintDeck(presentation); break;
                 case WorkbookObject workbook: root = PrintBook(workbook); break;
-                default: root = PrintDocument((DocumentObject)document.Root); break;
+                default: root = PrintDocument((DocumentObject)document.Root, (WordApplication)document.Application); break;
             }
             return root.ToString(Formatting.Indented);
         }
@@ -58,10 +66,14 @@ namespace OfficeHost
             presentation.Page.SlideWidth = (float?)root["slideWidth"] ?? 960;
             presentation.Page.SlideHeight = (float?)root["slideHeight"] ?? 540;
             LoadTags(root["tags"], presentation.TagList);
+            var selectedSlides = new List<SlideObject>();
+            var selectedShapes = new List<ShapeObject>();
+            (ShapeObject Shape, string Text) selectedText = (null, null);
             foreach (var s in root["slides"] ?? new JArray())
             {
                 var slide = presentation.SlideList.AddSlide((string)s["name"]);
                 LoadTags(s["tags"], slide.TagList);
+                if (s["selected"]?.Type == JTokenType.Boolean && (bool)s["selected"]) selectedSlides.Add(slide);
                 foreach (var sh in s["shapes"] ?? new JArray())
                 {
                     var type = ((string)sh["type"] ?? "rectangle").ToLowerInvariant();
@@ -77,28 +89,40 @@ namespace OfficeHost
                         shape.Frame.Range.FontFormat.Bold = (bool?)font["bold"] == true ? MsoTriState.msoTrue : MsoTriState.msoFalse;
                         if (font["color"] != null) shape.Frame.Range.FontFormat.ColorFormat.RGB = Rgb((string)font["color"]);
                     }
-                    LoadColor(sh["fill"], shape.FillFormat.Fore, v => shape.FillFormat.Visible = v);
-                    LoadColor(sh["line"], shape.LineFormat.Fore, v => shape.LineFormat.Visible = v);
+                    LoadColor(sh["fill"], rgb => shape.FillFormat.Fore.RGB = rgb, v => shape.FillFormat.Visible = v);
+                    LoadColor(sh["line"], rgb => shape.LineFormat.Fore.RGB = rgb, v => shape.LineFormat.Visible = v);
                     LoadTags(sh["tags"], shape.TagList);
+                    if (sh["selectedText"] != null) selectedText = (shape, (string)sh["selectedText"]);
+                }
+                if (s["selected"] is JArray names)
+                {
+                    selectedSlides.Insert(0, slide);
+                    selectedShapes.AddRange(names.Select(n => (ShapeObject)slide.ShapeList.Item((string)n)));
                 }
             }
-            if (presentation.SlideList.Items.Count > 0) application.Window.SelectSlide(presentation.SlideList.Items[0]);
+            // The first slide is the current one unless others are selected; selected shapes or text come last.
+            if (presentation.SlideList.Items.Count > 0) application.Window.SelectSlide(selectedSlides.FirstOrDefault() ?? presentation.SlideList.Items[0]);
+            application.Window.Current.Slides.AddRange(selectedSlides.Skip(1));
+            foreach (var shape in selectedShapes) shape.Select(MsoTriState.msoFalse);
+            if (selectedText.Shape != null)
+                application.Window.SelectText(selectedText.Shape, selectedText.Shape.Frame.Range.Text.IndexOf(selectedText.Text, StringComparison.Ordinal), selectedText.Text.Length);
             return new LoadedDocument { Kind = "PowerPoint", Application = application, Root = presentation };
         }
 
         private static JObject PrintDeck(PresentationObject presentation)
         {
-            return new JObject
+            var selection = presentation.App.Window.Current;
+            return Executed(presentation.App.CommandBarsObject, new JObject
             {
                 ["name"] = presentation.Name,
                 ["slideWidth"] = presentation.Page.SlideWidth,
                 ["slideHeight"] = presentation.Page.SlideHeight,
                 ["tags"] = PrintTags(presentation.TagList),
-                ["slides"] = new JArray(presentation.SlideList.Items.Select(slide => new JObject
+                ["slides"] = new JArray(presentation.SlideList.Items.Select(slide => With(new JObject
                 {
                     ["name"] = slide.Name,
                     ["tags"] = PrintTags(slide.TagList),
-                    ["shapes"] = new JArray(slide.ShapeList.Items.Select(shape => new JObject
+                    ["shapes"] = new JArray(slide.ShapeList.Items.Select(shape => With(new JObject
                     {
                         ["name"] = shape.Name,
                         ["type"] = shape.Type == MsoShapeType.msoTextBox ? "textbox" : shape.Type == MsoShapeType.msoLine ? "line" : shape.AutoShapeType == MsoAutoShapeType.msoShapeOval ? "oval" : "rectangle",
@@ -119,10 +143,22 @@ namespace OfficeHost
                         ["fill"] = shape.FillFormat.Visible == MsoTriState.msoFalse ? null : Hex(shape.FillFormat.Fore.RGB),
                         ["line"] = shape.LineFormat.Visible == MsoTriState.msoFalse ? null : Hex(shape.LineFormat.Fore.RGB),
                         ["tags"] = PrintTags(shape.TagList),
-                    })),
-                })),
-            };
+                    }, "selectedText", (object)selection.Text?.Parent == shape.Frame ? selection.Text.Text : null))),
+                }, "selected", selection.Slides?.Contains(slide) != true ? null
+                    : selection.Shapes?.Count > 0 ? new JArray(selection.Shapes.Where(shape => shape.Parent == slide).Select(shape => shape.Name)) : (JToken)true))),
+            });
         }
+
+        /// <summary>The object with the property added when it has a value.</summary>
+        private static JObject With(JObject o, string name, JToken value)
+        {
+            if (value != null && value.Type != JTokenType.Null) o[name] = value;
+            return o;
+        }
+
+        /// <summary>The built-in commands the add-in ran (ExecuteMso), when there were any.</summary>
+        private static JObject Executed(OfficeStandIn.Core.CommandBarsObject commandBars, JObject o) =>
+            With(o, "executedMso", commandBars.Executed.Count > 0 ? new JArray(commandBars.Executed) : null);
 
         private static void LoadTags(JToken tags, TagsObject target)
         {
@@ -132,7 +168,7 @@ namespace OfficeHost
 
         private static JToken PrintTags(TagsObject tags) => new JObject(tags.Items.Select(t => new JProperty(t.Key, t.Value)));
 
-        private static void LoadColor(JToken color, ColorFormatObject target, Action<MsoTriState> visible)
+        private static void LoadColor(JToken color, Action<int> rgb, Action<MsoTriState> visible)
         {
             if (color == null) return;
             if (color.Type == JTokenType.Null)
@@ -140,7 +176,7 @@ namespace OfficeHost
                 visible(MsoTriState.msoFalse);
                 return;
             }
-            target.RGB = Rgb((string)color);
+            rgb(Rgb((string)color));
         }
 
         /// <summary>"#RRGGBB" to Office's RGB value, red in the low byte.</summary>
@@ -158,9 +194,12 @@ namespace OfficeHost
         {
             var application = new ExcelApplication();
             var workbook = application.WorkbookList.AddWorkbook(name);
+            string selection = null;
             foreach (var s in root["sheets"] ?? new JArray())
             {
                 var sheet = workbook.SheetList.AddSheet((string)s["name"] ?? "Sheet" + (workbook.SheetList.Count + 1));
+                if ((bool?)s["active"] == true) sheet.Activate();
+                if (sheet == workbook.ActiveWorksheet) selection = (string)s["selection"];
                 if (s["cells"] is JObject cells)
                     foreach (var cell in cells.Properties())
                         sheet.GetRange(cell.Name, null).Value2 = ((JValue)cell.Value).Value is long l ? (double)l : ((JValue)cell.Value).Value;
@@ -170,24 +209,32 @@ namespace OfficeHost
                 WorkbookPartsJson.ReadSheet(sheet, s);
             }
             if (workbook.SheetList.Count == 0) workbook.SheetList.AddSheet("Sheet1");
+            // The selection is the active sheet's (the first unless another is marked active).
+            if (selection != null) workbook.ActiveWorksheet.GetRange(selection, null).Select();
+            foreach (var answer in root["inputBoxAnswers"] ?? new JArray()) application.InputBoxAnswers.Enqueue((string)answer);
             WorkbookPartsJson.ReadBook(workbook, root);
             return new LoadedDocument { Kind = "Excel", Application = application, Root = workbook };
         }
 
         private static JObject PrintBook(WorkbookObject workbook)
         {
-            return new JObject
+            var application = (ExcelApplication)workbook.Application;
+            var selection = application.SelectedObject as OfficeStandIn.Excel.RangeObject;
+            return Executed(application.CommandBarsObject, new JObject
             {
                 ["name"] = workbook.Name,
-                ["sheets"] = new JArray(workbook.SheetList.Items.Select(sheet => new JObject
+                ["sheets"] = new JArray(workbook.SheetList.Items.Select(sheet => With(With(With(new JObject
                 {
                     ["name"] = sheet.Name,
                     ["cells"] = new JObject(sheet.CellMap.Where(c => c.Value.Formula != null || c.Value.Value != null).Select(c =>
                         new JProperty(OfficeStandIn.Excel.RangeObject.ColumnName(c.Key.Column) + c.Key.Row, c.Value.Formula != null ? new JValue(c.Value.Formula) : new JValue(c.Value.Value)))),
                     ["numberFormats"] = new JObject(sheet.CellMap.Where(c => c.Value.NumberFormat != "General").Select(c =>
                         new JProperty(OfficeStandIn.Excel.RangeObject.ColumnName(c.Key.Column) + c.Key.Row, c.Value.NumberFormat))),
-                })),
-            };
+                }, "wrapText", sheet.CellMap.Any(c => c.Value.WrapText)
+                    ? new JArray(sheet.CellMap.Where(c => c.Value.WrapText).Select(c => OfficeStandIn.Excel.RangeObject.ColumnName(c.Key.Column) + c.Key.Row)) : null),
+                    "active", sheet == workbook.ActiveWorksheet ? (JToken)true : null),
+                    "selection", selection?.Sheet == sheet ? selection.get_Address(false, false) : null))),
+            });
         }
 
         // Word
@@ -198,16 +245,58 @@ namespace OfficeHost
             var document = application.DocumentList.AddDocument(name);
             var paragraphs = (root["paragraphs"] ?? new JArray()).Select(p => (string)p);
             document.ContentRange.Text = string.Join("\r", paragraphs) + "\r";
+            foreach (var sh in root["shapes"] ?? new JArray()) LoadShape(document.ShapesList, sh);
+            foreach (var selected in root["selected"] ?? new JArray()) WordShapes(document.ShapesList.Items).First(s => s.Name == (string)selected).Select(false);
             return new LoadedDocument { Kind = "Word", Application = application, Root = document };
         }
 
-        private static JObject PrintDocument(DocumentObject document)
+        private static WordShapeObject LoadShape(WordShapesObject shapes, JToken sh)
         {
-            return new JObject
+            var type = ((string)sh["type"] ?? "rectangle").ToLowerInvariant();
+            WordShapeObject shape;
+            if (type == "group")
+            {
+                var items = sh["items"].Select(item => LoadShape(shapes, item)).ToList();
+                shape = (WordShapeObject)new WordShapeRangeObject(shapes, items).Group();
+            }
+            else
+            {
+                shape = shapes.Add(type == "picture" ? MsoShapeType.msoPicture : MsoShapeType.msoAutoShape, null, (float?)sh["left"] ?? 0, (float?)sh["top"] ?? 0, (float?)sh["width"] ?? 100, (float?)sh["height"] ?? 50);
+                shape.AutoShapeType = type == "oval" ? MsoAutoShapeType.msoShapeOval : type == "picture" ? MsoAutoShapeType.msoShapeNotPrimitive : MsoAutoShapeType.msoShapeRectangle;
+                shape.PictureFileName = (string)sh["picture"];
+            }
+            shape.Name = (string)sh["name"] ?? shape.Name;
+            shape.AlternativeText = (string)sh["alternativeText"] ?? "";
+            LoadColor(sh["fill"], rgb => shape.FillObject.ForeColorObject.RGB = rgb, v => shape.FillObject.Visible = v);
+            LoadColor(sh["line"], rgb => shape.LineObject.ForeColorObject.RGB = rgb, v => shape.LineObject.Visible = v);
+            return shape;
+        }
+
+        /// <summary>The shapes and, within groups, their items.</summary>
+        private static IEnumerable<WordShapeObject> WordShapes(IEnumerable<WordShapeObject> shapes) => shapes.SelectMany(s => new[] { s }.Concat(WordShapes(s.Items)));
+
+        private static JObject PrintShape(WordShapeObject shape) => With(With(new JObject
+        {
+            ["name"] = shape.Name,
+            ["type"] = shape.Type == MsoShapeType.msoGroup ? "group" : shape.Type == MsoShapeType.msoPicture ? "picture" : shape.AutoShapeType == MsoAutoShapeType.msoShapeOval ? "oval" : "rectangle",
+            ["left"] = shape.Left,
+            ["top"] = shape.Top,
+            ["width"] = shape.Width,
+            ["height"] = shape.Height,
+            ["fill"] = shape.FillObject.Visible == MsoTriState.msoFalse ? null : Hex(shape.FillObject.ForeColorObject.RGB),
+            ["line"] = shape.LineObject.Visible == MsoTriState.msoFalse ? null : Hex(shape.LineObject.ForeColorObject.RGB),
+            ["alternativeText"] = shape.AlternativeText,
+        }, "picture", shape.PictureFileName), "items", shape.Type == MsoShapeType.msoGroup ? new JArray(shape.Items.Select(PrintShape)) : null);
+
+        private static JObject PrintDocument(DocumentObject document, WordApplication application)
+        {
+            var selected = document.WordSelectionObject.Shapes;
+            return Executed(application.CommandBarsObject, With(With(new JObject
             {
                 ["name"] = document.Name,
                 ["paragraphs"] = new JArray(document.ContentRange.Paragraphs),
-            };
+            }, "shapes", document.ShapesList.Items.Count > 0 ? new JArray(document.ShapesList.Items.Select(PrintShape)) : null),
+                "selected", selected.Count > 0 ? new JArray(selected.Select(s => s.Name)) : null));
         }
     }
 }

@@ -2,7 +2,9 @@
 // ribbon object, lists the controls with their label, visible and enabled state, and presses a control by
 // calling its onAction, each callback found by name on the add-in's ribbon object as Office finds it. When
 // the ribbon XML could not be read, a press goes to the add-in's default callbacks by id: `ID` to
-// OnButtonClicked, `ID=true|false` to OnToggleButtonClicked.
+// OnButtonClicked, `ID=true|false` to OnToggleButtonClicked, `GALLERY_ID:ITEM_ID:INDEX` to
+// OnGalleryButtonClicked. A gallery item is pressed as `GALLERY_ID:ITEM_ID`: Office calls the gallery's
+// onAction with the item's id and its index among the gallery's items.
 using System;
 using System.IO;
 using System.Linq;
@@ -72,19 +74,22 @@ namespace OfficeHost
         {
             if (_xml == null)
             {
-                var parts = id.Split('=');
+                var item = id.Split(':');
+                var parts = item[0].Split('=');
                 errors.WriteLine($"{parts[0]}: no ribbon XML, pressed through the add-in's default callback.");
-                if (parts.Length == 1) Call("OnButtonClicked", new RibbonControlObject(id, null));
+                if (item.Length == 3) Call("OnGalleryButtonClicked", new RibbonControlObject(item[0], null), item[1], int.Parse(item[2]));
+                else if (parts.Length == 1) Call("OnButtonClicked", new RibbonControlObject(id, null));
                 else Call("OnToggleButtonClicked", new RibbonControlObject(parts[0], null), parts[1] == "true");
                 return;
             }
-            var element = _xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
+            var selected = id.Split(':');
+            var element = _xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == selected[0]);
             if (element == null)
             {
                 errors.WriteLine($"{id}: no such control in the ribbon.");
                 return;
             }
-            var control = new RibbonControlObject(id, (string)element.Attribute("tag"));
+            var control = new RibbonControlObject(selected[0], (string)element.Attribute("tag"));
             var onAction = (string)element.Attribute("onAction");
             if (onAction == null)
             {
@@ -97,6 +102,11 @@ namespace OfficeHost
                 var getPressed = (string)element.Attribute("getPressed");
                 var pressed = getPressed != null && Call(getPressed, control) is bool b && b;
                 Call(onAction, control, !pressed);
+            }
+            else if (kind == "gallery" && selected.Length > 1)
+            {
+                var items = element.Elements().Where(e => e.Name.LocalName == "item").Select(e => (string)e.Attribute("id")).ToList();
+                Call(onAction, control, selected[1], items.IndexOf(selected[1]));
             }
             else
             {

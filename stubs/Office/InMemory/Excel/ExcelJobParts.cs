@@ -3,9 +3,9 @@
 // InputBoxAnswers, the addresses a user would pick; none left is a cancel, which Excel answers with
 // False), Union and the areas of a range, Cut, Copy and PasteSpecial, ClearFormats, Delete with shift,
 // the alignment, font and fill colour of cells, visible and blank cells, a new sheet, charts' chart
-// and plot areas, a workbook's folder and save, ConvertFormula's reference kinds, and the text
-// functions UPPER, LOWER and PROPER of a text constant computed when written (every other formula stays
-// uncomputed text).
+// and plot areas, a workbook's folder and save, ConvertFormula's reference kinds, wrapped text, the
+// command bars (ExecuteMso recorded), and the text functions UPPER, LOWER and PROPER of a text constant
+// computed when written (every other formula stays uncomputed text).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,6 +34,10 @@ namespace OfficeStandIn.Excel
         public RangeObject CopiedRange { get; set; }
 
         public override XL.RangeProperty Range => new XL.RangeProperty((cell1, cell2) => ResolveRange(cell1, cell2));
+
+        public OfficeStandIn.Core.CommandBarsObject CommandBarsObject { get; } = new OfficeStandIn.Core.CommandBarsObject();
+
+        public override Microsoft.Office.Core.CommandBars CommandBars => CommandBarsObject;
 
         public override bool UseSystemSeparators { get; set; } = true;
 
@@ -166,6 +170,8 @@ namespace OfficeStandIn.Excel
     {
         public XL.XlHAlign HorizontalAlignment { get; set; } = XL.XlHAlign.xlHAlignGeneral;
 
+        public bool WrapText { get; set; }
+
         /// <summary>The cell's font: Bold, Italic, Underline, Color, Name, Size, with Excel's defaults until set.</summary>
         public Dictionary<string, object> Font { get; } = new Dictionary<string, object>();
     }
@@ -253,6 +259,16 @@ namespace OfficeStandIn.Excel
             get => Positions().Select(p => At(p)?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral) : null;
             set { foreach (var p in Positions()) Data(p.Row, p.Column, true).HorizontalAlignment = (XL.XlHAlign)Convert.ToInt32(value, CultureInfo.InvariantCulture); }
         }
+
+        /// <summary>Whether the cells wrap their text: true or false when all cells agree, else null.</summary>
+        public object WrapText
+        {
+            get => Positions().Select(p => At(p)?.WrapText ?? false).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.WrapText ?? false) : null;
+            set { foreach (var p in Positions()) Data(p.Row, p.Column, true).WrapText = Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>The sheet keeps no column widths or row heights: fitting them changes nothing kept here.</summary>
+        public override dynamic AutoFit() => true;
 
         internal object FillColor
         {

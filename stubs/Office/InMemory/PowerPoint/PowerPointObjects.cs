@@ -826,6 +826,13 @@ namespace OfficeStandIn.PowerPoint
             Current = new SelectionObject { Slides = new List<SlideObject> { (SlideObject)shape.Parent }, Shapes = shapes };
         }
 
+        /// <summary>Selects part of a shape's text (0-based start): the shape and its slide are the selection's too.</summary>
+        public void SelectText(ShapeObject shape, int start, int length)
+        {
+            SelectShape(shape, true);
+            Current.Text = new SelectedTextObject(shape.Frame.Range, start, length);
+        }
+
         /// <summary>The view shows the selected slide, else the active presentation's first.</summary>
         public override PP.View View => new ViewObject(this, _application);
     }
@@ -836,17 +843,24 @@ namespace OfficeStandIn.PowerPoint
 
         public List<ShapeObject> Shapes { get; set; }
 
-        public override void Unselect() => Shapes = null;
+        /// <summary>The selected part of a shape's text, or null.</summary>
+        public SelectedTextObject Text { get; set; }
 
-        public override PP.PpSelectionType Type => Shapes != null && Shapes.Count > 0 ? PP.PpSelectionType.ppSelectionShapes
+        public override void Unselect()
+        {
+            Shapes = null;
+            Text = null;
+        }
+
+        public override PP.PpSelectionType Type => Text != null ? PP.PpSelectionType.ppSelectionText : Shapes != null && Shapes.Count > 0 ? PP.PpSelectionType.ppSelectionShapes
             : Slides != null && Slides.Count > 0 ? PP.PpSelectionType.ppSelectionSlides : PP.PpSelectionType.ppSelectionNone;
 
         public override PP.ShapeRange ShapeRange => new ShapeRangeObject(Shapes ?? new List<ShapeObject>());
 
         public override PP.SlideRange SlideRange => new SlideRangeObject(Slides ?? new List<SlideObject>());
 
-        /// <summary>No text is ever selected here; PowerPoint answers so with a COM error.</summary>
-        public override PP.TextRange TextRange => throw new System.Runtime.InteropServices.COMException("Nothing appropriate is currently selected.");
+        /// <summary>The selected text; with none, PowerPoint answers with a COM error.</summary>
+        public override PP.TextRange TextRange => Text ?? throw new System.Runtime.InteropServices.COMException("Nothing appropriate is currently selected.");
 
         public override TextRange2 TextRange2 => throw new System.Runtime.InteropServices.COMException("Nothing appropriate is currently selected.");
     }
