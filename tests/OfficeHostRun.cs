@@ -6,11 +6,17 @@ namespace OfficeHostTests
 {
     /// <summary>
     /// Runs the built OfficeHost under xvfb-run, as a user would from its folder, and gives what it wrote on the
-    /// standard error (the task panes it showed, the notifications, the failed callbacks). Shared by the add-ins' tests.
+    /// standard error (the task panes and windows it showed, the notifications, the failed callbacks) or on the
+    /// standard output (the document). Shared by the add-ins' tests.
     /// </summary>
     internal static class OfficeHostRun
     {
-        public static string Errors(string arguments)
+        public static string Errors(string arguments) => Run(arguments).Errors;
+
+        /// <summary>What it printed on the standard output: the document as JSON after the presses.</summary>
+        public static string Output(string arguments) => Run(arguments).Output;
+
+        private static (string Output, string Errors) Run(string arguments)
         {
             var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
             var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
@@ -24,9 +30,9 @@ namespace OfficeHostTests
             using (var process = Process.Start(start))
             {
                 var errors = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEnd();
+                var output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-                return errors.Result;
+                return (output, errors.Result);
             }
         }
     }

@@ -152,7 +152,7 @@ namespace OfficeHost
         /// <summary>The object with the property added when it has a value.</summary>
         private static JObject With(JObject o, string name, JToken value)
         {
-            if (value != null && value.Type != JTokenType.Null) o[name] = value;
+            if (value != null && !(value is JValue v && v.Value == null)) o[name] = value;
             return o;
         }
 

@@ -73,6 +73,16 @@ namespace CalreNix.Tests
             Assert.Equal("Icon", group.Name);
         }
 
+        /// <summary>OfficeHost presses the shape menu's icon style 2 on the document's selected icon: it is put on a circle.</summary>
+        [Fact]
+        public void IconStyleGalleryItemRestylesTheSelectedIcon()
+        {
+            var document = OfficeHostTests.OfficeHostRun.Output("Word samples/doc.json CONTEXT_MENU_SHAPE_UPDATE_ICON_STYLE:CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2:1");
+
+            Assert.Contains("\"type\": \"group\"", document);
+            Assert.Contains("\"name\": \"POWER_USER_SHAPE_ICON_STYLE_2\"", document);
+        }
+
         [Fact]
         public void MapLegendIsSelectedBelowTheGateAndThePressStopsAtIt()
         {

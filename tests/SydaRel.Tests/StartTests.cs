@@ -48,6 +48,28 @@ namespace SydaRel.Tests
             Assert.DoesNotContain("task pane shown", output);
         }
 
+        /// <summary>Change case on the two text boxes the deck has selected: both, and only they, come back in upper case.</summary>
+        [Fact]
+        public void ChangeCaseToUpperChangesTheSelectedTextBoxes()
+        {
+            var deck = OfficeHostRun.Output("PowerPoint samples/deck.json btnChangeCaseUpperCase");
+
+            Assert.Contains("\"QUARTERLY REVIEW\"", deck);
+            Assert.Contains("\"SALES AND OUTLOOK\"", deck);
+            Assert.Contains("\"North 120\"", deck);
+        }
+
+        /// <summary>The shortcuts, about-licence and settings windows are made and shown (the WPF stand-in's line).</summary>
+        [Fact]
+        public void HelpWindowsAreShown()
+        {
+            var output = RunPowerPointHost("btnPptShortcuts btnAboutYourZaltaVanLicense BtnSettings");
+
+            Assert.Contains("window PptShortcutView shown", output);
+            Assert.Contains("window AboutYourLicenseView shown", output);
+            Assert.Contains("window UserSettingsView shown", output);
+        }
+
         private static string RunPowerPointHost(string presses) => OfficeHostRun.Errors("PowerPoint samples/deck.json " + presses);
 
         private sealed class HostItems : IServiceProvider
