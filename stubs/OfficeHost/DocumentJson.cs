@@ -5,8 +5,8 @@
 //          slide); a shape's "selectedText": "review" (that part of its text selected)
 //   book:  a sheet's "active": true and "selection": "B2:C3"; "inputBoxAnswers": ["A1:A2"], the ranges the
 //          user picks when the add-in asks, in order
-//   document: "shapes" (type, place, size, fill, line, "alternativeText", "picture", a group's "items") and
-//          "selected": ["Icon"]
+//   document: "shapes" (type, place, size, fill, line, "alternativeText", "picture", a group's "items", a
+//          "chart": {"series": [{"name", "categories", "values"}]}) and "selected": ["Icon"]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -267,6 +267,9 @@ namespace OfficeHost
             }
             shape.Name = (string)sh["name"] ?? shape.Name;
             shape.AlternativeText = (string)sh["alternativeText"] ?? "";
+            if (sh["chart"] != null) shape.ChartObject = new WordChartObject();
+            foreach (var series in sh["chart"]?["series"] ?? new JArray())
+                shape.ChartObject.SeriesList.Add(new WordSeriesObject(shape.ChartObject, (string)series["name"], series["categories"].Select(c => (string)c).ToArray(), series["values"].Select(v => (double)v).ToArray()));
             LoadColor(sh["fill"], rgb => shape.FillObject.ForeColorObject.RGB = rgb, v => shape.FillObject.Visible = v);
             LoadColor(sh["line"], rgb => shape.LineObject.ForeColorObject.RGB = rgb, v => shape.LineObject.Visible = v);
             return shape;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using CalreNix.Model;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using CalreNix.Model.CustomUI.ContextMenus;
 using CalreNix.Model.Helpers;
@@ -81,6 +82,23 @@ namespace CalreNix.Tests
 
             Assert.Contains("\"type\": \"group\"", document);
             Assert.Contains("\"name\": \"POWER_USER_SHAPE_ICON_STYLE_2\"", document);
+        }
+
+        /// <summary>The trend arrow on the selected chart asks for the series and points in its window (the WPF stand-in's line).</summary>
+        [Fact]
+        public void TrendArrowOnTheSelectedChartOpensItsWindow()
+        {
+            var shape = _document.ShapesList.Add(MsoShapeType.msoAutoShape, "Chart 1", 0, 0, 300, 200);
+            shape.ChartObject = new WordChartObject();
+            shape.ChartObject.SeriesList.Add(new WordSeriesObject(shape.ChartObject, "Sales", new[] { "2024", "2025" }, new[] { 100d, 130d }));
+            shape.Select();
+            var errors = new System.IO.StringWriter();
+            var saved = System.Console.Error;
+            System.Console.SetError(errors);
+            // Past the window the arrow is drawn over the series' points, whose places the in-memory chart does not hold.
+            try { Record.Exception(() => ActionsWord.AddChartSeriesTrendArrow(_services)); } finally { System.Console.SetError(saved); }
+
+            Assert.Contains("window ChartTrendLineSeriesConfigurationView shown", errors.ToString());
         }
 
         [Fact]

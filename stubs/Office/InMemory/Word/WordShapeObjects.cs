@@ -118,7 +118,12 @@ namespace OfficeStandIn.Word
 
         public override dynamic Parent => _shapes.Document;
 
-        public override MsoTriState HasChart => MsoTriState.msoFalse;
+        /// <summary>The chart the shape holds, or null.</summary>
+        public WordChartObject ChartObject { get; set; }
+
+        public override MsoTriState HasChart => ChartObject != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        public override WD.Chart Chart => ChartObject;
 
         public override MsoTriState HasSmartArt => MsoTriState.msoFalse;
 
