@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using CalreNix.Model;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using CalreNix.Model.CustomUI.ContextMenus;
 using CalreNix.Model.Helpers;
@@ -71,6 +72,33 @@ namespace CalreNix.Tests
             Assert.Equal(new[] { ShapeIconStyle.Style2.GetValue(), "Icon" }, group.Items.Select(i => i.Name));
             Assert.Equal((0x9C5B44, 0xFFFFFF), (group.Items[0].FillObject.ForeColorObject.RGB & 0xFFFFFF, icon.FillObject.ForeColorObject.RGB & 0xFFFFFF));
             Assert.Equal("Icon", group.Name);
+        }
+
+        /// <summary>OfficeHost presses the shape menu's icon style 2 on the document's selected icon: it is put on a circle.</summary>
+        [Fact]
+        public void IconStyleGalleryItemRestylesTheSelectedIcon()
+        {
+            var document = OfficeHostTests.OfficeHostRun.Output("Word samples/doc.json CONTEXT_MENU_SHAPE_UPDATE_ICON_STYLE:CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2:1");
+
+            Assert.Contains("\"type\": \"group\"", document);
+            Assert.Contains("\"name\": \"POWER_USER_SHAPE_ICON_STYLE_2\"", document);
+        }
+
+        /// <summary>The trend arrow on the selected chart asks for the series and points in its window (the WPF stand-in's line).</summary>
+        [Fact]
+        public void TrendArrowOnTheSelectedChartOpensItsWindow()
+        {
+            var shape = _document.ShapesList.Add(MsoShapeType.msoAutoShape, "Chart 1", 0, 0, 300, 200);
+            shape.ChartObject = new WordChartObject();
+            shape.ChartObject.SeriesList.Add(new WordSeriesObject(shape.ChartObject, "Sales", new[] { "2024", "2025" }, new[] { 100d, 130d }));
+            shape.Select();
+            var errors = new System.IO.StringWriter();
+            var saved = System.Console.Error;
+            System.Console.SetError(errors);
+            // Past the window the arrow is drawn over the series' points, whose places the in-memory chart does not hold.
+            try { Record.Exception(() => ActionsWord.AddChartSeriesTrendArrow(_services)); } finally { System.Console.SetError(saved); }
+
+            Assert.Contains("window ChartTrendLineSeriesConfigurationView shown", errors.ToString());
         }
 
         [Fact]
