@@ -1,10 +1,15 @@
 // Run-time stand-in of WPF (PresentationCore) for Mono: the routed-event and key-event handler types the
-// windows' common base (BaseWindow) subscribes with when it is made. No event is ever raised here.
+// windows' common base (BaseWindow) subscribes with when it is made, and the routed event's identity. No
+// event is ever raised here.
 namespace System.Windows
 {
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 
     public class RoutedEventArgs : EventArgs
+    {
+    }
+
+    public sealed class RoutedEvent
     {
     }
 }

@@ -1,6 +1,8 @@
 // Run-time stand-in of WPF (PresentationCore) for Mono: System.Windows.UIElement, the base of every element
 // (FrameworkElement, Window), with the members WPF declares on it that the code calls on windows (the
-// compiled calls name this class): focus, which nothing takes here, and the key-down event.
+// compiled calls name this class): focus, which nothing takes here, the key-down event, the preview
+// mouse-down routed event the task panes' hosts subscribe to (never raised here), and the visibility property
+// the templates panes bind.
 namespace System.Windows
 {
     public class UIElement
@@ -8,5 +10,13 @@ namespace System.Windows
         public bool Focus() => false;
 
         public event Input.KeyEventHandler KeyDown;
+
+        public static readonly RoutedEvent PreviewMouseDownEvent = new RoutedEvent();
+
+        public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement));
+
+        public void AddHandler(RoutedEvent routedEvent, Delegate handler, bool handledEventsToo)
+        {
+        }
     }
 }

@@ -1,9 +1,14 @@
-// Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Controls.UserControl, the base of
-// the task panes' WPF views, as a plain class, so the Windows Forms user controls that hold such views (as
-// fields) can be made; no view can be built or shown here.
+// Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Controls.ContentControl with its
+// content, and UserControl, the base of the task panes' WPF views, derived from it as in WPF, so the views can be
+// made with their data context and the Windows Forms user controls can host them; no view is drawn here.
 namespace System.Windows.Controls
 {
-    public class UserControl
+    public class ContentControl : FrameworkElement
+    {
+        public object Content { get; set; }
+    }
+
+    public class UserControl : ContentControl
     {
     }
 }

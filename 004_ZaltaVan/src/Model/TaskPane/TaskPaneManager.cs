@@ -92,6 +92,7 @@ namespace ZaltaVan.Model.TaskPane
             newTaskPane.VisibleChanged += ActiveTaskPaneOnVisibleChanged;
 
             OnTaskPaneCreated(taskPaneObject);
+            InitializeTaskPane(taskPaneObject);
         }
 
         /// <summary>
