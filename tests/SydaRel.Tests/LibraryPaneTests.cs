@@ -1,11 +1,6 @@
-using System;
-using System.CodeDom.Compiler;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
 using System.Linq;
-using System.Resources;
-using Microsoft.CSharp;
+using LibraryTests;
 using Moq;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.Library;
@@ -24,16 +19,6 @@ namespace SydaRel.Tests
     /// <summary>The library pane, opened as the insert buttons open it.</summary>
     public class LibraryPaneTests
     {
-        private const string PackSource = @"
-namespace PuPictureIconsExtensionSample
-{
-    public class Main : PuExtension.Model.PuPictureIconsLibraryExtension
-    {
-        public override string Name => ""Sample"";
-        public override System.Reflection.Assembly GetAssembly() => typeof(Main).Assembly;
-    }
-}";
-
         /// <summary>
         /// The insert icons and maps buttons open the pane on their library, which lists the built-in
         /// sets and an extension pack dropped in the extensions folder; a click on the pack's icon puts
@@ -50,7 +35,7 @@ namespace PuPictureIconsExtensionSample
             var shared = new ZaltaVan.Model.SharedLibraries.PuSharedLibrariesServices();
             shared.AddSharedLibraries(SharedTombstoneLibrariesProvider.CreateOfflineLibrariesProvider(false));
             services.Setup(s => s.GetService<ISharedLibrariesService>()).Returns(shared);
-            var loader = new ExtensionsLoaderService(Mock.Of<ILibraryFolders>(f => f.ExtensionFolder == BuildPack()));
+            var loader = new ExtensionsLoaderService(Mock.Of<ILibraryFolders>(f => f.ExtensionFolder == ExtensionPack.Build()));
             var extensions = new ExtensionsService();
             extensions.AddExtensions(ExtensionsShapesProvider.CreateOfflineLibrariesProvider(loader));
             services.Setup(s => s.GetService<IExtensionsService>()).Returns(extensions);
@@ -85,39 +70,6 @@ namespace PuPictureIconsExtensionSample
             {
                 ConstantsUnitTests.UNIT_TESTING = false;
             }
-        }
-
-        /// <summary>A picture icons pack holding one icon, "Star", in the extensions folder returned.</summary>
-        private static string BuildPack()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "extensions-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string items = Path.Combine(folder, "PuPictureIconsExtensionSample.Properties.PictureIcons.resources");
-            using (var writer = new ResourceWriter(items))
-            {
-                writer.AddResource("Star", new byte[] { 1 });
-                writer.AddResource("Star_Description", "Star");
-            }
-            string content = Path.Combine(folder, "PuPictureIconsExtensionSample.g.resources");
-            var png = new MemoryStream();
-            using (var bitmap = new Bitmap(40, 40)) bitmap.Save(png, ImageFormat.Png);
-            using (var writer = new ResourceWriter(content))
-            {
-                writer.AddResource("resources/content/star.png", new MemoryStream(png.ToArray()));
-            }
-            string built = Path.Combine(folder, "PuPictureIconsExtensionSample.dll");
-            var parameters = new CompilerParameters(new[]
-            {
-                "System.dll", typeof(PuExtension.Model.PuLibraryExtension).Assembly.Location, typeof(IPuLibraryExtension).Assembly.Location
-            }, built);
-            parameters.EmbeddedResources.Add(items);
-            parameters.EmbeddedResources.Add(content);
-            var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, PackSource);
-            Assert.Empty(result.Errors.Cast<CompilerError>().Where(e => !e.IsWarning));
-            File.Move(built, Path.Combine(folder, "PuPictureIconsExtension_TST.zip"));
-            File.Delete(items);
-            File.Delete(content);
-            return folder;
         }
     }
 }

@@ -66,14 +66,21 @@ namespace ZaltaVan.ViewModels.TaskPane
         public InsertChartsViewModel Charts { get; }
 
         /// <summary>
-        /// The library shown (its tab); the Excel and Word templates are the templates tab.
+        /// The library shown (its tab); the Excel, Word and shared Excel templates are the templates tab,
+        /// the local pictures and charts Excel's buttons ask for the pictures and charts tabs.
         /// </summary>
         public LibraryType Library
         {
             get => _library;
             set
             {
-                Set(ref _library, value == LibraryType.ExcelTemplates || value == LibraryType.WordTemplates ? LibraryType.Templates : value);
+                Set(ref _library, value switch
+                {
+                    LibraryType.ExcelTemplates or LibraryType.WordTemplates or LibraryType.SharedExcelTemplates => LibraryType.Templates,
+                    LibraryType.LocalPictures => LibraryType.Pictures,
+                    LibraryType.LocalCharts => LibraryType.Charts,
+                    _ => value
+                });
                 InitializeLibrary(_library);
             }
         }

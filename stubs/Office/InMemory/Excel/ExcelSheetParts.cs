@@ -1,6 +1,6 @@
 // In-memory stand-in for the parts of Excel's sheets that the worksheet functions of 001 read: a cell's
-// fill colour index, merged areas, hidden rows and columns, shapes by name, workbook names, slicers,
-// Find, the rows and columns of a range, the worksheet functions Excel offers to code
+// fill colour index, merged areas, hidden rows and columns, shapes by name (and pictures the library inserts),
+// workbook names, slicers, Find, the rows and columns of a range, the worksheet functions Excel offers to code
 // (WorksheetFunction), references written with their workbook and sheet ("[Book1]Sheet1!$A$1"), and
 // late-bound sheet.Cells(row, column) as COM reads it.
 using System;
@@ -12,6 +12,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using Microsoft.Office.Core;
 using XL = Microsoft.Office.Interop.Excel;
 
 namespace OfficeStandIn.Excel
@@ -338,6 +339,20 @@ namespace OfficeStandIn.Excel
             return shape;
         }
 
+        /// <summary>A picture from a file, at its own size (in points) where the width and height are -1.</summary>
+        public override XL.Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1, float Height = -1)
+        {
+            using (var image = System.Drawing.Image.FromFile(Filename))
+            {
+                var shape = AddNamed("Picture " + (Items.Count + 1));
+                shape.Left = Left;
+                shape.Top = Top;
+                shape.Width = Width < 0 ? image.Width * 72f / image.HorizontalResolution : Width;
+                shape.Height = Height < 0 ? image.Height * 72f / image.VerticalResolution : Height;
+                return shape;
+            }
+        }
+
         public override int Count => Items.Count;
 
         public override XL.Shape Item(object Index)
@@ -356,6 +371,18 @@ namespace OfficeStandIn.Excel
     public class ShapeObject : ShapeBase
     {
         public override string Name { get; set; }
+
+        public override float Left { get; set; }
+
+        public override float Top { get; set; }
+
+        public override float Width { get; set; }
+
+        public override float Height { get; set; }
+
+        public override string AlternativeText { get; set; }
+
+        public override MsoTriState LockAspectRatio { get; set; }
     }
 
     public class SlicerCachesObject : XL.SlicerCaches

@@ -1,0 +1,63 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using Microsoft.CSharp;
+using Xunit;
+using ZaltaVan.Model.Library;
+
+namespace LibraryTests
+{
+    /// <summary>
+    /// An extension pack as the extensions loader finds it: a picture icons pack holding one icon, "Star", built
+    /// into a new extensions folder. Shared by the add-ins' tests (they reference 002, the extension model).
+    /// </summary>
+    internal static class ExtensionPack
+    {
+        private const string PackSource = @"
+namespace PuPictureIconsExtensionSample
+{
+    public class Main : PuExtension.Model.PuPictureIconsLibraryExtension
+    {
+        public override string Name => ""Sample"";
+        public override System.Reflection.Assembly GetAssembly() => typeof(Main).Assembly;
+    }
+}";
+
+        /// <summary>The extensions folder holding the pack.</summary>
+        public static string Build()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "extensions-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string items = Path.Combine(folder, "PuPictureIconsExtensionSample.Properties.PictureIcons.resources");
+            using (var writer = new ResourceWriter(items))
+            {
+                writer.AddResource("Star", new byte[] { 1 });
+                writer.AddResource("Star_Description", "Star");
+            }
+            string content = Path.Combine(folder, "PuPictureIconsExtensionSample.g.resources");
+            var png = new MemoryStream();
+            using (var bitmap = new Bitmap(40, 40)) bitmap.Save(png, ImageFormat.Png);
+            using (var writer = new ResourceWriter(content))
+            {
+                writer.AddResource("resources/content/star.png", new MemoryStream(png.ToArray()));
+            }
+            string built = Path.Combine(folder, "PuPictureIconsExtensionSample.dll");
+            var parameters = new CompilerParameters(new[]
+            {
+                "System.dll", typeof(PuExtension.Model.PuLibraryExtension).Assembly.Location, typeof(IPuLibraryExtension).Assembly.Location
+            }, built);
+            parameters.EmbeddedResources.Add(items);
+            parameters.EmbeddedResources.Add(content);
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(parameters, PackSource);
+            Assert.Empty(result.Errors.Cast<CompilerError>().Where(e => !e.IsWarning));
+            File.Move(built, Path.Combine(folder, "PuPictureIconsExtension_TST.zip"));
+            File.Delete(items);
+            File.Delete(content);
+            return folder;
+        }
+    }
+}
