@@ -92,7 +92,6 @@ namespace ZaltaVan.Model.TaskPane
             newTaskPane.VisibleChanged += ActiveTaskPaneOnVisibleChanged;
 
             OnTaskPaneCreated(taskPaneObject);
-            InitializeTaskPane(taskPaneObject);
         }
 
         /// <summary>

@@ -95,6 +95,7 @@ namespace ZalbeVik.Model.Helpers
                     // With no attached pane, CreateTaskPane builds and shows one; isPressed is not
                     // consulted on this path.
                     CreateTaskPane(taskPaneObject);
+                    InitializeTaskPane(taskPaneObject);
                 }
             });
         }

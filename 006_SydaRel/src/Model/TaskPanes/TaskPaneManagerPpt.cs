@@ -230,6 +230,7 @@ namespace SydaRel.Model.TaskPanes
             else
             {
                 base.CreateTaskPane(taskPaneObject);
+                InitializeTaskPane(taskPaneObject);
             }
         }
 

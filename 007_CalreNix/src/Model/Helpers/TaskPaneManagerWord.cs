@@ -88,6 +88,7 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
             else
             {
                 CreateTaskPane(taskPaneObject);
+                InitializeTaskPane(taskPaneObject);
             }
         });
     }
