@@ -33,6 +33,17 @@ namespace ZaltaVan.Model.CustomUI
         public const string BUTTON_INSTALL_ASSOCIATIONS_ID = "btnInstallAssociations";
 
         /// <summary>
+        /// The control's own property setup: the image and tip callbacks it leaves unset (idMso
+        /// controls, menus) answer nothing, so the XML writer's property mappers can call them.
+        /// </summary>
+        public void InitializeProperties()
+        {
+            if (this is Interfaces.Support.ISupportGetImage image && image.GetImage == null) image.GetImage = () => null;
+            if (this is Interfaces.Support.ISupportGetScreentip screentip && screentip.GetScreentip == null) screentip.GetScreentip = () => null;
+            if (this is Interfaces.Support.ISupportGetSupertip supertip && supertip.GetSupertip == null) supertip.GetSupertip = () => null;
+        }
+
+        /// <summary>
         /// The find window's search rule: every word appears, ignoring case, in the control's
         /// label, screentip or supertip (an empty word matches every control).
         /// </summary>

@@ -118,6 +118,7 @@ namespace ZaltaVan.Model.CustomUI
     private static ControlPropertyCollection CreateXmlProperties(ControlBase control)
     {
       ControlPropertyCollection properties = new ControlPropertyCollection();
+      control.InitializeProperties();
       foreach (var mapper in PropertyMapperRegistry.All)
       {
         mapper.Map(control, properties);

@@ -6,10 +6,10 @@ namespace ZaltaVan.Model.CustomUI.Artifacts {
     public abstract class CustomUiConstants : CustomUiControlsBuilder {
         protected CustomUiConstants() {}
         /// <summary>
-        /// Returns the same control so it can be initialized inline while being added. Its custom UI
-        /// attributes are read from it when it is serialized (ControlXmlSerializer's property mappers).
+        /// Returns the same control so it can be initialized inline while being added.
         /// </summary>
         protected T InitializeProperties<T>(T child) where T : ControlBase {
+            child.InitializeProperties();
             return child;
         }
 
