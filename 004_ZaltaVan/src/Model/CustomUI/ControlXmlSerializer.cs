@@ -129,15 +129,15 @@ namespace ZaltaVan.Model.CustomUI
 
     private static PuArtifact ResolveArtifact(ControlBase control, PuArtifact artifact)
     {
-      if (control.ControlName == RibbonConstants.XML_TAG_RIBBON)
+      if (control.ControlName == RibbonControlsBuilder.XML_TAG_RIBBON)
       {
         return PuArtifactsManager.RibbonArtifact;
       }
-      else if (control.ControlName == RibbonConstants.XML_TAG_CONTEXT_MENU)
+      else if (control.ControlName == RibbonControlsBuilder.XML_TAG_CONTEXT_MENU)
       {
         return PuArtifactsManager.ContextMenusArtifact;
       }
-      else if (control.ControlName == RibbonConstants.XML_TAG_BACKSTAGE)
+      else if (control.ControlName == RibbonControlsBuilder.XML_TAG_BACKSTAGE)
       {
         return PuArtifactsManager.BackstageArtifact;
       }

@@ -37,6 +37,8 @@ namespace OfficeStandIn.Excel
 
         public override bool ScreenUpdating { get; set; } = true;
 
+        public override XL.XlWindowState WindowState { get; set; } = XL.XlWindowState.xlNormal;
+
         public override bool DisplayAlerts { get; set; } = true;
 
         public override bool EnableEvents { get; set; } = true;

@@ -31,6 +31,8 @@ namespace OfficeStandIn.Word
 
         public override bool ScreenUpdating { get; set; } = true;
 
+        public override WD.WdWindowState WindowState { get; set; } = WD.WdWindowState.wdWindowStateNormal;
+
         public override void Quit(object SaveChanges = null, object OriginalFormat = null, object RouteDocument = null)
         {
         }

@@ -34,7 +34,7 @@ namespace ZalbeVik.Model.CustomUI.Backstage
 
         public IControlContainer GetArtifact(PuArtifact artifact)
         {
-            BackstageObject backstage = GetControlBase<BackstageObject>("backstage");
+            BackstageObject backstage = GetControlBase<BackstageObject>("Backstage");
             // The expander creator takes the same constants as this creator and adds its content
             // straight into the backstage object before it is returned.
             new BackstageExpanderCreator(BackstageConstants).Create(backstage, _fileTemplatesManager);

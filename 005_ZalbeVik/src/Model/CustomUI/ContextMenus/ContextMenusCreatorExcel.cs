@@ -36,7 +36,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             // Every id passed to GetControlBase here, whether a literal or a constant, has to
             // match a control the constants know about, so renaming one side alone breaks the
             // lookup.
-            ContextMenusObject contextMenus = GetControlBase<ContextMenusObject>("contextMenus");
+            ContextMenusObject contextMenus = GetControlBase<ContextMenusObject>("ContextMenus");
 
             contextMenus.AddChildren(CreateContextMenusCell());
             contextMenus.AddChildren(CreateContextMenusShape());

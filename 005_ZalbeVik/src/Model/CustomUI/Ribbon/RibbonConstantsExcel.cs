@@ -18,7 +18,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
     /// Ribbon definition for the spreadsheet host. Every control here is built on demand and
     /// registered under its string id in one dictionary per ribbon group.
     /// </summary>
-    internal class RibbonConstantsExcel : RibbonConstants
+    internal class RibbonConstantsExcel : RibbonControlsBuilder
     {
         /// <summary>
         /// Read only inside the toggle-state lambdas below, so its value is looked up when the

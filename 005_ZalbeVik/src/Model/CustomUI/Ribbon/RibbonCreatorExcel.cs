@@ -22,7 +22,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
 
         public IControlContainer GetArtifact(PuArtifact artifact)
         {
-            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>(RibbonConstantsIds.RIBBON);
+            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>("lkxsePDiJEqMVqwNRxkArw");
             ribbon.AddChildren(CreateTabs());
             return ribbon;
         }
@@ -30,7 +30,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         private IControlContainer CreateTabs()
         {
             RibbonTabs ribbonTabs = new RibbonTabs();
-            RibbonTab tab = GetControlBase<RibbonTab>(RibbonConstantsIds.TAB_POWER_USER);
+            RibbonTab tab = GetControlBase<RibbonTab>("zaltaVanTab");
             tab.AddChildren(CreateGroups());
             ribbonTabs.AddChildren(tab);
             return ribbonTabs;

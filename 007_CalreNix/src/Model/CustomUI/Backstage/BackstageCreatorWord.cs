@@ -25,7 +25,7 @@ namespace CalreNix.Model.CustomUI.Backstage
         /// </summary>
         public IControlContainer GetArtifact(PuArtifact artifact)
         {
-            var backstageControl = GetControlBase<BackstageObject>("backstage");
+            var backstageControl = GetControlBase<BackstageObject>("Backstage");
 
             // The expander adds its controls into backstageControl, so it must run before the root
             // is returned.

@@ -26,7 +26,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
         {
             // The "contextMenus" and ContextMenu* ids passed below are looked up through the base
             // class, so they must match its constants.
-            var contextMenus = GetControlBase<ContextMenusObject>("contextMenus");
+            var contextMenus = GetControlBase<ContextMenusObject>("ContextMenus");
 
             contextMenus.AddChildren(CreateContextMenusShape());
             contextMenus.AddChildren(CreateContextMenusObjectsGroup());

@@ -14,7 +14,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
     /// Word-specific ribbon control registry: maps the string keys that RibbonCreatorWord looks up
     /// to configured controls, grouped by ribbon group.
     /// </summary>
-    internal class RibbonConstantsWord : RibbonConstants
+    internal class RibbonConstantsWord : RibbonControlsBuilder
     {
         #region fields
 

@@ -22,8 +22,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
         /// </summary>
         public IControlContainer GetArtifact(PuArtifact artifact)
         {
-            // The root "ribbon" object is registered outside this class.
-            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>("ribbon");
+            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>("lkxsePDiJEqMVqwNRxkArw");
             ribbon.AddChildren(CreateTabs());
             return ribbon;
         }
@@ -41,7 +40,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
             RibbonTabs ribbonTabs = new RibbonTabs();
 
             //Create a new tab "Zaltavan"
-            RibbonTab tab = GetControlBase<RibbonTab>("Zaltavan");
+            RibbonTab tab = GetControlBase<RibbonTab>("zaltaVanTab");
             tab.AddChildren(CreateZaltaVanGroups());
 
             //Return 'Zaltavan' tab

@@ -134,8 +134,17 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
     /// Lazily builds keyed lookup tables of ribbon controls and resolves control ids against them.
     /// Subclasses decide which tables exist by overriding InitializeDictionaries.
     /// </summary>
-    public abstract class RibbonControlsBuilder : CustomUiControlsBuilder
+    public abstract class RibbonControlsBuilder : CustomUiConstants
     {
+        public const string RIBBON_DEFAULT_ACTION_TOGGLE_BUTTON = "OnToggleButtonClicked";
+
+        /// <summary>
+        /// Element names of the three roots; the serializer registers each root's controls in its artifact.
+        /// </summary>
+        public const string XML_TAG_RIBBON = RibbonConstantsIds.RIBBON;
+        public const string XML_TAG_CONTEXT_MENU = ContextMenus.ContextMenusConstantsIds.CONTEXT_MENUS;
+        public const string XML_TAG_BACKSTAGE = Backstage.Properties.BackstageConstantsIds.BACKSTAGE;
+
         /// <summary>
         /// Filled by InitializeFreeVersion and registered in Dictionaries only when a subclass
         /// calls it.
@@ -164,6 +173,8 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         }
 
         protected IPuActionRegister ActionRegister { get; }
+
+        protected IPuActionProvider ActionProvider => ActionRegister;
 
         public override List<Dictionary<string, ControlBase>> Dictionaries { get; set; }
 

@@ -14,7 +14,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
         /// </summary>
         public RibbonObject()
         {
-            this.Name = RibbonConstants.XML_TAG_RIBBON;
+            this.Name = RibbonControlsBuilder.XML_TAG_RIBBON;
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls
             this.PuAction = action;
             // The action runs with a null argument, the same way the plain button runs it.
             this.ExecuteAction = () => action.Execute(null);
-            this.OnAction = RibbonConstants.RIBBON_DEFAULT_ACTION_TOGGLE_BUTTON;
+            this.OnAction = RibbonControlsBuilder.RIBBON_DEFAULT_ACTION_TOGGLE_BUTTON;
 
             // The shortcut text is appended whenever the screentip is read, so a changed shortcut
             // in the user settings shows without rebuilding the control.
