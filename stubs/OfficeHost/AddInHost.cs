@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Tools;
@@ -72,7 +73,9 @@ namespace OfficeHost
             var ribbon = extensibility == null ? null : RibbonDriver.Read(extensibility, ribbonId);
             if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
             addIn.OnStartup();
-            ribbon?.Load();
+            // Office runs on after onLoad; the add-in's start (its licence check) ends by invalidating
+            // the ribbon, so the host waits for that, at most half a minute.
+            if (ribbon != null && ribbon.Load()) SpinWait.SpinUntil(() => ribbon.RibbonUI.Invalidated.Count > 0, 30000);
             return new AddInHost(addIn, ribbon, windows);
         }
 

@@ -48,11 +48,12 @@ namespace OfficeHost
             return new RibbonDriver(ribbon, XDocument.Parse(text));
         }
 
-        /// <summary>Loads the ribbon: calls its onLoad with the ribbon object.</summary>
-        public void Load()
+        /// <summary>Loads the ribbon: calls its onLoad with the ribbon object; false when the XML names none.</summary>
+        public bool Load()
         {
             var onLoad = (string)_xml?.Root?.Attribute("onLoad");
             if (onLoad != null) Call(onLoad, RibbonUI);
+            return onLoad != null;
         }
 
         public void ListControls(TextWriter output)

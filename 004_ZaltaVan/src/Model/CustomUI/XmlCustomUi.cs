@@ -631,6 +631,11 @@ namespace ZaltaVan.Model.CustomUI
 			}
 		}
 
+		/// <summary>
+		/// The onAction of the information and our-offers buttons (RibbonControlsBuilder): a button press.
+		/// </summary>
+		public void CmdInformationFromBuiltInImage(IRibbonControl control) => OnButtonClicked(control);
+
 		public string GetDescription(IRibbonControl control)
 		{
 			try

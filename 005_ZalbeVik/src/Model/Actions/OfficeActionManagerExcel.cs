@@ -442,7 +442,7 @@ namespace ZalbeVik.Model.Actions
                 case "btnEditDirectlyInCells":
                     OnButtonClick(controlId);
                     break;
-                case "btnDefaultLibrary":
+                case "BtnShowOrHideCatalogue":
                     // The library toggle always opens the Maps library.
                     ActionsExcel.ToggleLibraryPane(isPressed, LibraryType.Maps, ServiceProvider);
                     break;
@@ -475,11 +475,11 @@ namespace ZalbeVik.Model.Actions
                 case "groupHelp":
                 case "groupFile":
                 case "splitButtonInformation":
-                case "btnAboutYourPowerUserLicense":
-                case "btnRecommendPowerUser":
+                case "btnAboutYourZaltaVanLicense":
+                case "btnRecommendZaltaVan":
                 case "splitButtonCommandCenter":
                 case "btnExcelShortcuts":
-                case "btnDefaultLibrary":
+                case "BtnShowOrHideCatalogue":
                 case "btnInsertPictures":
                 case "btnUserGuide":
                 case "btnYoutube":
@@ -489,7 +489,7 @@ namespace ZalbeVik.Model.Actions
                 case "btnAdvancedFunctions":
                 case "btnTabExplorer":
                 case "btnInsertIcons":
-                case "BtnSettings":
+                case "btnSettings":
                 case "groupInsert":
                 case "splitButtonLibrary":
                 case "btnInsertCharts":
@@ -498,9 +498,9 @@ namespace ZalbeVik.Model.Actions
                     // Visible only when shared Excel template libraries exist, whatever the
                     // licence.
                     return ServerManager.Instance.HasSharedExcelTemplatesLibraries;
-                case "btnOurOffers":
-                case "FREE_VERSION_groupRenewLicense":
-                case "FREE_VERSION_btnInsertLicenseKey":
+                case "BtnOurOffersFreeVersion":
+                case "GroupRenewLicenseFreeVersion":
+                case "btnOpenInsertLicenseKeyFreeVersion":
                     return !isLicensed;
                 case "btnCreateTornadoChart":
                 case "btnCreateWaterfallChart":

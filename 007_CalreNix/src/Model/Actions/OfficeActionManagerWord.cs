@@ -330,7 +330,7 @@ namespace CalreNix.Model.Actions
             switch (controlId)
             {
                 // The default library button opens the Maps library pane.
-                case "btnDefaultLibrary":
+                case "BtnShowOrHideCatalogue":
                     ActionsWord.ToggleLibraryPane(isPressed, LibraryType.Maps, ServiceProvider);
                     break;
 
@@ -360,8 +360,8 @@ namespace CalreNix.Model.Actions
                 case "groupHelp":
                 case "groupFile":
                 case "splitButtonInformation":
-                case "btnAboutYourPowerUserLicense":
-                case "btnRecommendPowerUser":
+                case "btnAboutYourZaltaVanLicense":
+                case "btnRecommendZaltaVan":
                 case "splitButtonCommandCenter":
                 case "btnUserGuide":
                 case "btnYoutube":
@@ -369,10 +369,10 @@ namespace CalreNix.Model.Actions
                 case "btnBlogs":
                 case "btnTabExplorer":
                 case "btnInsertIcons":
-                case "BtnSettings":
+                case "btnSettings":
                 case "groupInsert":
                 case "splitButtonLibrary":
-                case "btnDefaultLibrary":
+                case "BtnShowOrHideCatalogue":
                 case "btnInsertPictures":
                 case "btnInsertMaps":
                 case "btnInsertCharts":
@@ -380,9 +380,9 @@ namespace CalreNix.Model.Actions
 
                 // Shown when there is no valid licence or in the free version: the offers and
                 // licence-key entry points.
-                case "btnOurOffers":
-                case "FREE_VERSION_groupRenewLicense":
-                case "FREE_VERSION_btnInsertLicenseKey":
+                case "BtnOurOffersFreeVersion":
+                case "GroupRenewLicenseFreeVersion":
+                case "btnOpenInsertLicenseKeyFreeVersion":
                     return !license || free;
 
                 // Any other control is shown only with a valid, non-free licence, so a new control

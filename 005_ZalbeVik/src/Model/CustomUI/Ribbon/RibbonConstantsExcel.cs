@@ -98,12 +98,10 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
             CustomUiConstants.AddInDictionary(_dictHelp, "splitButtonInformation", SplitButtonInformation);
             CustomUiConstants.AddInDictionary(_dictHelp, "btnDefaultInformation", BtnDefaultInformation);
             CustomUiConstants.AddInDictionary(_dictHelp, "menuInformation", MenuInformation);
-            CustomUiConstants.AddInDictionary(_dictHelp, "btnAboutYourPowerUserLicense", BtnAboutYourZaltaVanLicense);
-            CustomUiConstants.AddInDictionary(_dictHelp, "btnRecommendPowerUser", BtnRecommendZaltaVan);
-            CustomUiConstants.AddInDictionary(_dictHelp, "btnInsertLicenseKey", BtnInsertLicenseKey);
-            // This key starts with an upper-case letter, unlike the other keys in this group. Any
-            // lookup must use exactly this spelling.
-            CustomUiConstants.AddInDictionary(_dictHelp, "BtnSettings", BtnSettings);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnAboutYourZaltaVanLicense", BtnAboutYourZaltaVanLicense);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnRecommendZaltaVan", BtnRecommendZaltaVan);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnOpenInsertLicenseKey", BtnInsertLicenseKey);
+            CustomUiConstants.AddInDictionary(_dictHelp, "btnSettings", BtnSettings);
         }
 
         void InitializeInsert()
@@ -112,7 +110,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
             // Lookups go by the string, not the property name.
             CustomUiConstants.AddInDictionary(_dictInsert, "groupInsert", GroupInsertion);
             CustomUiConstants.AddInDictionary(_dictInsert, "splitButtonLibrary", SplitButtonLibrary);
-            CustomUiConstants.AddInDictionary(_dictInsert, "btnDefaultLibrary", BtnDefaultLibrary);
+            CustomUiConstants.AddInDictionary(_dictInsert, "BtnShowOrHideCatalogue", BtnDefaultLibrary);
             CustomUiConstants.AddInDictionary(_dictInsert, "menuLibrary", MenuLibrary);
             CustomUiConstants.AddInDictionary(_dictInsert, "btnInsertExcelTemplates", BtnInsertExcelTemplates);
             CustomUiConstants.AddInDictionary(_dictInsert, "btnInsertIcons", BtnInsertIcons);

@@ -86,8 +86,8 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                 CreateSplitButton(RibbonConstantsIdsExcel.SPLIT_BUTTON_COMMAND_CENTER, RibbonConstantsIdsExcel.BTN_DEFAULT_COMMAND_CENTER, RibbonConstantsIdsExcel.MENU_COMMAND_CENTER,
                     RibbonConstantsIdsExcel.BTN_COMMAND_CENTER, RibbonConstantsIdsExcel.BTN_EXCEL_SHORTCUTS, RibbonConstantsIds.BTN_USER_GUIDE, RibbonConstantsIds.BTN_YOUTUBE, RibbonConstantsIds.BTN_BLOGS),
                 CreateSplitButton(RibbonConstantsIds.SPLIT_BUTTON_INFORMATION, RibbonConstantsIds.BTN_DEFAULT_INFORMATION, RibbonConstantsIds.MENU_INFORMATION,
-                    RibbonConstantsIds.BTN_ABOUT_YOUR_POWER_USER_LICENSE, RibbonConstantsIds.BTN_RECOMMEND_POWER_USER, RibbonConstantsIds.BTN_INSERT_LICENSE_KEY),
-                GetControlBase(RibbonConstantsIds.BTN_SETTINGS)
+                    "btnAboutYourZaltaVanLicense", "btnRecommendZaltaVan", "btnOpenInsertLicenseKey"),
+                GetControlBase("btnSettings")
             });
         }
 
@@ -104,7 +104,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
 
             return CreateGroup(RibbonConstantsIdsExcel.GROUP_INSERT, new List<ControlBase>
             {
-                CreateSplitButton(RibbonConstantsIds.SPLIT_BUTTON_LIBRARY, RibbonConstantsIds.BTN_DEFAULT_LIBRARY, RibbonConstantsIds.MENU_LIBRARY, libraries.ToArray())
+                CreateSplitButton(RibbonConstantsIds.SPLIT_BUTTON_LIBRARY, "BtnShowOrHideCatalogue", RibbonConstantsIds.MENU_LIBRARY, libraries.ToArray())
             });
         }
 

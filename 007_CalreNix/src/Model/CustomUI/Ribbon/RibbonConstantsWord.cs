@@ -90,11 +90,9 @@ namespace CalreNix.Model.CustomUI.Ribbon
             AddInDictionary(_dictHelp, "btnAboutYourZaltaVanLicense", BtnAboutYourZaltaVanLicense);
             AddInDictionary(_dictHelp, "btnRecommendZaltaVan", BtnRecommendZaltaVan);
 
-            AddInDictionary(_dictHelp, "btnInsertLicenseKey", BtnInsertLicenseKey);
+            AddInDictionary(_dictHelp, "btnOpenInsertLicenseKey", BtnInsertLicenseKey);
 
-            // The key starts with an uppercase B, unlike the other button keys; the lookup in
-            // CreateGroupHelp uses the same spelling.
-            AddInDictionary(_dictHelp, "BtnSettings", BtnSettings);
+            AddInDictionary(_dictHelp, "btnSettings", BtnSettings);
 
         }
 
@@ -111,7 +109,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
             AddInDictionary(_dictInsert, "splitButtonLibrary", SplitButtonLibrary);
 
             // Button
-            AddInDictionary(_dictInsert, "btnDefaultLibrary", BtnDefaultLibrary);
+            AddInDictionary(_dictInsert, "BtnShowOrHideCatalogue", BtnDefaultLibrary);
 
             // Menu
             AddInDictionary(_dictInsert, "menuLibrary", MenuLibrary);

@@ -90,12 +90,12 @@ namespace CalreNix.Model.CustomUI.Ribbon
             RibbonMenu menuInformation = GetControlBase<RibbonMenu>("menuInformation");
             menuInformation.AddChild(GetControlBase("btnAboutYourZaltaVanLicense"));
             menuInformation.AddChild(GetControlBase("btnRecommendZaltaVan"));
-            menuInformation.AddChild(GetControlBase("btnInsertLicenseKey"));
+            menuInformation.AddChild(GetControlBase("btnOpenInsertLicenseKey"));
 
             splitButtonInformation.AddChildren(menuInformation);
             controls.Add(splitButtonInformation);
 
-            controls.Add(GetControlBase("BtnSettings"));
+            controls.Add(GetControlBase("btnSettings"));
 
             group.AddChildren(controls);
             return group;
@@ -108,7 +108,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
             List<ControlBase> controls = new List<ControlBase>();
 
             RibbonSplitButton splitButtonLibrary = GetControlBase<RibbonSplitButton>("splitButtonLibrary");
-            splitButtonLibrary.AddChild(GetControlBase("btnDefaultLibrary"));
+            splitButtonLibrary.AddChild(GetControlBase("BtnShowOrHideCatalogue"));
 
             RibbonMenu menuLibrary = GetControlBase<RibbonMenu>("menuLibrary");
             menuLibrary.AddChild(GetControlBase("btnInsertWordTemplates"));

@@ -106,7 +106,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 		/// <summary>
 		/// This id is not built from FREE_VERSION, so its value is just "btnOurOffers".
 		/// </summary>
-		public const string BTN_OUR_OFFERS_FREE_VERSION = "btnOurOffers";
+		public const string BTN_OUR_OFFERS_FREE_VERSION = "BtnOurOffersFreeVersion";
 		/// <summary>
 		/// Resolves to "FREE_VERSION_btnInsertLicenseKey". It differs from BTN_INSERT_LICENSE_KEY
 		/// so both buttons can exist in one ribbon.
