@@ -10,7 +10,12 @@ namespace OfficeHostTests
     /// </summary>
     internal static class OfficeHostRun
     {
-        public static string Errors(string arguments)
+        public static string Errors(string arguments) => Run(arguments).Item1;
+
+        /// <summary>What OfficeHost wrote on the standard output (the ribbon's controls, the document).</summary>
+        public static string Output(string arguments) => Run(arguments).Item2;
+
+        private static (string, string) Run(string arguments)
         {
             var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
             var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "OfficeHost", "bin", configuration, "net48");
@@ -24,9 +29,9 @@ namespace OfficeHostTests
             using (var process = Process.Start(start))
             {
                 var errors = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEnd();
+                var output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-                return errors.Result;
+                return (errors.Result, output);
             }
         }
     }

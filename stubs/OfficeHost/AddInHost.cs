@@ -73,10 +73,18 @@ namespace OfficeHost
             var ribbon = extensibility == null ? null : RibbonDriver.Read(extensibility, ribbonId);
             if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
             addIn.OnStartup();
-            // Office runs on after onLoad; the add-in's start (its licence check) ends by invalidating
-            // the ribbon, so the host waits for that, at most half a minute.
-            if (ribbon != null && ribbon.Load()) SpinWait.SpinUntil(() => ribbon.RibbonUI.Invalidated.Count > 0, 30000);
+            // Office runs on after onLoad, and the add-in's start (its licence check, startup notice and
+            // panes) runs on the thread pool: the host waits until that is idle, at most half a minute.
+            if (ribbon != null && ribbon.Load()) SpinWait.SpinUntil(ThreadPoolIdle, 30000);
             return new AddInHost(addIn, ribbon, windows);
+        }
+
+        private static bool ThreadPoolIdle()
+        {
+            Thread.Sleep(100);
+            ThreadPool.GetAvailableThreads(out var available, out _);
+            ThreadPool.GetMaxThreads(out var max, out _);
+            return available == max;
         }
 
         private static Type[] SafeTypes(Assembly assembly)

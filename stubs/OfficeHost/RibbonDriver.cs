@@ -65,7 +65,10 @@ namespace OfficeHost
                 var label = Text(element, "label", control) ?? "";
                 var visible = Flag(element, "visible", control);
                 var enabled = Flag(element, "enabled", control);
-                output.WriteLine($"{control.Id}\t{element.Name.LocalName}\t{label}\tvisible={visible}\tenabled={enabled}");
+                // Office draws the image too: getImage is called where the control names it.
+                var getImage = (string)element.Attribute("getImage");
+                var image = getImage == null ? "" : "\timage=" + (Call(getImage, control) != null);
+                output.WriteLine($"{control.Id}\t{element.Name.LocalName}\t{label}\tvisible={visible}\tenabled={enabled}{image}");
             }
         }
 

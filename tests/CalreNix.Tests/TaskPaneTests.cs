@@ -16,14 +16,14 @@ namespace CalreNix.Tests
         [Fact]
         public void TabExplorerToggleOpensTheTaskPaneUserControl()
         {
-            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", RunWordHost("btnTabExplorer=true"));
+            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", RunWordHost("btnTabExplorer"));
         }
 
         /// <summary>The library toggle pressed again hides the pane it showed for the document, making no other.</summary>
         [Fact]
         public void LibraryToggleHidesThePaneItShowed()
         {
-            var output = RunWordHost("btnDefaultLibrary=true btnDefaultLibrary=false");
+            var output = RunWordHost("BtnShowOrHideCatalogue BtnShowOrHideCatalogue");
 
             Assert.Single(Regex.Matches(output, "task pane shown: \"Library"));
             Assert.Contains("task pane hidden: \"Library", output);

@@ -13,7 +13,7 @@ namespace ZalbeVik.Tests
         [Fact]
         public void TabExplorerToggleOpensTheTaskPaneUserControl()
         {
-            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlExcel", OfficeHostRun.Errors("Excel samples/book.json btnTabExplorer=true"));
+            Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlExcel", OfficeHostRun.Errors("Excel samples/book.json btnTabExplorer"));
         }
     }
 }

@@ -23,16 +23,16 @@ namespace ZaltaVan.Tests
         private class Controls : CustomUiControlsBuilder
         {
             public override List<Dictionary<string, ControlBase>> Dictionaries { get; set; } =
-                new List<Dictionary<string, ControlBase>> { new Dictionary<string, ControlBase> { { "ZaltaVanExtension", new CustomUi() } } };
+                new List<Dictionary<string, ControlBase>> { new Dictionary<string, ControlBase> { { "Rg6AuHSK4UWjmCRbg2UlkQ", new CustomUi() } } };
             public override ControlBase GetControlBase(string controlId) => Dictionaries[0].TryGetValue(controlId, out var c) ? c : null;
         }
 
-        /// <summary>One tab, one group, one button, as an add-in's creator puts them together.</summary>
+        /// <summary>One tab, one group (no image or tip callbacks, as the builders leave them), one button, as an add-in's creator puts them together.</summary>
         private class Creator : CustomUiCreator
         {
             public override void BuildCustomUi(CustomUi customUi)
             {
-                var group = new RibbonGroup { Id = "GroupLibrary", GetLabel = () => "Library", GetImage = () => "library.png", GetScreentip = () => "", GetSupertip = () => "" };
+                var group = new RibbonGroup { Id = "GroupLibrary", GetLabel = () => "Library" };
                 group.AddChild(new RibbonClassicButton("BtnInsertCharts", new TranslationsLocalizedString("INSERT_CHARTS", true),
                     new TranslationsLocalizedString("INSERT_CHARTS"), new TranslationsLocalizedString("INSERT_CHARTS"), "charts.png",
                     new FreeLicenseAction("library.charts", () => { }, "")));
