@@ -22,11 +22,11 @@ namespace CalreNix.Tests
         public void WordButtonsRunTheirWordActions()
         {
             var pressed = new List<string>();
-            var actions = new Mock<IPuActionProvider>();
+            var actions = new Mock<IPuActionRegister>();
             actions.Setup(a => a.GetAction(It.IsAny<string>()))
                 .Returns((string id) => new FreeLicenseAction(id, () => pressed.Add(id), ""));
             var services = new Mock<IPuServiceProvider>();
-            services.Setup(s => s.GetService<IPuActionProvider>()).Returns(actions.Object);
+            services.Setup(s => s.GetService<IPuActionRegister>()).Returns(actions.Object);
             var application = new Mock<IPuOfficeApplication>();
             application.Setup(a => a.OfficeVersion).Returns(OfficeVersionType.Office2016);
             OfficeGlobals.Instance.PuOfficeApplication = application.Object;

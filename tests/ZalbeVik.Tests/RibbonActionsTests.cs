@@ -40,10 +40,10 @@ namespace ZalbeVik.Tests
             var register = new PuActionRegister();
             var services = new Mock<IPuServiceProvider>();
             // The shared help/settings buttons ask for hidden ids (A.G.V): those get an empty action.
-            var actions = new Mock<IPuActionProvider>();
+            var actions = new Mock<IPuActionRegister>();
             actions.Setup(a => a.GetAction(It.IsAny<string>()))
                 .Returns((string id) => register.IsRegistered(id) ? register.GetAction(id) : new FreeLicenseAction(id, () => { }, ""));
-            services.Setup(s => s.GetService<IPuActionProvider>()).Returns(actions.Object);
+            services.Setup(s => s.GetService<IPuActionRegister>()).Returns(actions.Object);
             services.Setup(s => s.GetService<IPuActionRegister>()).Returns(register);
             services.Setup(s => s.GetService<INotificationManager>()).Returns(notifications);
             services.Setup(s => s.GetService<IShortcutSettingsRegister>()).Returns(Mock.Of<IShortcutSettingsRegister>());
