@@ -6,6 +6,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Threading;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Tools;
@@ -61,6 +63,9 @@ namespace OfficeHost
                 Console.Error.WriteLine($"{assemblyName} has no ThisAddIn yet: the add-in is not started.");
                 return null;
             }
+            // Office's main thread is its add-ins' UI thread: the WPF application an add-in makes for its
+            // windows (when none is there) is made here first, so that its dispatcher is this thread's.
+            if (System.Windows.Application.Current == null) new System.Windows.Application { ShutdownMode = System.Windows.ShutdownMode.OnExplicitShutdown };
             var taskPanes = new CustomTaskPaneCollectionObject();
             var windows = new TaskPaneWindows(taskPanes);
             var context = new HostContext(officeApplication, taskPanes);
@@ -72,8 +77,22 @@ namespace OfficeHost
             var ribbon = extensibility == null ? null : RibbonDriver.Read(extensibility, ribbonId);
             if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
             addIn.OnStartup();
-            ribbon?.Load();
+            // Office runs on after onLoad, and the add-in's start (its licence check, startup notice and
+            // panes) runs on the thread pool: the host runs the UI thread's dispatcher, as Office pumps its
+            // messages, until the pool is idle, at most half a minute.
+            if (ribbon != null && ribbon.Load()) SpinWait.SpinUntil(ThreadPoolIdle, 30000);
             return new AddInHost(addIn, ribbon, windows);
+        }
+
+        private static bool ThreadPoolIdle()
+        {
+            var frame = new DispatcherFrame();
+            Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+            Dispatcher.PushFrame(frame);
+            Thread.Sleep(100);
+            ThreadPool.GetAvailableThreads(out var available, out _);
+            ThreadPool.GetMaxThreads(out var max, out _);
+            return available == max;
         }
 
         private static Type[] SafeTypes(Assembly assembly)

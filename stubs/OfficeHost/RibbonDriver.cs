@@ -4,8 +4,11 @@
 // the ribbon XML could not be read, a press goes to the add-in's default callbacks by id: `ID` to
 // OnButtonClicked, `ID=true|false` to OnToggleButtonClicked, `GALLERY_ID:ITEM_ID:INDEX` to
 // OnGalleryButtonClicked. A gallery item is pressed as `GALLERY_ID:ITEM_ID`: Office calls the gallery's
-// onAction with the item's id and its index among the gallery's items.
+// onAction with the item's id and its index among the gallery's items. `GALLERY_ID:ITEM_ID:INDEX` goes to
+// OnGalleryButtonClicked with the XML too, for a gallery whose onAction is a hidden callback name
+// (the context menus' icon styles, `VstoMenus.Button_Click`).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +22,7 @@ namespace OfficeHost
     {
         private readonly IRibbonExtensibility _ribbon;
         private readonly XDocument _xml;
+        private readonly Dictionary<string, bool> _pressed = new Dictionary<string, bool>();
 
         private RibbonDriver(IRibbonExtensibility ribbon, XDocument xml)
         {
@@ -50,11 +54,12 @@ namespace OfficeHost
             return new RibbonDriver(ribbon, XDocument.Parse(text));
         }
 
-        /// <summary>Loads the ribbon: calls its onLoad with the ribbon object.</summary>
-        public void Load()
+        /// <summary>Loads the ribbon: calls its onLoad with the ribbon object; false when the XML names none.</summary>
+        public bool Load()
         {
             var onLoad = (string)_xml?.Root?.Attribute("onLoad");
             if (onLoad != null) Call(onLoad, RibbonUI);
+            return onLoad != null;
         }
 
         public void ListControls(TextWriter output)
@@ -66,17 +71,20 @@ namespace OfficeHost
                 var label = Text(element, "label", control) ?? "";
                 var visible = Flag(element, "visible", control);
                 var enabled = Flag(element, "enabled", control);
-                output.WriteLine($"{control.Id}\t{element.Name.LocalName}\t{label}\tvisible={visible}\tenabled={enabled}");
+                // Office draws the image too: getImage is called where the control names it.
+                var getImage = (string)element.Attribute("getImage");
+                var image = getImage == null ? "" : "\timage=" + (Call(getImage, control) != null);
+                output.WriteLine($"{control.Id}\t{element.Name.LocalName}\t{label}\tvisible={visible}\tenabled={enabled}{image}");
             }
         }
 
         public void Press(string id, TextWriter errors)
         {
-            if (_xml == null)
+            if (_xml == null || id.Split(':').Length == 3)
             {
                 var item = id.Split(':');
                 var parts = item[0].Split('=');
-                errors.WriteLine($"{parts[0]}: no ribbon XML, pressed through the add-in's default callback.");
+                errors.WriteLine($"{parts[0]}: pressed through the add-in's default callback.");
                 if (item.Length == 3) Call("OnGalleryButtonClicked", new RibbonControlObject(item[0], null), item[1], int.Parse(item[2]));
                 else if (parts.Length == 1) Call("OnButtonClicked", new RibbonControlObject(id, null));
                 else Call("OnToggleButtonClicked", new RibbonControlObject(parts[0], null), parts[1] == "true");
@@ -99,8 +107,10 @@ namespace OfficeHost
             var kind = element.Name.LocalName;
             if (kind == "toggleButton" || kind == "checkBox")
             {
+                // Office keeps a toggle's state once pressed; getPressed gives it before the first press.
                 var getPressed = (string)element.Attribute("getPressed");
-                var pressed = getPressed != null && Call(getPressed, control) is bool b && b;
+                if (!_pressed.TryGetValue(control.Id, out var pressed)) pressed = getPressed != null && Call(getPressed, control) is bool b && b;
+                _pressed[control.Id] = !pressed;
                 Call(onAction, control, !pressed);
             }
             else if (kind == "gallery" && selected.Length > 1)

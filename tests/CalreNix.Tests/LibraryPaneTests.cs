@@ -77,7 +77,7 @@ namespace CalreNix.Tests
         [Fact]
         public void The_library_toggle_shows_the_pane_on_the_maps()
         {
-            Assert.Contains("element TaskPaneLibraryView hosted (no WPF here) - library shown: Maps", OfficeHostRun.Errors("Word samples/doc.json btnDefaultLibrary=true"));
+            Assert.Contains("element TaskPaneLibraryView hosted (no WPF here) - library shown: Maps", OfficeHostRun.Errors("Word samples/doc.json BtnShowOrHideCatalogue"));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace CalreNix.Tests
         [Fact]
         public void TabExplorerToggleShowsThenHidesTheTaskPaneUserControl()
         {
-            var output = RunWordHost("btnTabExplorer=true btnTabExplorer=false");
+            var output = RunWordHost("btnTabExplorer btnTabExplorer");
 
             Assert.Contains("task pane shown: \"Tab explorer\" (MainTaskPaneUserControlWord", output);
             Assert.Contains("task pane hidden: \"Tab explorer\"", output);
@@ -27,7 +27,7 @@ namespace CalreNix.Tests
         [Fact]
         public void LibraryToggleHidesThePaneItShowed()
         {
-            var output = RunWordHost("btnDefaultLibrary=true btnDefaultLibrary=false");
+            var output = RunWordHost("BtnShowOrHideCatalogue BtnShowOrHideCatalogue");
 
             Assert.Single(Regex.Matches(output, "task pane shown: \"Library"));
             Assert.Contains("task pane hidden: \"Library", output);

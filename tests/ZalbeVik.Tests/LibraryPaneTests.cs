@@ -76,7 +76,7 @@ namespace ZalbeVik.Tests
         [Fact]
         public void The_library_toggle_shows_the_pane_on_the_maps()
         {
-            Assert.Contains("element TaskPaneLibraryView hosted (no WPF here) - library shown: Maps", OfficeHostRun.Errors("Excel samples/book.json btnDefaultLibrary=true"));
+            Assert.Contains("element TaskPaneLibraryView hosted (no WPF here) - library shown: Maps", OfficeHostRun.Errors("Excel samples/book.json BtnShowOrHideCatalogue"));
         }
     }
 }

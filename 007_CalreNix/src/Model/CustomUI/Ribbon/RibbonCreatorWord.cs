@@ -22,8 +22,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
         /// </summary>
         public IControlContainer GetArtifact(PuArtifact artifact)
         {
-            // The root "ribbon" object is registered outside this class.
-            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>("ribbon");
+            RibbonObject ribbon = RibbonConstants.GetControlBase<RibbonObject>("lkxsePDiJEqMVqwNRxkArw");
             ribbon.AddChildren(CreateTabs());
             return ribbon;
         }
@@ -41,7 +40,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
             RibbonTabs ribbonTabs = new RibbonTabs();
 
             //Create a new tab "Zaltavan"
-            RibbonTab tab = GetControlBase<RibbonTab>("Zaltavan");
+            RibbonTab tab = GetControlBase<RibbonTab>("zaltaVanTab");
             tab.AddChildren(CreateZaltaVanGroups());
 
             //Return 'Zaltavan' tab
@@ -91,12 +90,12 @@ namespace CalreNix.Model.CustomUI.Ribbon
             RibbonMenu menuInformation = GetControlBase<RibbonMenu>("menuInformation");
             menuInformation.AddChild(GetControlBase("btnAboutYourZaltaVanLicense"));
             menuInformation.AddChild(GetControlBase("btnRecommendZaltaVan"));
-            menuInformation.AddChild(GetControlBase("btnInsertLicenseKey"));
+            menuInformation.AddChild(GetControlBase("btnOpenInsertLicenseKey"));
 
             splitButtonInformation.AddChildren(menuInformation);
             controls.Add(splitButtonInformation);
 
-            controls.Add(GetControlBase("BtnSettings"));
+            controls.Add(GetControlBase("btnSettings"));
 
             group.AddChildren(controls);
             return group;
@@ -109,7 +108,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
             List<ControlBase> controls = new List<ControlBase>();
 
             RibbonSplitButton splitButtonLibrary = GetControlBase<RibbonSplitButton>("splitButtonLibrary");
-            splitButtonLibrary.AddChild(GetControlBase("btnDefaultLibrary"));
+            splitButtonLibrary.AddChild(GetControlBase("BtnShowOrHideCatalogue"));
 
             RibbonMenu menuLibrary = GetControlBase<RibbonMenu>("menuLibrary");
             menuLibrary.AddChild(GetControlBase("btnInsertWordTemplates"));
