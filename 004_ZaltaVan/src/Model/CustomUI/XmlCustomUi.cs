@@ -159,7 +159,7 @@ namespace ZaltaVan.Model.CustomUI
 		private CustomUi GetMainCustomUi()
 		{
 			// A null result from the lookup or a failed cast is passed on as null to the creator.
-			var customUi = _customUiControls.GetCustomUiControl("ZaltaVanExtension") as CustomUi;
+			var customUi = _customUiControls.GetCustomUiControl("Rg6AuHSK4UWjmCRbg2UlkQ") as CustomUi;
 			_customUiCreator.BuildCustomUi(customUi);
 			return customUi;
 		}

@@ -946,10 +946,10 @@ namespace SydaRel.Model.Actions
             // license, such as help, settings, license info and the basic libraries.
             return controlId switch
             {
-                "groupInsert" or "BtnSettings" or
+                "groupInsert" or "btnSettings" or
                     "splitButtonLibrary" or
                     "btnInsertTemplates" or
-                    "btnDefaultLibrary" or
+                    "BtnShowOrHideCatalogue" or
                     "btnInsertPictures" or
                     "btnInsertIcons" or
                     "btnTabExplorer" or
@@ -958,8 +958,8 @@ namespace SydaRel.Model.Actions
                     "btnInsertMaps" or
                     "groupHelp" or "groupFile" or
                     "splitButtonInformation" or
-                    "btnAboutYourPowerUserLicense" or
-                    "btnRecommendPowerUser" or
+                    "btnAboutYourZaltaVanLicense" or
+                    "btnRecommendZaltaVan" or
                     "splitButtonCommandCenter" or
                     "btnUserGuide" or "btnYoutube" or
                     "btnBlogs" => true,
@@ -967,8 +967,8 @@ namespace SydaRel.Model.Actions
                     .GetSharedLibraries<SharedTombstoneLibrariesProvider>()?.HasSharedLibraries ?? false,
                 "btnInsertShapes" => _extensionsService
                     .GetExtensions<ExtensionsShapesProvider>()?.HasExtensions ?? false,
-                "btnOurOffers" or "FREE_VERSION_groupRenewLicense" or
-                    "FREE_VERSION_btnInsertLicenseKey" => !isWithLicense,
+                "BtnOurOffersFreeVersion" or "GroupRenewLicenseFreeVersion" or
+                    "btnOpenInsertLicenseKeyFreeVersion" => !isWithLicense,
                 "groupPictures" => _userSettingsPpt
                                        .ShouldAutomaticallyHideSecondaryButtons
                     ? isWithLicense && ((IPuApplication)OfficeGlobals.Instance.PuOfficeApplication).Width >=

@@ -22,8 +22,8 @@ namespace SydaRel.Model.CustomUI.Backstage
 
         public IControlContainer GetArtifact()
         {
-            // "backstage" is the control name in the UI definition; changing it breaks the lookup.
-            var backstageObj = GetControlBase<BackstageObject>("backstage");
+            // Read under the key BackstageControlsBuilder stores it under; changing it breaks the lookup.
+            var backstageObj = GetControlBase<BackstageObject>(A.G.V(80722));
 
             // The expander is added to the backstage object before it is returned, so callers
             // receive it already filled.

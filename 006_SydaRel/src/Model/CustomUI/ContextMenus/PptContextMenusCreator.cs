@@ -34,7 +34,7 @@ namespace SydaRel.Model.CustomUI.ContextMenus
             // Root container for every context menu. The eight menus are appended in a fixed
             // order; each one is keyed by a name such as "ContextMenuShape", so each menu is built
             // once, and a second builder for the same name would repeat it.
-            ContextMenusObject contextMenus = GetControlBase<ContextMenusObject>("contextMenus");
+            ContextMenusObject contextMenus = GetControlBase<ContextMenusObject>(A.G.V(80697));
 
             contextMenus.AddChildren(CreateContextMenusActiveSlides());
             contextMenus.AddChildren(CreateContextMenusObjectsGroup());

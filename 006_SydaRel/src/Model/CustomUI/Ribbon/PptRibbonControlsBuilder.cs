@@ -29,8 +29,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
         private List<ISupportId> _allLanguagesAsButton;
         /// <summary>
         /// There is one dictionary per ribbon group. The keys are the control ids the ribbon markup
-        /// uses, so a key must match its id exactly, including case ("BtnSettings" and "btnCleaner"
-        /// differ in style from their neighbours).
+        /// uses, so a key must match its id exactly, including case.
         /// </summary>
         private readonly Dictionary<string, ControlBase> _dictAlignment = new Dictionary<string, ControlBase>();
         private readonly Dictionary<string, ControlBase> _dictColor = new Dictionary<string, ControlBase>();
@@ -144,9 +143,9 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             AddInDictionary(_dictHelp, "btnAboutYourZaltaVanLicense", BtnAboutYourZaltaVanLicense);
             AddInDictionary(_dictHelp, "btnRecommendZaltaVan", BtnRecommendZaltaVan);
-            AddInDictionary(_dictHelp, "btnInsertLicenseKey", BtnInsertLicenseKey);
+            AddInDictionary(_dictHelp, "btnOpenInsertLicenseKey", BtnInsertLicenseKey);
 
-            AddInDictionary(_dictHelp, "BtnSettings", BtnSettings);
+            AddInDictionary(_dictHelp, "btnSettings", BtnSettings);
         }
 
         /// <summary>
@@ -174,7 +173,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             AddInDictionary(_dictInsert, "SepPPT1", SepPpt1);
 
             AddInDictionary(_dictInsert, "splitButtonLibrary", SplitButtonLibrary);
-            AddInDictionary(_dictInsert, "btnDefaultLibrary", BtnDefaultLibrary);
+            AddInDictionary(_dictInsert, "BtnShowOrHideCatalogue", BtnDefaultLibrary);
             AddInDictionary(_dictInsert, "menuLibrary", MenuLibrary);
 
             AddInDictionary(_dictInsert, "btnInsertTemplates", BtnInsertTemplates);

@@ -36,7 +36,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
         /// </summary>
         public IControlContainer GetArtifact()
         {
-            var controlRoot = RibbonConstants.GetControlBase<RibbonObject>("ribbon");
+            var controlRoot = RibbonConstants.GetControlBase<RibbonObject>("lkxsePDiJEqMVqwNRxkArw");
             controlRoot.AddChildren(CreateTabs());
             return controlRoot;
         }
@@ -44,7 +44,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
         private IControlContainer CreateTabs()
         {
             var ribbonTabs = new RibbonTabs();
-            var tabRoot = GetControlBase<RibbonTab>("Power-user");
+            var tabRoot = GetControlBase<RibbonTab>("zaltaVanTab");
             tabRoot.AddChildren(CreatePowerUserGroups());
             ribbonTabs.AddChildren(tabRoot);
             return ribbonTabs;
@@ -101,13 +101,13 @@ namespace SydaRel.Model.CustomUI.Ribbon
             splitButtonInformation.AddChild(GetControlBase("btnDefaultInformation"));
 
             var menuInformation = GetControlBase<RibbonMenu>("menuInformation");
-            menuInformation.AddChild(GetControlBase("btnAboutYourPowerUserLicense"));
-            menuInformation.AddChild(GetControlBase("btnRecommendPowerUser"));
-            menuInformation.AddChild(GetControlBase("btnInsertLicenseKey"));
+            menuInformation.AddChild(GetControlBase("btnAboutYourZaltaVanLicense"));
+            menuInformation.AddChild(GetControlBase("btnRecommendZaltaVan"));
+            menuInformation.AddChild(GetControlBase("btnOpenInsertLicenseKey"));
             splitButtonInformation.AddChildren(menuInformation);
             controlChildren.Add(splitButtonInformation);
 
-            controlChildren.Add(GetControlBase("BtnSettings"));
+            controlChildren.Add(GetControlBase("btnSettings"));
 
             controlRoot.AddChildren(controlChildren);
             return controlRoot;
@@ -139,7 +139,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             controlChildren.Add(GetControlBase("SepPPT1"));
 
             var splitButtonLibrary = GetControlBase<RibbonSplitButton>("splitButtonLibrary");
-            splitButtonLibrary.AddChild(GetControlBase("btnDefaultLibrary"));
+            splitButtonLibrary.AddChild(GetControlBase("BtnShowOrHideCatalogue"));
             var menu = GetControlBase<RibbonMenu>("menuLibrary");
             menu.AddChild(GetControlBase("btnInsertTemplates"));
             menu.AddChild(GetControlBase("btnInsertShapes"));
@@ -200,7 +200,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             // The suffixed key lets the menu repeat the command that is already the split button's
             // default. Custom UI requires control ids to be unique, so the same key cannot appear
             // twice.
-            menuCopy.AddChild(GetControlBase("Copy_POWER_USER_DUPLICATE_ID_SUFFIX"));
+            menuCopy.AddChild(GetControlBase("Copy_ZALTAVAN_DUPLICATE_ID_SUFFIX"));
             menuCopy.AddChild(GetControlBase("PasteDuplicate"));
             menuCopy.AddChild(GetControlBase("menuSeparatorCut"));
             menuCopy.AddChild(GetControlBase("Cut"));
@@ -269,7 +269,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             splitButtonSpelling.AddChildren(menuSpelling);
             // The suffixed duplicate of Spelling repeats the split button's default action inside
             // its menu while keeping ids unique.
-            menuSpelling.AddChild(GetControlBase("Spelling_POWER_USER_DUPLICATE_ID_SUFFIX"));
+            menuSpelling.AddChild(GetControlBase("Spelling_ZALTAVAN_DUPLICATE_ID_SUFFIX"));
             menuSpelling.AddChild(GetControlBase("Thesaurus"));
 
             controlChildren.Add(splitButtonSpelling);
@@ -335,7 +335,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             // The dialog box launcher is added last in the group because custom UI places a
             // group's launcher after all its other controls.
-            var dialogBoxTextAlign = GetControlBase<RibbonDialogBoxLauncher>("DialogBoxLauncher1");
+            var dialogBoxTextAlign = GetControlBase<RibbonDialogBoxLauncher>("Kcj6I_Q-rUqI6BswVDh-8Q");
             dialogBoxTextAlign.AddChild(GetControlBase("PowerPointParagraphDialog"));
             controlChildren.Add(dialogBoxTextAlign);
 
@@ -468,7 +468,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
             // This launcher is the last control in the font group, for the same reason as the
             // paragraph launcher in the text group.
-            var content = GetControlBase<RibbonDialogBoxLauncher>("DialogBoxLauncher2");
+            var content = GetControlBase<RibbonDialogBoxLauncher>("vqmqUY1N0kKhSJ3bjj_f-w");
             content.AddChild(GetControlBase("FontDialogPowerPoint"));
             controlChildren.Add(content);
 
@@ -664,7 +664,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             controlChildren.Add(buttonGroupSetSameSize);
 
             // This launcher goes last in the size group, after the same-size button group.
-            var dialogBoxSize = GetControlBase<RibbonDialogBoxLauncher>("DialogBoxLauncher3");
+            var dialogBoxSize = GetControlBase<RibbonDialogBoxLauncher>("T3a1mYYkQEalmL1FyDdd-Q");
             dialogBoxSize.AddChild(GetControlBase("ObjectSizeAndPositionDialog"));
             controlChildren.Add(dialogBoxSize);
 
