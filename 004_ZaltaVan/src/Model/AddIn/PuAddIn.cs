@@ -119,6 +119,8 @@ namespace ZaltaVan.Model.AddIn
         /// </summary>
         public void CustomUiLoaded(object sender, CustomUiEventArgs eventArgs)
         {
+            // The UI dispatcher is Office's thread's: made here, before the task below could make it on its own.
+            PuCommon.Model.Helpers.Helper.CreateUiApplicationIfNotExists();
             // WARNING: do not use Task.Run here because instance of Microsoft Office on the caller thread is required
             Task.Factory
                 .StartNew(CustomUiLoadedAsync, eventArgs)

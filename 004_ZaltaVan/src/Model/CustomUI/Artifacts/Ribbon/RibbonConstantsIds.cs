@@ -77,7 +77,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 		/// <summary>
 		/// Large Split Button - Insert Objects from Modules Library Default. Set by code.
 		/// </summary>
-		public const string BTN_DEFAULT_LIBRARY = "btnDefaultLibrary";
+		public const string BTN_DEFAULT_LIBRARY = "BtnShowOrHideCatalogue";
 
 		/// <summary>
 		/// Split Button Menu - Insert Objects from Modules Library.
