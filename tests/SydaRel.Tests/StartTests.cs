@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Microsoft.Office.Tools;
 using OfficeHostTests;
 using OfficeStandIn.PowerPoint;
@@ -26,13 +28,36 @@ namespace SydaRel.Tests
         }
 
         /// <summary>
+        /// The ribbon XML PowerPoint reads (GetCustomUI) holds the tab's groups, and a press Office sends through it
+        /// (OfficeHost under xvfb-run: the button's id, its onAction) reaches the button's action: the library pane.
+        /// </summary>
+        [Fact]
+        public void PowerPointRibbonHoldsItsGroupsAndAPressReachesItsAction()
+        {
+            var application = new PowerPointApplication();
+            application.Active = application.PresentationList.AddPresentation("deck");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+
+            var xml = XDocument.Parse(addIn.CreateRibbonExtensibilityObject().GetCustomUI("Microsoft.PowerPoint.Presentation"));
+            var tab = xml.Descendants().Single(e => e.Name.LocalName == "tab" && (string)e.Attribute("id") == "zaltaVanTab");
+            var groups = tab.Elements().Where(e => e.Name.LocalName == "group").Select(e => (string)e.Attribute("id")).ToList();
+            var templates = tab.Descendants().Single(e => (string)e.Attribute("id") == "btnInsertTemplates");
+
+            Assert.Equal(new[] { "groupHelp", "GroupRenewLicenseFreeVersion", "groupInsert", "groupReuse", "groupView", "groupText",
+                "groupFormat", "groupFont", "groupColor", "groupAlignment", "groupOrganize", "groupSize", "groupPictures", "groupFile" }, groups);
+            Assert.Equal("OnButtonClicked", (string)templates.Attribute("onAction"));
+            Assert.Matches("task pane shown: .*PptMainTaskPaneUserControl", RunPowerPointHost("btnInsertTemplates"));
+        }
+
+        /// <summary>
         /// OfficeHost under xvfb-run presses the library toggle twice through the add-in's ribbon callbacks:
         /// the pane it shows for the presentation is hidden again, no other made.
         /// </summary>
         [Fact]
         public void LibraryToggleShowsThenHidesTheTaskPane()
         {
-            var output = RunPowerPointHost("btnDefaultLibrary=true btnDefaultLibrary=false");
+            var output = RunPowerPointHost("BtnShowOrHideCatalogue BtnShowOrHideCatalogue");
 
             Assert.Single(Regex.Matches(output, "task pane shown: .*PptMainTaskPaneUserControl"));
             Assert.Contains("task pane hidden:", output);
@@ -42,7 +67,7 @@ namespace SydaRel.Tests
         [Fact]
         public void TabExplorerPressStopsAtTheLicenceGate()
         {
-            var output = RunPowerPointHost("btnTabExplorer=true");
+            var output = RunPowerPointHost("btnTabExplorer");
 
             Assert.Contains("Upgrade to premium", output);
             Assert.DoesNotContain("task pane shown", output);
