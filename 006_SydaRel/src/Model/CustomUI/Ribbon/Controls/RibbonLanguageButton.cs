@@ -1,4 +1,5 @@
 using System.Linq;
+using ZaltaVan.Model.CustomUI.Artifacts;
 using ZaltaVan.Model.CustomUI.Artifacts.Ribbon.Controls;
 using SydaRel.Model.Languages;
 using SydaRel.Model.UserSettings;
@@ -19,8 +20,9 @@ namespace SydaRel.Model.CustomUI.Ribbon.Controls
 		{
 			PuContract.RequiresNotNull(PuContract.CheckParam(action, nameof(action)));
 			Id = id;
-			// The action is always run with a null argument.
+			// The action is always run with a null argument, on a press (OnButtonClicked) as the other buttons'.
 			ExecuteAction = () => { action.Execute(null); };
+			OnAction = CustomUiControlsBuilder.DEFAULT_ACTION_BUTTON;
 			// Hidden unless the user's chosen languages contain this id.
 			GetVisible = () => { return !(pptLanguageService.GetChosenLanguages(userSettingsPpt).FindIndex(l => { return l.Id == language.Id; }) == -1); };
 			// First throws if the ordered list lacks this id, so every button's language must be
