@@ -1,5 +1,7 @@
 using Xunit;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.SharedLibraries;
+using ZaltaVan.Model.SharedLibraries.Services;
 using static PowerUserActivator.Tests.LicenseServerFixture;
 
 namespace PowerUserActivator.Tests
@@ -9,7 +11,8 @@ namespace PowerUserActivator.Tests
         /// <summary>
         /// The add-ins' start check (PuAddIn.CheckLicense) refused by the server: insert licence key
         /// (OfficeActions.ActivateLicense) then reads "no first trial" and opens the licence activation
-        /// window, where it returned without any window while no answer had come.
+        /// window, where it returned without any window while no answer had come; the library pane reads
+        /// the team libraries the answer gives (none), where it found no provider and failed.
         /// </summary>
         [Fact]
         public void RefusedStartCheck_LeadsInsertLicenseKeyToTheActivationWindow()
@@ -18,12 +21,16 @@ namespace PowerUserActivator.Tests
             {
                 var state = server.Run(() =>
                 {
+                    var sharedLibraries = new PuSharedLibrariesServices();
+                    ServerManager.Instance.SetSharedLibrariesService(sharedLibraries);
                     LicenseManager.Instance.CheckLicenses(null);
                     var isFirstTrialLicense = LicenseManager.Instance.IsFirstTrialLicense(true, false, out _, out _);
-                    Result("valid " + LicenseManager.Instance.IsValidLicense + ", first trial " + (isFirstTrialLicense?.ToString() ?? "unknown"));
+                    var tombstones = sharedLibraries.GetSharedLibraries<SharedTombstoneLibrariesProvider>();
+                    Result("valid " + LicenseManager.Instance.IsValidLicense + ", first trial " + (isFirstTrialLicense?.ToString() ?? "unknown")
+                           + ", tombstone libraries " + (tombstones?.HasSharedLibraries.ToString() ?? "none"));
                 });
 
-                Assert.Equal("valid False, first trial False", state);
+                Assert.Equal("valid False, first trial False, tombstone libraries False", state);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "groupHelp", "GroupRenewLicenseFreeVersion", "groupInsert", "groupReuse", "groupView", "groupText",
                 "groupFormat", "groupFont", "groupColor", "groupAlignment", "groupOrganize", "groupSize", "groupPictures", "groupFile" }, groups);
             Assert.Equal("OnButtonClicked", (string)templates.Attribute("onAction"));
-            Assert.Matches("task pane shown: .*PptMainTaskPaneUserControl", RunPowerPointHost("btnInsertTemplates"));
+            Assert.Matches("task pane shown: .*PptMainTaskPaneUserControl(.|\n)*library shown: Templates", RunPowerPointHost("btnInsertTemplates"));
         }
 
         /// <summary>

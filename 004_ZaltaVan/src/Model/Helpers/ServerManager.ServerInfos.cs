@@ -47,12 +47,13 @@ namespace ZaltaVan.Model.Helpers
 
         public bool SetExtensions(ISerializedExtensions serializedExtensions)
         {
-            if (serializedExtensions?.Extensions == null)
+            if (serializedExtensions == null)
             {
                 return false;
             }
 
-            Extensions = serializedExtensions.Extensions
+            // A reply that lists no extensions (a refusal) gives none.
+            Extensions = (serializedExtensions.Extensions ?? new List<Serialization.SerializedExtension>())
                 .Select(e => new PuExtensionServerDefinition(e.Name, e.DisplayName, e.Path, e.IsLazyDownload, e.IsZaltaVanCompany, e.ModificationDate, EXTENSIONS_CONTEXT))
                 .ToList();
             _extensionsService?.AddExtensions(ExtensionsShapesProvider.CreateOnlineLibrariesProvider(Extensions, _extensionsLoaderService));
@@ -67,12 +68,13 @@ namespace ZaltaVan.Model.Helpers
         // ReSharper disable once InconsistentNaming
         public bool SetTeamsLibraries(ISerializedSharedLibraries serializedSharedLibraries, ISerializedUser serializedUser, IApplicationUserSettingsManager userSettings, ILibraryFolders libraryFolders)
         {
-            if (serializedSharedLibraries?.SharedLibraries == null || _sharedLibrariesService == null)
+            if (serializedSharedLibraries == null || _sharedLibrariesService == null)
             {
                 return false;
             }
 
-            var libraries = serializedSharedLibraries.SharedLibraries
+            // A reply that lists no team libraries (a refusal) gives none: each provider is there, empty.
+            var libraries = (serializedSharedLibraries.SharedLibraries ?? new List<Serialization.SharedLibraries.SerializedSharedLibraries>())
                 .Select(s => PuSharedLibrariesFactory.CreateSharedLibraries(s, serializedUser, userSettings, libraryFolders))
                 .ToList();
             _sharedLibrariesService.AddSharedLibraries(SharedPptTemplateLibrariesProvider.CreateOnlineLibrariesProvider(libraries.SelectMany(l => l.Slides)));
