@@ -27,21 +27,15 @@ namespace ZalbeVik.Tests
             ApplicationPaths.Initialize(folder, folder, Path.Combine(folder, "Log_Excel.txt"), Path.Combine(folder, "Log_Excel_previous_session.txt"));
         }
 
-        public ExcelSession() : this(new ExcelApplication())
+        public ExcelSession()
         {
-        }
-
-        /// <summary>The Excel given (a workbook OfficeHost read) on its active sheet, else a new one with one sheet, Data.</summary>
-        public ExcelSession(ExcelApplication excel)
-        {
-            Excel = excel;
-            Sheet = excel.Active?.ActiveWorksheet ?? Excel.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Data");
+            Sheet = Excel.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Data");
             Services[typeof(IOfficeVersionManager)] = OfficeVersionManager.Instance;
             OfficeGlobals.Instance.PuOfficeApplication = new ApplicationExcel(Services,
                 OfficeApplicationHandlerFactory.CreateApplicationExcel(Excel), Mock.Of<ICustomUiUpdater>(), Mock.Of<IOfficeSynchronization>());
         }
 
-        public ExcelApplication Excel { get; }
+        public ExcelApplication Excel { get; } = new ExcelApplication();
 
         /// <summary>The add-in's services the test gives, by type.</summary>
         public ServiceMap Services { get; } = new ServiceMap();

@@ -1,34 +1,26 @@
-using OfficeStandIn.Excel;
+using Newtonsoft.Json.Linq;
+using OfficeHostTests;
 using Xunit;
-using ZalbeVik.Model.Actions;
-using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
 {
     /// <summary>
-    /// The jobs on a workbook as OfficeHost reads it from its description (DocumentJson): the active sheet's
-    /// selection and the answers the user gives to the add-in's input boxes, below the licence gate.
+    /// The jobs pressed through Excel's ribbon on the workbook OfficeHost reads (samples/book.json): the active
+    /// sheet's selection (B2:C3) and the answer the user gives to the add-in's input box (A2:A3).
     /// </summary>
     public class HostSelectionTests
     {
-        private const string Book = @"{ ""sheets"": [ { ""name"": ""Notes"", ""cells"": { ""A2"": ""notes"" } },
-            { ""name"": ""Sales"", ""active"": true, ""selection"": ""B2:C3"", ""cells"": { ""A2"": ""north sea"", ""B2"": 100, ""C3"": 95 } } ],
-            ""inputBoxAnswers"": [ ""A2"" ] }";
-
         [Fact]
         public void FormatAsMillionsAndProperCaseActOnTheActiveSheetsSelectionAndAnswer()
         {
-            var excel = new ExcelSession((ExcelApplication)OfficeHost.DocumentJson.Load("Excel", Book, "book").Application);
-            string Format(string address) => ((XL.Range)excel[address]).NumberFormat;
+            var sales = JObject.Parse(OfficeHostRun.Output("Excel samples/book.json btnFormatAsMillions btnCaseProper"))["sheets"][0];
+            string Format(string address) => (string)sales["numberFormats"][address];
 
-            ActionsExcel.FormatAsMillions(false);
-            ActionsExcel.ProperCase();
-
-            Assert.Equal("Sales", excel.Sheet.Name);
             Assert.EndsWith("\"M\"", Format("B2"));
             Assert.EndsWith("\"M\"", Format("C3"));
-            Assert.Equal(new[] { "General", "General" }, new[] { Format("A2"), Format("D2") });
-            Assert.Equal("North Sea", excel.Value("A2"));
+            Assert.Null(Format("A2"));
+            Assert.Equal("0.0%", Format("D2"));
+            Assert.Equal("North", (string)sales["cells"]["A2"]);
         }
     }
 }
