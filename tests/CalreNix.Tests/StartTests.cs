@@ -2,12 +2,6 @@ using System;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Word;
 using Xunit;
-using ZaltaVan.Model;
-using ZaltaVan.Model.FileTemplates;
-using ZaltaVan.Model.Library;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.Versions.Office;
 
 namespace CalreNix.Tests
 {
@@ -30,24 +24,13 @@ namespace CalreNix.Tests
         }
 
         /// <summary>
-        /// Settings (OfficeActions.OpenUserSettings) gives its window these services of the active document.
+        /// Settings pressed through the ribbon (OfficeActions.OpenUserSettings) finds the services of the active
+        /// document its window takes, and the window is made and shown (the WPF stand-in's line).
         /// </summary>
         [Fact]
-        public void SettingsFindsTheServicesItsWindowTakes()
+        public void SettingsOpensItsWindow()
         {
-            var application = new WordApplication();
-            application.DocumentList.AddDocument("doc");
-            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
-            addIn.Initialize();
-            addIn.CreateRibbonExtensibilityObject();
-            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
-
-            Assert.NotNull(services.GetService<IUserSettingsManager>());
-            Assert.NotNull(services.GetService<IUserSettingsManagerPu>());
-            Assert.NotNull(services.GetService<IOfficeColorProvider>());
-            Assert.NotNull(services.GetService<IExtensionManagerService>());
-            Assert.NotNull(services.GetService<IOfficeVersionManager>());
-            Assert.NotNull(services.GetService<IStartScreenService>());
+            Assert.Contains("window UserSettingsView shown", OfficeHostTests.OfficeHostRun.Errors("Word samples/doc.json btnSettings"));
         }
 
         private sealed class HostItems : IServiceProvider

@@ -5,11 +5,7 @@ using OfficeStandIn.Excel;
 using PuCommon.Model.Notifications;
 using Xunit;
 using ZaltaVan.Model;
-using ZaltaVan.Model.FileTemplates;
-using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.Versions.Office;
 
 namespace ZalbeVik.Tests
 {
@@ -59,24 +55,13 @@ namespace ZalbeVik.Tests
         }
 
         /// <summary>
-        /// Settings (OfficeActions.OpenUserSettings) gives its window these services of the active workbook.
+        /// Settings pressed through the ribbon (OfficeActions.OpenUserSettings) finds the services of the active
+        /// workbook its window takes, and the window is made and shown (the WPF stand-in's line).
         /// </summary>
         [Fact]
-        public void SettingsFindsTheServicesItsWindowTakes()
+        public void SettingsOpensItsWindow()
         {
-            var application = new ExcelApplication();
-            application.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Sheet1");
-            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
-            addIn.Initialize();
-            addIn.CreateRibbonExtensibilityObject();
-            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
-
-            Assert.NotNull(services.GetService<IUserSettingsManager>());
-            Assert.NotNull(services.GetService<IUserSettingsManagerPu>());
-            Assert.NotNull(services.GetService<IOfficeColorProvider>());
-            Assert.NotNull(services.GetService<IExtensionManagerService>());
-            Assert.NotNull(services.GetService<IOfficeVersionManager>());
-            Assert.NotNull(services.GetService<IStartScreenService>());
+            Assert.Contains("window UserSettingsView shown", OfficeHostTests.OfficeHostRun.Errors("Excel samples/book.json btnSettings"));
         }
 
         private sealed class HostItems : IServiceProvider
