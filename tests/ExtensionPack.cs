@@ -7,7 +7,10 @@ using System.Linq;
 using System.Resources;
 using Microsoft.CSharp;
 using Xunit;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
+using ZaltaVan.ViewModels.Library;
+using ZaltaVan.ViewModels.TaskPane;
 
 namespace LibraryTests
 {
@@ -58,6 +61,44 @@ namespace PuPictureIconsExtensionSample
             File.Delete(items);
             File.Delete(content);
             return folder;
+        }
+
+        /// <summary>
+        /// The pane opened as the insert icons, maps and (where given) templates buttons open it, each setting the
+        /// inserter's startup library: the icons list the built-in flags and the pack's icon, which a click inserts
+        /// (the document's shapes then one more); the maps list the built-in maps.
+        /// </summary>
+        public static void OpenPaneAsTheInsertButtonsDo(TaskPaneLibraryViewModel pane, IOfficeInserter inserter, LibraryType? templates, Func<int> shapes)
+        {
+            // A pack's compatibility check reads the Office version, fixed under unit tests.
+            ConstantsUnitTests.UNIT_TESTING = true;
+            try
+            {
+                inserter.SetStartupLibrary(LibraryType.Icons);
+                pane.Initialize();
+                Assert.Equal(LibraryType.Icons, pane.Library);
+                var flags = pane.Icons.PuExtensionsIcons.Single(i => i.LibraryExtension.Name == "Flags");
+                Assert.Equal(typeof(BellaLio.Properties.Flags).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), flags.AllImages.Count);
+                var pack = pane.Icons.PuExtensionsIcons.Single(i => !i.LibraryExtension.IsZaltaVanExtension);
+                pane.Icons.HorizontalCategory = pane.Icons.HorizontalCategories.Single(c => c.Id == pack.HorizontalCategory.Id);
+                var before = shapes();
+                pane.Icons.SelectTileCommand.Execute(Assert.Single(pack.AllImages));
+                Assert.Equal(before + 1, shapes());
+
+                inserter.SetStartupLibrary(LibraryType.Maps);
+                pane.Initialize();
+                Assert.Equal(LibraryType.Maps, pane.Library);
+                Assert.Equal(typeof(BellaLio.Properties.Maps).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), pane.Maps.PuExtensionsMaps.Single().AllImages.Count);
+
+                if (templates == null) return;
+                inserter.SetStartupLibrary(templates.Value);
+                pane.Initialize();
+                Assert.Equal(LibraryType.Templates, pane.Library);
+            }
+            finally
+            {
+                ConstantsUnitTests.UNIT_TESTING = false;
+            }
         }
     }
 }

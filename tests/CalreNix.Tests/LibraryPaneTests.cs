@@ -1,5 +1,3 @@
-using System.Drawing;
-using System.Linq;
 using CalreNix.Model;
 using CalreNix.Model.Interfaces.Services;
 using CalreNix.Model.UserSettings;
@@ -12,7 +10,6 @@ using PuCommon.Model.Notifications;
 using Xunit;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Download;
-using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.SharedLibraries.Services;
@@ -44,33 +41,7 @@ namespace CalreNix.Tests
                 services.GetService<IUserSettingsManagerWord>(), services.GetService<IUserSettingsManagerPu>(), services.GetService<IOfficeVersionManager>(),
                 services.GetService<ISharedLibrariesService>(), services.GetService<IDownloadFilesService>(), loader);
 
-            // A pack's compatibility check reads the Office version, fixed under unit tests.
-            ConstantsUnitTests.UNIT_TESTING = true;
-            try
-            {
-                inserter.SetStartupLibrary(LibraryType.Icons);
-                pane.Initialize();
-                Assert.Equal(LibraryType.Icons, pane.Library);
-                var flags = pane.Icons.PuExtensionsIcons.Single(i => i.LibraryExtension.Name == "Flags");
-                Assert.Equal(typeof(BellaLio.Properties.Flags).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), flags.AllImages.Count);
-                var pack = pane.Icons.PuExtensionsIcons.Single(i => !i.LibraryExtension.IsZaltaVanExtension);
-                pane.Icons.HorizontalCategory = pane.Icons.HorizontalCategories.Single(c => c.Id == pack.HorizontalCategory.Id);
-                pane.Icons.SelectTileCommand.Execute(Assert.Single(pack.AllImages));
-                Assert.Single(document.ShapesList.Items);
-
-                inserter.SetStartupLibrary(LibraryType.Maps);
-                pane.Initialize();
-                Assert.Equal(LibraryType.Maps, pane.Library);
-                Assert.Equal(typeof(BellaLio.Properties.Maps).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), pane.Maps.PuExtensionsMaps.Single().AllImages.Count);
-
-                inserter.SetStartupLibrary(LibraryType.Templates);
-                pane.Initialize();
-                Assert.Equal(LibraryType.Templates, pane.Library);
-            }
-            finally
-            {
-                ConstantsUnitTests.UNIT_TESTING = false;
-            }
+            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, LibraryType.Templates, () => document.ShapesList.Items.Count);
         }
 
         /// <summary>The library toggle in the Word host shows the pane, whose view opens on the maps.</summary>

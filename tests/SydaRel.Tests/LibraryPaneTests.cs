@@ -1,12 +1,9 @@
-using System.Drawing;
-using System.Linq;
 using LibraryTests;
 using Moq;
 using SydaRel.Model.COM;
 using SydaRel.ViewModels.Library;
 using Xunit;
 using ZaltaVan.Model.Extensions.Services;
-using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Library;
@@ -44,32 +41,8 @@ namespace SydaRel.Tests
             services.Setup(s => s.GetService<IUserSettingsManagerPu>()).Returns(userSettings);
             var inserter = new PuPptInserter(services.Object);
 
-            // A pack's compatibility check reads the Office version, fixed under unit tests.
-            ConstantsUnitTests.UNIT_TESTING = true;
-            try
-            {
-                inserter.SetStartupLibrary(LibraryType.Icons);
-                var pane = new TaskPaneLibraryViewModel(inserter, null, ppt.Notifications.Object, null, userSettings, null, null, null, loader);
-                pane.Initialize();
-
-                Assert.Equal(LibraryType.Icons, pane.Library);
-                var flags = pane.Icons.PuExtensionsIcons.Single(i => i.LibraryExtension.Name == "Flags");
-                Assert.Equal(typeof(BellaLio.Properties.Flags).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), flags.AllImages.Count);
-                var pack = pane.Icons.PuExtensionsIcons.Single(i => !i.LibraryExtension.IsZaltaVanExtension);
-                var star = Assert.Single(pack.AllImages);
-                pane.Icons.HorizontalCategory = pane.Icons.HorizontalCategories.Single(c => c.Id == pack.HorizontalCategory.Id);
-                pane.Icons.SelectTileCommand.Execute(star);
-                Assert.Single(ppt.Slide.ShapeList.Items);
-
-                inserter.SetStartupLibrary(LibraryType.Maps);
-                pane.Initialize();
-                Assert.Equal(LibraryType.Maps, pane.Library);
-                Assert.Equal(typeof(BellaLio.Properties.Maps).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), pane.Maps.PuExtensionsMaps.Single().AllImages.Count);
-            }
-            finally
-            {
-                ConstantsUnitTests.UNIT_TESTING = false;
-            }
+            var pane = new TaskPaneLibraryViewModel(inserter, null, ppt.Notifications.Object, null, userSettings, null, null, null, loader);
+            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, null, () => ppt.Slide.ShapeList.Items.Count);
         }
     }
 }
