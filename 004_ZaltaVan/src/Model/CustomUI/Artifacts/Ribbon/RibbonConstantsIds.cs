@@ -104,7 +104,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
 		/// </summary>
 		public const string GROUP_RENEW_LICENSE_FREE_VERSION = FREE_VERSION + "groupRenewLicense";
 		/// <summary>
-		/// This id is not built from FREE_VERSION, so its value is just "btnOurOffers".
+		/// Not built from FREE_VERSION: the id the ribbon builder gives the our-offers button.
 		/// </summary>
 		public const string BTN_OUR_OFFERS_FREE_VERSION = "BtnOurOffersFreeVersion";
 		/// <summary>
