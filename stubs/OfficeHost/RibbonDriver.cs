@@ -6,7 +6,8 @@
 // OnGalleryButtonClicked. A gallery item is pressed as `GALLERY_ID:ITEM_ID`: Office calls the gallery's
 // onAction with the item's id and its index among the gallery's items. `GALLERY_ID:ITEM_ID:INDEX` goes to
 // OnGalleryButtonClicked with the XML too, for a gallery whose onAction is a hidden callback name
-// (the context menus' icon styles, `VstoMenus.Button_Click`).
+// (the context menus' icon styles, `VstoMenus.Button_Click`); a button whose onAction names no callback on
+// the ribbon object (a context-menu button's hidden name) goes to OnButtonClicked.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -118,6 +119,12 @@ namespace OfficeHost
                 var items = element.Elements().Where(e => e.Name.LocalName == "item").Select(e => (string)e.Attribute("id")).ToList();
                 Call(onAction, control, selected[1], items.IndexOf(selected[1]));
             }
+            else if (Find(onAction, 1) == null)
+            {
+                // A context-menu button's onAction is a hidden callback name: pressed through the default callback.
+                errors.WriteLine($"{id}: pressed through the add-in's default callback.");
+                Call("OnButtonClicked", control);
+            }
             else
             {
                 Call(onAction, control);
@@ -138,11 +145,14 @@ namespace OfficeHost
             return value == null || value == "true" || value == "1";
         }
 
+        private MethodInfo Find(string name, int count) =>
+            _ribbon.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == count);
+
         /// <summary>Calls a ribbon callback by name, as Office does through the add-in's ribbon object.</summary>
         private object Call(string name, params object[] args)
         {
-            var method = _ribbon.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+            var method = Find(name, args.Length);
             if (method == null)
             {
                 Console.Error.WriteLine($"callback {name} with {args.Length} argument(s) not found on {_ribbon.GetType().FullName}");

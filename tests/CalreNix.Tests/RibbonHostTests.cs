@@ -18,5 +18,12 @@ namespace CalreNix.Tests
 
             Assert.Contains("task pane shown: \"Library", OfficeHostRun.Errors("Word samples/doc.json BtnShowOrHideCatalogue"));
         }
+
+        /// <summary>A context-menu button's onAction is a hidden name: its press reaches the premium gate.</summary>
+        [Fact]
+        public void ContextMenuButtonPressReachesItsAction()
+        {
+            Assert.Contains("Upgrade to premium to unlock this feature", OfficeHostRun.Errors("Word samples/doc.json CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW"));
+        }
     }
 }
