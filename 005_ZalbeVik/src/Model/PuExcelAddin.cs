@@ -126,6 +126,8 @@ namespace ZalbeVik.Model
             puApplication.Initialize(_fileTemplatesManager, _customUiControls, customUiCreatorExcel);
 
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
+            ServerManager.Instance.SetUserSettings(UserSettingsManagerPu.Instance);
+            ServerManager.Instance.SetSharedLibrariesService(_serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>());
 
             var provider = new OfficeThemeWatcher(puApplication.OfficeVersion);
             // Keeps the subscription so Shutdown can dispose it; theme changes arrive in OnNext.

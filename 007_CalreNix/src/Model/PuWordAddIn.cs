@@ -126,6 +126,8 @@ namespace CalreNix.Model
 
             // Initialize the list of template files and directories from the Server
             ServerManager.Instance.SetFileTemplatesManager(_fileTemplatesManager);
+            ServerManager.Instance.SetUserSettings(UserSettingsManagerPu.Instance);
+            ServerManager.Instance.SetSharedLibrariesService(_serviceProvider.GetService<ZaltaVan.Model.SharedLibraries.Services.ISharedLibrariesService>());
 
             OfficeThemeWatcher watcher = new OfficeThemeWatcher(calreNix.OfficeVersion);
             // The subscription is kept so that Shutdown can dispose it; theme changes arrive
