@@ -64,11 +64,12 @@ namespace PuPictureIconsExtensionSample
         }
 
         /// <summary>
-        /// The pane opened as the insert icons, maps and (where given) templates buttons open it, each setting the
-        /// inserter's startup library: the icons list the built-in flags and the pack's icon, which a click inserts
-        /// (the document's shapes then one more); the maps list the built-in maps.
+        /// The pane opened as the insert icons, maps, (where asked) pictures and (where given) templates buttons open
+        /// it, each setting the inserter's startup library: the icons list the built-in flags and the pack's icon, which
+        /// a click inserts (the document's shapes then one more); the maps list the built-in maps; the pictures, with no
+        /// picture pack, team or configured folder, only their configure tab.
         /// </summary>
-        public static void OpenPaneAsTheInsertButtonsDo(TaskPaneLibraryViewModel pane, IOfficeInserter inserter, LibraryType? templates, Func<int> shapes)
+        public static void OpenPaneAsTheInsertButtonsDo(TaskPaneLibraryViewModel pane, IOfficeInserter inserter, bool pictures, LibraryType? templates, Func<int> shapes)
         {
             // A pack's compatibility check reads the Office version, fixed under unit tests.
             ConstantsUnitTests.UNIT_TESTING = true;
@@ -89,6 +90,14 @@ namespace PuPictureIconsExtensionSample
                 pane.Initialize();
                 Assert.Equal(LibraryType.Maps, pane.Library);
                 Assert.Equal(typeof(BellaLio.Properties.Maps).GetProperties().Count(p => p.PropertyType == typeof(Bitmap)), pane.Maps.PuExtensionsMaps.Single().AllImages.Count);
+
+                if (pictures)
+                {
+                    inserter.SetStartupLibrary(LibraryType.Pictures);
+                    pane.Initialize();
+                    Assert.Equal(LibraryType.Pictures, pane.Library);
+                    Assert.Equal("Configure libraries", Assert.Single(pane.Pictures.HorizontalCategories).Id);
+                }
 
                 if (templates == null) return;
                 inserter.SetStartupLibrary(templates.Value);

@@ -42,7 +42,7 @@ namespace SydaRel.Tests
             var inserter = new PuPptInserter(services.Object);
 
             var pane = new TaskPaneLibraryViewModel(inserter, null, ppt.Notifications.Object, null, userSettings, null, null, null, loader);
-            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, null, () => ppt.Slide.ShapeList.Items.Count);
+            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, false, null, () => ppt.Slide.ShapeList.Items.Count);
         }
     }
 }

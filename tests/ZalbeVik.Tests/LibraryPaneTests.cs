@@ -10,6 +10,7 @@ using ZalbeVik.Model.Interfaces.Services;
 using ZalbeVik.Model.UserSettings;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Download;
+using ZaltaVan.Model.Helpers;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.SharedLibraries.Services;
@@ -23,9 +24,10 @@ namespace ZalbeVik.Tests
     public class LibraryPaneTests
     {
         /// <summary>
-        /// The insert icons, maps and templates buttons set the Excel inserter's startup library, then the pane,
-        /// made from the add-in's services as its task pane control makes it, opens on it: the icons list the
-        /// built-in flags and an extension pack's icon, which a click puts on the sheet; the maps the built-in maps.
+        /// The insert icons, maps, pictures and templates buttons set the Excel inserter's startup library, then
+        /// the pane, made from the add-in's services as its task pane control makes it, opens on it: the icons list
+        /// the built-in flags and an extension pack's icon, which a click puts on the sheet; the maps the built-in
+        /// maps; the pictures their configure tab.
         /// </summary>
         [Fact]
         public void The_pane_opens_on_the_library_asked_for_and_inserts_a_pack_icon()
@@ -33,6 +35,8 @@ namespace ZalbeVik.Tests
             var excel = new ExcelApplication();
             var sheet = excel.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Sheet1");
             new PuExcelAddin().BeginInit(excel);
+            // The team libraries as the start's server exchange leaves them offline.
+            ServerManager.Instance.AddOfflineTeamsLibraries();
             var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
             var inserter = services.GetService<IExcelInserterService>().OfficeInserter;
             var loader = new ExtensionsLoaderService(Mock.Of<ILibraryFolders>(f => f.ExtensionFolder == ExtensionPack.Build()));
@@ -40,7 +44,7 @@ namespace ZalbeVik.Tests
                 services.GetService<IUserSettingsManagerExcel>(), services.GetService<IUserSettingsManagerPu>(), services.GetService<IOfficeVersionManager>(),
                 services.GetService<ISharedLibrariesService>(), services.GetService<IDownloadFilesService>(), loader);
 
-            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, LibraryType.SharedExcelTemplates, () => sheet.ShapeList.Items.Count);
+            ExtensionPack.OpenPaneAsTheInsertButtonsDo(pane, inserter, true, LibraryType.SharedExcelTemplates, () => sheet.ShapeList.Items.Count);
         }
 
         /// <summary>The library toggle in the Excel host shows the pane, whose view opens on the maps.</summary>
