@@ -162,6 +162,7 @@ namespace OfficeStandIn.Excel
         {
             _workbook = workbook;
             Name = name;
+            ShapeList = new ShapesObject(this);
         }
 
         /// <summary>The cells that hold something, by (row, column), both from 1.</summary>

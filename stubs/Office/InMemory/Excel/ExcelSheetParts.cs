@@ -73,7 +73,7 @@ namespace OfficeStandIn.Excel
         /// <summary>Merged areas as (first row, first column, last row, last column).</summary>
         public List<(int FirstRow, int FirstColumn, int LastRow, int LastColumn)> MergeAreas { get; } = new List<(int, int, int, int)>();
 
-        public ShapesObject ShapeList { get; } = new ShapesObject();
+        public ShapesObject ShapeList { get; }
 
         public override XL.Shapes Shapes => ShapeList;
 
@@ -328,13 +328,13 @@ namespace OfficeStandIn.Excel
         }
     }
 
-    public class ShapesObject : ShapesBase
+    public partial class ShapesObject : ShapesBase
     {
         public List<ShapeObject> Items { get; } = new List<ShapeObject>();
 
         public ShapeObject AddNamed(string name)
         {
-            var shape = new ShapeObject { Name = name };
+            var shape = new ShapeObject(this, MsoShapeType.msoAutoShape) { Name = name };
             Items.Add(shape);
             return shape;
         }
@@ -368,7 +368,7 @@ namespace OfficeStandIn.Excel
         public override IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    public class ShapeObject : ShapeBase
+    public partial class ShapeObject : ShapeBase
     {
         public override string Name { get; set; }
 
