@@ -384,7 +384,7 @@ namespace ZalbeVik.Model.Sankey
                         $"POWER_USER_SANKEY_CHART_CONNECTED_SUB_SERIE_SHAPE_{rowIndex}_{colIndex}";
                     subSerieRectShape.AlternativeText = currentSeries.Serialize();
                     shapes.Add(subSerieRectShape);
-                    subSerieRectShape.Select();
+                    subSerieRectShape.Select(false);
 
                     var subShapeRectShape = WorksheetManager.Instance.CreateOfficeShape(
                         chartWorksheet,
@@ -426,7 +426,7 @@ namespace ZalbeVik.Model.Sankey
                         subShapeRectShape.FontFillForeColor = ColorHelper.BlackColor;
                     }
                     shapes.Add(subShapeRectShape);
-                    subShapeRectShape.Select();
+                    subShapeRectShape.Select(false);
                     // The next slice starts where this label ends, so slices stack downward within
                     // the row block in column order.
                     startSubShapeTop = subShapeRectShape.Top + subShapeRectShape.Height;
@@ -471,7 +471,7 @@ namespace ZalbeVik.Model.Sankey
                 subSerieLineShape.Name = "POWER_USER_SANKEY_CHART_CATEGORY_LINE_SHAPE";
                 subSerieLineShape.AlternativeText = currentSeries.Serialize();
                 shapes.Add(subSerieLineShape);
-                subSerieLineShape.Select();
+                subSerieLineShape.Select(false);
 
                 var subSerieShape = WorksheetManager.Instance.CreateOfficeShape(
                     chartWorksheet,
@@ -500,7 +500,7 @@ namespace ZalbeVik.Model.Sankey
                 subSerieShape.Name = "POWER_USER_SANKEY_CHART_CATEGORY_SHAPE";
                 subSerieShape.AlternativeText = currentSeries.Serialize();
                 shapes.Add(subSerieShape);
-                subSerieShape.Select();
+                subSerieShape.Select(false);
 
                 var startSubShapeTop = subSerieShape.Top;
                 for (var rowIndex = puAddress.StartRow; rowIndex <= puAddress.LastRow; rowIndex++)
@@ -532,7 +532,7 @@ namespace ZalbeVik.Model.Sankey
                         $"POWER_USER_SANKEY_CHART_CONNECTED_SUB_CATEGORY_SHAPE_{rowIndex}_{colIndex}";
                     subSubSerieRectShape.AlternativeText = currentSeries.Serialize();
                     shapes.Add(subSubSerieRectShape);
-                    subSubSerieRectShape.Select();
+                    subSubSerieRectShape.Select(false);
 
                     var subSubShapeRectShape = WorksheetManager.Instance.CreateOfficeShape(
                         chartWorksheet,
@@ -571,7 +571,7 @@ namespace ZalbeVik.Model.Sankey
                         subSubShapeRectShape.FontFillForeColor = ColorHelper.BlackColor;
                     }
                     shapes.Add(subSubShapeRectShape);
-                    subSubShapeRectShape.Select();
+                    subSubShapeRectShape.Select(false);
                     startSubShapeTop = subSubShapeRectShape.Top + subSubShapeRectShape.Height;
                 }
                 
@@ -622,7 +622,7 @@ namespace ZalbeVik.Model.Sankey
                     // the chart is read back.
                     line.AlternativeText = beginShape.AlternativeText;
                     shapes.Add(line);
-                    line.Select();
+                    line.Select(false);
                 }
             }
         }
@@ -662,7 +662,7 @@ namespace ZalbeVik.Model.Sankey
             shape.FillVisible = MsoTriState.msoFalse;
             shape.Name = TotalChartShapeName;
             shape.AlternativeText = serie.Serialize();
-            shape.Select();
+            shape.Select(false);
         }
 
         private void CreateBackgroundShape(Worksheet chartWorksheet)
@@ -683,7 +683,7 @@ namespace ZalbeVik.Model.Sankey
             background.ZOrder(MsoZOrderCmd.msoSendToBack);
             // Background is added to the selection but not to the shapes list. Grouping uses the
             // selection, so it still ends up in the chart group.
-            background.Select();
+            background.Select(false);
         }
 
         #endregion
