@@ -1,6 +1,16 @@
+using System.Linq;
 using OfficeStandIn.Excel;
+using PuCommon.Model.Serialization;
+using PuOfficeComWrapper.Office;
 using Xunit;
+using ZalbeVik.Model;
 using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.Helpers;
+using ZaltaVan.Model;
+using ZaltaVan.Model.ExcelCharts;
+using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Serialization.Charts;
 using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
@@ -9,6 +19,14 @@ namespace ZalbeVik.Tests
     public class FileJobsTests
     {
         private readonly ExcelSession _excel = new ExcelSession();
+
+        /// <summary>The colours and the application as the add-in's start sets them (PuExcelAddin, the services' colour manager).</summary>
+        public FileJobsTests()
+        {
+            Constants.Instance.Application = (PuApplication)OfficeGlobals.Instance.PuOfficeApplication;
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperExcel();
+            _excel.Services[typeof(IOfficeColorManager)] = OfficeGlobals.Instance.ColorHelper;
+        }
 
         private WorkbookObject Workbook => (WorkbookObject)_excel.Excel.ActiveWorkbook;
 
@@ -29,6 +47,39 @@ namespace ZalbeVik.Tests
             Assert.Equal(400, target.ChartArea.Width);
             Assert.Equal(new[] { 10.0, 20, 200, 300, 15, 30, 180, 260 },
                 new[] { target.Top, target.Left, target.Height, target.Width, target.InsideTop, target.InsideLeft, target.InsideHeight, target.InsideWidth });
+        }
+
+        [Fact]
+        public void MekkoChartIsMadeFromTheSelectedTable()
+        {
+            _excel["B1:C1"].Value2 = new object[,] { { "Q1", "Q2" } };
+            _excel["A2:C4"].Value2 = new object[,] { { "North", 10.0, 20.0 }, { "South", 30.0, 40.0 }, { "East", 60.0, 40.0 } };
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:C4");
+
+            ActionsExcel.CreateMekkoChart(_excel.Services);
+
+            var chart = new ExcelShape(_excel.Sheet.ShapeList.Items.Single(s => s.Name == "POWER_USER_MEKKO_CHART")).GroupItemsOfficeShape;
+            Assert.Equal(new[] { ("North", 30.0), ("South", 70.0), ("East", 100.0) }, chart.Where(s => s.Name == "POWER_USER_MEKKO_CHART_SERIE_SHAPE")
+                .Select(s => (ChartManager.GetSeriesName(s), s.AlternativeText.Deserialize<PuExcelChartSeries>().Value)));
+            // Each column as wide as its share of the total (400 points), each block as high as its share of the column (200 points).
+            Assert.Equal(new[] { (200f, 20f), (200f, 60f), (200f, 120f), (200f, 40f), (200f, 80f), (200f, 80f) },
+                chart.Where(s => s.Name == "POWER_USER_MEKKO_CHART_DATA_SHAPE").Select(s => (s.Width, s.Height)));
+        }
+
+        [Fact]
+        public void SankeyChartIsMadeFromTheSelectedTable()
+        {
+            _excel["B1:C1"].Value2 = new object[,] { { "Q1", "Q2" } };
+            _excel["A2:C3"].Value2 = new object[,] { { "North", 10.0, 20.0 }, { "South", 30.0, 40.0 } };
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:C3");
+
+            ActionsExcel.CreateSankeyChart(_excel.Services);
+
+            var chart = new ExcelShape(_excel.Sheet.ShapeList.Items.Single(s => s.Name == "POWER_USER_SANKEY_CHART")).GroupItemsOfficeShape;
+            // Each row a block as high as its share of the total (300 points), each cell a band as thick as its share of the block.
+            Assert.Equal(new[] { ("North", 90f), ("South", 210f) },
+                chart.Where(s => s.Name == "POWER_USER_SANKEY_CHART_SERIE_SHAPE").Select(s => (ChartManager.GetMarketName(s), s.Height)));
+            Assert.Equal(new[] { 30f, 60f, 90f, 120f }, chart.Where(s => s.Name == "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE").Select(s => s.LineWeight));
         }
 
         [Fact]
