@@ -61,6 +61,8 @@ namespace ZalbeVik.Tests
             var chart = new ExcelShape(_excel.Sheet.ShapeList.Items.Single(s => s.Name == "POWER_USER_MEKKO_CHART")).GroupItemsOfficeShape;
             Assert.Equal(new[] { ("North", 30.0), ("South", 70.0), ("East", 100.0) }, chart.Where(s => s.Name == "POWER_USER_MEKKO_CHART_SERIE_SHAPE")
                 .Select(s => (ChartManager.GetSeriesName(s), s.AlternativeText.Deserialize<PuExcelChartSeries>().Value)));
+            // The legend's percentage carries its unit once.
+            Assert.Equal("North: 30 / 15 %", chart.First(s => s.Name == "POWER_USER_MEKKO_CHART_SERIE_SHAPE").Text);
             // Each column as wide as its share of the total (400 points), each block as high as its share of the column (200 points).
             Assert.Equal(new[] { (200f, 20f), (200f, 60f), (200f, 120f), (200f, 40f), (200f, 80f), (200f, 80f) },
                 chart.Where(s => s.Name == "POWER_USER_MEKKO_CHART_DATA_SHAPE").Select(s => (s.Width, s.Height)));

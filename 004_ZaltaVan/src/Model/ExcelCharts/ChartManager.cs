@@ -412,7 +412,7 @@ namespace ZaltaVan.Model.ExcelCharts
                 if (!showValue)
                     result += ": " + percentage;
                 else
-                    result += " / " + percentage + " %";
+                    result += " / " + percentage;
             }
 
             return result;
