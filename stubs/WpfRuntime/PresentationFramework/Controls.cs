@@ -1,7 +1,8 @@
 // Run-time stand-in of WPF (PresentationFramework) for Mono: the controls that type the task pane views'
 // fields (the library pane's named tabs, whose content its code-behind sets; the chart panes' scroll viewers,
-// the link manager's data grid and check boxes; the templates panes' lists, grids and combo box), as plain
-// classes: the host control that makes one pane view names them all, so Mono loads them. Only the types are here; named ones are made by Application.LoadComponent.
+// the link manager's data grid and check boxes; the templates panes' lists, grids and combo box; the command
+// centre's search box (a text box), command list and button), as plain classes: the host control that makes one
+// pane view names them all, so Mono loads them. Only the types are here; named ones are made by Application.LoadComponent.
 namespace System.Windows.Controls
 {
     public class TabItem : ContentControl
@@ -29,6 +30,18 @@ namespace System.Windows.Controls
     }
 
     public class Grid : FrameworkElement
+    {
+    }
+
+    public class TextBox : FrameworkElement
+    {
+    }
+
+    public class ListView : ListBox
+    {
+    }
+
+    public class Button : ContentControl
     {
     }
 }

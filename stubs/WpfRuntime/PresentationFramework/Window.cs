@@ -1,7 +1,8 @@
 // Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Window, a window that never
-// shows; the title, icon and frame its code sets are kept. Showing one writes a line to the standard error naming
-// the window and, when its data context has them, its Title and Message (what a notification pop-up would
-// show), so a run under OfficeHost tells where it reached a WPF window.
+// shows; the title, icon and frame its code sets are kept, its closing and closed events (never raised here)
+// can be subscribed to. Showing one writes a line to the standard error naming the window and, when its data
+// context has them, its Title and Message (what a notification pop-up would show), so a run under OfficeHost
+// tells where it reached a WPF window.
 using System.Reflection;
 
 namespace System.Windows
@@ -25,6 +26,8 @@ namespace System.Windows
         public ResizeMode ResizeMode { get; set; } = ResizeMode.CanResize;
 
         public event ComponentModel.CancelEventHandler Closing;
+
+        public event EventHandler Closed;
 
         public void Show()
         {
