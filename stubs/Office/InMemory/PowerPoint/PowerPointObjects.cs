@@ -128,6 +128,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Tags Tags => TagList;
 
+        /// <summary>The application's command bars, as PowerPoint gives them.</summary>
+        public override CommandBars CommandBars => App.CommandBars;
+
         public override void Save()
         {
         }
