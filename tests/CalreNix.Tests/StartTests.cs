@@ -1,7 +1,11 @@
 using System;
+using CalreNix.ViewModels;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Word;
 using Xunit;
+using ZaltaVan.Model;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.Office;
 
 namespace CalreNix.Tests
 {
@@ -31,6 +35,27 @@ namespace CalreNix.Tests
         public void SettingsOpensItsWindow()
         {
             Assert.Contains("window UserSettingsView shown", OfficeHostTests.OfficeHostRun.Errors("Word samples/doc.json btnSettings"));
+        }
+
+        /// <summary>
+        /// The command centre pressed through the ribbon opens; its view model, made as the press makes it
+        /// (ActionsWord.OpenCommandCenter), searched for "about" lists the free About command alone, and running
+        /// it opens the about window.
+        /// </summary>
+        [Fact]
+        public void CommandCenterOpensAndRunsTheCommandSearchedFor()
+        {
+            var application = new WordApplication();
+            application.DocumentList.AddDocument("doc");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            var ribbon = (XmlCustomUi)addIn.CreateRibbonExtensibilityObject();
+            var app = (PuApplication)OfficeGlobals.Instance.PuOfficeApplication;
+
+            var errors = OfficeHostTests.CommandCenterRun.PressSearchAndRun(ribbon, "Microsoft.Word.Document", () => new WordCommandCenterViewModel(
+                new PuCustomUiControls(app.RibbonConstants, app.BackstageConstants, app.ContextMenusConstants), application.CommandBars, ribbon.CustomUiUpdater, app.ServiceProvider), "about");
+
+            Assert.Contains("window AboutYourLicenseView shown", errors);
         }
 
         private sealed class HostItems : IServiceProvider

@@ -5,7 +5,11 @@ using System.Xml.Linq;
 using Microsoft.Office.Tools;
 using OfficeHostTests;
 using OfficeStandIn.PowerPoint;
+using SydaRel.ViewModels.CommandCenter;
 using Xunit;
+using ZaltaVan.Model;
+using ZaltaVan.Model.CustomUI;
+using ZaltaVan.Model.Office;
 
 namespace SydaRel.Tests
 {
@@ -95,6 +99,28 @@ namespace SydaRel.Tests
         }
 
         private static string RunPowerPointHost(string presses) => OfficeHostRun.Errors("PowerPoint samples/deck.json " + presses);
+
+        /// <summary>
+        /// The command centre pressed through the ribbon opens; its view model, made as the press makes it
+        /// (PptActions.OpenCommandCenter), searched for "about" lists the free About command alone, and running
+        /// it opens the about window.
+        /// </summary>
+        [Fact]
+        public void CommandCenterOpensAndRunsTheCommandSearchedFor()
+        {
+            var application = new PowerPointApplication();
+            application.PresentationList.AddPresentation("deck").SlideList.AddSlide(null);
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            var ribbon = (XmlCustomUi)addIn.CreateRibbonExtensibilityObject();
+            var app = (PuApplication)OfficeGlobals.Instance.PuOfficeApplication;
+
+            var errors = CommandCenterRun.PressSearchAndRun(ribbon, "Microsoft.PowerPoint.Presentation", () => new PptCommandCenterViewModel(
+                new PuCustomUiControls(app.RibbonConstants, app.BackstageConstants, app.ContextMenusConstants), application.Active.CommandBars, ribbon.CustomUiUpdater, app.ServiceProvider,
+                (ZaltaVan.Model.Actions.IOfficeActionManager)app.ActionManager), "about");
+
+            Assert.Contains("window AboutYourLicenseView shown", errors);
+        }
 
         private sealed class HostItems : IServiceProvider
         {

@@ -4,7 +4,9 @@ using Microsoft.Office.Tools;
 using OfficeStandIn.Excel;
 using PuCommon.Model.Notifications;
 using Xunit;
+using ZalbeVik.ViewModels;
 using ZaltaVan.Model;
+using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.Office;
 
 namespace ZalbeVik.Tests
@@ -62,6 +64,27 @@ namespace ZalbeVik.Tests
         public void SettingsOpensItsWindow()
         {
             Assert.Contains("window UserSettingsView shown", OfficeHostTests.OfficeHostRun.Errors("Excel samples/book.json btnSettings"));
+        }
+
+        /// <summary>
+        /// The command centre pressed through the ribbon opens; its view model, made as the press makes it
+        /// (ActionsExcel.OpenCommandCenter), searched for "about" lists the free About command alone, and running
+        /// it opens the about window.
+        /// </summary>
+        [Fact]
+        public void CommandCenterOpensAndRunsTheCommandSearchedFor()
+        {
+            var application = new ExcelApplication();
+            application.WorkbookList.AddWorkbook("Book1.xlsx").SheetList.AddSheet("Sheet1");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            var ribbon = (XmlCustomUi)addIn.CreateRibbonExtensibilityObject();
+            var app = (PuApplication)OfficeGlobals.Instance.PuOfficeApplication;
+
+            var errors = OfficeHostTests.CommandCenterRun.PressSearchAndRun(ribbon, "Microsoft.Excel.Workbook", () => new ExcelCommandCenterViewModel(
+                new PuCustomUiControls(app.RibbonConstants, app.BackstageConstants, app.ContextMenusConstants), application.CommandBars, ribbon.CustomUiUpdater, app.ServiceProvider), "about");
+
+            Assert.Contains("window AboutYourLicenseView shown", errors);
         }
 
         private sealed class HostItems : IServiceProvider
