@@ -1,3 +1,4 @@
+using Microsoft.Office.Core;
 using Moq;
 using PuCommon.Model.Notifications;
 using Xunit;
@@ -42,6 +43,20 @@ namespace SydaRel.Tests
 
             _ppt.Press("btnChangeCaseCapitalizeEachWord");
             Assert.Equal("Growth Is Back. Margins Are Not! Yet", shape.TextFrame.TextRange.Text);
+        }
+
+        /// <summary>Superscript raises the selected shape's text; subscript then lowers it, no longer raised.</summary>
+        [Fact]
+        public void Superscript_then_subscript()
+        {
+            var shape = _ppt.Box(0, 0, 50, 50, "m2");
+            shape.Select();
+
+            _ppt.Press("btnChangeCaseSuperscript");
+            Assert.Equal(MsoTriState.msoTrue, shape.TextFrame.TextRange.Font.Superscript);
+
+            _ppt.Press("btnChangeCaseSubscript");
+            Assert.Equal((MsoTriState.msoFalse, MsoTriState.msoTrue), (shape.TextFrame.TextRange.Font.Superscript, shape.TextFrame.TextRange.Font.Subscript));
         }
 
         /// <summary>With no shape selected, nothing changes and the user is told a shape or a text must be selected.</summary>

@@ -706,6 +706,21 @@ namespace OfficeStandIn.PowerPoint
         public override MsoTriState Underline { get; set; } = MsoTriState.msoFalse;
 
         public override PP.ColorFormat Color => ColorFormat;
+
+        /// <summary>Raised (1), lowered (-1) or on the line (0): superscript and subscript exclude each other, as in PowerPoint.</summary>
+        private int _baseline;
+
+        public override MsoTriState Superscript
+        {
+            get => _baseline > 0 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+            set => _baseline = value == MsoTriState.msoTrue ? 1 : System.Math.Min(_baseline, 0);
+        }
+
+        public override MsoTriState Subscript
+        {
+            get => _baseline < 0 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+            set => _baseline = value == MsoTriState.msoTrue ? -1 : System.Math.Max(_baseline, 0);
+        }
     }
 
     public class ColorFormatObject : ColorFormatBase
