@@ -5,8 +5,8 @@ namespace ZalbeVik.Tests
 {
     /// <summary>
     /// The Excel ribbon as the host reads it (OfficeHost under xvfb-run): GetCustomUI gives the tab and its
-    /// groups, and a press through a control's onAction reaches its action, here the licence gate of a
-    /// premium one (no licence is granted here).
+    /// groups, a control's named image is found, and a press through a control's onAction reaches its action,
+    /// here the licence gate of a premium one (no licence is granted here).
     /// </summary>
     public class RibbonHostTests
     {
@@ -16,6 +16,7 @@ namespace ZalbeVik.Tests
             var controls = OfficeHostRun.Output("Excel samples/book.json");
             foreach (var group in new[] { "groupHelp", "groupInsert", "groupCharts", "groupFormulas", "groupData" })
                 Assert.Contains(group + "\tgroup\t", controls);
+            Assert.Matches("(?m)^btnUserGuide\tbutton\t.*\timage=True", controls);
 
             Assert.Contains("Upgrade to premium to unlock this feature", OfficeHostRun.Errors("Excel samples/book.json btnTranspose"));
         }
