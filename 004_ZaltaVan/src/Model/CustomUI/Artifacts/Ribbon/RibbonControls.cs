@@ -139,10 +139,11 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Ribbon
         public const string RIBBON_DEFAULT_ACTION_TOGGLE_BUTTON = "OnToggleButtonClicked";
 
         /// <summary>
-        /// Element names of the three roots; the serializer registers each root's controls in its artifact.
+        /// Element names of the three roots; the serializer registers each root's controls in its artifact. The context
+        /// menus' root is named as ContextMenusObject names it.
         /// </summary>
         public const string XML_TAG_RIBBON = RibbonConstantsIds.RIBBON;
-        public const string XML_TAG_CONTEXT_MENU = ContextMenus.ContextMenusConstantsIds.CONTEXT_MENUS;
+        public static readonly string XML_TAG_CONTEXT_MENU = A.G.V(80697);
         public const string XML_TAG_BACKSTAGE = Backstage.Properties.BackstageConstantsIds.BACKSTAGE;
 
         /// <summary>
