@@ -1,8 +1,8 @@
 // Run-time stand-in of WPF (PresentationCore) for Mono: System.Windows.UIElement, the base of every element
 // (FrameworkElement, Window), with the members WPF declares on it that the code calls on windows (the
-// compiled calls name this class): focus, which nothing takes here, the key-down event, the preview
-// mouse-down routed event the task panes' hosts subscribe to (never raised here), and the visibility property
-// the templates panes bind.
+// compiled calls name this class): focus, which nothing takes here, the key-down event, the key-up event the
+// password boxes are hooked to, the preview mouse-down routed event the task panes' hosts subscribe to (none
+// is raised here), and the visibility property the templates panes bind.
 namespace System.Windows
 {
     public class UIElement
@@ -10,6 +10,8 @@ namespace System.Windows
         public bool Focus() => false;
 
         public event Input.KeyEventHandler KeyDown;
+
+        public event Input.KeyEventHandler KeyUp;
 
         public static readonly RoutedEvent PreviewMouseDownEvent = new RoutedEvent();
 

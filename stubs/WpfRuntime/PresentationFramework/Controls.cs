@@ -3,6 +3,7 @@
 // the link manager's data grid and check boxes; the templates panes' lists, grids and combo box; the command
 // centre's search box (a text box), command list and button), as plain classes: the host control that makes one
 // pane view names them all, so Mono loads them. Only the types are here; named ones are made by Application.LoadComponent.
+// The password dialogs' boxes (PasswordBox) keep the character their view sets and the password typed in them.
 namespace System.Windows.Controls
 {
     public class TabItem : ContentControl
@@ -43,5 +44,12 @@ namespace System.Windows.Controls
 
     public class Button : ContentControl
     {
+    }
+
+    public sealed class PasswordBox : FrameworkElement
+    {
+        public string Password { get; set; } = string.Empty;
+
+        public char PasswordChar { get; set; }
     }
 }
