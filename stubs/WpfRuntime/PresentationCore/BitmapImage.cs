@@ -1,6 +1,7 @@
 // Run-time stand-in of WPF (PresentationCore) for Mono: System.Windows.Media.Imaging.BitmapImage as the
-// resource manager builds one from a PNG stream (BeginInit, StreamSource, CacheOption, EndInit). It keeps
-// what it is given and decodes nothing.
+// resource manager builds one from a PNG stream (BeginInit, StreamSource, CacheOption, EndInit), or as the
+// stamps view model makes one from a file's address (BitmapImage(Uri)). It keeps what it is given and decodes
+// nothing.
 using System.IO;
 
 namespace System.Windows.Media.Imaging
@@ -19,6 +20,17 @@ namespace System.Windows.Media.Imaging
 
     public class BitmapImage : BitmapSource
     {
+        public BitmapImage()
+        {
+        }
+
+        public BitmapImage(Uri uriSource)
+        {
+            UriSource = uriSource;
+        }
+
+        public Uri UriSource { get; set; }
+
         public Stream StreamSource { get; set; }
 
         public BitmapCacheOption CacheOption { get; set; }
