@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Security;
 using Microsoft.Office.Interop.PowerPoint;
 using Moq;
 using OfficeStandIn.PowerPoint;
@@ -8,6 +9,7 @@ using PuCommon.Model.Notifications;
 using SydaRel.Model.Actions;
 using SydaRel.Model.COM;
 using SydaRel.Model.SaveAndSend;
+using SydaRel.ViewModels.Passwords;
 using Xunit;
 using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.Interfaces;
@@ -72,6 +74,28 @@ namespace SydaRel.Tests
 
             Assert.Equal("", _ppt.PowerPoint.Active.Password);
             _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Information)), Times.Once);
+        }
+
+        /// <summary>Add password: the password typed and confirmed in its dialog is set on the deck, and the user told so.</summary>
+        [Fact]
+        public void Adding_a_confirmed_password_sets_it()
+        {
+            _ppt.Start();
+            var dialog = new PptAddPasswordViewModel(_ppt.Notifications.Object);
+            dialog.PuCredentials.SecurePassword = Secure("secret");
+            dialog.PuConfirmCredentials.SecurePassword = Secure("secret");
+
+            dialog.OkCommand.Execute(null);
+
+            Assert.Equal("secret", _ppt.PowerPoint.Active.Password);
+            _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Success), true), Times.Once);
+        }
+
+        private static SecureString Secure(string text)
+        {
+            var secure = new SecureString();
+            foreach (var c in text) secure.AppendChar(c);
+            return secure;
         }
 
         /// <summary>With no slide selected nothing is sent, and the user is told to select a slide.</summary>
