@@ -4,8 +4,10 @@
 // False), Union and the areas of a range, Cut, Copy and PasteSpecial, ClearFormats, Delete with shift,
 // the alignment, font and fill colour of cells, visible and blank cells, a new sheet, charts' chart
 // and plot areas, a workbook's folder and save, ConvertFormula's reference kinds, wrapped text, the
-// command bars (ExecuteMso recorded), and the text functions UPPER, LOWER and PROPER of a text constant
-// computed when written (every other formula stays uncomputed text).
+// command bars (ExecuteMso recorded), the text functions UPPER, LOWER and PROPER of a text constant
+// computed when written and again by Range.Calculate (every other formula stays uncomputed text), the
+// cells' borders, Range.End as Ctrl+arrow walks the filled cells, the in-cell editing setting and the
+// product code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,6 +46,15 @@ namespace OfficeStandIn.Excel
         public override string ThousandsSeparator { get; set; } = ",";
 
         public override XL.XlCutCopyMode CutCopyMode { get; set; }
+
+        /// <summary>Whether cells are edited in place (Excel's option, on until changed).</summary>
+        public override bool EditDirectlyInCell { get; set; } = true;
+
+        /// <summary>
+        /// Office 2016's product code for Excel; its fourth group starts with 1 in a 64-bit process and
+        /// 0 in a 32-bit one, as Office marks its bitness there.
+        /// </summary>
+        public override string ProductCode => "{90160000-0016-0000-" + (Environment.Is64BitProcess ? "1" : "0") + "000-0000000FF1CE}";
 
         /// <summary>Type 8 asks for a range: the answer is resolved as an address; other types give the text typed.</summary>
         public override dynamic InputBox(string Prompt, object Title = null, object Default = null, object Left = null, object Top = null, object HelpFile = null, object HelpContextID = null, object Type = null)
@@ -174,6 +185,126 @@ namespace OfficeStandIn.Excel
 
         /// <summary>The cell's font: Bold, Italic, Underline, Color, Name, Size, with Excel's defaults until set.</summary>
         public Dictionary<string, object> Font { get; } = new Dictionary<string, object>();
+
+        /// <summary>The cell's own edges that were set (left, top, bottom, right): LineStyle, Weight, Color.</summary>
+        public Dictionary<XL.XlBordersIndex, Dictionary<string, object>> Edges { get; } = new Dictionary<XL.XlBordersIndex, Dictionary<string, object>>();
+    }
+
+    /// <summary>
+    /// A border of a range: the cells' edges it stands for (the range's outer edge, or between its cells for
+    /// xlInsideVertical and xlInsideHorizontal). A value all edges share, or null when they differ; Excel's
+    /// defaults (no line, thin, black) where none was set. One line is shared by the two cells it parts: an
+    /// edge a cell has not set reads its neighbour's facing edge, and setting an edge sets the neighbour's too
+    /// where that cell holds anything.
+    /// </summary>
+    public class BorderObject : XL.Border
+    {
+        private static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
+        {
+            ["LineStyle"] = (int)XL.XlLineStyle.xlLineStyleNone, ["Weight"] = (int)XL.XlBorderWeight.xlThin, ["Color"] = 0.0,
+        };
+
+        private readonly List<(RangeObject Cell, XL.XlBordersIndex Edge)> _edges;
+
+        public BorderObject(List<(RangeObject Cell, XL.XlBordersIndex Edge)> edges)
+        {
+            _edges = edges;
+        }
+
+        private static (int Row, int Column, XL.XlBordersIndex Edge) Facing(RangeObject cell, XL.XlBordersIndex edge)
+        {
+            switch (edge)
+            {
+                case XL.XlBordersIndex.xlEdgeLeft: return (cell.FirstRow, cell.FirstColumn - 1, XL.XlBordersIndex.xlEdgeRight);
+                case XL.XlBordersIndex.xlEdgeRight: return (cell.FirstRow, cell.FirstColumn + 1, XL.XlBordersIndex.xlEdgeLeft);
+                case XL.XlBordersIndex.xlEdgeTop: return (cell.FirstRow - 1, cell.FirstColumn, XL.XlBordersIndex.xlEdgeBottom);
+                default: return (cell.FirstRow + 1, cell.FirstColumn, XL.XlBordersIndex.xlEdgeTop);
+            }
+        }
+
+        private static object Read(RangeObject cell, XL.XlBordersIndex edge, string name)
+        {
+            var map = cell.Sheet.CellMap;
+            if (map.TryGetValue((cell.FirstRow, cell.FirstColumn), out var data) && data.Edges.TryGetValue(edge, out var own) && own.TryGetValue(name, out var value)) return value;
+            var (row, column, facing) = Facing(cell, edge);
+            return map.TryGetValue((row, column), out var next) && next.Edges.TryGetValue(facing, out var other) && other.TryGetValue(name, out var shared) ? shared : Defaults[name];
+        }
+
+        private object Get(string name)
+        {
+            var values = _edges.Select(e => Read(e.Cell, e.Edge, name)).Distinct().Take(2).ToList();
+            return values.Count == 1 ? values[0] : null;
+        }
+
+        private void Set(string name, object value)
+        {
+            if (value is Enum) value = Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            foreach (var (cell, edge) in _edges)
+            {
+                Write(cell.CellAt(), edge, name, value);
+                var (row, column, facing) = Facing(cell, edge);
+                if (cell.Sheet.CellMap.TryGetValue((row, column), out var next)) Write(next, facing, name, value);
+            }
+        }
+
+        private static void Write(CellData data, XL.XlBordersIndex edge, string name, object value)
+        {
+            if (!data.Edges.TryGetValue(edge, out var values)) data.Edges[edge] = values = new Dictionary<string, object>();
+            values[name] = value;
+        }
+
+        public dynamic LineStyle { get => Get("LineStyle"); set => Set("LineStyle", value); }
+        public dynamic Weight { get => Get("Weight"); set => Set("Weight", value); }
+        public dynamic Color { get => Get("Color"); set => Set("Color", Convert.ToDouble(value, CultureInfo.InvariantCulture)); }
+    }
+
+    /// <summary>The borders of a range by index; LineStyle, Weight and Color on the whole stand for all six (every edge of every cell).</summary>
+    public class BordersObject : XL.Borders
+    {
+        private static readonly XL.XlBordersIndex[] All =
+        {
+            XL.XlBordersIndex.xlEdgeLeft, XL.XlBordersIndex.xlEdgeTop, XL.XlBordersIndex.xlEdgeBottom, XL.XlBordersIndex.xlEdgeRight,
+            XL.XlBordersIndex.xlInsideVertical, XL.XlBordersIndex.xlInsideHorizontal,
+        };
+
+        private readonly RangeObject _range;
+
+        public BordersObject(RangeObject range)
+        {
+            _range = range;
+        }
+
+        private IEnumerable<(RangeObject Cell, XL.XlBordersIndex Edge)> Edges(XL.XlBordersIndex index)
+        {
+            foreach (var area in _range.AreaList)
+                foreach (RangeObject cell in area)
+                {
+                    bool firstRow = cell.FirstRow == area.FirstRow, lastRow = cell.FirstRow == area.LastRow;
+                    bool firstColumn = cell.FirstColumn == area.FirstColumn, lastColumn = cell.FirstColumn == area.LastColumn;
+                    switch (index)
+                    {
+                        case XL.XlBordersIndex.xlEdgeLeft: if (firstColumn) yield return (cell, index); break;
+                        case XL.XlBordersIndex.xlEdgeRight: if (lastColumn) yield return (cell, index); break;
+                        case XL.XlBordersIndex.xlEdgeTop: if (firstRow) yield return (cell, index); break;
+                        case XL.XlBordersIndex.xlEdgeBottom: if (lastRow) yield return (cell, index); break;
+                        case XL.XlBordersIndex.xlInsideVertical: if (!lastColumn) yield return (cell, XL.XlBordersIndex.xlEdgeRight); break;
+                        case XL.XlBordersIndex.xlInsideHorizontal: if (!lastRow) yield return (cell, XL.XlBordersIndex.xlEdgeBottom); break;
+                    }
+                }
+        }
+
+        private BorderObject Everything => new BorderObject(All.SelectMany(Edges).ToList());
+
+        public dynamic LineStyle { get => Everything.LineStyle; set => Everything.LineStyle = value; }
+        public dynamic Weight { get => Everything.Weight; set => Everything.Weight = value; }
+        public dynamic Color { get => Everything.Color; set => Everything.Color = value; }
+
+        public XL.Border Item(XL.XlBordersIndex Index) => new BorderObject(Edges(Index).ToList());
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public XL.Border this[XL.XlBordersIndex Index] => Item(Index);
+
+        public IEnumerator GetEnumerator() => All.Select(Item).GetEnumerator();
     }
 
     /// <summary>The font of a range's cells: a value all cells share, or null when they differ.</summary>
@@ -217,6 +348,8 @@ namespace OfficeStandIn.Excel
         internal virtual IEnumerable<RangeObject> AreaList => new[] { this };
 
         public override XL.Font Font => new FontObject(this);
+
+        public override XL.Borders Borders => new BordersObject(this);
 
         internal CellData CellAt() => Data(FirstRow, FirstColumn, true);
 
@@ -355,12 +488,14 @@ namespace OfficeStandIn.Excel
                 cell.HorizontalAlignment = data?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral;
                 cell.Font.Clear();
                 foreach (var font in data?.Font ?? new Dictionary<string, object>()) cell.Font[font.Key] = font.Value;
+                cell.Edges.Clear();
+                foreach (var edge in data?.Edges ?? new Dictionary<XL.XlBordersIndex, Dictionary<string, object>>()) cell.Edges[edge.Key] = new Dictionary<string, object>(edge.Value);
                 if (fill.HasValue) Sheet.FillColorMap[to] = fill.Value; else Sheet.FillColorMap.Remove(to);
                 if (index.HasValue) Sheet.ColorIndexMap[to] = index.Value; else Sheet.ColorIndexMap.Remove(to);
             }
         }
 
-        /// <summary>Number format, alignment, font and fill back to Excel's defaults; contents stay.</summary>
+        /// <summary>Number format, alignment, font, borders and fill back to Excel's defaults; contents stay.</summary>
         public override dynamic ClearFormats()
         {
             foreach (var p in Positions())
@@ -370,6 +505,7 @@ namespace OfficeStandIn.Excel
                     data.NumberFormat = "General";
                     data.HorizontalAlignment = XL.XlHAlign.xlHAlignGeneral;
                     data.Font.Clear();
+                    data.Edges.Clear();
                     if (data.Value == null && data.Formula == null) Sheet.CellMap.Remove(p);
                 }
                 Sheet.FillColorMap.Remove(p);
@@ -401,6 +537,39 @@ namespace OfficeStandIn.Excel
             }
             return true;
         }
+
+        /// <summary>The formulas of the range's cells computed again.</summary>
+        public override dynamic Calculate()
+        {
+            foreach (var p in AreaList.SelectMany(a => a.Positions()))
+                if (At(p) is CellData data && data.Formula != null) data.Value = Compute(data.Formula);
+            return true;
+        }
+
+        /// <summary>
+        /// The cell Ctrl+arrow reaches from the range's first cell: the last filled cell of the block it is
+        /// in when the next cell is filled too, else the next filled cell that way, else the sheet's edge.
+        /// </summary>
+        public override XL.Range get_End(XL.XlDirection Direction)
+        {
+            int dr = Direction == XL.XlDirection.xlDown ? 1 : Direction == XL.XlDirection.xlUp ? -1 : 0;
+            int dc = Direction == XL.XlDirection.xlToRight ? 1 : Direction == XL.XlDirection.xlToLeft ? -1 : 0;
+            bool Filled(int r, int c) => At((r, c)) is CellData d && (d.Value != null || d.Formula != null);
+            int row = FirstRow, column = FirstColumn;
+            if (Filled(row, column) && Filled(row + dr, column + dc))
+                while (Filled(row + dr, column + dc)) { row += dr; column += dc; }
+            else
+            {
+                var next = Sheet.CellMap.Where(c => (c.Value.Value != null || c.Value.Formula != null)
+                        && (dr != 0 ? c.Key.Column == column && (c.Key.Row - row) * dr > 0 : c.Key.Row == row && (c.Key.Column - column) * dc > 0))
+                    .Select(c => c.Key).OrderBy(k => Math.Abs(k.Row - row) + Math.Abs(k.Column - column)).ToList();
+                if (next.Count > 0) (row, column) = next[0];
+                else (row, column) = (dr > 0 ? LastSheetRow : dr < 0 ? 1 : row, dc > 0 ? LastSheetColumn : dc < 0 ? 1 : column);
+            }
+            return new RangeObject(Sheet, row, column, row, column);
+        }
+
+        public override XL.EndProperty End => new XL.EndProperty(get_End);
 
         /// <summary>Excel's text functions of a text constant ("=PROPER(\"ab\")"); null for any other formula.</summary>
         private static object Compute(string formula)
