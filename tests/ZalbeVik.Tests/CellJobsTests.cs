@@ -82,6 +82,21 @@ namespace ZalbeVik.Tests
         }
 
         [Fact]
+        public void VerticalBordersOutlineTheSelectionAndLineOnlyBetweenItsColumns()
+        {
+            const int line = (int)XL.XlLineStyle.xlContinuous, none = (int)XL.XlLineStyle.xlLineStyleNone;
+            _excel["A1:B2"].Borders.LineStyle = XL.XlLineStyle.xlContinuous;
+            _excel.Select("A1:B2");
+
+            ActionsExcel.VerticalBorders();
+
+            Assert.Equal(line, _excel["A1"].Borders[XL.XlBordersIndex.xlEdgeTop].LineStyle);
+            Assert.Equal(line, _excel["B2"].Borders[XL.XlBordersIndex.xlEdgeRight].LineStyle);
+            Assert.Equal(line, _excel["B1"].Borders[XL.XlBordersIndex.xlEdgeLeft].LineStyle);
+            Assert.Equal(none, _excel["A1"].Borders[XL.XlBordersIndex.xlEdgeBottom].LineStyle);
+        }
+
+        [Fact]
         public void SelectByFillColourSelectsTheUsedCellsFilledLikeTheFirstSelectedCell()
         {
             const double yellow = 65535, red = 255;
