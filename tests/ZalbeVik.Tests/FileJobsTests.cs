@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using Moq;
+using PuCommon.Model.Notifications;
 using OfficeStandIn.Excel;
 using PuCommon.Model.Serialization;
 using PuOfficeComWrapper.Office;
@@ -6,9 +9,12 @@ using Xunit;
 using ZalbeVik.Model;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.Interfaces;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Enums;
 using ZaltaVan.Model.ExcelCharts;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Serialization.Charts;
 using XL = Microsoft.Office.Interop.Excel;
@@ -82,6 +88,20 @@ namespace ZalbeVik.Tests
             Assert.Equal(new[] { ("North", 90f), ("South", 210f) },
                 chart.Where(s => s.Name == "POWER_USER_SANKEY_CHART_SERIE_SHAPE").Select(s => (ChartManager.GetMarketName(s), s.Height)));
             Assert.Equal(new[] { 30f, 60f, 90f, 120f }, chart.Where(s => s.Name == "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE").Select(s => s.LineWeight));
+        }
+
+        [Fact]
+        public void TrendArrowWithNoSeriesSelectedSaysItFindsNoChart()
+        {
+            var notifications = new List<INotification>();
+            var manager = new Mock<INotificationManager>();
+            manager.Setup(m => m.AddNotification(It.IsAny<INotification>(), It.IsAny<bool>())).Callback((INotification n, bool _) => notifications.Add(n));
+            _excel.Services[typeof(INotificationManager)] = manager.Object;
+            _excel.Services[typeof(IApplicationExcelProvider)] = OfficeGlobals.Instance.PuOfficeApplication;
+
+            ActionsExcel.AddChartSeriesTrendArrow(_excel.Services);
+
+            Assert.Equal(NotificationType.Error, Assert.Single(notifications).Type);
         }
 
         [Fact]

@@ -50,7 +50,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
     {
         // A series formatted as percent gets DifferenceValue, which GetLabel renders in percentage
         // points. Any other series gets a relative percentage change.
-        var usePp = IsSeriesPercentFormatted(_selectedSeries);
+        var usePp = _selectedSeries != null && IsSeriesPercentFormatted(_selectedSeries);
         var type = usePp
             ? ChartSeriesTrendLabelType.DifferenceValue
             : ChartSeriesTrendLabelType.DifferencePercentage;
