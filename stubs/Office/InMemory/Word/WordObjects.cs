@@ -110,6 +110,9 @@ namespace OfficeStandIn.Word
 
         public override WD.Shapes Shapes => ShapesList;
 
+        /// <summary>The application's command bars, as Word gives them.</summary>
+        public override Microsoft.Office.Core.CommandBars CommandBars => _application.CommandBars;
+
         public WordPageSetupObject PageSetupObject { get; } = new WordPageSetupObject();
 
         public override WD.PageSetup PageSetup => PageSetupObject;
