@@ -1,5 +1,5 @@
 // Part of the in-memory stand-in for Excel's application (Microsoft.Office.Interop.Excel.Application): the
-// members the add-in's start and its task panes read: the build number, and a window per workbook (the
+// members the add-in's start and its task panes read: the build number, the language settings, and a window per workbook (the
 // one a task pane is attached to), placed at the screen's top-left corner at 96 pixels an inch.
 using System.Collections.Generic;
 using XL = Microsoft.Office.Interop.Excel;
@@ -8,6 +8,8 @@ namespace OfficeStandIn.Excel
 {
     public partial class ExcelApplication
     {
+        public override Microsoft.Office.Core.LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
+
         private readonly Dictionary<XL.Workbook, ExcelWindowObject> _windows = new Dictionary<XL.Workbook, ExcelWindowObject>();
 
         public override XL.Window ActiveWindow

@@ -51,6 +51,8 @@ namespace OfficeStandIn.PowerPoint
 
         public override CommandBars CommandBars => CommandBarsObject;
 
+        public override LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
+
         /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
         public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
     }

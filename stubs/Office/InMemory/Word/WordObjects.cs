@@ -41,6 +41,8 @@ namespace OfficeStandIn.Word
 
         public override Microsoft.Office.Core.CommandBars CommandBars => CommandBarsObject;
 
+        public override Microsoft.Office.Core.LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
+
         public override WD.Window ActiveWindow => Active?.WordWindowObject;
 
         public override WD.Selection Selection => Active?.WordSelectionObject;
