@@ -7,8 +7,10 @@ namespace OfficeStandIn.Word
 {
     public abstract class ShapeRangeBase : Microsoft.Office.Interop.Word.ShapeRange
     {
+        public virtual string AlternativeText { get => throw new NotSupportedException(); }
         public virtual int Count { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Shape Group() { throw new NotSupportedException(); }
+        public virtual string Name { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Core.MsoShapeType Type { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.ShapeRange Ungroup() { throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }

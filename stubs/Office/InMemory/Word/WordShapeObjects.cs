@@ -238,6 +238,11 @@ namespace OfficeStandIn.Word
 
         public override MsoShapeType Type => Items.Count > 0 && Items.All(i => i.Type == Items[0].Type) ? Items[0].Type : (MsoShapeType)(-2);
 
+        /// <summary>A single shape's name and alternative text (the context menus read them).</summary>
+        public override string Name => Items.Count == 1 ? Items[0].Name : base.Name;
+
+        public override string AlternativeText => Items.Count == 1 ? Items[0].AlternativeText : base.AlternativeText;
+
         public override WD.ShapeRange Ungroup() => Items.Count == 1 ? Items[0].Ungroup() : base.Ungroup();
 
         public override WD.Shape Group() => WordShapeObject.Group(_shapes, Items);

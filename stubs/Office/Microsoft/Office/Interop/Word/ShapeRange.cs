@@ -9,6 +9,8 @@ namespace Microsoft.Office.Interop.Word
     public interface ShapeRange : IEnumerable
     {
         int Count { get; }
+        string Name { get; }
+        string AlternativeText { get; }
         MsoShapeType Type { get; }
         ShapeRange Ungroup();
         Shape Group();
