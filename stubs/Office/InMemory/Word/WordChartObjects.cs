@@ -1,6 +1,6 @@
-// In-memory stand-in for a chart on a Word shape (Microsoft.Office.Interop.Word Chart and Series): its series
-// with their names, categories and values, the members the trend-arrow jobs read; every other member throws
-// NotSupportedException.
+// In-memory stand-in for a chart on a Word shape (Microsoft.Office.Interop.Word Chart, Series and Point): its series
+// with their names, categories, values and plotted points, and the shapes drawn on it, the members the trend-arrow jobs read; every other
+// member throws NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +11,9 @@ namespace OfficeStandIn.Word
     public class WordChartObject : WD.Chart
     {
         public List<WordSeriesObject> SeriesList { get; } = new List<WordSeriesObject>();
+
+        /// <summary>The shapes drawn on the chart (its own collection, in no document's selection).</summary>
+        public WordShapesObject ShapeList { get; } = new WordShapesObject(null);
 
         /// <summary>Without an index the collection (Count), else the series by 1-based position or name.</summary>
         public dynamic SeriesCollection(object Index = null)
@@ -31,7 +34,7 @@ namespace OfficeStandIn.Word
         public void Refresh() => throw new NotSupportedException();
         public void Select(object Replace = null) => throw new NotSupportedException();
         public void SetSourceData(string Source, object PlotBy = null) => throw new NotSupportedException();
-        public dynamic Shapes => throw new NotSupportedException();
+        public dynamic Shapes => ShapeList;
         public int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
         [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
         public dynamic this[object Index1, object Index2] => throw new NotSupportedException();
@@ -49,7 +52,10 @@ namespace OfficeStandIn.Word
             Name = name;
             _categories = categories;
             _values = values;
+            PointList = values.Select(v => new WordPointObject()).ToList();
         }
+
+        public List<WordPointObject> PointList { get; }
 
         public string Name { get; set; }
 
@@ -77,6 +83,34 @@ namespace OfficeStandIn.Word
         public WD.ChartFillFormat Fill => throw new NotSupportedException();
         public WD.ChartFormat Format => throw new NotSupportedException();
         public string Formula { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public dynamic Points(object Index = null) => throw new NotSupportedException();
+        /// <summary>Without an index the collection (Count), else the point by 1-based position.</summary>
+        public dynamic Points(object Index = null) => Index == null || Index is System.Reflection.Missing
+            ? new OfficeStandIn.PowerPoint.ItemsObject<WordPointObject>(PointList)
+            : (object)PointList[Convert.ToInt32(Index) - 1];
+    }
+
+    /// <summary>Where a data point is plotted in the chart.</summary>
+    public class WordPointObject : WD.Point
+    {
+        public double PlotLeft { get; set; }
+
+        public double PlotTop { get; set; }
+
+        public double PlotWidth { get; set; }
+
+        public double PlotHeight { get; set; }
+
+        public double Left => PlotLeft;
+
+        public double Top => PlotTop;
+
+        public double Width => PlotWidth;
+
+        public double Height => PlotHeight;
+
+        public bool HasDataLabel { get; set; }
+
+        public WD.DataLabel DataLabel => throw new NotSupportedException();
+        public dynamic Delete() => throw new NotSupportedException();
     }
 }

@@ -48,6 +48,26 @@ namespace OfficeStandIn.Word
         public override WD.Selection Selection => Active?.WordSelectionObject;
 
         public override string Build => "16.0.0.0";
+
+        public WordUndoRecordObject UndoRecordObject { get; } = new WordUndoRecordObject();
+
+        public override WD.UndoRecord UndoRecord => UndoRecordObject;
+    }
+
+    /// <summary>Word's custom undo records: the name of each one made, in order; one started while another is open joins it.</summary>
+    public class WordUndoRecordObject : WD.UndoRecord
+    {
+        public List<string> Records { get; } = new List<string>();
+
+        public bool IsRecordingCustomRecord { get; private set; }
+
+        public void StartCustomRecord(string Name = "")
+        {
+            if (!IsRecordingCustomRecord) Records.Add(Name);
+            IsRecordingCustomRecord = true;
+        }
+
+        public void EndCustomRecord() => IsRecordingCustomRecord = false;
     }
 
     public class DocumentsObject : DocumentsBase
