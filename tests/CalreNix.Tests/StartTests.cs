@@ -1,9 +1,12 @@
 using System;
+using System.Windows.Input;
 using CalreNix.ViewModels;
 using Microsoft.Office.Tools;
 using OfficeStandIn.Word;
+using PuCommon.Model.Actions;
 using Xunit;
 using ZaltaVan.Model;
+using ZaltaVan.Model.Actions;
 using ZaltaVan.Model.CustomUI;
 using ZaltaVan.Model.Office;
 
@@ -56,6 +59,28 @@ namespace CalreNix.Tests
                 new PuCustomUiControls(app.RibbonConstants, app.BackstageConstants, app.ContextMenusConstants), application.CommandBars, ribbon.CustomUiUpdater, app.ServiceProvider), "about");
 
             Assert.Contains("window AboutYourLicenseView shown", errors);
+        }
+
+        /// <summary>
+        /// Word's built-in Bold has its English default key (Ctrl+B, left to Word); a key the user gives it instead,
+        /// pressed in Word, runs it through the active document's command bars (WordMsoAction), where Word records it.
+        /// </summary>
+        [Fact]
+        public void KeyGivenToABuiltInCommandRunsIt()
+        {
+            var application = new WordApplication();
+            application.DocumentList.AddDocument("doc");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            addIn.OnStartup();
+            var bold = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<IPuActionRegister>().GetAction("Bold");
+            Assert.Equal("Ctrl+B", bold.GetKeyboardShortcut());
+
+            bold.ModifyKeyboardShortcut(new PuKeys(new KeyString(ModifierKeys.Control | ModifierKeys.Shift, Key.B)));
+
+            Assert.True(KeyboardHooking.OnKeyDown(ModifierKeys.Control | ModifierKeys.Shift, Key.B));
+            Assert.Equal(new[] { "Bold" }, application.CommandBarsObject.Executed);
         }
 
         private sealed class HostItems : IServiceProvider
