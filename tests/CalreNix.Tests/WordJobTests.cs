@@ -95,7 +95,7 @@ namespace CalreNix.Tests
             var errors = new System.IO.StringWriter();
             var saved = System.Console.Error;
             System.Console.SetError(errors);
-            // Past the window the arrow is drawn over the series' points, whose places the in-memory chart does not hold.
+            // Past the window the arrow is drawn on the chart, where the new line, read late-bound, gives its visibility as no number (COM gives one) and the press stops.
             try { Record.Exception(() => ActionsWord.AddChartSeriesTrendArrow(_services)); } finally { System.Console.SetError(saved); }
 
             Assert.Contains("window ChartTrendLineSeriesConfigurationView shown", errors.ToString());
