@@ -1,6 +1,6 @@
 // In-memory stand-in for a chart on a Word shape (Microsoft.Office.Interop.Word Chart, Series and Point): its series
-// with their names, categories, values and plotted points, and the shapes drawn on it, the members the trend-arrow jobs read; every other
-// member throws NotSupportedException.
+// with their names, categories, values and plotted points, and the shapes drawn on it, the members the trend-arrow
+// jobs read; every other member throws NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Linq;
