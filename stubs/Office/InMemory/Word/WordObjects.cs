@@ -41,11 +41,33 @@ namespace OfficeStandIn.Word
 
         public override Microsoft.Office.Core.CommandBars CommandBars => CommandBarsObject;
 
+        public override Microsoft.Office.Core.LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
+
         public override WD.Window ActiveWindow => Active?.WordWindowObject;
 
         public override WD.Selection Selection => Active?.WordSelectionObject;
 
         public override string Build => "16.0.0.0";
+
+        public WordUndoRecordObject UndoRecordObject { get; } = new WordUndoRecordObject();
+
+        public override WD.UndoRecord UndoRecord => UndoRecordObject;
+    }
+
+    /// <summary>Word's custom undo records: the name of each one made, in order; one started while another is open joins it.</summary>
+    public class WordUndoRecordObject : WD.UndoRecord
+    {
+        public List<string> Records { get; } = new List<string>();
+
+        public bool IsRecordingCustomRecord { get; private set; }
+
+        public void StartCustomRecord(string Name = "")
+        {
+            if (!IsRecordingCustomRecord) Records.Add(Name);
+            IsRecordingCustomRecord = true;
+        }
+
+        public void EndCustomRecord() => IsRecordingCustomRecord = false;
     }
 
     public class DocumentsObject : DocumentsBase
@@ -109,6 +131,9 @@ namespace OfficeStandIn.Word
         public WordWindowObject WordWindowObject => _window ??= new WordWindowObject(this);
 
         public override WD.Shapes Shapes => ShapesList;
+
+        /// <summary>The application's command bars, as Word gives them.</summary>
+        public override Microsoft.Office.Core.CommandBars CommandBars => _application.CommandBars;
 
         public WordPageSetupObject PageSetupObject { get; } = new WordPageSetupObject();
 
