@@ -34,10 +34,12 @@ namespace ZaltaVan.Model.CustomUI
 
         /// <summary>
         /// The control's own property setup: the image and tip callbacks it leaves unset (idMso
-        /// controls, menus) answer nothing, so the XML writer's property mappers can call them.
+        /// controls, menus) answer nothing, so the XML writer's property mappers can call them; an
+        /// unset label callback answers an empty label, as a tab's does.
         /// </summary>
         public void InitializeProperties()
         {
+            if (this is Interfaces.Support.ISupportGetLabel label && label.GetLabel == null) label.GetLabel = () => string.Empty;
             if (this is Interfaces.Support.ISupportGetImage image && image.GetImage == null) image.GetImage = () => null;
             if (this is Interfaces.Support.ISupportGetScreentip screentip && screentip.GetScreentip == null) screentip.GetScreentip = () => null;
             if (this is Interfaces.Support.ISupportGetSupertip supertip && supertip.GetSupertip == null) supertip.GetSupertip = () => null;
