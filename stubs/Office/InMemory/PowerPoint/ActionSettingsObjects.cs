@@ -1,5 +1,9 @@
 // In-memory stand-in for PowerPoint's action settings (Microsoft.Office.Interop.PowerPoint.ActionSettings,
-// ActionSetting, Hyperlink): a shape's click and mouse-over actions, each with its hyperlink.
+// ActionSetting, Hyperlink, Hyperlinks): a shape's or a text run's click and mouse-over actions, each with its
+// hyperlink, and a slide's hyperlinks.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using PP = Microsoft.Office.Interop.PowerPoint;
 
 namespace OfficeStandIn.PowerPoint
@@ -29,5 +33,30 @@ namespace OfficeStandIn.PowerPoint
         public string SubAddress { get; set; } = "";
         public string ScreenTip { get; set; } = "";
         public string TextToDisplay { get; set; } = "";
+    }
+
+    /// <summary>
+    /// A slide's hyperlinks, read when asked: those of its shapes (a group's members too) that lead somewhere
+    /// (an address or a sub-address); per shape its click and mouse-over links, its text run's, then those set
+    /// on parts of its text.
+    /// </summary>
+    public class HyperlinksObject : PP.Hyperlinks
+    {
+        private readonly List<PP.Hyperlink> _items;
+
+        public HyperlinksObject(IEnumerable<ShapeObject> shapes)
+        {
+            _items = shapes.SelectMany(Links).Where(l => !string.IsNullOrEmpty(l.Address) || !string.IsNullOrEmpty(l.SubAddress)).ToList();
+        }
+
+        private static IEnumerable<PP.Hyperlink> Links(ShapeObject shape) =>
+            new[] { shape.ActionSettings, shape.Frame.Range.ActionSettings }
+                .SelectMany(a => new[] { a[PP.PpMouseActivation.ppMouseClick].Hyperlink, a[PP.PpMouseActivation.ppMouseOver].Hyperlink })
+                .Concat(shape.Frame.Range.Links.Keys.Select(text => new TextPartObject(shape.Frame.Range, text)))
+                .Concat(shape.Members.SelectMany(Links));
+
+        public int Count => _items.Count;
+
+        public IEnumerator GetEnumerator() => _items.GetEnumerator();
     }
 }

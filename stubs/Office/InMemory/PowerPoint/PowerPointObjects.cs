@@ -152,6 +152,12 @@ namespace OfficeStandIn.PowerPoint
 
         public override string Password { get; set; } = "";
 
+        /// <summary>The folder of the presentation's file, empty while it has none (a new presentation, never saved).</summary>
+        public override string Path => System.IO.Path.IsPathRooted(_name) ? System.IO.Path.GetDirectoryName(_name) : "";
+
+        /// <summary>Whether the presentation asks to be opened read-only; a new one does not.</summary>
+        public override MsoTriState ReadOnlyRecommended { get; set; } = MsoTriState.msoFalse;
+
         /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>
         public override void SaveAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed) => SaveCopyAs(FileName, FileFormat, EmbedTrueTypeFonts);
 
@@ -268,6 +274,8 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Shapes Shapes => ShapeList;
 
         public override PP.Tags Tags => TagList;
+
+        public override PP.Hyperlinks Hyperlinks => new HyperlinksObject(ShapeList.Items);
 
         public override dynamic Parent => _presentation;
 
@@ -666,6 +674,9 @@ namespace OfficeStandIn.PowerPoint
         public override int Count => Text.Length > 0 ? 1 : 0;
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
+
+        /// <summary>The text's one run's click and mouse-over actions, each with its hyperlink.</summary>
+        public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
 
         /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
