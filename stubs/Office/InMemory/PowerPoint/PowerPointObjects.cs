@@ -106,6 +106,7 @@ namespace OfficeStandIn.PowerPoint
             App = application;
             _name = name;
             SlideList = new SlidesObject(this);
+            Sections = new SectionPropertiesObject(SlideList);
         }
 
         public PowerPointApplication App { get; }
@@ -115,6 +116,10 @@ namespace OfficeStandIn.PowerPoint
         public PageSetupObject Page { get; } = new PageSetupObject();
 
         public TagsObject TagList { get; } = new TagsObject();
+
+        public SectionPropertiesObject Sections { get; }
+
+        public override PP.SectionProperties SectionProperties => Sections;
 
         public override PP.Application Application => App;
 
@@ -263,6 +268,9 @@ namespace OfficeStandIn.PowerPoint
 
         public TagsObject TagList { get; } = new TagsObject();
 
+        /// <summary>The section the slide was put in, if any (see SectionPropertiesObject).</summary>
+        public SectionObject Section { get; set; }
+
         public override string Name { get; set; }
 
         public override int SlideID => _id;
@@ -293,6 +301,8 @@ namespace OfficeStandIn.PowerPoint
 
         /// <summary>A slide follows the presentation's one design.</summary>
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
+
+        public override PP.Master Master => _presentation.MainDesign.Master;
 
         /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
         public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));

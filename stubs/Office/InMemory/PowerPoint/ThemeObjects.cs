@@ -1,5 +1,6 @@
-// In-memory stand-in for Office's theme (Microsoft.Office.Core): a slide master's theme and its colour
-// scheme of twelve colours, each read and set by its RGB value; the members the jobs reach.
+// In-memory stand-in for Office's theme (Microsoft.Office.Core): a slide master's theme, its colour
+// scheme of twelve colours, each read and set by its RGB value, and its heading and body fonts; the
+// members the jobs reach.
 using System;
 using System.Collections;
 using System.Linq;
@@ -13,7 +14,9 @@ namespace OfficeStandIn.PowerPoint
 
         public ThemeColorScheme ThemeColorScheme => Scheme;
 
-        public ThemeFontScheme ThemeFontScheme => throw new NotSupportedException();
+        public ThemeFontSchemeObject FontScheme { get; } = new ThemeFontSchemeObject();
+
+        public ThemeFontScheme ThemeFontScheme => FontScheme;
 
         public object Application => null;
 
@@ -43,6 +46,45 @@ namespace OfficeStandIn.PowerPoint
         public int RGB { get; set; }
 
         public MsoThemeColorSchemeIndex ThemeColorSchemeIndex { get; }
+
+        public object Application => null;
+
+        public int Creator => 0;
+    }
+
+    /// <summary>The theme's heading (major) and body (minor) fonts, those of Office's own theme at first: Calibri Light and Calibri.</summary>
+    public class ThemeFontSchemeObject : ThemeFontScheme
+    {
+        public ThemeFontsObject Major { get; } = new ThemeFontsObject("Calibri Light");
+
+        public ThemeFontsObject Minor { get; } = new ThemeFontsObject("Calibri");
+
+        public ThemeFonts MajorFont => Major;
+
+        public ThemeFonts MinorFont => Minor;
+
+        public object Application => null;
+
+        public int Creator => 0;
+    }
+
+    /// <summary>A theme font for Latin text (the one script the code asks for).</summary>
+    public class ThemeFontsObject : ThemeFonts
+    {
+        public ThemeFontsObject(string latin) => Latin = new ThemeFontObject { Name = latin };
+
+        public ThemeFontObject Latin { get; }
+
+        public ThemeFont Item(MsoFontLanguageIndex index) => Latin;
+
+        public object Application => null;
+
+        public int Creator => 0;
+    }
+
+    public class ThemeFontObject : ThemeFont
+    {
+        public string Name { get; set; }
 
         public object Application => null;
 
