@@ -1,7 +1,8 @@
 // Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Data.ListCollectionView, the
 // filtered view of a list the command centre's view model shows its commands through: it lists the source's
 // items its Filter accepts, read again on Refresh (and when the filter is set), as WPF's does, and tells of it
-// with a reset. Sorting, grouping and the current item, which nothing uses here, throw.
+// with a reset. Sorting, grouping and the current item, which nothing uses here, throw. And
+// CollectionViewSource.GetDefaultView, which gives a list's default view: such a view, one per list.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -9,6 +10,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace System.Windows.Data
 {
@@ -97,5 +99,14 @@ namespace System.Windows.Data
             add { }
             remove { }
         }
+    }
+
+    public class CollectionViewSource
+    {
+        private static readonly ConditionalWeakTable<object, ICollectionView> DefaultViews = new ConditionalWeakTable<object, ICollectionView>();
+
+        /// <summary>The list's default view, made on first asking and kept while the list lives; none for no list.</summary>
+        public static ICollectionView GetDefaultView(object source) =>
+            source == null ? null : DefaultViews.GetValue(source, list => new ListCollectionView((IList)list));
     }
 }
