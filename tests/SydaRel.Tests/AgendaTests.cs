@@ -7,6 +7,7 @@ using OfficeStandIn.PowerPoint;
 using PuCommon.Model.Notifications;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Actions;
 using SydaRel.Model.Agenda;
 using SydaRel.Model.Agenda.Breadcrumb;
 using SydaRel.Model.Agenda.TableOfContent;
@@ -24,6 +25,7 @@ using ZaltaVan.Model.Services;
 using ZaltaVan.Model.AddIn;
 using ZaltaVan.Model.CustomUI.Interfaces;
 using ZaltaVan.Model.Office;
+using ZaltaVan.Model.TaskPane;
 using Microsoft.Office.Interop.PowerPoint;
 
 namespace SydaRel.Tests
@@ -90,6 +92,18 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "Agenda", "", "1.", "Market", "", "2.", "Plan" }, shapes.Select(s => s.TextFrame.TextRange.Text));
             Assert.Equal("12,2,2", shapes.Last().ActionSettings[PpMouseActivation.ppMouseClick].Hyperlink.SubAddress);
             Assert.All(shapes, s => Assert.False(string.IsNullOrEmpty(s.Tags["POWER_USER_AGENDA_SHAPE_NAME"])));
+        }
+
+        // The agenda button opens the pane on a presentation that may be written (one not recommending read-only).
+        [Fact]
+        public void The_agenda_action_opens_the_pane()
+        {
+            var panes = new Mock<ITaskPaneManagerService>();
+            var services = Mock.Of<IPuServiceProvider>(s => s.GetService<IPptApplicationProvider>() == new PptSession().Provider && s.GetService<ITaskPaneManagerService>() == panes.Object);
+
+            PptActions.ToggleAgendaPane(true, services);
+
+            panes.Verify(p => p.ToggleTaskPaneVisibility(TaskPaneEnum.Agenda, true));
         }
 
         // Plan, the second of two level-0 sections (slides 11 and 12), updated on a new slide: as a divider (with slide

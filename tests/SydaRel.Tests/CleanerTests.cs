@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Moq;
 using OfficeStandIn.PowerPoint;
 using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.Actions;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;
 using SydaRel.Model.Clean.Cleaner.MultipleSpaces;
@@ -11,11 +12,24 @@ using SydaRel.Model.COM;
 using Xunit;
 using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Services;
+using ZaltaVan.Model.TaskPane;
 
 namespace SydaRel.Tests
 {
     public class CleanerTests
     {
+        /// <summary>The cleaner button opens the pane on a presentation that may be written (one not recommending read-only).</summary>
+        [Fact]
+        public void The_cleaner_action_opens_the_pane()
+        {
+            var panes = new Mock<ITaskPaneManagerService>();
+            var services = Mock.Of<IPuServiceProvider>(s => s.GetService<IPptApplicationProvider>() == new PptSession().Provider && s.GetService<ITaskPaneManagerService>() == panes.Object);
+
+            PptActions.ToggleCleanManagerPane(true, services);
+
+            panes.Verify(p => p.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Cleaner, true));
+        }
+
         /// <summary>
         /// The cleaner's multiple-spaces check counts each run of two or more spaces on the slide
         /// without touching the text; asked to fix all, it collapses every run to one space and
