@@ -108,6 +108,7 @@ namespace OfficeStandIn.PowerPoint
             App = application;
             _name = name;
             SlideList = new SlidesObject(this);
+            Sections = new SectionPropertiesObject(SlideList);
         }
 
         public PowerPointApplication App { get; }
@@ -117,6 +118,10 @@ namespace OfficeStandIn.PowerPoint
         public PageSetupObject Page { get; } = new PageSetupObject();
 
         public TagsObject TagList { get; } = new TagsObject();
+
+        public SectionPropertiesObject Sections { get; }
+
+        public override PP.SectionProperties SectionProperties => Sections;
 
         public override PP.Application Application => App;
 
@@ -153,6 +158,12 @@ namespace OfficeStandIn.PowerPoint
         public override MsoLanguageID DefaultLanguageID { get; set; } = MsoLanguageID.msoLanguageIDEnglishUS;
 
         public override string Password { get; set; } = "";
+
+        /// <summary>The folder of the presentation's file, empty while it has none (a new presentation, never saved).</summary>
+        public override string Path => System.IO.Path.IsPathRooted(_name) ? System.IO.Path.GetDirectoryName(_name) : "";
+
+        /// <summary>Whether the presentation asks to be opened read-only; a new one does not.</summary>
+        public override MsoTriState ReadOnlyRecommended { get; set; } = MsoTriState.msoFalse;
 
         /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>
         public override void SaveAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed) => SaveCopyAs(FileName, FileFormat, EmbedTrueTypeFonts);
@@ -259,6 +270,9 @@ namespace OfficeStandIn.PowerPoint
 
         public TagsObject TagList { get; } = new TagsObject();
 
+        /// <summary>The section the slide was put in, if any (see SectionPropertiesObject).</summary>
+        public SectionObject Section { get; set; }
+
         public override string Name { get; set; }
 
         public override int SlideID => _id;
@@ -270,6 +284,8 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Shapes Shapes => ShapeList;
 
         public override PP.Tags Tags => TagList;
+
+        public override PP.Hyperlinks Hyperlinks => new HyperlinksObject(ShapeList.Items);
 
         public override dynamic Parent => _presentation;
 
@@ -287,6 +303,8 @@ namespace OfficeStandIn.PowerPoint
 
         /// <summary>A slide follows the presentation's one design.</summary>
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
+
+        public override PP.Master Master => _presentation.MainDesign.Master;
 
         /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
         public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
@@ -668,6 +686,9 @@ namespace OfficeStandIn.PowerPoint
         public override int Count => Text.Length > 0 ? 1 : 0;
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
+
+        /// <summary>The text's one run's click and mouse-over actions, each with its hyperlink.</summary>
+        public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
 
         /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
