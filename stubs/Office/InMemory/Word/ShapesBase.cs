@@ -10,9 +10,6 @@ namespace OfficeStandIn.Word
         public virtual Microsoft.Office.Interop.Word.Shape AddPicture(string FileName, ref object LinkToFile, ref object SaveWithDocument, ref object Left, ref object Top, ref object Width, ref object Height, ref object Anchor) { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Shape AddShape(int Type, float Left, float Top, float Width, float Height, ref object Anchor) { throw new NotSupportedException(); }
         public virtual int Count { get => throw new NotSupportedException(); }
-        public virtual Microsoft.Office.Interop.Word.Shape AddLine(float BeginX, float BeginY, float EndX, float EndY, object Anchor = null) { throw new NotSupportedException(); }
-        [System.Runtime.CompilerServices.IndexerName("_Default")]
-        public virtual Microsoft.Office.Interop.Word.Shape this[object Index] { get => throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Shape AddShape(int Type, float Left, float Top, float Width, float Height, object Anchor = null) { throw new NotSupportedException(); }
         public virtual Microsoft.Office.Interop.Word.Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null, object Top = null, object Width = null, object Height = null, object Anchor = null) { throw new NotSupportedException(); }
         public virtual System.Collections.IEnumerator GetEnumerator() { throw new NotSupportedException(); }

@@ -20,7 +20,6 @@ namespace OfficeStandIn.Word
             Document = document;
         }
 
-        /// <summary>The document holding the shapes; null for the shapes drawn on a chart.</summary>
         public DocumentObject Document { get; }
 
         /// <summary>The document's floating shapes, back to front.</summary>
@@ -49,16 +48,6 @@ namespace OfficeStandIn.Word
 
         public override WD.Shape AddShape(int Type, float Left, float Top, float Width, float Height, ref object Anchor)
             => AddShape(Type, Left, Top, Width, Height, Anchor);
-
-        /// <summary>A line from its begin to its end point: placed at the begin point, its width and height the way to the end.</summary>
-        public override WD.Shape AddLine(float BeginX, float BeginY, float EndX, float EndY, object Anchor = null)
-            => Add(MsoShapeType.msoLine, null, BeginX, BeginY, EndX - BeginX, EndY - BeginY);
-
-        /// <summary>A shape by name or 1-based position; an unknown name is refused as an invalid argument.</summary>
-        [System.Runtime.CompilerServices.IndexerName("_Default")]
-        public override WD.Shape this[object Index] => Index is string name
-            ? Items.FirstOrDefault(s => s.Name == name) ?? throw new System.ArgumentException("No shape is named " + name + ".")
-            : Items[System.Convert.ToInt32(Index) - 1];
 
         /// <summary>A width or height of -1 (or none) keeps the picture's own size, taken here as 100 points.</summary>
         public override WD.Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null, object Top = null, object Width = null, object Height = null, object Anchor = null)
@@ -159,7 +148,7 @@ namespace OfficeStandIn.Word
         public override void Delete()
         {
             Siblings.Remove(this);
-            _shapes.Document?.WordSelectionObject.Shapes.Remove(this);
+            _shapes.Document.WordSelectionObject.Shapes.Remove(this);
         }
 
         public override void Select(object Replace = null)

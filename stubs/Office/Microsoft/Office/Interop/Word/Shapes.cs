@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.Word
         Shape AddShape(int Type, float Left, float Top, float Width, float Height, ref object Anchor);
         int Count { get; }
         Shape AddShape(int Type, float Left, float Top, float Width, float Height, object Anchor = null);
-        Shape AddLine(float BeginX, float BeginY, float EndX, float EndY, object Anchor = null);
         Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null, object Top = null, object Width = null, object Height = null, object Anchor = null);
     }
 }
