@@ -6,7 +6,8 @@
 //   book:  a sheet's "active": true and "selection": "B2:C3"; "inputBoxAnswers": ["A1:A2"], the ranges the
 //          user picks when the add-in asks, in order
 //   document: "shapes" (type, place, size, fill, line, "alternativeText", "picture", a group's "items", a
-//          "chart": {"series": [{"name", "categories", "values"}]}) and "selected": ["Icon"]
+//          "chart": {"series": [{"name", "categories", "values"}]}, printed with the chart's drawn "shapes") and
+//          "selected": ["Icon"]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -278,7 +279,7 @@ namespace OfficeHost
         /// <summary>The shapes and, within groups, their items.</summary>
         private static IEnumerable<WordShapeObject> WordShapes(IEnumerable<WordShapeObject> shapes) => shapes.SelectMany(s => new[] { s }.Concat(WordShapes(s.Items)));
 
-        private static JObject PrintShape(WordShapeObject shape) => With(With(new JObject
+        private static JObject PrintShape(WordShapeObject shape) => With(With(With(new JObject
         {
             ["name"] = shape.Name,
             ["type"] = shape.Type == MsoShapeType.msoGroup ? "group" : shape.Type == MsoShapeType.msoPicture ? "picture" : shape.AutoShapeType == MsoAutoShapeType.msoShapeOval ? "oval" : "rectangle",
@@ -289,7 +290,19 @@ namespace OfficeHost
             ["fill"] = shape.FillObject.Visible == MsoTriState.msoFalse ? null : Hex(shape.FillObject.ForeColorObject.RGB),
             ["line"] = shape.LineObject.Visible == MsoTriState.msoFalse ? null : Hex(shape.LineObject.ForeColorObject.RGB),
             ["alternativeText"] = shape.AlternativeText,
-        }, "picture", shape.PictureFileName), "items", shape.Type == MsoShapeType.msoGroup ? new JArray(shape.Items.Select(PrintShape)) : null);
+        }, "picture", shape.PictureFileName), "items", shape.Type == MsoShapeType.msoGroup ? new JArray(shape.Items.Select(PrintShape)) : null),
+            "chart", shape.ChartObject?.ShapeList.Count > 0 ? new JObject { ["shapes"] = new JArray(shape.ChartObject.ShapeList.Items.Select(PrintChartShape)) } : null);
+
+        /// <summary>A shape drawn on a chart: its place, line (an arrow line) or autoshape, and text.</summary>
+        private static JObject PrintChartShape(WordChartShapeObject shape) => With(new JObject
+        {
+            ["name"] = shape.Name,
+            ["type"] = shape.Type == (int)MsoShapeType.msoLine ? "line" : shape.AutoShapeType == (int)MsoAutoShapeType.msoShapeOval ? "oval" : "rectangle",
+            ["left"] = shape.Left,
+            ["top"] = shape.Top,
+            ["width"] = shape.Width,
+            ["height"] = shape.Height,
+        }, "text", shape.TextFrame.TextRange.Text == "" ? null : shape.TextFrame.TextRange.Text);
 
         private static JObject PrintDocument(DocumentObject document, WordApplication application)
         {
