@@ -84,21 +84,28 @@ namespace CalreNix.Tests
             Assert.Contains("\"name\": \"POWER_USER_SHAPE_ICON_STYLE_2\"", document);
         }
 
-        /// <summary>The trend arrow on the selected chart asks for the series and points in its window (the WPF stand-in's line).</summary>
+        /// <summary>
+        /// The trend arrow on the selected chart's series (its window's choice: the first series, first to last
+        /// point, the change in percent) is drawn above the points with its change as label; a refresh redraws it.
+        /// </summary>
         [Fact]
-        public void TrendArrowOnTheSelectedChartOpensItsWindow()
+        public void TrendArrowIsDrawnAboveTheSelectedChartsSeriesWithItsChange()
         {
             var shape = _document.ShapesList.Add(MsoShapeType.msoAutoShape, "Chart 1", 0, 0, 300, 200);
-            shape.ChartObject = new WordChartObject();
-            shape.ChartObject.SeriesList.Add(new WordSeriesObject(shape.ChartObject, "Sales", new[] { "2024", "2025" }, new[] { 100d, 130d }));
+            var chart = shape.ChartObject = new WordChartObject();
+            var sales = new WordSeriesObject(chart, "Sales", new[] { "2024", "2025" }, new[] { 100d, 130d });
+            chart.SeriesList.Add(sales);
+            (sales.PointList[0].PlotLeft, sales.PointList[0].PlotTop, sales.PointList[0].PlotWidth) = (100, 150, 20);
+            (sales.PointList[1].PlotLeft, sales.PointList[1].PlotTop, sales.PointList[1].PlotWidth) = (200, 120, 20);
             shape.Select();
-            var errors = new System.IO.StringWriter();
-            var saved = System.Console.Error;
-            System.Console.SetError(errors);
-            // Past the window the arrow is drawn on the chart, where the new line, read late-bound, gives its visibility as no number (COM gives one) and the press stops.
-            try { Record.Exception(() => ActionsWord.AddChartSeriesTrendArrow(_services)); } finally { System.Console.SetError(saved); }
 
-            Assert.Contains("window ChartTrendLineSeriesConfigurationView shown", errors.ToString());
+            ActionsWord.AddChartSeriesTrendArrow(_services);
+            ActionsWord.RefreshChartSeriesTrendArrow(_services);
+
+            Assert.Equal(new[] { "trendArrowLineSales", "trendArrowLabelSales" }, chart.ShapeList.Items.Select(s => s.Name));
+            var line = chart.ShapeList["trendArrowLineSales"];
+            Assert.Equal((110f, 125f, 100f, -30f, (int)MsoArrowheadStyle.msoArrowheadTriangle), (line.Left, line.Top, line.Width, line.Height, line.Line.EndArrowheadStyle));
+            Assert.Equal("+30.0%", chart.ShapeList["trendArrowLabelSales"].TextFrame.TextRange.Text);
         }
 
         [Fact]
