@@ -2,6 +2,10 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Moq;
 using PuCommon.Model.Notifications;
+using SydaRel.Model.Actions;
+using SydaRel.Model.COM;
+using SydaRel.Model.Helpers;
+using ZaltaVan.Model.Interfaces.Services;
 using ZaltaVan.Model.Interfaces;
 using SydaRel.Model.Spacing;
 using SydaRel.Model.Stack;
@@ -16,18 +20,25 @@ namespace SydaRel.Tests
     {
         private readonly PptSession _ppt = new PptSession();
 
-        /// <summary>Stack left puts each shape against the right edge of the one left of it; tops stay.</summary>
+        /// <summary>
+        /// Stack left, pressed as the ribbon runs it (its prerequisite read on the active presentation, then
+        /// the action in an undo entry of PowerPoint's undo service), puts each shape against the right edge
+        /// of the one left of it; tops stay; PowerPoint gets one undo entry.
+        /// </summary>
         [Fact]
         public void Stack_left_puts_the_shapes_side_by_side()
         {
             var right = _ppt.Box(300, 100, 100, 50);
             var left = _ppt.Box(50, 200, 80, 50);
             var far = _ppt.Box(600, 10, 40, 50);
+            var services = Mock.Of<IPuServiceProvider>(p => p.GetService<IOfficeUndoService>() == _ppt.Provider.PptApplication.UndoService && p.GetService<IShapeHelper>() == _ppt.Shapes());
 
-            _ppt.Shapes().Stack(StackType.Left);
+            Assert.True(new PptActionPrerequisites(_ppt.Provider, _ppt.Notifications.Object).CanBeExecutedWhenNoSlide(null));
+            PptActions.Stack(StackType.Left, services);
 
             Assert.Equal(new[] { 50f, 130f, 230f }, new[] { left.Left, right.Left, far.Left });
             Assert.Equal(100, right.Top);
+            Assert.Equal(1, _ppt.PowerPoint.UndoEntries);
         }
 
         /// <summary>Spacing moves the shapes 5 points per step away from the centre slot (an even count has an empty one).</summary>

@@ -51,6 +51,17 @@ namespace OfficeStandIn.PowerPoint
 
         public override CommandBars CommandBars => CommandBarsObject;
 
+        /// <summary>The undo entries started (StartNewUndoEntry): the edits after each start merge into one entry.</summary>
+        public int UndoEntries { get; private set; }
+
+        public override void StartNewUndoEntry()
+        {
+            UndoEntries++;
+        }
+
+        /// <summary>PowerPoint's window is shown (hidden only when set so).</summary>
+        public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
         /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
         public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
     }
