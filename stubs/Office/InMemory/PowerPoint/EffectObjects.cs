@@ -1,6 +1,9 @@
 // In-memory stand-in for the effect formats of PowerPoint's shapes (3-D, shadow, glow, soft edge,
 // reflection), the text ruler's indent levels and the bullets: each keeps what is set; a new shape has none.
+// Also a slide's animation: its timeline's main sequence of effects, each on a shape with its timing.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;
 
@@ -72,5 +75,66 @@ namespace OfficeStandIn.PowerPoint
         public float RelativeSize { get; set; } = 1f;
         public PP.PpBulletType Type { get; set; } = PP.PpBulletType.ppBulletNone;
         public MsoTriState UseTextColor { get; set; } = MsoTriState.msoTrue;
+    }
+
+    /// <summary>A slide's timeline and its main sequence: the slide's animation effects in play order.</summary>
+    public class SequenceObject : PP.TimeLine, PP.Sequence
+    {
+        public List<EffectObject> Items { get; } = new List<EffectObject>();
+
+        public PP.Sequence MainSequence => this;
+
+        public int Count => Items.Count;
+
+        public PP.Effect Item(int Index) => Items[Index - 1];
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PP.Effect this[int Index] => Item(Index);
+
+        /// <summary>The shape's first effect in the sequence, or null if it has none.</summary>
+        public PP.Effect FindFirstAnimationFor(PP.Shape Shape) => Items.FirstOrDefault(e => e.Shape == Shape);
+
+        /// <summary>Appends an effect on the shape, with the given timing.</summary>
+        public EffectObject AddEffect(ShapeObject shape, float duration = 0, float triggerDelayTime = 0)
+        {
+            var effect = new EffectObject(this, shape);
+            effect.TimingObject.Duration = duration;
+            effect.TimingObject.TriggerDelayTime = triggerDelayTime;
+            Items.Add(effect);
+            return effect;
+        }
+    }
+
+    /// <summary>An animation effect of a slide's main sequence: its shape and its timing.</summary>
+    public class EffectObject : PP.Effect
+    {
+        private readonly SequenceObject _sequence;
+
+        public EffectObject(SequenceObject sequence, ShapeObject shape)
+        {
+            _sequence = sequence;
+            Shape = shape;
+        }
+
+        public PP.Shape Shape { get; }
+
+        public TimingObject TimingObject { get; } = new TimingObject();
+
+        public PP.Timing Timing => TimingObject;
+
+        public void Delete() => _sequence.Items.Remove(this);
+
+        /// <summary>Moves the effect to the given place in the sequence (1 is the first).</summary>
+        public void MoveTo(int toPos)
+        {
+            _sequence.Items.Remove(this);
+            _sequence.Items.Insert(toPos - 1, this);
+        }
+    }
+
+    public class TimingObject : PP.Timing
+    {
+        public float Duration { get; set; }
+        public float TriggerDelayTime { get; set; }
     }
 }

@@ -62,6 +62,9 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>PowerPoint's window is shown (hidden only when set so).</summary>
         public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
 
+        /// <summary>The effects picked up by a shape's PickupAnimation (their timings), which ApplyAnimation gives another shape.</summary>
+        public List<EffectObject> PickedAnimation { get; set; } = new List<EffectObject>();
+
         /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
         public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
     }
@@ -280,6 +283,11 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Tags Tags => TagList;
 
+        /// <summary>The slide's animation: its main sequence of effects (none until a job adds them).</summary>
+        public SequenceObject Sequence { get; } = new SequenceObject();
+
+        public override PP.TimeLine TimeLine => Sequence;
+
         public override dynamic Parent => _presentation;
 
         public override void Select()
@@ -455,14 +463,30 @@ namespace OfficeStandIn.PowerPoint
 
         public override int ZOrderPosition => _shapes.Items.IndexOf(this) + 1;
 
+        /// <summary>The shape goes with its animation effects.</summary>
         public override void Delete()
         {
             _shapes.Items.Remove(this);
+            _slide?.Sequence.Items.RemoveAll(e => e.Shape == this);
         }
 
         public override void Select(MsoTriState Replace = MsoTriState.msoTrue)
         {
             Window.SelectShape(this, Replace != MsoTriState.msoFalse);
+        }
+
+        /// <summary>Keeps the shape's effects (their timings), in sequence order, for ApplyAnimation.</summary>
+        public override void PickupAnimation()
+        {
+            ((PresentationObject)_slide.Parent).App.PickedAnimation = _slide.Sequence.Items.Where(e => e.Shape == this).ToList();
+        }
+
+        /// <summary>The effects picked up replace the shape's own: copies on this shape, appended to the main sequence.</summary>
+        public override void ApplyAnimation()
+        {
+            var picked = ((PresentationObject)_slide.Parent).App.PickedAnimation;
+            _slide.Sequence.Items.RemoveAll(e => e.Shape == this);
+            foreach (var effect in picked) _slide.Sequence.AddEffect(this, effect.TimingObject.Duration, effect.TimingObject.TriggerDelayTime);
         }
 
         private DocumentWindowObject Window => ((PresentationObject)_slide.Parent).App.Window;
