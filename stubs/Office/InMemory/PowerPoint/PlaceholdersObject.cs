@@ -1,5 +1,5 @@
 // In-memory stand-in for PowerPoint's Placeholders (Microsoft.Office.Interop.PowerPoint): a slide's
-// placeholder shapes, in order.
+// placeholder shapes, in order; a placeholder's format (its type).
 using System.Collections;
 using System.Collections.Generic;
 using PP = Microsoft.Office.Interop.PowerPoint;
@@ -23,5 +23,19 @@ namespace OfficeStandIn.PowerPoint
         public PP.Shape this[int Index] => Item(Index);
 
         public IEnumerator GetEnumerator() => _items.GetEnumerator();
+    }
+
+    public class PlaceholderFormatObject : PP.PlaceholderFormat
+    {
+        private readonly ShapeObject _shape;
+
+        public PlaceholderFormatObject(ShapeObject shape)
+        {
+            _shape = shape;
+        }
+
+        public PP.PpPlaceholderType Type => _shape.PlaceholderType;
+
+        public Microsoft.Office.Core.MsoShapeType ContainedType => throw new System.NotSupportedException();
     }
 }

@@ -391,6 +391,14 @@ namespace OfficeStandIn.PowerPoint
             }
         }
 
+        /// <summary>A placeholder of the given type, at the place and of the size given.</summary>
+        public override PP.Shape AddPlaceholder(PP.PpPlaceholderType Type, float Left = -1f, float Top = -1f, float Width = -1f, float Height = -1f)
+        {
+            var placeholder = AddNew(MsoShapeType.msoPlaceholder, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width, Height, "Placeholder " + _nextId);
+            placeholder.PlaceholderType = Type;
+            return placeholder;
+        }
+
         /// <summary>The slide's placeholders: its shapes of placeholder type.</summary>
         public override PP.Placeholders Placeholders => new PlaceholdersObject(Items.Where(s => s.Type == MsoShapeType.msoPlaceholder).ToList());
     }
@@ -426,6 +434,11 @@ namespace OfficeStandIn.PowerPoint
         public override MsoShapeType Type => _type;
 
         public override MsoAutoShapeType AutoShapeType { get; set; }
+
+        /// <summary>A placeholder's type (title, body, ...).</summary>
+        public PP.PpPlaceholderType PlaceholderType { get; set; }
+
+        public override PP.PlaceholderFormat PlaceholderFormat => _type == MsoShapeType.msoPlaceholder ? new PlaceholderFormatObject(this) : throw new InvalidOperationException("This shape is not a placeholder.");
 
         public override float Left { get; set; }
 
