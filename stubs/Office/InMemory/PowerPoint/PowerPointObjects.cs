@@ -715,6 +715,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
 
+        /// <summary>Paragraphs Start.. of the text (1 is the first; -1: all), Length of them (-1: one), as a part of it.</summary>
+        public override PP.TextRange Paragraphs(int Start = -1, int Length = -1) => SelectedTextObject.Of(this, SelectedTextObject.ParagraphsOf(Text), Start, Length);
+
         /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
 
