@@ -107,7 +107,7 @@ namespace OfficeStandIn.PowerPoint
         public override ShadowFormat Shadow => Effects;
     }
 
-    /// <summary>A text's fill: its colour.</summary>
+    /// <summary>A text's fill: its colour, always shown (the text is drawn in it).</summary>
     public class MsoFillFormatObject : MsoFillFormatBase
     {
         private readonly ColorFormatObject _color;
@@ -118,6 +118,8 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public override ColorFormat ForeColor { get => new MsoColorFormatObject(_color); set => _color.RGB = value.RGB; }
+
+        public override MsoTriState Visible => MsoTriState.msoTrue;
     }
 
     public class MsoColorFormatObject : MsoColorFormatBase
