@@ -305,6 +305,23 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>A slide follows the presentation's one design.</summary>
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
 
+        /// <summary>
+        /// The slide's background: a shape of its own the slide's size, not among its shapes, filled white
+        /// (a new presentation's background) until set.
+        /// </summary>
+        public override PP.ShapeRange Background => new ShapeRangeObject(new[] { BackgroundShape });
+
+        public ShapeObject BackgroundShape => _background ?? (_background = NewBackground());
+
+        private ShapeObject _background;
+
+        private ShapeObject NewBackground()
+        {
+            var background = new ShapesObject(this).AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeRectangle, 0, 0, _presentation.Page.SlideWidth, _presentation.Page.SlideHeight, "Background");
+            background.FillFormat.Fore.RGB = 0xFFFFFF;
+            return background;
+        }
+
         /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
         public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
 
@@ -540,6 +557,11 @@ namespace OfficeStandIn.PowerPoint
             return new ShapeRangeObject(new[] { copy });
         }
 
+        /// <summary>The values of the shape's adjustment handles: the stand-in's shapes (rectangles, ovals, lines, text boxes, pictures, placeholders) have none.</summary>
+        public List<float> AdjustmentValues { get; } = new List<float>();
+
+        public override PP.Adjustments Adjustments => new AdjustmentsObject(AdjustmentValues);
+
         public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
 
         public override PP.ThreeDFormat ThreeD { get; } = new ThreeDFormatObject();
@@ -588,6 +610,9 @@ namespace OfficeStandIn.PowerPoint
             get => Items.Count == 1 ? Items[0].Name : throw new NotSupportedException();
             set { foreach (var shape in Items) shape.Name = value; }
         }
+
+        /// <summary>The fill of a range of one shape (the only one the jobs read).</summary>
+        public override PP.FillFormat Fill => Items.Count == 1 ? Items[0].Fill : throw new NotSupportedException();
 
         public override void Delete()
         {
@@ -715,6 +740,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.TextRange Runs(int Start = -1, int Length = -1) => this;
 
+        /// <summary>The range's runs: the one run of its text, none when empty.</summary>
+        public override IEnumerator GetEnumerator() => (Count > 0 ? new[] { this } : new TextRangeObject[0]).GetEnumerator();
+
         /// <summary>Paragraphs Start.. of the text (1 is the first; -1: all), Length of them (-1: one), as a part of it.</summary>
         public override PP.TextRange Paragraphs(int Start = -1, int Length = -1) => SelectedTextObject.Of(this, SelectedTextObject.ParagraphsOf(Text), Start, Length);
 
@@ -757,6 +785,20 @@ namespace OfficeStandIn.PowerPoint
         public override MsoTriState Underline { get; set; } = MsoTriState.msoFalse;
 
         public override PP.ColorFormat Color => ColorFormat;
+
+        /// <summary>The text's outline (TextFrame2's Font.Line).</summary>
+        public TextOutlineObject Outline { get; } = new TextOutlineObject();
+
+        /// <summary>The text's highlight colour, null while it has none.</summary>
+        public int? HighlightRgb { get; set; }
+
+        /// <summary>The transparency of the text's fill (0: opaque).</summary>
+        public float FillTransparency { get; set; }
+
+        /// <summary>Shown in capitals and in small capitals (TextFrame2's Font.Allcaps, Smallcaps), the text itself unchanged.</summary>
+        public MsoTriState Allcaps { get; set; } = MsoTriState.msoFalse;
+
+        public MsoTriState Smallcaps { get; set; } = MsoTriState.msoFalse;
 
         /// <summary>Raised (1), lowered (-1) or on the line (0): superscript and subscript exclude each other, as in PowerPoint.</summary>
         private int _baseline;
@@ -957,6 +999,22 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public void GotoSlide(int Index) => _application.Active.SlideList.Items[Index - 1].Select();
+    }
+
+    /// <summary>A shape's adjustment values, 1-based.</summary>
+    public class AdjustmentsObject : PP.Adjustments
+    {
+        private readonly List<float> _values;
+
+        public AdjustmentsObject(List<float> values)
+        {
+            _values = values;
+        }
+
+        public int Count => _values.Count;
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public float this[int Index] { get => _values[Index - 1]; set => _values[Index - 1] = value; }
     }
 
     public class GroupShapesObject : PP.GroupShapes

@@ -1,5 +1,6 @@
 // In-memory stand-in for PowerPoint's TextFrame2 (Microsoft.Office.Interop.PowerPoint): the newer text
-// frame of a shape, sharing its margins, anchors and text with the shape's TextFrame, with its own autosize.
+// frame of a shape, sharing its margins, anchors and text with the shape's TextFrame, with its own autosize;
+// the text's newer font (its fill, outline and highlight).
 using System;
 using Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;
@@ -67,7 +68,13 @@ namespace OfficeStandIn.PowerPoint
 
         public ParagraphFormat2 ParagraphFormat => new ParagraphFormat2Object((ParagraphFormatObject)_range.ParagraphFormat);
 
-        public TextRange2 Select() => throw new NotSupportedException();
+        /// <summary>Selects the whole text in the window (the shape and its slide with it).</summary>
+        public TextRange2 Select()
+        {
+            var shape = (ShapeObject)_range.Parent.Parent;
+            ((PresentationObject)((SlideObject)shape.Parent).Parent).App.Window.SelectText(shape, 0, _range.Text.Length);
+            return this;
+        }
 
         public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
 
@@ -96,7 +103,15 @@ namespace OfficeStandIn.PowerPoint
 
         public override string Name { get => _font.Name; set => _font.Name = value; }
 
-        public override FillFormat Fill => new MsoFillFormatObject(_font.ColorFormat);
+        public override FillFormat Fill => new MsoFillFormatObject(_font);
+
+        public override LineFormat Line => _font.Outline;
+
+        public override ColorFormat Highlight => new HighlightObject(_font);
+
+        public override MsoTriState Allcaps { get => _font.Allcaps; set => _font.Allcaps = value; }
+
+        public override MsoTriState Smallcaps { get => _font.Smallcaps; set => _font.Smallcaps = value; }
 
         public EffectFormatObject Effects { get; } = new EffectFormatObject();
 
@@ -107,19 +122,52 @@ namespace OfficeStandIn.PowerPoint
         public override ShadowFormat Shadow => Effects;
     }
 
-    /// <summary>A text's fill: its colour, always shown (the text is drawn in it).</summary>
+    /// <summary>A text's fill: its one colour, always shown (the text is drawn in it), and its transparency.</summary>
     public class MsoFillFormatObject : MsoFillFormatBase
     {
-        private readonly ColorFormatObject _color;
+        private readonly FontObject _font;
 
-        public MsoFillFormatObject(ColorFormatObject color)
+        public MsoFillFormatObject(FontObject font)
         {
-            _color = color;
+            _font = font;
         }
 
-        public override ColorFormat ForeColor { get => new MsoColorFormatObject(_color); set => _color.RGB = value.RGB; }
+        public override ColorFormat ForeColor { get => new MsoColorFormatObject(_font.ColorFormat); set => _font.ColorFormat.RGB = value.RGB; }
+
+        public override float Transparency { get => _font.FillTransparency; set => _font.FillTransparency = value; }
 
         public override MsoTriState Visible => MsoTriState.msoTrue;
+
+        public override MsoFillType Type => MsoFillType.msoFillSolid;
+    }
+
+    /// <summary>A text's outline: none until shown, then of its colour, weight and style.</summary>
+    public class TextOutlineObject : LineFormat
+    {
+        public ColorFormatObject Color { get; } = new ColorFormatObject();
+        public ColorFormat ForeColor { get => new MsoColorFormatObject(Color); set => Color.RGB = value.RGB; }
+        public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
+        public float Weight { get; set; } = 0.75f;
+        public MsoLineStyle Style { get; set; } = MsoLineStyle.msoLineSingle;
+        public MsoLineDashStyle DashStyle { get; set; } = MsoLineDashStyle.msoLineSolid;
+        public float Transparency { get; set; }
+        public object Application => throw new NotSupportedException();
+        public int Creator => throw new NotSupportedException();
+    }
+
+    /// <summary>A text's highlight: none (no colour kind) until its colour is set, then that RGB colour.</summary>
+    public class HighlightObject : MsoColorFormatBase
+    {
+        private readonly FontObject _font;
+
+        public HighlightObject(FontObject font)
+        {
+            _font = font;
+        }
+
+        public override int RGB { get => _font.HighlightRgb ?? 0; set => _font.HighlightRgb = value; }
+
+        public override MsoColorType Type => _font.HighlightRgb.HasValue ? MsoColorType.msoColorTypeRGB : default(MsoColorType);
     }
 
     public class MsoColorFormatObject : MsoColorFormatBase
@@ -136,6 +184,11 @@ namespace OfficeStandIn.PowerPoint
         public override MsoThemeColorIndex ObjectThemeColor { get => _color.ObjectThemeColor; set => _color.ObjectThemeColor = value; }
 
         public override MsoColorType Type => _color.Type;
+
+        /// <summary>The colour is its RGB as set, neither lightened nor darkened.</summary>
+        public override float Brightness => 0;
+
+        public override float TintAndShade => 0;
     }
 
     /// <summary>The newer paragraph format over the text's: the same alignment (Office numbers both alike).</summary>
