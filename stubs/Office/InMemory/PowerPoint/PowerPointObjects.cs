@@ -800,6 +800,9 @@ namespace OfficeStandIn.PowerPoint
 
         public MsoTriState Smallcaps { get; set; } = MsoTriState.msoFalse;
 
+        /// <summary>The space added between characters, in points (TextFrame2's Font.Spacing).</summary>
+        public float Spacing { get; set; }
+
         /// <summary>Raised (1), lowered (-1) or on the line (0): superscript and subscript exclude each other, as in PowerPoint.</summary>
         private int _baseline;
 
@@ -833,6 +836,11 @@ namespace OfficeStandIn.PowerPoint
         public override MsoThemeColorIndex ObjectThemeColor { get; set; }
 
         public override MsoColorType Type => MsoColorType.msoColorTypeRGB;
+
+        /// <summary>The colour is its RGB as set, neither lightened nor darkened.</summary>
+        public override float Brightness => 0;
+
+        public override float TintAndShade => 0;
     }
 
     public class FillFormatObject : FillFormatBase

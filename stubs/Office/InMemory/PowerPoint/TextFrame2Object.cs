@@ -113,6 +113,8 @@ namespace OfficeStandIn.PowerPoint
 
         public override MsoTriState Smallcaps { get => _font.Smallcaps; set => _font.Smallcaps = value; }
 
+        public override float Spacing { get => _font.Spacing; set => _font.Spacing = value; }
+
         public EffectFormatObject Effects { get; } = new EffectFormatObject();
 
         public override GlowFormat Glow => Effects;
@@ -185,10 +187,9 @@ namespace OfficeStandIn.PowerPoint
 
         public override MsoColorType Type => _color.Type;
 
-        /// <summary>The colour is its RGB as set, neither lightened nor darkened.</summary>
-        public override float Brightness => 0;
+        public override float Brightness => _color.Brightness;
 
-        public override float TintAndShade => 0;
+        public override float TintAndShade => _color.TintAndShade;
     }
 
     /// <summary>The newer paragraph format over the text's: the same alignment (Office numbers both alike).</summary>
