@@ -952,6 +952,17 @@ namespace OfficeStandIn.PowerPoint
             Current.Text = new SelectedTextObject(shape.Frame.Range, start, length);
         }
 
+        /// <summary>
+        /// A slide point's place on the screen: the window shows the slide at 100 % with its top left corner
+        /// at the screen's, at 96 pixels an inch (72 points).
+        /// </summary>
+        public override int PointsToScreenPixelsX(float Points) => (int)Math.Round(Points * 96 / 72);
+
+        public override int PointsToScreenPixelsY(float Points) => (int)Math.Round(Points * 96 / 72);
+
+        /// <summary>The window is no native one: its handle is none (0, which Windows reads as the desktop's).</summary>
+        public override int HWND => 0;
+
         /// <summary>The view shows the selected slide, else the active presentation's first.</summary>
         public override PP.View View => new ViewObject(this, _application);
     }
