@@ -53,6 +53,20 @@ namespace OfficeStandIn.PowerPoint
 
         public override LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
 
+        /// <summary>The undo entries started (StartNewUndoEntry): the edits after each start merge into one entry.</summary>
+        public int UndoEntries { get; private set; }
+
+        public override void StartNewUndoEntry()
+        {
+            UndoEntries++;
+        }
+
+        /// <summary>PowerPoint's window is shown (hidden only when set so).</summary>
+        public override MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
+        /// <summary>The effects picked up by a shape's PickupAnimation (their timings), which ApplyAnimation gives another shape.</summary>
+        public List<EffectObject> PickedAnimation { get; set; } = new List<EffectObject>();
+
         /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
         public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
     }
@@ -287,6 +301,11 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Hyperlinks Hyperlinks => new HyperlinksObject(ShapeList.Items);
 
+        /// <summary>The slide's animation: its main sequence of effects (none until a job adds them).</summary>
+        public SequenceObject Sequence { get; } = new SequenceObject();
+
+        public override PP.TimeLine TimeLine => Sequence;
+
         public override dynamic Parent => _presentation;
 
         public override void Select()
@@ -305,6 +324,23 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
 
         public override PP.Master Master => _presentation.MainDesign.Master;
+
+        /// <summary>
+        /// The slide's background: a shape of its own the slide's size, not among its shapes, filled white
+        /// (a new presentation's background) until set.
+        /// </summary>
+        public override PP.ShapeRange Background => new ShapeRangeObject(new[] { BackgroundShape });
+
+        public ShapeObject BackgroundShape => _background ?? (_background = NewBackground());
+
+        private ShapeObject _background;
+
+        private ShapeObject NewBackground()
+        {
+            var background = new ShapesObject(this).AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeRectangle, 0, 0, _presentation.Page.SlideWidth, _presentation.Page.SlideHeight, "Background");
+            background.FillFormat.Fore.RGB = 0xFFFFFF;
+            return background;
+        }
 
         /// <summary>The slide's notes page, a slide of its own holding the notes' shapes.</summary>
         public SlideObject Notes => _notes ?? (_notes = new SlideObject(_presentation, 0));
@@ -392,6 +428,14 @@ namespace OfficeStandIn.PowerPoint
             }
         }
 
+        /// <summary>A placeholder of the given type, at the place and of the size given.</summary>
+        public override PP.Shape AddPlaceholder(PP.PpPlaceholderType Type, float Left = -1f, float Top = -1f, float Width = -1f, float Height = -1f)
+        {
+            var placeholder = AddNew(MsoShapeType.msoPlaceholder, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width, Height, "Placeholder " + _nextId);
+            placeholder.PlaceholderType = Type;
+            return placeholder;
+        }
+
         /// <summary>The slide's placeholders: its shapes of placeholder type.</summary>
         public override PP.Placeholders Placeholders => new PlaceholdersObject(Items.Where(s => s.Type == MsoShapeType.msoPlaceholder).ToList());
     }
@@ -427,6 +471,11 @@ namespace OfficeStandIn.PowerPoint
         public override MsoShapeType Type => _type;
 
         public override MsoAutoShapeType AutoShapeType { get; set; }
+
+        /// <summary>A placeholder's type (title, body, ...).</summary>
+        public PP.PpPlaceholderType PlaceholderType { get; set; }
+
+        public override PP.PlaceholderFormat PlaceholderFormat => _type == MsoShapeType.msoPlaceholder ? new PlaceholderFormatObject(this) : throw new InvalidOperationException("This shape is not a placeholder.");
 
         public override float Left { get; set; }
 
@@ -464,14 +513,30 @@ namespace OfficeStandIn.PowerPoint
 
         public override int ZOrderPosition => _shapes.Items.IndexOf(this) + 1;
 
+        /// <summary>The shape goes with its animation effects.</summary>
         public override void Delete()
         {
             _shapes.Items.Remove(this);
+            _slide?.Sequence.Items.RemoveAll(e => e.Shape == this);
         }
 
         public override void Select(MsoTriState Replace = MsoTriState.msoTrue)
         {
             Window.SelectShape(this, Replace != MsoTriState.msoFalse);
+        }
+
+        /// <summary>Keeps the shape's effects (their timings), in sequence order, for ApplyAnimation.</summary>
+        public override void PickupAnimation()
+        {
+            ((PresentationObject)_slide.Parent).App.PickedAnimation = _slide.Sequence.Items.Where(e => e.Shape == this).ToList();
+        }
+
+        /// <summary>The effects picked up replace the shape's own: copies on this shape, appended to the main sequence.</summary>
+        public override void ApplyAnimation()
+        {
+            var picked = ((PresentationObject)_slide.Parent).App.PickedAnimation;
+            _slide.Sequence.Items.RemoveAll(e => e.Shape == this);
+            foreach (var effect in picked) _slide.Sequence.AddEffect(this, effect.TimingObject.Duration, effect.TimingObject.TriggerDelayTime);
         }
 
         private DocumentWindowObject Window => ((PresentationObject)_slide.Parent).App.Window;
@@ -511,6 +576,11 @@ namespace OfficeStandIn.PowerPoint
             copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
             return new ShapeRangeObject(new[] { copy });
         }
+
+        /// <summary>The values of the shape's adjustment handles: the stand-in's shapes (rectangles, ovals, lines, text boxes, pictures, placeholders) have none.</summary>
+        public List<float> AdjustmentValues { get; } = new List<float>();
+
+        public override PP.Adjustments Adjustments => new AdjustmentsObject(AdjustmentValues);
 
         public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
 
@@ -560,6 +630,9 @@ namespace OfficeStandIn.PowerPoint
             get => Items.Count == 1 ? Items[0].Name : throw new NotSupportedException();
             set { foreach (var shape in Items) shape.Name = value; }
         }
+
+        /// <summary>The fill of a range of one shape (the only one the jobs read).</summary>
+        public override PP.FillFormat Fill => Items.Count == 1 ? Items[0].Fill : throw new NotSupportedException();
 
         public override void Delete()
         {
@@ -690,6 +763,12 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>The text's one run's click and mouse-over actions, each with its hyperlink.</summary>
         public override PP.ActionSettings ActionSettings { get; } = new ActionSettingsObject();
 
+        /// <summary>The range's runs: the one run of its text, none when empty.</summary>
+        public override IEnumerator GetEnumerator() => (Count > 0 ? new[] { this } : new TextRangeObject[0]).GetEnumerator();
+
+        /// <summary>Paragraphs Start.. of the text (1 is the first; -1: all), Length of them (-1: one), as a part of it.</summary>
+        public override PP.TextRange Paragraphs(int Start = -1, int Length = -1) => SelectedTextObject.Of(this, SelectedTextObject.ParagraphsOf(Text), Start, Length);
+
         /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
 
@@ -730,6 +809,23 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.ColorFormat Color => ColorFormat;
 
+        /// <summary>The text's outline (TextFrame2's Font.Line).</summary>
+        public TextOutlineObject Outline { get; } = new TextOutlineObject();
+
+        /// <summary>The text's highlight colour, null while it has none.</summary>
+        public int? HighlightRgb { get; set; }
+
+        /// <summary>The transparency of the text's fill (0: opaque).</summary>
+        public float FillTransparency { get; set; }
+
+        /// <summary>Shown in capitals and in small capitals (TextFrame2's Font.Allcaps, Smallcaps), the text itself unchanged.</summary>
+        public MsoTriState Allcaps { get; set; } = MsoTriState.msoFalse;
+
+        public MsoTriState Smallcaps { get; set; } = MsoTriState.msoFalse;
+
+        /// <summary>The space added between characters, in points (TextFrame2's Font.Spacing).</summary>
+        public float Spacing { get; set; }
+
         /// <summary>Raised (1), lowered (-1) or on the line (0): superscript and subscript exclude each other, as in PowerPoint.</summary>
         private int _baseline;
 
@@ -763,6 +859,11 @@ namespace OfficeStandIn.PowerPoint
         public override MsoThemeColorIndex ObjectThemeColor { get; set; }
 
         public override MsoColorType Type => MsoColorType.msoColorTypeRGB;
+
+        /// <summary>The colour is its RGB as set, neither lightened nor darkened.</summary>
+        public override float Brightness => 0;
+
+        public override float TintAndShade => 0;
     }
 
     public class FillFormatObject : FillFormatBase
@@ -874,6 +975,17 @@ namespace OfficeStandIn.PowerPoint
             Current.Text = new SelectedTextObject(shape.Frame.Range, start, length);
         }
 
+        /// <summary>
+        /// A slide point's place on the screen: the window shows the slide at 100 % with its top left corner
+        /// at the screen's, at 96 pixels an inch (72 points).
+        /// </summary>
+        public override int PointsToScreenPixelsX(float Points) => (int)Math.Round(Points * 96 / 72);
+
+        public override int PointsToScreenPixelsY(float Points) => (int)Math.Round(Points * 96 / 72);
+
+        /// <summary>The window is no native one: its handle is none (0, which Windows reads as the desktop's).</summary>
+        public override int HWND => 0;
+
         /// <summary>The view shows the selected slide, else the active presentation's first.</summary>
         public override PP.View View => new ViewObject(this, _application);
     }
@@ -929,6 +1041,22 @@ namespace OfficeStandIn.PowerPoint
         }
 
         public void GotoSlide(int Index) => _application.Active.SlideList.Items[Index - 1].Select();
+    }
+
+    /// <summary>A shape's adjustment values, 1-based.</summary>
+    public class AdjustmentsObject : PP.Adjustments
+    {
+        private readonly List<float> _values;
+
+        public AdjustmentsObject(List<float> values)
+        {
+            _values = values;
+        }
+
+        public int Count => _values.Count;
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public float this[int Index] { get => _values[Index - 1]; set => _values[Index - 1] = value; }
     }
 
     public class GroupShapesObject : PP.GroupShapes
