@@ -63,6 +63,45 @@ namespace SydaRel.Model.Clean.Cleaner
         private ILargeMediaManager _largeMediaManager;
         private IAllSlideCheckerHelper _allSlideCheckerHelper;
         private INotificationManager _notificationManager;
+
+        public CleanerManager(IPptApplicationProvider pptApplicationProvider, COM.ISlideHelper comSlideHelper,
+            COM.IPresentationHelper comPresentationHelper, ISlideNotesManager slideNotesManager, Comments.ICommentsManager commentsManager,
+            IMultipleSpacesManager multipleSpacesManager, IDoubleWordsManager doubleWordsManager, ICentralFootersManager centralFooterManager,
+            ISlideNumbersManager slideNumberManager, ISlideAnimationsManager slideAnimationsManager,
+            ISlideTransitionsManager slideTransitionsManager, IStrikethroughContentManager strikthroughContentManager,
+            IStickyNotesManager stickyNotesManager, IPlaceHolderManager placeHolderManager, IFullyOffSlideContentManager fullyOffSlideContentManager,
+            IPartiallyOffSlideContentManager partiallyOffSlideContentManager, IPicturesAltTextManager picturesAltTextManager,
+            IShapeEffectsManager shapeEffectsManager, IHighlightsManager highlightsManager, ILayoutSlidesManager layoutSlidesManager,
+            IDocumentPropertiesManager documentPropertiesManager, IHiddenSlideManager hiddenSlideManager, ILargeMediaManager largeMediaManager,
+            IAllSlideCheckerHelper allSlideCheckerHelper, INotificationManager notificationManager)
+        {
+            _pptApplicationProvider = pptApplicationProvider;
+            _comSlideHelper = comSlideHelper;
+            _comPresentationHelper = comPresentationHelper;
+            _slideNotesManager = slideNotesManager;
+            _commentsManager = commentsManager;
+            _multipleSpacesManager = multipleSpacesManager;
+            _doubleWordsManager = doubleWordsManager;
+            _centralFooterManager = centralFooterManager;
+            _slideNumberManager = slideNumberManager;
+            _slideAnimationsManager = slideAnimationsManager;
+            _slideTransitionsManager = slideTransitionsManager;
+            _strikthroughContentManager = strikthroughContentManager;
+            _stickyNotesManager = stickyNotesManager;
+            _placeHolderManager = placeHolderManager;
+            _fullyOffSlideContentManager = fullyOffSlideContentManager;
+            _partiallyOffSlideContentManager = partiallyOffSlideContentManager;
+            _picturesAltTextManager = picturesAltTextManager;
+            _shapeEffectsManager = shapeEffectsManager;
+            _highlightsManager = highlightsManager;
+            _layoutSlidesManager = layoutSlidesManager;
+            _documentPropertiesManager = documentPropertiesManager;
+            _hiddenSlideManager = hiddenSlideManager;
+            _largeMediaManager = largeMediaManager;
+            _allSlideCheckerHelper = allSlideCheckerHelper;
+            _notificationManager = notificationManager;
+        }
+
         /// <summary>
         /// PowerPoint COM collections are 1-based, so 1 is the lowest valid index for both slides
         /// and shapes.
