@@ -264,11 +264,18 @@ namespace OfficeStandIn.PowerPoint
             _presentation = presentation;
             _id = id;
             ShapeList = new ShapesObject(this);
+            CustomLayout = new CustomLayoutObject(presentation.MainDesign, null) { Name = "Blank" };
         }
 
         public ShapesObject ShapeList { get; }
 
         public TagsObject TagList { get; } = new TagsObject();
+
+        /// <summary>The slide's own footer, slide number, date and header, each hidden until shown.</summary>
+        public override PP.HeadersFooters HeadersFooters { get; } = new HeadersFootersObject();
+
+        /// <summary>How the slide comes in during the show: no effect and shown, until set.</summary>
+        public override PP.SlideShowTransition SlideShowTransition { get; } = new SlideShowTransitionObject();
 
         /// <summary>The section the slide was put in, if any (see SectionPropertiesObject).</summary>
         public SectionObject Section { get; set; }
@@ -299,7 +306,8 @@ namespace OfficeStandIn.PowerPoint
             _presentation.SlideList.Items.Remove(this);
         }
 
-        public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject(null, null) { Name = "Blank" };
+        /// <summary>A new slide is on a blank layout of the presentation's design.</summary>
+        public override PP.CustomLayout CustomLayout { get; set; }
 
         /// <summary>A slide follows the presentation's one design.</summary>
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
@@ -319,6 +327,31 @@ namespace OfficeStandIn.PowerPoint
             using (var picture = new System.Drawing.Bitmap(ScaleWidth > 0 ? ScaleWidth : (int)_presentation.Page.SlideWidth, ScaleHeight > 0 ? ScaleHeight : (int)_presentation.Page.SlideHeight))
                 picture.Save(FileName, System.Drawing.Imaging.ImageFormat.Png);
         }
+    }
+
+    public class HeadersFootersObject : PP.HeadersFooters
+    {
+        public PP.HeaderFooter SlideNumber { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter Footer { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter DateAndTime { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter Header { get; } = new HeaderFooterObject();
+
+        public void Clear() => throw new NotSupportedException();
+    }
+
+    public class HeaderFooterObject : PP.HeaderFooter
+    {
+        public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
+    }
+
+    public class SlideShowTransitionObject : PP.SlideShowTransition
+    {
+        public PP.PpEntryEffect EntryEffect { get; set; } = PP.PpEntryEffect.ppEffectNone;
+
+        public MsoTriState Hidden { get; set; } = MsoTriState.msoFalse;
     }
 
     public class ShapesObject : ShapesBase
