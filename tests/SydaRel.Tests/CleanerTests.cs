@@ -1,4 +1,5 @@
 using Microsoft.Office.Core;
+using Microsoft.Office.Tools;
 using Moq;
 using OfficeStandIn.PowerPoint;
 using PuOfficeComWrapper.Ppt;
@@ -10,7 +11,9 @@ using SydaRel.Model.Clean.Cleaner.ShapeEffects;
 using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
 using SydaRel.Model.COM;
 using Xunit;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.TaskPane;
 
@@ -28,6 +31,27 @@ namespace SydaRel.Tests
             PptActions.ToggleCleanManagerPane(true, services);
 
             panes.Verify(p => p.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Cleaner, true));
+        }
+
+        /// <summary>
+        /// The cleaner as the started add-in's services make it for the presentation, refreshing the
+        /// multiple-spaces list as the pane does, finds the run of spaces in the slide's text box.
+        /// </summary>
+        [Fact]
+        public void The_started_add_ins_cleaner_finds_multiple_spaces()
+        {
+            var application = new PowerPointApplication();
+            application.Active = application.PresentationList.AddPresentation("deck");
+            application.Active.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50).TextFrame.TextRange.Text = "Sales  grew";
+            IAddInExtension addIn = new ThisAddIn(new StartTests.HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+            var cleaner = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.MultipleSpaces };
+
+            services.GetService<ICleanerManager>().RunClean(cleaner, new PuPresentationCleaner(services, CleanerActions.None), null);
+
+            Assert.Equal(1, cleaner.MultipleSpaces.Count);
         }
 
         /// <summary>

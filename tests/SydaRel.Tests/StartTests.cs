@@ -122,7 +122,7 @@ namespace SydaRel.Tests
             Assert.Contains("window AboutYourLicenseView shown", errors);
         }
 
-        private sealed class HostItems : IServiceProvider
+        internal sealed class HostItems : IServiceProvider
         {
             private readonly object _application;
 
