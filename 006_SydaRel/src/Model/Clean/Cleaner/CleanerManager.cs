@@ -222,12 +222,13 @@ namespace SydaRel.Model.Clean.Cleaner
                 _hiddenSlideManager.HasHiddenSlides(presentationCleaner);
                 _documentPropertiesManager.TryRemoveDocumentProperties(presentationCleaner);
 
-                // HasUpdated becomes true if any type reports at least one changed element. All is
-                // an aggregate rather than a real type. InconsistentFonts is excluded, so changes
-                // counted under it never set the flag.
+                // HasUpdated becomes true if any type reports at least one changed element. None
+                // and All are markers rather than real types. InconsistentFonts is excluded, so
+                // changes counted under it never set the flag.
                 foreach (var cleanElementType in (CleanElementType[])Enum.GetValues(typeof(CleanElementType)))
                 {
-                    if (cleanElementType != CleanElementType.All &&
+                    if (cleanElementType != CleanElementType.None &&
+                        cleanElementType != CleanElementType.All &&
                         cleanElementType != CleanElementType.InconsistentFonts &&
                         _allSlideCheckerHelper.GetElementsChanged(presentationCleaner.CleanElements[cleanElementType]) > 0)
                     {
