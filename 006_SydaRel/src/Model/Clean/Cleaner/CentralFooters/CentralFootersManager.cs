@@ -35,7 +35,7 @@ internal class CentralFootersManager : ICentralFootersManager
             return false;
         }
 
-        if (presentationCleaner.CleanerAction == CleanerActions.DoNothing)
+        if (presentationCleaner.CleanerAction == CleanerActions.None)
         {
             return false;
         }
@@ -90,7 +90,7 @@ internal class CentralFootersManager : ICentralFootersManager
             return;
         }
 
-        if (presentationCleaner.CleanerAction == CleanerActions.DoNothing)
+        if (presentationCleaner.CleanerAction == CleanerActions.None)
         {
             return;
         }

@@ -31,7 +31,7 @@ namespace SydaRel.Model.Clean.Cleaner.DoubleWords
                 return;
             }
 
-            // Counting happens before the action check, so ShowResult still adds this shape's
+            // Counting happens before the action check, so a scan (None) still adds this shape's
             // duplicates to the slide total.
             var shapeText = pptShape.TextFrameText;
             if (!HasRemoveDoubleWords(presentationCleaner, slideIndex, shapeText))
@@ -39,7 +39,7 @@ namespace SydaRel.Model.Clean.Cleaner.DoubleWords
                 return;
             }
 
-            if (presentationCleaner.CleanerAction == CleanerActions.ShowResult)
+            if (presentationCleaner.CleanerAction == CleanerActions.None)
             {
                 return;
             }
