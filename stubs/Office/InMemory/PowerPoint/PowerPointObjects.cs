@@ -165,6 +165,17 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>Whether the presentation asks to be opened read-only; a new one does not.</summary>
         public override MsoTriState ReadOnlyRecommended { get; set; } = MsoTriState.msoFalse;
 
+        public DocumentPropertiesObject BuiltInProperties { get; } = new DocumentPropertiesObject();
+
+        public override dynamic BuiltInDocumentProperties => BuiltInProperties;
+
+        /// <summary>Every kind of document information (ppRDIAll): each built-in property's value is emptied.</summary>
+        public override void RemoveDocumentInformation(PP.PpRemoveDocInfoType Type)
+        {
+            if (Type != PP.PpRemoveDocInfoType.ppRDIAll) throw new NotSupportedException();
+            foreach (var property in BuiltInProperties.Items) property.Value = "";
+        }
+
         /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>
         public override void SaveAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed) => SaveCopyAs(FileName, FileFormat, EmbedTrueTypeFonts);
 
@@ -173,6 +184,38 @@ namespace OfficeStandIn.PowerPoint
             System.IO.File.WriteAllText(FileName, _name);
             App.Files[FileName] = (FileFormat, SlideList.Items.Select(slide => slide.Name).ToList());
         }
+    }
+
+    /// <summary>
+    /// A presentation's built-in document properties, each a name and a value (a text): by name or place
+    /// (1 is the first), an unknown name refused as an invalid argument.
+    /// </summary>
+    public class DocumentPropertiesObject : IEnumerable
+    {
+        public List<DocumentPropertyObject> Items { get; } = new List<DocumentPropertyObject>();
+
+        public DocumentPropertyObject Add(string name, string value)
+        {
+            var property = new DocumentPropertyObject { Name = name, Value = value };
+            Items.Add(property);
+            return property;
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public DocumentPropertyObject this[object Index] => Index is string name
+            ? Items.FirstOrDefault(p => p.Name == name) ?? throw new ArgumentException("No document property is named " + name + ".")
+            : Items[Convert.ToInt32(Index) - 1];
+
+        public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+    }
+
+    public class DocumentPropertyObject : DocumentProperty
+    {
+        public MsoDocProperties Type { get; set; } = MsoDocProperties.msoPropertyTypeString;
+
+        public dynamic Value { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class PageSetupObject : PageSetupBase
@@ -277,6 +320,10 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>How the slide comes in during the show: no effect and shown, until set.</summary>
         public override PP.SlideShowTransition SlideShowTransition { get; } = new SlideShowTransitionObject();
 
+        public CommentsObject CommentList { get; } = new CommentsObject();
+
+        public override PP.Comments Comments => CommentList;
+
         /// <summary>The section the slide was put in, if any (see SectionPropertiesObject).</summary>
         public SectionObject Section { get; set; }
 
@@ -295,6 +342,8 @@ namespace OfficeStandIn.PowerPoint
         public override PP.Hyperlinks Hyperlinks => new HyperlinksObject(ShapeList.Items);
 
         public override dynamic Parent => _presentation;
+
+        public override PP.Application Application => _presentation.App;
 
         public override void Select()
         {
@@ -345,6 +394,41 @@ namespace OfficeStandIn.PowerPoint
     public class HeaderFooterObject : PP.HeaderFooter
     {
         public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
+    }
+
+    /// <summary>A slide's comments, in the order they were added.</summary>
+    public class CommentsObject : PP.Comments
+    {
+        public List<CommentObject> Items { get; } = new List<CommentObject>();
+
+        public CommentObject AddComment(string text)
+        {
+            var comment = new CommentObject(this, text);
+            Items.Add(comment);
+            return comment;
+        }
+
+        public int Count => Items.Count;
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PP.Comment this[int index] => Items[index - 1];
+
+        public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+    }
+
+    public class CommentObject : PP.Comment
+    {
+        private readonly CommentsObject _comments;
+
+        public CommentObject(CommentsObject comments, string text)
+        {
+            _comments = comments;
+            Text = text;
+        }
+
+        public string Text { get; }
+
+        public void Delete() => _comments.Items.Remove(this);
     }
 
     public class SlideShowTransitionObject : PP.SlideShowTransition
@@ -727,7 +811,7 @@ namespace OfficeStandIn.PowerPoint
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
 
         public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
-            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat);
+            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat, Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal));
     }
 
     /// <summary>
@@ -750,6 +834,12 @@ namespace OfficeStandIn.PowerPoint
     public class FontObject : FontBase
     {
         public ColorFormatObject ColorFormat { get; } = new ColorFormatObject();
+
+        /// <summary>Whether the text is struck through (read and set through the newer font).</summary>
+        public MsoTriState StrikeThrough { get; set; } = MsoTriState.msoFalse;
+
+        /// <summary>The text's highlight colour (read through the newer font): none until one is set.</summary>
+        public HighlightColorObject Highlight { get; } = new HighlightColorObject();
 
         public override string Name { get; set; } = "Calibri";
 

@@ -38,17 +38,22 @@ namespace OfficeStandIn.PowerPoint
         public TextRange2 TextRange => new TextRange2Object(_frame.Range);
     }
 
-    /// <summary>The newer text range over the shape's text: the same characters, one run.</summary>
+    /// <summary>
+    /// The newer text range over the shape's text: the same characters, one run; or over a part of it found
+    /// there (Find), in the text's one format.
+    /// </summary>
     public class TextRange2Object : TextRange2
     {
         private readonly TextRangeObject _range;
+        private readonly TextPartObject _part;
 
-        public TextRange2Object(TextRangeObject range)
+        public TextRange2Object(TextRangeObject range, TextPartObject part = null)
         {
             _range = range;
+            _part = part;
         }
 
-        public string Text { get => _range.Text; set => _range.Text = value; }
+        public string Text { get => _part?.Text ?? _range.Text; set => _range.Text = _part == null ? value : throw new NotSupportedException(); }
 
         public int Count => _range.Count;
 
@@ -59,7 +64,8 @@ namespace OfficeStandIn.PowerPoint
 
         public TextRange2 get_Characters(int Start = -1, int Length = -1) => Characters(Start, Length);
 
-        public TextRange2 Runs(int Start = -1, int Length = -1) => Characters(Start, Length);
+        /// <summary>The text's runs (-1, -1: all of them); its one run, the first, is the whole text.</summary>
+        public TextRange2 Runs(int Start = -1, int Length = -1) => Start == -1 && Length == -1 || Start == 1 && Count == 1 ? this : throw new ArgumentOutOfRangeException(nameof(Start));
 
         public TextRange2 get_Runs(int Start = -1, int Length = -1) => Runs(Start, Length);
 
@@ -69,9 +75,16 @@ namespace OfficeStandIn.PowerPoint
 
         public TextRange2 Select() => throw new NotSupportedException();
 
-        public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+        /// <summary>The part of the text holding FindWhat (from After, counted from 0), or null.</summary>
+        public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
+            _part != null ? throw new NotSupportedException() : _range.Find(FindWhat, After, MatchCase, WholeWords) is TextPartObject part ? new TextRange2Object(_range, part) : null;
 
-        public TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+        /// <summary>The first FindWhat (from After) replaced, in the part or the whole text: the range of the new text, or null.</summary>
+        public TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse)
+        {
+            var replaced = _part != null ? _part.Replace(FindWhat, ReplaceWhat, After, MatchCase, WholeWords) : _range.Replace(FindWhat, ReplaceWhat, After, MatchCase, WholeWords);
+            return replaced == null ? null : new TextRange2Object(_range, replaced as TextPartObject);
+        }
 
         public System.Collections.IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
 
@@ -95,6 +108,10 @@ namespace OfficeStandIn.PowerPoint
         public override MsoTriState Bold { get => _font.Bold; set => _font.Bold = value; }
 
         public override string Name { get => _font.Name; set => _font.Name = value; }
+
+        public override MsoTriState StrikeThrough { get => _font.StrikeThrough; set => _font.StrikeThrough = value; }
+
+        public override ColorFormat Highlight => _font.Highlight;
 
         public override FillFormat Fill => new MsoFillFormatObject(_font.ColorFormat);
 
@@ -134,6 +151,16 @@ namespace OfficeStandIn.PowerPoint
         public override MsoThemeColorIndex ObjectThemeColor { get => _color.ObjectThemeColor; set => _color.ObjectThemeColor = value; }
 
         public override MsoColorType Type => _color.Type;
+    }
+
+    /// <summary>A text's highlight colour: an RGB colour once one is set, none (mixed) before.</summary>
+    public class HighlightColorObject : MsoColorFormatBase
+    {
+        private int? _rgb;
+
+        public override int RGB { get => _rgb ?? 0; set => _rgb = value; }
+
+        public override MsoColorType Type => _rgb.HasValue ? MsoColorType.msoColorTypeRGB : MsoColorType.msoColorTypeMixed;
     }
 
     /// <summary>The newer paragraph format over the text's: the same alignment (Office numbers both alike).</summary>

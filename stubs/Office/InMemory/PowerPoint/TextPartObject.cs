@@ -1,5 +1,6 @@
 // In-memory stand-in for a part of a text found in it (PowerPoint's TextRange.Find) and its click action:
-// a hyperlink set on the part is kept in the whole text's Links.
+// a hyperlink set on the part is kept in the whole text's Links; a replacement in the part is made in the
+// whole text too.
 using Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;
 
@@ -8,14 +9,30 @@ namespace OfficeStandIn.PowerPoint
     public class TextPartObject : TextRangeBase, PP.ActionSettings, PP.ActionSetting, PP.Hyperlink
     {
         private readonly TextRangeObject _whole;
+        private readonly int _start;
 
-        public TextPartObject(TextRangeObject whole, string text)
+        /// <summary>The part of the whole text that begins at start (counted from 0).</summary>
+        public TextPartObject(TextRangeObject whole, string text, int start = 0)
         {
             _whole = whole;
             Text = text;
+            _start = start;
         }
 
         public override string Text { get; set; }
+
+        /// <summary>
+        /// The first FindWhat in the part (from After, counted from 0) replaced in the whole text too; the
+        /// new text's part, or null when the part does not hold FindWhat.
+        /// </summary>
+        public override PP.TextRange Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse)
+        {
+            var index = Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? System.StringComparison.OrdinalIgnoreCase : System.StringComparison.Ordinal);
+            if (index < 0) return null;
+            _whole.Text = _whole.Text.Substring(0, _start + index) + ReplaceWhat + _whole.Text.Substring(_start + index + FindWhat.Length);
+            Text = Text.Substring(0, index) + ReplaceWhat + Text.Substring(index + FindWhat.Length);
+            return new TextPartObject(_whole, ReplaceWhat, _start + index);
+        }
 
         public override PP.ActionSettings ActionSettings => this;
 
