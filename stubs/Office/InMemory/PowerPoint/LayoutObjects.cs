@@ -116,7 +116,8 @@ namespace OfficeStandIn.PowerPoint
 
         public string MatchingName { get; set; } = "";
 
-        public int Index => _layouts == null ? 1 : _layouts.Items.IndexOf(this) + 1;
+        /// <summary>The layout's place in its master's layouts; 0 for one no master lists (a new slide's blank layout).</summary>
+        public int Index => _layouts == null ? 0 : _layouts.Items.IndexOf(this) + 1;
 
         public PP.Design Design => _design;
 
