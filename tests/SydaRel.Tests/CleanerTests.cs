@@ -34,24 +34,27 @@ namespace SydaRel.Tests
         }
 
         /// <summary>
-        /// The cleaner as the started add-in's services make it for the presentation, refreshing the
-        /// multiple-spaces list as the pane does, finds the run of spaces in the slide's text box.
+        /// The cleaner as the started add-in's services make it for the presentation, refreshing its
+        /// double-words list as the pane does, finds the repeated word in the slide's text box and,
+        /// only scanning, leaves the text as it is.
         /// </summary>
         [Fact]
-        public void The_started_add_ins_cleaner_finds_multiple_spaces()
+        public void The_started_add_ins_cleaner_finds_double_words_without_changing_them()
         {
             var application = new PowerPointApplication();
             application.Active = application.PresentationList.AddPresentation("deck");
-            application.Active.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50).TextFrame.TextRange.Text = "Sales  grew";
+            var box = application.Active.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50);
+            box.TextFrame.TextRange.Text = "Sales grew grew fast";
             IAddInExtension addIn = new ThisAddIn(new StartTests.HostItems(application));
             addIn.Initialize();
             addIn.CreateRibbonExtensibilityObject();
             var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
-            var cleaner = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.MultipleSpaces };
+            var cleaner = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.DoubleWords };
 
             services.GetService<ICleanerManager>().RunClean(cleaner, new PuPresentationCleaner(services, CleanerActions.None), null);
 
-            Assert.Equal(1, cleaner.MultipleSpaces.Count);
+            Assert.Equal(1, cleaner.DoubleWords.Count);
+            Assert.Equal("Sales grew grew fast", box.TextFrame.TextRange.Text);
         }
 
         /// <summary>
