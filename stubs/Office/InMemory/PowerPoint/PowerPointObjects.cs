@@ -591,6 +591,9 @@ namespace OfficeStandIn.PowerPoint
             Window.SelectShape(this, Replace != MsoTriState.msoFalse);
         }
 
+        /// <summary>Selects part of the shape's text (0-based start) in the window.</summary>
+        public void SelectText(int start, int length) => Window.SelectText(this, start, length);
+
         private DocumentWindowObject Window => ((PresentationObject)_slide.Parent).App.Window;
 
         public override void ZOrder(MsoZOrderCmd ZOrderCmd)

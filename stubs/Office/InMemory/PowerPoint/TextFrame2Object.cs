@@ -73,7 +73,12 @@ namespace OfficeStandIn.PowerPoint
 
         public ParagraphFormat2 ParagraphFormat => new ParagraphFormat2Object((ParagraphFormatObject)_range.ParagraphFormat);
 
-        public TextRange2 Select() => throw new NotSupportedException();
+        /// <summary>Selects the range's characters in the window, with their shape and slide.</summary>
+        public TextRange2 Select()
+        {
+            ((ShapeObject)((TextFrameObject)_range.Parent).Parent).SelectText(_part == null ? 0 : _part.Start - 1, Text.Length);
+            return this;
+        }
 
         /// <summary>The part of the text holding FindWhat (from After, counted from 0), or null.</summary>
         public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>

@@ -21,6 +21,8 @@ namespace OfficeStandIn.PowerPoint
 
         public override string Text { get; set; }
 
+        public override int Start => _start + 1;
+
         /// <summary>
         /// The first FindWhat in the part (from After, counted from 0) replaced in the whole text too; the
         /// new text's part, or null when the part does not hold FindWhat.
