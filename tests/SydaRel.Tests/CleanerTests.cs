@@ -1,4 +1,5 @@
 using Microsoft.Office.Core;
+using Microsoft.Office.Tools;
 using Moq;
 using OfficeStandIn.PowerPoint;
 using PuOfficeComWrapper.Ppt;
@@ -10,7 +11,9 @@ using SydaRel.Model.Clean.Cleaner.ShapeEffects;
 using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
 using SydaRel.Model.COM;
 using Xunit;
+using ZaltaVan.Model;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.Services;
 using ZaltaVan.Model.TaskPane;
 
@@ -28,6 +31,30 @@ namespace SydaRel.Tests
             PptActions.ToggleCleanManagerPane(true, services);
 
             panes.Verify(p => p.ToggleTaskPaneVisibilityAsync(TaskPaneEnum.Cleaner, true));
+        }
+
+        /// <summary>
+        /// The cleaner as the started add-in's services make it for the presentation, refreshing its
+        /// double-words list as the pane does, finds the repeated word in the slide's text box and,
+        /// only scanning, leaves the text as it is.
+        /// </summary>
+        [Fact]
+        public void The_started_add_ins_cleaner_finds_double_words_without_changing_them()
+        {
+            var application = new PowerPointApplication();
+            application.Active = application.PresentationList.AddPresentation("deck");
+            var box = application.Active.SlideList.AddSlide(null).ShapeList.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 50);
+            box.TextFrame.TextRange.Text = "Sales grew grew fast";
+            IAddInExtension addIn = new ThisAddIn(new StartTests.HostItems(application));
+            addIn.Initialize();
+            addIn.CreateRibbonExtensibilityObject();
+            var services = ((PuApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+            var cleaner = new PuPresentationCleaner(services, CleanerActions.None) { CurrentCleanElementType = CleanElementType.DoubleWords };
+
+            services.GetService<ICleanerManager>().RunClean(cleaner, new PuPresentationCleaner(services, CleanerActions.None), null);
+
+            Assert.Equal(1, cleaner.DoubleWords.Count);
+            Assert.Equal("Sales grew grew fast", box.TextFrame.TextRange.Text);
         }
 
         /// <summary>

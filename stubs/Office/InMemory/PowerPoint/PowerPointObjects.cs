@@ -179,6 +179,17 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>Whether the presentation asks to be opened read-only; a new one does not.</summary>
         public override MsoTriState ReadOnlyRecommended { get; set; } = MsoTriState.msoFalse;
 
+        public DocumentPropertiesObject BuiltInProperties { get; } = new DocumentPropertiesObject();
+
+        public override dynamic BuiltInDocumentProperties => BuiltInProperties;
+
+        /// <summary>Every kind of document information (ppRDIAll): each built-in property's value is emptied.</summary>
+        public override void RemoveDocumentInformation(PP.PpRemoveDocInfoType Type)
+        {
+            if (Type != PP.PpRemoveDocInfoType.ppRDIAll) throw new NotSupportedException();
+            foreach (var property in BuiltInProperties.Items) property.Value = "";
+        }
+
         /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>
         public override void SaveAs(string FileName, PP.PpSaveAsFileType FileFormat = PP.PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed) => SaveCopyAs(FileName, FileFormat, EmbedTrueTypeFonts);
 
@@ -187,6 +198,38 @@ namespace OfficeStandIn.PowerPoint
             System.IO.File.WriteAllText(FileName, _name);
             App.Files[FileName] = (FileFormat, SlideList.Items.Select(slide => slide.Name).ToList());
         }
+    }
+
+    /// <summary>
+    /// A presentation's built-in document properties, each a name and a value (a text): by name or place
+    /// (1 is the first), an unknown name refused as an invalid argument.
+    /// </summary>
+    public class DocumentPropertiesObject : IEnumerable
+    {
+        public List<DocumentPropertyObject> Items { get; } = new List<DocumentPropertyObject>();
+
+        public DocumentPropertyObject Add(string name, string value)
+        {
+            var property = new DocumentPropertyObject { Name = name, Value = value };
+            Items.Add(property);
+            return property;
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public DocumentPropertyObject this[object Index] => Index is string name
+            ? Items.FirstOrDefault(p => p.Name == name) ?? throw new ArgumentException("No document property is named " + name + ".")
+            : Items[Convert.ToInt32(Index) - 1];
+
+        public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+    }
+
+    public class DocumentPropertyObject : DocumentProperty
+    {
+        public MsoDocProperties Type { get; set; } = MsoDocProperties.msoPropertyTypeString;
+
+        public dynamic Value { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class PageSetupObject : PageSetupBase
@@ -278,11 +321,22 @@ namespace OfficeStandIn.PowerPoint
             _presentation = presentation;
             _id = id;
             ShapeList = new ShapesObject(this);
+            CustomLayout = new CustomLayoutObject(presentation.MainDesign, null) { Name = "Blank" };
         }
 
         public ShapesObject ShapeList { get; }
 
         public TagsObject TagList { get; } = new TagsObject();
+
+        /// <summary>The slide's own footer, slide number, date and header, each hidden until shown.</summary>
+        public override PP.HeadersFooters HeadersFooters { get; } = new HeadersFootersObject();
+
+        /// <summary>How the slide comes in during the show: no effect and shown, until set.</summary>
+        public override PP.SlideShowTransition SlideShowTransition { get; } = new SlideShowTransitionObject();
+
+        public CommentsObject CommentList { get; } = new CommentsObject();
+
+        public override PP.Comments Comments => CommentList;
 
         /// <summary>The section the slide was put in, if any (see SectionPropertiesObject).</summary>
         public SectionObject Section { get; set; }
@@ -308,6 +362,8 @@ namespace OfficeStandIn.PowerPoint
 
         public override dynamic Parent => _presentation;
 
+        public override PP.Application Application => _presentation.App;
+
         public override void Select()
         {
             _presentation.App.Window.SelectSlide(this);
@@ -318,7 +374,8 @@ namespace OfficeStandIn.PowerPoint
             _presentation.SlideList.Items.Remove(this);
         }
 
-        public override PP.CustomLayout CustomLayout { get; set; } = new CustomLayoutObject(null, null) { Name = "Blank" };
+        /// <summary>A new slide is on a blank layout of the presentation's design.</summary>
+        public override PP.CustomLayout CustomLayout { get; set; }
 
         /// <summary>A slide follows the presentation's one design.</summary>
         public override PP.Design Design { get => _presentation.MainDesign; set => throw new NotSupportedException(); }
@@ -355,6 +412,66 @@ namespace OfficeStandIn.PowerPoint
             using (var picture = new System.Drawing.Bitmap(ScaleWidth > 0 ? ScaleWidth : (int)_presentation.Page.SlideWidth, ScaleHeight > 0 ? ScaleHeight : (int)_presentation.Page.SlideHeight))
                 picture.Save(FileName, System.Drawing.Imaging.ImageFormat.Png);
         }
+    }
+
+    public class HeadersFootersObject : PP.HeadersFooters
+    {
+        public PP.HeaderFooter SlideNumber { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter Footer { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter DateAndTime { get; } = new HeaderFooterObject();
+
+        public PP.HeaderFooter Header { get; } = new HeaderFooterObject();
+
+        public void Clear() => throw new NotSupportedException();
+    }
+
+    public class HeaderFooterObject : PP.HeaderFooter
+    {
+        public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
+    }
+
+    /// <summary>A slide's comments, in the order they were added.</summary>
+    public class CommentsObject : PP.Comments
+    {
+        public List<CommentObject> Items { get; } = new List<CommentObject>();
+
+        public CommentObject AddComment(string text)
+        {
+            var comment = new CommentObject(this, text);
+            Items.Add(comment);
+            return comment;
+        }
+
+        public int Count => Items.Count;
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PP.Comment this[int index] => Items[index - 1];
+
+        public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+    }
+
+    public class CommentObject : PP.Comment
+    {
+        private readonly CommentsObject _comments;
+
+        public CommentObject(CommentsObject comments, string text)
+        {
+            _comments = comments;
+            Text = text;
+        }
+
+        public string Text { get; }
+
+        public void Delete() => _comments.Items.Remove(this);
+    }
+
+    public class SlideShowTransitionObject : PP.SlideShowTransition
+    {
+        public PP.PpEntryEffect EntryEffect { get; set; } = PP.PpEntryEffect.ppEffectNone;
+
+        public MsoTriState Hidden { get; set; } = MsoTriState.msoFalse;
     }
 
     public class ShapesObject : ShapesBase
@@ -538,6 +655,9 @@ namespace OfficeStandIn.PowerPoint
             _slide.Sequence.Items.RemoveAll(e => e.Shape == this);
             foreach (var effect in picked) _slide.Sequence.AddEffect(this, effect.TimingObject.Duration, effect.TimingObject.TriggerDelayTime);
         }
+
+        /// <summary>Selects part of the shape's text (0-based start) in the window.</summary>
+        public void SelectText(int start, int length) => Window.SelectText(this, start, length);
 
         private DocumentWindowObject Window => ((PresentationObject)_slide.Parent).App.Window;
 
@@ -773,7 +893,7 @@ namespace OfficeStandIn.PowerPoint
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
 
         public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
-            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat);
+            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat, Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal));
     }
 
     /// <summary>
@@ -796,6 +916,9 @@ namespace OfficeStandIn.PowerPoint
     public class FontObject : FontBase
     {
         public ColorFormatObject ColorFormat { get; } = new ColorFormatObject();
+
+        /// <summary>Whether the text is struck through (read and set through the newer font).</summary>
+        public MsoTriState StrikeThrough { get; set; } = MsoTriState.msoFalse;
 
         public override string Name { get; set; } = "Calibri";
 

@@ -39,17 +39,22 @@ namespace OfficeStandIn.PowerPoint
         public TextRange2 TextRange => new TextRange2Object(_frame.Range);
     }
 
-    /// <summary>The newer text range over the shape's text: the same characters, one run.</summary>
+    /// <summary>
+    /// The newer text range over the shape's text: the same characters, one run; or over a part of it found
+    /// there (Find), in the text's one format.
+    /// </summary>
     public class TextRange2Object : TextRange2
     {
         private readonly TextRangeObject _range;
+        private readonly TextPartObject _part;
 
-        public TextRange2Object(TextRangeObject range)
+        public TextRange2Object(TextRangeObject range, TextPartObject part = null)
         {
             _range = range;
+            _part = part;
         }
 
-        public string Text { get => _range.Text; set => _range.Text = value; }
+        public string Text { get => _part?.Text ?? _range.Text; set => _range.Text = _part == null ? value : throw new NotSupportedException(); }
 
         public int Count => _range.Count;
 
@@ -60,7 +65,8 @@ namespace OfficeStandIn.PowerPoint
 
         public TextRange2 get_Characters(int Start = -1, int Length = -1) => Characters(Start, Length);
 
-        public TextRange2 Runs(int Start = -1, int Length = -1) => Characters(Start, Length);
+        /// <summary>The text's runs (-1, -1: all of them); its one run, the first, is the whole text.</summary>
+        public TextRange2 Runs(int Start = -1, int Length = -1) => Start == -1 && Length == -1 || Start == 1 && Count == 1 ? this : throw new ArgumentOutOfRangeException(nameof(Start));
 
         public TextRange2 get_Runs(int Start = -1, int Length = -1) => Runs(Start, Length);
 
@@ -68,17 +74,23 @@ namespace OfficeStandIn.PowerPoint
 
         public ParagraphFormat2 ParagraphFormat => new ParagraphFormat2Object((ParagraphFormatObject)_range.ParagraphFormat);
 
-        /// <summary>Selects the whole text in the window (the shape and its slide with it).</summary>
+        /// <summary>Selects the range's characters in the window, with their shape and slide.</summary>
         public TextRange2 Select()
         {
-            var shape = (ShapeObject)_range.Parent.Parent;
-            ((PresentationObject)((SlideObject)shape.Parent).Parent).App.Window.SelectText(shape, 0, _range.Text.Length);
+            ((ShapeObject)((TextFrameObject)_range.Parent).Parent).SelectText(_part == null ? 0 : _part.Start - 1, Text.Length);
             return this;
         }
 
-        public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+        /// <summary>The part of the text holding FindWhat (from After, counted from 0), or null.</summary>
+        public TextRange2 Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
+            _part != null ? throw new NotSupportedException() : _range.Find(FindWhat, After, MatchCase, WholeWords) is TextPartObject part ? new TextRange2Object(_range, part) : null;
 
-        public TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) => throw new NotSupportedException();
+        /// <summary>The first FindWhat (from After) replaced, in the part or the whole text: the range of the new text, or null.</summary>
+        public TextRange2 Replace(string FindWhat, string ReplaceWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse)
+        {
+            var replaced = _part != null ? _part.Replace(FindWhat, ReplaceWhat, After, MatchCase, WholeWords) : _range.Replace(FindWhat, ReplaceWhat, After, MatchCase, WholeWords);
+            return replaced == null ? null : new TextRange2Object(_range, replaced as TextPartObject);
+        }
 
         public System.Collections.IEnumerator GetEnumerator() => new[] { this }.GetEnumerator();
 
@@ -114,6 +126,8 @@ namespace OfficeStandIn.PowerPoint
         public override MsoTriState Smallcaps { get => _font.Smallcaps; set => _font.Smallcaps = value; }
 
         public override float Spacing { get => _font.Spacing; set => _font.Spacing = value; }
+
+        public override MsoTriState StrikeThrough { get => _font.StrikeThrough; set => _font.StrikeThrough = value; }
 
         public EffectFormatObject Effects { get; } = new EffectFormatObject();
 

@@ -15,8 +15,6 @@ namespace SydaRel.Model.Clean.Cleaner
         HideAll,
         Fix,
         FixMany,
-        DisplayMany,
-        ShowResult,
-        DoNothing
+        DisplayMany
     }
 }
