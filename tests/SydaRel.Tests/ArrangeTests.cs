@@ -15,8 +15,8 @@ using NotificationType = ZaltaVan.Model.Enums.NotificationType;
 
 namespace SydaRel.Tests
 {
-    /// <summary>Arrange (spacing, symmetry, stack, swap): ShapeHelper on the selected shapes.</summary>
-    public class ArrangeTests
+    /// <summary>Arrange (spacing, symmetry, stack, swap): ShapeHelper on the selected shapes (the formatted-text swap lets Windows Forms' messages run: a display).</summary>
+    public class ArrangeTests : IClassFixture<VirtualDisplay>
     {
         private readonly PptSession _ppt = new PptSession();
 
@@ -98,6 +98,26 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "Three", "One", "Two" }, new[] { a, b, c }.Select(s => s.TextFrame.TextRange.Text).ToArray());
             Assert.Equal(new[] { a, c, b }, _ppt.Slide.ShapeList.Items);
             Assert.Equal(100, a.Left);
+        }
+
+        /// <summary>
+        /// Swapping formatted texts (copied and pasted through the clipboard) moves each text with its colour to
+        /// the next shape from left to right, the last to the first; the user's clipboard text comes back.
+        /// </summary>
+        [Fact]
+        public void Swap_formatted_text_rotates_the_texts_with_their_colours()
+        {
+            var a = _ppt.Box(100, 0, 50, 50, "One");
+            var b = _ppt.Box(300, 0, 50, 50, "Two");
+            b.Frame.Range.FontFormat.ColorFormat.RGB = 0x0000FF;
+            System.Windows.Clipboard.SetText("mine");
+
+            _ppt.Shapes().SwapShapes(SwapShapesPositionsType.FormattedText);
+
+            Assert.Equal(("Two", 0x0000FF), (a.Frame.Range.Text, a.Frame.Range.FontFormat.ColorFormat.RGB));
+            Assert.Equal(("One", 0), (b.Frame.Range.Text, b.Frame.Range.FontFormat.ColorFormat.RGB));
+            Assert.Equal(new[] { a, b }, _ppt.Slide.ShapeList.Items);
+            Assert.Equal("mine", System.Windows.Clipboard.GetText());
         }
 
         /// <summary>With one shape selected, arranging and sizing only tell the user to select two.</summary>

@@ -567,11 +567,12 @@ namespace OfficeStandIn.PowerPoint
             ? new GroupShapesObject(Members.SelectMany(m => m.Type == MsoShapeType.msoGroup ? ((GroupShapesObject)m.GroupItems).Items : new List<ShapeObject> { m }).ToList())
             : throw new InvalidOperationException("This shape is not a group.");
 
-        /// <summary>A copy of the shape (geometry, text, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
+        /// <summary>A copy of the shape (geometry, text and its font, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
         public override PP.ShapeRange Duplicate()
         {
             var copy = _shapes.AddNew(_type, AutoShapeType, Left + 10, Top + 10, Width, Height);
             copy.Frame.Range.Text = Frame.Range.Text;
+            Frame.Range.FontFormat.CopyTo(copy.Frame.Range.FontFormat);
             copy.FillFormat.Fore.RGB = FillFormat.Fore.RGB;
             copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
             return new ShapeRangeObject(new[] { copy });
@@ -774,6 +775,31 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
             Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat);
+
+        /// <summary>The clipboard format under which a copied text keeps its font (the stand-in's own).</summary>
+        public const string ClipboardFormat = "OfficeStandIn.PowerPoint.TextRange";
+
+        /// <summary>Puts the text on the (WPF) clipboard, as text and, under the stand-in's format, as a copy with its font, which Paste reads.</summary>
+        public override PP.TextRange Copy()
+        {
+            var copy = new TextRangeObject(null) { Text = Text };
+            FontFormat.CopyTo(copy.FontFormat);
+            var data = new System.Windows.DataObject();
+            data.SetData(System.Windows.DataFormats.Text, Text);
+            data.SetData(System.Windows.DataFormats.UnicodeText, Text);
+            data.SetData(ClipboardFormat, copy);
+            System.Windows.Clipboard.SetDataObject(data);
+            return this;
+        }
+
+        /// <summary>The text copied from a slide replaces this one, with its font.</summary>
+        public override PP.TextRange Paste()
+        {
+            var copied = System.Windows.Clipboard.GetData(ClipboardFormat) as TextRangeObject ?? throw new InvalidOperationException("The clipboard holds no text copied from a slide.");
+            Text = copied.Text;
+            copied.FontFormat.CopyTo(FontFormat);
+            return this;
+        }
     }
 
     /// <summary>
@@ -839,6 +865,15 @@ namespace OfficeStandIn.PowerPoint
         {
             get => _baseline < 0 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
             set => _baseline = value == MsoTriState.msoTrue ? -1 : System.Math.Max(_baseline, 0);
+        }
+
+        /// <summary>Gives another text this font: its name, size, styles, colour, outline and effects.</summary>
+        public void CopyTo(FontObject target)
+        {
+            (target.Name, target.Size, target.Bold, target.Italic, target.Underline) = (Name, Size, Bold, Italic, Underline);
+            (target.ColorFormat.RGB, target.ColorFormat.ObjectThemeColor) = (ColorFormat.RGB, ColorFormat.ObjectThemeColor);
+            (target.Outline.Visible, target.Outline.Weight, target.Outline.Color.RGB) = (Outline.Visible, Outline.Weight, Outline.Color.RGB);
+            (target.HighlightRgb, target.FillTransparency, target.Allcaps, target.Smallcaps, target.Spacing, target._baseline) = (HighlightRgb, FillTransparency, Allcaps, Smallcaps, Spacing, _baseline);
         }
     }
 
