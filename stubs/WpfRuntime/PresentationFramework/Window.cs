@@ -1,13 +1,13 @@
-// Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Window, a window that never
-// shows; the title, icon and frame its code sets are kept, its closing and closed events (never raised here)
-// can be subscribed to. Showing one writes a line to the standard error naming the window and, when its data
-// context has them, its Title and Message (what a notification pop-up would show), so a run under OfficeHost
-// tells where it reached a WPF window.
+// Run-time stand-in of WPF (PresentationFramework) for Mono: System.Windows.Window (a ContentControl, as in
+// WPF), a window that never shows; the title, icon, frame and transparency its code sets are kept, its closing
+// and closed events (never raised here) can be subscribed to. Showing one writes a line to the standard error
+// naming the window and, when its data context has them, its Title and Message (what a notification pop-up
+// would show), so a run under OfficeHost tells where it reached a WPF window.
 using System.Reflection;
 
 namespace System.Windows
 {
-    public class Window : FrameworkElement
+    public class Window : Controls.ContentControl
     {
         public double Left { get; set; }
 
@@ -20,6 +20,10 @@ namespace System.Windows
         public System.Windows.Media.ImageSource Icon { get; set; }
 
         public bool ShowInTaskbar { get; set; } = true;
+
+        public bool ShowActivated { get; set; } = true;
+
+        public bool AllowsTransparency { get; set; }
 
         public WindowStyle WindowStyle { get; set; } = WindowStyle.SingleBorderWindow;
 
