@@ -417,9 +417,16 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Shape Title => TitleShape ?? throw new InvalidOperationException("The slide has no title.");
 
-        /// <summary>A picture from a file, at its own size (one point a pixel) unless a size is given.</summary>
+        /// <summary>A picture from a file, at its own size (one point a pixel; a metafile's, the shape's it was exported from) unless a size is given.</summary>
         public override PP.Shape AddPicture(string FileName, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1f, float Height = -1f)
         {
+            if (StandInMetafile.Read(FileName) is { } metafile)
+            {
+                var drawing = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? metafile.Width : Width, Height < 0 ? metafile.Height : Height);
+                drawing.OriginalSize = (metafile.Width, metafile.Height);
+                drawing.MetafileRunColors = metafile.RunColors;
+                return drawing;
+            }
             using (var image = System.Drawing.Image.FromFile(FileName))
             {
                 var picture = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width : Width, Height < 0 ? image.Height : Height);
@@ -578,6 +585,43 @@ namespace OfficeStandIn.PowerPoint
             return new ShapeRangeObject(new[] { copy });
         }
 
+        /// <summary>The colours of the text runs of the metafile (the stand-in's) a picture was inserted from; null for other shapes.</summary>
+        public List<int> MetafileRunColors { get; set; }
+
+        /// <summary>The shape drawn into a metafile (the stand-in's, see StandInMetafile); no other format is drawn here.</summary>
+        public override void Export(string PathName, PP.PpShapeFormat Filter, int ScaleWidth = 0, int ScaleHeight = 0, PP.PpExportMode ExportMode = PP.PpExportMode.ppRelativeToSlide)
+        {
+            if (Filter != PP.PpShapeFormat.ppShapeFormatEMF) throw new NotSupportedException();
+            StandInMetafile.Write(PathName, this);
+        }
+
+        /// <summary>
+        /// A group gives back its shapes in its place; a metafile's picture becomes, in its place, a group of
+        /// drawing objects: one freeform per run of the text drawn, filled with the run's colour, where the picture is.
+        /// </summary>
+        public override PP.ShapeRange Ungroup()
+        {
+            var index = _shapes.Items.IndexOf(this);
+            if (_type == MsoShapeType.msoGroup)
+            {
+                _shapes.Items.RemoveAt(index);
+                _shapes.Items.InsertRange(index, Members);
+                return new ShapeRangeObject(Members);
+            }
+            if (MetafileRunColors == null) throw new InvalidOperationException("This shape cannot be ungrouped.");
+            var pieces = MetafileRunColors.Select(rgb =>
+            {
+                var piece = _shapes.AddNew(MsoShapeType.msoFreeform, MsoAutoShapeType.msoShapeNotPrimitive, Left, Top, Width, Height);
+                piece.Name = "Freeform " + piece.Id;
+                piece.FillFormat.Fore.RGB = rgb;
+                return piece;
+            }).ToList();
+            var group = (ShapeObject)new ShapeRangeObject(pieces).Group();
+            _shapes.Items.Remove(group);
+            _shapes.Items[index] = group;
+            return new ShapeRangeObject(new[] { group });
+        }
+
         /// <summary>The values of the shape's adjustment handles: the stand-in's shapes (rectangles, ovals, lines, text boxes, pictures, placeholders) have none.</summary>
         public List<float> AdjustmentValues { get; } = new List<float>();
 
@@ -639,6 +683,9 @@ namespace OfficeStandIn.PowerPoint
         {
             foreach (var shape in Items.ToList()) shape.Delete();
         }
+
+        /// <summary>Each shape ungrouped (see ShapeObject.Ungroup): the shapes they give, together.</summary>
+        public override PP.ShapeRange Ungroup() => new ShapeRangeObject(Items.SelectMany(s => ((ShapeRangeObject)s.Ungroup()).Items).ToList());
 
         /// <summary>Groups the range's shapes: the group takes the place of the topmost one and spans them all.</summary>
         public override PP.Shape Group()

@@ -9,6 +9,7 @@ namespace Microsoft.Office.Core
     {
         msoAutoShape = 1,
         msoCallout = 2,
+        msoFreeform = 5,
         msoGroup = 6,
         msoLine = 9,
         msoEmbeddedOLEObject = 7,
