@@ -534,9 +534,16 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.Shape Title => TitleShape ?? throw new InvalidOperationException("The slide has no title.");
 
-        /// <summary>A picture from a file, at its own size (one point a pixel) unless a size is given.</summary>
+        /// <summary>A picture from a file, at its own size (one point a pixel; a metafile's, the shape's it was exported from) unless a size is given.</summary>
         public override PP.Shape AddPicture(string FileName, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width = -1f, float Height = -1f)
         {
+            if (StandInMetafile.Read(FileName) is { } metafile)
+            {
+                var drawing = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? metafile.Width : Width, Height < 0 ? metafile.Height : Height);
+                drawing.OriginalSize = (metafile.Width, metafile.Height);
+                drawing.MetafileRunColors = metafile.RunColors;
+                return drawing;
+            }
             using (var image = System.Drawing.Image.FromFile(FileName))
             {
                 var picture = AddNew(MsoShapeType.msoPicture, MsoAutoShapeType.msoShapeRectangle, Left, Top, Width < 0 ? image.Width : Width, Height < 0 ? image.Height : Height);
@@ -687,14 +694,52 @@ namespace OfficeStandIn.PowerPoint
             ? new GroupShapesObject(Members.SelectMany(m => m.Type == MsoShapeType.msoGroup ? ((GroupShapesObject)m.GroupItems).Items : new List<ShapeObject> { m }).ToList())
             : throw new InvalidOperationException("This shape is not a group.");
 
-        /// <summary>A copy of the shape (geometry, text, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
+        /// <summary>A copy of the shape (geometry, text and its font, fill and line colours) put on top, 10 points lower and to the right, as PowerPoint places it.</summary>
         public override PP.ShapeRange Duplicate()
         {
             var copy = _shapes.AddNew(_type, AutoShapeType, Left + 10, Top + 10, Width, Height);
             copy.Frame.Range.Text = Frame.Range.Text;
+            Frame.Range.FontFormat.CopyTo(copy.Frame.Range.FontFormat);
             copy.FillFormat.Fore.RGB = FillFormat.Fore.RGB;
             copy.LineFormat.Fore.RGB = LineFormat.Fore.RGB;
             return new ShapeRangeObject(new[] { copy });
+        }
+
+        /// <summary>The colours of the text runs of the metafile (the stand-in's) a picture was inserted from; null for other shapes.</summary>
+        public List<int> MetafileRunColors { get; set; }
+
+        /// <summary>The shape drawn into a metafile (the stand-in's, see StandInMetafile); no other format is drawn here.</summary>
+        public override void Export(string PathName, PP.PpShapeFormat Filter, int ScaleWidth = 0, int ScaleHeight = 0, PP.PpExportMode ExportMode = PP.PpExportMode.ppRelativeToSlide)
+        {
+            if (Filter != PP.PpShapeFormat.ppShapeFormatEMF) throw new NotSupportedException();
+            StandInMetafile.Write(PathName, this);
+        }
+
+        /// <summary>
+        /// A group gives back its shapes in its place; a metafile's picture becomes, in its place, a group of
+        /// drawing objects: one freeform per run of the text drawn, filled with the run's colour, where the picture is.
+        /// </summary>
+        public override PP.ShapeRange Ungroup()
+        {
+            var index = _shapes.Items.IndexOf(this);
+            if (_type == MsoShapeType.msoGroup)
+            {
+                _shapes.Items.RemoveAt(index);
+                _shapes.Items.InsertRange(index, Members);
+                return new ShapeRangeObject(Members);
+            }
+            if (MetafileRunColors == null) throw new InvalidOperationException("This shape cannot be ungrouped.");
+            var pieces = MetafileRunColors.Select(rgb =>
+            {
+                var piece = _shapes.AddNew(MsoShapeType.msoFreeform, MsoAutoShapeType.msoShapeNotPrimitive, Left, Top, Width, Height);
+                piece.Name = "Freeform " + piece.Id;
+                piece.FillFormat.Fore.RGB = rgb;
+                return piece;
+            }).ToList();
+            var group = (ShapeObject)new ShapeRangeObject(pieces).Group();
+            _shapes.Items.Remove(group);
+            _shapes.Items[index] = group;
+            return new ShapeRangeObject(new[] { group });
         }
 
         /// <summary>The values of the shape's adjustment handles: the stand-in's shapes (rectangles, ovals, lines, text boxes, pictures, placeholders) have none.</summary>
@@ -758,6 +803,9 @@ namespace OfficeStandIn.PowerPoint
         {
             foreach (var shape in Items.ToList()) shape.Delete();
         }
+
+        /// <summary>Each shape ungrouped (see ShapeObject.Ungroup): the shapes they give, together.</summary>
+        public override PP.ShapeRange Ungroup() => new ShapeRangeObject(Items.SelectMany(s => ((ShapeRangeObject)s.Ungroup()).Items).ToList());
 
         /// <summary>Groups the range's shapes: the group takes the place of the topmost one and spans them all.</summary>
         public override PP.Shape Group()
@@ -894,6 +942,31 @@ namespace OfficeStandIn.PowerPoint
 
         public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
             Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat, Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal));
+
+        /// <summary>The clipboard format under which a copied text keeps its font (the stand-in's own).</summary>
+        public const string ClipboardFormat = "OfficeStandIn.PowerPoint.TextRange";
+
+        /// <summary>Puts the text on the (WPF) clipboard, as text and, under the stand-in's format, as a copy with its font, which Paste reads.</summary>
+        public override PP.TextRange Copy()
+        {
+            var copy = new TextRangeObject(null) { Text = Text };
+            FontFormat.CopyTo(copy.FontFormat);
+            var data = new System.Windows.DataObject();
+            data.SetData(System.Windows.DataFormats.Text, Text);
+            data.SetData(System.Windows.DataFormats.UnicodeText, Text);
+            data.SetData(ClipboardFormat, copy);
+            System.Windows.Clipboard.SetDataObject(data);
+            return this;
+        }
+
+        /// <summary>The text copied from a slide replaces this one, with its font.</summary>
+        public override PP.TextRange Paste()
+        {
+            var copied = System.Windows.Clipboard.GetData(ClipboardFormat) as TextRangeObject ?? throw new InvalidOperationException("The clipboard holds no text copied from a slide.");
+            Text = copied.Text;
+            copied.FontFormat.CopyTo(FontFormat);
+            return this;
+        }
     }
 
     /// <summary>
@@ -962,6 +1035,15 @@ namespace OfficeStandIn.PowerPoint
         {
             get => _baseline < 0 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
             set => _baseline = value == MsoTriState.msoTrue ? -1 : System.Math.Max(_baseline, 0);
+        }
+
+        /// <summary>Gives another text this font: its name, size, styles, colour, outline and effects.</summary>
+        public void CopyTo(FontObject target)
+        {
+            (target.Name, target.Size, target.Bold, target.Italic, target.Underline) = (Name, Size, Bold, Italic, Underline);
+            (target.ColorFormat.RGB, target.ColorFormat.ObjectThemeColor) = (ColorFormat.RGB, ColorFormat.ObjectThemeColor);
+            (target.Outline.Visible, target.Outline.Weight, target.Outline.Color.RGB) = (Outline.Visible, Outline.Weight, Outline.Color.RGB);
+            (target.HighlightRgb, target.FillTransparency, target.Allcaps, target.Smallcaps, target.Spacing, target._baseline) = (HighlightRgb, FillTransparency, Allcaps, Smallcaps, Spacing, _baseline);
         }
     }
 
