@@ -560,7 +560,7 @@ namespace OfficeStandIn.Excel
                 while (Filled(row + dr, column + dc)) { row += dr; column += dc; }
             else
             {
-                var next = Sheet.CellMap.Where(c => (c.Value.Value != null || c.Value.Formula != null)
+                var next = Sheet.CellMap.Where(c => Filled(c.Key.Row, c.Key.Column)
                         && (dr != 0 ? c.Key.Column == column && (c.Key.Row - row) * dr > 0 : c.Key.Row == row && (c.Key.Column - column) * dc > 0))
                     .Select(c => c.Key).OrderBy(k => Math.Abs(k.Row - row) + Math.Abs(k.Column - column)).ToList();
                 if (next.Count > 0) (row, column) = next[0];

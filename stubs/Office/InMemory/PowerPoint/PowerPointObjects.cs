@@ -940,8 +940,11 @@ namespace OfficeStandIn.PowerPoint
         /// <summary>The click hyperlinks set on parts of the text: the part's text and the link's sub-address.</summary>
         public Dictionary<string, string> Links { get; } = new Dictionary<string, string>();
 
-        public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse) =>
-            Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) < 0 ? null : new TextPartObject(this, FindWhat, Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal));
+        public override PP.TextRange Find(string FindWhat, int After = 0, MsoTriState MatchCase = MsoTriState.msoFalse, MsoTriState WholeWords = MsoTriState.msoFalse)
+        {
+            var index = Text.IndexOf(FindWhat, After, MatchCase == MsoTriState.msoFalse ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
+            return index < 0 ? null : new TextPartObject(this, FindWhat, index);
+        }
 
         /// <summary>The clipboard format under which a copied text keeps its font (the stand-in's own).</summary>
         public const string ClipboardFormat = "OfficeStandIn.PowerPoint.TextRange";
