@@ -129,6 +129,7 @@ namespace DravaBex
       // xlSheetNm needs in order to resolve the sheet.
       object retval = ExcelDna.Integration.XlCall.Excel(ExcelDna.Integration.XlCall.xlSheetNm, reference_cell);
       string result = (string)retval;
+      result = result.Substring(result.IndexOf(']') + 1);
       return result;
     }
 
@@ -428,7 +429,7 @@ namespace DravaBex
           Range cell_inter = (Range)cell;
 
           //if the value correspond to the value to find, then check if this value is greater than the max already found
-          if (cell_inter.get_Value(Type.Missing).ToString() == lookup_value_inter)
+          if (Convert.ToString((object)cell_inter.get_Value(Type.Missing)) == lookup_value_inter)
           {
             // The offset is column_number - 1, so column_number 1 returns the key column itself
             // and 2 the column to its right. The offset is not limited to the width of
@@ -503,7 +504,7 @@ namespace DravaBex
           Range cell_inter = (Range)cell;
 
           //if the value correspond to the value to find, then check if this value is lower than the min already found
-          if (cell_inter.get_Value(Type.Missing).ToString() == lookup_value_inter)
+          if (Convert.ToString((object)cell_inter.get_Value(Type.Missing)) == lookup_value_inter)
           {
             dynamic resultat_value = cell_inter.get_Offset(0, (column_number - 1)).get_Value(Type.Missing);
             if (resultat_value == null) continue;
@@ -570,7 +571,7 @@ namespace DravaBex
           Range cell_inter = (Range)cell;
 
           //if the value correspond to the value to find, then check if this value is greater than the max already found
-          if (cell_inter.get_Value(Type.Missing).ToString() == lookup_value_inter)
+          if (Convert.ToString((object)cell_inter.get_Value(Type.Missing)) == lookup_value_inter)
           {
             // row_number 1 returns the key row itself. Values are converted to int as in the
             // vertical version.
@@ -638,7 +639,7 @@ namespace DravaBex
           Range cell_inter = (Range)cell;
 
           //if the value correspond to the value to find, then check if this value is lower than the min already found
-          if (cell_inter.get_Value(Type.Missing).ToString() == lookup_value_inter)
+          if (Convert.ToString((object)cell_inter.get_Value(Type.Missing)) == lookup_value_inter)
           {
             dynamic resultat_value = cell_inter.get_Offset((row_number - 1), 0).get_Value(Type.Missing);
             if (resultat_value == null) continue;
@@ -789,7 +790,7 @@ namespace DravaBex
         // with weights 1 and 3, that is (10 + 60) / 4 = 17.5. Ranges of different sizes make
         // SumProduct throw, which ends in the catch.
         string result = excelApplicationObject.WorksheetFunction.Round(excelApplicationObject.WorksheetFunction.SumProduct(valuesRange, weightsRange) / excelApplicationObject.WorksheetFunction.Sum(weightsRange), 2).ToString(System.Globalization.CultureInfo.CurrentCulture);
-        return FormatHelper.AsPercentageValue(result);
+        return double.Parse(result, System.Globalization.CultureInfo.CurrentCulture);
       }
       catch (Exception)
       {

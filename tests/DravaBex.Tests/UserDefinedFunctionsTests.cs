@@ -163,6 +163,12 @@ namespace DravaBex.Tests
         }
 
         [Fact]
+        public void Vlookup_EmptyKeyCellsAreSkipped()
+        {
+            Assert.Equal("30", UserDefinedFunctions.Vlookup_Max("apple", Ref("A1:B6"), 2));
+        }
+
+        [Fact]
         public void Vlookup_NoMatchGivesNA()
         {
             Assert.Equal(NA, UserDefinedFunctions.Vlookup_Max("kiwi", Ref("A1:B3"), 2));
@@ -224,7 +230,7 @@ namespace DravaBex.Tests
         [Fact]
         public void SheetName_NamesTheSheetOfTheReference()
         {
-            Assert.Equal("[Book1.xlsx]Notes", UserDefinedFunctions.SheetName(Ref("Notes", "B2")));
+            Assert.Equal("Notes", UserDefinedFunctions.SheetName(Ref("Notes", "B2")));
         }
 
         // Cell properties
