@@ -10,7 +10,10 @@ using System.Threading;
 using System.Windows.Threading;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
+using OfficeStandIn.Excel;
+using OfficeStandIn.PowerPoint;
 using OfficeStandIn.Tools;
+using OfficeStandIn.Word;
 
 namespace OfficeHost
 {
@@ -78,9 +81,17 @@ namespace OfficeHost
             if (extensibility == null) Console.Error.WriteLine("The add-in gives no ribbon.");
             addIn.OnStartup();
             // Office runs on after onLoad, and the add-in's start (its licence check, startup notice and
-            // panes) runs on the thread pool: the host runs the UI thread's dispatcher, as Office pumps its
-            // messages, until the pool is idle, at most half a minute.
-            if (ribbon != null && ribbon.Load()) SpinWait.SpinUntil(ThreadPoolIdle, 30000);
+            // panes) runs on the thread pool once Office is ready: PowerPoint and Word show the document's
+            // window, which the start waits for, and in Excel the user selects the workbook's cells. The
+            // host runs the UI thread's dispatcher, as Office pumps its messages, until the pool is idle, at
+            // most half a minute.
+            if (ribbon != null && ribbon.Load())
+            {
+                (officeApplication as PowerPointApplication)?.ShowWindow();
+                (officeApplication as WordApplication)?.ShowWindow();
+                (officeApplication as ExcelApplication)?.SelectCells();
+                SpinWait.SpinUntil(ThreadPoolIdle, 30000);
+            }
             return new AddInHost(addIn, ribbon, windows);
         }
 

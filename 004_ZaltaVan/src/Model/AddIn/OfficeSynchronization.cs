@@ -14,10 +14,10 @@ namespace ZaltaVan.Model.AddIn
         private const int TIMEOUT = 60000;
 
         /// <summary>
-        /// Created in the signalled state, so waits return at once until something resets the
+        /// Created in the non-signalled state, so waits block until SetIsReady signals the
         /// event.
         /// </summary>
-        private readonly ManualResetEvent _event = new ManualResetEvent(true);
+        private readonly ManualResetEvent _event = new ManualResetEvent(false);
 
         public void SetIsReady()
         {

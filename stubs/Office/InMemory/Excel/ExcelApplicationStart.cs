@@ -1,5 +1,5 @@
 // Part of the in-memory stand-in for Excel's application (Microsoft.Office.Interop.Excel.Application): the
-// members the add-in's start and its task panes read: the build number, the language settings, and a window per workbook (the
+// members the add-in's start and its task panes read: the user's first cell selection, the build number, the language settings, and a window per workbook (the
 // one a task pane is attached to), placed at the screen's top-left corner at 96 pixels an inch.
 using System.Collections.Generic;
 using XL = Microsoft.Office.Interop.Excel;
@@ -9,6 +9,14 @@ namespace OfficeStandIn.Excel
     public partial class ExcelApplication
     {
         public override Microsoft.Office.Core.LanguageSettings LanguageSettings { get; } = new OfficeStandIn.Core.LanguageSettingsObject();
+
+        public override event XL.AppEvents_SheetSelectionChangeEventHandler SheetSelectionChange;
+
+        /// <summary>The user selects cells of the active sheet, the workbook's selection (SheetSelectionChange).</summary>
+        public void SelectCells()
+        {
+            if (Selection is XL.Range range) SheetSelectionChange?.Invoke(ActiveSheet, range);
+        }
 
         private readonly Dictionary<XL.Workbook, ExcelWindowObject> _windows = new Dictionary<XL.Workbook, ExcelWindowObject>();
 

@@ -69,6 +69,14 @@ namespace OfficeStandIn.PowerPoint
 
         /// <summary>The files saved (SaveAs, SaveCopyAs): their format and their slides' names; Open reads them back.</summary>
         public Dictionary<string, (PP.PpSaveAsFileType Format, List<string> Slides)> Files { get; } = new Dictionary<string, (PP.PpSaveAsFileType, List<string>)>();
+
+        public override event PP.EApplication_WindowSelectionChangeEventHandler WindowSelectionChange;
+
+        /// <summary>PowerPoint shows the active presentation's window: its selection is set (WindowSelectionChange).</summary>
+        public void ShowWindow()
+        {
+            WindowSelectionChange?.Invoke(Window.Selection);
+        }
     }
 
     public class PresentationsObject : PresentationsBase

@@ -52,6 +52,14 @@ namespace OfficeStandIn.Word
         public WordUndoRecordObject UndoRecordObject { get; } = new WordUndoRecordObject();
 
         public override WD.UndoRecord UndoRecord => UndoRecordObject;
+
+        public override event WD.ApplicationEvents4_WindowActivateEventHandler WindowActivate;
+
+        /// <summary>Word shows the active document's window: it is activated (WindowActivate).</summary>
+        public void ShowWindow()
+        {
+            WindowActivate?.Invoke(Active, ActiveWindow);
+        }
     }
 
     /// <summary>Word's custom undo records: the name of each one made, in order; one started while another is open joins it.</summary>
