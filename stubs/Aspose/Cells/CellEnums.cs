@@ -25,6 +25,7 @@ namespace Aspose.Cells
         DashDot,
         MediumDashDot,
         DashDotDot,
+        MediumDashDotDot,
         SlantedDashDot,
     }
 

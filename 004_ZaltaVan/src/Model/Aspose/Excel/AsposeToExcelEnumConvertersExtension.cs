@@ -50,6 +50,7 @@ namespace ZaltaVan.Model.Aspose.Excel
                 AsposeCells.CellBorderType.Dashed => XlLineStyle.xlDash,  // Tirets
                 AsposeCells.CellBorderType.DashDot => XlLineStyle.xlDashDot, // Tirets-point
                 AsposeCells.CellBorderType.DashDotDot => XlLineStyle.xlDashDotDot,
+                AsposeCells.CellBorderType.MediumDashDotDot => XlLineStyle.xlDashDotDot,
                 AsposeCells.CellBorderType.MediumDashDot => XlLineStyle.xlDashDot, // Tirets-point moyens
                 AsposeCells.CellBorderType.SlantedDashDot => XlLineStyle.xlSlantDashDot,
                 _ => throw new ArgumentOutOfRangeException(nameof(borderType), borderType, $"Conversion not suported for {borderType}")
@@ -77,6 +78,7 @@ namespace ZaltaVan.Model.Aspose.Excel
                 AsposeCells.CellBorderType.MediumDashed => XlBorderWeight.xlMedium, // Tirets moyens
                 AsposeCells.CellBorderType.DashDot => XlBorderWeight.xlThin,  // Tirets-point
                 AsposeCells.CellBorderType.MediumDashDot => XlBorderWeight.xlMedium,   // Tirets-point moyens
+                AsposeCells.CellBorderType.MediumDashDotDot => XlBorderWeight.xlMedium,
                 AsposeCells.CellBorderType.DashDotDot => XlBorderWeight.xlThin,// Tirets-point-point
                 AsposeCells.CellBorderType.SlantedDashDot => XlBorderWeight.xlThin,    // Tirets-point en pente
                 _ => throw new ArgumentOutOfRangeException(nameof(borderType), borderType, $"Conversion not suported for {borderType}")
