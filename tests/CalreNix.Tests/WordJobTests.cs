@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using CalreNix.Model;
 using CalreNix.Model.Actions;
+using CalreNix.Model.Charts;
 using CalreNix.Model.COM;
 using CalreNix.Model.CustomUI.ContextMenus;
 using CalreNix.Model.Helpers;
@@ -12,7 +13,9 @@ using OfficeStandIn.Word;
 using Xunit;
 using ZaltaVan.Model;
 using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using ZaltaVan.Model.ExcelCharts;
 using ZaltaVan.Model.Interfaces.Services;
+using ZaltaVan.Model.Library.Charts.Contextual;
 using ZaltaVan.Model.Library.Icons;
 using ZaltaVan.Model.Office;
 
@@ -106,6 +109,21 @@ namespace CalreNix.Tests
             var line = chart.ShapeList["trendArrowLineSales"];
             Assert.Equal((110f, 125f, 100f, -30f, (int)MsoArrowheadStyle.msoArrowheadTriangle), (line.Left, line.Top, line.Width, line.Height, line.Line.EndArrowheadStyle));
             Assert.Equal("+30.0%", chart.ShapeList["trendArrowLabelSales"].TextFrame.TextRange.Text);
+        }
+
+        /// <summary>The growth rate on a trend arrow compounds over the periods between the chosen points.</summary>
+        [Fact]
+        public void TrendArrowGrowthRateCompoundsOverThePeriodsBetweenThePoints()
+        {
+            var shape = _document.ShapesList.Add(MsoShapeType.msoAutoShape, "Chart 1", 0, 0, 300, 200);
+            var chart = shape.ChartObject = new WordChartObject();
+            chart.SeriesList.Add(new WordSeriesObject(chart, "Sales", new[] { "2023", "2024", "2025" }, new[] { 100d, 120d, 144d }));
+            shape.Select();
+
+            using (var adorner = ChartSeriesTrendAdornerFactories.CreateFromSelectedSeries(_services, chart.SeriesCollection("Sales"), new ChartSeriesLineOptions { UseSeriesColor = false }))
+                Assert.True(adorner.CreateTrendLine(ChartSeriesTrendLabelType.Cagr, 1, 3));
+
+            Assert.Equal("+20.0%", chart.ShapeList["trendArrowLabelSales"].TextFrame.TextRange.Text);
         }
 
         [Fact]

@@ -332,9 +332,9 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
                 var percent = (valueN - value1) / value1;
                 return percent.ToString("+0.0%;-0.0%", CultureInfo.CurrentUICulture);
             case ChartSeriesTrendLabelType.Cagr:
-                // count is the length of the whole series, not the number of points between the
-                // two indexes.
-                var cagr = Statistics.Cagr(value1, valueN, count);
+                // count is the number of points between the two indexes, both included; the
+                // periods between them are one fewer.
+                var cagr = Statistics.Cagr(value1, valueN, count - 1);
                 return cagr.ToString("+0.0%;-0.0%", CultureInfo.CurrentUICulture);
             default:
                 throw new ArgumentOutOfRangeException(nameof(settings.Type), settings.Type, null);
@@ -361,7 +361,7 @@ public class ChartSeriesTrendAdorner(IOfficeSeries selectedSeries, INotification
             valueN = Convert.ToDouble(values.GetValue(toIndex));
             // Any failure, such as an index out of range or a non-numeric cell, is logged and
             // reported as false with NaN values.
-            count = values.Length;
+            count = toIndex - fromIndex + 1;
             return true;
         }
         catch (Exception ex)
