@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Xml.Linq;
 using System.Windows.Input;
 using CalreNix.ViewModels;
 using Microsoft.Office.Tools;
@@ -28,6 +30,24 @@ namespace CalreNix.Tests
             addIn.Initialize();
 
             Assert.NotNull(addIn.CreateRibbonExtensibilityObject());
+        }
+
+        /// <summary>
+        /// The File tab's group in the ribbon XML holds its items under the element names of Office's schema, which
+        /// refuses the whole custom UI for an element it does not know.
+        /// </summary>
+        [Fact]
+        public void BackstageGroupHoldsTopAndBottomItems()
+        {
+            var application = new WordApplication();
+            application.DocumentList.AddDocument("doc");
+            IAddInExtension addIn = new ThisAddIn(new HostItems(application));
+            addIn.Initialize();
+
+            var xml = XDocument.Parse(((XmlCustomUi)addIn.CreateRibbonExtensibilityObject()).GetCustomUI("Microsoft.Word.Document"));
+
+            var group = xml.Descendants().Single(e => (string)e.Attribute("id") == "group2Custom");
+            Assert.Equal(new[] { "topItems", "bottomItems" }, group.Elements().Select(e => e.Name.LocalName));
         }
 
         /// <summary>

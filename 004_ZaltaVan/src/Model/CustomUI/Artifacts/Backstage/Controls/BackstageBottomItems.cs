@@ -10,7 +10,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
         /// </summary>
         public BackstageBottomItems()
         {
-            Name = "BackstageBottomItems";
+            Name = "bottomItems";
         }
     }
 }

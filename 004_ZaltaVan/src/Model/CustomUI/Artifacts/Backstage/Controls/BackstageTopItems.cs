@@ -10,7 +10,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage.Controls
         /// </summary>
         public BackstageTopItems()
         {
-            Name = "BackstageTopItems";
+            Name = "topItems";
         }
     }
 }
