@@ -17,7 +17,7 @@ namespace ZaltaVan.Model.CustomUI
       if (!string.IsNullOrEmpty(DisplayValue))
       {
         return
-          " " + this.Name + "=" + "\"" + DisplayValue.Replace("\"", string.Empty) + @"""";
+          " " + this.Name + "=" + "\"" + DisplayValue.Replace("\"", string.Empty).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + @"""";
       }
 
       return string.Empty;
