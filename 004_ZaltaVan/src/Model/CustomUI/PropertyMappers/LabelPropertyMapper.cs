@@ -13,7 +13,7 @@ namespace ZaltaVan.Model.CustomUI.PropertyMappers
         {
             ISupportId controlIdSupport = control as ISupportId;
             if (control is ISupportLabel labelSupport)
-                if (controlIdSupport != null)
+                if (controlIdSupport != null && (controlIdSupport.IsIdMso || !(control is ISupportGetLabel)))
                     properties.Add(new LabelProperty(labelSupport.Label));
             // Callback labels are skipped for idMso controls.
             if (control is ISupportGetLabel getLabelSupport && controlIdSupport != null)
