@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using Moq;
+using PuCommon.Model.Notifications;
 using PuCommon.Model.IO;
 using Xunit;
 using ZaltaVan.Model.AddIn;
+using ZaltaVan.Model.FileTemplates;
 using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library;
 
@@ -36,6 +38,37 @@ namespace ZaltaVan.Tests
             migration.MigrateVersion(new Version(1, 7, 0, 0), folders.Object);
             Assert.False(File.Exists(preview));
             Assert.True(Directory.Exists(previews));
+            Directory.Delete(root, true);
+        }
+
+        /// <summary>
+        /// At start the add-in moves the library folders out of the legacy "Zaltavan" folder beside the personal
+        /// one; a category whose new folder already holds files is not moved, so the legacy folder keeps it.
+        /// </summary>
+        [Fact]
+        public void Documents_migration_keeps_the_legacy_folder_when_a_category_was_not_moved()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "migration-" + Guid.NewGuid().ToString("N"));
+            string Folder(string name) => Directory.CreateDirectory(Path.Combine(root, "current", name)).FullName;
+            var folders = new Mock<ILibraryFolders>();
+            folders.Setup(f => f.TemplatesFolder).Returns(Folder("Templates"));
+            folders.Setup(f => f.ExcelTemplatesFolder).Returns(Folder("Excel templates"));
+            folders.Setup(f => f.WordTemplatesFolder).Returns(Folder("Word templates"));
+            folders.Setup(f => f.TombstonesFolder).Returns(Folder("Tombstones"));
+            folders.Setup(f => f.ExtensionFolder).Returns(Folder("Extensions"));
+            folders.Setup(f => f.FreepikCacheFolder).Returns(Folder("Freepik cache"));
+            var themes = new Mock<IFileTemplatesDirectories>();
+            themes.Setup(t => t.GetFileTemplateDirectoryPath()).Returns(Folder("Themes"));
+            File.WriteAllText(Path.Combine(root, "current", "Templates", "new.pptx"), "new");
+            var legacyTemplate = Path.Combine(Directory.CreateDirectory(Path.Combine(root, "Zaltavan", "Templates")).FullName, "old.pptx");
+            File.WriteAllText(legacyTemplate, "old");
+
+            typeof(ILibraryFolders).Assembly.GetType("ZaltaVan.Model.Documents.DocumentsMigration").GetMethod("MigrateDocumentsToPuControlledFolder").Invoke(null, new object[]
+            {
+                Mock.Of<IApplicationPaths>(p => p.PersonalDocumentsFolderPath == Path.Combine(root, "My Zaltavan files")), folders.Object, themes.Object, Mock.Of<INotificationManager>()
+            });
+
+            Assert.True(File.Exists(legacyTemplate));
             Directory.Delete(root, true);
         }
     }

@@ -140,6 +140,8 @@ namespace ZaltaVan.Model.Documents
       // Only decides which trace line is written at the end; it is set when a move is attempted,
       // even if that move then fails.
       bool movedAnyDirectory = false;
+      // Cleared when a category is left behind in the legacy root, which must then be kept.
+      bool legacyFullyMoved = true;
       // Equal paths mean the legacy and current layouts coincide, so there is nothing to move and
       // the legacy copy must not be touched.
       if (libraryFolders.TemplatesFolder != legacyLibraryFolders.TemplatesFolder)
@@ -156,8 +158,13 @@ namespace ZaltaVan.Model.Documents
           }
           catch (Exception ex)
           {
+            legacyFullyMoved = false;
             NotifyError(ex);
           }
+        }
+        else if (Directory.Exists(legacyLibraryFolders.TemplatesFolder))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -174,9 +181,14 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
+        }
+        else if (Directory.Exists(legacyLibraryFolders.ExcelTemplatesFolder))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -193,9 +205,14 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
+        }
+        else if (Directory.Exists(legacyLibraryFolders.WordTemplatesFolder))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -214,9 +231,14 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
+        }
+        else if (Directory.Exists(legacyFilesTemplates.GetFileTemplateDirectoryPath()))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -233,9 +255,14 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
+        }
+        else if (Directory.Exists(legacyLibraryFolders.TombstonesFolder))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -252,9 +279,14 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
+        }
+        else if (Directory.Exists(legacyLibraryFolders.ExtensionFolder))
+        {
+          legacyFullyMoved = false;
         }
       }
 
@@ -273,19 +305,24 @@ namespace ZaltaVan.Model.Documents
             }
             catch (Exception ex)
             {
+              legacyFullyMoved = false;
               NotifyError(ex);
             }
           }
         }
+        else if (Directory.Exists(legacyLibraryFolders.FreepikFolder))
+        {
+          legacyFullyMoved = false;
+        }
       }
 
       // finally, clean the old library folders
-      if (Directory.Exists(legacyPersonalDocumentsDir))
+      if (legacyFullyMoved && Directory.Exists(legacyPersonalDocumentsDir))
       {
         try
         {
-          // Deletes the whole legacy root even when some moves were skipped or failed, so any
-          // files not yet copied are removed with it.
+          // Deletes the whole legacy root only when no move was skipped for a non-empty
+          // destination and none failed.
           CleanLegacyFolder(legacyPersonalDocumentsDir);
         }
         catch (Exception ex)
