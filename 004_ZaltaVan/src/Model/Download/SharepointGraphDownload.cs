@@ -89,6 +89,7 @@ internal abstract class SharepointGraphDownload : HttpDownloadFile
         LogInformation();
 
         Exception? exception;
+        var passOn = false;
 
         try
         {
@@ -97,10 +98,7 @@ internal abstract class SharepointGraphDownload : HttpDownloadFile
 
             // True only for 401 or 403, where the context is flagged Unauthorized and the next
             // handler gets a turn; any other status ends the chain here.
-            if (await GraphDownload(authResult.AccessToken, context))
-            {
-                await Next(_next, context);
-            }
+            passOn = await GraphDownload(authResult.AccessToken, context);
 
             exception = null;
         }
@@ -115,6 +113,10 @@ internal abstract class SharepointGraphDownload : HttpDownloadFile
         {
             LogHelper.Error(exception);
 
+            await Next(_next, context);
+        }
+        else if (passOn)
+        {
             await Next(_next, context);
         }
     }

@@ -66,6 +66,7 @@ namespace ZaltaVan.ViewModels.Managers
 
             LogInformation();
 
+            bool passOn;
             try
             {
                 CreateClient(handler, authHeaderValue);
@@ -74,14 +75,16 @@ namespace ZaltaVan.ViewModels.Managers
 
                 // GraphDownload returns true only for 401 or 403, so an access refusal hands the
                 // request to the next handler; success and 404 end the chain here.
-                if (await GraphDownload(result.AccessToken, context))
-                {
-                    await Next(_next, context);
-                }
+                passOn = await GraphDownload(result.AccessToken, context);
             }
             catch (Exception exception)
             {
                 LogHelper.Error(exception);
+                passOn = true;
+            }
+
+            if (passOn)
+            {
                 await Next(_next, context);
             }
         }
