@@ -44,7 +44,7 @@ namespace ZaltaVan.Model.Download
             if (string.IsNullOrEmpty(siteId))
             {
                 var sitePath = await GetDriveId(downloadUrl, string.Empty, accessToken);
-                var subPath = downloadUrl.Replace(sitePath.webUrl, string.Empty);
+                var subPath = downloadUrl.Split('?')[0].Replace(sitePath.webUrl, string.Empty);
                 return await GetItemDownloadUrl($"https://graph.microsoft.com/v1.0/drives/{sitePath.id}/root:{subPath}", accessToken);
             }
             else
@@ -56,7 +56,7 @@ namespace ZaltaVan.Model.Download
                 if (string.IsNullOrEmpty(driveQuery))
                 {
                     var drive = await GetDriveId(downloadUrl, siteId, accessToken);
-                    var pathInDrive = downloadUrl.Replace(drive.webUrl, string.Empty);
+                    var pathInDrive = downloadUrl.Split('?')[0].Replace(drive.webUrl, string.Empty);
 
                     return await GetItemDownloadUrl($"https://graph.microsoft.com/v1.0/sites/{siteId}/drives/{drive.id}/root:{pathInDrive}", accessToken);
                 }
@@ -66,7 +66,7 @@ namespace ZaltaVan.Model.Download
                     // into the Graph path.
                     var driveId = Uri.UnescapeDataString(driveQuery);
 
-                    var sharingUrl = $"https://graph.microsoft.com/v1.0/sites/{siteId}/drives/{driveId}/root";
+                    var sharingUrl = $"https://graph.microsoft.com/v1.0/sites/{siteId}/drives/{driveId}/root/children";
 
                     var httpClient = new HttpClient();
                     var httpRequest = new HttpRequestMessage(HttpMethod.Get, sharingUrl);
@@ -83,7 +83,7 @@ namespace ZaltaVan.Model.Download
                     if (data.value.Length > 1)
                         throw new Exception("the sharing url has more than one result");
 
-                    var shareUrl = $"https://graph.microsoft.com/v1.0/sites/{siteId}/drive/items/{data.value[0].id}";
+                    var shareUrl = $"https://graph.microsoft.com/v1.0/sites/{siteId}/drives/{driveId}/items/{data.value[0].id}";
 
                     return await GetItemDownloadUrl($"{shareUrl}", accessToken);
                 }
