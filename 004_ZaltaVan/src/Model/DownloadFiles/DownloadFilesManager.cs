@@ -149,7 +149,7 @@ namespace ZaltaVan.Model.DownloadFiles {
                     // A file that fails the post-download check is removed and its old record
                     // kept, so it is retried on the next sync.
                     if (!fileAreOk) {
-                        var resultDelete = FileHelper.Delete(downloadFile.LocalPath);
+                        var resultDelete = FileHelper.Delete(EnvironmentVariableHelper.ExpandEnvironmentVariables(downloadFile.LocalPath));
                         KeepPreviousSetting(previousDownloadFilesSettings, downloadFile, downloadFilesSettings);
                         continue;
                     }
