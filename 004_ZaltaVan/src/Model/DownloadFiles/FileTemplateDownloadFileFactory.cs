@@ -17,7 +17,8 @@ namespace ZaltaVan.Model.DownloadFiles
                 ExcelExtensions.EXTENSION_XLS, ExcelExtensions.EXTENSION_XLSX, ExcelExtensions.EXTENSION_XLTM, ExcelExtensions.EXTENSION_XLTX, ExcelExtensions.EXTENSION_XLSB,
                 ExcelExtensions.EXTENSION_XLSM, ExcelExtensions.EXTENSION_XLT, ExcelExtensions.EXTENSION_XLA, ExcelExtensions.EXTENSION_XLAM, ExcelExtensions.EXTENSION_XLC,
                 ExcelExtensions.EXTENSION_XLM, ExcelExtensions.EXTENSION_POT, ExcelExtensions.EXTENSION_PPS, ExcelExtensions.EXTENSION_PPT,
-                ExcelExtensions.EXTENSION_PPTX, ExcelExtensions.EXTENSION_POTX, ExcelExtensions.EXTENSION_PPSX, ExcelExtensions.EXTENSION_PPAM
+                ExcelExtensions.EXTENSION_PPTX, ExcelExtensions.EXTENSION_POTX, ExcelExtensions.EXTENSION_PPSX, ExcelExtensions.EXTENSION_PPAM,
+                ".doc", ".docx", ".docm", ".dot", ".dotx", ".dotm"
             };
 
         private readonly IEnumerable<PuDownloadFileSettings> _fileTemplates;
