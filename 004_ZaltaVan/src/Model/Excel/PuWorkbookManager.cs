@@ -114,16 +114,17 @@ namespace ZaltaVan.Model.Excel
         }
 
         /// <summary>
-        /// Only worksheets of the active workbook are compared. The comparison is exact and
-        /// case-sensitive.
+        /// All sheets of the active workbook, chart sheets included, are compared. The comparison
+        /// ignores case.
         /// </summary>
         public static bool IsSheetNameUsed(IApplicationExcel excelApplication, string sheetName)
         {
             try
             {
-                foreach (OfficeBase.Worksheet wb in excelApplication.ActiveWorkbook.Worksheets)
+                foreach (object s in excelApplication.ActiveWorkbook.Sheets)
                 {
-                    if (wb.Name == sheetName)
+                    var name = (s as OfficeBase.Worksheet)?.Name ?? (s as OfficeBase.Chart)?.Name;
+                    if (string.Equals(name, sheetName, StringComparison.OrdinalIgnoreCase))
                     {
                         return true;
                     }
@@ -635,8 +636,11 @@ namespace ZaltaVan.Model.Excel
                 if (!workbook.SupportsOpenXml && mustSupportOpenXml)
                 {
                     var tempFileConverted = ConvertWorkbookToOpenXml(tempFile);
-                    File.Delete(tempFile);
-                    tempFile = tempFileConverted;
+                    if (tempFileConverted != tempFile)
+                    {
+                        File.Delete(tempFile);
+                        tempFile = tempFileConverted;
+                    }
                 }
             }
             finally
@@ -657,7 +661,7 @@ namespace ZaltaVan.Model.Excel
 
             try
             {
-                var newFilePath = Path.ChangeExtension(path, ".xlsx");
+                var newFilePath = Path.ChangeExtension(path, ".xlsm");
 
                 tmpWb.SaveAs(newFilePath, OfficeBase.XlFileFormat.xlOpenXMLWorkbookMacroEnabled);
 
@@ -921,7 +925,7 @@ namespace ZaltaVan.Model.Excel
 
             var cs = GetShape(workbook, excelPptLinker);
 
-            return TrySelectShape(workbook, cs);
+            return cs != null && TrySelectShape(workbook, cs);
         }
 
         private static bool TrySelectChartShape(IWorkbookExcel workbook, ExcelPptLinker excelPptLinker, Microsoft.Office.Interop.Excel.Shape shape)
@@ -1098,8 +1102,13 @@ namespace ZaltaVan.Model.Excel
 
         private static Microsoft.Office.Interop.Excel.Shape GetShape(IWorkbookExcel workbook, ExcelPptLinker excelPptLinkerVm)
         {
-            foreach (OfficeBase.Worksheet sheet in workbook.Sheets)
+            foreach (object sheetObj in workbook.Sheets)
             {
+                if (!(sheetObj is OfficeBase.Worksheet sheet))
+                {
+                    continue;
+                }
+
                 foreach (Microsoft.Office.Interop.Excel.Shape shape in sheet.Shapes)
                 {
                     if (shape.IsChart())

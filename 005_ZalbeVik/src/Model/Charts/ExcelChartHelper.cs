@@ -29,7 +29,7 @@ namespace ZalbeVik.Model.Charts
         /// </summary>
         internal static PuRange GetRange(string rangeName, out string worksheetName)
         {
-            foreach (Worksheet sheet in ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets)
+            foreach (Worksheet sheet in ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets.OfType<Worksheet>())
             {
                 // Resolving a name on the wrong sheet throws, so each failure is swallowed and the
                 // next sheet is tried.
