@@ -67,9 +67,12 @@ namespace ZaltaVan.Model.Helpers
             return $"#{color.B:X2}{color.G:X2}{color.R:X2}";
         }
 
+        /// <summary>
+        /// Office's colour value, 0x00BBGGRR, as GetColor(r, g, b) gives it: "#112233" gives 0x332211.
+        /// </summary>
         public static int GetColor(string hexa)
         {
-            return Color.FromName(hexa).ToArgb();
+            return ColorTranslator.ToOle(ColorTranslator.FromHtml(hexa));
         }
 
         /// <summary>
