@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using PuCommon.Model.IO;
 
 namespace ZaltaVan.Model.Helpers
@@ -12,14 +13,14 @@ namespace ZaltaVan.Model.Helpers
             // Standard expansion leaves unknown %tokens% untouched, so the add-in's own tokens are
             // still present for the checks below. A null str throws here.
             string expanded = Environment.ExpandEnvironmentVariables(str);
-            // The lowercased copy makes token matching case-insensitive. When a token matches, the
-            // result is built from this lowercased text.
+            // The lowercased copy makes token matching case-insensitive. When a token matches, it is
+            // replaced in the expanded text, keeping the original casing of the rest.
             string lowered = expanded.ToLower();
 
             if (lowered.Contains(A.G.V(72263)))
-                expanded = lowered.Replace(A.G.V(72263), Environment.UserName);
+                expanded = Regex.Replace(expanded, Regex.Escape(A.G.V(72263)), m => Environment.UserName, RegexOptions.IgnoreCase);
             if (lowered.Contains(A.G.V(72284)))
-                expanded = lowered.Replace(A.G.V(72284), ApplicationPaths.DocumentsFolderPath);
+                expanded = Regex.Replace(expanded, Regex.Escape(A.G.V(72284)), m => ApplicationPaths.DocumentsFolderPath, RegexOptions.IgnoreCase);
             return expanded;
         }
     }
