@@ -167,6 +167,12 @@ public class InstallationService : IInstallationService
                 _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, Translations.NOTIFICATION_TITLE_THE_LATEST_VERSION_OF_ZALTAVAN_IS_CURRENTLY_DOWNLOADING, NotificationType.Information));
             }
             var successGetMetadata = metadataDownloader.Download(downloadFileContext).Wait(DOWNLOAD_TIMEOUT_MS, cancellationTokenSource.Token);
+            if (successGetMetadata == false)
+            {
+                cancellationTokenSource.Cancel();
+                LogHelper.Warning($"Downloading archive timed out ({updateUrl}).");
+                return false;
+            }
         }
         catch (Exception exception)
         {
