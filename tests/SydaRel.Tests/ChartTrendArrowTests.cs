@@ -46,5 +46,22 @@ namespace SydaRel.Tests
             var label = (ShapeObject)chart.ShapeList.Item("trendArrowLabelSales");
             Assert.Equal("50%", label.TextFrame.TextRange.Text.Trim());
         }
+
+        /// <summary>The growth rate between two chosen points compounds over the periods between them, not over the whole series.</summary>
+        [Fact]
+        public void A_trend_arrows_growth_rate_compounds_over_the_chosen_span()
+        {
+            var ppt = new PptSession();
+            ppt.Start();
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var chart = new ChartObject(ppt.Slide);
+            chart.AddSeries("Sales", new[] { "2021", "2022", "2023" }, new[] { 100d, 120d, 150d });
+            var factory = new ChartSeriesTrendAdornerFactory(ppt.Notifications.Object, UndoService.NoUndo, Mock.Of<IOfficeColorManager>());
+
+            using (var adorner = factory.CreateFromSelectedSeries(chart.SeriesCollection("Sales"), new ChartSeriesLineOptions { UseSeriesColor = false }))
+                Assert.True(adorner.CreateTrendLine(ChartSeriesTrendLabelType.Cagr, 1, 2));
+
+            Assert.Equal("20%", ((ShapeObject)chart.ShapeList.Item("trendArrowLabelSales")).TextFrame.TextRange.Text.Trim());
+        }
     }
 }

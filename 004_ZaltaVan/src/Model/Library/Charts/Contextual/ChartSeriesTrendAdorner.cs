@@ -322,7 +322,7 @@ namespace ZaltaVan.Model.Library.Charts.Contextual
                         // Percent values are fractions, so 0.12 to 0.15 gives 3 and is shown in
                         // percentage points.
                         var difference = (valueN - value1) * 100;
-                        return difference.ToString("#,##0." + Translations.PERCENTAGE_POINT_ABBREVIATION + Translations.PERCENTAGE_POINT_ABBREVIATION, CultureInfo.CurrentUICulture);
+                        return difference.ToString("#,##0." + Translations.PERCENTAGE_POINT_ABBREVIATION, CultureInfo.CurrentUICulture);
                     }
                     else
                     {
@@ -335,8 +335,7 @@ namespace ZaltaVan.Model.Library.Charts.Contextual
                     var percentageChange = (valueN - value1) / value1;
                     return percentageChange.ToString("#,##0.#% ", CultureInfo.CurrentUICulture);
                 case ChartSeriesTrendLabelType.Cagr:
-                    // Periods are the full series length minus one, not the span between the two
-                    // chosen points.
+                    // Periods are the span between the two chosen points.
                     var cagr = Cagr(value1, valueN, count - 1);
                     return cagr.ToString("#,##0.#% ", CultureInfo.CurrentUICulture);
                 default:
@@ -364,7 +363,7 @@ namespace ZaltaVan.Model.Library.Charts.Contextual
                 // non-numeric cells throw and land in the catch below.
                 value1 = Convert.ToDouble(values.GetValue(fromIndex));
                 valueN = Convert.ToDouble(values.GetValue(toIndex));
-                count = values.Length;
+                count = toIndex - fromIndex + 1;
                 return true;
             }
             catch (Exception e)
