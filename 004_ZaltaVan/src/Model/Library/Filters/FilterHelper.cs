@@ -263,8 +263,9 @@ public static class FilterHelper
         {
             foreach (var index in filteredElements)
             {
-                // Unlike the slider branch, every filtered index is expected to be within this
-                // header's data.
+                // As in the slider branch, elements past the end of this header's data are
+                // dropped from the result.
+                if (header.Data.Count <= index) continue;
                 var filterValue = header.Data[index];
                 toSort.Add(new DataElement(index, filterValue.Value));
             }
