@@ -54,11 +54,12 @@ namespace ZaltaVan.Model.Library.Icons
                     }
 
                     var shapeStyle = ShapeIconStyleExtension.GetStyle(shape.GetAlternativeTextValue(AlternativeTextValue));
-                    // Returns rather than skips: if any icon already has the target style, the
-                    // remaining icons are left unchanged and nothing is reselected.
+                    // An icon that already has the target style is skipped but kept for
+                    // reselection, and the remaining icons are still restyled.
                     if (shapeStyle == shapeIconStyle)
                     {
-                        return;
+                        shapesWithStyle.Add(shape);
+                        continue;
                     }
 
                     // An icon whose stored style cannot be parsed stops the whole run, since its
@@ -77,7 +78,7 @@ namespace ZaltaVan.Model.Library.Icons
                     shapesWithStyle.Add(shapeWithStyle);
                 }
 
-                // Only reached when every icon was restyled; the new groups are added to the
+                // Only reached when no icon stopped the run; the new groups are added to the
                 // selection one by one.
                 SelectShapes(shapesWithStyle);
             }
@@ -161,11 +162,14 @@ namespace ZaltaVan.Model.Library.Icons
             }
 
             var groupedShape = GroupShapes(shapesWithoutStyle);
-            // If grouping gives nothing, such as with a single remaining piece, the original shape
-            // reference is kept.
+            // If grouping gives nothing, such as with a single remaining piece, that piece is used.
             if (groupedShape != null)
             {
                 shape = groupedShape;
+            }
+            else if (shapesWithoutStyle.Count == 1)
+            {
+                shape = shapesWithoutStyle[0];
             }
 
             if (shapeIconStyle.IsInvertingColorStyle())
