@@ -79,6 +79,12 @@ namespace ZaltaVan.Model.Library.Maps
 
         public void EditMapData(IOfficeShape mapShape, MapSettings mapSettings)
         {
+            // Refuse a second edit while the data workbook of another map is still open.
+            if (_mapEditionPending)
+            {
+                _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP, Translations.NOTIFICATION_TITLE_A_MAP_IS_ALREADY_BEING_EDITED_PLEASE_FINISH_THE_DATA_EDITION_AND_CLOSE_THE_MAP_DATA_WORKBOOK_BEFORE_EDITING_DATA_OF_ANOTHER_MAP, ZaltaVan.Model.Enums.NotificationType.Warning));
+                return;
+            }
             try
             {
                 ProgressManager.Show(Translations.RETRIEVING_MAP_DATA);
@@ -165,13 +171,27 @@ namespace ZaltaVan.Model.Library.Maps
         /// </summary>
         private Microsoft.Office.Interop.Excel.Worksheet CreateMapDataWorksheet()
         {
-            _excelApplication ??= (ExcelApplication)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application", true));
+            if (_excelApplication == null)
+            {
+                _excelApplication = (ExcelApplication)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application", true));
+                // The edit ends when the user closes its data workbook, as the refusal in EditMapData asks.
+                _excelApplication.WorkbookBeforeClose += OnWorkbookBeforeClose;
+            }
             _mapDataWorkbook = _excelApplication.Workbooks.Add();
             var worksheet = (Microsoft.Office.Interop.Excel.Worksheet)_mapDataWorkbook.Worksheets[1];
             worksheet.Name = SHEET_NAME;
             CreatePptOrWordMapData(worksheet, _mapOfficeShape, GetAreas(_mapOfficeShape));
             _excelApplication.Visible = true;
             return worksheet;
+        }
+
+        private void OnWorkbookBeforeClose(Workbook workbook, ref bool cancel)
+        {
+            if (workbook == _mapDataWorkbook)
+            {
+                _mapDataWorkbook = null;
+                _mapEditionPending = false;
+            }
         }
 
         /// <summary>
