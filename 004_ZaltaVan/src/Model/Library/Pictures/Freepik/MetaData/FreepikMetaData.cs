@@ -49,6 +49,12 @@ namespace ZaltaVan.Model.Library.Pictures.Freepik.MetaData
         /// <returns></returns>
         public static List<FreepikMetaData> GetMetaDataContent()
         {
+            return GetMetaDataContent(out _);
+        }
+
+        private static List<FreepikMetaData> GetMetaDataContent(out bool readFailed)
+        {
+            readFailed = false;
             try
             {
                 // A missing file is recreated empty so that later reads find valid Json.
@@ -61,6 +67,12 @@ namespace ZaltaVan.Model.Library.Pictures.Freepik.MetaData
                 // A file holding Json null yields null from deserialization; the fallback keeps
                 // callers free of null checks.
                 return File.ReadAllText(FilePath).Deserialize<List<FreepikMetaData>>() ?? new List<FreepikMetaData>();
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                LogHelper.Error(ex);
+                readFailed = true;
+                return new List<FreepikMetaData>();
             }
             catch (Exception ex)
             {
@@ -114,14 +126,16 @@ namespace ZaltaVan.Model.Library.Pictures.Freepik.MetaData
         /// </summary>
         internal static void AddContent(List<FreepikMetaData> freepikMetaDataList)
         {
-            var list = GetMetaDataContent();
+            var list = GetMetaDataContent(out var readFailed);
+            if (readFailed)
+                return;
             list.AddRange(freepikMetaDataList);
             CreateMetaDataFile(list);
         }
 
         internal static void Remove(FreepikPicture freepikPicture)
         {
-            var list = GetMetaDataContent();
+            var list = GetMetaDataContent(out var readFailed);
 
             // If no entry matches, Find returns null and Remove(null) simply returns false, so the
             // picture file is still deleted.
@@ -130,7 +144,8 @@ namespace ZaltaVan.Model.Library.Pictures.Freepik.MetaData
             var result = PuCommon.Model.IO.FileHelper.Delete(freepikPicture.FilePath);
             // Written after the delete so the removed picture is also filtered out by the
             // existence check.
-            CreateMetaDataFile(list);
+            if (!readFailed)
+                CreateMetaDataFile(list);
         }
     }
 
