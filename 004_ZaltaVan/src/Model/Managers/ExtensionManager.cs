@@ -85,7 +85,7 @@ public class ExtensionManager
    };
 
    private static readonly string EXTENSION_REGEX_PATTERN = @"^(" + string.Join("|", ExtensionsPrefixes) +
-                                                            @")(\.[a-zA-Z])+" +
+                                                            @")(\.[a-zA-Z]+)*" +
                                                             @"_[0-9]{4}-[0-9]{2}-[0-9]{2}_[0-9]{2}-[0-9]{2}-[0-9]{2}\.dll$";
 
    private static string GetExtensionFolder()
