@@ -74,6 +74,10 @@ namespace ZaltaVan.Model.Maps
         }
         protected bool IsColorLegendShape(string shapeName)
         {
+            if (shapeName.StartsWith(ETIQUETTE_LEGEND_RANGE_COLOR))
+            {
+                return true;
+            }
             switch (shapeName)
             {
                 case ETIQUETTE_LEGEND_GRADIENT_COLOR:
@@ -1490,8 +1494,8 @@ namespace ZaltaVan.Model.Maps
         }
 
         /// <summary>
-        /// True when any colour legend part is visible. Only exact legend names count (see
-        /// IsColorLegendShape), so numbered range legend shapes never match.
+        /// True when any colour legend part is visible. Legend parts are recognised by
+        /// IsColorLegendShape, which includes numbered range legend shapes.
         /// </summary>
         public bool HasColorLegend()
         {
