@@ -59,7 +59,7 @@ namespace CalreNix.Tests
 
         /// <summary>
         /// A map shows a legend only while its first legend shape is visible, though the shapes are there;
-        /// the colour legend is told by exact names, so numbered range entries are not selected.
+        /// the colour legend's numbered range entries are selected with it.
         /// </summary>
         [Fact]
         public void MapLegendRulesFollowTheLegendShapesNamesAndVisibility()
@@ -76,7 +76,7 @@ namespace CalreNix.Tests
 
             Assert.Equal((false, true), (maps.HasLegend(), maps.HasLegendShapes()));
             maps.SelectColorLegend();
-            Assert.Equal(new[] { colour }, _document.WordSelectionObject.Shapes);
+            Assert.Equal(new[] { colour, entry }, _document.WordSelectionObject.Shapes);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace ZaltaVan.Model.Maps
                 return true;
             if (shapeName == ETIQUETTE_LEGEND_GRADIENT_COLOR_MAX_VALUE)
                 return true;
-            if (shapeName == ETIQUETTE_LEGEND_RANGE_COLOR)
+            if (shapeName.StartsWith(ETIQUETTE_LEGEND_RANGE_COLOR))
                 return true;
             if (shapeName == ETIQUETTE_LEGEND_RANGE_COLOR_NUMBER)
                 return true;

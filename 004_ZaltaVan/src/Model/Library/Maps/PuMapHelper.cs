@@ -191,7 +191,7 @@ namespace ZaltaVan.Model.Library.Maps
 
             foreach (var item in mapShape.GroupItemsOfficeShape)
             {
-                if (IsColorLegendShape(item.NameToLower)) item.Select();
+                if (IsColorLegendShape(item.NameToLower)) item.Select(false);
             }
         }
 
@@ -215,8 +215,8 @@ namespace ZaltaVan.Model.Library.Maps
 
         protected bool IsColorLegendShape(string shapeName)
         {
-            // This uses exact equality, not a prefix test. The range entries that carry a trailing
-            // number in their name do not match.
+            if (shapeName.StartsWith(ETIQUETTE_LEGEND_RANGE_COLOR)) return true;
+
             return shapeName is ETIQUETTE_LEGEND_GRADIENT_COLOR or ETIQUETTE_LEGEND_RANGE_COLOR or
                    ETIQUETTE_LEGEND_GRADIENT_COLOR_SHAPE or
                    ETIQUETTE_LEGEND_GRADIENT_COLOR_MIN_VALUE or
