@@ -64,7 +64,7 @@ namespace ZaltaVan.Model.OpenXml.Charts
         }
 
         /// <summary>
-        /// The last string and numeric dimension of each kind win, since later matches overwrite
+        /// The last category and value dimension win, since later matches overwrite
         /// earlier ones; either list may stay null.
         /// </summary>
         private static CategoriesAndValuesSeries ReadCategoriesAndValuesSeries(Data data, string seriesName, ChartType chartType, Dictionary<string, string> definedNames, CultureInfo culture)
@@ -79,10 +79,12 @@ namespace ZaltaVan.Model.OpenXml.Charts
             {
                 switch (element)
                 {
-                    case StringDimension strDim:
+                    case StringDimension strDim when strDim.Type != null && strDim.Type.Value == StringDimensionType.Cat:
                         categories = GetCategories(strDim, definedNames, out categoriesFormula);
                         break;
-                    case NumericDimension numDim:
+                    case NumericDimension numDim when numDim.Type != null && (numDim.Type.Value == NumericDimensionType.Val ||
+                        numDim.Type.Value == NumericDimensionType.Size ||
+                        numDim.Type.Value == NumericDimensionType.ColorVal):
                         values = GetValues(numDim, culture, definedNames, out valuesFormula);
                         break;
                 }
@@ -201,7 +203,7 @@ namespace ZaltaVan.Model.OpenXml.Charts
             {
                 // Date-formatted values hold OLE Automation serials, so a parsable number becomes
                 // a DateTime; unparsable text falls through to the numeric attempts.
-                if (double.TryParse(valueString, out double date))
+                if (double.TryParse(valueString, NumberStyles.Float, CultureInfo.InvariantCulture, out double date))
                 {
                     return DateTime.FromOADate(date);
                 }
@@ -222,15 +224,30 @@ namespace ZaltaVan.Model.OpenXml.Charts
                           | NumberStyles.AllowDecimalPoint
                           | NumberStyles.AllowThousands
                           | NumberStyles.AllowExponent;
+            var noThousandsFormat = anyNumberFormat & ~NumberStyles.AllowThousands;
 
             // For any other NonDateFormat
-            if (int.TryParse(valueString, anyNumberFormat, culture, out int intResult))
+            if (int.TryParse(valueString, noThousandsFormat, culture, out int intResult))
             {
                 return intResult;
             }
-            if (double.TryParse(valueString, anyNumberFormat, culture, out double doubleResult))
+            if (double.TryParse(valueString, noThousandsFormat, culture, out double doubleResult))
             {
                 return doubleResult;
+            }
+            if (double.TryParse(valueString, noThousandsFormat, CultureInfo.InvariantCulture, out double doubleResult3))
+            {
+                return doubleResult3;
+            }
+
+            // Values with group separators of the chart culture
+            if (int.TryParse(valueString, anyNumberFormat, culture, out int intResult2))
+            {
+                return intResult2;
+            }
+            if (double.TryParse(valueString, anyNumberFormat, culture, out double doubleResult4))
+            {
+                return doubleResult4;
             }
 
             // possible culture mismatch in metadata vs value
