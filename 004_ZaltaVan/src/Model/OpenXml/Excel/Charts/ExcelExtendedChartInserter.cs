@@ -130,7 +130,7 @@ namespace ZaltaVan.Model.OpenXml.Excel.Charts
 			// Style, colour, drawing and image parts are copied as well, because the chart space
 			// refers to them by relationship.
 			CopyChartPartParts(_chartPartToInsert, chartPart, _chartPartToInsert.ChartColorStyleParts, _chartPartToInsert.ChartStyleParts, _chartPartToInsert.ChartDrawingPart, _chartPartToInsert.ImageParts);
-			FillChartAreaWithThemeBackground(chartSpace.Elements<DocumentFormat.OpenXml.Drawing.Charts.ShapeProperties>().FirstOrDefault());
+			FillChartAreaWithThemeBackground(chartSpace.Elements<Cx.ShapeProperties>().FirstOrDefault());
 			chartPart.ChartSpace = chartSpace;
 			chartPart.ChartSpace.Save();
 		}

@@ -258,7 +258,7 @@ namespace ZaltaVan.Model.OpenXml.Excel.Charts
         /// fill nothing happens. The no-fill is swapped for a solid fill using the Background1
         /// theme colour.
         /// </summary>
-        protected void FillChartAreaWithThemeBackground(ShapeProperties chartSpaceProperties)
+        protected void FillChartAreaWithThemeBackground(OpenXmlCompositeElement chartSpaceProperties)
         {
             NoFill noFill = chartSpaceProperties?.Elements<NoFill>().FirstOrDefault();
             if (noFill == null)
