@@ -80,7 +80,7 @@ namespace ZaltaVan.Model.OpenXml.Excel.Charts
 
 		/// <summary>
 		/// Maps each defined name to its formula text. Names missing the Name attribute are
-		/// skipped; duplicate names make ToDictionary throw.
+		/// skipped; for duplicate names the workbook-scoped one is kept, otherwise the first.
 		/// </summary>
 		private static Dictionary<string, string> GetDefinedNames(WorkbookPart? workbookPart)
 		{
@@ -92,7 +92,8 @@ namespace ZaltaVan.Model.OpenXml.Excel.Charts
 			return workbookPart.Workbook.DefinedNames
 				.Cast<DefinedName>()
 				.Where(d => d.Name != null)
-				.ToDictionary(definedName => definedName.Name!.ToString()!, definedName => definedName.InnerText);
+				.GroupBy(definedName => definedName.Name!.ToString()!)
+				.ToDictionary(g => g.Key, g => (g.FirstOrDefault(d => d.LocalSheetId == null) ?? g.First()).InnerText);
 		}
 
 		private ExtendedChartPart? FindExtendedChart(string worksheetName, string chartShapeId)
