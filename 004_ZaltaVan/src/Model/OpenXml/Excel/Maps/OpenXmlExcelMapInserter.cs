@@ -410,7 +410,7 @@ namespace ZaltaVan.Model.OpenXml.Excel.Maps
 
             // The group and the title take ids above the largest id inside the map, so no two
             // drawing elements share an id; the group gets max+1 and the title max+2.
-            uint                  nonVisualDrawingPropertiesId  = GetMaxNonVisualDrawingPropertiesId(mapGroupShape);
+            uint                  nonVisualDrawingPropertiesId  = GetMaxNonVisualDrawingPropertiesId(mapGroupShape) + 1;
             var                   groupShape                    = new GroupShape();
             OneCellAnchor         oneCellAnchor                 = CreateCellAnchor(mapGroupTransform);
 
