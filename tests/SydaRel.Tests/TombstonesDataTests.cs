@@ -42,6 +42,20 @@ namespace SydaRel.Tests
             File.Delete(path);
         }
 
+        /// <summary>The shared string table's count attribute is optional: without it the strings are still read.</summary>
+        [Fact]
+        public void Shared_strings_are_read_without_their_count()
+        {
+            var path = Workbook("Tombstones", new[] { "Company" }, new[] { "ACME" });
+            using (var document = SpreadsheetDocument.Open(path, true))
+                document.WorkbookPart.SharedStringTablePart.SharedStringTable.Count = null;
+
+            var headers = TombstonesDataProvider.GetTombstonesData(path, new Mock<INotificationManager>().Object);
+
+            Assert.Equal(new[] { "ACME" }, headers["Company"].Data.Select(d => d.DisplayValue));
+            File.Delete(path);
+        }
+
         private static string Workbook(string name, params string[][] rows)
         {
             var path = Path.GetTempFileName() + ".xlsx";

@@ -73,17 +73,18 @@ namespace ZaltaVan.Model.OpenXml.Excel {
                     else if (cellFormatsReader.IsStartElement<CellFormat>() && numericFormatCodes != null) {
                         //Parse the element attributes
                         string[] attributes = OpenXmlSaxHelper.FindAttributes(cellFormatsReader.Attributes, ATTRIBUTE_NUMERIC_FORMAT_ID_NAME);
-                        // Entries without a numeric format id are skipped, which shifts the index
-                        // of every later entry.
-                        if (int.TryParse(attributes[0], out int numericFormatId)) {
-                            // Predefined ids take precedence over custom entries with the same id.
-                            if (!XlPredefinedFormat.FormatCodes.TryGetValue(numericFormatId, out string formatCode)) {
-                                if (!customNumericFormatCodes.TryGetValue(numericFormatId, out formatCode)) {
-                                    formatCode = string.Empty;
-                                }
-                            }
-                            numericFormatCodes.Add(formatCode);
+                        // Entries without a numeric format id use the default id 0, so every
+                        // entry keeps its index.
+                        if (!int.TryParse(attributes[0], out int numericFormatId)) {
+                            numericFormatId = 0;
                         }
+                        // Predefined ids take precedence over custom entries with the same id.
+                        if (!XlPredefinedFormat.FormatCodes.TryGetValue(numericFormatId, out string formatCode)) {
+                            if (!customNumericFormatCodes.TryGetValue(numericFormatId, out formatCode)) {
+                                formatCode = string.Empty;
+                            }
+                        }
+                        numericFormatCodes.Add(formatCode);
                     }
                 }
                 return numericFormatCodes?.ToArray() ?? Array.Empty<string>();
@@ -109,13 +110,16 @@ namespace ZaltaVan.Model.OpenXml.Excel {
                 string[] attributes = OpenXmlSaxHelper.FindAttributes(sharedStringReader.Attributes, ATTRIBUTE_COUNT_NAME);
 
                 //Read the expected number of items
-                if (!int.TryParse(attributes[0], out int itemsCount) || itemsCount <= 0) {
+                if (!int.TryParse(attributes[0], out int itemsCount)) {
+                    itemsCount = -1;
+                } else if (itemsCount <= 0) {
                     return Array.Empty<string>();
                 }
                 var sharedStrings = new List<string>();
 
                 //Setup the loop content and exit criterias
                 var tempSharedString = string.Empty;
+                var inPhoneticRun = false;
 
                 //Fill the array with its content
                 while (sharedStringReader.Read()) {
@@ -133,7 +137,13 @@ namespace ZaltaVan.Model.OpenXml.Excel {
                         }
                     }
                     //Load the string value
-                    else if (sharedStringReader.IsStartElement<Text>()) {
+                    else if (sharedStringReader.IsStartElement<PhoneticRun>()) {
+                        inPhoneticRun = true;
+                    }
+                    else if (sharedStringReader.IsEndElement<PhoneticRun>()) {
+                        inPhoneticRun = false;
+                    }
+                    else if (sharedStringReader.IsStartElement<Text>() && !inPhoneticRun) {
                         // Text runs are concatenated, so rich-text items become plain text.
                         tempSharedString += sharedStringReader.GetText();
                     }
