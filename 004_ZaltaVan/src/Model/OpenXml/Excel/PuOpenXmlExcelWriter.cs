@@ -46,9 +46,13 @@ namespace ZaltaVan.Model.OpenXml.Excel
 			}
 			catch (Exception e)
 			{
-				// A failed update or write is only logged here; the integrity check below then
-				// decides whether to roll back.
+				// A failed update or write is logged here; the integrity check then decides
+				// whether to roll back, and the update reports failure.
 				e.Error();
+				memoryStream.Dispose();
+				if (!CheckExcelIntegrity(destinationFile))
+					RollbackAndNotify(destinationFile, notificationManager, true);
+				return false;
 			}
 			memoryStream.Dispose();
 
