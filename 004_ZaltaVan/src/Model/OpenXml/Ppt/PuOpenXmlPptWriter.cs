@@ -52,6 +52,7 @@ namespace ZaltaVan.Model.OpenXml.Ppt {
             #region Update PPT File
 
             MemoryStream memoryStream;
+            bool updateFailed = false;
 
             try {
                 memoryStream = FileHelper.CopyToStream(destinationFile);
@@ -86,10 +87,11 @@ namespace ZaltaVan.Model.OpenXml.Ppt {
                 #endregion
             }
             catch (Exception ex) {
-                // The exception is swallowed on purpose: execution falls through to the integrity
-                // check, which decides whether to roll back.
+                // The exception is logged and execution falls through to the integrity check,
+                // which decides whether to roll back; the update reports failure either way.
                 LogHelper.Error(ex);
                 //Packages update failed
+                updateFailed = true;
             }
 
             // Disposed outside the try so the buffer is released on both the success and the
@@ -105,7 +107,7 @@ namespace ZaltaVan.Model.OpenXml.Ppt {
             if (CheckPptIntegrity(destinationFile)) {
                 // The destination is still a readable presentation, so the backup is kept and left
                 // unused.
-                return true;
+                return !updateFailed;
             }
             //First, check the integrity of the Power Point file and if it is not valid, then start the rollback
 
