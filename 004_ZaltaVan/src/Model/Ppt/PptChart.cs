@@ -255,10 +255,10 @@ namespace ZaltaVan.Model.Ppt
                 try
                 {
                     object axis = _chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary);
-                    // AxisType is read through dynamic and compared to 3, the value this method
+                    // CategoryType is read through dynamic and compared to 3, the value this method
                     // takes to mean a date axis; a failure in the read is swallowed so the next
                     // axis kind is still checked.
-                    if (axis != null && (int)((dynamic)axis).AxisType == 3)
+                    if (axis != null && (int)((dynamic)axis).CategoryType == 3)
                     {
                         return true;
                     }
@@ -275,7 +275,7 @@ namespace ZaltaVan.Model.Ppt
                 try
                 {
                     object axis = _chart.Axes(XlAxisType.xlSeriesAxis, XlAxisGroup.xlPrimary);
-                    if (axis != null && (int)((dynamic)axis).AxisType == 3)
+                    if (axis != null && (int)((dynamic)axis).CategoryType == 3)
                     {
                         return true;
                     }
@@ -292,7 +292,7 @@ namespace ZaltaVan.Model.Ppt
                 try
                 {
                     object axis = _chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
-                    if (axis != null && (int)((dynamic)axis).AxisType == 3)
+                    if (axis != null && (int)((dynamic)axis).CategoryType == 3)
                     {
                         return true;
                     }
