@@ -150,7 +150,17 @@ namespace ZaltaVan.Model
             // at once and blocks the caller until the form has appeared.
             if (time > 0) 
                 LaunchTimer(
-                    (_, __) => ShowAsync(args, intPtr),
+                    (sender, __) =>
+                    {
+                        lock (SyncObject)
+                        {
+                            // A timer that was stopped or replaced before this callback ran does
+                            // not open the dialog.
+                            if (sender != _timer)
+                                return;
+                            ShowAsync(args, intPtr);
+                        }
+                    },
                     time);
             else
                 ShowAsync(args, intPtr);
@@ -252,6 +262,7 @@ namespace ZaltaVan.Model
                     else
                     {
                         _timer?.Stop();
+                        _timer = null;
                     }
                 }
             }
@@ -341,6 +352,7 @@ namespace ZaltaVan.Model
                 if (_progressForm != null)
                     _progressForm.CancelRequested -= ProgressFormCancelRequested;
 
+                _progressFormShown?.Set();
                 _progressFormHidden?.Set();
             }
         }
