@@ -5,6 +5,7 @@ using PuCommon.Model.IO;
 using Xunit;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.SharedLibraries;
+using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.ViewModels.Images;
 using ZaltaVan.ViewModels.Library.Templates;
 
@@ -19,6 +20,28 @@ namespace ZaltaVan.Tests
             protected override string DefaultImage => "word.png";
             protected override void CreatePreviewIfNeeded(ISharedLibraryWithPreview library) => PreviewsAsked.Add(library.Name);
             public bool Download(List<ISharedLibraryWithPreview> templates, ref List<ISharedLibraryWithPreview> failed) => DownloadFiles(templates, ref failed);
+        }
+
+        /// <summary>A team's slide deck the server dates is cached under a name the offline scan lists again.</summary>
+        [Fact]
+        public void CachedSharedSlideLibraryIsListedOffline()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            ApplicationPaths.Initialize(folder, folder, Path.Combine(folder, "log.txt"), Path.Combine(folder, "old-log.txt"));
+            try
+            {
+                var online = new PuSharedSlideLibrary("Acme", "Sales", "https://server/brand.pptx", "Brand deck", "2026-01-02T03:04:05", ".pptx");
+                Directory.CreateDirectory(online.LocalFolder);
+                File.WriteAllText(online.LocalPath, "deck");
+
+                var offline = Assert.Single(SharedPptTemplateLibrariesProvider.CreateOfflineLibrariesProvider().SharedLibraries);
+
+                Assert.Equal((online.Name, online.LocalPath), (offline.Name, offline.LocalPath));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>A team's shared template missing locally is fetched from its server path; one that can't be is reported.</summary>

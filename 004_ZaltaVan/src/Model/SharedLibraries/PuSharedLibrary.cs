@@ -16,8 +16,8 @@ namespace ZaltaVan.Model.SharedLibraries
             ServerPath = HttpUtility.HtmlDecode(serverPath);
             Name = HttpUtility.HtmlDecode(name);
             // Makes the date usable in file names, e.g. "2021_03_04T10:20" becomes "2021-03-04
-            // 10:20".
-            ModificationDateString = modificationDate.Replace("_", "-").Replace("T", " ");
+            // 10_20", the time parts joined as the local libraries' names have them.
+            ModificationDateString = modificationDate.Replace("_", "-").Replace("T", " ").Replace(":", "_");
             ModificationDate = PuCommon.Model.DateAndTime.DateTimeHelper.Convert(modificationDate, out var _);
         }
 
