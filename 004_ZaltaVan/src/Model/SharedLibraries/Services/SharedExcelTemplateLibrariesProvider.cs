@@ -48,7 +48,7 @@ namespace ZaltaVan.Model.SharedLibraries.Services
             var teamFolder = excelFileInfo.Name;
             var excelFileName = Path.GetFileNameWithoutExtension(excelFile);
 
-            if (string.IsNullOrEmpty(excelFileName))
+            if (string.IsNullOrEmpty(excelFileName) || excelFileName.Length < 19)
             {
               LogHelper.Warning("The file name should contain a valid format for a Shared Library. File: " + excelFile);
               continue;
