@@ -71,14 +71,14 @@ namespace ZaltaVan.Model.SharedLibraries.Services
     }
 
     /// <summary>
-    /// Evaluated once per instance. When web libraries exist, stored settings are reset to empty
-    /// before being read back.
+    /// Evaluated once per instance. When a server list was given (online), stored settings are reset
+    /// to empty before being read back.
     /// </summary>
     private bool HasLocalSharedIconsFolderLibraries()
     {
       if (_localTeamIconsFolders == null)
       {
-        if (HasWebSharedIconsFolderLibraries())
+        if (_sharedLibraries != null)
         {
           _userSettingsPu.SharedIconsFolderLibraries = new List<SharedIconsFolder>();
         }

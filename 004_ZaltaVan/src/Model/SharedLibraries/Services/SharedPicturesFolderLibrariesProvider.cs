@@ -84,9 +84,9 @@ namespace ZaltaVan.Model.SharedLibraries.Services
         {
             if (_localTeamPicturesFolders == null)
             {
-                // When server libraries exist, the saved local folders are cleared before caching,
-                // so the cache then holds the empty list.
-                if (HasWebSharedPicturesFolderLibraries())
+                // When a server list was given (online), the saved local folders are cleared before
+                // caching, so the cache then holds the empty list.
+                if (_sharedLibraries != null)
                 {
                     _userSettingsPu.SharedPicturesFolderLibraries = new List<SharedPicturesFolder>();
                 }
