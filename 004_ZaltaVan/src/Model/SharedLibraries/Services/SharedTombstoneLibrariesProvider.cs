@@ -79,7 +79,11 @@ namespace ZaltaVan.Model.SharedLibraries.Services
                             continue;
                         }
                         // Same rule as the slides: a trailing 19-character timestamp is required,
-                        // otherwise Substring throws.
+                        // otherwise the file is skipped.
+                        if (fileName.Length < 19)
+                        {
+                            continue;
+                        }
                         string formattedTime = fileName.Substring(fileName.Length - 19, 19);
                         string sharedLibraryFileName = fileName.Split(new[] { Resources.TimeStampPrefix + formattedTime }, StringSplitOptions.RemoveEmptyEntries)[0];
                         formattedTime = formattedTime.Replace(Resources.TimeStampPrefix, Resources.TimeStampSeparator);
@@ -149,8 +153,8 @@ namespace ZaltaVan.Model.SharedLibraries.Services
 
             _localTombstones = new List<string>();
 
-            // Each owner/subfolder is expected to contain Excel and PowerPoint folders; if either
-            // one is missing, Directory.GetFiles throws.
+            // Each owner/subfolder is expected to contain Excel and PowerPoint folders; a subfolder
+            // without an Excel folder is skipped.
             foreach (var d in Directory.GetDirectories(OfficeGlobals.Instance.TombstonesFolder))
             {
                 string folderName = new DirectoryInfo(d).Name;
@@ -169,6 +173,11 @@ namespace ZaltaVan.Model.SharedLibraries.Services
                 {
                     string excelFolder = Path.Combine(subDir, Resources.ExcelFolderName);
                     string pptFolder = Path.Combine(subDir, Resources.PowerPointFolderName);
+
+                    if (!Directory.Exists(excelFolder))
+                    {
+                        continue;
+                    }
 
                     foreach (var excelTombstone in Directory.GetFiles(excelFolder))
                     {
