@@ -51,7 +51,11 @@ namespace ZaltaVan.Model.SharedLibraries.Services
                             continue;
                         }
                         // Needs the trailing 19-character timestamp; root .docx files are added
-                        // without the naming check, so a short name throws here.
+                        // without the naming check, so a short name is skipped here.
+                        if (fileName.Length < 19)
+                        {
+                            continue;
+                        }
                         string formattedTime = fileName.Substring(fileName.Length - 19, 19);
                         string filename = fileName.Split(new[] { Resources.TimeStampPrefix + formattedTime }, StringSplitOptions.RemoveEmptyEntries)[0];
                         formattedTime = formattedTime.Replace(Resources.TimeStampPrefix, Resources.TimeStampSeparator);
