@@ -214,11 +214,10 @@ namespace ZaltaVan.ViewModels.Library.Charts
             {
                 var currentChartsExtension = GetCurrentChartsExtension();
                 // Switching extension replaces the vertical list and shows the first vertical
-                // category; VerticalCategories[0] throws if the extension has no vertical
-                // categories.
+                // category; an extension with no vertical categories shows all its images.
                 VerticalCategories = new ObservableCollection<PuCategoryViewModel>(currentChartsExtension.TryGetVerticalCategories());
                 SelectFirstVerticalCategory();
-                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(currentChartsExtension.OnlyGetImagesInCategory(null, VerticalCategories[0], ImageSortOrder.ByDescription));
+                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(currentChartsExtension.OnlyGetImagesInCategory(null, VerticalCategories.FirstOrDefault(), ImageSortOrder.ByDescription));
             }
             // Raised even when nothing was filtered so bindings to ImagesInCategory refresh.
             RaisePropertyChangedMvvmLight("ImagesInCategory");

@@ -237,9 +237,8 @@ namespace ZaltaVan.ViewModels.Library.Maps
                 var puExtensionForCategory = GetCurrentMapsExtension();
                 VerticalCategories = new ObservableCollection<PuCategoryViewModel>(puExtensionForCategory.TryGetVerticalCategories());
                 SelectFirstVerticalCategory();
-                // The first vertical category is read directly, so an extension without vertical
-                // categories fails here.
-                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(puExtensionForCategory.OnlyGetImagesInCategory(null, VerticalCategories[0], ImageSortOrder.ByDescription));
+                // An extension without vertical categories shows all its images.
+                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(puExtensionForCategory.OnlyGetImagesInCategory(null, VerticalCategories.FirstOrDefault(), ImageSortOrder.ByDescription));
             }
             RaisePropertyChangedMvvmLight(nameof(HorizontalCategories));
         }

@@ -421,11 +421,10 @@ namespace ZaltaVan.ViewModels.Library.Pictures
                 InsertPuExtensionPictures extensionPictures = GetCurrentPicturesExtension();
                 extensionPictures.Initialize();
                 VerticalCategories = new ObservableCollection<PuCategoryViewModel>(extensionPictures.TryGetVerticalCategories());
-                // The first vertical category is always read here, so an extension with no
-                // vertical categories would fail on index 0.
+                // An extension with no vertical categories shows all its images.
                 SelectFirstVerticalCategory();
 
-                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(extensionPictures.OnlyGetImagesInCategory(null, VerticalCategories[0], ImageSortOrder.ByDescription));
+                PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(extensionPictures.OnlyGetImagesInCategory(null, VerticalCategories.FirstOrDefault(), ImageSortOrder.ByDescription));
             }
             else if (IsPexelsPictures)
             {
