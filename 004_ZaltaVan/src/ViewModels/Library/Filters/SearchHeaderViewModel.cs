@@ -38,10 +38,9 @@ namespace ZaltaVan.ViewModels.Library.Filters
                 return false;
             }
 
-            // Accents are stripped only from the entry's values, not from the search text, so an
-            // accented search term may match nothing.
+            // Accents are stripped from both the entry's values and the search text before comparing.
             return !_header.GetValues(filterValue.Value).Any(elt =>
-                Helper.RemoveAccents(elt).ToLower().Contains(filterableLibrarySettings.SearchText.ToLower()));
+                Helper.RemoveAccents(elt).ToLower().Contains(Helper.RemoveAccents(filterableLibrarySettings.SearchText).ToLower()));
         }
 
     }
