@@ -41,9 +41,9 @@ namespace ZaltaVan.ViewModels.Managers
             var networkCredentials = new NetworkCredential(credentials.Login, credentials.SecurePassword);
             var handler = new CustomHttpClientHandler(networkCredentials);
 
-            // Basic auth encodes "login:password" as ASCII then Base64, e.g. "a:b" becomes "YTpi".
+            // Basic auth encodes "login:password" as UTF-8 then Base64, e.g. "a:b" becomes "YTpi".
             var plainTextBytes =
-                Encoding.ASCII.GetBytes(credentials.Login + ":" + networkCredentials.Password);
+                Encoding.UTF8.GetBytes(credentials.Login + ":" + networkCredentials.Password);
             var base64BasicAuth = Convert.ToBase64String(plainTextBytes);
             header = new AuthenticationHeaderValue("basic", base64BasicAuth);
             
