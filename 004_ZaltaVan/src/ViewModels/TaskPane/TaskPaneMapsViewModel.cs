@@ -367,20 +367,22 @@ namespace ZaltaVan.ViewModels.TaskPane
             InitializeGradient(mapsGroup);
             InitializeRangesSettings(mapsGroup);
 
-            // Only one mode flag is set here. The other keeps its earlier value, which is the
-            // initial field value on a first load.
+            // Exactly one mode flag is set here, and the other is cleared.
             if (mapsGroup.IsGradientColor)
             {
                 _isGradientChecked = true;
+                _isRangesChecked = false;
             }
             else if (mapsGroup.IsRangesColor)
             {
                 _isRangesChecked = true;
+                _isGradientChecked = false;
             }
             else
             {
                 LogHelper.Warning("PuMap is not color gradiant nor ranges color, falling back to gradient");
                 _isGradientChecked = true;
+                _isRangesChecked = false;
                 _newHexaColor = defaultHexaColor;
             }
 
@@ -435,6 +437,7 @@ namespace ZaltaVan.ViewModels.TaskPane
             var rangeSettings = GetRangesSettings(OfficeShape, mapsGroup, OnRangeSettingsViewModelChanged);
             RangesSettings = new ObservableCollection<RangeSettingsViewModel>(rangeSettings);
             RaisePropertyChangedMvvmLight(nameof(CanAddMoreRangeSettings));
+            RaisePropertyChangedMvvmLight(nameof(CanRemoveRangeSettings));
         }
 
         protected abstract List<RangeSettingsViewModel> GetRangesSettings(IOfficeShape officeShape,
@@ -543,6 +546,7 @@ namespace ZaltaVan.ViewModels.TaskPane
                 UpdateMapShape(OfficeShape, mapSettings, mapsGroup);
             }
             RaisePropertyChangedMvvmLight(nameof(CanAddMoreRangeSettings));
+            RaisePropertyChangedMvvmLight(nameof(CanRemoveRangeSettings));
         }
 
         private void RemoveRangeSettings(RangeSettingsViewModel rangeSettingsViewModel)
@@ -575,6 +579,7 @@ namespace ZaltaVan.ViewModels.TaskPane
                 UpdateMapShape(OfficeShape, mapSettings, mapsGroup);
             }
             RaisePropertyChangedMvvmLight(nameof(CanAddMoreRangeSettings));
+            RaisePropertyChangedMvvmLight(nameof(CanRemoveRangeSettings));
         }
 
         private void EqualizeRanges()
