@@ -13,7 +13,17 @@ public class AsyncImage : Image
     public static readonly DependencyProperty ImagePathProperty = DependencyProperty.Register(Gb.V(2034),
         typeof(string), typeof(AsyncImage), new PropertyMetadata(async (o, e) =>
         {
-            await ((AsyncImage)o).LoadImageAsync((string)e.NewValue);
+            var image = (AsyncImage)o;
+            try
+            {
+                await image.LoadImageAsync((string)e.NewValue);
+            }
+            catch (Exception)
+            {
+                // An unreadable or undecodable file clears the image.
+                if (image.ImagePath == (string)e.NewValue)
+                    image.Source = null;
+            }
         }));
 
     public string ImagePath
@@ -47,6 +57,8 @@ public class AsyncImage : Image
             }
         });
 
-        Source = bitmapImage;
+        // A newer path may have been set while this load was running.
+        if (ImagePath == imagePath)
+            Source = bitmapImage;
     }
 }
