@@ -79,7 +79,7 @@ namespace ZalbeVik.Model.COM
         {
             // Reads the indexed HasAxis property with the axis type and group converted to Excel
             // enums.
-            return _chart[axisType.ToExcelEnum(), axisGroup.ToExcelEnum()];
+            return (bool)_chart.get_HasAxis(axisType.ToExcelEnum(), axisGroup.ToExcelEnum());
         }
 
         public IOfficeAxis GetAxis(AxisType axisType, AxisGroup axisGroup)

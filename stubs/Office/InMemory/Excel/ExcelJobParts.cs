@@ -161,8 +161,7 @@ namespace OfficeStandIn.Excel
 
         public int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        public dynamic this[object Index1, object Index2] => throw new NotSupportedException();
+        public dynamic get_HasAxis(object Index1 = null, object Index2 = null) => throw new NotSupportedException();
 
         public void Paste(object Type = null) => throw new NotSupportedException();
 

@@ -18,8 +18,7 @@ namespace Microsoft.Office.Interop.Excel
         int Type { get; set; }
         ChartArea ChartArea { get; }
         PlotArea PlotArea { get; }
-        /// <summary>Whether the chart has the axis (type, group): Excel's HasAxis, which the code calls as the chart's indexer.</summary>
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        dynamic this[object Index1, object Index2] { get; }
+        /// <summary>Whether the chart has the axis (type, group): Excel's indexed HasAxis property.</summary>
+        dynamic get_HasAxis(object Index1 = null, object Index2 = null);
     }
 }
