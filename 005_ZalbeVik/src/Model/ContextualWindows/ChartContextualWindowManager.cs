@@ -88,11 +88,11 @@ namespace ZalbeVik.Model.ContextualWindows
                         .ActiveWorkbook.ActiveSheet.Name;
                     // An embedded chart's name starts with its sheet name followed by one more
                     // character, so the prefix is dropped: sheet "Data" with chart name "Data
-                    // Chart 1" gives "Chart 1". If the active sheet is not a worksheet, the cast
-                    // fails and the full name is used.
+                    // Chart 1" gives "Chart 1". If the active sheet is not a worksheet, the prefix
+                    // cannot be dropped and the full name is used.
                     name = activeChart.Name.Substring(workSheetName.Length + 1);
                 }
-                catch (InvalidCastException)
+                catch (Exception ex) when (ex is InvalidCastException || ex is ArgumentOutOfRangeException)
                 {
                     name = activeChart.Name;
                 }
