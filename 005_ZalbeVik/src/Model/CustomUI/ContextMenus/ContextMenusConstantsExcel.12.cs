@@ -18,7 +18,7 @@ using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
-    internal class ContextMenusConstantsExcel : ContextMenusConstants
+    internal partial class ContextMenusConstantsExcel : ContextMenusConstants
     {
         ///<inheritDoc />
         public override DynamicContextMenu TemplatesContextMenu(string id)

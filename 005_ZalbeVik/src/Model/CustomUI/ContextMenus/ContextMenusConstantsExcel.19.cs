@@ -17,7 +17,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     /// <summary>
     /// A class containing context menu callbacks in Microsoft Excel.
     /// </summary>
-    internal class ContextMenusConstantsExcel : ContextMenusConstants
+    internal partial class ContextMenusConstantsExcel : ContextMenusConstants
     {
         /// <summary>
         /// Enables or disables the ability to edit a Waterfall chart in Excel.

@@ -16,7 +16,7 @@ using PuCommon.Model.Logging;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
-    class ContextMenusConstantsExcel : ContextMenusConstants
+    partial class ContextMenusConstantsExcel : ContextMenusConstants
     {
 
 
