@@ -15,6 +15,7 @@ namespace ZalbeVik.Model.FileTemplates
     using ZalbeVik.Model.Helpers;
     using System;
     using System.Collections.Generic;
+    using System.Runtime.ExceptionServices;
     using System.Threading;
     using IO = System.IO;
 
@@ -81,10 +82,22 @@ namespace ZalbeVik.Model.FileTemplates
             if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
             {
                 // Make the call in new thread
-                Thread thread = new Thread(() => this.ExportToPng(worksheet, thumbnailPath));
+                ExceptionDispatchInfo threadError = null;
+                Thread thread = new Thread(() =>
+                {
+                    try
+                    {
+                        this.ExportToPng(worksheet, thumbnailPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        threadError = ExceptionDispatchInfo.Capture(ex);
+                    }
+                });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 thread.Join(); //Wait until thread finish
+                threadError?.Throw();
                 return;
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 using Microsoft.Office.Core;
@@ -95,11 +96,18 @@ namespace ZalbeVik.Model.FileTemplates
             {
                 // Re-enters this method on a new STA thread and blocks with Join until it
                 // finishes. The second call sees STA and goes straight to the export, so it
-                // recurses only once.
-                var thread = new Thread(() => { ExportToPng(workbookExcel, worksheet, usedRange, thumbnailPath); });
+                // recurses only once. An exception of the export is thrown again here, to the
+                // caller, instead of ending the process on the worker thread.
+                ExceptionDispatchInfo threadError = null;
+                var thread = new Thread(() =>
+                {
+                    try { ExportToPng(workbookExcel, worksheet, usedRange, thumbnailPath); }
+                    catch (Exception ex) { threadError = ExceptionDispatchInfo.Capture(ex); }
+                });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 thread.Join();
+                threadError?.Throw();
                 return;
             }
 
