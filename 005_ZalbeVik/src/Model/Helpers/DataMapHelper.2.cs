@@ -447,9 +447,11 @@ namespace ZalbeVik.Model.Helpers
                     continue;
                 if (!shapeName.StartsWith("etiquette -"))
                 {
-                    // The indexer throws when an area shape's lower-case name has no entry in the
-                    // data range, so every area shape needs a matching row.
-                    PuMapArea puMapArea = areaDictionary[shapeName];
+                    // Area shapes whose lower-case name has no entry in the data range are
+                    // skipped, so their stored data is left as it is.
+                    PuMapArea puMapArea;
+                    if (!areaDictionary.TryGetValue(shapeName, out puMapArea))
+                        continue;
                     subShape.AlternativeText = puMapArea.Serialize();
                 }
             }

@@ -323,11 +323,9 @@ namespace ZalbeVik.Model.Helpers
                 if (shapeName.StartsWith("etiquette -")) continue;
 
                 {
-                    // This indexer throws KeyNotFoundException when a grouped shape's lower-cased
-                    // name has no matching area. Any prefixes that must be left untouched are
-                    // filtered out above, and the exception reaches UpdateMap's catch, which logs
-                    // it.
-                    PuMapArea mapArea = areaDictionary[shapeName];
+                    // A grouped shape whose lower-cased name has no area with a value in the data
+                    // range is skipped, so its stored data is left as it is.
+                    if (!areaDictionary.TryGetValue(shapeName, out PuMapArea mapArea)) continue;
                     shape.AlternativeText = mapArea.Serialize();
                 }
             }

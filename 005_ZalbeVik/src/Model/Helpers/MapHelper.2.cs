@@ -239,9 +239,10 @@ namespace ZalbeVik.Model.Helpers
                 // Legend labels are skipped because they carry no area data.
                 if (shapeNameLower.StartsWith("etiquette -")) continue;
 
-                // Every remaining group item must be named after an area in the data range; a
-                // shape name missing from the dictionary throws KeyNotFoundException here.
-                PuMapArea mapArea = areaDictionary[shapeNameLower];
+                // A group item named after no area with a value in the data range is skipped,
+                // so its stored data is left as it is.
+                PuMapArea mapArea;
+                if (!areaDictionary.TryGetValue(shapeNameLower, out mapArea)) continue;
                 shape.AlternativeText = mapArea.Serialize();
             }
         }

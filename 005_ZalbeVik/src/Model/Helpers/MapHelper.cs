@@ -205,10 +205,10 @@ namespace ZalbeVik.Model.Helpers
                     && !key.StartsWith("ignore")
                     && !key.StartsWith("etiquette -"))
                 {
-                    // Every group item whose lower-cased name is not a title, storage, "ignore" or
-                    // "etiquette -" shape must have a matching key in the area dictionary; a
-                    // missing key throws KeyNotFoundException.
-                    var mapArea = dictAreas[key];
+                    // A group item whose lower-cased name has no row with a value in the data
+                    // range is skipped, so its stored data is left as it is.
+                    if (!dictAreas.TryGetValue(key, out var mapArea))
+                        continue;
 
                     shape.AlternativeText = mapArea.Serialize();
                 }
