@@ -155,8 +155,9 @@ namespace ZalbeVik.Model.Helpers
         /// </summary>
         private static void Hide(FormatConditions formatConditions)
         {
-            foreach (var item in formatConditions)
+            for (int i = formatConditions.Count; i >= 1; i--)
             {
+                var item = formatConditions.Item(i);
                 if (item is FormatCondition formatCondition)
                 {
                     if (formatCondition.Formula1 == POINTER_FORMULA)

@@ -8,6 +8,8 @@ namespace Microsoft.Office.Interop.Excel
 {
     public interface FormatConditions : IEnumerable
     {
+        int Count { get; }
+        dynamic Item(object Index);
         dynamic Add(XlFormatConditionType Type, object Operator = null, object Formula1 = null, object Formula2 = null);
     }
 }
