@@ -455,7 +455,7 @@ namespace ZalbeVik.Model.Mekko
             var top = mekkoChartSettings.Top - mekkoChartSettings.ExcelChartLegendTopMargin + SerieColorWidth;
             // The last row of the last column gives the right edge of the plot. Because every
             // column is filled in full, that shape sits at the bottom right.
-            var previousShape = GetPreviousShapeByColumn(formes, puAddress.LastRow, puAddress.LastColumn);
+            var previousShape = GetPreviousShapeByColumn(formes, puAddress.LastRow + 1, puAddress.LastColumn);
                 //Shapes margin = DefaultLegendMargin
             var currentLeft = previousShape.Left + previousShape.Width + DefaultLegendMargin + mekkoChartSettings.ExcelChartLegendLeftMargin;
 
@@ -562,7 +562,7 @@ namespace ZalbeVik.Model.Mekko
 
         private void CreateTotalShape(MekkoChartSettings mekkoChartSettings, Worksheet chartWorksheet, OfficeShape[,] formes, PuAddress puAddress)
         {
-            var referenceShape = GetPreviousShapeByColumn(formes, puAddress.LastRow, puAddress.LastColumn);
+            var referenceShape = GetPreviousShapeByColumn(formes, puAddress.LastRow + 1, puAddress.LastColumn);
             // The title spans from the chart's left edge to the right edge of the last column, so
             // it is centred over the plot area.
             var width = referenceShape.Left + referenceShape.Width - mekkoChartSettings.Left;
