@@ -75,6 +75,21 @@ namespace ZalbeVik.Tests
         }
 
         [Fact]
+        public void MekkoChartIsMadeWhenTheLastColumnIsEmpty()
+        {
+            _excel["B1:D1"].Value2 = new object[,] { { "Q1", "Q2", "Q3" } };
+            _excel["A2:D4"].Value2 = new object[,] { { "North", 10.0, 20.0, 0.0 }, { "South", 30.0, 40.0, 0.0 }, { "East", 60.0, 40.0, 0.0 } };
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:D4");
+
+            ActionsExcel.CreateMekkoChart(_excel.Services);
+
+            var chart = new ExcelShape(_excel.Sheet.ShapeList.Items.Single(s => s.Name == "POWER_USER_MEKKO_CHART")).GroupItemsOfficeShape;
+            // The column without a weight gets no blocks.
+            Assert.Equal(new[] { (200f, 20f), (200f, 60f), (200f, 120f), (200f, 40f), (200f, 80f), (200f, 80f) },
+                chart.Where(s => s.Name == "POWER_USER_MEKKO_CHART_DATA_SHAPE").Select(s => (s.Width, s.Height)));
+        }
+
+        [Fact]
         public void SankeyChartIsMadeFromTheSelectedTable()
         {
             _excel["B1:C1"].Value2 = new object[,] { { "Q1", "Q2" } };

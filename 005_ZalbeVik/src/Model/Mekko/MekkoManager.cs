@@ -453,9 +453,8 @@ namespace ZalbeVik.Model.Mekko
             // because InitializeLegendMargin reads the margin back as the data top minus the
             // legend top.
             var top = mekkoChartSettings.Top - mekkoChartSettings.ExcelChartLegendTopMargin + SerieColorWidth;
-            // The last row of the last column gives the right edge of the plot. Because every
-            // column is filled in full, that shape sits at the bottom right.
-            var previousShape = GetPreviousShapeByColumn(formes, puAddress.LastRow + 1, puAddress.LastColumn);
+            // A block of the rightmost column that has blocks gives the right edge of the plot.
+            var previousShape = GetLastColumnShape(formes, puAddress.LastRow + 1, puAddress.LastColumn);
                 //Shapes margin = DefaultLegendMargin
             var currentLeft = previousShape.Left + previousShape.Width + DefaultLegendMargin + mekkoChartSettings.ExcelChartLegendLeftMargin;
 
@@ -562,7 +561,7 @@ namespace ZalbeVik.Model.Mekko
 
         private void CreateTotalShape(MekkoChartSettings mekkoChartSettings, Worksheet chartWorksheet, OfficeShape[,] formes, PuAddress puAddress)
         {
-            var referenceShape = GetPreviousShapeByColumn(formes, puAddress.LastRow + 1, puAddress.LastColumn);
+            var referenceShape = GetLastColumnShape(formes, puAddress.LastRow + 1, puAddress.LastColumn);
             // The title spans from the chart's left edge to the right edge of the last column, so
             // it is centred over the plot area.
             var width = referenceShape.Left + referenceShape.Width - mekkoChartSettings.Left;
@@ -626,6 +625,24 @@ namespace ZalbeVik.Model.Mekko
             }
 
             return shape;
+        }
+
+        /// <summary>
+        /// Returns a shape above rowIndex from the rightmost column at or before columnIndex that
+        /// has one, or null if there is none.
+        /// </summary>
+        private static OfficeShape GetLastColumnShape(OfficeShape[,] formes, int rowIndex, int columnIndex)
+        {
+            for (var column = columnIndex; column >= 0; --column)
+            {
+                var shape = GetPreviousShapeByColumn(formes, rowIndex, column);
+                if (shape != null)
+                {
+                    return shape;
+                }
+            }
+
+            return null;
         }
 
         /// <summary>

@@ -490,10 +490,9 @@ namespace ZalbeVik.Model.Mekko
             // points for the title band.
             float originTop = mekkoChartSettings.Top - mekkoChartSettings.ExcelChartLegendTopMargin + SERIES_COLOR_WIDTH; // +15 due to Total title offset;
 
-            // Row LastRow is excluded from this lookup, so it returns the block in the row above.
-            // Its Left and Width match the last column's block, and only those are used here. This
-            // throws if that column has no block in the earlier rows.
-            var lastShape = GetPreviousShapeByColumn(shapes, puAddress.LastRow, puAddress.LastColumn);
+            // Returns a block of the rightmost column that has blocks. Only its Left and Width are
+            // used here.
+            var lastShape = GetLastColumnShape(shapes, puAddress.LastRow + 1, puAddress.LastColumn);
             var left = lastShape.Left + lastShape.Width + DEFAULT_LEGEND_MARGIN + mekkoChartSettings.ExcelChartLegendLeftMargin;
 
             for (int i = puAddress.StartRow; i <= puAddress.LastRow; i++)
@@ -599,9 +598,9 @@ namespace ZalbeVik.Model.Mekko
         /// </summary>
         private void CreateTotalShape(MekkoChartSettings mekkoChartSettings, Worksheet chartWorksheet, IOfficeShape[,] shapes, PuAddress puAddress)
         {
-            var lastShape = GetPreviousShapeByColumn(shapes, puAddress.LastRow, puAddress.LastColumn);
+            var lastShape = GetLastColumnShape(shapes, puAddress.LastRow + 1, puAddress.LastColumn);
 
-            // Same lookup as in CreateSeriesShapes: only the last column's Left and Width are
+            // Same lookup as in CreateSeriesShapes: only the rightmost column's Left and Width are
             // used.
             float width = lastShape.Left + lastShape.Width - mekkoChartSettings.Left;
 
@@ -656,6 +655,24 @@ namespace ZalbeVik.Model.Mekko
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Returns a shape above rowIndex from the rightmost column at or before columnIndex that
+        /// has one, or null if there is none.
+        /// </summary>
+        private static IOfficeShape GetLastColumnShape(IOfficeShape[,] shapes, int rowIndex, int columnIndex)
+        {
+            for (int col = columnIndex; col >= 0; col--)
+            {
+                var shape = GetPreviousShapeByColumn(shapes, rowIndex, col);
+                if (shape != null)
+                {
+                    return shape;
+                }
+            }
+
+            return null;
         }
 
         /// <summary>
