@@ -35,7 +35,7 @@ namespace ZalbeVik.Model
                 // one, e.g. "Data!B2:D5".
                 if (Worksheet != null && Worksheet.Name != ConstantsExcel.Instance.ActiveSheet.Name)
                 {
-                    return Worksheet.Name + "!" + Address;
+                    return "'" + Worksheet.Name.Replace("'", "''") + "'!" + Address;
                 }
 
                 return Address;
@@ -54,7 +54,7 @@ namespace ZalbeVik.Model
 
         public string Name
         {
-            get => (string)Range.Name;
+            get => ((Microsoft.Office.Interop.Excel.Name)Range.Name).Name;
             set => Range.Name = value;
         }
 
