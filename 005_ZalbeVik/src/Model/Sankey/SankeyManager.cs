@@ -498,7 +498,7 @@ namespace ZalbeVik.Model.Sankey
                     }
                     else
                     {
-                        subBackgroundSerieShape.FillForeColorRgb = ColorHelper.GetColor(0, 0, 0);
+                        subBackgroundSerieShape.FontFillForeColorRgb = ColorHelper.GetColor(0, 0, 0);
                     }
 
                     shapes.Add(subBackgroundSerieShape);
