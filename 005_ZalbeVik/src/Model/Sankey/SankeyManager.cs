@@ -356,7 +356,7 @@ namespace ZalbeVik.Model.Sankey
                     // rectangle. Its height is the cell's share of the row height: a 60 cell in a
                     // 200 row drawn 120 high gives 36. CreateConnectors finds it by the row and
                     // column suffix in its name.
-                    var subSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH - 2, currentSubSerieTop, 0, (float)(shape.Height * subSerie.Value / serie.Value));
+                    var subSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH - 2, currentSubSerieTop, 0, serie.Value == 0 ? 0f : (float)(shape.Height * subSerie.Value / serie.Value));
                     subSerieShape.SetDefaultValues();
                     subSerieShape.LineVisible = MsoTriState.msoFalse;
                     subSerieShape.FillTransparency = 0.6f;
@@ -370,7 +370,7 @@ namespace ZalbeVik.Model.Sankey
                     shapes.Add(subSerieShape);
                     subSerieShape.Select();
 
-                    var subBackgroundSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH, currentSubSerieTop, SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, (float)(shape.Height * subSerie.Value / serie.Value));
+                    var subBackgroundSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH, currentSubSerieTop, SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, serie.Value == 0 ? 0f : (float)(shape.Height * subSerie.Value / serie.Value));
                     subBackgroundSerieShape.SetDefaultValues();
                     subBackgroundSerieShape.FillTransparency = 0.6f;
                     subBackgroundSerieShape.LineVisible = MsoTriState.msoFalse;
@@ -468,7 +468,7 @@ namespace ZalbeVik.Model.Sankey
                     // This zero-width anchor sits 3 points left of the column rectangle, over the
                     // black line shape. Its height is the cell's share of this column's height, so
                     // the link ends fill the column from top to bottom in row order.
-                    var subSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH + CATEGORY_LINE_SHAPE_WIDTH - 3, currentSubSerieTop, 0, (float)(shape.Height * cell.Value / serie.Value));
+                    var subSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH + CATEGORY_LINE_SHAPE_WIDTH - 3, currentSubSerieTop, 0, serie.Value == 0 ? 0f : (float)(shape.Height * cell.Value / serie.Value));
                     subSerieShape.SetDefaultValues();
                     subSerieShape.LineVisible = MsoTriState.msoFalse;
                     subSerieShape.Name = string.Format("POWER_USER_SANKEY_CHART_CONNECTED_SUB_CATEGORY_SHAPE_{0}_{1}", index, columnIndex);
@@ -476,7 +476,7 @@ namespace ZalbeVik.Model.Sankey
                     shapes.Add(subSerieShape);
                     subSerieShape.Select();
 
-                    var subBackgroundSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH - SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, currentSubSerieTop, SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, (float)(shape.Height * cell.Value / serie.Value));
+                    var subBackgroundSerieShape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, left + SERIE_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH - SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, currentSubSerieTop, SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH, serie.Value == 0 ? 0f : (float)(shape.Height * cell.Value / serie.Value));
                     subBackgroundSerieShape.SetDefaultValues();
                     subBackgroundSerieShape.LineVisible = MsoTriState.msoFalse;
                     subBackgroundSerieShape.FillVisible = MsoTriState.msoFalse;

@@ -370,7 +370,7 @@ namespace ZalbeVik.Model.Sankey
                         startLeft + SERIES_AND_CATEGORY_SHAPE_WIDTH - 2,
                         startSubShapeTop,
                         0,
-                        (float)(serieRectShape.Height * market.Value / currentSeries.Value)
+                        currentSeries.Value == 0 ? 0f : (float)(serieRectShape.Height * market.Value / currentSeries.Value)
                     );
                     ShapeManager.SetDefaultValues(subSerieRectShape);
                     subSerieRectShape.LineVisible = MsoTriState.msoFalse; //border
@@ -392,7 +392,7 @@ namespace ZalbeVik.Model.Sankey
                         startLeft + SERIES_AND_CATEGORY_SHAPE_WIDTH,
                         startSubShapeTop,
                         SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH,
-                        (float)(serieRectShape.Height * market.Value / currentSeries.Value)
+                        currentSeries.Value == 0 ? 0f : (float)(serieRectShape.Height * market.Value / currentSeries.Value)
                     );
                     ShapeManager.SetDefaultValues(subShapeRectShape);
                     subShapeRectShape.FillTransparency = 0.6f;
@@ -524,7 +524,7 @@ namespace ZalbeVik.Model.Sankey
                         startLeft + SERIES_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH + (CATEGORY_LINE_SHAPE_WIDTH - 3),
                         startSubShapeTop,
                         0,
-                        (float)(subSerieShape.Height * puCell.Value / currentSeries.Value)
+                        currentSeries.Value == 0 ? 0f : (float)(subSerieShape.Height * puCell.Value / currentSeries.Value)
                     );
                     ShapeManager.SetDefaultValues(subSubSerieRectShape);
                     subSubSerieRectShape.LineVisible = MsoTriState.msoFalse; //border
@@ -540,7 +540,7 @@ namespace ZalbeVik.Model.Sankey
                         startLeft + SERIES_AND_CATEGORY_SHAPE_WIDTH + CONNECTORS_WIDTH - SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH,
                         startSubShapeTop,
                         SUB_SERIES_AND_CATEGORIES_SHAPE_WIDTH,
-                        (float)(subSerieShape.Height * puCell.Value / currentSeries.Value)
+                        currentSeries.Value == 0 ? 0f : (float)(subSerieShape.Height * puCell.Value / currentSeries.Value)
                     );
                     ShapeManager.SetDefaultValues(subSubShapeRectShape);
                     subSubShapeRectShape.LineVisible = MsoTriState.msoFalse; //border
