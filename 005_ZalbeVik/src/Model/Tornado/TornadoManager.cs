@@ -636,11 +636,11 @@ namespace ZalbeVik.Model.Tornado
                 float top1 = top + cpt * 40;
                 var serie = marketSeries[cpt - 1];
 
-                // Cells are read by absolute row 1 + cpt and columns 2 and 3 on the data sheet,
-                // not relative to puAddressDatas.StartColumn. The values therefore line up with
-                // the categories only when the data starts at B1 with a header row.
-                var puCell1 = new PuCell(ConstantsExcel.Instance.Application, dataSheetName, 1 + cpt, 2);
-                var puCell2 = new PuCell(ConstantsExcel.Instance.Application, dataSheetName, 1 + cpt, 3);
+                // Values are read from the two value columns of the data area, StartColumn and
+                // StartColumn + 1, in row order, so they line up with the categories wherever the
+                // data starts.
+                var puCell1 = puAddressDatas.Cells.Where(c => c.ColumnIndex == puAddressDatas.StartColumn).ToList()[cpt - 1];
+                var puCell2 = puAddressDatas.Cells.Where(c => c.ColumnIndex == puAddressDatas.StartColumn + 1).ToList()[cpt - 1];
 
                 // First shape (left)
                 float width1 = (float)(SerieShapeWidth * puCell1.Value / max);
@@ -689,7 +689,7 @@ namespace ZalbeVik.Model.Tornado
                     tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues,
-                    serie1.Percentage,
+                    puCell1.Value / puAddressDatas.GetTotalWeight(),
                     tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 labelShape1.ParagraphFormatAlignment = MsoParagraphAlignment.msoAlignRight;
@@ -721,7 +721,7 @@ namespace ZalbeVik.Model.Tornado
                     tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues,
-                    serie2.Percentage,
+                    puCell2.Value / puAddressDatas.GetTotalWeight(),
                     tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked,
                     tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 labelShape2.ParagraphFormatAlignment = MsoParagraphAlignment.msoAlignLeft;
