@@ -250,9 +250,8 @@ namespace ZalbeVik.Model.Tornado
             }
 
             PuRange? range = ZalbeVik.Model.Charts.ExcelChartHelper.GetRange(taskPaneShapeGroup.RangeName, out var rangeSheetName);
-            // This quotes the sheet name so that names containing spaces form a valid address. The
-            // range is assumed to resolve here, because range.Address is read without a null
-            // check.
+            // This quotes the sheet name so that names containing spaces form a valid address.
+            // GetRange throws when the name no longer resolves, so range is not null here.
             tornadoChartSettings.RangeAddress = $"'{rangeSheetName}'!{range.Address}";
 
             InitializeSeries(tornadoChartSettings, shape);
@@ -696,7 +695,7 @@ namespace ZalbeVik.Model.Tornado
                 var data7 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, weights1.Left - DATA_SHAPE_ETIQUETTE_WIDTH, weights1.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
                 data7.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
                 data7.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data7.Text = ChartManager.GetDataShapeText(weightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, excelWeightSeries.Percentage, tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                data7.Text = ChartManager.GetDataShapeText(weightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, weightCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 data7.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignRight;
                 data7.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
                 // Word wrap is off and auto-size is on, so the label widens to fit its text
@@ -723,7 +722,7 @@ namespace ZalbeVik.Model.Tornado
                 var data8 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, data5.Left + data5.Width, data5.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
                 data8.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
                 data8.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data8.Text = ChartManager.GetDataShapeText(companyCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, excelCompanySeries.Percentage, tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                data8.Text = ChartManager.GetDataShapeText(companyCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, companyCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 data8.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignLeft;
                 data8.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
                 data8.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
