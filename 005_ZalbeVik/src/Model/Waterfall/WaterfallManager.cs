@@ -471,17 +471,19 @@ namespace ZalbeVik.Model.Waterfall
                             var topestShape = previousShapes.Aggregate((i1, i2) => i1.Top < i2.Top ? i1 : i2);
                             var lowestShape = previousShapes.Aggregate((i1, i2) => i1.Top + i1.Height > i2.Top + i2.Height ? i1 : i2);
 
+                            // A column value of 0 gives each row a share of 0.
+                            var columnShare = Math.Abs(marketSerie1.Value) > 0 ? (float)Math.Abs(cellDatas.Value) / (float)Math.Abs(marketSerie1.Value) : 0f;
                             if (previousIsPositive)
                             {
                                 // A total bar spans from the baseline to the previous column's top
                                 // edge (or bottom edge for a negative column). That span is split
                                 // among the rows in proportion to each cell's share of the column
                                 // value.
-                                dataChartHeight = Math.Abs(ordY - topestShape.Top) * ((float)Math.Abs(cellDatas.Value) / (float)Math.Abs(marketSerie1.Value));
+                                dataChartHeight = Math.Abs(ordY - topestShape.Top) * columnShare;
                             }
                             else
                             {
-                                dataChartHeight = Math.Abs(ordY - (lowestShape.Top + lowestShape.Height)) * ((float)Math.Abs(cellDatas.Value) / (float)Math.Abs(marketSerie1.Value));
+                                dataChartHeight = Math.Abs(ordY - (lowestShape.Top + lowestShape.Height)) * columnShare;
                             }
 
                             if (shapes.Count > 0)

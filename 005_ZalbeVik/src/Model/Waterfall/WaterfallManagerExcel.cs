@@ -513,16 +513,17 @@ namespace ZalbeVik.Model.Waterfall
                         // the baseline and the level the previous step reached.
                         var start = previousShapes.Aggregate((i1, i2) => i1.Top < i2.Top ? i1 : i2);
                         var end = previousShapes.Aggregate((i1, i2) => i1.Top + i1.Height > i2.Top + i2.Height ? i1 : i2);
+                        // The cell's share of the category value sets how much of the
+                        // running-total height this series takes. When marketSerie.Value is 0,
+                        // the share is 0.
+                        var categoryShare = Math.Abs(marketSerie.Value) > 0 ? (float)Math.Abs(cell.Value) / (float)Math.Abs(marketSerie.Value) : 0f;
                         if (previousIsPositive)
                         {
-                            // The cell's share of the category value sets how much of the
-                            // running-total height this series takes. The division fails or gives
-                            // infinity when marketSerie.Value is 0.
-                            height = Math.Abs(currentDataHeightMaxNegative - start.Top) * ((float)Math.Abs(cell.Value) / (float)Math.Abs(marketSerie.Value));
+                            height = Math.Abs(currentDataHeightMaxNegative - start.Top) * categoryShare;
                         }
                         else
                         {
-                            height = Math.Abs(currentDataHeightMaxNegative - (end.Top + end.Height)) * ((float)Math.Abs(cell.Value) / (float)Math.Abs(marketSerie.Value));
+                            height = Math.Abs(currentDataHeightMaxNegative - (end.Top + end.Height)) * categoryShare;
                         }
 
                         if (currentShapes2.Count > 0)
