@@ -293,10 +293,10 @@ namespace ZalbeVik.Model
 
             // The "%" after the line break multiplies the value by 100 for display, so 0.025 shows
             // as "2,5 pp". The newline moves the percent sign onto a second line, and WrapText is
-            // set below so that line stays hidden unless the row is taller. The "0,0" decimal part
-            // uses a comma, so it is only read as a decimal mark where Excel's decimal separator
-            // is a comma.
-            ConstantsExcel.Instance.Application.Selection.NumberFormat = "#" + NumberGroupSeparator + "##0,0\" pp\"" + System.Environment.NewLine + "%";
+            // set below so that line stays hidden unless the row is taller. The "0.0" decimal part
+            // uses the English notation that NumberFormat reads, and Excel shows it with its own
+            // decimal separator.
+            ConstantsExcel.Instance.Application.Selection.NumberFormat = "#" + NumberGroupSeparator + "##0.0\" pp\"" + System.Environment.NewLine + "%";
 
             ConstantsExcel.Instance.Application.Selection.WrapText = true;
 
@@ -559,7 +559,7 @@ namespace ZalbeVik.Model
                     // Every occurrence of the keyword is removed as a plain substring. Separators
                     // around it stay, and so do parts of longer words that contain it.
                     string newKeywords = ((string)keywords.Value).Replace(keyword, "");
-                    workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = newKeywords;
+                    keywords.Value = newKeywords;
                 }
             }
             catch (Exception ex)

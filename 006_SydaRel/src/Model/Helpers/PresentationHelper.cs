@@ -814,9 +814,7 @@ namespace SydaRel.Model.Helpers
                 // Removes every occurrence of keyword, including occurrences inside longer words.
                 // The separators around it are left in place.
                 var keywordValue = ((string)docKeyword.Value).Replace(keyword, "");
-                // Assigning through the indexer writes the new string back to the Keywords
-                // property.
-                presentation.BuiltInDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = keywordValue;
+                docKeyword.Value = keywordValue;
             }
             catch (Exception ex)
             {

@@ -67,7 +67,7 @@ namespace CalreNix.Model.Helpers
                 // Remove keyword
                 var keywordValue = ((string)builtInDocumentProperty.Value).Replace(keyword, "");
 
-                document.BuiltInDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = keywordValue;
+                builtInDocumentProperty.Value = keywordValue;
             }
             catch (Exception ex)
             {
