@@ -47,6 +47,20 @@ namespace ZalbeVik.Tests
         }
 
         [Fact]
+        public void CopyPasteVisibleCellsWritesTheDestinationOnly()
+        {
+            _excel["A5:A7"].Value2 = new object[,] { { "a" }, { "b" }, { "c" } };
+            _excel["C4"].Value2 = "above";
+            _excel["C8"].Value2 = "below";
+            _excel.Excel.InputBoxAnswers.Enqueue("A5:A7");
+            _excel.Excel.InputBoxAnswers.Enqueue("C5:C7");
+
+            ActionsExcel.CopyPasteVisibleCells();
+
+            Assert.Equal(new object[] { "above", "a", "b", "c", "below" }, ((Array)_excel["C4:C8"].Value2).Cast<object>());
+        }
+
+        [Fact]
         public void CleanFormulasDropsTheActiveSheetsOwnNameFromItsFormulas()
         {
             _excel["A1"].Formula = "=Data!B1+1";

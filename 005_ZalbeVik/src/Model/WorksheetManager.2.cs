@@ -282,9 +282,12 @@ namespace ZalbeVik.Model
                 int columns1 = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
                 int rows2 = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
                 int columns2 = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
-                // The loop count comes from End(xlDown) on the copy range. That is the row number
-                // where the data block ends, not the number of rows in the range.
-                int count1 = rangeCopy.End[XlDirection.xlDown].Row;
+                // The visible cells of both ranges are listed in order (area by area: an index
+                // into a range of several areas counts from the first area only) and paired by
+                // position.
+                var copyCells = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Cast<Range>().ToList();
+                var destinationCells = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Cast<Range>().ToList();
+                int count1 = Math.Min(copyCells.Count, destinationCells.Count);
                 if (rows1 != rows2 || columns1 != columns2)
                 {
                     NotificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS, Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS));
@@ -292,10 +295,9 @@ namespace ZalbeVik.Model
                 }
                 for (int index = 0; index < count1; ++index)
                 {
-                    // Destination rows that are hidden are skipped. Each value is written by its
-                    // linear index into the visible-cells collection of both ranges.
-                    if (rangeDestination.Rows[index + 1, Type.Missing].EntireRow.Hidden == false)
-                        rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells[index + 1] = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells[index + 1];
+                    // Destination rows that are hidden are skipped.
+                    if (destinationCells[index].EntireRow.Hidden == false)
+                        destinationCells[index].Value = copyCells[index].Value;
                 }
                 FeatureUsageManager.Update("EXCEL.COPY_PASTE_VISIBLE_CELLS.PASTE", rows1 * columns1);
             }
@@ -731,7 +733,7 @@ namespace ZalbeVik.Model
             #region Copy Paste
             // The dimension check compares visible cells, but this loop walks every destination
             // cell, hidden ones included.
-            for (int i = 1; i <= rangeDestination.Cells.Count; i++)
+            for (int i = 1; i <= rangeDestination.Cells.Count && i <= formulaList.Count; i++)
             {
                 Range destCell = rangeDestination.Cells[i];
                 destCell.SetFormula(formulaList[i - 1]);
@@ -1111,9 +1113,9 @@ namespace ZalbeVik.Model
             {
                 for (int index2 = puRange.StartRow; index2 < puRange.StartRow + puRange.Rows; ++index2)
                 {
-                    // Value2 is read into a string. Cells that are null or empty are left as they
-                    // are.
-                    string input1 = puRange.Worksheet.Cells[index2, index1].Value2;
+                    // Value2 is read into a string. Cells that are null, empty or not text are left
+                    // as they are.
+                    string input1 = puRange.Worksheet.Cells[index2, index1].Value2 as string;
                     if (!string.IsNullOrEmpty(input1))
                     {
                         string input2 = input1.ToLower();
@@ -1138,7 +1140,7 @@ namespace ZalbeVik.Model
             {
                 for (int rowIndex = puRange.StartRow; rowIndex < puRange.StartRow + puRange.Rows; ++rowIndex)
                 {
-                    string str1 = puRange.Worksheet.Cells[rowIndex, colIndex].Value2;
+                    string str1 = puRange.Worksheet.Cells[rowIndex, colIndex].Value2 as string;
                     string toggledStr = ChangeCaseHelper.GetToggledStr(str1);
                     // An empty or null result from the toggle helper leaves the cell unchanged.
                     if (!string.IsNullOrEmpty(toggledStr))

@@ -314,9 +314,11 @@ namespace ZalbeVik.Model
             var numCopyColumns = copyRange.Columns.Count;
             var destinationRow = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
             var destinationColumn = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
-            // The loop bound is the row that End(xlDown) reaches from the copy range, which is an
-            // absolute sheet row, not a count of copied cells.
-            var maxRow = rangeCopy.End[XlDirection.xlDown].Row;
+            // The visible cells of both ranges are listed in order (area by area: an index into a
+            // range of several areas counts from the first area only) and paired by position.
+            var copyCells = copyRange.Cast<Range>().ToList();
+            var destinationCells = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Cast<Range>().ToList();
+            var maxRow = Math.Min(copyCells.Count, destinationCells.Count);
             // Counts are taken over visible cells only, so hidden rows or columns on either side
             // change what must match.
             if (numCopyRows != destinationRow || numCopyColumns != destinationColumn)
@@ -327,11 +329,9 @@ namespace ZalbeVik.Model
 
             for (var cellPosition = 0; cellPosition < maxRow; cellPosition++)
             {
-                // Rows and Cells here take a zero-based position, while Excel's collection
-                // indexing starts at 1.
-                if (!rangeDestination.Rows[cellPosition].EntireRow.Hidden)
+                if (!destinationCells[cellPosition].EntireRow.Hidden)
                 {
-                    rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells[cellPosition] = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells[cellPosition];
+                    destinationCells[cellPosition].Value = copyCells[cellPosition].Value;
                 }
             }
 
@@ -813,7 +813,7 @@ namespace ZalbeVik.Model
                 {
                     formulaList.Add((string)rangeElement.Formula);
                 }
-                for (var rowPosition = 1; rowPosition <= rangeDestination.Cells.Count; rowPosition++)
+                for (var rowPosition = 1; rowPosition <= rangeDestination.Cells.Count && rowPosition <= formulaList.Count; rowPosition++)
                 {
                     ((Range)rangeDestination.Cells[rowPosition]).SetFormula(formulaList[rowPosition - 1]);
                 }
