@@ -315,16 +315,18 @@ namespace ZalbeVik.Model
                 var numerOfRowsToPast = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
                 var numerOfColumnsToPast = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns
                     .Count;
-                // The loop bound is the row reached by moving down from the source range, not the
-                // size of the range itself.
-                var counter = rangeCopy.get_End(XlDirection.xlDown).Row;
+                // The loop bound is the number of visible cells in the source range.
+                var counter = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Count;
                 if (numerOfRowsToCopy == numerOfRowsToPast && numerOfColumnsToCopy == numerOfColumnsToPast)
                 {
+                    var sourceCells = new List<Range>();
+                    foreach (Range cell in rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells)
+                        sourceCells.Add(cell);
+                    var i = 0;
                     // Hidden destination rows are skipped so their values are not changed.
-                    for (var i = 0; i < counter; i++)
-                        if (!rangeDestination.Rows[i].EntireRow.Hidden)
-                            rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i] =
-                                rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i];
+                    foreach (Range cell in rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells)
+                        if (i < counter && !cell.EntireRow.Hidden)
+                            cell.Value = sourceCells[i++].Value;
                 }
                 else
                 {
@@ -745,7 +747,7 @@ namespace ZalbeVik.Model
                     formulesList.Add(range.Formula);
                 // Destination cells are filled in the same order as the source cells were read;
                 // each formula is set as written, so references are not shifted.
-                for (int i = 1; i <= rangeDestination.Cells.Count; i++)
+                for (int i = 1; i <= rangeDestination.Cells.Count && i <= formulesList.Count; i++)
                 {
                     Range target = rangeDestination.Cells[i];
                     target.Formula = formulesList[i - 1];
@@ -1145,7 +1147,7 @@ namespace ZalbeVik.Model
             {
                 for (int j = puRange.StartRow; j < puRange.StartRow + puRange.Rows; j++)
                 {
-                    string value = puRange.Worksheet.Cells[j, i].Value2;
+                    string value = puRange.Worksheet.Cells[j, i].Value2 as string;
                     // Empty cells are skipped, so they are not written.
                     if (string.IsNullOrEmpty(value))
                         continue;
@@ -1171,7 +1173,7 @@ namespace ZalbeVik.Model
             {
                 for (int j = puRange.StartRow; j < puRange.StartRow + puRange.Rows; j++)
                 {
-                    string value = puRange.Worksheet.Cells[j, i].Value2;
+                    string value = puRange.Worksheet.Cells[j, i].Value2 as string;
                     string newValue = ChangeCaseHelper.GetToggledStr(value);
                     // An empty or null toggled result leaves the cell unchanged.
                     if (!string.IsNullOrEmpty(newValue))
