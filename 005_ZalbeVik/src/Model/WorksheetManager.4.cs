@@ -300,17 +300,18 @@ namespace ZalbeVik.Model
                 var colsCopyCount = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
                 var rowsReceiveCount = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
                 var colsReceiveCount = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
-                // The loop bound is the last filled row reached by going down from the copy range,
-                // not the row count of the range.
-                var lastRow = rangeCopy.get_End(XlDirection.xlDown).Row;
+                // The visible cells of both ranges are listed in order and paired by position.
+                var copyCells = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Cast<Microsoft.Office.Interop.Excel.Range>().ToList();
+                var destinationCells = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Cast<Microsoft.Office.Interop.Excel.Range>().ToList();
+                var lastRow = Math.Min(copyCells.Count, destinationCells.Count);
 
                 if (rowsCopyCount == rowsReceiveCount && colsCopyCount == colsReceiveCount)
                 {
                     for (var i = 0; i < lastRow; i++)
                     {
-                        if (!rangeDestination.Rows[i].EntireRow.Hidden)
+                        if (!destinationCells[i].EntireRow.Hidden)
                         {
-                            rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i] = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i];
+                            destinationCells[i].Value = copyCells[i].Value;
                         }
                     }
                 }
@@ -634,7 +635,8 @@ namespace ZalbeVik.Model
         /// </summary>
         internal OfficeShape GetFirstSelectedShape()
         {
-            var shapes = ConstantsExcel.Instance.Application.Selection.ShapeRange as ShapeRange;
+            var selection = ConstantsExcel.Instance.Application.Selection;
+            var shapes = selection is Microsoft.Office.Interop.Excel.Range ? null : selection.ShapeRange as ShapeRange;
             var shape = shapes?.Item(1);
             return new ExcelShape(shape);
         }
