@@ -74,6 +74,14 @@ namespace ZalbeVik.ViewModels.Charts
                     // owning sheet is activated first because Range.Select fails on a sheet that
                     // is not active.
                     var mekkoGroup = _shape.AlternativeText.Deserialize<MekkoGroup>();
+                    if (mekkoGroup.RangeName == null)
+                    {
+                        NotificationManager.AddNotification(new global::PuCommon.Model.Notifications.Notification("This chart was created with an older version of Power-user and cannot be dynamically refreshed. Re-create it with your current version to enable the Refresh."
+                            , "Cannot refresh this chart"
+                            , NotificationType.Warning
+                            , 7));
+                        return;
+                    }
                     string rangeSheetName;
                     var range = ExcelChart.Instance.GetRange(mekkoGroup.RangeName, out rangeSheetName);
                     ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets[rangeSheetName].Activate();

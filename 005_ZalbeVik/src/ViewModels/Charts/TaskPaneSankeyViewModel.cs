@@ -62,6 +62,19 @@ namespace ZalbeVik.ViewModels.Charts
                 {
                     // The source range name is stored in the group shape's alternative text.
                     var group = _shape.AlternativeText.Deserialize<SankeyGroup>();
+                    if (group.RangeName == null)
+                    {
+                        // old version of sankey without range name saved
+                        NotificationManager.AddNotification(
+                                        new Notification(
+                                            "This chart was created with an older version of Power-user and cannot be dynamically refreshed. Re-create it with your current version to enable the Refresh.",
+                                            "Cannot refresh this chart",
+                                            NotificationType.Information,
+                                            7
+                        ));
+
+                        return;
+                    }
 
                     // select source data
                     string sheet;
