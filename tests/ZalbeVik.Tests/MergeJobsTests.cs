@@ -26,5 +26,20 @@ namespace ZalbeVik.Tests
             Assert.Equal("taken", _excel.Value("C2"));
             Assert.Equal("$D$1:$D$2", ((XL.Range)_excel.Excel.Selection).Address[true, true]);
         }
+
+        [Fact]
+        public void ConcatenateJoinsASingleColumnInTheCellBelowIt()
+        {
+            _excel["A1:A3"].Value2 = "x";
+            _excel.Select("A1:A3");
+            var dialog = new ConcatenateViewModel();
+            dialog.Initialize(null);
+            dialog.IgnoreEmptyCells = true;
+
+            dialog.OkCommand.Execute(null);
+
+            Assert.Equal("=TEXTJOIN(\";\",TRUE,A1:A3)", _excel.Formula("A4"));
+            Assert.Null(_excel.Value("B1"));
+        }
     }
 }

@@ -316,10 +316,11 @@ namespace ZalbeVik.ViewModels
 
             PuRange = puRange;
             // A single-column selection defaults to joining by row. Any other shape keeps joining
-            // by column. The flags are set without clearing the others, and GetConcatenateResult
+            // by column. The single-column case clears TakeColumns, since GetConcatenateResult
             // checks TakeColumns first.
             if (PuRange.Columns == 1)
             {
+                TakeColumns = false;
                 TakeRows = true;
             }
             else if (PuRange.Rows == 1)
