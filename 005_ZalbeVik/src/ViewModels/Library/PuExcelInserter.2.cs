@@ -391,6 +391,7 @@ namespace ZalbeVik.ViewModels.Library
                     else
                     {
                         chartWorksheet = new ChartWorksheet(false);
+                        pptChartShape.Chart.ChartData.Activate();
                         Workbook pptWorkbook = pptChartShape.Chart.ChartData.Workbook as Workbook;
                         if (pptWorkbook != null)
                         {
