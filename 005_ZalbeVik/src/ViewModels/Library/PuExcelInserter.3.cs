@@ -113,9 +113,9 @@ namespace ZalbeVik.ViewModels.Library
             var areas =  InsertShape(resourceFilePath, mapName, description);
             var mapDatas = WorksheetManager.CreateMapDatas(currentWorksheet, mapName, areas);
 
-            // IsLocked is called before the null check below, so a null mapDatas is only guarded
-            // against from here on.
-            if (!mapDatas.IsLocked())
+            // IsLocked is called only when mapDatas is not null; the null check below guards the
+            // rest.
+            if (mapDatas != null && !mapDatas.IsLocked())
             {
                 mapDatas.LockAspectRatio = MsoTriState.msoTrue;
             }
