@@ -385,7 +385,10 @@ namespace ZalbeVik.ViewModels.Maps
             if (mapsGroup.IsGrandientColor)
                 _isGradientChecked = true;
             else if (mapsGroup.IsRangesColor)
+            {
+                _isGradientChecked = false;
                 _isRangesChecked = true;
+            }
             else
             {
                 LogHelper.Warning("We were not able to determine if the user was using " +
@@ -580,8 +583,8 @@ namespace ZalbeVik.ViewModels.Maps
 
 		        // Spreads the thresholds evenly from the first value down to zero, using integer
 		        // arithmetic if ComparisonValue is an integer type. Example: with a first value of
-		        // 100 and 5 ranges, the rest become 75, 50, 25 and 0. Only the view models are
-		        // changed here; the map is not updated by this step.
+		        // 100 and 5 ranges, the rest become 75, 50, 25 and 0. Each view model's change
+		        // handler (RangeSettingsViewModelChanged) stores its value and updates the map.
 		        rangeSetting.ComparisonValue = rangesSettings[0].ComparisonValue - (rangesSettings[0].ComparisonValue * i / (rangesSettings.Count - 1));
 	        }
 	        
