@@ -36,9 +36,10 @@ namespace ZalbeVik.ViewModels.Maps
             if (IsInDesignMode)
                 return;
 
-            // Selection is late-bound. The 'as' cast gives null when the selection has no
-            // ShapeRange of this type, so that case is logged and the pane stays uninitialised.
-            var shape = ConstantsExcel.Instance.Application.Selection.ShapeRange as ShapeRange;
+            // Selection is late-bound. Cells have no ShapeRange, and the 'as' cast gives null for
+            // any other ShapeRange type, so either case is logged and the pane stays uninitialised.
+            var selection = ConstantsExcel.Instance.Application.Selection;
+            ShapeRange shape = selection is Microsoft.Office.Interop.Excel.Range ? null : selection.ShapeRange as ShapeRange;
             if (shape == null)
             {
                 LogHelper.Warning("Could not edit the map, the selected shape is null.");

@@ -342,9 +342,10 @@ namespace ZalbeVik.ViewModels.Maps
             if (IsInDesignMode)
                 return;
 
-            // Only the first shape of the selection is edited. A selection that is not a shape,
-            // such as cells, gives a null ShapeRange through the as cast.
-            var shapeRange = ConstantsExcel.Instance.Application.Selection.ShapeRange as ShapeRange;
+            // Only the first shape of the selection is edited. Cells have no ShapeRange, so they
+            // give a null one here.
+            var selection = ConstantsExcel.Instance.Application.Selection;
+            ShapeRange shapeRange = selection is Microsoft.Office.Interop.Excel.Range ? null : selection.ShapeRange as ShapeRange;
 
             if (shapeRange == null)
             {

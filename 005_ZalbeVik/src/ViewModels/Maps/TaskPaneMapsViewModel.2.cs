@@ -351,9 +351,17 @@ namespace ZalbeVik.ViewModels.Maps
                 return;
                 
             dynamic thisWorkbookApp = ConstantsExcel.Instance.Application;
-            // The dynamic Selection is cast with "as", so a selection that is not a shape gives
-            // null instead of throwing.
-            var sr = thisWorkbookApp.Selection.ShapeRange as Microsoft.Office.Interop.Excel.ShapeRange;
+            // A selection that is not a shape has no ShapeRange, so it gives null instead of
+            // throwing.
+            Microsoft.Office.Interop.Excel.ShapeRange sr = null;
+            try
+            {
+                sr = thisWorkbookApp.Selection.ShapeRange as Microsoft.Office.Interop.Excel.ShapeRange;
+            }
+            catch (Exception)
+            {
+                sr = null;
+            }
 
             if (sr == null)
             {
@@ -389,21 +397,23 @@ namespace ZalbeVik.ViewModels.Maps
             InitializeGradient(miniMap);
             InitializeRangesSettings(miniMap);
 
-            // Only one mode flag is set here. The other keeps its field value, and
-            // _isGradientChecked starts as true.
+            // Exactly one mode flag is set here and the other is cleared.
             if (miniMap.IsGrandientColor)
             {
                 _isGradientChecked = true;
+                _isRangesChecked = false;
             }
             else if (miniMap.IsRangesColor)
             {
                 _isRangesChecked = true;
+                _isGradientChecked = false;
             }
             else
             {
                 LogHelper.Warning(
                     "We were not able to determine if the user was using a Gradient or a Ranges map coloring. We will use the default settings.");
                 _isGradientChecked = true;
+                _isRangesChecked = false;
                 _newHexaColor = ConstantsExcel.Instance.ColorHelper.ThemeColorAccent1.HexaColor;
                 
             }
