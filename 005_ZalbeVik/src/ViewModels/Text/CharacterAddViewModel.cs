@@ -355,7 +355,7 @@ namespace ZalbeVik.ViewModels.Text
                         for (var destinationRow = PuRangeDestination.StartRow; destinationRow < PuRangeDestination.StartRow + PuRangeDestination.Rows; destinationRow++)
                         {
                             var destinationCell = (Range) PuRangeDestination.Worksheet.Cells[destinationRow, destinationColumn];
-                            var fpAddress = FormulaParamAddress.Create(ExcelCellAddressHelpers.GetRangeAddress(sourceColumn, sourceRow));
+                            var fpAddress = FormulaParamAddress.Create($"'{PuRange.Worksheet.Name.Replace("'", "''")}'!" + ExcelCellAddressHelpers.GetRangeAddress(sourceColumn, sourceRow));
 
                             if (PuRangeCharactersToAdd != null)
                             {
@@ -368,9 +368,14 @@ namespace ZalbeVik.ViewModels.Text
                                 if (IsInsertAsValues)
                                 {
                                     // For value inserts the characters cell is read as text from
-                                    // the active sheet, so the address is resolved there and not
-                                    // on the destination worksheet.
-                                    characterAddresses = (string) ConstantsExcel.Instance.ActiveSheet.Range[characterAddresses].Value2;
+                                    // the characters range's own sheet.
+                                    characterAddresses = Convert.ToString((object) PuRangeCharactersToAdd.Worksheet.Range[characterAddresses].Value2);
+                                }
+                                else if (IsInsertAsFormulas)
+                                {
+                                    // A formula names the characters range's sheet, as the
+                                    // destination may be on another one.
+                                    characterAddresses = $"'{PuRangeCharactersToAdd.Worksheet.Name.Replace("'", "''")}'!" + characterAddresses;
                                 }
                             }
 
@@ -465,7 +470,7 @@ namespace ZalbeVik.ViewModels.Text
                                     // new parameter in that case.
                                     var oldFormulaParam = NWordsCustomCharacters > 1
                                         ? FormulaParamStr.Create(" ")
-                                        : FormulaParamStr.Create((string) PuRangeDestination.Worksheet.Cells[sourceRow, sourceColumn].Value2);
+                                        : FormulaParamStr.Create(Convert.ToString((object) PuRange.Worksheet.Cells[sourceRow, sourceColumn].Value2));
                                     var newFormulaParam = PuRangeCharactersToAdd != null && IsInsertAsFormulas
                                         ? (FormulaParamStrBase) FormulaParamAddress.Create(characterAddresses, oldFormulaParam)
                                         : FormulaParamStr.Create(characterAddresses, oldFormulaParam.Param);
