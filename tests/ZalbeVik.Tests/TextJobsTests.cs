@@ -1,6 +1,7 @@
 using OfficeStandIn.Excel;
 using Xunit;
 using ZalbeVik.Model;
+using ZalbeVik.ViewModels.Text;
 using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
@@ -49,6 +50,18 @@ namespace ZalbeVik.Tests
             Assert.Equal("hELLO wORLD 42", Value("B2"));
             Assert.Equal("X", Value("C2"));
             Assert.Equal(7.0, Value("D2"));
+        }
+
+        [Fact]
+        public void RemoveExtraSpacesLeavesOneSpaceBetweenWords()
+        {
+            var excel = new ExcelSession();
+            excel["A1"].Value2 = " a   b  c ";
+            var dialog = new CharacterRemoveViewModel { IsExtraSpaces = true, PuRange = new PuRange(excel.Sheet.Range["A1"]) };
+
+            dialog.OkCommand.Execute(null);
+
+            Assert.Equal("a b c", excel.Value("A1"));
         }
     }
 }

@@ -155,8 +155,8 @@ namespace ZalbeVik.ViewModels.Text
                                         {
                                             if (IsExtraSpaces)
                                             {
-                                                // Works on the trimmed copy, but the matches are
-                                                // taken from the untrimmed cellValue. Replacing from
+                                                // Works on the trimmed copy, and the matches are
+                                                // taken from the trimmed cellValue. Replacing from
                                                 // the last match back to the first means each
                                                 // Replace sees the match index it expects.
                                                 var t = cellValue.Trim();
@@ -166,10 +166,10 @@ namespace ZalbeVik.ViewModels.Text
                                                     // matches runs of two or more characters that are
                                                     // none of: not-whitespace, "(", ")", \r, \v or \n.
                                                     // In practice these are runs of spaces or tabs.
-                                                    var item = Regex.Match(cellValue, @"[^(\S\r\v\n)]{2,}");
+                                                    var item = Regex.Match(cellValue.Trim(), @"[^(\S\r\v\n)]{2,}");
                                                     for (var i = 0; i < index; i++)
                                                         item = item.NextMatch();
-                                                    t = t.Replace(item.Value, " ");
+                                                    t = t.Remove(item.Index, item.Length).Insert(item.Index, " ");
                                                 }
                                                 cell.Value2 = t;
                                             }
@@ -196,13 +196,12 @@ namespace ZalbeVik.ViewModels.Text
 
                                             if (IsCustomCharacters)
                                             {
-                                                // Each step starts again from the original
-                                                // cellValue, not from the result of an earlier step.
-                                                // When several options are on, the last one written
-                                                // wins.
+                                                // This step starts from the current cell text, so
+                                                // the result of an earlier step is kept.
+                                                var current = Convert.ToString(cell.Value2);
                                                 string t;
-                                                if (IsCaseSensitive) t = cellValue.Replace(CustomCharacters, string.Empty);
-                                                else t = Regex.Replace(cellValue, Regex.Escape(CustomCharacters), string.Empty, RegexOptions.IgnoreCase);
+                                                if (IsCaseSensitive) t = current.Replace(CustomCharacters, string.Empty);
+                                                else t = Regex.Replace(current, Regex.Escape(CustomCharacters), string.Empty, RegexOptions.IgnoreCase);
                                                 cell.Value2 = t;
                                             }
                                         }
