@@ -41,7 +41,7 @@ namespace ZalbeVik.Views.Library.Maps
                 return;
 
             // An empty operator list leaves the range's stored operator unchanged.
-            if (listView.Items.Count <= 0) return;
+            if (listView.Items.Count <= 0 || listView.SelectedItem == null) return;
             dataContext.RangeOperator = (RangeOperatorType) listView.SelectedItem;
         }
     }

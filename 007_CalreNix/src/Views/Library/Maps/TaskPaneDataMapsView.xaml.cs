@@ -44,9 +44,9 @@ namespace CalreNix.Views.Library.Maps
                 return;
             if (!(listView.DataContext is RangeSettingsViewModel rangeSettingsViewModel))
                 return;
-            // Without items there is nothing selected to cast; SelectedItem is unboxed straight to
-            // RangeOperatorType.
-            if (listView.Items.Count <= 0)
+            // Without items or a selected item there is nothing to cast; SelectedItem is unboxed
+            // straight to RangeOperatorType.
+            if (listView.Items.Count <= 0 || listView.SelectedItem == null)
                 return;
             rangeSettingsViewModel.RangeOperator = (RangeOperatorType)listView.SelectedItem;
         }
