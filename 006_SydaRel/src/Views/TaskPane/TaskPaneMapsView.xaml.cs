@@ -33,7 +33,7 @@ namespace SydaRel.Views.TaskPane
                 return;
             if (!(listView.DataContext is RangeSettingsViewModel rangeSettingsViewModel))
                 return;
-            if (listView.Items.Count <= 0)
+            if (listView.Items.Count <= 0 || listView.SelectedItem == null)
                 return;
             rangeSettingsViewModel.RangeOperator = (RangeOperatorType)listView.SelectedItem;
         }

@@ -45,6 +45,7 @@ namespace ZalbeVik.Views.Library.Maps
 
             // An empty operator list leaves the current RangeOperator unchanged.
             if (!(control.Items.Count > 0)) return;
+            if (control.SelectedItem == null) return;
 
             dataContext.RangeOperator = (RangeOperatorType)control.SelectedItem;
         }
