@@ -73,6 +73,10 @@ namespace SydaRel.Model.Agenda
                 // would be overridden by the autosize, so size is left alone.
                 if (agendaShapeDesign.TextFrame2AutoSize != MsoAutoSize.msoAutoSizeShapeToFitText)
                 {
+                    // The shape is unlocked first, so the height write keeps the width; the design's
+                    // lock is applied after the size below.
+                    if (shape.LockAspectRatio == MsoTriState.msoTrue)
+                        shape.LockAspectRatio = MsoTriState.msoFalse;
                     if (!agendaShapeDesign.Width.EqualsTo(-1, 0.001f) && !shape.Width.EqualsTo(agendaShapeDesign.Width, 0.001f))
                         shape.Width = agendaShapeDesign.Width;
                     if (!agendaShapeDesign.Height.EqualsTo(-1, 0.001f) && !shape.Height.EqualsTo(agendaShapeDesign.Height, 0.001f))

@@ -58,6 +58,11 @@ namespace SydaRel.Model.Agenda
             // size would be overridden by autosize anyway.
             if (agendaShapeDesign.CanManageSize && agendaShapeDesign.TextFrame2AutoSize != MsoAutoSize.msoAutoSizeShapeToFitText)
             {
+                if (shape.LockAspectRatio == MsoTriState.msoTrue)
+                {
+                    shape.LockAspectRatio = MsoTriState.msoFalse;
+                }
+
                 if (!agendaShapeDesign.Width.EqualsTo(-1) && !shape.Width.EqualsTo(agendaShapeDesign.Width))
                 {
                     shape.Width = agendaShapeDesign.Width;
