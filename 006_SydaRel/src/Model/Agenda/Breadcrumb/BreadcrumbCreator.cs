@@ -118,6 +118,11 @@ namespace SydaRel.Model.Agenda.Breadcrumb
 
     private static void ShrinkBreadcrumb(List<SectionShape> shapes, float widthExceeding)
     {
+      if (shapes.Count < 2)
+      {
+        return;
+      }
+
       (int charsCorrection, int shapesNotShrunkCount) = CalculateCharsToRemove(shapes, widthExceeding);
 
       ShrinkBreadcrumb(shapes, charsCorrection, shapesNotShrunkCount);
@@ -183,7 +188,7 @@ namespace SydaRel.Model.Agenda.Breadcrumb
       int affectedShapesCount = shapes.Count - 1 - shapesNotShrunkCount;
       // Integer division: 7 spare characters over 3 shapes gives 2 each and 1 left over.
       int charsPerShape = charsCorrection / affectedShapesCount;
-      int charsRemainingToDistribute = charsCorrection % affectedShapesCount;
+      int charsRemainingToDistribute = charsPerShape > 0 ? charsCorrection % affectedShapesCount : 0;
 
       foreach (SectionShape sectionShape in shapes)
       {
