@@ -336,7 +336,7 @@ namespace SydaRel.Model.COM
                         // Every occurrence of the keyword is removed. Separators and spaces around
                         // it are kept.
                         var value = ((string)documentKeywordProperty.Value).Replace(keyword, "");
-                        presentation.BuiltInDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = value;
+                        documentKeywordProperty.Value = value;
                     }
                 }
             }
