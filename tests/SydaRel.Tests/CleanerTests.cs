@@ -6,6 +6,7 @@ using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.Actions;
 using SydaRel.Model.Clean;
 using SydaRel.Model.Clean.Cleaner;
+using SydaRel.Model.Clean.Cleaner.DocumentProperties;
 using SydaRel.Model.Clean.Cleaner.MultipleSpaces;
 using SydaRel.Model.Clean.Cleaner.ShapeEffects;
 using PuPresentationCleaner = SydaRel.Model.Clean.Cleaner.PuPresentationCleaner;
@@ -114,6 +115,25 @@ namespace SydaRel.Tests
             Assert.Equal(MsoTriState.msoFalse, shape.Shadow.Visible);
             Assert.Equal(0, shape.Glow.Radius);
             Assert.Equal(1, changed.ElementsChanged);
+        }
+
+        /// <summary>
+        /// Asked to fix all, the document-properties check empties the listed properties and leaves
+        /// the slides' comments, which are another check's to remove.
+        /// </summary>
+        [Fact]
+        public void The_cleaner_removes_the_document_properties_and_keeps_the_comments()
+        {
+            var session = new PptSession();
+            var deck = session.PowerPoint.Active = session.PowerPoint.PresentationList.Items[0];
+            deck.BuiltInProperties.Add("Author", "Alice");
+            session.Slide.CommentList.AddComment("Check the figures");
+            var fix = new PuPresentationCleaner(Mock.Of<IPuServiceProvider>(), CleanerActions.FixAll) { CurrentCleanElementType = CleanElementType.DocumentProperties };
+
+            new DocumentPropertiesManager(session.Provider).TryRemoveDocumentProperties(fix);
+
+            Assert.Equal("", deck.BuiltInProperties["Author"].Value);
+            Assert.Single(session.Slide.CommentList.Items);
         }
     }
 }

@@ -191,11 +191,12 @@ namespace OfficeStandIn.PowerPoint
 
         public override dynamic BuiltInDocumentProperties => BuiltInProperties;
 
-        /// <summary>Every kind of document information (ppRDIAll): each built-in property's value is emptied.</summary>
+        /// <summary>The document properties (ppRDIDocumentProperties): each built-in property's value is emptied; every kind of document information (ppRDIAll): the slides' comments too.</summary>
         public override void RemoveDocumentInformation(PP.PpRemoveDocInfoType Type)
         {
-            if (Type != PP.PpRemoveDocInfoType.ppRDIAll) throw new NotSupportedException();
+            if (Type != PP.PpRemoveDocInfoType.ppRDIAll && Type != PP.PpRemoveDocInfoType.ppRDIDocumentProperties) throw new NotSupportedException();
             foreach (var property in BuiltInProperties.Items) property.Value = "";
+            if (Type == PP.PpRemoveDocInfoType.ppRDIAll) SlideList.Items.ForEach(slide => slide.CommentList.Items.Clear());
         }
 
         /// <summary>Writes the file and keeps its format and slides (see PowerPointApplication.Files).</summary>

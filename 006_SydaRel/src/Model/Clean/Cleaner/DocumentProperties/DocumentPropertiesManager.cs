@@ -9,7 +9,7 @@ namespace SydaRel.Model.Clean.Cleaner.DocumentProperties
 {
     /// <summary>
     /// Finds the editable built-in document properties that hold a value, counts them under slide
-    /// 1, and on a fix action strips all document information at once.
+    /// 1, and on a fix action strips the document properties at once.
     /// </summary>
     internal class DocumentPropertiesManager : IDocumentPropertiesManager
     {
@@ -44,9 +44,9 @@ namespace SydaRel.Model.Clean.Cleaner.DocumentProperties
             // and counted as a single change however many properties were found.
             var cleanElement = new CleanElement(1, CleanElementType.DocumentProperties);
 
-            // ppRDIAll removes every kind of document information, not only the properties listed
-            // by the scan.
-            _pptApplicationProvider.PptApplication.ActivePresentation.RemoveDocumentInformation(PpRemoveDocInfoType.ppRDIAll);
+            // Only the document properties are removed; comments and other document information
+            // are left to their own checks.
+            _pptApplicationProvider.PptApplication.ActivePresentation.RemoveDocumentInformation(PpRemoveDocInfoType.ppRDIDocumentProperties);
             cleanElement.AddElementChanged(1);
             presentationCleaner.AddCleanElement(cleanElement);
         }

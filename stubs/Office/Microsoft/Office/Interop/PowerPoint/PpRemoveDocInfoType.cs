@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
     public enum PpRemoveDocInfoType
     {
+        ppRDIDocumentProperties = 8,
         ppRDIAll = 99,
     }
 }
