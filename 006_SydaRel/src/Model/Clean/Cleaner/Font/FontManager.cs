@@ -212,7 +212,7 @@ namespace SydaRel.Model.Clean.Cleaner.Font
         private void AddInDict(int slideIndex, PuSlideCleanerElementsByFonts slideCleanerElementsByFonts, TextRange textRange, ThemeFontType themeFontType)
         {
             var fonts = new HashSet<string>();
-            for (var i = 0; i <= textRange.Runs().Count; i++)
+            for (var i = 1; i <= textRange.Runs().Count; i++)
             {
                 var run = textRange.Runs(i);
                 if (!fonts.Contains(run.Font.Name))
