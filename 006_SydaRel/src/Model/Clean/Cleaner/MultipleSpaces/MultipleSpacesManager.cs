@@ -26,6 +26,17 @@ internal class MultipleSpacesManager(
             return;
         }
 
+        // A group has no text of its own: each of its items is checked in turn.
+        if (pptShape.IsGroup())
+        {
+            for (var i = 1; i <= pptShape.GroupItems.Count; i++)
+            {
+                TryRemoveMultipleSpaces(presentationCleaner, cleanElement, slideIndex, pptShape.GroupItems[i]);
+            }
+
+            return;
+        }
+
         if (!pptShape.HasText())
         {
             return;
@@ -109,17 +120,6 @@ internal class MultipleSpacesManager(
 
                 cleanElement.AddElementChanged(1);
             }
-        }
-
-        if (!pptShape.IsGroup())
-        {
-            return;
-        }
-
-        // Each pass calls the method again with the group shape itself, not with the item at i.
-        for (var i = 1; i <= pptShape.GroupItems.Count; i++)
-        {
-            TryRemoveMultipleSpaces(presentationCleaner, cleanElement, slideIndex, pptShape);
         }
     }
 
