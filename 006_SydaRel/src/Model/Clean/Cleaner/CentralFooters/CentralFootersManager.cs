@@ -44,7 +44,7 @@ internal class CentralFootersManager : ICentralFootersManager
 
         // Fixing happens only on the pass whose TechnicalIndex equals the element count; other
         // passes only count.
-        if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll &&
+        if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll or CleanerActions.SetFocus &&
             presentationCleaner.TechnicalIndex != presentationCleaner.RemoveCentralFooters.Count)
         {
             return false;
@@ -97,7 +97,7 @@ internal class CentralFootersManager : ICentralFootersManager
 
         var pptApp = _pptApplicationProvider.PptApplication;
 
-        if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll &&
+        if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll or CleanerActions.SetFocus &&
             presentationCleaner.TechnicalIndex != presentationCleaner.MissingCentralFooters.Count)
         {
             return;

@@ -54,6 +54,7 @@ namespace SydaRel.Model.Clean.Cleaner.Comments
                 {
                     case CleanerActions.FixAll:
                     case CleanerActions.FixOne:
+                    case CleanerActions.SetFocus:
                         {
                             // For a fix action, only the comment whose position from the end
                             // matches TechnicalIndex is handled. For example, with 3 comments and

@@ -57,7 +57,7 @@ namespace SydaRel.Model.Clean.Cleaner.DoubleWords
                 // TechnicalIndex is a 1-based position across all found pairs. For example, a
                 // total of 5 with 2 in this shape and i = 0 gives position 4, so only that pair is
                 // acted on.
-                if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll 
+                if (presentationCleaner.CleanerAction is CleanerActions.FixOne or CleanerActions.FixAll or CleanerActions.SetFocus
                     && presentationCleaner.TechnicalIndex != presentationCleaner.DoubleWords.Count - doubleWords.Count + i + 1)
                 {
                     continue;

@@ -67,7 +67,7 @@ namespace SydaRel.Model.Clean.Cleaner.Highlights
             // those still to be handled.
             for (int nbHighlight = nbHighlights - 1; nbHighlight >= 0; nbHighlight--)
             {
-                if (presentationCleaner.CleanerAction is CleanerActions.Show or CleanerActions.FixOne)
+                if (presentationCleaner.CleanerAction is CleanerActions.Show or CleanerActions.FixOne or CleanerActions.SetFocus)
                 {
                     // Example: with 3 highlights, nbHighlight 2, 1, 0 gives reverse indexes 0, 1,
                     // 2, compared with Highlights.Count, Count−1 and Count−2.

@@ -62,7 +62,7 @@ internal class MultipleSpacesManager(
         {
             switch (presentationCleaner.CleanerAction)
             {
-                case CleanerActions.FixOne or CleanerActions.Fix:
+                case CleanerActions.FixOne or CleanerActions.Fix or CleanerActions.SetFocus:
                 {
                     // Offset from the last run: with 4 runs, j = 3 gives 0.
                     var index = multipleSpacesCount - j - 1;

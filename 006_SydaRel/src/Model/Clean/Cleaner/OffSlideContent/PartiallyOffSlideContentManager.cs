@@ -41,7 +41,7 @@ internal class PartiallyOffSlideContentManager(
         {
             // For single fixes only the match whose running count equals TechnicalIndex is acted
             // on.
-            case CleanerActions.FixOne or CleanerActions.Fix when
+            case CleanerActions.FixOne or CleanerActions.Fix or CleanerActions.SetFocus when
                 presentationCleaner.TechnicalIndex != presentationCleaner.PartiallyOffSlideContent.Count:
                 return false;
         }

@@ -50,7 +50,7 @@ internal class PicturesAltTextManager(
 
             switch (presentationCleaner.CleanerAction)
             {
-                case CleanerActions.FixOne or CleanerActions.Fix:
+                case CleanerActions.FixOne or CleanerActions.Fix or CleanerActions.SetFocus:
                 {
                     // Offset from the end: with 3 pictures, j = 2 gives 0 and j = 0 gives 2.
                     var index = pictures.Length - j - 1;

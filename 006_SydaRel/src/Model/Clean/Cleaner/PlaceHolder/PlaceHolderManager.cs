@@ -45,7 +45,7 @@ internal class PlaceHolderManager(
         {
             // For single fixes only the item whose running count equals TechnicalIndex is acted
             // on; all others are left alone.
-            case CleanerActions.FixOne or CleanerActions.Fix when
+            case CleanerActions.FixOne or CleanerActions.Fix or CleanerActions.SetFocus when
                 presentationCleaner.TechnicalIndex != presentationCleaner.EmptyPlaceHolders.Count:
                 return false;
         }
