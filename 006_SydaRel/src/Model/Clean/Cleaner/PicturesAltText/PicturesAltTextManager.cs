@@ -40,6 +40,7 @@ internal class PicturesAltTextManager(
         // Walks from the end so that the offset from the last picture matches the counting order
         // used by TechnicalIndex.
         var pictures = pptShape.GetPictures().ToArray();
+        var qualifyingFromEnd = 0;
 
         for (var j = pictures.Length - 1; j >= 0; j--)
         {
@@ -52,8 +53,9 @@ internal class PicturesAltTextManager(
             {
                 case CleanerActions.FixOne or CleanerActions.Fix or CleanerActions.SetFocus:
                 {
-                    // Offset from the end: with 3 pictures, j = 2 gives 0 and j = 0 gives 2.
-                    var index = pictures.Length - j - 1;
+                    // Offset from the end among qualifying pictures: with 3 qualifying pictures,
+                    // the last gives 0 and the first gives 2.
+                    var index = qualifyingFromEnd++;
 
                     // For single fixes only the picture whose position lines up with
                     // TechnicalIndex is changed.
