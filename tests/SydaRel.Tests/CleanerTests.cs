@@ -135,5 +135,35 @@ namespace SydaRel.Tests
             Assert.Equal("", deck.BuiltInProperties["Author"].Value);
             Assert.Single(session.Slide.CommentList.Items);
         }
+
+        /// <summary>
+        /// Of two shapes with a shadow on the active slide, fixing the one the pane points at strips
+        /// that one only; fixing all then strips the other.
+        /// </summary>
+        [Fact]
+        public void The_cleaner_fixes_only_the_shape_effect_it_points_at()
+        {
+            var ppt = new PptSession();
+            var first = ppt.Box(10, 20, 100, 50);
+            var second = ppt.Box(200, 20, 100, 50);
+            first.Shadow.Visible = second.Shadow.Visible = MsoTriState.msoTrue;
+            var manager = new ShapeEffectsManager(UndoService.NoUndo, ppt.Provider, Mock.Of<ISlideHelper>(), Mock.Of<IPresentationHelper>());
+            var services = Mock.Of<IPuServiceProvider>();
+
+            var fixOne = new PuPresentationCleaner(services, CleanerActions.FixOne) { CurrentCleanElementType = CleanElementType.ShapeEffects, Count = 2, CurrentIndex = 1 };
+            manager.TryRemoveShapeEffects(fixOne, new CleanElement(1, CleanElementType.ShapeEffects), 1, new PptShape(first, UndoService.NoUndo));
+            manager.TryRemoveShapeEffects(fixOne, new CleanElement(1, CleanElementType.ShapeEffects), 1, new PptShape(second, UndoService.NoUndo));
+
+            Assert.Equal(MsoTriState.msoTrue, first.Shadow.Visible);
+            Assert.Equal(MsoTriState.msoFalse, second.Shadow.Visible);
+
+            second.Shadow.Visible = MsoTriState.msoTrue;
+            var fixAll = new PuPresentationCleaner(services, CleanerActions.FixAll) { CurrentCleanElementType = CleanElementType.ShapeEffects };
+            manager.TryRemoveShapeEffects(fixAll, new CleanElement(1, CleanElementType.ShapeEffects), 1, new PptShape(first, UndoService.NoUndo));
+            manager.TryRemoveShapeEffects(fixAll, new CleanElement(1, CleanElementType.ShapeEffects), 1, new PptShape(second, UndoService.NoUndo));
+
+            Assert.Equal(MsoTriState.msoFalse, first.Shadow.Visible);
+            Assert.Equal(MsoTriState.msoFalse, second.Shadow.Visible);
+        }
     }
 }

@@ -50,9 +50,9 @@ namespace SydaRel.Model.Clean.Cleaner.ShapeEffects
                 return;
             
             
-            // For the Many actions, TechnicalIndex must equal the running total; after
+            // For the single-target actions, TechnicalIndex must equal the running total; after
             // HasShapeEffects raised the count, only the targeted shape passes on.
-            if((presentationCleaner.CleanerAction == CleanerActions.FixMany || presentationCleaner.CleanerAction == CleanerActions.DisplayMany) && presentationCleaner.TechnicalIndex != presentationCleaner.ShapeEffects.Count)
+            if(presentationCleaner.CleanerAction is CleanerActions.SetFocus or CleanerActions.FixOne or CleanerActions.Fix && presentationCleaner.TechnicalIndex != presentationCleaner.ShapeEffects.Count)
                 return;
             
             // FixOne on a slide other than the active one only navigates and selects, so the user
