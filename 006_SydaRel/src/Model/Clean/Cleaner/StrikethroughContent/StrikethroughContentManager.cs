@@ -46,7 +46,7 @@ namespace SydaRel.Model.Clean.Cleaner.StrikethroughContent
 
             var pptApplication = m_pptApplicationProvider.PptApplication;
             var strikethroughtWords = pptShape.GetStrikethroughWords();
-            for (var index = 0; index < strikethroughtWords.Count; index++)
+            for (var index = strikethroughtWords.Count - 1; index >= 0; index--)
             {
                 var strikethroughtWord = strikethroughtWords[index];
                 // StrikethroughContent.Count already includes this shape's words, so the global
