@@ -286,8 +286,8 @@ namespace SydaRel.Model.CustomUI.ContextMenus
             AddInDictionary(_dictContextMenusFrame, "CONTEXT_MENU_BTN_SET_AS_DIVIDER_LAYOUT_FROM_MAIN_SLIDE", GetBtnSetAsDividerLayout("CONTEXT_MENU_BTN_SET_AS_DIVIDER_LAYOUT_FROM_MAIN_SLIDE"));
             AddInDictionary(_dictContextMenusFrame, "CONTEXT_MENU_BTN_SET_AS_PU_SLIDES_LAYOUT_FROM_MAIN_SLIDE", GetBtnSetAsPuSlidesLayout("CONTEXT_MENU_BTN_SET_AS_PU_SLIDES_LAYOUT_FROM_MAIN_SLIDE"));
             AddInDictionary(_dictContextMenusFrame, "CONTEXT_MENU_BTN_SET_AS_TOMBSTONE_LAYOUT_FROM_MAIN_SLIDE", GetBtnSetAsTombstoneLayout("CONTEXT_MENU_BTN_SET_AS_TOMBSTONE_LAYOUT_FROM_MAIN_SLIDE"));
-            AddInDictionary(_dictContextMenusActiveSlides, "CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FROM_MAIN_SLIDE", GetBtnAddPlaceholder("CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FROM_MAIN_SLIDE"));
-            AddInDictionary(_dictContextMenusActiveSlides, "CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FOR_SECTION_NAME_FROM_MAIN_SLIDE", GetBtnAddPlaceholderForSectionName("CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FOR_SECTION_NAME_FROM_MAIN_SLIDE"));
+            AddInDictionary(_dictContextMenusFrame, "CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FROM_MAIN_SLIDE", GetBtnAddPlaceholder("CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FROM_MAIN_SLIDE"));
+            AddInDictionary(_dictContextMenusFrame, "CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FOR_SECTION_NAME_FROM_MAIN_SLIDE", GetBtnAddPlaceholderForSectionName("CONTEXT_MENU_BTN_ADD_PLACEHOLDER_FOR_SECTION_NAME_FROM_MAIN_SLIDE"));
         }
 
         private void InitializeContextMenusTable()
