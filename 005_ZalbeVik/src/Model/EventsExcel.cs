@@ -224,7 +224,7 @@ namespace ZalbeVik.Model
                 // late-bound AutoSaveOn read only happens once both the Office version enum and
                 // the build number pass. For example, build "16.0.8201" compares below 16.0.8236,
                 // so the pointer is shown again without touching AutoSaveOn.
-                if ((int)OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= 4 &&
+                if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2016 &&
                     Version.Parse(OfficeGlobals.Instance.PuOfficeApplication.Version).CompareTo(AutoSaveMinimalVersion) >= 0 &&
                     ((dynamic)wb).AutoSaveOn)
                 {

@@ -41,10 +41,8 @@ namespace ZalbeVik.Model.CustomUI
             IControlContainer ribbon = ribbonCreatorExcel.GetArtifact(PuArtifactsManager.RibbonArtifact);
             customUi.AddChildren(ribbon);
 
-            // The cast compares the OfficeVersion enum by its underlying number. Reordering or
-            // renumbering that enum changes which Office versions get the backstage and context
-            // menus.
-            if ((int) OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= 2)
+            // The backstage and context menus need Office 2010 or later.
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= ZaltaVan.Model.Enums.OfficeVersionType.Office2010)
             {
                 // The backstage needs the file templates manager because it offers the
                 // new-from-template and set-default actions.

@@ -29,11 +29,11 @@ namespace SydaRel.Model.CustomUI
 
         public override void BuildCustomUi(CustomUi customUi)
         {
-            // The ribbon is always added. Backstage and context menus need Office 2007 or later.
+            // The ribbon is always added. Backstage and context menus need a version later than Office 2007.
             IControlContainer ribbonContainer = new RibbonCreatorPpt(_customUiControls.RibbonConstants, _userSettingsPpt, _pptLanguageService).GetArtifact(PuArtifactsManager.RibbonArtifact);
             customUi.AddChildren(ribbonContainer);
             
-            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion >= OfficeVersion.Office2007)
+            if (OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion > OfficeVersion.Office2007)
             {
                 IControlContainer backstageContainer = new BackstageCreatorPpt(_fileTemplatesManager, _customUiControls.BackstageConstants).GetArtifact(PuArtifactsManager.BackstageArtifact);
                 customUi.AddChildren(backstageContainer);

@@ -102,10 +102,10 @@ namespace SydaRel.ViewModels.CommandCenter
 
         protected override bool FilterButton(string controlId)
         {
-            // Office versions with an enum value below 3 use the "SlideNewGallery" id, and later
+            // Office versions before Office 2013 use the "SlideNewGallery" id, and later
             // versions use "SlideNewGalleryInsert", so only the id that matches the running
             // version is excluded.
-            var isOldPPTVersion = (int)OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion < 3;
+            var isOldPPTVersion = OfficeGlobals.Instance.PuOfficeApplication.OfficeVersion < ZaltaVan.Model.Enums.OfficeVersionType.Office2013;
             // A control is kept only if the base filter accepts it and it is not one of the
             // galleries, size boxes or translate buttons listed here; any id starting with
             // "btnTranslateInto" is excluded.
