@@ -200,7 +200,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             PptRibbonConstantsScreentip.BtnSelectSameFontColor,
             PptRibbonConstantsSupertip.BtnSelectSameFontColor,
             "font_dialog_power_point_32x32.png",
-            ActionRegister.GetAction("shapes.select.same_fill_color"),
+            ActionRegister.GetAction("shapes.select.same_font_color"),
             _userSettingsPu);
 
         private RibbonButton BtnSelectSameFontName => new RibbonClassicButton("btnSelectSameFontName",
