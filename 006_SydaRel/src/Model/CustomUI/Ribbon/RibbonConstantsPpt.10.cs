@@ -27,7 +27,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
             {
                 // The key passed to GetAction decides what the button does when clicked. The
                 // button id and image only affect how it looks.
-                var action = ActionProvider.GetAction("shapes.select.same_fill_color");
+                var action = ActionProvider.GetAction("shapes.select.same_font_color");
                 return InitializeProperties(
                     new RibbonClassicButton("btnSelectSameFontColor",
                         RibbonConstantsLabelsPpt.BtnSelectSameFontColor,
