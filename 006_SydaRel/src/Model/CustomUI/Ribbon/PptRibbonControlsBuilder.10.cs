@@ -218,7 +218,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
                 PptRibbonConstantsScreentip.BtnBreakAllLinks,
                 PptRibbonConstantsSupertip.BtnBreakAllLinks,
                 "break_excel_ppt_link_36x42.png",
-                ActionRegister.GetAction("links.insert_from_excel_cell"), _userSettingsPu);
+                ActionRegister.GetAction("links.break.all"), _userSettingsPu);
 
         private RibbonClassicButton BtnLinkManagerUserGuide =>
             new RibbonClassicButton("btnLinkManagerUserGuide",

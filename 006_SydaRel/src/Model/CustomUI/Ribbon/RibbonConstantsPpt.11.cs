@@ -71,7 +71,7 @@ namespace SydaRel.Model.CustomUI.Ribbon
         private RibbonClassicButton BtnInsertValuesFromLinkedExcelCell => InitializeProperties(new RibbonClassicButton("btnInsertValuesFromLinkedExcelCell", RibbonConstantsLabelsPpt.BtnInsertValuesFromLinkedExcelCell, RibbonConstantsScreentipPpt.BtnInsertValuesFromLinkedExcelCell, RibbonConstantsSupertipPpt.BtnInsertValuesFromLinkedExcelCell, "excel_ppt_link_text_40x40.png", ActionProvider.GetAction("links.insert_from_excel_cell")));
         private RibbonClassicButton BtnBreakAllLinks => InitializeProperties(new RibbonClassicButton("btnBreakAllLinks",
             RibbonConstantsLabelsPpt.BtnBreakAllLinks, RibbonConstantsScreentipPpt.BtnBreakAllLinks, RibbonConstantsSupertipPpt.BtnBreakAllLinks,
-            "break_excel_ppt_link_36x42.png", ActionProvider.GetAction("links.insert_from_excel_cell")));
+            "break_excel_ppt_link_36x42.png", ActionProvider.GetAction("links.break.all")));
 
         private RibbonClassicButton BtnLinkManagerUserGuide => InitializeProperties(new RibbonClassicButton("btnLinkManagerUserGuide", RibbonConstantsLabelsPpt.BtnLinkManagerUserGuide, RibbonConstantsScreentipPpt.BtnLinkManagerUserGuide, RibbonConstantsSupertipPpt.BtnLinkManagerUserGuide, "user_guide_38x40.png", ActionProvider.GetAction("help.linkmanager")));
       
