@@ -127,9 +127,9 @@ internal class SlideExporterWithAspose : ISlideExporter
         // convert to bitmap
         image.Save(fileMemoryStream, global::Aspose.Slides.ImageFormat.Png);
         // The PNG bytes are decoded through System.Drawing so ImageResizer can work on a Bitmap.
-        var bitmap = new System.Drawing.Bitmap(fileMemoryStream);
+        using var bitmap = new System.Drawing.Bitmap(fileMemoryStream);
         // set the size of the png according to parameters
-        var resizedImage = ImageResizer.ResizeImage(bitmap, width, height);
+        using var resizedImage = ImageResizer.ResizeImage(bitmap, width, height);
         resizedImage.Save(imageFilePath, ImageFormat.Png);
         FileExportedEventHandler?.Invoke(this, new ImageExportedEventArgs(imageFilePath));
 
