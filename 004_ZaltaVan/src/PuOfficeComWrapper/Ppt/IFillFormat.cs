@@ -48,6 +48,8 @@ namespace PuOfficeComWrapper.Ppt
 
         void Patterned(MsoPatternType pattern);
 
+        void Solid();
+
         void UserPicture(string pictureFile);
 
         void UserTextured(string textureFile);

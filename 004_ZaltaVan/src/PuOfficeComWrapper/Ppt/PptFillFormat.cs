@@ -155,6 +155,12 @@ namespace PuOfficeComWrapper.Ppt
             _fill.Patterned(pattern);
         }
 
+        public void Solid()
+        {
+            _undoService.SaveState();
+            _fill.Solid();
+        }
+
         public void UserPicture(string pictureFile)
         {
             _undoService.SaveState();

@@ -177,6 +177,7 @@ namespace SydaRel.Model.Format
 
         private static void CopyBackgroundSolid(PuFillFormat destinationFill, IFillFormat sourceFill)
         {
+            destinationFill.Solid();
             destinationFill.ForeColor = PuColor.CreateFromGdi(sourceFill.SolidFillColor.Color);
         }
 
