@@ -57,16 +57,16 @@ namespace SydaRel.Model.Helpers
             {
                 slide.CustomLayout = customLayout;            
             }
-            else if(usePreviousSlideLayoutAsBackup)
+            else if(usePreviousSlideLayoutAsBackup && slide.SlideIndex > 1)
             {
-                // Uses the slide just before this one, since SlideIndex is 1-based; on the first
-                // slide this indexes slide 0.
+                // Uses the slide just before this one, since SlideIndex is 1-based; the first
+                // slide has none and keeps its layout.
                 slide.CustomLayout = ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
             }
 
             // Deletion is attempted only when the slide was actually given a new layout; a layout
             // still in use by other slides cannot be deleted, so the failure is swallowed.
-            if(customLayout != null || usePreviousSlideLayoutAsBackup)
+            if(customLayout != null || (usePreviousSlideLayoutAsBackup && slide.SlideIndex > 1))
             {
                 //For some reason, sometimes when you change a slide layout you cannot delete the original
                 try 
