@@ -676,7 +676,7 @@ namespace ZalbeVik.Model.Helpers
                     }
                     // From here on, the label has a row in the data range, so its value drives the
                     // text and the text color.
-                    var currentValue = (float)puMapArea.Value;
+                    var currentValue = puMapArea.HasValue ? (float)puMapArea.Value : 0f;
                     // "Dark" labels always use black text, whatever the fill behind them.
                     if (subShape.Name.ToLower().StartsWith("etiquette - legend - number - dark -"))
                     {
@@ -709,7 +709,14 @@ namespace ZalbeVik.Model.Helpers
                     else
                     {
                         subShape.Visible = (mapSettings.ShowAreasName || mapSettings.ShowValues) ? MsoTriState.msoTrue : MsoTriState.msoFalse;
-                        UpdateLabelFontColor(mapSettings, minValue, maxValue, currentValue, subShape);
+                        if (puMapArea.HasValue)
+                        {
+                            UpdateLabelFontColor(mapSettings, minValue, maxValue, currentValue, subShape);
+                        }
+                        else
+                        {
+                            subShape.TextFrame2.TextRange[-1, -1].Font.Fill.ForeColor.RGB = new PuColor("#000000").Rgb;
+                        }
                         // This prefix also matched the general label rule above. Its visibility is
                         // then narrowed to area names only, and its text is left alone.
                         if (subShape.Name.ToLower().StartsWith("etiquette - legend - number -"))

@@ -568,7 +568,7 @@ namespace SydaRel.Model.Helpers
                     {
                         // Labels tied to an area read its value up front; it is used only for the
                         // font colour below.
-                        float val = (float)area.Value;
+                        float val = area.HasValue ? (float)area.Value : 0f;
                         if (subShape.Name.ToLower().StartsWith("etiquette - legend - number - dark -"))
                         {
                             subShape.TextFrame2.TextRange[-1, -1].Font.Fill.ForeColor.RGB = new PuColor("#000000").Rgb;
@@ -598,7 +598,14 @@ namespace SydaRel.Model.Helpers
                                 subShape.Visible = mapSettings.ShowAreasName || mapSettings.ShowValues  ? MsoTriState.msoTrue : MsoTriState.msoFalse;
                                 // Text colour follows the area's fill so the label stays readable
                                 // on it.
-                                UpdateLabelFontColor(mapSettings, minValue, maxValue, val, subShape);
+                                if (area.HasValue)
+                                {
+                                    UpdateLabelFontColor(mapSettings, minValue, maxValue, val, subShape);
+                                }
+                                else
+                                {
+                                    subShape.TextFrame2.TextRange[-1, -1].Font.Fill.ForeColor.RGB = new PuColor("#000000").Rgb;
+                                }
                                 // The number legend shows only with area names and keeps its text,
                                 // so the writing below is skipped.
                                 if (subShape.Name.ToLower().StartsWith("etiquette - legend - number -"))
