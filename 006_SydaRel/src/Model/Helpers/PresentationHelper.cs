@@ -74,10 +74,10 @@ namespace SydaRel.Model.Helpers
             }
 
             // The dialog starts in the source presentation's folder and suggests the copy's
-            // generated name. If the user cancels, the copy is left open and unsaved, and nothing
-            // closes it.
+            // generated name. The copy is closed afterwards whether or not the user saves it.
             var fileDialog = new SaveFileDialog { FileName = newPresentation.Name, Filter = "PowerPoint Presentations|*.pptx", InitialDirectory = System.IO.Path.GetDirectoryName(presentationName) };
             if (DialogResult.OK == fileDialog.ShowDialog()) newPresentation.SaveAs(fileDialog.FileName, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoCTrue);
+            newPresentation.Close();
         }
 
         internal static void SaveAllSlidesAsPdf()
@@ -273,13 +273,14 @@ namespace SydaRel.Model.Helpers
         }
 
         /// <summary>
-        /// Unlike the PDF path, this does not close newPresentation afterwards. The ".ppsx"
-        /// extension comes from the chosen file name, since the save uses the default file type.
+        /// Like the PDF path, this closes newPresentation afterwards. The save uses the slideshow
+        /// file type, matching the ".ppsx" extension of the chosen file name.
         /// </summary>
         private static void SavePresentationAsPpsx(string presentationName, IPresentationPpt newPresentation)
         {
             var fileDialog = new SaveFileDialog { FileName = newPresentation.Name, Filter = "PowerPoint Presentations|*.ppsx", InitialDirectory = System.IO.Path.GetDirectoryName(presentationName) };
-            if (DialogResult.OK == fileDialog.ShowDialog()) newPresentation.SaveAs(fileDialog.FileName, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoCTrue);
+            if (DialogResult.OK == fileDialog.ShowDialog()) newPresentation.SaveAs(fileDialog.FileName, PpSaveAsFileType.ppSaveAsOpenXMLShow, MsoTriState.msoCTrue);
+            newPresentation.Close();
         }
 
         private static List<string> GetAllSlidesAsPng(string destinationFolder)
@@ -591,7 +592,7 @@ namespace SydaRel.Model.Helpers
             var fileName = System.IO.Path.GetFileNameWithoutExtension(basePresentationName);
             if (!allPresentation) fileName += " - Extract";
             var fullPath = ApplicationPaths.GetAvailableOutputFilePath(fileName, ".ppsx");
-            newPresentation.SaveAs(fullPath, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoTrue);
+            newPresentation.SaveAs(fullPath, PpSaveAsFileType.ppSaveAsOpenXMLShow, MsoTriState.msoTrue);
             newPresentation.Close();
 
             return fullPath;
