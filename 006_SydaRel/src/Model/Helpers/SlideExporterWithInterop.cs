@@ -50,6 +50,7 @@ namespace SydaRel.Model.Helpers
             catch (Exception ex)
             {
                 LogHelper.Error(ex);
+                return OfficeDocumentOpenStatus.Error;
             }
             return OfficeDocumentOpenStatus.Success;
         }
