@@ -60,5 +60,21 @@ namespace SydaRel.Tests
             Assert.Same(title, third.CustomLayout);
             Assert.Equal(new[] { title }, layouts.Items);
         }
+
+        /// <summary>The first slide, which has no previous slide, keeps its layout when the one asked for is missing.</summary>
+        [Fact]
+        public void A_missing_layout_leaves_the_first_slide_layout()
+        {
+            var ppt = new PptSession();
+            var layouts = ((OfficeStandIn.PowerPoint.PresentationObject)ppt.PowerPoint.ActivePresentation).MainDesign.Master.Layouts;
+            var title = layouts.AddLayout("Title");
+            ppt.Slide.CustomLayout = title;
+            var helper = new CustomLayoutHelper(ppt.Provider, new PptComWrapperFactories(UndoService.NoUndo, null), ppt.Notifications.Object, Mock.Of<ISlideHelper>());
+
+            helper.SetCustomLayout(ppt.Provider.PptApplication.ActivePresentation.Slides2[1], "POWER_USER_LAYOUT_AGENDA", true);
+
+            Assert.Same(title, ppt.Slide.CustomLayout);
+            Assert.Equal(new[] { title }, layouts.Items);
+        }
     }
 }

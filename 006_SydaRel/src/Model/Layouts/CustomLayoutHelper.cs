@@ -62,16 +62,15 @@ namespace SydaRel.Model.Layouts
             {
                 slide.CustomLayout = _comWrapperFactories.CreateCustomLayout(customLayout);
             }
-            else if (usePreviousSlideLayoutAsBackup)
+            else if (usePreviousSlideLayoutAsBackup && slide.SlideIndex > 1)
             {
-                // Slides2 is indexed from 1, so this is the slide just before; on the first slide
-                // the index is 0.
+                // Slides2 is indexed from 1, so this is the slide just before; the first slide has
+                // no previous slide and keeps its layout.
                 slide.CustomLayout = ActivePresentation.Slides2[slide.SlideIndex - 1].CustomLayout;
             }
 
-            // Non-short-circuit OR; both operands are plain bools, so it behaves like ||. The old
-            // layout is deleted only when a replacement was attempted.
-            if (customLayout != null | usePreviousSlideLayoutAsBackup)
+            // The old layout is deleted only when a replacement was attempted.
+            if (customLayout != null || (usePreviousSlideLayoutAsBackup && slide.SlideIndex > 1))
                 try
                 {
                     // Delete fails while other slides still use the layout; that failure is
