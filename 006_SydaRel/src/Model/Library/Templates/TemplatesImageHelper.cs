@@ -58,11 +58,11 @@ namespace SydaRel.Model.Library.Templates
         public void UpdateAllImageNames(string templateFilePath, string imagesFolderPath, int slidesCount, string horizontalCategoryName, bool slideDeleted)
         {
             string[] existingImageFilesPaths = Directory.GetFiles(imagesFolderPath);
-            // The folder path has its backslashes escaped for the regex, while the category name
-            // is inserted unescaped.
-            string regexFormat = "^" + imagesFolderPath.Replace(@"\", @"\\") + @"\\" +
+            // The folder path and the category name are regex-escaped with their braces doubled
+            // for string.Format.
+            string regexFormat = "^" + Regex.Escape(imagesFolderPath).Replace("{", "{{").Replace("}", "}}") + @"\\" +
                                  @"{0}-2[0-9]{{3}}-[0-9]{{2}}-[0-9]{{2}} [0-9]{{2}}_[0-9]{{2}}_[0-9]{{2}}" +
-                                 $"-{horizontalCategoryName}.png$";
+                                 $"-{Regex.Escape(horizontalCategoryName).Replace("{", "{{").Replace("}", "}}")}.png$";
 
             int validImageCount = 0;
 
