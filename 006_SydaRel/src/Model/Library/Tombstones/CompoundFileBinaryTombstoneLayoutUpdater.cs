@@ -88,6 +88,7 @@ namespace SydaRel.Model.Library.Tombstones
 
             _currentSlideIndex++;
             _currentSlide = new ComWrapper<Slide>(_slides.ComObject[_currentSlideIndex]);
+            _tombstonesShapes = null;
             return true;
         }
 
@@ -125,7 +126,7 @@ namespace SydaRel.Model.Library.Tombstones
             TombstonesSettings tombstonesSettings, int shapeIndex)
         {
             // The shape list is reused while the same tombstone index is updated for several
-            // headers, and refetched only when the index changes.
+            // headers, and refetched when the index or the current slide changes.
             if (_tombstonesShapes == null || _shapeIndex != shapeIndex)
             {
                 _shapeIndex = shapeIndex;
