@@ -101,8 +101,9 @@ namespace SydaRel.Model.Tombstones
             try
             {
                 xlWorkBook = xlApp.OpenWorkbook(excelTombstonePath, readOnly: true);
-                // Set after opening so Excel shows no dialogs while the workbook is read.
-                xlApp.DisplayAlerts = false;
+                // Set after opening so Excel shows no dialogs while the workbook is read; the
+                // user's own Excel keeps its setting.
+                if (iAmOpeningXlApp) xlApp.DisplayAlerts = false;
             }
             catch (System.Exception) // This happens sometimes for some weird reason
             {

@@ -115,7 +115,10 @@ namespace SydaRel.Model.Library.Tombstones
                 xlWorkbook = xlApp.OpenWorkbook(excelTombstonePath, true);
                 // DisplayAlerts is switched off only after the workbook opened, so a failed open
                 // leaves the setting as it was.
-                xlApp.DisplayAlerts = false;
+                if (xlApplicationOpened)
+                {
+                    xlApp.DisplayAlerts = false;
+                }
             }
             catch (Exception)
             {
@@ -177,6 +180,8 @@ namespace SydaRel.Model.Library.Tombstones
 
                 // The ComWrappers release the range and sheet COM objects when their using blocks
                 // end, before the workbook is closed.
+                try
+                {
                 using (var oRangeCom = new ComWrapper<Microsoft.Office.Interop.Excel.Range>(oSheetCom.ComObject.Range[rangeName, Type.Missing]))
                 {
                     var rowsCount = oRangeCom.ComObject.Rows.Count;
@@ -250,6 +255,18 @@ namespace SydaRel.Model.Library.Tombstones
                             header.Data.Insert(0, new FilterValue(id, id));
                         }
                     }
+                }
+                }
+                catch (Exception)
+                {
+                    xlWorkbook.Close(false);
+
+                    if (xlApplicationOpened)
+                    {
+                        xlApp.Quit();
+                    }
+
+                    throw;
                 }
             }
 
