@@ -142,8 +142,7 @@ namespace SydaRel.Model.Links.Cells {
                 bool isProtected;
                 Worksheet worksheet;
                 // A missing or unreadable worksheet marks only the current link as Error. The
-                // method then returns right away, so the remaining links of this workbook are
-                // neither counted in progress nor given a result here.
+                // loop then moves on to the remaining links of this workbook.
                 try
                 {
                     worksheet = asposeWorkbook.Worksheets[excelData.WorksheetName];
@@ -155,7 +154,7 @@ namespace SydaRel.Model.Links.Cells {
 
                     results[linkerAction] = new UpdateRangeLinkerResult(linkerAction, UpdateRangeLinkerResultType.Error, string.Empty,
                         excelData.OpenedWorkbookFullName, excelData.WorksheetName, false, excelData.Address);
-                    return rangeIndex;
+                    continue;
                 }
 
                 // Uses the name taken from the workbook rather than the stored one, while the
