@@ -75,7 +75,7 @@ namespace SydaRel.Model.Links.Cells
             // A range matches when the comparer finds the names equal and RefersTo matches
             // exactly. With ExcelNameComparison, two names with no link marker both become empty
             // and so compare equal, leaving RefersTo to decide.
-            Range foundRange = _workbook.Worksheets.GetNamedRanges().FirstOrDefault(r => _rangeNameComparer.Compare(r.Name, definedName.Name) == 0 && r.RefersTo == definedName.RefersTo);
+            Range foundRange = _workbook.Worksheets.GetNamedRanges()?.FirstOrDefault(r => _rangeNameComparer.Compare(r.Name, definedName.Name) == 0 && r.RefersTo == definedName.RefersTo);
 
             if (foundRange == null)
             {
