@@ -121,6 +121,7 @@ namespace SydaRel.Model.Links.Cells
             }
             else
             {
+                found = true;
                 workbookFullName = foundWorkbook.FullName;
                 worksheetName = worksheet.Name;
                 isWorksheetProtected = worksheet.ProtectContents;
@@ -244,8 +245,10 @@ namespace SydaRel.Model.Links.Cells
             workbook.Dispose();
             activeApplication.Dispose();
 
-            // A result always exists here. With no data, the subclass adds none, and this lookup
-            // throws KeyNotFoundException.
+            AddLinksNotFoundResults(results, new[] { linkerAction });
+
+            // A result always exists here. With no data, the subclass adds none, so a not-found
+            // result is added above.
             return results[linkerAction];
         }
 
