@@ -230,6 +230,11 @@ namespace SydaRel.Model.Links
             catch (Exception ex)
             {
                 LogHelper.Error(ex);
+                if (excelPptLinker.Type == ExcelPptLinkType.Image || ExcelPptLinkShape.Create(shape).HasLinkFormat())
+                {
+                    return false;
+                }
+
                 BreakPuLink(shape);
                 return true;
             }
@@ -734,12 +739,22 @@ namespace SydaRel.Model.Links
 
         /// <summary>
         /// The pasted shape is taken as the last one in the slide's collection, which assumes the
-        /// paste appended exactly one shape at the end. If the clipboard held nothing usable, that
-        /// last shape is some other existing shape, and it may be deleted by the checks below.
+        /// paste appended exactly one shape at the end. If the paste added no shape, a warning is
+        /// shown and nothing is deleted.
         /// </summary>
         private void InsertAndLinkImpl(PptShape pptShape, IPptSlide slide)
         {
+            var shapeCountBeforePaste = slide.Shapes.Count;
             slide.Shapes.TryPaste();
+            if (slide.Shapes.Count <= shapeCountBeforePaste)
+            {
+                _notificationManager.AddNotification(
+                 new Notification(
+                     Translations.NOTIFICATION_TEXT_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
+                     Translations.NOTIFICATION_TITLE_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
+                     NotificationType.Warning));
+                return;
+            }
 
             var shape = slide.Shapes[slide.Shapes.Count];
             var excelShape = new ExcelPptLinkShape(shape);
