@@ -151,7 +151,7 @@ namespace SydaRel.Model.Links
                 return false;
             }
 
-            for (int i = 0; i <= runsCount; i++)
+            for (int i = 1; i <= runsCount; i++)
             {
                 TextRange textRange = minimalShape.Runs(i);
                 // The ScreenTip is deserialized twice here, once for the null check and once for
@@ -300,7 +300,7 @@ namespace SydaRel.Model.Links
 
         /// <summary>
         /// Returns the first group item or cell that resolves the linker's id and
-        /// LastKnownIndexInShape. The same index is passed to every cell unchanged, unlike
+        /// LastKnownIndexInShape. In tables the index is table-wide, so it is adjusted per cell as in
         /// GetPuTextLinkTextRange.
         /// </summary>
         public ExcelPptLinker GetPuTextLink(ExcelPptLinker excelPptLinker)
@@ -322,14 +322,21 @@ namespace SydaRel.Model.Links
 
             if (Shape.IsTable())
             {
+                int cellOccurrencesRead = 0;
+                int lastKnownIndexInShape = excelPptLinker.LastKnownIndexInShape;
                 foreach (PptCellShape cellShape in Shape.Table.Cells)
                 {
-                    ExcelPptLinker resultingExcelPptLinker = GetPuTextLink(cellShape, excelPptLinker.Id, excelPptLinker.LastKnownIndexInShape);
+                    lastKnownIndexInShape -= cellOccurrencesRead;
+
+                    ExcelPptLinker resultingExcelPptLinker = GetPuTextLink(cellShape, excelPptLinker.Id, lastKnownIndexInShape);
 
                     if (resultingExcelPptLinker != null)
                     {
+                        resultingExcelPptLinker.LastKnownIndexInShape = excelPptLinker.LastKnownIndexInShape;
                         return resultingExcelPptLinker;
                     }
+
+                    GetPuTextLinkTextRangeIndex(cellShape, excelPptLinker.Id, lastKnownIndexInShape, out cellOccurrencesRead);
                 }
 
                 return null;
@@ -489,14 +496,6 @@ namespace SydaRel.Model.Links
             int lastKnownIndexInShape, out int occurrencesRead, List<int> runIndexes = null)
         {
             int occurrences = 0;
-            // A shape with a single run returns that whole range without checking the link id and
-            // reports one occurrence. This also happens when the caller passes runIndexes.
-            if (minimalShape.Runs2().Count == 1)
-            {
-                occurrencesRead = 1;
-                return minimalShape.Runs2();
-            }
-
             if (runIndexes == null)
             {
                 runIndexes = GetPuTextLinkTextRangeIndex(minimalShape, excelPptLinker.Id, lastKnownIndexInShape, out occurrences);
@@ -507,6 +506,12 @@ namespace SydaRel.Model.Links
             if (runIndexes.Count == 0)
             {
                 return null;
+            }
+
+            // A shape with a single run returns that whole range once the link has been found in it.
+            if (minimalShape.Runs2().Count == 1)
+            {
+                return minimalShape.Runs2();
             }
 
             return minimalShape.Runs2(runIndexes[0], runIndexes.Count);
