@@ -87,8 +87,8 @@ namespace SydaRel.Model.Links
                         updateTextLinkerResult.ExcelPptLinkerAction.ExcelPptLinker.SourceFullNameWorkaround;
                 }
 
-                // When the write returns false, no result is added, so the returned list can be
-                // shorter than the number of links.
+                // When the write returns false, a failed result is added, so the returned list
+                // holds one result per link.
                 if (SlideManager.Instance.DoUpdateTextLink(textRange, updateTextLinkerResult.CellValue,
                     updateTextLinkerResult.ExcelFilePath, updateTextLinkerResult.Address,
                     updateTextLinkerResult.ExcelPptLinkerAction.ExcelPptLinker))
@@ -96,6 +96,8 @@ namespace SydaRel.Model.Links
                     result.Add(new ExcelPptLinkResult(ExcelPptLinkResultType.UpdateSuccess, updateTextLinkerResult.ExcelPptLinkerAction));
                     continue;
                 }
+
+                result.Add(new ExcelPptLinkResult(ExcelPptLinkResultType.UpdateFailed, updateTextLinkerResult.ExcelPptLinkerAction));
             }
 
             // Usage counts only successful updates; zero successes still records zero.
