@@ -89,13 +89,13 @@ namespace SydaRel.Model.Links
                     if (shape.IsGroup())
                     {
                         // For a group, the first child holding a link with this id wins and the
-                        // rest are not visited; the refresh still targets the group shape itself.
+                        // rest are not visited; the refresh targets the child holding the link.
                         foreach (Shape childShape in shape.GroupItems)
                         {
                             excelPptLinker = childShape.GetPuTextLink(excelPptLinkerId);
                             if (null != excelPptLinker)
                             {
-                                return TryUpdateTextLink(shape, excelPptLinker);
+                                return TryUpdateTextLink(childShape, excelPptLinker);
                             }
                         }
                     }
