@@ -146,11 +146,11 @@ namespace SydaRel.Model
                         else
                         {
                             // With no dedicated template layout, the slide takes the layout of the
-                            // slide before it. For the first slide that index is 0, which throws
-                            // and is logged by the outer catch.
-                            slide.CustomLayout =
-                                ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1]
-                                    .CustomLayout;
+                            // slide before it; the first slide keeps its own layout.
+                            slide.CustomLayout = slide.SlideIndex > 1
+                                ? ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1]
+                                    .CustomLayout
+                                : currentCustomLayout;
                         }
                         // Deleting a layout fails while other slides still use it; that failure is
                         // ignored so the tag is still removed.

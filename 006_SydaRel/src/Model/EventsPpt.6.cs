@@ -145,9 +145,10 @@ namespace SydaRel.Model
                 {
                     if (ConstantsPpt.Instance.UserSettingsManager.ShouldInsertTemplateAsDestinationTheme)
                     {
-                        // Takes the layout from the slide before this one. For slide 1 the index
-                        // is 0, which throws and is logged.
-                        slide.CustomLayout = ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
+                        // Takes the layout from the slide before this one; slide 1 has none and
+                        // keeps its own.
+                        if (slide.SlideIndex > 1)
+                            slide.CustomLayout = ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
                         slide.Tags.Delete("POWER_USER_NEW_TEMPLATE_INSERTED");
                     }
                 }

@@ -124,9 +124,10 @@ namespace SydaRel.Model
                     if (ConstantsPpt.Instance.UserSettingsManager.ShouldInsertTemplateAsDestinationTheme)
                     {
                         // The inserted slide takes the custom layout of the slide just before it.
-                        // SlideIndex is 1-based, so for the first slide the lookup has no previous
-                        // slide; it then fails into the catch, and the tag stays on the slide.
-                        slide.CustomLayout = ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
+                        // SlideIndex is 1-based, so the first slide has no previous slide and keeps
+                        // its own layout.
+                        if (slide.SlideIndex > 1)
+                            slide.CustomLayout = ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
                         // The tag is removed only after the layout is applied, so each tagged
                         // slide is relaid out once. When the setting is off, the tag is left as it
                         // is.

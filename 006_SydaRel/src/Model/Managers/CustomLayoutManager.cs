@@ -75,9 +75,10 @@ namespace SydaRel.Model.Managers {
             }
             else {
                 // Without a matching layout, the slide takes the previous slide's layout; the
-                // index is one-based, so this fails for the first slide.
-                slide.CustomLayout =
-                    ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout;
+                // index is one-based, so the first slide keeps its own layout.
+                slide.CustomLayout = slide.SlideIndex > 1
+                    ? ConstantsPpt.Instance.ActivePresentation.Slides[slide.SlideIndex - 1].CustomLayout
+                    : alreadyHasLayout;
             }
 
             // Delete original layout - if more than one slide uses that layout, the deletion will be ignored
