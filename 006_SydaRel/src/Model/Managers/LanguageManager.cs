@@ -84,7 +84,7 @@ namespace SydaRel.Model.Managers
                 shape.Chart.DataTable.Format.TextFrame2.TextRange.LanguageID = languageId;
             }
 
-            if (shape.Chart[XlAxisType.xlCategory, System.Type.Missing])
+            if ((bool)shape.Chart.HasAxis[XlAxisType.xlCategory, System.Type.Missing])
             {
                 for (var j = 1; j <= shape.Chart.Axes(System.Type.Missing, XlAxisGroup.xlPrimary).Count; j++)
                 {
