@@ -343,9 +343,9 @@ namespace SydaRel.Model.Managers
 
             if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
             {
-                // The format comes from the default save type, so the chosen file name's extension
-                // decides whether the result is a show or a normal presentation.
-                newPresentation.SaveAs(dlg.FileName, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoCTrue);
+                // The show format is requested explicitly, so the result is a show whatever the
+                // chosen file name's extension.
+                newPresentation.SaveAs(dlg.FileName, PpSaveAsFileType.ppSaveAsOpenXMLShow, MsoTriState.msoCTrue);
             }
         }
 
@@ -707,9 +707,8 @@ namespace SydaRel.Model.Managers
             }
 
             string presentationPath = ((ResourcesManager)Resource.Instance).GetAvailableOutputFilePath(presentationName, ".ppsx");
-            // The file is saved with the default format under a ".ppsx" name, so the format
-            // follows the extension.
-            newPresentation.SaveAs(presentationPath, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoTrue);
+            // The file is saved in the show format under a ".ppsx" name.
+            newPresentation.SaveAs(presentationPath, PpSaveAsFileType.ppSaveAsOpenXMLShow, MsoTriState.msoTrue);
             newPresentation.Close();
 
             return presentationPath;
