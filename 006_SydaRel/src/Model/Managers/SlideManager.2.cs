@@ -298,9 +298,9 @@ namespace SydaRel.Model.Managers
             shapeWhite.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL";
             shapeRed.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL";
 
-            // Select(false) adds to the current selection instead of replacing it, so both parts
-            // end up in the range grouped next.
-            shapeWhite.Select(false);
+            // Select(true) replaces the current selection and Select(false) adds to it, so only
+            // both parts end up in the range grouped next.
+            shapeWhite.Select(true);
             shapeRed.Select(false);
 
             // The group is built from the window selection, which is why both parts are selected
