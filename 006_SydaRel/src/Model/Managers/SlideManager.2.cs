@@ -2041,12 +2041,13 @@ namespace SydaRel.Model.Managers
 
                 if (shape != null)
                 {
-                    for (var index = 0; index <= shape.TextFrame.TextRange.Runs().Count; index++)
+                    // Runs are numbered from 1, and a match on run 1 has no previous run.
+                    for (var index = 1; index <= shape.TextFrame.TextRange.Runs().Count; index++)
                     {
                         var textRangeSelected = shape.TextFrame.TextRange.Runs(index);
                         if (textRangeSelected.Start == textRange.Start)
                         {
-                            return shape.TextFrame.TextRange.Runs(index-1);
+                            return index > 1 ? shape.TextFrame.TextRange.Runs(index-1) : null;
                         }
                     }
                 }

@@ -270,10 +270,10 @@ namespace SydaRel.Model.Managers
             harveyOval.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL";
             harveyBall.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL";
 
-            // Select(false) replaces the current selection and the second call adds to it. The
+            // Select(true) replaces the current selection and Select(false) adds to it. The
             // ShapeRange read next therefore holds exactly these two shapes, which is what Group
             // relies on.
-            harveyOval.Select(false);
+            harveyOval.Select(true);
             harveyBall.Select(false);
 
             var shapeRange = ConstantsPpt.Instance.Application.ActiveWindow.Selection.ShapeRange;
@@ -962,10 +962,16 @@ namespace SydaRel.Model.Managers
                 {
                     var slide = slideRangeSelection[i];
 
-                    if (slide.SlideIndex != indexList[0] || slide.Shapes.HasTitle != MsoTriState.msoTrue)
+                    if (slide.SlideIndex != indexList[0])
                     {
                         // Title not found so continue looking.
                         continue;
+                    }
+
+                    if (slide.Shapes.HasTitle != MsoTriState.msoTrue)
+                    {
+                        indexList.Remove(slide.SlideIndex);
+                        break;
                     }
 
                     var slideTitle = slide.Shapes.Title.TextFrame.TextRange.Text;
@@ -992,11 +998,15 @@ namespace SydaRel.Model.Managers
 
             /********** Créer les liens **********/
 
+            // Only titled slides have a line, so only their indexes are listed for the links.
             indexList = new List<int>();
             for (var i = 1; i <= slideRangeSelection.Count; i++)
             {
                 var slide = slideRangeSelection[i];
-                indexList.Add(slide.SlideIndex);
+                if (slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                {
+                    indexList.Add(slide.SlideIndex);
+                }
             }
             indexList.Sort();
 
@@ -1024,9 +1034,9 @@ namespace SydaRel.Model.Managers
                         continue;
                     }
 
-                    // nbTitle - indexList.Count is the number of slides already consumed. This is
-                    // only correct while every selected slide has a title. Find is not case
-                    // sensitive and returns the first match.
+                    // nbTitle - indexList.Count is the number of titled slides already linked,
+                    // which is the position of their line. Find is not case sensitive and returns
+                    // the first match.
                     var titre = summaryTitleList[nbTitle - indexList.Count];
                     var matchingTextRange = summaryTextBox.TextFrame.TextRange.Find(titre, 0, MsoTriState.msoFalse, MsoTriState.msoFalse);
                     var actionSetting = matchingTextRange.ActionSettings[PpMouseActivation.ppMouseClick];
@@ -2078,15 +2088,14 @@ namespace SydaRel.Model.Managers
                 return null;
             }
 
-            // Run 0 is read before run 1, and a match on run 1 asks for Runs(0), the result of
-            // which is not shown here.
-            for (var i = 0; i <= shape.TextFrame.TextRange.Runs().Count; i++)
+            // Runs are numbered from 1, and a match on run 1 has no previous run.
+            for (var i = 1; i <= shape.TextFrame.TextRange.Runs().Count; i++)
             {
                 var currentTextRange = shape.TextFrame.TextRange.Runs(i);
 
                 if (currentTextRange.Start == textRange.Start)
                 {
-                    return shape.TextFrame.TextRange.Runs(i - 1);
+                    return i > 1 ? shape.TextFrame.TextRange.Runs(i - 1) : null;
                 }
             }
 
