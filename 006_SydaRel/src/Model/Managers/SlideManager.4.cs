@@ -360,10 +360,10 @@ namespace SydaRel.Model.Managers
                 circle.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL";
                 ball.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL";
 
-                // Passing false to Select adds to the current selection, so both shapes are
-                // selected before they are grouped. They must remain the only selected shapes, or
-                // Group will include others.
-                circle.Select(false);
+                // The circle replaces the current selection and the ball is added to it, so both
+                // shapes are selected before they are grouped. They must remain the only selected
+                // shapes, or Group will include others.
+                circle.Select(true);
                 ball.Select(false);
 
                 var harvey = ConstantsPpt.Instance.Application.ActiveWindow.Selection.ShapeRange.Group();
@@ -421,11 +421,11 @@ namespace SydaRel.Model.Managers
 
                     if (format == PexelPhotoFormat.Background || format == PexelPhotoFormat.Portait)
                     {
-                        // This is true when the picture is relatively taller than the slide.
+                        // This is true when the picture is relatively wider than the slide.
                         // Portrait then fits the width to the slide and Background fits the
                         // height, so Background fills the slide and may overflow. The extra 2 pt
                         // avoids a hairline gap at the edges.
-                        var isWidthPrivilegied = pic.Height / SlideHeight > pic.Width / SlideWidth;
+                        var isWidthPrivilegied = pic.Height / SlideHeight < pic.Width / SlideWidth;
 
                         if (format == PexelPhotoFormat.Background)
                             isWidthPrivilegied = !isWidthPrivilegied;
@@ -877,13 +877,19 @@ namespace SydaRel.Model.Managers
             var titlesAdded = new List<string>();
             // Each pass adds the title of the lowest remaining selected slide and then removes
             // that index. Lines are therefore written in slide order, whatever order SlideRange
-            // uses. Slides without a title placeholder are never matched, so their index stays at
-            // the head of the list and later passes add nothing.
+            // uses. Slides without a title placeholder get no line, but their index is removed
+            // as well so later passes go on.
             for (var i = 0; i < selectedSlides.Count; i++)
             {
                 for (var j = 1; j <= selectedSlides.Count; j++)
                 {
                     Slide slide = selectedSlides[j];
+                    if (slide.SlideIndex == indexSelected[0] && slide.Shapes.HasTitle != MsoTriState.msoTrue)
+                    {
+                        indexSelected.Remove(slide.SlideIndex);
+                        break;
+                    }
+
                     if (slide.SlideIndex == indexSelected[0] && slide.Shapes.HasTitle == MsoTriState.msoTrue)
                     {
                         string titleName = slide.Shapes.Title.TextFrame.TextRange.Text;
@@ -927,6 +933,13 @@ namespace SydaRel.Model.Managers
                     Slide slide = selectedSlides[j];
                     if (indexSelected.Count > 0)
                     {
+                        if (slide.SlideIndex == indexSelected[0] && slide.Shapes.HasTitle != MsoTriState.msoTrue)
+                        {
+                            size--;
+                            indexSelected.Remove(slide.SlideIndex);
+                            break;
+                        }
+
                         if (slide.SlideIndex == indexSelected[0] && slide.Shapes.HasTitle == MsoTriState.msoTrue)
                         {
                             // size - indexSelected.Count counts the titled slides already linked,
