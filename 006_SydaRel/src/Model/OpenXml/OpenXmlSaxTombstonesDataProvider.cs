@@ -70,7 +70,7 @@ namespace SydaRel.Model.OpenXml
             var numericFormatCodes = OpenXmlSaxExcelReader.GetNumericFormatCodes(workbook);
 
             var headers = CreateHeadersData(worksheetPart, sharedStrings, numericFormatCodes, tableSize);
-            status = TombstonesStatus.RetOk;
+            status = headers.Count == 0 ? TombstonesStatus.ErrorTombstonesTableNotFound : TombstonesStatus.RetOk;
             // ToDictionary throws on two headers with the same name, and that exception goes up to
             // the public overload's catch.
             return headers.ToDictionary(h => h.Name);
@@ -89,7 +89,7 @@ namespace SydaRel.Model.OpenXml
             {
                 if (!AddHeaders(sheetReader, sharedStrings, headers, tableSize, numericFormatCodes))
                 {
-                    // An empty list here means status stays RetOk with no columns.
+                    // An empty list here is reported by the caller as a table-not-found status.
                     return []; // headers of table were not found in the correct sheet
                 }
 

@@ -75,10 +75,11 @@ namespace SydaRel.Model.OpenXml
             status = TombstonesStatus.RetOk;
             var headers = new List<Header>();
             var headerRow = AddHeaders(sheetData, shareStringItems, headers, spreadsheetDocument.WorkbookPart, tableSize);
-            // A table whose first row is missing from the sheet data yields an empty result while
-            // status stays RetOk.
+            // A table whose first row is missing from the sheet data yields an empty result with
+            // the table-not-found status.
             if (headerRow == null)
             {
+                status = TombstonesStatus.ErrorTombstonesTableNotFound;
                 return new Dictionary<string, Header>();
             }
             var dataRowsCount = AddData(headerRow, shareStringItems, headers, spreadsheetDocument.WorkbookPart, tableSize);
