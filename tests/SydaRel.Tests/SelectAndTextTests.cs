@@ -31,6 +31,23 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { red, otherRed }, _ppt.PowerPoint.Window.Current.Shapes);
         }
 
+        /// <summary>Select same type with a rectangle and an oval selected adds the slide's other rectangles and ovals, not its triangles.</summary>
+        [Fact]
+        public void Select_same_type_selects_the_shapes_of_each_selected_auto_shape()
+        {
+            var rectangle = _ppt.Box(0, 0, 50, 50);
+            var oval = _ppt.Slide.ShapeList.AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeOval, 100, 0, 50, 50);
+            oval.Select(MsoTriState.msoFalse);
+            var otherRectangle = _ppt.Slide.ShapeList.AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeRectangle, 200, 0, 50, 50);
+            var otherOval = _ppt.Slide.ShapeList.AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeOval, 300, 0, 50, 50);
+            _ppt.Slide.ShapeList.AddNew(MsoShapeType.msoAutoShape, MsoAutoShapeType.msoShapeIsoscelesTriangle, 400, 0, 50, 50);
+            var application = _ppt.Provider.PptApplication;
+
+            _ppt.Shapes().SelectSameTool(SelectToolType.Type, application.ActiveWindow2.Selection.ShapeRange, application.ActiveWindow2.ActiveSlide2);
+
+            Assert.Equal(new[] { rectangle, oval, otherRectangle, otherOval }, _ppt.PowerPoint.Window.Current.Shapes);
+        }
+
         /// <summary>Fit text to shape turns word wrap the other way on every selected shape, following the first.</summary>
         [Fact]
         public void Fit_text_to_shape_toggles_word_wrap_after_the_first_shape()

@@ -13,16 +13,21 @@ namespace SydaRel.Model.Select
     {
         private readonly Dictionary<MsoShapeType, MsoAutoShapeType> _shapeTypes;
 
+        private readonly HashSet<MsoAutoShapeType> _autoShapeTypes = new HashSet<MsoAutoShapeType>();
+
         
         public SelectSameTypeAction(PptShapeRange selectedShapes)
         {
             _shapeTypes = new Dictionary<MsoShapeType, MsoAutoShapeType>();
             foreach (PptShape shape in selectedShapes)
             {
-                // Keyed by shape type, so with two selected auto shapes only the last one's auto
-                // shape type is kept. For example, selecting a rectangle and then an oval matches
-                // ovals only.
+                // Keyed by shape type; the auto shape types of all selected auto shapes are kept
+                // separately, so selecting a rectangle and an oval matches both.
                 _shapeTypes[shape.Type] = shape.AutoShapeType;
+                if (shape.Type == MsoShapeType.msoAutoShape)
+                {
+                    _autoShapeTypes.Add(shape.AutoShapeType);
+                }
             }
         }
 
@@ -34,8 +39,8 @@ namespace SydaRel.Model.Select
         public override void Execute(PptShape shape)
         {
             // A shape of a type that is not an auto shape matches on its type alone. An auto shape
-            // must also equal the stored auto shape type.
-            if (_shapeTypes.Where(kvp => shape.Type == kvp.Key).Any(kvp => (shape.Type == MsoShapeType.msoAutoShape && shape.AutoShapeType == kvp.Value) || shape.Type != MsoShapeType.msoAutoShape))
+            // must also equal one of the stored auto shape types.
+            if (_shapeTypes.Where(kvp => shape.Type == kvp.Key).Any(kvp => (shape.Type == MsoShapeType.msoAutoShape && _autoShapeTypes.Contains(shape.AutoShapeType)) || shape.Type != MsoShapeType.msoAutoShape))
             {
                 shape.Select(false);
                 SelectedShapesCount++;
