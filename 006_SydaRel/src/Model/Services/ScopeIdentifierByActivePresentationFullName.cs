@@ -28,14 +28,14 @@ namespace SydaRel.Model.Services
             {
                 currentScopeIdentifier = ConstantsPpt.Instance.ActivePresentation?.FullName;
 
-                // The first name seen is stored as is and returned this time.
+                // The first name seen is stored as is.
                 if (_firstNamedScope == null)
                 {
                     _firstNamedScope = currentScopeIdentifier;
                 }
-                else if (currentScopeIdentifier == _firstNamedScope)
+                if (currentScopeIdentifier == _firstNamedScope)
                 {
-                    // Later calls for that same first presentation share the add-in scope. Any
+                    // All calls for that same first presentation share the add-in scope. Any
                     // other presentation keeps its own full name as scope.
                     currentScopeIdentifier = "PPT_ADD_IN_SCOPE";
                 }
