@@ -66,5 +66,26 @@ namespace SydaRel.Tests
             Assert.Equal("Market" + Environment.NewLine + "Plan" + Environment.NewLine, texts[1].Text);
             Assert.Equal(new Dictionary<string, string> { ["Market"] = "257,3,Market", ["Plan"] = "258,4,Plan" }, ((TextRangeObject)texts[1]).Links);
         }
+
+        /// <summary>A selected slide without a title gets no line; the titled slides after it are still listed and linked.</summary>
+        [Fact]
+        public void The_summary_leaves_out_a_selected_slide_without_a_title()
+        {
+            _ppt.Start();
+            var deck = _ppt.PowerPoint.Active;
+            var slides = new[] { deck.SlideList.AddSlide("Market"), deck.SlideList.AddSlide("Plan") };
+            foreach (var slide in slides)
+            {
+                slide.ShapeList.TitleShape = slide.ShapeList.AddNew(Microsoft.Office.Core.MsoShapeType.msoPlaceholder, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 0, 0, 900, 80);
+                slide.ShapeList.TitleShape.TextFrame.TextRange.Text = slide.Name;
+            }
+            _ppt.PowerPoint.Window.Current.Slides = new List<SlideObject> { _ppt.Slide, slides[0], slides[1] };
+
+            _ppt.SlideHelper().CreateSummary();
+
+            var texts = deck.SlideList.Items[0].ShapeList.Items.Select(s => s.TextFrame.TextRange).ToList();
+            Assert.Equal("Market" + Environment.NewLine + "Plan" + Environment.NewLine, texts[1].Text);
+            Assert.Equal(new Dictionary<string, string> { ["Market"] = "257,3,Market", ["Plan"] = "258,4,Plan" }, ((TextRangeObject)texts[1]).Links);
+        }
     }
 }

@@ -103,9 +103,9 @@ namespace SydaRel.Model
             ovalShape.Tags.Add("POWER_USER_CONTEXTUAL_SHAPE_NAME", "POWER_USER_CONTEXTUAL_SHAPE_NAME_OVAL");
             ballShape.Tags.Add("POWER_USER_CONTEXTUAL_SHAPE_NAME", "POWER_USER_CONTEXTUAL_SHAPE_NAME_BALL");
 
-            // Select(false) adds each shape to the current selection instead of replacing it. Both
-            // shapes must be selected together for the Group call that follows.
-            ovalShape.Select(false);
+            // Select(true) replaces the current selection with the oval, and Select(false) then adds
+            // the pie to it. Both shapes must be selected together for the Group call that follows.
+            ovalShape.Select(true);
             ballShape.Select(false);
 
             var group = ThisAddIn.application.ActiveWindow.Selection.ShapeRange.Group();
@@ -687,7 +687,10 @@ namespace SydaRel.Model
             for (var i = 1; i <= selectedSlides.Count; i++)
             {
                 var slide = selectedSlides[i];
-                slidesIndex.Add(slide.SlideIndex);
+                if (slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                {
+                    slidesIndex.Add(slide.SlideIndex);
+                }
             }
 
             // The sorted indexes decide the order of the lines. Each outer pass takes the selected
@@ -701,7 +704,7 @@ namespace SydaRel.Model
                 {
                     var slide = selectedSlides[j];
 
-                    if (slide.SlideIndex == slidesIndex[0] && slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                    if (slidesIndex.Count > 0 && slide.SlideIndex == slidesIndex[0] && slide.Shapes.HasTitle == MsoTriState.msoTrue)
                     {
                         var title = slide.Shapes.Title.TextFrame.TextRange.Text;
                         // An empty title is replaced by a text that names the slide, so every
@@ -733,7 +736,10 @@ namespace SydaRel.Model
             for (var i = 1; i <= selectedSlides.Count; i++)
             {
                 var slide = selectedSlides[i];
-                slidesIndex.Add(slide.SlideIndex);
+                if (slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                {
+                    slidesIndex.Add(slide.SlideIndex);
+                }
             }
 
             slidesIndex.Sort();

@@ -573,7 +573,8 @@ namespace SydaRel.Model.COM
             for (int i = 1; i <= selectedSlides.Count; i++)
             {
                 Slide selectedSlide = selectedSlides[i];
-                listIndexes.Add(selectedSlide.SlideIndex);
+                if (selectedSlide.Shapes.HasTitle == MsoTriState.msoTrue)
+                    listIndexes.Add(selectedSlide.SlideIndex);
             }
 
             listIndexes.Sort();
@@ -587,7 +588,7 @@ namespace SydaRel.Model.COM
                 for (int i = 1; i <= selectedSlides.Count; i++)
                 {
                     Slide selectedSlide = selectedSlides[i];
-                    if (selectedSlide.SlideIndex != listIndexes[0] || selectedSlide.Shapes.HasTitle != MsoTriState.msoTrue)
+                    if (listIndexes.Count <= 0 || selectedSlide.SlideIndex != listIndexes[0] || selectedSlide.Shapes.HasTitle != MsoTriState.msoTrue)
                         continue;
 
                     string titleSlide = selectedSlide.Shapes.Title.TextFrame.TextRange.Text;
@@ -612,7 +613,8 @@ namespace SydaRel.Model.COM
             for (int i = 1; i <= selectedSlides.Count; i++)
             {
                 Slide selectedSlide = selectedSlides[i];
-                listIndexes.Add(selectedSlide.SlideIndex);
+                if (selectedSlide.Shapes.HasTitle == MsoTriState.msoTrue)
+                    listIndexes.Add(selectedSlide.SlideIndex);
             }
 
             listIndexes.Sort();

@@ -844,7 +844,10 @@ namespace SydaRel.Model.Managers
             for (int i = 1; i <= selectionSlidesCollection.Count; i++)
             {
                 var slide = selectionSlidesCollection[i];
-                slidesToShow.Add(slide.SlideIndex);
+                if (slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                {
+                    slidesToShow.Add(slide.SlideIndex);
+                }
             }
 
             // Sorted so that titles are listed in slide order, not selection order.
@@ -864,7 +867,7 @@ namespace SydaRel.Model.Managers
                 {
                     var slide = selectionSlidesCollection[i];
 
-                    if (slide.SlideIndex == slidesToShow[0] &&
+                    if (slidesToShow.Count > 0 && slide.SlideIndex == slidesToShow[0] &&
                         slide.Shapes.HasTitle == MsoTriState.msoTrue)
                     {
                         string slideTitle = slide.Shapes.Title.TextFrame.TextRange.Text;
@@ -908,7 +911,10 @@ namespace SydaRel.Model.Managers
             for (int i = 1; i <= selectionSlidesCollection.Count; i++)
             {
                 var slide = selectionSlidesCollection[i];
-                slidesToShow.Add(slide.SlideIndex);
+                if (slide.Shapes.HasTitle == MsoTriState.msoTrue)
+                {
+                    slidesToShow.Add(slide.SlideIndex);
+                }
             }
 
             slidesToShow.Sort();
