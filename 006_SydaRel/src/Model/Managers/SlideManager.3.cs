@@ -746,13 +746,16 @@ namespace SydaRel.Model.Managers
                     CopyFormatInformation.Instance.BulletFontSize.Value.Add(paragraphFormat.Bullet.Font.Size);
                     CopyFormatInformation.Instance.BulletFontName.Value.Add(paragraphFormat.Bullet.Font.Name);
                     CopyFormatInformation.Instance.BulletCharacter.Value.Add(paragraphFormat.Bullet.Character);
-                    // BulletRgb gets an entry only when the colour is readable. That list can
-                    // therefore be shorter than the other per-level lists, and its entries may not
-                    // line up with the indent levels.
+                    // BulletRgb gets a colour when it is readable, else an empty entry, so it
+                    // lines up with the indent levels.
                     if (paragraphFormat.Bullet.Font.Color.CanGetRgb())
                     {
                         CopyFormatInformation.Instance.BulletRgb.Value
                             .Add(new PuColor(paragraphFormat.Bullet.Font.Color.RGB));
+                    }
+                    else
+                    {
+                        CopyFormatInformation.Instance.BulletRgb.Value.Add(null);
                     }
 
                     CopyFormatInformation.Instance.ParagraphLineRuleWithin.Value.Add(paragraphFormat.LineRuleWithin);

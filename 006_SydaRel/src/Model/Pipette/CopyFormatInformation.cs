@@ -383,10 +383,15 @@ namespace SydaRel.Model.Pipette
                         BulletFontSize.Value.Add(paragraphFormat.Bullet.FontSize);
                         BulletFontName.Value.Add(paragraphFormat.Bullet.FontName);
                         BulletCharacter.Value.Add(paragraphFormat.Bullet.Character);
-                        // The bullet colour is added only when an RGB value can be obtained.
+                        // The bullet colour is added when an RGB value can be obtained. Otherwise an
+                        // empty entry keeps BulletRgb index-aligned with Indentation.
                         if (paragraphFormat.Bullet.CanGetFontColorRgb())
                         {
                             BulletRgb.Value.Add(paragraphFormat.Bullet.FontColor);
+                        }
+                        else
+                        {
+                            BulletRgb.Value.Add(null);
                         }
                         ParagraphLineRuleWithin.Value.Add(paragraphFormat.LineRuleWithin);
                         ParagraphSpaceWithin.Value.Add(paragraphFormat.SpaceWithin);

@@ -440,10 +440,15 @@ namespace SydaRel.Model.SmartPainter
 						BulletFontSize.Value.Add(iPptParagraphFormat.Bullet.FontSize);
 						BulletFontName.Value.Add(iPptParagraphFormat.Bullet.FontName);
 						BulletCharacter.Value.Add(iPptParagraphFormat.Bullet.Character);
-						// A bullet color is added only when its RGB can be read.
+						// A bullet color is recorded when its RGB can be read. Otherwise a default
+						// entry keeps BulletRgb index-aligned with Indentation.
 						if (iPptParagraphFormat.Bullet.CanGetFontColorRgb())
 						{
 							BulletRgb.Value.Add(iPptParagraphFormat.Bullet.FontColor);
+						}
+						else
+						{
+							BulletRgb.Value.Add(default(PuColor));
 						}
 						ParagraphLineRuleWithin.Value.Add(iPptParagraphFormat.LineRuleWithin);
 						ParagraphSpaceWithin.Value.Add(iPptParagraphFormat.SpaceWithin);

@@ -1183,6 +1183,7 @@ namespace SydaRel.ViewModels.Clean
 
             if (_copyFormatInformation.BulletRgb.Updated &&
                 bulletInFormatPainter.CanGetFontColorRgb() &&
+                _copyFormatInformation.BulletRgb.Value[bulletIndex] != null &&
                 !bulletInFormatPainter.FontColor.Equals(_copyFormatInformation.BulletRgb.Value[bulletIndex]))
             {
                 bulletInFormatPainter.FontColor = new PuColor(_copyFormatInformation.BulletRgb.Value[bulletIndex].Rgb);

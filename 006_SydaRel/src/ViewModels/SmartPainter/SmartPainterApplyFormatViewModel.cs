@@ -942,8 +942,10 @@ namespace SydaRel.ViewModels.SmartPainter
                 ret = true;
             }
 
-            // Bullet color is only written when the current color can be read as RGB.
+            // Bullet color is only written when the current color can be read as RGB and one was
+            // read from the copied level.
             if (_copyFormatInformation.BulletRgb.Updated && bulletFormat.CanGetFontColorRgb() &&
+                _copyFormatInformation.BulletRgb.Value[bulletIndex] != null &&
                 !bulletFormat.FontColor.Equals(_copyFormatInformation.BulletRgb.Value[bulletIndex]))
             {
                 bulletFormat.FontColor = _copyFormatInformation.BulletRgb.Value[bulletIndex];
