@@ -52,10 +52,9 @@ namespace SydaRel.Model.SmartRewording
             if (!_shouldApplySmartRewording)
                 return;
 
-            // The comparison ignores case, so a result differing only in letter case counts as
-            // identical and is never written back; the user gets the "identical" notification
-            // instead.
-            if (string.Equals(textRange.Text, _newText, StringComparison.InvariantCultureIgnoreCase))
+            // The comparison is case-sensitive, so a result differing only in letter case is
+            // written back; only an exact match gets the "identical" notification.
+            if (string.Equals(textRange.Text, _newText, StringComparison.Ordinal))
             {
                 NotifyTextIdentical();
                 return;
