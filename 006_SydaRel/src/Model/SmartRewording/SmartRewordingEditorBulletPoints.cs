@@ -62,7 +62,7 @@ internal partial class SmartRewordingEditorBulletPoints : SmartRewordingEditor
             // cannot be found, so a style can carry over from an earlier shape.
             InitializeBulletFormat(shapeId);
 
-            var index = 0;
+            var index = 1;
             // Clearing first leaves a single empty paragraph that the loop fills and extends.
             input.TextRange.Text = "";
             input.TextRange.SetBulletFormat(BulletFormat);
@@ -71,7 +71,7 @@ internal partial class SmartRewordingEditorBulletPoints : SmartRewordingEditor
             for (var i = 0; i < result.BulletPoints.Length; i++)
             {
                 SerializedSmartRewordingBulletPoint bulletPoint = result.BulletPoints[i];
-                // Paragraphs(0, 1) on the cleared range targets its start; each written "\r" opens
+                // Paragraphs(1, 1) on the cleared range targets its first paragraph; each written "\r" opens
                 // the next paragraph for the next pass.
                 PptTextRange newLineTextRange = input.TextRange.Paragraphs(index, 1);
                 // No trailing "\r" after the last bullet, so no empty bullet is left at the end:
