@@ -19,8 +19,8 @@ namespace SydaRel.Tests
     {
         /// <summary>
         /// Rephrasing the selected shapes writes the service's text into each shape whose text it
-        /// changed; a text given back unchanged (letter case aside) stays, with the notice that the
-        /// rewrite was unsuccessful, and two failures with the same error code are told once.
+        /// changed, were it only in letter case; a text given back unchanged stays, with the notice
+        /// that the rewrite was unsuccessful, and two failures with the same error code are told once.
         /// </summary>
         [Fact]
         public async Task A_rephrase_rewrites_changed_texts_and_tells_of_unchanged_ones_and_of_each_error_once()
@@ -43,8 +43,8 @@ namespace SydaRel.Tests
             var server = new Mock<ISmartRewordingServerManager>();
             server.Setup(s => s.GetSmartRewordingResult<IReadOnlyList<SmartRewordingOutputText>>(inputs)).ReturnsAsync(new List<SmartRewordingOutputText>
             {
-                new SmartRewordingOutputText("1", SmartRewordingStatus.Success, "Sales rose sharply", null),
-                new SmartRewordingOutputText("2", SmartRewordingStatus.Success, "COSTS FELL", null),
+                new SmartRewordingOutputText("1", SmartRewordingStatus.Success, "Sales grew", null),
+                new SmartRewordingOutputText("2", SmartRewordingStatus.Success, "Costs fell", null),
                 new SmartRewordingOutputText("3", SmartRewordingStatus.Fail, null, new SmartRewordingError(429, "Too many requests")),
                 new SmartRewordingOutputText("4", SmartRewordingStatus.Fail, null, new SmartRewordingError(429, "Too many requests")),
             });
@@ -52,7 +52,7 @@ namespace SydaRel.Tests
 
             await new SmartRewordingEditorDefault(notifications.Object, server.Object, selector.Object, OpenAiAction.REPHRASE).SmartRewordingAsync();
 
-            Assert.Equal(new[] { "Sales rose sharply", "Costs fell", "Margins held", "Cash rose" }, texts.ConvertAll(t => t.Text));
+            Assert.Equal(new[] { "Sales grew", "Costs fell", "Margins held", "Cash rose" }, texts.ConvertAll(t => t.Text));
             notifications.Verify(n => n.AddNotification(It.IsAny<INotification>(), true), Times.Exactly(2));
         }
     }

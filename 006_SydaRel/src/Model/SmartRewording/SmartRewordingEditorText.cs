@@ -51,9 +51,9 @@ internal abstract class SmartRewordingEditorText : SmartRewordingEditor
             SmartRewordingInput input = smartRewordingInputs.FirstOrDefault(x => x.Key == result.Key);
             if (input == null) continue;
 
-            // Comparison ignores case, so a result differing only in letter case counts as
-            // unchanged and is not applied or counted.
-            if (string.Equals(input.TextRange.Text, result.Text, StringComparison.InvariantCultureIgnoreCase))
+            // Comparison is case-sensitive, so a result differing only in letter case is
+            // applied and counted.
+            if (string.Equals(input.TextRange.Text, result.Text, StringComparison.Ordinal))
             {
                 Notification notification = GetUnchangedTextNotification();
                 // A subclass may return null to skip the unchanged notice.
