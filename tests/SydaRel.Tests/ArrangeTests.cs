@@ -85,6 +85,20 @@ namespace SydaRel.Tests
             Assert.Equal((2, 1), (a.ZOrderPosition, b.ZOrderPosition));
         }
 
+        /// <summary>Swapping by the middle-centre anchor exchanges the centres, a turned shape's too (it turns about its centre).</summary>
+        [Fact]
+        public void Swap_by_middle_centre_exchanges_the_centres_of_a_turned_shape()
+        {
+            var a = _ppt.Box(100, 100, 60, 60);
+            var b = _ppt.Box(400, 200, 100, 50);
+            b.Rotation = 90;
+
+            _ppt.Shapes().SwapShapes(SwapShapesPositionsType.MiddleCenterAnchor);
+
+            Assert.Equal((420f, 195f), (a.Left, a.Top));
+            Assert.Equal((80f, 105f), (b.Left, b.Top));
+        }
+
         /// <summary>Swapping texts only moves each text to the next shape from left to right, the last to the first; the shapes stay.</summary>
         [Fact]
         public void Swap_text_only_rotates_the_texts()

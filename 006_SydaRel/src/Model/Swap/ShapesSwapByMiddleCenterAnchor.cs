@@ -26,28 +26,22 @@ namespace SydaRel.Model.Swap
 
             // The first shape's values are saved before the loop overwrites them, since the last
             // shape moves to the first shape's old spot.
-            var left = orderedShapeRangeWrapper[0].Left - orderedShapeRangeWrapper[0].GetRotateDelta();
-            var top = orderedShapeRangeWrapper[0].Top + orderedShapeRangeWrapper[0].GetRotateDelta();
-            var rotateDelta = orderedShapeRangeWrapper[0].GetRotateDelta();
+            var left = orderedShapeRangeWrapper[0].Left;
+            var top = orderedShapeRangeWrapper[0].Top;
             var width = orderedShapeRangeWrapper[0].Width;
             var height = orderedShapeRangeWrapper[0].Height;
 
             for (var i = 0; i < orderedShapeRangeWrapper.Count - 1; i++)
             {
-                // The rotation delta is undone on the source's position and re-applied for the
-                // shape being moved, with the sign flipped between Left and Top.
+                // A shape turns about its centre, so the centre needs no rotation delta.
                 orderedShapeRangeWrapper[i].Left = orderedShapeRangeWrapper[i + 1].Left +
-                                                   orderedShapeRangeWrapper[i + 1].GetRotateDelta() +
                                                    (orderedShapeRangeWrapper[i + 1].Width - orderedShapeRangeWrapper[i].Width) / 2;
-                orderedShapeRangeWrapper[i].Top = orderedShapeRangeWrapper[i + 1].Top -
-                                                  orderedShapeRangeWrapper[i + 1].GetRotateDelta() +
+                orderedShapeRangeWrapper[i].Top = orderedShapeRangeWrapper[i + 1].Top +
                                                   (orderedShapeRangeWrapper[i + 1].Height - orderedShapeRangeWrapper[i].Height) / 2;
             }
 
-            orderedShapeRangeWrapper[^1].Left = left + rotateDelta
-                                                     + (width - orderedShapeRangeWrapper[^1].Width) / 2;
-            orderedShapeRangeWrapper[^1].Top = top - rotateDelta
-                                                    + (height - orderedShapeRangeWrapper[^1].Height) / 2;
+            orderedShapeRangeWrapper[^1].Left = left + (width - orderedShapeRangeWrapper[^1].Width) / 2;
+            orderedShapeRangeWrapper[^1].Top = top + (height - orderedShapeRangeWrapper[^1].Height) / 2;
         }
     }
 }
