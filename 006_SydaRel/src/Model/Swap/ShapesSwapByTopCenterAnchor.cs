@@ -37,7 +37,7 @@ namespace SydaRel.Model.Swap
                                                    (orderedShapeRangeWrapper[i + 1].Width -
                                                     orderedShapeRangeWrapper[i].Width) / 2;
                 orderedShapeRangeWrapper[i].Top = orderedShapeRangeWrapper[i + 1].Top +
-                                                  rotateDelta -
+                                                  orderedShapeRangeWrapper[i].GetRotateDelta() -
                                                   orderedShapeRangeWrapper[i + 1].GetRotateDelta();
             }
 
