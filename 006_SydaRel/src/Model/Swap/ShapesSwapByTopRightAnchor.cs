@@ -36,10 +36,11 @@ namespace SydaRel.Model.Swap
                 orderedShapeRangeWrapper[i].Left = orderedShapeRangeWrapper[i + 1].Left -
                                                    orderedShapeRangeWrapper[i + 1]
                                                        .GetRotateDelta() +
-                                                   rotateDelta + orderedShapeRangeWrapper[i + 1].Width -
+                                                   orderedShapeRangeWrapper[i].GetRotateDelta() +
+                                                   orderedShapeRangeWrapper[i + 1].Width -
                                                    orderedShapeRangeWrapper[i].Width;
                 orderedShapeRangeWrapper[i].Top = orderedShapeRangeWrapper[i + 1].Top +
-                                                  rotateDelta -
+                                                  orderedShapeRangeWrapper[i].GetRotateDelta() -
                                                   orderedShapeRangeWrapper[i + 1].GetRotateDelta();
             }
 
