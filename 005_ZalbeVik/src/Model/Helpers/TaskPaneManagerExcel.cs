@@ -573,12 +573,12 @@ namespace ZalbeVik.Model.Helpers
 
         public bool IsTaskPaneVisible(TaskPaneEnum taskPane, string taskPaneTitle)
         {
-            // First throws if no stored workbook matches. The indexer throws if the first workbook
-            // checked has no pane of this type, because it is not guarded with TryGetValue.
-            var workbook = TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle)
+            // First throws if no stored workbook matches. A workbook with no pane of this type is
+            // skipped.
+            var workbook = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var pane) && pane.Title == taskPaneTitle)
                 .Key;
 
-            if (!TaskPaneStorage[workbook].TryGetValue(TaskPaneEnum.TabExplorer,
+            if (!TaskPaneStorage[workbook].TryGetValue(taskPane,
                 out var taskPaneObject))
             {
                 return false;

@@ -166,12 +166,11 @@ namespace SydaRel.Model.TaskPanes
             TaskPaneEnum taskPane,
             string taskPaneTitle)
         {
-            // This throws if no presentation holds this panel type with that title. It also throws
-            // when a presentation lacks this type, since the indexer is used without a check. The
-            // value read back is always the TabExplorer entry, whatever type was passed in.
+            // This throws if no presentation holds this panel type with that title. A presentation
+            // that lacks this type is skipped, and the pane read back is the one of the type asked.
             var taskPaneDict =
-            TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle);
-            taskPaneDict.Value.TryGetValue(TaskPaneEnum.TabExplorer, out var taskPaneObject);
+            TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var pane) && pane.Title == taskPaneTitle);
+            taskPaneDict.Value.TryGetValue(taskPane, out var taskPaneObject);
             return IsTaskPaneVisible(taskPaneObject);
         }
 

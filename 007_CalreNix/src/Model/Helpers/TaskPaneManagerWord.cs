@@ -364,9 +364,8 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
 
     public bool IsTaskPaneVisible(TaskPaneEnum taskPane, string taskPaneTitle)
     {
-        // Throws if no document matches, or if any document checked before the match lacks this
-        // pane type, since the indexer raises KeyNotFoundException.
-        var taskPaneObjectInWorkbook = TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle);
+        // Throws if no document matches; a document that lacks this pane type is skipped.
+        var taskPaneObjectInWorkbook = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var pane) && pane.Title == taskPaneTitle);
         taskPaneObjectInWorkbook.Value.TryGetValue(taskPane, out TaskPaneObjectWord taskPaneObject);
 
         return IsTaskPaneVisible(taskPaneObject);
