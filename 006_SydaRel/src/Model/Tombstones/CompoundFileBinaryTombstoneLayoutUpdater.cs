@@ -64,6 +64,7 @@ namespace SydaRel.Model.Tombstones
 
             _currentSlideIndex++;
             _currentSlide = new ComWrapper<Slide>(_slides.ComObject[_currentSlideIndex]);
+            _tombstonesShapes = null;
             
             return true;
         }
@@ -100,8 +101,7 @@ namespace SydaRel.Model.Tombstones
         public void UpdateShapeForLayouts(Header header, string displayValue, TombstonesSettings tombstonesSettings, int shapeIndex)
         {
             // The shape list is cached by shape index and fetched again only when the index
-            // changes. After a slide change, it may still hold shapes from the previous slide if
-            // the index is the same.
+            // changes. A slide change clears the cache, so it is fetched again for the new slide.
             if (_tombstonesShapes == null || _shapeIndex != shapeIndex)
             {
                 _shapeIndex = shapeIndex;
