@@ -148,15 +148,27 @@ namespace SydaRel.Model.Tombstones
                     var colCount = xlRange.ComObject.Columns.Count;
 
                     // Initialise tombstones data structures
-                    for (var colIndex = 1; colIndex <= colCount; colIndex++)
+                    try
                     {
-                        // Row 0 relative to the range is the row just above it, so the header
-                        // names come from the cells directly over the named range. A blank header
-                        // cell throws here.
-                        var header = Header.CreateHeader(((Range)xlRange.ComObject.Cells[0, colIndex]).Value2.ToString(), colIndex);
-                        // Duplicate header texts throw, because Add rejects keys that already
-                        // exist.
-                        tombstonesDict.Add(header.Name, header);
+                        for (var colIndex = 1; colIndex <= colCount; colIndex++)
+                        {
+                            // Row 0 relative to the range is the row just above it, so the header
+                            // names come from the cells directly over the named range. A blank header
+                            // cell throws here.
+                            var header = Header.CreateHeader(((Range)xlRange.ComObject.Cells[0, colIndex]).Value2.ToString(), colIndex);
+                            // Duplicate header texts throw, because Add rejects keys that already
+                            // exist.
+                            tombstonesDict.Add(header.Name, header);
+                        }
+                    }
+                    catch (System.Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                        xlWorkBook.Close(saveChanges: false);
+
+                        if (iAmOpeningXlApp) xlApp.Quit();
+
+                        return new Dictionary<string, Header>();
                     }
 
                     // Value2 of a multi-cell range is a 1-based object array. That lets the
