@@ -58,37 +58,51 @@ internal class TextVector
         
         // Work is done on a duplicate, so the original is deleted only after the vector result
         // exists.
+        HashSet<int> shapeIdsBefore = slide.Shapes.Cast<Shape>().Select(s => s.Id).ToHashSet();
         ShapeRange initialShapeRange = shapeWithText.Duplicate();
-        Shape? initialShape = initialShapeRange[1];
-        SetTextRequiredProperties(initialShape, slide);
-
-        // Bounds are captured before any change so the result can be centred on the original area.
-        float top = shapeWithText.Top;
-        float left = shapeWithText.Left;
-        float width = shapeWithText.Width;
-        float height = shapeWithText.Height;
-
-        // Font colours are read after SetTextRequiredProperties, so they match the colours written
-        // into the metafile.
-        HashSet<int> initialFontColorsRgb =
-            initialShape.TextFrame.TextRange.Runs().Cast<TextRange>().Select(run => run.Font.Color.RGB).Distinct()
-                .ToHashSet();
-        
-        // Create a metafile of the copy
-        if (CreateCopyMetafile(initialShape, slide, out Shape copy) == false)
+        float top, left, width, height;
+        Shape? cleanShape;
+        try
         {
-            // On every failure path the duplicate is removed and the original is left unchanged.
-            initialShapeRange.Delete();
-            return Result.FailAtMetafile;
+            Shape? initialShape = initialShapeRange[1];
+            SetTextRequiredProperties(initialShape, slide);
+
+            // Bounds are captured before any change so the result can be centred on the original area.
+            top = shapeWithText.Top;
+            left = shapeWithText.Left;
+            width = shapeWithText.Width;
+            height = shapeWithText.Height;
+
+            // Font colours are read after SetTextRequiredProperties, so they match the colours written
+            // into the metafile.
+            HashSet<int> initialFontColorsRgb =
+                initialShape.TextFrame.TextRange.Runs().Cast<TextRange>().Select(run => run.Font.Color.RGB).Distinct()
+                    .ToHashSet();
+            
+            // Create a metafile of the copy
+            if (CreateCopyMetafile(initialShape, slide, out Shape copy) == false)
+            {
+                // On every failure path the duplicate is removed and the original is left unchanged.
+                initialShapeRange.Delete();
+                return Result.FailAtMetafile;
+            }
+            copy.Name = shapeWithText.Name;
+
+            // Just keep the pure colored text. The text in the background has some weird colors
+            cleanShape = CleanShape(copy, slide, initialFontColorsRgb);
+            if (cleanShape == null)
+            {
+                initialShapeRange.Delete();
+                return Result.FailNoShape;
+            }
         }
-        copy.Name = shapeWithText.Name;
-
-        // Just keep the pure colored text. The text in the background has some weird colors
-        Shape? cleanShape = CleanShape(copy, slide, initialFontColorsRgb);
-        if (cleanShape == null)
+        catch (COMException)
         {
-            initialShapeRange.Delete();
-            return Result.FailNoShape;
+            foreach (Shape added in slide.Shapes.Cast<Shape>().Where(s => !shapeIdsBefore.Contains(s.Id)).ToList())
+            {
+                added.Delete();
+            }
+            throw;
         }
 
         shapeWithText.Delete();
@@ -181,7 +195,7 @@ internal class TextVector
 
         if (slide.Background.Fill.ForeColor.RGB == font.Fill.ForeColor.RGB)
         {
-            font.Fill.ForeColor.RGB = (ColorHelper.WhiteColor.Color.ToArgb() - font.Fill.ForeColor.RGB)/2;
+            font.Fill.ForeColor.RGB = (ColorHelper.WhiteColor.ToWin32Color() - font.Fill.ForeColor.RGB)/2;
 
         }
         // Gives the box a white fill.
