@@ -300,6 +300,11 @@ namespace SydaRel.ViewModels.Agenda
         private void ShowHideAllSlideTitles(bool slideTitlesAreShown)
         {
             FilterSlideSections(slideTitlesAreShown);
+            if (SlideSections is null)
+            {
+                return;
+            }
+
             RecursiveExecuteOnAllSections(
                 sectionVm => { CollapseOrExpandSections(sectionVm, slideTitlesAreShown); });
         }
