@@ -508,10 +508,10 @@ namespace SydaRel.ViewModels.Clean.Cleaner
 				return;
 			}
 
-		    // A full refresh turns both smooth-clean flags on before the scan runs.
+		    // A full refresh turns both smooth-clean flags off before the scan runs.
 		    // SetSmoothUpdate later sets just one of them for a single category.
 		    _cleanerManager.ForceShapeEffectsSmoothClean =
-		        _cleanerManager.ForceStickyNotesSmoothClean = true;
+		        _cleanerManager.ForceStickyNotesSmoothClean = false;
 			var presentationCleaner = new PuPresentationCleaner(_serviceProviderPpt, CleanerActions.None);
 			// A full scan passes no previous cleaner, so every category is rebuilt from scratch.
 			Initialize(presentationCleaner, null);
