@@ -681,12 +681,12 @@ namespace SydaRel.Model.Languages
         }
 
         /// <summary>
-        /// The chart indexer reports whether the axis exists. That check must come first, because
-        /// asking Axes for a missing axis fails.
+        /// HasAxis reports whether the axis exists. That check must come first, because asking
+        /// Axes for a missing axis fails.
         /// </summary>
         private static void ManageInChartsAxes(MsoLanguageID languageId, Shape shape, XlAxisType xlAxisType, XlAxisGroup xlAxisGroup)
         {
-            if (shape.Chart[xlAxisType, xlAxisGroup])
+            if ((bool)shape.Chart.HasAxis[xlAxisType, xlAxisGroup])
             {
                 // The result is dynamic, so its members are resolved at run time through COM late
                 // binding. A misspelled member name fails only when this runs.

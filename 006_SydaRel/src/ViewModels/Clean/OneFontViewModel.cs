@@ -269,7 +269,7 @@ namespace SydaRel.ViewModels.Clean
                 int index = 0;
                 foreach (var fontSlideCleanElement in fontSlideCleanElements)
                 {
-                    for (int element = 0; element <= fontSlideCleanElement.Count; element++)
+                    for (int element = 0; element < fontSlideCleanElement.Count; element++)
                     {
                         index++;
                         if (oneFontSettings.SpecifiedShapeIndex == index)
@@ -400,9 +400,9 @@ namespace SydaRel.ViewModels.Clean
 
         private static void OneFontInChartsAxes(OneFontSettings oneFontSettings, PowerPoint.Shape shape, PowerPoint.XlAxisType xlAxisType, PowerPoint.XlAxisGroup xlAxisGroup)
         {
-            // The indexer reports whether this axis exists. Axes() is called only for an existing
+            // HasAxis reports whether this axis exists. Axes() is called only for an existing
             // axis.
-            if (!shape.Chart[xlAxisType, xlAxisGroup])
+            if (!(bool)shape.Chart.HasAxis[xlAxisType, xlAxisGroup])
                 return;
 
             var axes = shape.Chart.Axes(xlAxisType, xlAxisGroup);
@@ -742,11 +742,13 @@ namespace SydaRel.ViewModels.Clean
                 if (sces.TryGetValue(oneFontSettings.UniqueSlideIndex, out PuSlideCleanElement sce))
                 {
                     // One use on that slide has been fixed. When the slide's count reaches zero,
-                    // the font's entry is removed and the list is rebuilt.
+                    // the slide's entry is removed, and the font's entry once no slide uses it.
                     sce.Count--;
                     if (sce.Count == 0)
                     {
-                        _oneFontParameters.ShapeFonts.Remove(oneFontSettings.FontToUpdate);
+                        sces.Remove(oneFontSettings.UniqueSlideIndex);
+                        if (sces.Count == 0)
+                            _oneFontParameters.ShapeFonts.Remove(oneFontSettings.FontToUpdate);
                     }
                 }
             }
