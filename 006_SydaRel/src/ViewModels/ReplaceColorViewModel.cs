@@ -375,8 +375,13 @@ namespace SydaRel.ViewModels
                 return _newColorCommand ?? (_newColorCommand = new RelayCommand(() =>
                     {
                         // Picks the current colour from the colour helper and routes it through
-                        // NewHexaColor, which also refreshes the R, G and B values.
+                        // NewHexaColor; the channel fields take it too, so a later channel edit
+                        // keeps the other two.
                         NewHexaColor = Constants.Instance.ColorHelper.GetHexadecimal(Constants.Instance.ColorHelper.GetCurrentColor());
+                        var newColor = ColorTranslator.FromHtml(NewHexaColor);
+                        _newColorR = newColor.R;
+                        _newColorG = newColor.G;
+                        _newColorB = newColor.B;
                     }));
             }
         }

@@ -354,8 +354,7 @@ namespace SydaRel.ViewModels.Clean
         public bool IsTextChecked
         {
             // The getter masks the stored flag with CanTextBeChecked, so the UI sees false when no
-            // checked colour came from text. Replacement reads _isTextChecked directly and ignores
-            // that mask.
+            // checked colour came from text. The replacement steps read this masked value too.
             get => _isTextChecked && CanTextBeChecked;
             set => SetProperty(nameof(IsTextChecked), ref _isTextChecked, value);
         }
@@ -435,7 +434,7 @@ namespace SydaRel.ViewModels.Clean
                 // Near-identical inclusion needs exactly one checked colour and at least one other
                 // entry to compare against.
                 return _colorsCheckedAggregation.FindAll(u => u.IsChecked).Count == 1 &&
-                       _colorsCheckedAggregation.Count > 1;
+                       UsedThemeColors.Count + UsedNotThemeColors.Count > 1;
             }
         }
 
@@ -466,6 +465,9 @@ namespace SydaRel.ViewModels.Clean
                     // A null result leaves the chosen colour unchanged.
                     if (color != null)
                     {
+                        _newColorR = color.Color.R;
+                        _newColorG = color.Color.G;
+                        _newColorB = color.Color.B;
                         NewHexaColor = ColorHelper.GetHexadecimal(color.Color);
                     }
                 });
@@ -502,11 +504,11 @@ namespace SydaRel.ViewModels.Clean
             // Index 0 exists because CanIncludeIdenticalColors requires exactly one checked colour
             // before the setter stores true.
             var color = checkedColor[0].PuColor;
-            foreach (var tmpColor in _colorsCheckedAggregation)
+            foreach (var tmpColor in UsedColors)
             {
                 // Colours already checked, or not similar to the single checked colour, are
                 // skipped. Setting IsChecked on a match raises OnIsCheckedChange, which rebuilds
-                // the aggregation while this loop is still enumerating it.
+                // the aggregation; this loop enumerates the used colours, not the aggregation.
                 if (tmpColor.IsChecked || !PuColor.AreSimilarColors(color, tmpColor.PuColor))
                 {
                     continue;
@@ -1010,7 +1012,7 @@ namespace SydaRel.ViewModels.Clean
             {
                 return;
             }
-            if (_isTextChecked)
+            if (IsTextChecked)
             {
                 var titleTextRange = shape.Chart.ChartTitle.Format.TextFrame2.TextRange;
                 var titleFormat = titleTextRange.Font.Fill;
@@ -1020,7 +1022,7 @@ namespace SydaRel.ViewModels.Clean
                     cleanElement.AddElementChanged(1);
                 }
             }
-            if (_isOutlineChecked)
+            if (IsOutlineChecked)
             {
                 var axisTitleFormat = shape.Chart.ChartTitle.Format.Line;
                 if (CanChangeColor(axisTitleFormat, axisTitleFormat.ForeColor, hexaColor))
@@ -1037,7 +1039,7 @@ namespace SydaRel.ViewModels.Clean
             {
                 return;
             }
-            if (_isTextChecked)
+            if (IsTextChecked)
             {
                 try
                 {
@@ -1052,7 +1054,7 @@ namespace SydaRel.ViewModels.Clean
                     // ignored
                 }
             }
-            if (_isOutlineChecked)
+            if (IsOutlineChecked)
             {
                 try
                 {
@@ -1078,11 +1080,11 @@ namespace SydaRel.ViewModels.Clean
             for (var i = 1; i <= seriesCount; i++)
             {
                 var series = (Series)shape.Chart.SeriesCollection(i);
-                if (_isOutlineChecked)
+                if (IsOutlineChecked)
                 {
                     ReplaceSeriesLineColor(cleanElement, hexaColor, series);
                 }
-                if (_isFillChecked)
+                if (IsFillChecked)
                 {
                     ReplaceSeriesFillColor(cleanElement, hexaColor, series);
                 }
@@ -1155,11 +1157,11 @@ namespace SydaRel.ViewModels.Clean
                 var dataLabel = (DataLabel)series.DataLabels(l);
                 try
                 {
-                    if (_isTextChecked)
+                    if (IsTextChecked)
                     {
                         ReplaceSeriesDataLabelFontColor(cleanElement, hexaColor, dataLabel);
                     }
-                    if (_isOutlineChecked)
+                    if (IsOutlineChecked)
                     {
                         ReplaceSeriesDataLabelLineColor(cleanElement, hexaColor, dataLabel);
                     }
@@ -1200,7 +1202,7 @@ namespace SydaRel.ViewModels.Clean
             }
             var axis = (Axis)shape.Chart.Axes(xlAxisType, xlAxisGroup);
             TryReplaceColorInChartAxisTitle(cleanElement, hexaColor, axis);
-            if (_isTextChecked)
+            if (IsTextChecked)
             {
                 try
                 {
@@ -1217,7 +1219,7 @@ namespace SydaRel.ViewModels.Clean
                     // ignored
                 }
             }
-            if (!_isOutlineChecked)
+            if (!IsOutlineChecked)
             {
                 return;
             }
@@ -1235,7 +1237,7 @@ namespace SydaRel.ViewModels.Clean
             {
                 return;
             }
-            if (_isTextChecked)
+            if (IsTextChecked)
             {
                 var hasTitleTextRange = axis.AxisTitle.Format.TextFrame2.TextRange;
                 var hasTitleFormat = hasTitleTextRange.Font.Fill;
@@ -1245,7 +1247,7 @@ namespace SydaRel.ViewModels.Clean
                     cleanElement.AddElementChanged(1);
                 }
             }
-            if (!_isOutlineChecked)
+            if (!IsOutlineChecked)
             {
                 return;
             }
@@ -1261,7 +1263,7 @@ namespace SydaRel.ViewModels.Clean
 
         private void TryReplaceTextColor(CleanElement cleanElement, string hexaColor, IMinimalShape shape)
         {
-            if (!_isTextChecked)
+            if (!IsTextChecked)
             {
                 return;
             }
@@ -1310,7 +1312,7 @@ namespace SydaRel.ViewModels.Clean
 
         private void TryReplaceFillColor(CleanElement cleanElement, string hexaColor, PptShape shape)
         {
-            if (!_isFillChecked)
+            if (!IsFillChecked)
             {
                 return;
             }
@@ -1339,7 +1341,7 @@ namespace SydaRel.ViewModels.Clean
 
         private void TryReplaceFillColor(CleanElement cleanElement, string hexaColor, IMinimalShape shape)
         {
-            if (!_isFillChecked)
+            if (!IsFillChecked)
             {
                 return;
             }
@@ -1359,7 +1361,7 @@ namespace SydaRel.ViewModels.Clean
 
         private void TryReplaceOutlineColor(CleanElement cleanElement, string hexaColor, PptShape shape)
         {
-            if (!_isOutlineChecked)
+            if (!IsOutlineChecked)
             {
                 return;
             }
