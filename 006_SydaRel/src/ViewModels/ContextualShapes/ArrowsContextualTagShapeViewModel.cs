@@ -184,8 +184,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             // Validate counts
             bool isValid = hasSquare
                 && arrowIndices.Count >= MIN_ARROW && arrowIndices.Count <= MAX_ARROW
-                && rectangleIndices.Count >= MIN_ARROW && rectangleIndices.Count <= MAX_ARROW
-                && arrowIndices.Count >= rectangleIndices.Count;
+                && rectangleIndices.Count >= MIN_ARROW && rectangleIndices.Count <= MAX_ARROW;
 
             return isValid;
         }
