@@ -283,7 +283,7 @@ namespace ZaltaVan.Model.Charts
             axis.MinimumScale = 0;
 
             var series = _ganttChart.SeriesCollection.FirstOrDefault(IsStartDateSeries);
-            series?.SetXValuesFormula($"={GetDataSheetName()}!${TASKS_COLUMN_LETTER}$2:${START_DATE_COLUMN_LETTER}${_tasksCount + 1}");
+            series?.SetXValuesFormula($"='{GetDataSheetName()?.Replace("'", "''")}'!${TASKS_COLUMN_LETTER}$2:${START_DATE_COLUMN_LETTER}${_tasksCount + 1}");
             return series != null;
         }
 

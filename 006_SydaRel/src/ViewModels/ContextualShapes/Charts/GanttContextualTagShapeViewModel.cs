@@ -449,9 +449,9 @@ namespace SydaRel.ViewModels.ContextualShapes.Charts
                 {
                     // X-value range is built from the sheet name, starting at row 2 and ending at
                     // row _tasksCount + 1. For example, 5 tasks give A$2:B$6. The sheet name is
-                    // inserted unquoted, so a name containing spaces would yield an invalid
-                    // reference.
-                    series.XValues = $"={_sheetName}!${TASKS_COLUMN_LETTER}$2:${START_DATE_COLUMN_LETTER}${_tasksCount + 1}";
+                    // quoted, with embedded quotes doubled, so names with spaces or special
+                    // characters stay valid.
+                    series.XValues = $"='{_sheetName.Replace("'", "''")}'!${TASKS_COLUMN_LETTER}$2:${START_DATE_COLUMN_LETTER}${_tasksCount + 1}";
                     chartUpdated = true;
                     break;
                 }
