@@ -1,3 +1,5 @@
+using System.Linq;
+using Microsoft.Office.Core;
 using Moq;
 using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
@@ -43,6 +45,32 @@ namespace SydaRel.Tests
 
             Assert.Equal(expected, editor.Percentage);
             Assert.Equal(expected.ToString(), battery.GroupItems[Tag + "PERCENTAGE_VALUE"].Text);
+        }
+
+        /// <summary>
+        /// Text typed into an arrow of a circular diagram after its editor opened stays when the
+        /// number of divisions changes.
+        /// </summary>
+        [Fact]
+        public void A_circular_diagram_keeps_an_arrows_new_text_when_its_divisions_change()
+        {
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var ppt = new PptSession();
+            for (var i = 1; i <= 50; i++)
+            {
+                var arrow = ppt.Box(0, 0, 100, 100, "Step " + i);
+                arrow.AdjustmentValues.AddRange(new[] { 0f, 0f, 0.1f });
+                arrow.Tags.Add("POWER_USER_DIAGRAM_CIRCULAR_ARROW_KEY", "POWER_USER_DIAGRAM_CIRCULAR_ARROW_VALUE_" + i);
+                arrow.Visible = i <= 3 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+            }
+            var diagram = new PptShape(ppt.Slide.ShapeList.Range(Enumerable.Range(1, 50).Cast<object>().ToArray()).Group(), UndoService.NoUndo);
+            var editor = new CircularContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+            editor.Initialize(diagram);
+
+            diagram.GroupItems[1].Text = "Plan";
+            editor.DivisionsCount = 4;
+
+            Assert.Equal("Plan", diagram.GroupItems[1].Text);
         }
 
         private static (PptShape, BatteryContextualTagShapeViewModel) Battery(string label)

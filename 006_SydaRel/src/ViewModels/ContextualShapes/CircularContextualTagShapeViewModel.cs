@@ -144,6 +144,11 @@ namespace SydaRel.ViewModels.ContextualShapes
                         shapeKey
                     );
 
+                    if (divisionShape.Visible == MsoTriState.msoTrue)
+                    {
+                        _texts[index] = divisionShape.Text;
+                    }
+
                     divisionShape.Visible = MsoTriState.msoTrue;
                     divisionShape.Adjustments[3] = _weightPercentageValue / 2f / 100;
 
@@ -175,6 +180,11 @@ namespace SydaRel.ViewModels.ContextualShapes
                     "POWER_USER_DIAGRAM_CIRCULAR_ARROW_KEY",
                     $"POWER_USER_DIAGRAM_CIRCULAR_ARROW_VALUE_{index}"
                 );
+
+                if (divisionShape.Visible == MsoTriState.msoTrue)
+                {
+                    _texts[index] = divisionShape.Text;
+                }
 
                 divisionShape.Visible = MsoTriState.msoFalse;
             }
