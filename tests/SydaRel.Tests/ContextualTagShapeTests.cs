@@ -73,6 +73,26 @@ namespace SydaRel.Tests
             Assert.Equal("Plan", diagram.GroupItems[1].Text);
         }
 
+        /// <summary>
+        /// A Harvey ball without its percentage tag opens at the percentage of its pie angle, the
+        /// nearest whole one when the angle gives none (100 degrees: 27.8).
+        /// </summary>
+        [Fact]
+        public void A_harvey_ball_without_its_tag_opens_at_the_nearest_percentage_of_its_angle()
+        {
+            var ppt = new PptSession();
+            ppt.Box(0, 0, 40, 40).Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL";
+            var ball = ppt.Box(0, 0, 40, 40);
+            ball.Name = "POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL";
+            ball.AdjustmentValues.AddRange(new[] { 0f, 100f });
+            var harvey = new PptShape(ppt.Slide.ShapeList.Range(new object[] { 1, 2 }).Group(), UndoService.NoUndo);
+            var editor = new HarveyContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+
+            editor.Initialize(harvey);
+
+            Assert.Equal(28, editor.Percentage);
+        }
+
         private static (PptShape, BatteryContextualTagShapeViewModel) Battery(string label)
         {
             OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();

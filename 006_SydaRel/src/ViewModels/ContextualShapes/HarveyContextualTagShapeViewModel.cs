@@ -83,9 +83,9 @@ namespace SydaRel.ViewModels.ContextualShapes
                     a = (shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL"].Adjustments[2] * 100f / 360f).ToString(CultureInfo.InvariantCulture);
                 }
 
-                // Convert.ToInt32 on a string throws for a non-integer value such as
-                // "33.3333333333333", which a derived angle can produce.
-                _percentage = Convert.ToInt32(a);
+                // The value is parsed as a decimal and rounded, since a derived angle can produce
+                // a non-integer value such as "33.3333333333333".
+                _percentage = Convert.ToInt32(Convert.ToDouble(a, CultureInfo.InvariantCulture));
 
                 var pptShape = shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL"];
                 // The outline colour of the oval becomes the current colour used to repaint both
