@@ -51,7 +51,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                 if (String.IsNullOrEmpty(percent))
                 {
                     Shape harveyBallTemp = shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL"];
-                    percent = (harveyBallTemp.Adjustments[2] * 100 / (360f)).ToString(CultureInfo.InvariantCulture);
+                    percent = ((int)Math.Round(harveyBallTemp.Adjustments[2] * 100 / (360f))).ToString(CultureInfo.InvariantCulture);
                 }
                 // Unlike the gauge, opening does not call Update, so the shape is left as it was.
                 _percentage = Convert.ToInt32(percent);
