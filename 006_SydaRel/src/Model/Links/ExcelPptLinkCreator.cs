@@ -609,9 +609,8 @@ namespace SydaRel.Model.Links
         }
 
         /// <summary>
-        /// Returns the first chart shape on the sheet whose series fingerprint equals the active
-        /// chart's. Type is compared through activeChart rather than each shape, and the title test
-        /// applies only when both charts have titles.
+        /// Returns the first chart shape on the sheet whose type and series fingerprint equal the
+        /// active chart's. The title test applies only when both charts have titles.
         /// </summary>
         private static Excel.Shape GetShapeFromActiveChart(PptShape shape, Excel.Worksheet worksheet, Excel.Chart activeChart)
         {
@@ -622,7 +621,7 @@ namespace SydaRel.Model.Links
                     continue;
                 }
 
-                if (activeChart.Type != shape.Chart.Type)
+                if (activeChart.Type != shape.Chart.Type || excelShapeObj.Chart.Type != activeChart.Type)
                 {
                     continue;
                 }

@@ -295,7 +295,7 @@ namespace SydaRel.ViewModels.ContextualShapes.Links
             {
                 if (!shapeExcel.IsChart())
                     continue;
-                if (activeChart.Type != Shape.Chart.Type)
+                if (activeChart.Type != Shape.Chart.Type || shapeExcel.Chart.Type != activeChart.Type)
                     continue;
                 var shapeChartHash = GetExcelFormulaHash(shapeExcel.Chart);
                 var shapeExcelChartHash = GetExcelFormulaHash(activeChart);
