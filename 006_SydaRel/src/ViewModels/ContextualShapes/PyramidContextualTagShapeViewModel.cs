@@ -141,6 +141,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                     {
                         AddRow();
                         AddRowCommand.RaiseCanExecuteChanged();
+                        DeleteRowCommand.RaiseCanExecuteChanged();
                         FeatureUsageHelper.Update("PPT.DIAGRAMS.PYRAMID.UPDATE");
                     }
                 }
@@ -165,6 +166,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                     {
                         DeleteRow(RowDetailsList.IndexOf(rowDetail));
                         DeleteRowCommand.RaiseCanExecuteChanged();
+                        AddRowCommand.RaiseCanExecuteChanged();
                     }
                     FeatureUsageHelper.Update("PPT.DIAGRAMS.PYRAMID.UPDATE");
                 }
