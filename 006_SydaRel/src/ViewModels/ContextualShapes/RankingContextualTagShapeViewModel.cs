@@ -177,8 +177,8 @@ namespace SydaRel.ViewModels.ContextualShapes
                 _shape = shape;
 
                 // The kind is detected from which first symbol is visible. If none of the three is
-                // visible, CurrentRanking keeps its earlier value, which may be null on the first
-                // call.
+                // visible, CurrentRanking keeps its earlier value, or becomes the star kind on the
+                // first call.
                 if ((MsoTriState)_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_STAR_1"].Visible == MsoTriState.msoTrue)
                 {
                     RankingStar.Color = new PuColor(_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_STAR_1"].Fill.ForeColor.RGB);
@@ -193,6 +193,10 @@ namespace SydaRel.ViewModels.ContextualShapes
                 {
                     RankingCircle.Color = new PuColor(_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].Fill.ForeColor.RGB);
                     CurrentRanking = RankingCircle;
+                }
+                else if (CurrentRanking == null)
+                {
+                    CurrentRanking = RankingStar;
                 }
 
                 // The backing field is written so the colour setter's side effects do not run

@@ -213,7 +213,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
 				// The kind is found from slot 1, because slot 1 is visible whenever any symbol is
 				// shown. If no kind's first shape is visible, CurrentRanking keeps its earlier
-				// value.
+				// value, or becomes the star kind on the first call.
 				if (Shape.GroupItems[$"{RANKING_NAME_STAR}1"].Visible == MsoTriState.msoTrue)
 				{
 					RankingStar.Color = new PuColor(Shape.GroupItems[$"{RANKING_NAME_STAR}1"].Fill.ForeColor.RGB);
@@ -228,6 +228,10 @@ namespace SydaRel.ViewModels.ContextualShapes
 				{
 					RankingCircle.Color = new PuColor(Shape.GroupItems[$"{RANKING_NAME_CIRCLE_INSIDE}1"].Fill.ForeColor.RGB);
 					CurrentRanking = RankingCircle;
+				}
+				else if (CurrentRanking == null)
+				{
+					CurrentRanking = RankingStar;
 				}
 
 				// The field is written directly so the colour change does not fire UpdateColors

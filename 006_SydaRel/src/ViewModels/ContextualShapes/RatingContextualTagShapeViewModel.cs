@@ -189,7 +189,8 @@ namespace SydaRel.ViewModels.ContextualShapes
                 _shape = shape;
 
                 // The kind is taken from whichever slot 1 is visible, checked in the order star,
-                // heart, circle. If none is visible, CurrentRating keeps its previous value.
+                // heart, circle. If none is visible, CurrentRating keeps its previous value, or
+                // becomes the star kind on the first call.
                 if (_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_STAR_1"].Visible == MsoTriState.msoTrue)
                 {
                     RatingStar.Color = _shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_STAR_1"].FillForeColor;
@@ -204,6 +205,10 @@ namespace SydaRel.ViewModels.ContextualShapes
                 {
                     RatingCircle.Color = _shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].FillForeColor;
                     CurrentRating = RatingCircle;
+                }
+                else if (CurrentRating == null)
+                {
+                    CurrentRating = RatingStar;
                 }
 
                 // Written to the field, so no property setter runs during loading.
