@@ -93,6 +93,36 @@ namespace SydaRel.Tests
             Assert.Equal(28, editor.Percentage);
         }
 
+        /// <summary>
+        /// A circle rating opened with no circle filled keeps its rings' colour: filling circles
+        /// then paints them in that colour, not in the white of an empty circle.
+        /// </summary>
+        [Fact]
+        public void A_circle_rating_opened_empty_fills_its_circles_in_the_rings_colour()
+        {
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var ppt = new PptSession();
+            const string Rating = "POWER_USER_CONTEXTUAL_SHAPES_RANKING_";
+            foreach (var part in new[] { "STAR_", "HEART_", "CIRCLE_INSIDE_", "CIRCLE_MIDDLE_", "CIRCLE_OUTSIDE_" })
+            {
+                for (var i = 1; i <= 10; i++)
+                {
+                    var shape = ppt.Box(20 * i, 0, 20, 20);
+                    shape.Name = Rating + part + i;
+                    shape.Visible = part.StartsWith("CIRCLE") && i <= 3 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+                    shape.Fill.ForeColor.RGB = part == "CIRCLE_OUTSIDE_" ? 0x0000C0 : 0xFFFFFF;
+                }
+            }
+            var rating = new PptShape(ppt.Slide.ShapeList.Range(Enumerable.Range(1, 50).Cast<object>().ToArray()).Group(), UndoService.NoUndo);
+            var editor = new RatingContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+            editor.Initialize(rating);
+
+            editor.RatingFullCount = 2;
+
+            Assert.Equal("#C00000", rating.GroupItems[Rating + "CIRCLE_INSIDE_1"].FillForeColor.HexaColor);
+            Assert.Equal("#C00000", rating.GroupItems[Rating + "CIRCLE_OUTSIDE_3"].FillForeColor.HexaColor);
+        }
+
         private static (PptShape, BatteryContextualTagShapeViewModel) Battery(string label)
         {
             OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();

@@ -191,7 +191,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                 }
                 else if ((MsoTriState)_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].Visible == MsoTriState.msoTrue)
                 {
-                    RankingCircle.Color = new PuColor(_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].Fill.ForeColor.RGB);
+                    RankingCircle.Color = new PuColor(_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_OUTSIDE_1"].Fill.ForeColor.RGB);
                     CurrentRanking = RankingCircle;
                 }
                 else if (CurrentRanking == null)

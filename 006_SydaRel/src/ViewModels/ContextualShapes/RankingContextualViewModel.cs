@@ -226,7 +226,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 				}
 				else if (Shape.GroupItems[$"{RANKING_NAME_CIRCLE_INSIDE}1"].Visible == MsoTriState.msoTrue)
 				{
-					RankingCircle.Color = new PuColor(Shape.GroupItems[$"{RANKING_NAME_CIRCLE_INSIDE}1"].Fill.ForeColor.RGB);
+					RankingCircle.Color = new PuColor(Shape.GroupItems[$"{RANKING_NAME_CIRCLE_OUTSIDE}1"].Fill.ForeColor.RGB);
 					CurrentRanking = RankingCircle;
 				}
 				else if (CurrentRanking == null)

@@ -203,7 +203,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                 }
                 else if (_shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].Visible == MsoTriState.msoTrue)
                 {
-                    RatingCircle.Color = _shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_INSIDE_1"].FillForeColor;
+                    RatingCircle.Color = _shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_RANKING_CIRCLE_OUTSIDE_1"].FillForeColor;
                     CurrentRating = RatingCircle;
                 }
                 else if (CurrentRating == null)
