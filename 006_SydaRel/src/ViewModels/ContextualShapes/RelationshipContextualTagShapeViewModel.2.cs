@@ -139,6 +139,10 @@ namespace SydaRel.ViewModels.ContextualShapes
                     float x = (float)Math.Cos(-Math.PI / 2 + i * 2 * Math.PI / _divisionsCount);
                     float y = (float)Math.Sin(-Math.PI / 2 + i * 2 * Math.PI / _divisionsCount);
                     var circle = _shape.GroupItems.GetShape("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{i}");
+                    if (circle.Visible == MsoTriState.msoTrue)
+                    {
+                        _texts[i] = circle.TextFrame.TextRange.Text;
+                    }
                     circle.Visible = MsoTriState.msoTrue;
                     // The ring radius is 1.875 circle diameters, measured from the middle circle's
                     // Left/Top corner. With a 40 pt diameter, circle 1 at angle 0 gets Left =
@@ -245,7 +249,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         {
             for (int i = _divisionsCount + 1; i <= 20; i++)
             {
-                _shape.GroupItems.GetShape("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{i}").Visible = MsoTriState.msoFalse;
+                var circle = _shape.GroupItems.GetShape("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{i}");
+                if (circle.Visible == MsoTriState.msoTrue)
+                {
+                    _texts[i] = circle.TextFrame.TextRange.Text;
+                }
+                circle.Visible = MsoTriState.msoFalse;
                 _shape.GroupItems.GetShape("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{i}").Visible = MsoTriState.msoFalse;
                 _shape.GroupItems.GetShape("POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_VALUE_{i}").Visible = MsoTriState.msoFalse;
             }

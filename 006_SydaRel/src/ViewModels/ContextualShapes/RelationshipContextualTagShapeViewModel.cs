@@ -129,6 +129,10 @@ namespace SydaRel.ViewModels.ContextualShapes
                     float xOffset = (float)Math.Cos(-Math.PI / 2 + (i * 2 * Math.PI) / (double)_divisionsCount);
                     float yOffset = (float)Math.Sin(-Math.PI / 2 + (i * 2 * Math.PI) / (double)_divisionsCount);
                     PptShape pptShape = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
+                    if (pptShape.Visible == MsoTriState.msoTrue)
+                    {
+                        _texts[i] = pptShape.Text;
+                    }
                     pptShape.Visible = MsoTriState.msoTrue;
                     // Offsets are from the middle circle's top-left corner, on a radius of 1.875
                     // diameters. With a diameter of 40 the radius is 75 points.
@@ -136,8 +140,8 @@ namespace SydaRel.ViewModels.ContextualShapes
                     pptShape.Top = pptShapeMiddle.Top + _circleDiameter * 1.875F * yOffset;
                     pptShape.Width = _circleDiameter;
                     pptShape.Height = _circleDiameter;
-                    // Text typed into circles that were visible at Initialize is kept. Circles
-                    // added later get the default text.
+                    // Text typed into circles that have been visible is kept. Circles never
+                    // shown before get the default text.
                     pptShape.Text = _texts.TryGetValue(i, out string text) ? text : Translations.DEFAULT_TEXT_IN_SHAPE;
                     pptShapes.Add(pptShape);
                 }
@@ -212,6 +216,10 @@ namespace SydaRel.ViewModels.ContextualShapes
             for (int i = _divisionsCount + 1; i <= MAX_DIVISIONS_COUNT; i++)
             {
                 PptShape sp1 = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
+                if (sp1.Visible == MsoTriState.msoTrue)
+                {
+                    _texts[i] = sp1.Text;
+                }
                 sp1.Visible = MsoTriState.msoFalse;
                 PptShape sp2 = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{0}", (i)));
                 sp2.Visible = MsoTriState.msoFalse;

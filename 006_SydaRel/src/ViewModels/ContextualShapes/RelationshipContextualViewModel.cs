@@ -162,6 +162,10 @@ namespace SydaRel.ViewModels.ContextualShapes
                     var x = (float)Math.Cos(-Math.PI / 2 + i * 2 * Math.PI / _divisionsCount);
                     var y = (float)Math.Sin(-Math.PI / 2 + i * 2 * Math.PI / _divisionsCount);
                     var circle = ShapeManager.Instance.GetShape(Shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{i}");
+                    if (circle.Visible == MsoTriState.msoTrue)
+                    {
+                        _texts[i] = circle.TextFrame.TextRange.Text;
+                    }
                     circle.Visible = MsoTriState.msoTrue;
                     // The offset from the middle circle's top-left corner is 1.875 diameters along
                     // that direction. This assumes the middle circle has the same diameter as the
@@ -170,7 +174,7 @@ namespace SydaRel.ViewModels.ContextualShapes
                     circle.Top = middleCircle.Top + _circleDiameter * 1.875f * y;
                     circle.Width = _circleDiameter;
                     circle.Height = _circleDiameter;
-                    // Indices never read at Initialize get the default text.
+                    // Circles never shown before get the default text.
                     circle.TextFrame.TextRange.Text = _texts.TryGetValue(i, out var text) ? text : Translations.DEFAULT_TEXT_IN_SHAPE;
                     circles.Add(circle);
                 }
@@ -246,6 +250,10 @@ namespace SydaRel.ViewModels.ContextualShapes
             for (var i = _divisionsCount + 1; i <= 20; i++)
             {
                 var circleShape = ShapeManager.Instance.GetShape(Shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{i}");
+                if (circleShape.Visible == MsoTriState.msoTrue)
+                {
+                    _texts[i] = circleShape.TextFrame.TextRange.Text;
+                }
                 circleShape.Visible = MsoTriState.msoFalse;
                 var outerLineShape = ShapeManager.Instance.GetShape(Shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", $"POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{i}");
                 outerLineShape.Visible = MsoTriState.msoFalse;
