@@ -737,6 +737,15 @@ namespace SydaRel.Model.Links
             return dict;
         }
 
+        private void NotifyNotAnExcelChartOrRange()
+        {
+            _notificationManager.AddNotification(
+             new Notification(
+                 Translations.NOTIFICATION_TEXT_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
+                 Translations.NOTIFICATION_TITLE_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
+                 NotificationType.Warning));
+        }
+
         /// <summary>
         /// The pasted shape is taken as the last one in the slide's collection, which assumes the
         /// paste appended exactly one shape at the end. If the paste added no shape, a warning is
@@ -748,11 +757,7 @@ namespace SydaRel.Model.Links
             slide.Shapes.TryPaste();
             if (slide.Shapes.Count <= shapeCountBeforePaste)
             {
-                _notificationManager.AddNotification(
-                 new Notification(
-                     Translations.NOTIFICATION_TEXT_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
-                     Translations.NOTIFICATION_TITLE_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
-                     NotificationType.Warning));
+                NotifyNotAnExcelChartOrRange();
                 return;
             }
 
@@ -767,11 +772,7 @@ namespace SydaRel.Model.Links
             if (!hasLinkFormat && !hasRange)
             {
                 shape.Delete();
-                _notificationManager.AddNotification(
-                 new Notification(
-                     Translations.NOTIFICATION_TEXT_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
-                     Translations.NOTIFICATION_TITLE_OBJECT_COPIED_IN_CLIPBOARD_IS_NOT_AN_EXCEL_CHART_OR_RANGE,
-                     NotificationType.Warning));
+                NotifyNotAnExcelChartOrRange();
                 return;
             }
 

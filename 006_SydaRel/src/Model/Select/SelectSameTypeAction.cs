@@ -40,7 +40,7 @@ namespace SydaRel.Model.Select
         {
             // A shape of a type that is not an auto shape matches on its type alone. An auto shape
             // must also equal one of the stored auto shape types.
-            if (_shapeTypes.Where(kvp => shape.Type == kvp.Key).Any(kvp => (shape.Type == MsoShapeType.msoAutoShape && _autoShapeTypes.Contains(shape.AutoShapeType)) || shape.Type != MsoShapeType.msoAutoShape))
+            if (_shapeTypes.ContainsKey(shape.Type) && (shape.Type != MsoShapeType.msoAutoShape || _autoShapeTypes.Contains(shape.AutoShapeType)))
             {
                 shape.Select(false);
                 SelectedShapesCount++;
