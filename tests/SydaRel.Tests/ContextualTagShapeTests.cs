@@ -5,6 +5,7 @@ using PuOfficeComWrapper.Office;
 using PuOfficeComWrapper.Ppt;
 using SydaRel.Model.COM;
 using SydaRel.Model.Helpers;
+using SydaRel.Model.Helpers.Extensions;
 using SydaRel.ViewModels.ContextualShapes;
 using Xunit;
 using ZaltaVan.Model.Office;
@@ -91,6 +92,26 @@ namespace SydaRel.Tests
             editor.Initialize(harvey);
 
             Assert.Equal(28, editor.Percentage);
+        }
+
+        /// <summary>
+        /// A sphere saved under the older plain member names gets all five tag names back from its
+        /// migration, the reflection too, which recognising a sphere needs.
+        /// </summary>
+        [Fact]
+        public void A_sphere_with_the_older_member_names_migrates_its_reflection_too()
+        {
+            var ppt = new PptSession();
+            foreach (var name in new[] { "Value", "Liquid", "Sphere", "Limit", "Reflect" })
+            {
+                ppt.Box(0, 0, 100, 100).Name = name;
+            }
+            var sphere = ppt.Slide.ShapeList.Range(new object[] { 1, 2, 3, 4, 5 }).Group();
+            var editor = new SphereContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes());
+
+            editor.PerformMigrationIfNeeded(sphere);
+
+            Assert.True(sphere.GroupItems.HasSubItem("POWER_USER_CONTEXTUAL_SHAPES_SPHERE_REFLECT"));
         }
 
         /// <summary>

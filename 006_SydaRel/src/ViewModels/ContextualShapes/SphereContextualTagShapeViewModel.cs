@@ -165,6 +165,7 @@ namespace SydaRel.ViewModels.ContextualShapes
             PerformMigration(shape, "Liquid", LIQUID);
             PerformMigration(shape, "Sphere", SPHERE);
             PerformMigration(shape, "Limit", LIMIT);
+            PerformMigration(shape, "Reflect", "POWER_USER_CONTEXTUAL_SHAPES_SPHERE_REFLECT");
             shape.Name = "POWER_USER_CONTEXTUAL_SHAPES_SPHERE";
         }
 
