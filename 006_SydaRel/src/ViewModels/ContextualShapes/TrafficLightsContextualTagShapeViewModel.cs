@@ -205,10 +205,10 @@ namespace SydaRel.ViewModels.ContextualShapes
         }
 
         /// <summary>
-        /// The image choice is inverted: when crossroads are shown it returns TrafficLight,
-        /// otherwise TrafficLightCrossRoads.
+        /// The image follows the shape: when crossroads are shown it returns TrafficLightCrossRoads,
+        /// otherwise TrafficLight.
         /// </summary>
-        public ImageSource TrafficLightImage => ShouldShowCrossRoads ? TrafficLight : TrafficLightCrossRoads;
+        public ImageSource TrafficLightImage => ShouldShowCrossRoads ? TrafficLightCrossRoads : TrafficLight;
 
         public TrafficLightType CurrentTrafficLightType
         {

@@ -38,7 +38,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         private const string TRAFFIC_LIGHT_ORANGE = "POWER_USER_CONTEXTUAL_SHAPES_TRAFIC_LIGHTS_ORANGE";
         private const string TRAFFIC_LIGHT_RED = "POWER_USER_CONTEXTUAL_SHAPES_TRAFIC_LIGHTS_RED";
         protected override string ContextualShapeTag { get; } = "POWER_USER_CONTEXTUAL_SHAPES_TRAFIC_LIGHTS";
-        public ImageSource TrafficLightImage => ShouldShowCrossRoads ? TrafficLight : TrafficLightCrossRoads;
+        public ImageSource TrafficLightImage => ShouldShowCrossRoads ? TrafficLightCrossRoads : TrafficLight;
 
         public TrafficLightType CurrentTrafficLightType
         {
