@@ -264,9 +264,9 @@ namespace SydaRel.ViewModels.Library
             
             var userSlide = presentation.Slides[SlideManager.Instance.ActiveSlideIndex];
             var insertedIcons = TryInsertIcons(puImage, embeddedFilePath, userSlide);
-            // TryInsertIcons returns null when the icon is not found or the paste fails. Calling
-            // Select on that result is not guarded here.
-            insertedIcons.Select(true);
+            // TryInsertIcons returns null when the icon is not found or the paste fails. Select is
+            // only called when a result was returned.
+            insertedIcons?.Select(true);
             global::PuCommon.Model.Logging.LogHelper.Information("Inserting shape icon " + puImage.FileNameWithoutExtension);
             // Returns true whenever a presentation was found, even if no icon was pasted.
             return true;
