@@ -237,8 +237,11 @@ namespace SydaRel.ViewModels.Library
 
             var newSelection = TryInsertIcons(puImage, filePath, userSlide);
 
-            // TryInsertIcons returns null when the icon is missing or an error occurs, and calling
-            // Select on that null throws here.
+            // TryInsertIcons returns null when the icon is missing or an error occurs, and then
+            // nothing is selected and false is returned.
+            if (newSelection == null)
+                return false;
+
             newSelection.Select();
             LogHelper.Information(string.Format("Inserting shape icon {0}", puImage.FileNameWithoutExtension));
 
