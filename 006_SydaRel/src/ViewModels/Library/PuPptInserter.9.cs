@@ -301,6 +301,9 @@ namespace SydaRel.ViewModels.Library
             var userSlide = presentation.Slides[ SlideManager.Instance.ActiveSlideIndex ];
             var shapeRange = TryInsertIcons( puImage, embeddedFilePath, userSlide );
 
+            if( shapeRange == null )
+                return false;
+
             //Select the pasted shapes.
             shapeRange.Select(true);
 
