@@ -238,7 +238,7 @@ namespace SydaRel.ViewModels.Library.Templates
             }
             finally
             {
-                InsertTemplatesReaderWriter?.EndSession();
+                _insertTemplatesReaderWriter?.EndSession();
             }
 
             return new List<PuTemplateCategory> { PuTemplateCategory.AllCategory };
@@ -325,6 +325,7 @@ namespace SydaRel.ViewModels.Library.Templates
 
             while (LoadMoreImages())
             {
+                searchPuImages.Clear();
                 searchPuImages.AddRange(base.Search(text, verticalCategory));
             }
 
