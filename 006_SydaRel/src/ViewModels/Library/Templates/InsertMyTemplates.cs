@@ -73,10 +73,9 @@ namespace SydaRel.ViewModels.Library.Templates
                 {
                     try
                     {
-                        // Compares the open presentation's full path with the expected deck path
-                        // built from the category name; the match must be exact for the deck to
-                        // count as open.
-                        if (pres.FullName == Path.Combine(OfficeGlobals.Instance.MyTemplatesFolder, $"{HorizontalCategory.Name}.pptx"))
+                        // Compares the open presentation's full path with the deck file path;
+                        // the match must be exact for the deck to count as open.
+                        if (pres.FullName == OfficeGlobals.Instance.MyTemplates)
                             return true;
                     }
                     catch (COMException)
