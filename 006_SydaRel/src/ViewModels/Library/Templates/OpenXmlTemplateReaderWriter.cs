@@ -227,6 +227,7 @@ namespace SydaRel.ViewModels.Library.Templates
                     Translations
                         .NOTIFICATION_TITLE_THE_TEMPLATE_LIBRARY_FILE_X_IS_ALREADY_IN_USE_PLEASE_CLOSE_THE_PRESENTATION_Y_AND_RETRY_YOUR_OPERATION,
                     NotificationType.Error), true);
+                return;
             }
             finally
             {
@@ -557,7 +558,14 @@ namespace SydaRel.ViewModels.Library.Templates
         /// </summary>
         private void SlideExporter_FileExportedEventHandler(object sender, ImageExportedEventArgs e)
         {
-            if (_imagesViewModelByPreviewPath.TryGetValue(e.ExportedImageFilePath, out PuImageBaseViewModel image))
+            PuImageBaseViewModel image;
+            bool found;
+            lock (_imagesViewModelByPreviewPath)
+            {
+                found = _imagesViewModelByPreviewPath.TryGetValue(e.ExportedImageFilePath, out image);
+            }
+
+            if (found)
             {
                 image.RefreshPuImage();
             }
@@ -666,9 +674,12 @@ namespace SydaRel.ViewModels.Library.Templates
 
                 var imageViewModel = CreateImageViewModel(horizontal, slideInformation);
                 // The first view model for a preview path is the one that receives refreshes.
-                if (!_imagesViewModelByPreviewPath.ContainsKey(imageViewModel.PuLibraryItemResource.FilePath))
+                lock (_imagesViewModelByPreviewPath)
                 {
-                    _imagesViewModelByPreviewPath.Add(imageViewModel.PuLibraryItemResource.FilePath, imageViewModel);
+                    if (!_imagesViewModelByPreviewPath.ContainsKey(imageViewModel.PuLibraryItemResource.FilePath))
+                    {
+                        _imagesViewModelByPreviewPath.Add(imageViewModel.PuLibraryItemResource.FilePath, imageViewModel);
+                    }
                 }
 
                 result.Add(imageViewModel);
