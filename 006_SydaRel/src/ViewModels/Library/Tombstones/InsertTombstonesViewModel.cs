@@ -319,7 +319,10 @@ namespace SydaRel.ViewModels.Library.Tombstones
                 // Unchecking removes the entry with the same file path, which may be a different
                 // instance from e.
                 int i = SelectedTombstones.FindIndex(t => t.PuLibraryItemResource.FilePath == e.PuLibraryItemResource.FilePath);
-                SelectedTombstones.RemoveAt(i);
+                if (i >= 0)
+                {
+                    SelectedTombstones.RemoveAt(i);
+                }
             }
             RaisePropertyChangedMvvmLight(nameof(HasTombstonesSelected));
             RaisePropertyChangedMvvmLight(nameof(IsSelectAllChecked));
@@ -581,7 +584,7 @@ namespace SydaRel.ViewModels.Library.Tombstones
                 LogHelper.Warning($"An error with PowerPoint occurred while inserting a tombstone, we retry until it works. Try {count} / {MAX_TOMBSTONES_INSERTION_TRY}.");
                 // Retries with the try count carried over and without showing progress again,
                 // since the progress window from the first try is still open.
-                return TryInsertTombstones(presentation, count, false, doSavePresentation, slideIndex);
+                return TryInsertTombstones(presentation, puImageTombstones, selectedTombstonesCount, count, false, doSavePresentation, slideIndex);
             }
             // Unchecking an inserted entry fires TombstonesSelectionChanged, which removes it from
             // SelectedTombstones. The selection therefore shrinks to whatever is still left to
