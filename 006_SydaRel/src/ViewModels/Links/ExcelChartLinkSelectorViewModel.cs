@@ -45,10 +45,9 @@ namespace SydaRel.ViewModels.Links
             SeeSourceCommand = RelayCommandFactory.CreateRelayCommand<ExcelLinkerAndShape>(SeeSource);
             SeePptSourceCommand = RelayCommandFactory.CreateRelayCommand(SeePptSource);
             OkCommand = RelayCommandFactory.CreateRelayCommand(ValidateChoice);
-            // This assigns the backing field and skips SetProperty, so bindings to
-            // SelectedExcelLinkerAndShape are not notified and SelectionDescription is not
-            // refreshed.
-            SelectExcelLinkerAndShapeCommand = RelayCommandFactory.CreateRelayCommand<ExcelLinkerAndShape>(c => _selectedExcelLinkerAndShape = c);
+            // This sets the selection through the property, so bindings to
+            // SelectedExcelLinkerAndShape are notified.
+            SelectExcelLinkerAndShapeCommand = RelayCommandFactory.CreateRelayCommand<ExcelLinkerAndShape>(c => SelectedExcelLinkerAndShape = c);
         }
 
         public ExcelLinkerAndShape SelectedExcelLinkerAndShape

@@ -55,10 +55,9 @@ namespace SydaRel.ViewModels.Links
             SeeSourceCommand = new CustomRelayCommand<ExcelLinkerAndShape>(SeeSource);
             SeePptSourceCommand = new CustomRelayCommand(SeePptSource);
             OkCommand = new CustomRelayCommand(ValidateChoice);
-            // Sets the field directly, so no property change is raised and bound views keep
-            // showing the previous selection and description.
+            // Sets the selection through the property, so bound views show the new selection.
             SelectExcelLinkerAndShapeCommand = new CustomRelayCommand<ExcelLinkerAndShape>(c =>
-                _selectedExcelLinkerAndShape = c);
+                SelectedExcelLinkerAndShape = c);
         }
 
         private void ValidateChoice()

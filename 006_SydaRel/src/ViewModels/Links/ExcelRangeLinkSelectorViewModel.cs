@@ -44,9 +44,9 @@ namespace SydaRel.ViewModels.Links
             SeeSourceCommand = RelayCommandFactory.CreateRelayCommand<ExcelRangeLinkData>(SeeSource);
             SeePptSourceCommand = RelayCommandFactory.CreateRelayCommand(SeePptSource);
             OkCommand = RelayCommandFactory.CreateRelayCommand(ValidateChoice);
-            // This bypasses SetProperty, so no PropertyChanged is raised for
+            // This goes through SetProperty, so PropertyChanged is raised for
             // SelectedExcelRangeLinkData.
-            SelectExcelRangeLinkDataCommand = RelayCommandFactory.CreateRelayCommand<ExcelRangeLinkData>(c => _selectedExcelRangeLinkData = c);
+            SelectExcelRangeLinkDataCommand = RelayCommandFactory.CreateRelayCommand<ExcelRangeLinkData>(c => SelectedExcelRangeLinkData = c);
         }
 
         public IExcelPptLinkerAction LinkerAction { get; }

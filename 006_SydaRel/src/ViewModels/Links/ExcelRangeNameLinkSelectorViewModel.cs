@@ -47,8 +47,8 @@ namespace SydaRel.ViewModels.Links
             SeeSourceCommand = RelayCommandFactory.CreateRelayCommand<ExcelName>(SeeSource);
             SeePptSourceCommand = RelayCommandFactory.CreateRelayCommand(SeePptSource);
             OkCommand = RelayCommandFactory.CreateRelayCommand(ValidateChoice);
-            // This assigns the field without notification, unlike the SelectedExcelName setter.
-            SelectExcelNameCommand = RelayCommandFactory.CreateRelayCommand<ExcelName>(c => _selectedExcelName = c);
+            // This sets the selection through the SelectedExcelName setter, so bindings are notified.
+            SelectExcelNameCommand = RelayCommandFactory.CreateRelayCommand<ExcelName>(c => SelectedExcelName = c);
             CancelAllCommand = RelayCommandFactory.CreateRelayCommand(CancelAll);
         }
 

@@ -41,11 +41,11 @@ internal partial class ExcelTextAndRangeLinkSelectorViewModel
         SeeSourceCommand = new CustomRelayCommand<ExcelName>(SeeSource);
         SeePptSourceCommand = new CustomRelayCommand(SeePptSource);
         OkCommand = new CustomRelayCommand(ValidateChoice);
-        // This writes the field directly and raises no change notification, so bindings to
-        // SelectedExcelName are not refreshed by this command.
+        // This sets the selection through the property, so bindings to SelectedExcelName are
+        // refreshed by this command.
         SelectExcelNameCommand = new CustomRelayCommand<ExcelName>(c =>
         {
-            _selectedExcelName = c;
+            SelectedExcelName = c;
         });
     }
 
