@@ -341,7 +341,7 @@ namespace SydaRel.ViewModels.Links
                 return allLinkers.ToList();
             }
 
-            return selectedLinkers.Intersect(allLinkers, new ExcelPptLinkerViewModelIdComparer()).ToList();
+            return allLinkers.Intersect(selectedLinkers, new ExcelPptLinkerViewModelIdComparer()).ToList();
         }
 
         public ICommand GoToSlideCommand => _goToSlideCommand ?? (_goToSlideCommand = RelayCommandFactory.CreateRelayCommand(delegate (ExcelPptLinkerViewModel excelPptLinkerVm)
