@@ -849,9 +849,9 @@ namespace SydaRel.ViewModels.Links
                 return;
             }
 
-            // After the first shape with the sought id is added, its id is in the set, so later
-            // matches in this scan are skipped.
-            if (excelPptLinker.Id == excelPptLinkerBase.Id && !excelPptLinkerIds.Contains(excelPptLinkerBase.Id))
+            // Every shape with the sought id is added, so twins on several slides are all returned
+            // in scan order.
+            if (excelPptLinker.Id == excelPptLinkerBase.Id)
             {
                 shapes.Add(shape);
                 excelPptLinkerIds.Add(excelPptLinkerBase.Id);
