@@ -292,7 +292,7 @@ namespace SydaRel.ViewModels
                 SetProperty(() => NewColorR, ref _newColorR, value);
                 // Every channel is cast to int and written as two hex digits, for example R=255,
                 // G=128.7, B=0 gives "#FF8000". The setter does not clamp the values.
-                NewHexaColor = $"#{(int)_newColorR:X2}{(int)_newColorG:X2}{(int)_newColorB:X2}";
+                NewHexaColor = $"#{(int)_newColorR:X2}{(int)NewColorG:X2}{(int)NewColorB:X2}";
             }
         }
 
@@ -311,7 +311,7 @@ namespace SydaRel.ViewModels
             set
             {
                 SetProperty(() => NewColorG, ref _newColorG, value);
-                NewHexaColor = $"#{(int)_newColorR:X2}{(int)_newColorG:X2}{(int)_newColorB:X2}";
+                NewHexaColor = $"#{(int)NewColorR:X2}{(int)_newColorG:X2}{(int)NewColorB:X2}";
             }
         }
 
@@ -330,7 +330,7 @@ namespace SydaRel.ViewModels
             set
             {
                 SetProperty(() => NewColorB, ref _newColorB, value);
-                NewHexaColor = $"#{(int)_newColorR:X2}{(int)_newColorG:X2}{(int)_newColorB:X2}";
+                NewHexaColor = $"#{(int)NewColorR:X2}{(int)NewColorG:X2}{(int)_newColorB:X2}";
             }
         }
 

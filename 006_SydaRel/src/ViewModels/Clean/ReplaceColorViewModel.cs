@@ -394,14 +394,15 @@ namespace SydaRel.ViewModels.Clean
 
         public byte NewColorR
         {
-            // The channel getters parse NewHexaColor, while the setters write the backing bytes
-            // and rebuild the hex string from them. The hex string is the value that is read back.
+            // The channel getters parse NewHexaColor, while the setters write the backing byte
+            // and rebuild the hex string from it and the other two channels' getters. The hex
+            // string is the value that is read back.
             get => ColorTranslator.FromHtml(NewHexaColor).R;
             set
             {
                 SetProperty(nameof(NewColorR), ref _newColorR, value);
                 NewHexaColor =
-                    ColorHelper.GetHexadecimal(_newColorR, _newColorG, _newColorB);
+                    ColorHelper.GetHexadecimal(_newColorR, NewColorG, NewColorB);
             }
         }
 
@@ -412,7 +413,7 @@ namespace SydaRel.ViewModels.Clean
             {
                 SetProperty(nameof(NewColorG), ref _newColorG, value);
                 NewHexaColor =
-                    ColorHelper.GetHexadecimal(_newColorR, _newColorG, _newColorB);
+                    ColorHelper.GetHexadecimal(NewColorR, _newColorG, NewColorB);
             }
         }
 
@@ -423,7 +424,7 @@ namespace SydaRel.ViewModels.Clean
             {
                 SetProperty(nameof(NewColorB), ref _newColorB, value);
                 NewHexaColor =
-                    ColorHelper.GetHexadecimal(_newColorR, _newColorG, _newColorB);
+                    ColorHelper.GetHexadecimal(NewColorR, NewColorG, _newColorB);
             }
         }
 
