@@ -1498,16 +1498,31 @@ namespace SydaRel.ViewModels.Clean
                 shape.AutoSize = MsoAutoSize.msoAutoSizeNone;
             }
 
-            if (_copyFormatInformation.Height.Updated && !shape.Height.EqualsTo(_copyFormatInformation.Height.Value))
+            // As for charts, a locked aspect ratio is cleared while height and width are written
+            // and restored afterwards, so the width does not rescale the pasted height.
+            var lockRatio = shape.LockAspectRatio;
+            try
             {
-                shape.Height = _copyFormatInformation.Height.Value;
-                hasChanged = true;
-            }
+                if (shape.IsLocked())
+                {
+                    shape.LockAspectRatio = MsoTriState.msoFalse;
+                }
 
-            if (_copyFormatInformation.Width.Updated && !shape.Width.EqualsTo(_copyFormatInformation.Width.Value))
+                if (_copyFormatInformation.Height.Updated && !shape.Height.EqualsTo(_copyFormatInformation.Height.Value))
+                {
+                    shape.Height = _copyFormatInformation.Height.Value;
+                    hasChanged = true;
+                }
+
+                if (_copyFormatInformation.Width.Updated && !shape.Width.EqualsTo(_copyFormatInformation.Width.Value))
+                {
+                    shape.Width = _copyFormatInformation.Width.Value;
+                    hasChanged = true;
+                }
+            }
+            finally
             {
-                shape.Width = _copyFormatInformation.Width.Value;
-                hasChanged = true;
+                shape.LockAspectRatio = lockRatio;
             }
 
             return hasChanged;

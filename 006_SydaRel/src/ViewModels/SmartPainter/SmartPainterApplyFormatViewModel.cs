@@ -1318,18 +1318,34 @@ namespace SydaRel.ViewModels.SmartPainter
                 shape.AutoSize = MsoAutoSize.msoAutoSizeNone;
             }
 
-            // Height is set before width. Neither one is guarded against a locked aspect ratio
-            // here, unlike in the chart branch.
-            if (_copyFormatInformation.Height.Updated && !shape.Height.EqualsTo(_copyFormatInformation.Height.Value))
+            // Height is set before width. As in the chart branch, a locked aspect ratio is cleared
+            // while both are written and restored afterwards.
+            MsoTriState oldLockAspectRatio = shape.LockAspectRatio;
+            try
             {
-                shape.Height = _copyFormatInformation.Height.Value;
-                applied = true;
-            }
+                if (shape.IsLocked())
+                {
+                    shape.LockAspectRatio = MsoTriState.msoFalse;
+                }
 
-            if (_copyFormatInformation.Width.Updated && !shape.Width.EqualsTo(_copyFormatInformation.Width.Value))
+                if (_copyFormatInformation.Height.Updated && !shape.Height.EqualsTo(_copyFormatInformation.Height.Value))
+                {
+                    shape.Height = _copyFormatInformation.Height.Value;
+                    applied = true;
+                }
+
+                if (_copyFormatInformation.Width.Updated && !shape.Width.EqualsTo(_copyFormatInformation.Width.Value))
+                {
+                    shape.Width = _copyFormatInformation.Width.Value;
+                    applied = true;
+                }
+            }
+            finally
             {
-                shape.Width = _copyFormatInformation.Width.Value;
-                applied = true;
+                if (shape.LockAspectRatio != oldLockAspectRatio)
+                {
+                    shape.LockAspectRatio = oldLockAspectRatio;
+                }
             }
 
             return applied;
