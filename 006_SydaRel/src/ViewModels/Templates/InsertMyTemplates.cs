@@ -283,8 +283,9 @@ namespace SydaRel.ViewModels.Templates
                     }
                     // If a slide lacks the old name, FindIndex returns -1 and RemoveAt throws. The
                     // finally block still saves what was done.
+                    var wasUsed = categories.Exists(c => c.Name == oldCategoryName && c.IsUsed);
                     categories.RemoveAt(categories.FindIndex(c => c.Name == oldCategoryName));
-                    categories.Add(new PuTemplateCategory {Name = categoryText, IsUsed = false});
+                    categories.Add(new PuTemplateCategory {Name = categoryText, IsUsed = wasUsed});
                     var stringCategories = GetCategoriesAsTag(categories);
                     slide.Tags.Add("POWER_USER_VERTICAL_CATEGORIES", stringCategories);
                 }
