@@ -57,12 +57,12 @@ namespace SydaRel.Views
                                     // also recolors the axis line, not just the text.
                                     if (checkboxEditChartFontColor.Checked)
                                     {
-                                        axis.TickLabels.Font.Color = panelEditChartFontColor.BackColor;
+                                        axis.TickLabels.Font.Color = ColorTranslator.ToWin32(panelEditChartFontColor.BackColor);
                                         if (axis.HasTitle)
                                         {
-                                            axis.AxisTitle.Font.Color = panelEditChartFontColor.BackColor;
+                                            axis.AxisTitle.Font.Color = ColorTranslator.ToWin32(panelEditChartFontColor.BackColor);
                                         }
-                                        axis.Border.Color = panelEditChartFontColor.BackColor;
+                                        axis.Border.Color = ColorTranslator.ToWin32(panelEditChartFontColor.BackColor);
                                     }
                                 }
                             }
