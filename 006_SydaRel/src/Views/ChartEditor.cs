@@ -32,7 +32,7 @@ namespace SydaRel.Views
                                 shape.Chart.SeriesCollection(i).DataLabels[j].Font.Size = fontSize;
 
                             if (checkboxEditChartFontColor.Checked)
-                                shape.Chart.SeriesCollection(i).DataLabels[j].Font.Color = panelEditChartFontColor.BackColor;
+                                shape.Chart.SeriesCollection(i).DataLabels[j].Font.Color = ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
                         }
                     }
                 }
