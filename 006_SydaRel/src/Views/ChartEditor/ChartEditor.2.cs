@@ -42,10 +42,10 @@ namespace SydaRel.Views.ChartEditor
 
                     if (checkboxEditChartFontColor.Checked)
                     {
-                        axis.TickLabels.Font.Color = panelEditChartFontColor.BackColor;
-                        if (axis.HasTitle) { axis.AxisTitle.Font.Color = panelEditChartFontColor.BackColor; }
+                        axis.TickLabels.Font.Color = System.Drawing.ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
+                        if (axis.HasTitle) { axis.AxisTitle.Font.Color = System.Drawing.ColorTranslator.ToOle(panelEditChartFontColor.BackColor); }
                         // The colour option also recolours the axis line, not just the text.
-                        axis.Border.Color = panelEditChartFontColor.BackColor;
+                        axis.Border.Color = System.Drawing.ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
                     }
                 }
             }
