@@ -414,7 +414,7 @@ namespace SydaRel.Views.ChartEditor
                             {
                                 // The colour is taken from the panel, not from the colour manager,
                                 // so it is whatever the panel showed when the dialog closed.
-                                datalabel.Font.Color = panelEditChartFontColor.BackColor;
+                                datalabel.Font.Color = ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
                             }
                         }
                     }

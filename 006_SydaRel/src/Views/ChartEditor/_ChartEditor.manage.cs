@@ -32,7 +32,7 @@ namespace SydaRel.Views.ChartEditor
                 if (fontSize != 0)
                     shape.Chart.ChartTitle.Font.Size = fontSize;
                 if (checkboxEditChartFontColor.Checked == true)
-                    shape.Chart.ChartTitle.Font.Color = panelEditChartFontColor.BackColor;
+                    shape.Chart.ChartTitle.Font.Color = System.Drawing.ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
             }
         }
 
@@ -47,7 +47,7 @@ namespace SydaRel.Views.ChartEditor
                 // The colour checkbox is shared with the legend and title handlers, so one colour
                 // goes to both.
                 if (checkboxEditChartFontColor.Checked == true)
-                    shape.Chart.Legend.Font.Color = panelEditChartFontColor.BackColor;
+                    shape.Chart.Legend.Font.Color = System.Drawing.ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
             }
         }
 
