@@ -206,6 +206,10 @@ namespace SydaRel.Views.ChartEditor
                         return false;
                     ConstantsPpt.Instance.Application.ActivePresentation.SaveAs(sfd.FileName, PpSaveAsFileType.ppSaveAsDefault, MsoTriState.msoTrue);
                 }
+                else
+                {
+                    ConstantsPpt.Instance.Application.ActivePresentation.Save();
+                }
 
                 // The backup name is the presentation name, " - ", then the invariant-culture date
                 // and time. Slashes and colons are replaced because they cannot appear in file
