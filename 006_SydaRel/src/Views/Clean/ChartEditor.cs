@@ -364,7 +364,7 @@ namespace SydaRel.Views.Clean
                                 // The colour shown in the panel is the colour applied. The
                                 // constructor starts this panel with the current colour from
                                 // ColorHelper.
-                                dataLabel.Font.Color = panelEditChartFontColor.BackColor;
+                                dataLabel.Font.Color = ColorTranslator.ToOle(panelEditChartFontColor.BackColor);
                             }
                         }
                     }
