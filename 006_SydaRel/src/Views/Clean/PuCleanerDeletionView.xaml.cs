@@ -10,12 +10,12 @@ namespace SydaRel.Views.Clean
     public partial class PuCleanerDeletionView
     {
         /// <summary>
-        /// Registered on FrameworkElement with a null default; the numbered name prevents a
+        /// Registered on this view with a null default; owning it here prevents a
         /// registration clash with sibling views.
         /// </summary>
         public static readonly DependencyProperty PuCleaner2DataContextProperty =
             DependencyProperty.Register(nameof(PuCleaner2DataContext),
-                typeof(PuCleaner), typeof(FrameworkElement),
+                typeof(PuCleaner), typeof(PuCleanerDeletionView),
                 new UIPropertyMetadata(null));
 
         /// <summary>

@@ -10,12 +10,12 @@ namespace SydaRel.Views.Clean
     public partial class PuCleanerFullyOffSlideContentView
     {
         /// <summary>
-        /// Registered against FrameworkElement; the distinct numbered name avoids clashing with the
-        /// other cleaner view properties.
+        /// Registered against this view; the owner type avoids clashing with the other cleaner
+        /// view properties.
         /// </summary>
         public static readonly DependencyProperty PuCleaner6DataContextProperty =
             DependencyProperty.Register(nameof(PuCleaner6DataContext),
-                typeof(PuCleaner), typeof(FrameworkElement),
+                typeof(PuCleaner), typeof(PuCleanerFullyOffSlideContentView),
                 new UIPropertyMetadata(null));
 
         /// <summary>

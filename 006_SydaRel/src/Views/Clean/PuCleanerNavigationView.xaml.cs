@@ -12,12 +12,12 @@ namespace SydaRel.Views.Clean
       #region Public Dependency Properties
 
       /// <summary>
-      /// Owner is FrameworkElement; the numbered name keeps this registration separate from the
-      /// other cleaner views.
+      /// Owner is this view, so this registration stays separate from the other cleaner views'
+      /// and from the Cleaner folder's view of the same name.
       /// </summary>
       public static readonly DependencyProperty PuCleaner1DataContextProperty =
          DependencyProperty.Register(nameof(PuCleaner1DataContext),
-            typeof(PuCleaner), typeof(FrameworkElement),
+            typeof(PuCleaner), typeof(PuCleanerNavigationView),
             new UIPropertyMetadata(null));
 
       /// <summary>

@@ -10,12 +10,12 @@ namespace SydaRel.Views.Clean
     public partial class PuCleanerStickyNotesView
     {
         /// <summary>
-        /// Registered on FrameworkElement, so its name must stay distinct from the other numbered
-        /// cleaner properties.
+        /// Registered on this view, so its name only needs to be unique among this view's
+        /// registrations.
         /// </summary>
         public static readonly DependencyProperty PuCleaner5DataContextProperty =
             DependencyProperty.Register(nameof(PuCleaner5DataContext),
-                typeof(PuCleaner), typeof(FrameworkElement),
+                typeof(PuCleaner), typeof(PuCleanerStickyNotesView),
                 new UIPropertyMetadata(null));
 
         /// <summary>
