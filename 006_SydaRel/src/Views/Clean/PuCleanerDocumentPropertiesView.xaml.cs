@@ -10,12 +10,12 @@ namespace SydaRel.Views.Clean
     public partial class PuCleanerDocumentPropertiesView
     {
         /// <summary>
-        /// Owner type is FrameworkElement rather than this view, so the property name must stay
-        /// unique among FrameworkElement registrations.
+        /// Owner type is this view, so the property name only needs to be unique among
+        /// this view's registrations.
         /// </summary>
         public static readonly DependencyProperty PuCleaner7DataContextProperty =
             DependencyProperty.Register(nameof(PuCleaner7DataContext),
-                typeof(PuCleaner), typeof(FrameworkElement),
+                typeof(PuCleaner), typeof(PuCleanerDocumentPropertiesView),
                 new UIPropertyMetadata(null));
 
         /// <summary>
