@@ -10,12 +10,12 @@ namespace SydaRel.Views.Clean
     public partial class PuCleanerExportView
     {
         /// <summary>
-        /// Registered on FrameworkElement with a null default; the numbered name keeps it apart
+        /// Registered on this view with a null default; the owner type keeps it apart
         /// from the other cleaner views' registrations.
         /// </summary>
         public static readonly DependencyProperty PuCleaner4DataContextProperty =
             DependencyProperty.Register(nameof(PuCleaner4DataContext),
-                typeof(PuCleaner), typeof(FrameworkElement),
+                typeof(PuCleaner), typeof(PuCleanerExportView),
                 new UIPropertyMetadata(null));
 
         /// <summary>
