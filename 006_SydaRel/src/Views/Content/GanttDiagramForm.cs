@@ -94,11 +94,11 @@ namespace SydaRel.Views.Content
 
         private void dateTimePickerStart_ValueChanged(object sender, EventArgs e)
         {
-            // Resets the end to the day after the new start, then limits the end picker to at most
-            // _maxPeriods - 1 years after the start.
-            dateTimePickerEnd.Value = dateTimePickerStart.Value.AddDays(1);
+            // Limits the end picker to at most _maxPeriods years after the start, then resets the
+            // end to the day after the new start.
             dateTimePickerEnd.MinDate = dateTimePickerStart.Value;
-            dateTimePickerEnd.MaxDate = dateTimePickerStart.Value.AddYears(_maxPeriods - 1);
+            dateTimePickerEnd.MaxDate = dateTimePickerStart.Value.AddYears(_maxPeriods);
+            dateTimePickerEnd.Value = dateTimePickerStart.Value.AddDays(1);
             UpdatePeriods();
         }
 
@@ -217,15 +217,14 @@ namespace SydaRel.Views.Content
                     radbtnMonthly.Checked = true;
                     return Convert.ToInt32(numPeriodCount.Value);
                 }
+                radbtnYearly.Checked = true;
+                return Convert.ToInt32(numPeriodCount.Value);
             }
             else if (radbtnMonthly.Checked)
             {
-                periods = GetYearsToAdd();
-                if (periods < _maxPeriods)
-                {
-                    radbtnYearly.Checked = true;
-                    return Convert.ToInt32(numPeriodCount.Value);
-                }
+                // From _maxPeriods years on, the yearly pass tells the user the limit.
+                radbtnYearly.Checked = true;
+                return Convert.ToInt32(numPeriodCount.Value);
             }
             else if (radbtnYearly.Checked)
             {
