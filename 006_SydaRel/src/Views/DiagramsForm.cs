@@ -521,7 +521,7 @@ namespace SydaRel.Views
                         heightSquares + heightLegendSquares + widthSquares / 2 - circleSize / 2,
                         topSquaresPosition + topSquares + heightCrits * i - (circleSize / 2), circleSize, circleSize);
                 currentCircle.Line.Visible = MsoTriState.msoFalse;
-                currentCircle.Fill.ForeColor.RGB = System.Drawing.Color.FromArgb(0, 0, 255).ToArgb();
+                currentCircle.Fill.ForeColor.RGB = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(0, 0, 255));
                 currentCircle.Select(false);
 
                 var currentText =
