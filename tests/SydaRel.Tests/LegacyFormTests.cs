@@ -157,6 +157,38 @@ namespace SydaRel.Tests
             Assert.Equal(new[] { "DiagramsForm", "GanttDiagramForm", "PipetteApplyFormatForm", "ChartEditor" }, opened);
         }
 
+        /// <summary>
+        /// The legacy Gantt screen follows a start date moved back by days, a weekly range of two
+        /// years (shown as 2 years) and a yearly count raised to its maximum of 20.
+        /// </summary>
+        [Fact]
+        public void The_gantt_form_follows_a_start_moved_back_a_long_weekly_range_and_twenty_years()
+        {
+            var powerPoint = new PowerPointApplication();
+            powerPoint.PresentationList.AddPresentation("Deck").SlideList.AddSlide(null);
+            OnVirtualDisplay(powerPoint, () =>
+            {
+                var form = new GanttDiagramForm();
+                form.Show();
+                var start = (DateTimePicker)form.Controls.Find("dateTimePickerStart", true).Single();
+                var end = (DateTimePicker)form.Controls.Find("dateTimePickerEnd", true).Single();
+                var count = (NumericUpDown)form.Controls.Find("numPeriodCount", true).Single();
+                var yearly = (RadioButton)form.Controls.Find("radbtnYearly", true).Single();
+
+                start.Value = start.Value.AddDays(-3);
+                Assert.Equal(start.Value.AddDays(1), end.Value);
+
+                ((RadioButton)form.Controls.Find("radbtnWeekly", true).Single()).Checked = true;
+                end.Value = start.Value.AddYears(2);
+                Assert.True(yearly.Checked);
+                Assert.Equal(2, count.Value);
+
+                count.Value = 20;
+                Assert.Equal(start.Value.AddYears(20), end.Value);
+                form.Close();
+            });
+        }
+
         private static void OnVirtualDisplay(PowerPointApplication powerPoint, Action test)
         {
             var office = OfficeGlobals.Instance.PuOfficeApplication;

@@ -79,11 +79,11 @@ namespace SydaRel.Views
 
         private void dateTimePickerStart_ValueChanged(object sender, EventArgs e)
         {
-            // The end date is reset to one day after the start and kept within _maxPeriods - 1
+            // The end date is reset to one day after the start and kept within _maxPeriods
             // years of it.
-            dateTimePickerEnd.Value = dateTimePickerStart.Value.AddDays(1);
             dateTimePickerEnd.MinDate = dateTimePickerStart.Value;
-            dateTimePickerEnd.MaxDate = dateTimePickerStart.Value.AddYears(_maxPeriods - 1);
+            dateTimePickerEnd.Value = dateTimePickerStart.Value.AddDays(1);
+            dateTimePickerEnd.MaxDate = dateTimePickerStart.Value.AddYears(_maxPeriods);
             this.UpdatePeriods();
         }
 
@@ -211,17 +211,17 @@ namespace SydaRel.Views
                     radbtnMonthly.Checked = true;
                     return (int)numPeriodCount.Value;
                 }
+
+                // Change "Weeks" to "Years"
+                radbtnYearly.Checked = true;
+                return (int)numPeriodCount.Value;
             }
             else if (radbtnMonthly.Checked)
             {
-                numberOfPeriods = this.GetYearsToAdd();
-
-                // Change "Months" to "Years"
-                if (numberOfPeriods < _maxPeriods)
-                {
-                    radbtnYearly.Checked = true;
-                    return (int)numPeriodCount.Value;
-                }
+                // Change "Months" to "Years"; the yearly pass notifies when the years reach
+                // _maxPeriods.
+                radbtnYearly.Checked = true;
+                return (int)numPeriodCount.Value;
             }
             else if (radbtnYearly.Checked)
             {
