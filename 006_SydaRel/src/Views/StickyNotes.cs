@@ -62,8 +62,8 @@ namespace SydaRel.Views
                 shpStickyNotes.Fill.ForeColor.RGB = ColorHelper.GetColor(((OfficeColorHelperPpt)Constants.Instance.ColorHelper).StickyNotesColor.Color);
                 // Only black or white text is offered, and the designer checks black by default.
                 shpStickyNotes.TextFrame.TextRange.Font.Color.RGB = radbtnBlack.Checked
-                                                                     ? Color.FromArgb(0, 0, 0).ToArgb()
-                                                                     : Color.FromArgb(255, 255, 255).ToArgb();
+                                                                     ? ColorTranslator.ToOle(Color.FromArgb(0, 0, 0))
+                                                                     : ColorTranslator.ToOle(Color.FromArgb(255, 255, 255));
 
                 shpStickyNotes.TextFrame.TextRange.ParagraphFormat.Bullet.Type = PpBulletType.ppBulletNone;
                 shpStickyNotes.TextFrame.WordWrap = MsoTriState.msoTrue; //retour a la ligne
@@ -79,6 +79,11 @@ namespace SydaRel.Views
             {
                 LogHelper.Information("Showing sticky notes");
                 ShowComment(true);
+            }
+            else if (radbtnRemoveAll.Checked)
+            {
+                LogHelper.Information("Removing sticky notes");
+                RemoveComments();
             }
             // The dialog closes after every branch, including when none of the options matched.
             Close();
@@ -102,6 +107,24 @@ namespace SydaRel.Views
                         shpCurrent.Visible = commentVisibility ? MsoTriState.msoTrue : MsoTriState.msoFalse;
                     else if (shpCurrent.Name == "STICKY_NOTE")
                         shpCurrent.Visible = commentVisibility ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes every sticky note in the deck, using the same criteria as ShowComment. Shapes
+        /// are walked from the last to the first so deletions do not shift the remaining indices.
+        /// </summary>
+        private void RemoveComments()
+        {
+            for (int indexSlide = 1; indexSlide <= ThisAddIn.application.ActivePresentation.Slides.Count; indexSlide++)
+            {
+                Slide currentSlide = ThisAddIn.application.ActivePresentation.Slides[indexSlide];
+                for (int indexShape = currentSlide.Shapes.Count; indexShape >= 1; indexShape--)
+                {
+                    Shape shpCurrent = currentSlide.Shapes[indexShape];
+                    if (shpCurrent.HasTag("POWER_USER_STICKY_NOTES") || shpCurrent.Name == "STICKY_NOTE")
+                        shpCurrent.Delete();
                 }
             }
         }
