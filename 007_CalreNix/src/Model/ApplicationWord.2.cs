@@ -30,7 +30,7 @@ namespace CalreNix.Model
     /// Word-specific application wrapper: supplies Word's ribbon, backstage and context-menu
     /// constants, helpers and notifications, each created lazily on first access.
     /// </summary>
-    public class ApplicationWord : PuOfficeApplication, IDisposable
+    public partial class ApplicationWord : PuOfficeApplication, IDisposable
     {
         #region Fields
 
@@ -94,9 +94,9 @@ namespace CalreNix.Model
         }
 
         public override bool HasActiveOfficeObject {
-            // Checks ActiveDocument before Documents.Count; if the application reference is null
+            // Checks Documents.Count before ActiveDocument; if the application reference is null
             // the whole expression is false rather than throwing.
-            get { return ConstantsWord.Instance.Application?.ActiveDocument != null && ConstantsWord.Instance.Application.Documents.Count > 0; }
+            get { return ConstantsWord.Instance.Application?.Documents.Count > 0 && ConstantsWord.Instance.Application.ActiveDocument != null; }
         }
 
         public override bool ActiveOfficeObjectHasWindows {
