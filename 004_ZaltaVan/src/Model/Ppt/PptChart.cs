@@ -247,9 +247,9 @@ namespace ZaltaVan.Model.Ppt
 
         public bool HasDateAxis()
         {
-            // Each axis kind is tested for existence first, through the chart's indexer with the
+            // Each axis kind is tested for existence first, through the chart's HasAxis with the
             // group left missing, so Axes is only asked for an axis the chart reports having.
-            if ((bool)_chart[XlAxisType.xlCategory, System.Type.Missing])
+            if ((bool)_chart.HasAxis[XlAxisType.xlCategory, System.Type.Missing])
             {
                 // Check primary category axis
                 try
@@ -270,7 +270,7 @@ namespace ZaltaVan.Model.Ppt
             }
 
             // Check primary series axis
-            if ((bool)_chart[XlAxisType.xlSeriesAxis, System.Type.Missing])
+            if ((bool)_chart.HasAxis[XlAxisType.xlSeriesAxis, System.Type.Missing])
             {
                 try
                 {
@@ -287,7 +287,7 @@ namespace ZaltaVan.Model.Ppt
             }
 
             // Also check value axis
-            if ((bool)_chart[XlAxisType.xlValue, System.Type.Missing])
+            if ((bool)_chart.HasAxis[XlAxisType.xlValue, System.Type.Missing])
             {
                 try
                 {
@@ -385,9 +385,9 @@ namespace ZaltaVan.Model.Ppt
 
         public bool HasAxis(AxisType axisType, AxisGroup axisGroup)
         {
-            // Both enums are mapped to PowerPoint values before the indexer reads whether that
+            // Both enums are mapped to PowerPoint values before HasAxis reads whether that
             // axis exists.
-            return _chart[axisType.ToPptEnum(), axisGroup.ToPptEnum()];
+            return _chart.HasAxis[axisType.ToPptEnum(), axisGroup.ToPptEnum()];
         }
 
         IOfficeAxis IOfficeChart.GetAxis(AxisType axisType, AxisGroup axisGroup) => GetAxis(axisType, axisGroup);

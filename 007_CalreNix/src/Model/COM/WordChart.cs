@@ -216,9 +216,9 @@ namespace CalreNix.Model.COM
         /// </summary>
         public bool HasDateAxis()
         {
-            // Each axis is read only after the chart's indexer reports it exists, so charts
+            // Each axis is read only after the chart's HasAxis reports it exists, so charts
             // without that axis skip the lookup.
-            if ((bool)_chart[Excel.XlAxisType.xlCategory, System.Type.Missing])
+            if ((bool)_chart.HasAxis[Excel.XlAxisType.xlCategory, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary);
                 // Reading CategoryType can throw on axes that do not support it; the exception is
@@ -230,7 +230,7 @@ namespace CalreNix.Model.COM
                 catch (Exception) { }
             }
 
-            if ((bool)_chart[Excel.XlAxisType.xlSeriesAxis, System.Type.Missing])
+            if ((bool)_chart.HasAxis[Excel.XlAxisType.xlSeriesAxis, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlSeriesAxis, Excel.XlAxisGroup.xlPrimary);
                 try
@@ -240,7 +240,7 @@ namespace CalreNix.Model.COM
                 catch (Exception) { }
             }
 
-            if ((bool)_chart[Excel.XlAxisType.xlValue, System.Type.Missing])
+            if ((bool)_chart.HasAxis[Excel.XlAxisType.xlValue, System.Type.Missing])
             {
                 dynamic _axis = _chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary);
                 try
@@ -333,11 +333,11 @@ namespace CalreNix.Model.COM
 
         /// <summary>
         /// Explicit implementation that maps the add-in's axis enums to the interop ones before
-        /// asking the chart's indexer.
+        /// asking the chart's HasAxis.
         /// </summary>
         bool IOfficeChart.HasAxis(AxisType axisType, AxisGroup axisGroup)
         {
-            return _chart[axisType.ToWordEnum(), axisGroup.ToWordEnum()];
+            return _chart.HasAxis[axisType.ToWordEnum(), axisGroup.ToWordEnum()];
         }
 
         /// <summary>

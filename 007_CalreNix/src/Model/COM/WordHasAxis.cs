@@ -29,7 +29,7 @@ namespace CalreNix.Model.COM
         {
             get
             {
-                return _chart[index1, index2];
+                return _chart.HasAxis[index1, index2];
             }
         }
     }

@@ -27,7 +27,5 @@ namespace OfficeStandIn.PowerPoint
         public virtual void SetSourceData(string Source, object PlotBy = null) { throw new NotSupportedException(); }
         public virtual dynamic Shapes { get => throw new NotSupportedException(); }
         public virtual int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        public virtual dynamic this[object Index1, object Index2] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }

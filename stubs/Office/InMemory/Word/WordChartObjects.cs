@@ -1,6 +1,6 @@
 // In-memory stand-in for a chart on a Word shape (Microsoft.Office.Interop.Word Chart, Series and Point): its series
-// with their names, categories, values and plotted points, and the shapes drawn on it, the members the trend-arrow
-// jobs read; every other member throws NotSupportedException.
+// with their names, categories, values and plotted points, the shapes drawn on it and the axes it has, the members the
+// trend-arrow jobs and the chart wrapper read; every other member throws NotSupportedException.
 // Word gives the chart's shapes as a plain object, which the add-in reads only late-bound; they are shown as COM's
 // late binding shows them: an enum-valued member is a number (int), set from a number or from the enum.
 using System;
@@ -39,8 +39,16 @@ namespace OfficeStandIn.Word
         public void SetSourceData(string Source, object PlotBy = null) => throw new NotSupportedException();
         public dynamic Shapes => ShapeList;
         public int Type { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        public dynamic this[object Index1, object Index2] => throw new NotSupportedException();
+
+        /// <summary>The axes the chart has, by type and group: at first a new chart's primary category and value axes.</summary>
+        public HashSet<(WD.XlAxisType, WD.XlAxisGroup)> AxisList { get; } = new HashSet<(WD.XlAxisType, WD.XlAxisGroup)>
+        {
+            (WD.XlAxisType.xlCategory, WD.XlAxisGroup.xlPrimary), (WD.XlAxisType.xlValue, WD.XlAxisGroup.xlPrimary)
+        };
+
+        /// <summary>Whether the chart has the axis of the type (an XlAxisType) in the group (an XlAxisGroup, the primary one when not given).</summary>
+        public WD.HasAxisProperty HasAxis => new WD.HasAxisProperty((type, group) => AxisList.Contains(
+            ((WD.XlAxisType)Convert.ToInt32(type), group == null || group is System.Reflection.Missing ? WD.XlAxisGroup.xlPrimary : (WD.XlAxisGroup)Convert.ToInt32(group))));
     }
 
     public class WordSeriesObject : WD.Series

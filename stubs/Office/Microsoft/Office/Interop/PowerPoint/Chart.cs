@@ -28,8 +28,5 @@ namespace Microsoft.Office.Interop.PowerPoint
         void SetSourceData(string Source, object PlotBy = null);
         dynamic Shapes { get; }
         int Type { get; set; }
-        /// <summary>Whether the chart has the axis (type, group): the form of HasAxis the code also calls as the chart's indexer.</summary>
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        dynamic this[object Index1, object Index2] { get; set; }
     }
 }

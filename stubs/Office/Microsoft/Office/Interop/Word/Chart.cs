@@ -23,8 +23,7 @@ namespace Microsoft.Office.Interop.Word
         void SetSourceData(string Source, object PlotBy = null);
         dynamic Shapes { get; }
         int Type { get; set; }
-        /// <summary>Whether the chart has the axis (type, group): Word's HasAxis, which the code calls as the chart's indexer.</summary>
-        [System.Runtime.CompilerServices.IndexerName("HasAxisItem")]
-        dynamic this[object Index1, object Index2] { get; }
+        /// <summary>Whether the chart has the axis (type, group): Word's indexed HasAxis property.</summary>
+        HasAxisProperty HasAxis { get; }
     }
 }
