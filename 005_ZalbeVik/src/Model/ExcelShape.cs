@@ -514,6 +514,7 @@ namespace ZalbeVik.Model
 
         public object UnGroup()
         {
+            _groupItemsOffice = null;
             return _shape.Ungroup();
         }
 

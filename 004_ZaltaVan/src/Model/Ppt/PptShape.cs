@@ -1438,6 +1438,7 @@ namespace PuOfficeComWrapper.Ppt {
         /// </summary>
         public object UnGroup() {
             _undoService.SaveState();
+            _groupItemsOffice = null;
             return _shape.Ungroup();
         }
 

@@ -719,11 +719,13 @@ namespace CalreNix.Model.COM
         }
 
         /// <summary>
-        /// Returns the interop result directly. It records no undo state and does not reset the
+        /// Returns the interop result directly. It records an undo state first and clears the
         /// cached group items.
         /// </summary>
         public object UnGroup()
         {
+            _undoService.SaveState();
+            _groupItemsOfficeShape = null;
             return _shape.Ungroup();
         }
 
@@ -747,19 +749,18 @@ namespace CalreNix.Model.COM
         }
 
         /// <summary>
-        /// The connectedShape argument is not passed on. The out parameter is discarded, and only
-        /// connectionSite is forwarded.
+        /// The Word shape wrapped by connectedShape is passed on together with connectionSite.
         /// </summary>
         public void ConnectorFormatBeginConnect(IOfficeShape connectedShape, int connectionSite)
         {
             _undoService.SaveState();
-            _shape.ConnectorFormat.BeginConnect(out var _, connectionSite);
+            _shape.ConnectorFormat.BeginConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
         {
             _undoService.SaveState();
-            _shape.ConnectorFormat.EndConnect(out _, connectionSite);
+            _shape.ConnectorFormat.EndConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         public void RemoveShapeEffects()

@@ -68,6 +68,7 @@ namespace CalreNix.Model.COM
         public dynamic UnGroup()
         {
             _undoService.SaveState();
+            _groupItemsOffice = null;
 
             return _shape.Ungroup();
         }

@@ -9,8 +9,6 @@ namespace Microsoft.Office.Interop.Word
     public interface ConnectorFormat
     {
         void BeginConnect(Shape ConnectedShape, int ConnectionSite);
-        void BeginConnect(out Shape ConnectedShape, int ConnectionSite);
         void EndConnect(Shape ConnectedShape, int ConnectionSite);
-        void EndConnect(out Shape ConnectedShape, int ConnectionSite);
     }
 }
