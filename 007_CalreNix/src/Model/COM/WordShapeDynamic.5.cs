@@ -102,16 +102,14 @@ namespace CalreNix.Model.COM
         {
             _undoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape connectedWordShape = default;
-            _shape.ConnectorFormat.BeginConnect(out connectedWordShape, connectionSite);
+            _shape.ConnectorFormat.BeginConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
         {
             _undoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape connectedWordShape = default;
-            _shape.ConnectorFormat.EndConnect(out connectedWordShape, connectionSite);
+            _shape.ConnectorFormat.EndConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         /// <summary>
