@@ -265,8 +265,8 @@ public static partial class WordShapeExtension
     /// <returns>True if the shape has a text frame with text; false otherwise.</returns>
     public static bool HasText(this Shape shape)
     {
-        // TextFrame.HasText is an int here, compared to 1; other values count as no text.
-        if (shape.HasTextFrame() && shape.TextFrame.HasText == 1)
+        // TextFrame.HasText is an int here; any non-zero value counts as text.
+        if (shape.HasTextFrame() && shape.TextFrame.HasText != 0)
             return true;
 
         return false;
