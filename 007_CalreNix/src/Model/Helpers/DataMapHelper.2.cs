@@ -547,7 +547,7 @@ namespace CalreNix.Model.Helpers
 						continue;
 					}
 
-					float val = (float)value.Value;
+					float val = value.HasValue ? (float)value.Value : 0f;
 
 					if (shape.Name.ToLower().StartsWith("etiquette - legend - number - dark -"))
 					{
@@ -578,7 +578,10 @@ namespace CalreNix.Model.Helpers
 					{
 						shape.Visible = mapSettings.ShowAreasName || mapSettings.ShowValues ? MsoTriState.msoTrue : MsoTriState.msoFalse;
 
-						UpdateLabelFontColor(mapSettings, minValue, maxValue, val, shape);
+						if (value.HasValue)
+							UpdateLabelFontColor(mapSettings, minValue, maxValue, val, shape);
+						else
+							shape.TextFrame.TextRange.Font.Fill.ForeColor.RGB = new PuColor("#000000").Rgb;
 
 						// The plain legend-number label follows only the area-name flag,
 						// overriding the visibility set just above.
