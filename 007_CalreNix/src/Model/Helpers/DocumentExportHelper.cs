@@ -26,7 +26,7 @@ namespace CalreNix.Model.Helpers
             // The display flags are cleared first so that proofing marks and revisions stay out of
             // the captured metafile.
             using (var memoryStream = new MemoryStream((byte[])document.Content.EnhMetaFileBits))
-            using (var fileStream = File.OpenWrite(destinationFile))
+            using (var fileStream = File.Create(destinationFile))
             {
                 MetafileUtility.SaveMetaFileUsingTwoStages(memoryStream, fileStream, new BoundingBox(scaleWidth, scaleHeight), null, ImageFormat.Png);
             }
