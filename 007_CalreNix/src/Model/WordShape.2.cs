@@ -449,16 +449,16 @@ namespace CalreNix.Model
         }
 
         /// <summary>
-        /// The connected shape is not passed to Word; only the connection site is forwarded.
+        /// The connected shape and the connection site are passed to Word.
         /// </summary>
         public override void ConnectorFormatBeginConnect(OfficeShape connectedShape, int connectionSite)
         {
-            _shape.ConnectorFormat.BeginConnect(out _, connectionSite);
+            _shape.ConnectorFormat.BeginConnect((Shape)connectedShape.Shape, connectionSite);
         }
 
         public override void ConnectorFormatEndConnect(OfficeShape connectedShape, int connectionSite)
         {
-            _shape.ConnectorFormat.EndConnect(out _, connectionSite);
+            _shape.ConnectorFormat.EndConnect((Shape)connectedShape.Shape, connectionSite);
         }
 
         public override void RemoveShapeEffects()
