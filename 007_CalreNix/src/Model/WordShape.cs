@@ -517,14 +517,13 @@ namespace CalreNix.Model
 
         public void ConnectorFormatBeginConnect(IOfficeShape connectedShape, int connectionSite)
         {
-	        // The connected shape argument is not passed on; only the connection site reaches
-	        // Word.
-	        _shape.ConnectorFormat.BeginConnect(out _, connectionSite);
+	        // The connected shape and the connection site are both passed on to Word.
+	        _shape.ConnectorFormat.BeginConnect((Shape)connectedShape.Shape, connectionSite);
 		}
 
         public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
         {
-	        _shape.ConnectorFormat.EndConnect(out _, connectionSite);
+	        _shape.ConnectorFormat.EndConnect((Shape)connectedShape.Shape, connectionSite);
 		}
 
         public void RemoveShapeEffects()
