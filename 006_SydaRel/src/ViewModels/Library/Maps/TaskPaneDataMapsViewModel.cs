@@ -400,6 +400,8 @@ namespace SydaRel.ViewModels.Library.Maps
         private void EqualizeRanges()
         {
             var rsvmList = RangesSettings.ToList();
+            if (rsvmList.Count < 2)
+                return;
 
             for (var index = 0; index < rsvmList.Count; index++)
             {

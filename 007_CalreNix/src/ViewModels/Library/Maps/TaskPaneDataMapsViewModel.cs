@@ -352,6 +352,7 @@ namespace CalreNix.ViewModels.Library.Maps
             }
             else if (mapsGroup.IsRangesColor)
             {
+                _isGradientChecked = false;
                 _isRangesChecked = true;
             }
             else
@@ -518,10 +519,12 @@ namespace CalreNix.ViewModels.Library.Maps
         private void EqualizeRanges()
         {
             var rsList = RangesSettings.ToList();
+            // A single row is left as it is, since the divisor would be zero.
+            if (rsList.Count < 2)
+                return;
             for (var i = 0; i < rsList.Count; i++)
             {
                 var rs = rsList[i];
-                // With a single row the divisor is zero; for that row i is also zero.
                 rs.ComparisonValue = rsList[0].ComparisonValue - (rsList[0].ComparisonValue * i) / (rsList.Count - 1);
             }
 

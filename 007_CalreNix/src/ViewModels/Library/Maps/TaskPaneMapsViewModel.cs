@@ -561,12 +561,14 @@ namespace CalreNix.ViewModels.Library.Maps
 		private void EqualizeRanges()
 		{
 			var list = RangesSettings.ToList();
+			if (list.Count < 2)
+				return;
 			for (var i = 0; i < list.Count; i++)
 			{
 				var item = list[i];
 				// Spreads bounds evenly from the first value down to zero: a first value of 100
 				// with 5 rows gives 100, 75, 50, 25, 0. Integer or decimal arithmetic depends on
-				// ComparisonValue's type. A single row would divide by zero.
+				// ComparisonValue's type. A single row, which would divide by zero, is left as it is.
 				item.ComparisonValue = list[0].ComparisonValue - list[0].ComparisonValue * i / (list.Count - 1);
 			}
 
