@@ -396,6 +396,7 @@ namespace CalreNix.ViewModels.Library.Maps
 			else if (mapsGroup.IsRangesColor)
 			{
 				_isRangesChecked = true;
+				_isGradientChecked = false;
 			}
 			else
 			{
