@@ -40,7 +40,7 @@ namespace ZalbeVik.ViewModels.Maps
             // any other ShapeRange type, so either case is logged and the pane stays uninitialised.
             var selection = ConstantsExcel.Instance.Application.Selection;
             ShapeRange shape = selection is Microsoft.Office.Interop.Excel.Range ? null : selection.ShapeRange as ShapeRange;
-            if (shape == null)
+            if (shape == null || shape.Count == 0)
             {
                 LogHelper.Warning("Could not edit the map, the selected shape is null.");
                 return;
@@ -48,7 +48,6 @@ namespace ZalbeVik.ViewModels.Maps
 
             IOfficeShape officeShape = null;
             // Only the first shape in the selection is edited; the loop breaks after one item.
-            // When the range is empty, officeShape stays null and is passed on as null.
             foreach (var shapeObj in shape)
             {
                 officeShape = new ExcelShape((Shape)shapeObj);

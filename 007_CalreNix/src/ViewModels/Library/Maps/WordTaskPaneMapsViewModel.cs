@@ -45,7 +45,7 @@ namespace CalreNix.ViewModels.Library.Maps
             ShapeRange shapeRange = ConstantsWord.Instance.Application.ActiveWindow.Selection.ShapeRange;
             // With no shape to edit, the map is not initialized and the service calls below are
             // not made.
-            if (shapeRange == null)
+            if (shapeRange == null || shapeRange.Count == 0)
             {
                 LogHelper.Warning("Could not edit the map, the selected shape is null.", true);
                 return;
