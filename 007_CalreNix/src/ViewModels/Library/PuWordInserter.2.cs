@@ -138,7 +138,7 @@ using ZaltaVan.Model.Library.Maps;
         {
             List<PuMapArea> areas = InsertPptMapShape(puImage, assembly);
 
-            if (!ContextualShapesManager.Instance.HasOneGroupShape(out Shape mapShape))
+            if (areas == null || !ContextualShapesManager.Instance.HasOneGroupShape(out Shape mapShape))
             {
                 return;
             }
@@ -256,6 +256,10 @@ using ZaltaVan.Model.Library.Maps;
             try
             {
                 Microsoft.Office.Interop.PowerPoint.Shape shapeToCopy = GetPptShape( out pptApp, out presentation, puImage, assembly);
+                if (shapeToCopy == null)
+                {
+                    return null;
+                }
 
 
                 // put shape in clipboard
@@ -295,6 +299,10 @@ using ZaltaVan.Model.Library.Maps;
             IPresentationPpt presentation = null;
             try { 
                 Microsoft.Office.Interop.PowerPoint.Shape shapeToCopy = GetPptShape(out pptApp, out presentation, puImage, assembly);
+                if (shapeToCopy == null)
+                {
+                    return;
+                }
 
                 // put shape in clipboard
                 shapeToCopy.Copy();

@@ -117,7 +117,7 @@ namespace CalreNix.ViewModels.Library
 			// one group shape ends up in the shape context, otherwise it stops without title,
 			// storage or notification.
 			var areas = InsertPptMapShape(puImage, assembly);
-			if (!ContextualShapesManager.Instance.HasOneGroupShape(out var shape))
+			if (areas == null || !ContextualShapesManager.Instance.HasOneGroupShape(out var shape))
 			{
 				return;
 			}
@@ -223,9 +223,13 @@ namespace CalreNix.ViewModels.Library
 			List<PuMapArea> areas;
 			try
 			{
-				// Shape can be null when it is not found in the presentation; the next line then
-				// throws and only the finally block runs.
+				// Shape is null when it is not found in the presentation; the user has been told,
+				// and nothing is pasted.
 				var shape = GetPptShape(out pptApp, out presentation, puImage, assembly);
+				if (shape == null)
+				{
+					return null;
+				}
 				shape.Copy();
 				// Areas are read from the PowerPoint shape before it is released; the second
 				// argument is ignored and true is always passed.
@@ -253,6 +257,10 @@ namespace CalreNix.ViewModels.Library
 			try
 			{
 				var shape = GetPptShape(out pptApp, out presentation, puImage, assembly);
+				if (shape == null)
+				{
+					return;
+				}
 				shape.Copy();
 				ComHelpers.ReleaseComObject(shape);
 				InsertBasedOnClipboard();
