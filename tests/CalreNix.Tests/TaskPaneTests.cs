@@ -32,5 +32,14 @@ namespace CalreNix.Tests
             Assert.Single(Regex.Matches(output, "task pane shown: \"Library"));
             Assert.Contains("task pane hidden: \"Library", output);
         }
+
+        /// <summary>The library pane opens at its stored full width (the setting's 350), not that width added to the default.</summary>
+        [Fact]
+        public void LibraryToggleShowsThePaneAtItsStoredWidth()
+        {
+            var output = RunWordHost("BtnShowOrHideCatalogue");
+
+            Assert.Matches("task pane shown: \"Library[^\"]*\" \\(MainTaskPaneUserControlWord, 350 x", output);
+        }
     }
 }

@@ -80,6 +80,7 @@ namespace ZalbeVik.Model.Helpers
                     if (foundTaskPane.Control.IsDisposed)
                     {
                         AttachedCustomTaskPanes.Remove(ActiveOfficeObject);
+                        TaskPaneStorage.Remove(ConstantsExcel.Instance.Application.ActiveWorkbook);
                         ToggleTaskPaneVisibility(taskPaneEnum, isPressed);
 
                         return;
@@ -309,10 +310,9 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = TaskPaneLibraryViewModel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        // The stored size is added to DefaultWidth rather than used as is. For
-                        // example, with DefaultWidth 300 and a saved 50 the pane opens 350 wide,
-                        // while a saved width of 0 gives exactly the default.
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneLibraryWidth;
+                        // The stored size is the pane's full width, used as is; a saved width of 0
+                        // gives the default.
+                        width = _userSettingsExcel.TaskPaneLibraryWidth > 0 ? _userSettingsExcel.TaskPaneLibraryWidth : DefaultWidth;
                         // A height of 0 for side-docked panes and a width of 0 for the top-docked
                         // explorer mark the dimension SetSize has no value for.
                         height = 0;
@@ -323,7 +323,7 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = PuMapHelper.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneMapsWidth;
+                        width = _userSettingsExcel.TaskPaneMapsWidth > 0 ? _userSettingsExcel.TaskPaneMapsWidth : DefaultWidth;
                         height = 0;
 
                         break;
@@ -333,7 +333,7 @@ namespace ZalbeVik.Model.Helpers
                         title = TaskPaneTabExplorerViewModel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
                         width = 0;
-                        height = DefaultHeight + _userSettingsExcel.TabExplorerHeight;
+                        height = _userSettingsExcel.TabExplorerHeight > 0 ? _userSettingsExcel.TabExplorerHeight : DefaultHeight;
 
                         break;
                     }
@@ -341,7 +341,7 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = MekkoManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneMekkoChartWidth;
+                        width = _userSettingsExcel.TaskPaneMekkoChartWidth > 0 ? _userSettingsExcel.TaskPaneMekkoChartWidth : DefaultWidth;
                         height = 0;
 
                         break;
@@ -350,7 +350,7 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = SankeyManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneSankeyChartWidth;
+                        width = _userSettingsExcel.TaskPaneSankeyChartWidth > 0 ? _userSettingsExcel.TaskPaneSankeyChartWidth : DefaultWidth;
                         height = 0;
 
                         break;
@@ -359,7 +359,7 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = TornadoManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneTornadoChartWidth;
+                        width = _userSettingsExcel.TaskPaneTornadoChartWidth > 0 ? _userSettingsExcel.TaskPaneTornadoChartWidth : DefaultWidth;
                         height = 0;
 
                         break;
@@ -368,7 +368,7 @@ namespace ZalbeVik.Model.Helpers
                     {
                         title = WaterfallManagerExcel.TaskPaneTitle;
                         defaultPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsExcel.TaskPaneWaterfallChartWidth;
+                        width = _userSettingsExcel.TaskPaneWaterfallChartWidth > 0 ? _userSettingsExcel.TaskPaneWaterfallChartWidth : DefaultWidth;
                         height = 0;
 
                         break;
@@ -417,7 +417,7 @@ namespace ZalbeVik.Model.Helpers
 
             var taskPaneObject = GetTaskPaneObject(taskPaneEnum);
             // Removing first and then calling GetTaskPaneObject again makes every show build a
-            // fresh user control, because RemoveTaskPane drops the whole entry for the active
+            // fresh user control, because RemoveTaskPane drops this pane type's entry for the active
             // workbook from TaskPaneStorage, so the second lookup misses and creates a new object.
             RemoveTaskPane(taskPaneObject);
             taskPaneObject = GetTaskPaneObject(taskPaneEnum);
@@ -484,13 +484,15 @@ namespace ZalbeVik.Model.Helpers
                     mainTaskPaneUserControlExcel.CleanUp();
                 }
 
-                // The whole per-workbook entry is removed, not just this pane type, so any other
-                // attached panes of the active workbook are no longer tracked here after one pane
-                // is removed.
-                AttachedCustomTaskPanes.Remove(ActiveOfficeObject);
+                // Only this pane type is removed, so the other attached panes of the active
+                // workbook stay tracked here.
+                itemTaskPanes.Remove(taskPaneObject.Type);
                 // Clearing the storage entry is what forces the next GetTaskPaneObject call to
                 // build a new control and re-read the saved size.
-                TaskPaneStorage.Remove(ConstantsExcel.Instance.Application.ActiveWorkbook);
+                if (TaskPaneStorage.TryGetValue(ConstantsExcel.Instance.Application.ActiveWorkbook, out var taskPanesInWorkbook))
+                {
+                    taskPanesInWorkbook.Remove(taskPaneObject.Type);
+                }
 
                 // Dispose comes after both maps are cleared, so no lookup can hand back a disposed
                 // pane from this path.

@@ -213,6 +213,7 @@ namespace SydaRel.Model.TaskPanes
                     // This removes every attached pane of the active presentation, not only the
                     // one being toggled.
                     AttachedCustomTaskPanes.Remove(ActiveOfficeObject);
+                    TaskPaneStorage.Remove(ConstantsPpt.Instance.Application.ActivePresentation);
                     ToggleTaskPaneVisibility(taskPaneEnum, isPressed);
                 }
                 else
@@ -410,17 +411,16 @@ namespace SydaRel.Model.TaskPanes
                     case TaskPaneEnum.Library:
                         title = TaskPaneLibraryViewModel.TaskPaneTitle;
                         dockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        // The stored setting is added to DefaultWidth rather than used alone. For
-                        // example, if DefaultWidth were 300 and the saved Library width 50, the
-                        // pane would open at 350.
-                        width = DefaultWidth + _userSettingsPpt.TaskPaneLibraryWidth;
+                        // The stored setting is the pane's full width, used as is; a saved width
+                        // of 0 gives DefaultWidth.
+                        width = _userSettingsPpt.TaskPaneLibraryWidth > 0 ? _userSettingsPpt.TaskPaneLibraryWidth : DefaultWidth;
                         height = 0;
                         break;
 
                     case TaskPaneEnum.Maps:
                         title = PuMapHelper.TaskPaneTitle;
                         dockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsPpt.TaskPaneMapsWidth;
+                        width = _userSettingsPpt.TaskPaneMapsWidth > 0 ? _userSettingsPpt.TaskPaneMapsWidth : DefaultWidth;
                         height = 0;
                         break;
 
@@ -431,27 +431,27 @@ namespace SydaRel.Model.TaskPanes
                         // The tab explorer docks at the bottom, so only its height is computed and
                         // width stays 0. Every other panel docks right, is sized by width and gets
                         // height 0.
-                        height = DefaultHeight + _userSettingsPpt.TabExplorerHeight;
+                        height = _userSettingsPpt.TabExplorerHeight > 0 ? _userSettingsPpt.TabExplorerHeight : DefaultHeight;
                         break;
 
                     case TaskPaneEnum.Agenda:
                         title = _agendaHelper.TaskPaneTitle;
                         dockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsPpt.TaskPaneAgendaWidth;
+                        width = _userSettingsPpt.TaskPaneAgendaWidth > 0 ? _userSettingsPpt.TaskPaneAgendaWidth : DefaultWidth;
                         height = 0;
                         break;
 
                     case TaskPaneEnum.Cleaner:
                         title = _cleanerManager.TaskPaneTitle;
                         dockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsPpt.TaskPaneCleanManagerWidth;
+                        width = _userSettingsPpt.TaskPaneCleanManagerWidth > 0 ? _userSettingsPpt.TaskPaneCleanManagerWidth : DefaultWidth;
                         height = 0;
                         break;
 
                     case TaskPaneEnum.LinkManager:
                         title = _excelPptLinkHelper.TaskPaneTitle;
                         dockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-                        width = DefaultWidth + _userSettingsPpt.TaskPaneLinkManagerWidth;
+                        width = _userSettingsPpt.TaskPaneLinkManagerWidth > 0 ? _userSettingsPpt.TaskPaneLinkManagerWidth : DefaultWidth;
                         height = 0;
                         break;
                     // Notifications has no panel here and ends up in the same exception as any

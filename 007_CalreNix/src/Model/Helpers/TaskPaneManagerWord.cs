@@ -75,6 +75,7 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
                 if (customTaskPaneToShow.Control.IsDisposed)
                 {
                     AttachedCustomTaskPanes.Remove(ActiveOfficeObject);
+                    TaskPaneStorage.Remove(ConstantsWord.Instance.Application.ActiveDocument);
                     ToggleTaskPaneVisibility(taskPaneEnum, isPressed);
                 }
                 else
@@ -189,15 +190,15 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
                 case TaskPaneEnum.Library:
                     title = TaskPaneLibraryViewModel.TaskPaneTitle;
                     dockPosition = MsoCTPDockPosition.msoCTPDockPositionLeft;
-                    // The stored width is added to DefaultWidth, so a stored value of zero gives
+                    // The stored width is used when set, and a stored value of zero gives
                     // the default width; height is ignored for left-docked panes.
-                    width = TaskPaneManager.DefaultWidth + _userSettingsWord.TaskPaneLibraryWidth;
+                    width = _userSettingsWord.TaskPaneLibraryWidth > 0 ? _userSettingsWord.TaskPaneLibraryWidth : TaskPaneManager.DefaultWidth;
                     height = 0;
                     break;
                 case TaskPaneEnum.Maps:
                     title = PuMapHelper.TaskPaneTitle;
                     dockPosition = MsoCTPDockPosition.msoCTPDockPositionLeft;
-                    width = TaskPaneManager.DefaultWidth + _userSettingsWord.TaskPaneMapsWidth;
+                    width = _userSettingsWord.TaskPaneMapsWidth > 0 ? _userSettingsWord.TaskPaneMapsWidth : TaskPaneManager.DefaultWidth;
                     height = 0;
                     break;
                 case TaskPaneEnum.TabExplorer:
@@ -205,7 +206,7 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
                     dockPosition = MsoCTPDockPosition.msoCTPDockPositionBottom;
                     width = 0;
                     // A bottom-docked pane takes its size from height alone, so width stays zero.
-                    height = TaskPaneManager.DefaultHeight + _userSettingsWord.TabExplorerHeight;
+                    height = _userSettingsWord.TabExplorerHeight > 0 ? _userSettingsWord.TabExplorerHeight : TaskPaneManager.DefaultHeight;
                     break;
                 default:
                     throw new NotImplementedException();
@@ -235,8 +236,8 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
     public override void ShowTaskPane(TaskPaneEnum taskPaneEnum)
     {
         var taskPaneObject = GetTaskPaneObject(taskPaneEnum);
-        // Removing the pane also drops the whole storage entry for the active document, so the
-        // second lookup builds a fresh pane object.
+        // Removing the pane also drops its storage entry for the active document, so the second
+        // lookup builds a fresh pane object.
         RemoveTaskPane(taskPaneObject);
         taskPaneObject = GetTaskPaneObject(taskPaneEnum);
         ShowTaskPane(taskPaneObject);
@@ -291,10 +292,13 @@ internal class TaskPaneManagerWord : TaskPaneManager, ITaskPaneManager
                 OfficeGlobals.Instance.PuOfficeApplication.CustomTaskPanes.Remove(customTaskPaneToClose);
                 taskPaneControl.CleanUp();
             }
-            // Both maps lose the entry for the whole active document, not just this pane type, so
-            // other pane types of that document must be rebuilt later.
-            AttachedCustomTaskPanes.Remove(ActiveOfficeObject);
-            TaskPaneStorage.Remove(ConstantsWord.Instance.Application.ActiveDocument);
+            // Both maps lose only this pane type for the active document, so other pane types of
+            // that document stay tracked.
+            customTaskPanesInWorkbook.Remove(taskPaneObject.Type);
+            if (TaskPaneStorage.TryGetValue(ConstantsWord.Instance.Application.ActiveDocument, out var taskPanesInDocument))
+            {
+                taskPanesInDocument.Remove(taskPaneObject.Type);
+            }
             // Dispose runs after the pane has left the collection and the maps, so no lookup can
             // return a disposed pane.
             customTaskPaneToClose.Dispose();
