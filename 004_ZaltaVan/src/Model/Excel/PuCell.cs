@@ -20,8 +20,8 @@ namespace ZaltaVan.Model.Excel
             FormulaLocal = (string)range.FormulaLocal;
             // HasDoubleValue is false for text, empty cells and any read or conversion failure;
             // Value is then 0.0, so check the flag before trusting Value.
-            HasDoubleValue = GetValue(range, out var num);
-            Value = num;
+            HasDoubleValue = GetValue(range, out var value);
+            Value = value;
         }
 
         public int RowIndex { get; }
@@ -42,15 +42,15 @@ namespace ZaltaVan.Model.Excel
             {
                 // A null cell value becomes a null string here, and the check below returns false
                 // for it.
-                string str = range.Value?.ToString();
+                string valueText = range.Value?.ToString();
 
-                if (!Helper.IsDouble(str))
+                if (!Helper.IsDouble(valueText))
                 {
                     value = 0.0;
                     return false;
                 }
 
-                value = Convert.ToDouble(str);
+                value = Convert.ToDouble(valueText);
                 return true;
             }
             catch (Exception)
