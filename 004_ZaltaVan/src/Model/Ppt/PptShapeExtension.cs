@@ -372,12 +372,12 @@ namespace ZaltaVan.Model.Ppt
                 {
                     return false;
                 }
-                var obj = shape.AlternativeText.Deserialize<PuKeyValue>();
-                if (obj == null)
+                var keyValue = shape.AlternativeText.Deserialize<PuKeyValue>();
+                if (keyValue == null)
                 {
                     return false;
                 }
-                return obj.Key == key;
+                return keyValue.Key == key;
             }
             catch (Exception)
             {
