@@ -758,7 +758,7 @@ namespace ZaltaVan.Model.Excel
             {
                 try
                 {
-                    // Add a temporary worksheet for deleting the internal names (#5777)
+                    // Add a temporary worksheet for deleting the internal names
                     OfficeBase.Worksheet tmpWorksheet = workbook.Worksheets.Add();
                     // The temporary sheet is active while names are deleted, and it is removed
                     // afterwards. If an exception is thrown before that point, the sheet remains,
