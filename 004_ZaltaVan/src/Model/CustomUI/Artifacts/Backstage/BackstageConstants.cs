@@ -94,8 +94,8 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.Backstage
         {
             var DictGeneral = new Dictionary<string, ControlBase>
                                       {
-                                          {"Backstage", (ControlBase) Backstage},
-                                          {"PowerUserTab", (ControlBase) PowerUserTab}
+                                          {"Backstage", Backstage},
+                                          {"PowerUserTab", PowerUserTab}
                                       };
             Dictionaries.Add(DictGeneral);
         }

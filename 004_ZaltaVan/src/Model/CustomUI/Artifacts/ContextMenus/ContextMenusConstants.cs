@@ -73,7 +73,7 @@ namespace ZaltaVan.Model.CustomUI.Artifacts.ContextMenus
         {
             // Replaces any earlier DictGeneral, so calling this again adds a second general
             // dictionary to the list rather than reusing the first.
-            DictGeneral = new Dictionary<string, ControlBase> { { "ContextMenus", (ControlBase)ContextMenus } };
+            DictGeneral = new Dictionary<string, ControlBase> { { "ContextMenus", ContextMenus } };
             Dictionaries.Add(DictGeneral);
         }
 
