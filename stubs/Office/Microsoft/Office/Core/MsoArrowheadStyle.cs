@@ -1,6 +1,4 @@
 // Stand-in for Office's Microsoft.Office.Core.MsoArrowheadStyle (Office type library).
-// This file held 006's embedded copies of GlowFormat, ColorFormat, FillFormat and Font2 too; each is
-// merged into the one copy of its type beside this file.
 namespace Microsoft.Office.Core
 {
     /// <summary>
