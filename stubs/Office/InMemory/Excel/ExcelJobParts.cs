@@ -388,14 +388,14 @@ namespace OfficeStandIn.Excel
 
         public object HorizontalAlignment
         {
-            get => Positions().Select(p => At(p)?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral) : null;
+            get => Positions().Select(p => At(p)?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral).Distinct().Count() == 1 ? (At((FirstRow, FirstColumn))?.HorizontalAlignment ?? XL.XlHAlign.xlHAlignGeneral) : null;
             set { foreach (var p in Positions()) Data(p.Row, p.Column, true).HorizontalAlignment = (XL.XlHAlign)Convert.ToInt32(value, CultureInfo.InvariantCulture); }
         }
 
         /// <summary>Whether the cells wrap their text: true or false when all cells agree, else null.</summary>
         public object WrapText
         {
-            get => Positions().Select(p => At(p)?.WrapText ?? false).Distinct().Count() == 1 ? (object)(At((FirstRow, FirstColumn))?.WrapText ?? false) : null;
+            get => Positions().Select(p => At(p)?.WrapText ?? false).Distinct().Count() == 1 ? (At((FirstRow, FirstColumn))?.WrapText ?? false) : null;
             set { foreach (var p in Positions()) Data(p.Row, p.Column, true).WrapText = Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
         }
 
@@ -407,7 +407,7 @@ namespace OfficeStandIn.Excel
             get
             {
                 var colors = Positions().Select(p => Sheet.FillColorMap.TryGetValue(p, out var color) ? color : White).Distinct().Take(2).ToList();
-                return colors.Count == 1 ? (object)colors[0] : null;
+                return colors.Count == 1 ? colors[0] : null;
             }
             set { foreach (var p in Positions()) Sheet.FillColorMap[p] = Convert.ToDouble(value, CultureInfo.InvariantCulture); }
         }

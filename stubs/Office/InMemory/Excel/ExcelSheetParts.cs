@@ -176,7 +176,7 @@ namespace OfficeStandIn.Excel
             get
             {
                 var indexes = Positions().Select(p => Sheet.ColorIndexMap.TryGetValue(p, out var i) ? i : WorksheetObject.NoColorIndex).Distinct().Take(2).ToList();
-                return indexes.Count == 1 ? (object)indexes[0] : null;
+                return indexes.Count == 1 ? indexes[0] : null;
             }
             set
             {
