@@ -2,7 +2,6 @@ using OfficeStandIn.Excel;
 using Xunit;
 using ZalbeVik.Model;
 using ZalbeVik.ViewModels.Text;
-using XL = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Tests
 {
@@ -21,7 +20,7 @@ namespace ZalbeVik.Tests
 
         private PuRange Range(string address) => new PuRange(_sheet.Range[address]);
 
-        private object Value(string address) => ((XL.Range)_sheet.Range[address]).Value2;
+        private object Value(string address) => _sheet.Range[address].Value2;
 
         [Fact]
         public void SentenceCaseRaisesTheFirstLetterOfEachSentenceOnly()
