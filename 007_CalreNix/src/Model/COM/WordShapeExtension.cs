@@ -312,7 +312,7 @@ public static partial class WordShapeExtension
 
         // The bevel result is passed on so the overload can report success if either the bevel
         // step or its own effect removal succeeded.
-        return RemoveShapeEffects((object)shape, bevelSucceeded);
+        return RemoveShapeEffects(shape, bevelSucceeded);
     }
 
     /// <summary>
