@@ -24,7 +24,7 @@ public partial class WordShapeDynamic : IOfficeShape
             // The undo state is saved before the COM write. A failing assignment therefore still
             // leaves a saved state behind.
             _undoService.SaveState();
-            GetTextFrame2().VerticalAnchor = (MsoVerticalAnchor)value;
+            GetTextFrame2().VerticalAnchor = value;
         }
     }
 
@@ -34,7 +34,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetTextFrame2().HorizontalAnchor = (MsoHorizontalAnchor)value;
+            GetTextFrame2().HorizontalAnchor = value;
         }
     }
 
@@ -50,7 +50,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetLineFormat().DashStyle = (MsoLineDashStyle)value;
+            GetLineFormat().DashStyle = value;
         }
     }
     public MsoArrowheadStyle LineEndArrowheadStyle
@@ -59,7 +59,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetLineFormat().EndArrowheadStyle = (MsoArrowheadStyle)value;
+            GetLineFormat().EndArrowheadStyle = value;
         }
     }
 
@@ -69,7 +69,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetThreeDFormat().PresetLightingDirection = (MsoPresetLightingDirection)value;
+            GetThreeDFormat().PresetLightingDirection = value;
         }
     }
 
@@ -79,7 +79,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetThreeDFormat().PresetLightingSoftness = (MsoPresetLightingSoftness)value;
+            GetThreeDFormat().PresetLightingSoftness = value;
         }
     }
 
@@ -89,7 +89,7 @@ public partial class WordShapeDynamic : IOfficeShape
         set
         {
             _undoService.SaveState();
-            GetThreeDFormat().PresetLighting = (MsoLightRigType)value;
+            GetThreeDFormat().PresetLighting = value;
         }
     }
 
