@@ -70,14 +70,9 @@ namespace CalreNix.Model.Managers
             float height)
         {
             Shapes shps = ConstantsWord.Instance.Application.ActiveDocument.Shapes;
-            MsoAutoShapeType type = msoAutoShapeType;
-            float left2 = left;
-            float top2 = top;
-            float width2 = width;
-            float height2 = height;
             object anchor = System.Reflection.Missing.Value;
-            return shps.AddShape((int)type, left2, top2, width2, 
-                             height2, ref anchor);
+            return shps.AddShape((int)msoAutoShapeType, left, top, width, 
+                             height, ref anchor);
         }
 
         /// <summary>
@@ -87,7 +82,6 @@ namespace CalreNix.Model.Managers
           float width = -1, float height = -1)
         {
             Shapes shps = ConstantsWord.Instance.Application.ActiveDocument.Shapes;
-            string fileName2 = fileName;
             object linkToFile2 = linkToFile;
             object saveWithDocument2 = saveWithDocument;
             object left2 = left;
@@ -95,7 +89,7 @@ namespace CalreNix.Model.Managers
             object width2 = width;
             object height2 = height;
             object anchor = System.Reflection.Missing.Value;
-            return shps.AddPicture(fileName2, ref linkToFile2, ref saveWithDocument2, ref left2,
+            return shps.AddPicture(fileName, ref linkToFile2, ref saveWithDocument2, ref left2,
                                     ref top2, ref width2, ref height2, ref anchor);
         }
 
