@@ -220,32 +220,32 @@ namespace CalreNix.Model.COM
             // without that axis skip the lookup.
             if ((bool)_chart.HasAxis[Excel.XlAxisType.xlCategory, System.Type.Missing])
             {
-                dynamic _axis = _chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary);
+                dynamic axis = _chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary);
                 // Reading CategoryType can throw on axes that do not support it; the exception is
                 // swallowed so the next axis is still checked.
                 try
                 {
-                    if (_axis.CategoryType == 3) { return true; }
+                    if (axis.CategoryType == 3) { return true; }
                 }
                 catch (Exception) { }
             }
 
             if ((bool)_chart.HasAxis[Excel.XlAxisType.xlSeriesAxis, System.Type.Missing])
             {
-                dynamic _axis = _chart.Axes(Excel.XlAxisType.xlSeriesAxis, Excel.XlAxisGroup.xlPrimary);
+                dynamic axis = _chart.Axes(Excel.XlAxisType.xlSeriesAxis, Excel.XlAxisGroup.xlPrimary);
                 try
                 {
-                    if (_axis.CategoryType == 3) { return true; }
+                    if (axis.CategoryType == 3) { return true; }
                 }
                 catch (Exception) { }
             }
 
             if ((bool)_chart.HasAxis[Excel.XlAxisType.xlValue, System.Type.Missing])
             {
-                dynamic _axis = _chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary);
+                dynamic axis = _chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary);
                 try
                 {
-                    if (_axis.CategoryType == 3) { return true; }
+                    if (axis.CategoryType == 3) { return true; }
                 }
                 catch (Exception) { }
             }
