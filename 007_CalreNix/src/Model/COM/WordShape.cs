@@ -47,7 +47,7 @@ namespace CalreNix.Model.COM
         /// </summary>
         private List<IOfficeShape> _groupItemsOfficeShape;
         private Microsoft.Office.Core.MsoTriState _visible;
-        private WordAdjustments _pptAdjustments;
+        private WordAdjustments _wordAdjustments;
 
         private Microsoft.Office.Interop.Word.TextFrame GetTextFrame()
         {
@@ -518,7 +518,7 @@ namespace CalreNix.Model.COM
         /// </summary>
         public PuAdjustments Adjustments
         {
-            get => _pptAdjustments ?? (_pptAdjustments = new WordAdjustments(_shape.Adjustments, _undoService));
+            get => _wordAdjustments ?? (_wordAdjustments = new WordAdjustments(_shape.Adjustments, _undoService));
         }
 
         #endregion
