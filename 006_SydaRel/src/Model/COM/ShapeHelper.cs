@@ -217,17 +217,17 @@ namespace SydaRel.Model.COM
         }
         else
         {
-          var str1 = string.Empty;
+          var mergedText = string.Empty;
           for (int index = 1; index <= sortedShapesList.Count; ++index)
           {
             PptShape pptShape = sortedShapesList[index - 1];
             if (pptShape.HasText())
             {
-              str1 += pptShape.TextFrameText;
+              mergedText += pptShape.TextFrameText;
               // Line breaks go between texts. If the last shape by position has no text, the
               // merged text ends with a trailing line break.
               if (index < sortedShapesList.Count)
-                str1 += Environment.NewLine;
+                mergedText += Environment.NewLine;
             }
           }
           // Deletion walks the selection order, not the sorted list, and so never deletes the
@@ -238,7 +238,7 @@ namespace SydaRel.Model.COM
             if (selectedShapes[index].HasText())
               selectedShapes[index].Delete();
           }
-          selectedShapes[1].TextFrameText = str1;
+          selectedShapes[1].TextFrameText = mergedText;
           selectedShapes[1].AutoSize = MsoAutoSize.msoAutoSizeShapeToFitText;
           FeatureUsageHelper.Update("PPT.MERGE_UNMERGE_SHAPES.MERGE_UNMERGE");
         }
