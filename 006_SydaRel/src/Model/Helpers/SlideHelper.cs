@@ -1776,10 +1776,10 @@ namespace SydaRel.Model.Helpers
             {
                 // The text is lowered first, so only the characters the regex matches end up upper
                 // case.
-                string newStr = ConstantsPpt.Instance.Application.ActiveWindow.Selection.TextRange.Text.ToLower();
-                string i3 = sentence.Replace(newStr, new MatchEvaluator(s => s.Value.ToUpper()));
+                string lowerText = ConstantsPpt.Instance.Application.ActiveWindow.Selection.TextRange.Text.ToLower();
+                string sentenceCaseText = sentence.Replace(lowerText, new MatchEvaluator(s => s.Value.ToUpper()));
 
-                ConstantsPpt.Instance.Application.ActiveWindow.Selection.TextRange.Text = i3;
+                ConstantsPpt.Instance.Application.ActiveWindow.Selection.TextRange.Text = sentenceCaseText;
             }
             else
             {
@@ -1788,10 +1788,10 @@ namespace SydaRel.Model.Helpers
                 {
                     if (shape.HasText())
                     {
-                        string newStr = shape.TextFrame.TextRange.Text.ToLower();
-                        string i3 = sentence.Replace(newStr, new MatchEvaluator(s => s.Value.ToUpper()));
+                        string lowerText = shape.TextFrame.TextRange.Text.ToLower();
+                        string sentenceCaseText = sentence.Replace(lowerText, new MatchEvaluator(s => s.Value.ToUpper()));
 
-                        shape.TextFrame.TextRange.Text = i3;
+                        shape.TextFrame.TextRange.Text = sentenceCaseText;
                         counter++;
                     }
                 }
