@@ -22,11 +22,11 @@ namespace SydaRel.Model.COM
 {
   internal class ShapeHelper : IShapeHelper
   {
-    private readonly INotificationManager nm;
-    private readonly ISlideHelper sh;
-    private readonly IOfficeUndoService us;
-    private readonly IOfficeColorManager cm;
-    private readonly IPptApplicationProvider pg;
+    private readonly INotificationManager _notificationManager;
+    private readonly ISlideHelper _slideHelper;
+    private readonly IOfficeUndoService _undoService;
+    private readonly IOfficeColorManager _colorManager;
+    private readonly IPptApplicationProvider _pptApplicationProvider;
 
     public ShapeHelper(
       INotificationManager notificationManager,
@@ -35,11 +35,11 @@ namespace SydaRel.Model.COM
       IOfficeColorManager colorManager,
       IPptApplicationProvider pptApplicationProvider)
     {
-      nm = notificationManager;
-      sh = slideHelper;
-      us = undoService;
-      cm = colorManager;
-      pg = pptApplicationProvider;
+      _notificationManager = notificationManager;
+      _slideHelper = slideHelper;
+      _undoService = undoService;
+      _colorManager = colorManager;
+      _pptApplicationProvider = pptApplicationProvider;
     }
 
     public void SetSameSize()
@@ -52,12 +52,12 @@ namespace SydaRel.Model.COM
 
     public void SetSameHeight(bool ignoreLockAspectRatio = false)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
-      var shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      var shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (shapeRangeWrapper.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           NotificationType.Information, 7));
@@ -114,12 +114,12 @@ namespace SydaRel.Model.COM
 
     public void SetSameWidth(bool ignoreLockAspectRatio = false)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
-      var shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      var shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (shapeRangeWrapper.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           NotificationType.Information, 7));
@@ -165,12 +165,12 @@ namespace SydaRel.Model.COM
 
     public void Stack(StackType stackType)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
       List<PptShape> list = GetSortedShapes(stackType);
       if (list.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           NotificationType.Information, 7));
@@ -187,7 +187,7 @@ namespace SydaRel.Model.COM
 
     public void MergeShapes()
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
       // Text is merged top to bottom by position, but the text ends up in the first shape in
       // selection order, which is checked separately below.
@@ -200,17 +200,17 @@ namespace SydaRel.Model.COM
       }
       if (count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES_WITH_TEXT,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES_WITH_TEXT,
           NotificationType.Information, 7));
       }
       else
       {
-        var selectedShapes = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+        var selectedShapes = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
         if (!selectedShapes[1].HasText())
         {
-          nm.AddNotification(new Notification(
+          _notificationManager.AddNotification(new Notification(
             Translations.NOTIFICATION_TEXT_THE_FIRST_SELECTED_SHAPE_HAS_TO_CONTAIN_TEXT,
             Translations.NOTIFICATION_TITLE_THE_FIRST_SELECTED_SHAPE_HAS_TO_CONTAIN_TEXT,
             NotificationType.Information, 7));
@@ -247,26 +247,26 @@ namespace SydaRel.Model.COM
 
     public void UnMergeShapes()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return;
-      var shapeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange[1];
+      var shapeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[1];
       if (!shapeWrapper.HasText())
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_THE_FIRST_SELECTED_SHAPE_HAS_TO_CONTAIN_TEXT,
           Translations.NOTIFICATION_TITLE_THE_FIRST_SELECTED_SHAPE_HAS_TO_CONTAIN_TEXT,
           NotificationType.Information, 7));
       }
       else if (shapeWrapper.IsTitle())
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_THIS_FEATURE_CANNOT_BE_EXECUTED_ON_TITLE_PLACEHOLDERS, 
           Translations.NOTIFICATION_TITLE_THIS_FEATURE_CANNOT_BE_EXECUTED_ON_TITLE_PLACEHOLDERS,
           NotificationType.Information, 7));
       }
       else if (shapeWrapper.Paragraphs().Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_A_SHAPE_WITH_AT_LEAST_TWO_PARAGRAPHS,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_A_SHAPE_WITH_AT_LEAST_TWO_PARAGRAPHS,
           NotificationType.Information, 7));
@@ -297,13 +297,13 @@ namespace SydaRel.Model.COM
               // Selecting the duplicate makes it the last item in the selection range, which is
               // how the following lines find it.
               shapeWrapper.Duplicate().Select();
-              var lastSelectionIndex = pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count;
-              pg.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].TextFrameText = paragraphText.Replace("\r", string.Empty);
-              pg.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Left = left;
-              pg.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Top = top;
+              var lastSelectionIndex = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count;
+              _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].TextFrameText = paragraphText.Replace("\r", string.Empty);
+              _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Left = left;
+              _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Top = top;
               // Each new shape goes 10 points below the previous one, using its height after
               // autosize, so the stack does not overlap.
-              top = pg.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Top + pg.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Height + 10;
+              top = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Top + _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange[lastSelectionIndex].Height + 10;
             }
           }
           // The original shape is deleted only after every paragraph has been copied out of it.
@@ -315,13 +315,13 @@ namespace SydaRel.Model.COM
 
     public void Spacing(SpacingType spacingType)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
       var stackType = spacingType == SpacingType.IncreaseHorizontal || spacingType == SpacingType.DecreaseHorizontal ? StackType.Left : StackType.Top;
       var shapeList = GetSortedShapes(stackType);
       if (shapeList.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           Translations.NOTIFICATION_TITLE_YOU_MUST_SELECT_AT_LEAST_TWO_SHAPES,
           NotificationType.Information, 7));
@@ -382,25 +382,25 @@ namespace SydaRel.Model.COM
 
     public void SetPositionOfSelectedShape(float left, float top)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       shapeRangeWrapper[1].Left = left;
       shapeRangeWrapper[1].Top = top;
     }
 
     public void SwapAnimations(SwapType swapType = SwapType.LeftToRight)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
-      var pptApplication = pg.PptApplication;
+      var pptApplication = _pptApplicationProvider.PptApplication;
       var shapeRangeWrapper = pptApplication.ActiveWindow2.Selection.ShapeRange;
-      ShapesSwapAnimation shapesSwapAnimation = new ShapesSwapAnimation(pptApplication, us, cm, nm, sh);
+      ShapesSwapAnimation shapesSwapAnimation = new ShapesSwapAnimation(pptApplication, _undoService, _colorManager, _notificationManager, _slideHelper);
       // The swap helper is built before the count check, but it is only used when at least two
       // shapes are selected.
       if (shapeRangeWrapper.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           string.Format(Translations.NOTIFICATION_TEXT_YOU_HAVE_SELECTED_X_SHAPE_S_PLEASE_SELECT_AT_LEAST_TWO,
             shapeRangeWrapper.Count.ToString()),
           Translations.NOTIFICATION_TITLE_YOU_HAVE_SELECTED_X_SHAPE_S_PLEASE_SELECT_AT_LEAST_TWO,
@@ -415,13 +415,13 @@ namespace SydaRel.Model.COM
 
     public void SwapShapes(SwapShapesPositionsType swapShapesPositionsType, SwapType swapType = SwapType.LeftToRight)
     {
-      if (!sh.HasShapeSelection())
+      if (!_slideHelper.HasShapeSelection())
         return;
-      var selectedShapes = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      var selectedShapes = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       var shapesSwap = CreateShapesSwap(swapShapesPositionsType);
       if (selectedShapes.Count < 2)
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           string.Format(Translations.NOTIFICATION_TEXT_YOU_HAVE_SELECTED_X_SHAPE_S_PLEASE_SELECT_AT_LEAST_TWO,
             selectedShapes.Count.ToString()),
           Translations.NOTIFICATION_TITLE_YOU_HAVE_SELECTED_X_SHAPE_S_PLEASE_SELECT_AT_LEAST_TWO,
@@ -436,13 +436,13 @@ namespace SydaRel.Model.COM
 
     public void FitShapeToText()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           Translations.NOTIFICATION_TITLE_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           NotificationType.Information, 7));
@@ -466,10 +466,10 @@ namespace SydaRel.Model.COM
 
     public bool IsFitShapeToText()
     {
-      if (!sh.HasShapeOrTextSelection(false))
+      if (!_slideHelper.HasShapeOrTextSelection(false))
         return false;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
         return false;
 
@@ -478,13 +478,13 @@ namespace SydaRel.Model.COM
 
     public void FitTextToShape()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           Translations.NOTIFICATION_TITLE_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           NotificationType.Information, 7));
@@ -504,10 +504,10 @@ namespace SydaRel.Model.COM
 
     public bool IsFitTextToShape()
     {
-      if (!sh.HasShapeOrTextSelection(false))
+      if (!_slideHelper.HasShapeOrTextSelection(false))
         return false;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
         return false;
 
@@ -518,13 +518,13 @@ namespace SydaRel.Model.COM
 
     public void ShrinkTextOnOverflow()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
       {
-        nm.AddNotification(new Notification(
+        _notificationManager.AddNotification(new Notification(
           Translations.NOTIFICATION_TEXT_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           Translations.NOTIFICATION_TITLE_THE_SELECTED_SHAPE_HAS_NO_TEXT_FRAME,
           NotificationType.Information, 7));
@@ -548,10 +548,10 @@ namespace SydaRel.Model.COM
 
     public bool IsShrinkTextOnOverflow()
     {
-      if (!sh.HasShapeOrTextSelection(false))
+      if (!_slideHelper.HasShapeOrTextSelection(false))
         return false;
 
-      PptShapeRange shapeRangeWrapper = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      PptShapeRange shapeRangeWrapper = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       if (!shapeRangeWrapper[1].HasText())
         return false;
 
@@ -562,7 +562,7 @@ namespace SydaRel.Model.COM
 
     public List<PptShape> GetSortedShapes(StackType stackType)
     {
-      var shapeRange = pg.PptApplication.ActiveWindow2.Selection.ShapeRange;
+      var shapeRange = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange;
       var shapes = new List<PptShape>();
       for (int index = 1; index <= shapeRange.Count; index++)
       {
@@ -664,7 +664,7 @@ namespace SydaRel.Model.COM
 
     private bool DoHorizontalSymmetry()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return false;
 
       List<PptShape> shapes = GetSortedShapes(StackType.Top);
@@ -673,15 +673,15 @@ namespace SydaRel.Model.COM
 
       // Parity comes from the live selection count, which is the same as the sorted list's length
       // because GetSortedShapes copies every selected shape.
-      if (pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count % 2 == 1)
+      if (_pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count % 2 == 1)
       {
-        shapeMiddleIndex = pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2 + 1;
+        shapeMiddleIndex = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2 + 1;
 
-        SetCentralShapeTop(pg.PptApplication.ActiveWindow2.Selection.ShapeRange, shapes, shapeMiddleIndex);
+        SetCentralShapeTop(_pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange, shapes, shapeMiddleIndex);
       }
       else
       {
-        shapeMiddleIndex = pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2;
+        shapeMiddleIndex = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2;
       }
 
       // Only the shapes after the middle are moved; each is placed as the mirror of its partner
@@ -695,20 +695,20 @@ namespace SydaRel.Model.COM
         // Mirror across the horizontal centre line: the new top is SlideHeight minus the partner's
         // bottom edge, with each shape's rotation delta applied. Example: slide height 540,
         // partner top 100 and height 50 gives 540 - 150 = 390, ignoring rotation.
-        upperShape.Top = pg.PptApplication.ActivePresentation.SlideHeight + upperShape.GetRotateDelta() - (lowerShape.Top + lowerShape.GetRotateDelta()) - lowerShape.Height;
+        upperShape.Top = _pptApplicationProvider.PptApplication.ActivePresentation.SlideHeight + upperShape.GetRotateDelta() - (lowerShape.Top + lowerShape.GetRotateDelta()) - lowerShape.Height;
       }
 
       // With three or more shapes, the selection is then spread evenly between its outermost
       // shapes; with two, the mirrored pair is left as placed.
       if (shapes.Count > 2)
-        pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Distribute(MsoDistributeCmd.msoDistributeVertically, MsoTriState.msoFalse);
+        _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Distribute(MsoDistributeCmd.msoDistributeVertically, MsoTriState.msoFalse);
 
       return true;
     }
 
     private void SetCentralShapeTop(PptShapeRange shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
     {
-      var centralPointY = pg.PptApplication.ActivePresentation.SlideHeight / 2;
+      var centralPointY = _pptApplicationProvider.PptApplication.ActivePresentation.SlideHeight / 2;
 
       for (var index = 1; index <= shapeRange.Count; index++)
       {
@@ -726,22 +726,22 @@ namespace SydaRel.Model.COM
 
     private bool DoVerticalSymmetry()
     {
-      if (!sh.HasShapeOrTextSelection())
+      if (!_slideHelper.HasShapeOrTextSelection())
         return false;
 
       List<PptShape> shapes = GetSortedShapes(StackType.Left);
 
       int shapeMiddleIndex = 0;
 
-      if (pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count % 2 == 1)
+      if (_pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count % 2 == 1)
       {
-        shapeMiddleIndex = pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2 + 1;
+        shapeMiddleIndex = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2 + 1;
 
-        SetCentralShapeLeft(pg.PptApplication.ActiveWindow2.Selection.ShapeRange, shapes, shapeMiddleIndex);
+        SetCentralShapeLeft(_pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange, shapes, shapeMiddleIndex);
       }
       else
       {
-        shapeMiddleIndex = pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2;
+        shapeMiddleIndex = _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Count / 2;
       }
 
       for (int index = shapeMiddleIndex; index < shapes.Count; index++)
@@ -752,18 +752,18 @@ namespace SydaRel.Model.COM
         // Mirror across the vertical centre line: the new left is SlideWidth minus the partner's
         // right edge, with the rotation deltas applied. Example: slide width 960, partner left 100
         // and width 200 gives 660, ignoring rotation.
-        leftShape.Left = pg.PptApplication.ActivePresentation.SlideWidth - leftShape.GetRotateDelta() - (rightShape.Left - rightShape.GetRotateDelta()) - rightShape.Width;
+        leftShape.Left = _pptApplicationProvider.PptApplication.ActivePresentation.SlideWidth - leftShape.GetRotateDelta() - (rightShape.Left - rightShape.GetRotateDelta()) - rightShape.Width;
       }
 
       if (shapes.Count > 2)
-        pg.PptApplication.ActiveWindow2.Selection.ShapeRange.Distribute(MsoDistributeCmd.msoDistributeHorizontally, MsoTriState.msoFalse);
+        _pptApplicationProvider.PptApplication.ActiveWindow2.Selection.ShapeRange.Distribute(MsoDistributeCmd.msoDistributeHorizontally, MsoTriState.msoFalse);
 
       return true;
     }
 
     private void SetCentralShapeLeft(PptShapeRange shapeRange, List<PptShape> sortedShapes, int shapeCentralIndex)
     {
-      var centralPointX = pg.PptApplication.ActivePresentation.SlideWidth / 2;
+      var centralPointX = _pptApplicationProvider.PptApplication.ActivePresentation.SlideWidth / 2;
 
       for (var index = 1; index <= shapeRange.Count; index++)
       {
@@ -802,22 +802,22 @@ namespace SydaRel.Model.COM
       switch (swapShapesPositionsType)
       {
         case SwapShapesPositionsType.TopLeftAnchor:
-          shapesSwap = new ShapesSwapByTopLeftAnchor(us);
+          shapesSwap = new ShapesSwapByTopLeftAnchor(_undoService);
           break;
         case SwapShapesPositionsType.TopRightAnchor:
-          shapesSwap = new ShapesSwapByTopRightAnchor(us);
+          shapesSwap = new ShapesSwapByTopRightAnchor(_undoService);
           break;
         case SwapShapesPositionsType.TopCenterAnchor:
-          shapesSwap = new ShapesSwapByTopCenterAnchor(us);
+          shapesSwap = new ShapesSwapByTopCenterAnchor(_undoService);
           break;
         case SwapShapesPositionsType.MiddleCenterAnchor:
-          shapesSwap = new ShapesSwapByMiddleCenterAnchor(us);
+          shapesSwap = new ShapesSwapByMiddleCenterAnchor(_undoService);
           break;
         case SwapShapesPositionsType.FormattedText:
-          shapesSwap = new ShapesSwapFormattedText(us, cm, nm);
+          shapesSwap = new ShapesSwapFormattedText(_undoService, _colorManager, _notificationManager);
           break;
         case SwapShapesPositionsType.TextOnly:
-          shapesSwap = new ShapesSwapTextOnly(us, cm, nm);
+          shapesSwap = new ShapesSwapTextOnly(_undoService, _colorManager, _notificationManager);
           break;
         default:
           throw new ArgumentOutOfRangeException(nameof(swapShapesPositionsType), swapShapesPositionsType, null);
