@@ -230,12 +230,10 @@ namespace SydaRel.Model.CustomUI.Ribbon
 
         #endregion Ribbon Controls
 
-        private List<ISupportId> ago;
-
         /// <summary>
-        /// Built once on first read and cached in the field ago; later reads return the same list,
-        /// so languages added to the user's preferences afterwards do not appear until ago is
-        /// cleared.
+        /// Built once on first read and cached in _allLanguagesAsButton; later reads return the same
+        /// list, so languages added to the user's preferences afterwards do not appear until
+        /// _allLanguagesAsButton is cleared.
         /// </summary>
         public List<ISupportId> AllLanguagesAsButton
         {
@@ -243,14 +241,14 @@ namespace SydaRel.Model.CustomUI.Ribbon
             {
                 // A null cache means the buttons have not been built yet; an empty list is still
                 // cached and returned as is.
-                if (ago != null)
+                if (_allLanguagesAsButton != null)
                 {
-                    return ago;
+                    return _allLanguagesAsButton;
                 }
 
-                ago = CreateLanguagesButtons();
+                _allLanguagesAsButton = CreateLanguagesButtons();
 
-                return ago;
+                return _allLanguagesAsButton;
             }
         }
 
