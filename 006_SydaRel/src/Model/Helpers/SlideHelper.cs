@@ -369,7 +369,7 @@ namespace SydaRel.Model.Helpers
                 {
                     // Passing -1 for left, top, width and height to AddPicture makes PowerPoint
                     // use the picture's own size.
-                    pictureShape = AddPicture(activeSlide, ((PuFilePath)puImage).FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1, -1);
+                    pictureShape = AddPicture(activeSlide, puImage.FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1, -1);
                 }
                 // The picture is placed at -1, -1 so that the +2 size below overlaps both edges
                 // evenly.
@@ -454,7 +454,7 @@ namespace SydaRel.Model.Helpers
                 {
                     // The picture takes the placeholder's exact bounds, so it replaces the
                     // placeholder visually.
-                    pictureShape = AddPicture(activeSlide, ((PuFilePath)puImage).FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, emptyPicturePlaceholder.Left, emptyPicturePlaceholder.Top, emptyPicturePlaceholder.Width, emptyPicturePlaceholder.Height);
+                    pictureShape = AddPicture(activeSlide, puImage.FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, emptyPicturePlaceholder.Left, emptyPicturePlaceholder.Top, emptyPicturePlaceholder.Width, emptyPicturePlaceholder.Height);
                 }
 
                 if (isIcon)
@@ -478,7 +478,7 @@ namespace SydaRel.Model.Helpers
 
                 if (picturePlaceholder != null)
                 {
-                    AddPicture(activeSlide, ((PuFilePath)puImage).FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, picturePlaceholder.Left, picturePlaceholder.Top, picturePlaceholder.Width, picturePlaceholder.Height);
+                    AddPicture(activeSlide, puImage.FilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, picturePlaceholder.Left, picturePlaceholder.Top, picturePlaceholder.Width, picturePlaceholder.Height);
                     return true;
                 }
 

@@ -21,9 +21,8 @@ namespace SydaRel.Model.Links
             {
                 Microsoft.Office.Interop.Excel.PivotLayout pivotLayout = updateChartLinkerResult.SeriesCollection.Chart.PivotLayout; 
                 // Builds a reference of the form [file]sheet!pivotName, for example
-                // [Book.xlsx]Data!Pivot1; both casts throw if the native link is not an
-                // IExcelPptLinkerAction, which is caught below.
-                string source = "[" + ((IExcelPptLinkerAction)updateChartLinkerResult.ExcelPptLinkerNativeLink).ExcelPptLinker.FileName + "]" + ((IExcelPptLinkerAction)updateChartLinkerResult.ExcelPptLinkerNativeLink).ExcelPptLinker.WorksheetName + "!" + pivotLayout.PivotTable.Name;
+                // [Book.xlsx]Data!Pivot1.
+                string source = "[" + updateChartLinkerResult.ExcelPptLinkerNativeLink.ExcelPptLinker.FileName + "]" + updateChartLinkerResult.ExcelPptLinkerNativeLink.ExcelPptLinker.WorksheetName + "!" + pivotLayout.PivotTable.Name;
                 chartToUpdate.SetSourceData(source);
 
             }

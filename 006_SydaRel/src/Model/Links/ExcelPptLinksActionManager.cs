@@ -44,7 +44,7 @@ namespace SydaRel.Model.Links
                 if (!hasUpdated) return false;
 
                 LogHelper.Trace("Update performed");
-                ((IExcelPptLinkerAction)chartOrRangeExcelPptLinkerAction).Shape.Tags.Add("ZALTAVAN_POWER_POINT_EXCEL_LINK_TAG_NAME", ((IExcelPptLinkerAction)chartOrRangeExcelPptLinkerAction).ExcelPptLinker.Serialize());
+                chartOrRangeExcelPptLinkerAction.Shape.Tags.Add("ZALTAVAN_POWER_POINT_EXCEL_LINK_TAG_NAME", chartOrRangeExcelPptLinkerAction.ExcelPptLinker.Serialize());
 
                 return true;
             }

@@ -431,11 +431,11 @@ namespace SydaRel.Model.Library.Tombstones
             ITombstoneLayoutDataProvider tombstoneLayoutDataProvider;
             if (OfficeOpenXmlFilesHelper.IsPowerPointFile(sharedTombstone.PptTombstone.LocalPath, out _))
             {
-                tombstoneLayoutDataProvider = (ITombstoneLayoutDataProvider)new AsposeTombstoneLayoutDataProvider(sharedTombstone.PptTombstone.LocalPath);
+                tombstoneLayoutDataProvider = new AsposeTombstoneLayoutDataProvider(sharedTombstone.PptTombstone.LocalPath);
             }
             else
             {
-                tombstoneLayoutDataProvider = (ITombstoneLayoutDataProvider)new CompoundFileBinaryTombstoneLayoutDataProvider(sharedTombstone.PptTombstone.LocalPath);
+                tombstoneLayoutDataProvider = new CompoundFileBinaryTombstoneLayoutDataProvider(sharedTombstone.PptTombstone.LocalPath);
             }
 
             var headerNamesPerSlide = tombstoneLayoutDataProvider.GetHeaderNamesPerSlide();
