@@ -120,7 +120,7 @@ internal class TextVector
         // Ungrouped twice, since the inserted picture is ungrouped once and the result once more
         // before single pieces can be reached.
         ShapeRange shapeRange = emfShape.Ungroup().Ungroup();
-        bool success = true;
+        bool nothingKept = true;
         List<string> names = new();
         foreach (Shape? shape in shapeRange)
         {
@@ -130,15 +130,15 @@ internal class TextVector
             {
                 shape.Line.Visible = MsoTriState.msoFalse;
                 names.Add(shape.Name);
-                // Here success means nothing was kept, so the caller receives null.
-                success = false;
+                // Once a piece is kept, the caller no longer receives null.
+                nothingKept = false;
                 continue;
             }
 
             shape.Delete();
         }
 
-        if (success)
+        if (nothingKept)
         {
             return null;
         }
@@ -146,9 +146,9 @@ internal class TextVector
         ShapeRange? textRange = slide.Shapes.Range(names.ToArray());
 
         // Group needs two or more shapes, so a single piece is returned as is.
-        Shape shape1 = textRange.Count == 1 ? textRange[1] : textRange.Group();
-        shape1.Name = name;
-        return shape1;
+        Shape textShape = textRange.Count == 1 ? textRange[1] : textRange.Group();
+        textShape.Name = name;
+        return textShape;
     }
 
     private static void MoveShape(Shape emfShape, float initialTop, float initialLeft, float initialWidth, float initialHeight)
