@@ -62,43 +62,43 @@ namespace SydaRel.Model.Helpers
 
         private void Notify(string featureName, int slideSearched, int shapeChanged)
         {
-            string notification = String.Empty;
+            string notificationText = String.Empty;
             // A total of zero, or anything below it, falls through to the "nothing to modify" info
             // message.
             if (shapeChanged > 0)
             {
-                notification += string.Format(
+                notificationText += string.Format(
                     Translations.Y_SUCCESSFULLY_EXECUTEDXSLIDES_SEARCHED_COLON_ZXSHAPES_CHANGED_COLON_I,
                     Environment.NewLine, featureName, slideSearched.ToString(), shapeChanged.ToString());
-                INotification notification1;
+                INotification successNotification;
                 if (featureName == InconsistentFontsViewModel.InconsistentFontsFeatureName)
                 {
-                    notification1 = new LeftPositionNotification(notification, featureName, NotificationType.Success, NotificationIcon.CleanerIcon);
+                    successNotification = new LeftPositionNotification(notificationText, featureName, NotificationType.Success, NotificationIcon.CleanerIcon);
                 }
                 else
                 {
-                    notification1 = new Notification(notification, featureName, NotificationType.Success, NotificationIcon.CleanerIcon);
+                    successNotification = new Notification(notificationText, featureName, NotificationType.Success, NotificationIcon.CleanerIcon);
                 }
-                _notificationManager.AddNotification(notification1, true);
+                _notificationManager.AddNotification(successNotification, true);
                 // This early return makes sure only one notification is queued per call, never
                 // both the success and the info message.
                 return;
             }
 
-            INotification notification2;
+            INotification infoNotification;
             if (featureName == InconsistentFontsViewModel.InconsistentFontsFeatureName)
             {
-                notification2 = new LeftPositionNotification(
+                infoNotification = new LeftPositionNotification(
                     string.Format(Translations.NOTIFICATION_TEXT_X_EXECUTED_SUCCESSFULLY_BUT_DIDN_T_FIND_ANY_SHAPE_TO_MODIFY, featureName),
                     featureName, NotificationType.Information, NotificationIcon.CleanerIcon);
             }
             else
             {
-                notification2 = new Notification(
+                infoNotification = new Notification(
                     string.Format(Translations.NOTIFICATION_TEXT_X_EXECUTED_SUCCESSFULLY_BUT_DIDN_T_FIND_ANY_SHAPE_TO_MODIFY, featureName),
                     featureName, NotificationType.Information, NotificationIcon.CleanerIcon);
             }
-            _notificationManager.AddNotification(notification2, true);
+            _notificationManager.AddNotification(infoNotification, true);
         }
     }
 }
