@@ -313,11 +313,11 @@ namespace SydaRel.Model.Library.Tombstones
                         // Splitting this joined cell adds two entries, the end of one row and the
                         // start of the next. The final token has no following row, so only its
                         // first part is kept.
-                        var splited2 = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                        texts1dCol.Add(splited2[0]);
+                        var joinedCellParts = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                        texts1dCol.Add(joinedCellParts[0]);
                         if (i != texts1d.Length - 1)
                         {
-                            texts1dCol.Add(splited2[1]);
+                            texts1dCol.Add(joinedCellParts[1]);
                         }
                     }
                     else
