@@ -190,7 +190,7 @@ namespace SydaRel.Model.COM
         {
             get
             {
-                var returnVal = new List<NotificationImpl>
+                return new List<NotificationImpl>
                 {
                     BlogNotificationFactory(Translations.HINT_NOTIFICATION_DO_YOU_KNOW_THE_4_RULES_FOR_A_GREAT_POWERPOINT_PRESENTATIONS_CLICK_HERE_TO_READ_OUR_ARTICLE, new NotificationAction(() => Process.Start("https://www.tips-blog.example/post/2015/12/05/on-the-road-to-great-powerpoint-presentations-the-4-rules-to-keep-in-mind"))),
                     BlogNotificationFactory(Translations.HINT_NOTIFICATION_POWERPOINT_S_DEEPEST_SECRETS_REVEALED_COLON_READ_ABOUT_THOSE_TIPS_TRICKS_YOU_DIDN_T_KNOW, new NotificationAction(() => Process.Start("https://www.tips-blog.example/#!PowerPoint-tips-tricks-you-didnt-know/biauv/5645ba0e0cf21009be851fe8"))),
@@ -202,7 +202,6 @@ namespace SydaRel.Model.COM
                     BlogNotificationFactory(string.Format(Translations.HINT_NOTIFICATION_HOW_TO_ANIMATE_TEXTS_OBJECTS_AND_VIDEOS_IN_MICROSOFT_POWERPOINTXCLICK_HERE_TO_READ, Environment.NewLine), new NotificationAction(() => Process.Start("https://www.tips-blog.example/post/how-to-animate-texts-objects-and-videos-in-microsoft-powerpoint"))),
                     BlogNotificationFactory(Translations.HINT_NOTIFICATION_CLICK_HERE_TO_LEARN_EVERYTHING_ABOUT_LINKING_SLIDES_IN_POWERPOINT, new NotificationAction(() => Process.Start("https://www.tips-blog.example/" + Translations.HINT_NOTIFICATION_URL_CLICK_HERE_TO_LEARN_EVERYTHING_ABOUT_LINKING_SLIDES_IN_POWERPOINT)))
                 };
-                return returnVal;
             }
         }
         /// <summary>
