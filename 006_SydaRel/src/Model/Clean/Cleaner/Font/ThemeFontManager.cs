@@ -18,15 +18,13 @@ namespace SydaRel.Model.Clean.Cleaner.Font
         /// </summary>
         public bool IsThemeFont(string fontName, ThemeFontType themeFontType, int slideIndex)
         {
-            var res = themeFontType switch
+            return themeFontType switch
             {
                 ThemeFontType.Headings => IsHeadingOrTitleThemeFont(fontName, slideIndex),
                 ThemeFontType.Title => IsHeadingsThemeFont(fontName, slideIndex),
                 ThemeFontType.Body => IsBodyThemeFont(fontName, slideIndex),
                 _ => false,
             };
-
-            return res;
         }
 
         private bool IsHeadingsThemeFont(string fontName, int slideIndex)
