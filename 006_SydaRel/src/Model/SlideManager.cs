@@ -402,26 +402,26 @@ namespace SydaRel.Model
             }
 
             var isDone = false;
-            var isWrongSelection = 0;
+            var wrongSelectionCount = 0;
 
             for (var i = 1; i <= ThisAddIn.application.ActiveWindow.Selection.ShapeRange.Count; i++)
             {
-                var s = ThisAddIn.application.ActiveWindow.Selection.ShapeRange[i];
-                if (s.IsLine())
+                var shape = ThisAddIn.application.ActiveWindow.Selection.ShapeRange[i];
+                if (shape.IsLine())
                 {
                     // Convert.ToInt32 rounds, so a line less than half a point off horizontal or
                     // vertical already counts as straight and is left alone.
-                    if (Convert.ToInt32(s.Width) != 0 && Convert.ToInt32(s.Height) != 0)
+                    if (Convert.ToInt32(shape.Width) != 0 && Convert.ToInt32(shape.Height) != 0)
                     {
                         // The smaller dimension is collapsed to 0. The line snaps to whichever
                         // axis it is already closer to.
-                        if (s.Width < s.Height)
+                        if (shape.Width < shape.Height)
                         {
-                            s.Width = 0;
+                            shape.Width = 0;
                         }
                         else
                         {
-                            s.Height = 0;
+                            shape.Height = 0;
                         }
 
                         isDone = true;
@@ -429,13 +429,13 @@ namespace SydaRel.Model
                 }
                 else
                 {
-                    isWrongSelection++;
+                    wrongSelectionCount++;
                 }
             }
 
             // The warning appears only when nothing was straightened. A mixed selection in which
             // some line changed stays silent.
-            if (isWrongSelection > 0 && !isDone)
+            if (wrongSelectionCount > 0 && !isDone)
             {
                 NotificationManager.AddNotification(new Notification("Only line or arrows can be straightened.", "Incorrect selection", NotificationType.Warning));
             }
