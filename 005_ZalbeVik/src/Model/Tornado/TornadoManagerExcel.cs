@@ -268,10 +268,10 @@ namespace ZalbeVik.Model.Tornado
             {
                 if (item.Name == "POWER_USER_TORNADO_CHART_SERIE_SHAPE")
                 {
-                    var series1 = item.AlternativeText;
+                    var serializedSeries = item.AlternativeText;
                     var excelSeries = new PuExcelSeriesViewModel
                     {
-                        ExcelChartSeries = series1.Deserialize<PuExcelChartSeries>()
+                        ExcelChartSeries = serializedSeries.Deserialize<PuExcelChartSeries>()
                     };
                     excelSeries.ExcelChartSeries.Name = ChartManager.GetSeriesName(item);
                     excelSeries.FillColor = GetSeriesFillColor(shape, excelSeries);
@@ -294,18 +294,18 @@ namespace ZalbeVik.Model.Tornado
 
         private static PuColorViewModel GetSeriesFillColor(IOfficeShape shape, PuExcelSeriesViewModel excelSeriesVm)
         {
-            foreach (var item2 in shape.GroupItemsOfficeShape)
+            foreach (var groupItem in shape.GroupItemsOfficeShape)
             {
-                if (item2.Name == "POWER_USER_TORNADO_CHART_DATA_SHAPE")
+                if (groupItem.Name == "POWER_USER_TORNADO_CHART_DATA_SHAPE")
                 {
-                    var data2 = item2.AlternativeText;
+                    var serializedSeries = groupItem.AlternativeText;
                     var excelSeries = new PuExcelSeriesViewModel
                     {
-                        ExcelChartSeries = data2.Deserialize<PuSeries>().Series1
+                        ExcelChartSeries = serializedSeries.Deserialize<PuSeries>().Series1
                     };
                     if (excelSeriesVm.ExcelChartSeries.Id == excelSeries.ExcelChartSeries.Id)
                     {
-                        return new PuColorViewModel(item2.FillForeColor);
+                        return new PuColorViewModel(groupItem.FillForeColor);
                     }
                 }
             }
@@ -315,18 +315,18 @@ namespace ZalbeVik.Model.Tornado
 
         private static PuColorViewModel GetSeriesLabelColor(IOfficeShape shape, PuExcelSeriesViewModel excelSeriesVm)
         {
-            foreach (var item2 in shape.GroupItemsOfficeShape)
+            foreach (var groupItem in shape.GroupItemsOfficeShape)
             {
-                if (item2.Name == "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")
+                if (groupItem.Name == "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")
                 {
-                    var data2 = item2.AlternativeText;
+                    var serializedSeries = groupItem.AlternativeText;
                     var excelSeries = new PuExcelSeriesViewModel
                     {
-                        ExcelChartSeries = data2.Deserialize<PuSeries>().Series1
+                        ExcelChartSeries = serializedSeries.Deserialize<PuSeries>().Series1
                     };
                     if (excelSeriesVm.ExcelChartSeries.Id == excelSeries.ExcelChartSeries.Id)
                     {
-                        return new PuColorViewModel(item2.FontFillForeColor);
+                        return new PuColorViewModel(groupItem.FontFillForeColor);
                     }
                 }
             }
@@ -570,10 +570,10 @@ namespace ZalbeVik.Model.Tornado
             // changes item positions.
             for (var j = shape.GroupItemsOfficeShape.Count; j >= 1; j--)
             {
-                var data3 = shape.GroupItemsOfficeShape[j - 1];
-                if (data3.Name == "POWER_USER_TORNADO_CHART_BACKGROUND_SHAPE")
+                var groupItem = shape.GroupItemsOfficeShape[j - 1];
+                if (groupItem.Name == "POWER_USER_TORNADO_CHART_BACKGROUND_SHAPE")
                 {
-                    data3.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoSendToBack);
+                    groupItem.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoSendToBack);
                 }
             }
             shape.Select();
@@ -625,8 +625,7 @@ namespace ZalbeVik.Model.Tornado
             series1Shape.FontBold = Microsoft.Office.Core.MsoTriState.msoTrue;
             series1Shape.FontFillForeColor = ColorHelper.BlackColor;
             series1Shape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var s11 = excelWeightSeries;
-            series1Shape.AlternativeText = s11.Serialize();
+            series1Shape.AlternativeText = excelWeightSeries.Serialize();
             series1Shape.Select(false);
 
             var series2Shape = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, shapeLeft + DATA_SHAPE_ETIQUETTE_WIDTH + LeftWidth + CATEGORY_MARGIN + CATEGORY_WIDTH + CATEGORY_MARGIN, shapeTop, SERIES_SHAPE_WIDTH, SHAPE_HEIGHT);
@@ -638,71 +637,69 @@ namespace ZalbeVik.Model.Tornado
             series2Shape.FontBold = Microsoft.Office.Core.MsoTriState.msoTrue;
             series2Shape.FontFillForeColor = ColorHelper.BlackColor;
             series2Shape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var s22 = excelCompanySeries;
-            series2Shape.AlternativeText = s22.Serialize();
+            series2Shape.AlternativeText = excelCompanySeries.Serialize();
             series2Shape.Select(false);
 
-            Microsoft.Office.Interop.Excel.Worksheet data4 = ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets[dataSheetName];
+            Microsoft.Office.Interop.Excel.Worksheet dataWorksheet = ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets[dataSheetName];
             for (int i = 1; i <= marketSeries.Count; i++)
             {
-                // Despite its name, this is the vertical position of the row. Rows are spaced 40
+                // The vertical position of the row. Rows are spaced 40
                 // points apart starting one step below the series titles, which leaves a 20-point
                 // gap between bars of height 20.
-                var left = shapeTop + (i * 40);
+                var rowTop = shapeTop + (i * 40);
                 // Excel cell indices are 1-based, so StartRow - 1 + i with i starting at 1 maps
                 // the first loop pass to StartRow.
-                Microsoft.Office.Interop.Excel.Range tornadoWeightsCell = (Microsoft.Office.Interop.Excel.Range)data4.Cells[puAddressData.StartRow - 1 + i, puAddressData.StartColumn];
+                Microsoft.Office.Interop.Excel.Range tornadoWeightsCell = (Microsoft.Office.Interop.Excel.Range)dataWorksheet.Cells[puAddressData.StartRow - 1 + i, puAddressData.StartColumn];
                 var weightCell = new PuCell(tornadoWeightsCell, puAddressData.StartRow - 1 + i, puAddressData.StartColumn);
-                Microsoft.Office.Interop.Excel.Range tornadoCompanyCell = (Microsoft.Office.Interop.Excel.Range)data4.Cells[puAddressData.StartRow - 1 + i, puAddressData.StartColumn + 1];
+                Microsoft.Office.Interop.Excel.Range tornadoCompanyCell = (Microsoft.Office.Interop.Excel.Range)dataWorksheet.Cells[puAddressData.StartRow - 1 + i, puAddressData.StartColumn + 1];
                 var companyCell = new PuCell(tornadoCompanyCell, puAddressData.StartRow - 1 + i, puAddressData.StartColumn + 1);
 
                 // The width is scaled by maxValue and not by the column's own maximum, so both
                 // sides share one scale. A value equal to maxValue spans the full 200 points.
-                var correctedCompanyWidth = (float)((MAX_LEFT_WIDTH * weightCell.Value) / maxValue);
+                var weightBarWidth = (float)((MAX_LEFT_WIDTH * weightCell.Value) / maxValue);
                 // Left bars are anchored at their right edge. The left position is the shared
                 // right edge minus this row's width, so bars grow toward the left from a common
                 // baseline.
-                var weights1 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, shapeLeft + DATA_SHAPE_ETIQUETTE_WIDTH + LeftWidth - correctedCompanyWidth, left, correctedCompanyWidth, SHAPE_HEIGHT);
-                weights1.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
-                PuSeries s1 = new PuSeries(excelWeightSeries, marketSeries[i - 1]);
-                weights1.AlternativeText = s1.Serialize();
-                weights1.Select(false);
+                var weightBar = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, shapeLeft + DATA_SHAPE_ETIQUETTE_WIDTH + LeftWidth - weightBarWidth, rowTop, weightBarWidth, SHAPE_HEIGHT);
+                weightBar.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
+                PuSeries weightBarSeries = new PuSeries(excelWeightSeries, marketSeries[i - 1]);
+                weightBar.AlternativeText = weightBarSeries.Serialize();
+                weightBar.Select(false);
 
-                var data5 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, shapeLeft + DATA_SHAPE_ETIQUETTE_WIDTH + LeftWidth + CATEGORY_MARGIN + CATEGORY_WIDTH + CATEGORY_MARGIN, left, (float)(MAX_RIGHT_WIDTH * companyCell.Value / maxValue), SHAPE_HEIGHT);
-                data5.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
-                PuSeries s3 = new PuSeries(excelCompanySeries, marketSeries[i - 1]);
-                data5.AlternativeText = s3.Serialize();
-                data5.Select(false);
+                var companyBar = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, shapeLeft + DATA_SHAPE_ETIQUETTE_WIDTH + LeftWidth + CATEGORY_MARGIN + CATEGORY_WIDTH + CATEGORY_MARGIN, rowTop, (float)(MAX_RIGHT_WIDTH * companyCell.Value / maxValue), SHAPE_HEIGHT);
+                companyBar.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
+                PuSeries companyBarSeries = new PuSeries(excelCompanySeries, marketSeries[i - 1]);
+                companyBar.AlternativeText = companyBarSeries.Serialize();
+                companyBar.Select(false);
 
                 // The category label is positioned from the right bar's left edge by stepping back
                 // over one margin and the category width. This leaves the second margin between
                 // the label and the left bars.
-                var data6 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, data5.Left - CATEGORY_MARGIN - CATEGORY_WIDTH, data5.Top, CATEGORY_WIDTH, SHAPE_HEIGHT);
-                data6.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data6.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data6.Text = ChartManager.GetMarketShapeText(marketSeries[i - 1], true, tornadoChartSettings.ExcelChartsTotalsCategoryValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsCategoryPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
-                data6.FontFillForeColor = ColorHelper.BlackColor;
-                data6.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignCenter;
-                data6.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
-                data6.SetVerticalOverflow(VerticalOverflow.Overflow);
-                data6.Name = "POWER_USER_TORNADO_CHART_CATEGORY_LABEL_SHAPE";
-                var s = marketSeries[i - 1];
-                data6.AlternativeText = s.Serialize();
-                data6.Select(false);
+                var categoryLabel = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, companyBar.Left - CATEGORY_MARGIN - CATEGORY_WIDTH, companyBar.Top, CATEGORY_WIDTH, SHAPE_HEIGHT);
+                categoryLabel.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                categoryLabel.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                categoryLabel.Text = ChartManager.GetMarketShapeText(marketSeries[i - 1], true, tornadoChartSettings.ExcelChartsTotalsCategoryValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsCategoryPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
+                categoryLabel.FontFillForeColor = ColorHelper.BlackColor;
+                categoryLabel.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignCenter;
+                categoryLabel.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
+                categoryLabel.SetVerticalOverflow(VerticalOverflow.Overflow);
+                categoryLabel.Name = "POWER_USER_TORNADO_CHART_CATEGORY_LABEL_SHAPE";
+                categoryLabel.AlternativeText = marketSeries[i - 1].Serialize();
+                categoryLabel.Select(false);
 
                 // The left value label sits in the gutter just left of its bar, so its position
                 // follows the bar's length.
-                var data7 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, weights1.Left - DATA_SHAPE_ETIQUETTE_WIDTH, weights1.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
-                data7.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data7.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data7.Text = ChartManager.GetDataShapeText(weightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, weightCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
-                data7.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignRight;
-                data7.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
+                var weightLabel = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, weightBar.Left - DATA_SHAPE_ETIQUETTE_WIDTH, weightBar.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
+                weightLabel.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                weightLabel.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                weightLabel.Text = ChartManager.GetDataShapeText(weightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, weightCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                weightLabel.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignRight;
+                weightLabel.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
                 // Word wrap is off and auto-size is on, so the label widens to fit its text
                 // instead of wrapping within the 80-point gutter.
-                data7.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data7.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
-                data7.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
+                weightLabel.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
+                weightLabel.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
+                weightLabel.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
                 // This label's payload stores the cell's share of the whole range total.
                 // GetTotalWeight returning zero makes the share infinite or NaN. Id is copied from
                 // the series so that the colour and style lookups, which match on Id, find this
@@ -711,79 +708,79 @@ namespace ZalbeVik.Model.Tornado
                 {
                     Id = excelWeightSeries.Id
                 };
-                PuSeries s2 = new PuSeries(excelWeightSeries, marketSeries[i - 1])
+                PuSeries weightLabelSeries = new PuSeries(excelWeightSeries, marketSeries[i - 1])
                 {
                     DataExcelChartSeries = userExcelChartSeriesMethod
                 };
-                data7.AlternativeText = s2.Serialize();
-                data7.Select(false);
+                weightLabel.AlternativeText = weightLabelSeries.Serialize();
+                weightLabel.Select(false);
 
                 // The right value label starts where the right bar ends.
-                var data8 = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, data5.Left + data5.Width, data5.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
-                data8.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data8.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data8.Text = ChartManager.GetDataShapeText(companyCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, companyCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
-                data8.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignLeft;
-                data8.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
-                data8.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
-                data8.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
-                data8.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
+                var companyLabel = WorksheetManager.Instance.CreateOfficeShape(chartWorksheet, Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, companyBar.Left + companyBar.Width, companyBar.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
+                companyLabel.FillVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                companyLabel.LineVisible = Microsoft.Office.Core.MsoTriState.msoFalse;
+                companyLabel.Text = ChartManager.GetDataShapeText(companyCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, companyCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                companyLabel.ParagraphFormatAlignment2 = Microsoft.Office.Core.MsoParagraphAlignment.msoAlignLeft;
+                companyLabel.VerticalAnchor2 = Microsoft.Office.Core.MsoVerticalAnchor.msoAnchorMiddle;
+                companyLabel.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
+                companyLabel.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
+                companyLabel.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
                 PuExcelChartSeries userExcelChartSeriesMethod2 = new PuExcelChartSeries("", companyCell.Value, companyCell.Value / puAddressData.GetTotalWeight())
                 {
                     Id = excelCompanySeries.Id
                 };
-                PuSeries s4 = new PuSeries(excelCompanySeries, marketSeries[i - 1])
+                PuSeries companyLabelSeries = new PuSeries(excelCompanySeries, marketSeries[i - 1])
                 {
                     DataExcelChartSeries = userExcelChartSeriesMethod2
                 };
-                data8.AlternativeText = s4.Serialize();
-                data8.Select(false);
+                companyLabel.AlternativeText = companyLabelSeries.Serialize();
+                companyLabel.Select(false);
 
-                weights1.FillVisible = Microsoft.Office.Core.MsoTriState.msoTrue;
+                weightBar.FillVisible = Microsoft.Office.Core.MsoTriState.msoTrue;
                 // Settings are keyed by series name, so two series with the same name share one
                 // set of styles. If a name has no entry, the series falls back to the palette
                 // colour and an unbolded, non-italic black 11-point label.
                 if (tornadoChartSettings.SeriesSettings.TryGetValue(excelWeightSeries.Name, out PuSeriesSettings? seriesSettings))
                 {
-                    weights1.FillForeColor = seriesSettings.FillColor;
-                    data7.FontFillForeColor = seriesSettings.LabelColor;
-                    data7.FontSize = seriesSettings.LabelSize;                    
-                    data7.FontBold =  seriesSettings.IsBold ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
-                    data7.FontItalic = seriesSettings.IsItalic ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                    weightBar.FillForeColor = seriesSettings.FillColor;
+                    weightLabel.FontFillForeColor = seriesSettings.LabelColor;
+                    weightLabel.FontSize = seriesSettings.LabelSize;                    
+                    weightLabel.FontBold =  seriesSettings.IsBold ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                    weightLabel.FontItalic = seriesSettings.IsItalic ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
                 }
                 else
                 {
-                    weights1.FillForeColor = GetDefaultColor(0);
-                    data7.FontFillForeColor = ColorHelper.BlackColor;
-                    data7.FontSize = 11;
-                    data7.FontBold = Microsoft.Office.Core.MsoTriState.msoFalse;
-                    data7.FontItalic = Microsoft.Office.Core.MsoTriState.msoFalse;
+                    weightBar.FillForeColor = GetDefaultColor(0);
+                    weightLabel.FontFillForeColor = ColorHelper.BlackColor;
+                    weightLabel.FontSize = 11;
+                    weightLabel.FontBold = Microsoft.Office.Core.MsoTriState.msoFalse;
+                    weightLabel.FontItalic = Microsoft.Office.Core.MsoTriState.msoFalse;
                 }
 
-                data5.FillVisible = Microsoft.Office.Core.MsoTriState.msoTrue;
+                companyBar.FillVisible = Microsoft.Office.Core.MsoTriState.msoTrue;
                 if (tornadoChartSettings.SeriesSettings.TryGetValue(excelCompanySeries.Name, out PuSeriesSettings? seriesSettings2))
                 {
-                    data5.FillForeColor = seriesSettings2.FillColor;
-                    data8.FontFillForeColor = seriesSettings2.LabelColor;
-                    data8.FontSize = seriesSettings2.LabelSize;
-                    data8.FontBold = seriesSettings2.IsBold ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
-                    data8.FontItalic = seriesSettings2.IsItalic ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                    companyBar.FillForeColor = seriesSettings2.FillColor;
+                    companyLabel.FontFillForeColor = seriesSettings2.LabelColor;
+                    companyLabel.FontSize = seriesSettings2.LabelSize;
+                    companyLabel.FontBold = seriesSettings2.IsBold ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                    companyLabel.FontItalic = seriesSettings2.IsItalic ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
                 }
                 else
                 {
-                    data5.FillForeColor = GetDefaultColor(1);
-                    data8.FontFillForeColor = ColorHelper.BlackColor;
-                    data8.FontSize = 11;
-                    data8.FontBold = Microsoft.Office.Core.MsoTriState.msoFalse;
-                    data8.FontItalic = Microsoft.Office.Core.MsoTriState.msoFalse;
+                    companyBar.FillForeColor = GetDefaultColor(1);
+                    companyLabel.FontFillForeColor = ColorHelper.BlackColor;
+                    companyLabel.FontSize = 11;
+                    companyLabel.FontBold = Microsoft.Office.Core.MsoTriState.msoFalse;
+                    companyLabel.FontItalic = Microsoft.Office.Core.MsoTriState.msoFalse;
                 }
 
-                weights1.LineWeight = 0.25f;
+                weightBar.LineWeight = 0.25f;
                 // The border is applied after the fill so that border settings from the chart
                 // options are layered over the defaults.
-                this.SetShapeBorder(tornadoChartSettings, weights1);
-                data5.LineWeight = 0.25f;
-                this.SetShapeBorder(tornadoChartSettings, data5);
+                this.SetShapeBorder(tornadoChartSettings, weightBar);
+                companyBar.LineWeight = 0.25f;
+                this.SetShapeBorder(tornadoChartSettings, companyBar);
             }
         }
 
@@ -826,15 +823,15 @@ namespace ZalbeVik.Model.Tornado
             if (chartSettings.Series.Count > selectedIndex && selectedIndex >= 0)
             {
                 var series = chartSettings.Series[selectedIndex];
-                var fillcolor2 = series.FillColor.PuColor;
-                var labelcolor2 = series.LabelColor.PuColor;
+                var fillColor = series.FillColor.PuColor;
+                var labelColor = series.LabelColor.PuColor;
                 var bold = false;
                 var italic = false;
                 var size = 12f;
-                foreach (var item2 in chartSettings.Shape.GroupItemsOfficeShape)
+                foreach (var groupItem in chartSettings.Shape.GroupItemsOfficeShape)
                 {
-                    var data = item2.AlternativeText;
-                    switch (item2.Name)
+                    var data = groupItem.AlternativeText;
+                    switch (groupItem.Name)
                     {
                         case "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE":
                             {
@@ -844,40 +841,40 @@ namespace ZalbeVik.Model.Tornado
                                 };
                                 if (ser.ExcelChartSeries.Id == series.ExcelChartSeries.Id)
                                 {
-                                    if (item2.FontBold == Microsoft.Office.Core.MsoTriState.msoTrue)
+                                    if (groupItem.FontBold == Microsoft.Office.Core.MsoTriState.msoTrue)
                                     {
                                         bold = true;
                                     }
 
-                                    if (item2.FontItalic == Microsoft.Office.Core.MsoTriState.msoTrue)
+                                    if (groupItem.FontItalic == Microsoft.Office.Core.MsoTriState.msoTrue)
                                     {
                                         italic = true;
                                     }
 
-                                    size = item2.FontSize;
+                                    size = groupItem.FontSize;
                                 }
                                 break;
                             }
                         case "POWER_USER_TORNADO_CHART_DATA_SHAPE":
                             {
-                                var data2 = item2.AlternativeText;
+                                var serializedSeries = groupItem.AlternativeText;
                                 var excelSeries = new PuExcelSeriesViewModel
                                 {
-                                    ExcelChartSeries = data2.Deserialize<PuSeries>().Series1
+                                    ExcelChartSeries = serializedSeries.Deserialize<PuSeries>().Series1
                                 };
                                 if (excelSeries.ExcelChartSeries.Id == series.ExcelChartSeries.Id)
                                 {
-                                    if (item2.FontBold == Microsoft.Office.Core.MsoTriState.msoTrue)
+                                    if (groupItem.FontBold == Microsoft.Office.Core.MsoTriState.msoTrue)
                                     {
                                         bold = true;
                                     }
 
-                                    if (item2.FontItalic == Microsoft.Office.Core.MsoTriState.msoTrue)
+                                    if (groupItem.FontItalic == Microsoft.Office.Core.MsoTriState.msoTrue)
                                     {
                                         italic = true;
                                     }
 
-                                    size = item2.FontSize;
+                                    size = groupItem.FontSize;
                                 }
                                 break;
                             }
@@ -892,8 +889,8 @@ namespace ZalbeVik.Model.Tornado
                     IsBold = bold,
                     IsItalic = italic,
                     LabelSize = size,
-                    FillColor = fillcolor2,
-                    LabelColor = labelcolor2
+                    FillColor = fillColor,
+                    LabelColor = labelColor
                 };
                 return result;
             }
