@@ -1098,7 +1098,7 @@ namespace ZalbeVik.Model
 
         internal object GetSelectedRangeAddress()
         {
-            var rangeDefault = (object)Type.Missing;
+            var rangeDefault = Type.Missing;
             var range = ConstantsExcel.Instance.Application.Selection as Range;
             // A single cell is not offered as the default, so the input box opens empty in that
             // case.

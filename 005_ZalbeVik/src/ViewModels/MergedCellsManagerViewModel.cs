@@ -155,7 +155,7 @@ namespace ZalbeVik.ViewModels
         var range = (Microsoft.Office.Interop.Excel.Range)usedRange[r];
         if (range.MergeCells)
         {
-          var mergedAddress = (string) range.MergeArea.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing];
+          var mergedAddress = range.MergeArea.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing];
           mergedRanges.Add(new PuRange(mergedAddress, range));
         }
       }

@@ -76,7 +76,7 @@ namespace ZalbeVik.Model.FileTemplates
                 if (workbookExcel.Sheets.Count < 1)
                     return false;
                 
-                var worksheet = (Worksheet)workbookExcel.GetWorksheet(1);
+                var worksheet = workbookExcel.GetWorksheet(1);
                 ExportToPng(workbookExcel, worksheet, worksheet.UsedRange, thumbnailPath);
 
                 return true;

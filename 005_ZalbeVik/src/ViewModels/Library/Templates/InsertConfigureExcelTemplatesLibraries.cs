@@ -48,7 +48,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
                 {
                     // The list is changed in place and then assigned back so the settings setter
                     // runs and can persist the change.
-                    List<CategorizedTemplates> configuredTemplates = ((IApplicationUserSettingsManager)userSettings).ConfiguredTemplatesLibraries;
+                    List<CategorizedTemplates> configuredTemplates = userSettings.ConfiguredTemplatesLibraries;
                     CategorizedTemplates newConfiguredTemplates = new CategorizedTemplates(openFileDialog.FileName, System.DateTime.Now);
 
                     // Duplicates are detected by exact path string comparison, so the same file
@@ -63,7 +63,7 @@ namespace ZalbeVik.ViewModels.Library.Templates
                     }
 
                     configuredTemplates.Add(newConfiguredTemplates);
-                    ((IApplicationUserSettingsManager)userSettings).ConfiguredTemplatesLibraries = configuredTemplates;
+                    userSettings.ConfiguredTemplatesLibraries = configuredTemplates;
 
                     puConfiguredTemplateViewModel = new PuConfiguredTemplateViewModel(newConfiguredTemplates, null, userSettings);
 
