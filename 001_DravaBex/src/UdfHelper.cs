@@ -185,7 +185,7 @@ namespace DravaBex
                 var range = xlref as ExcelReference;
                 // Anything that is not an ExcelReference, such as a plain value passed to a UDF,
                 // gives null instead of an error.
-                if (range == (ExcelReference)null) return null;
+                if (range == null) return null;
 
                 return ReferenceToRange(range);
             }
