@@ -108,12 +108,12 @@ namespace ZalbeVik.ViewModels.Text
                         // or throws.
                         _characterRemoveView.Hide();
 
-                        var t = WorksheetManager.Instance.SelectRange(Translations.SELECT_RANGE_TEXT_SELECT_THE_RANGE_TO_WHICH_YOU_WANT_TO_REMOVE_CHARACTERS, Translations.SELECT_RANGE_TITLE_SELECT_THE_RANGE_TO_WHICH_YOU_WANT_TO_REMOVE_CHARACTERS);
+                        var selectedRange = WorksheetManager.Instance.SelectRange(Translations.SELECT_RANGE_TEXT_SELECT_THE_RANGE_TO_WHICH_YOU_WANT_TO_REMOVE_CHARACTERS, Translations.SELECT_RANGE_TITLE_SELECT_THE_RANGE_TO_WHICH_YOU_WANT_TO_REMOVE_CHARACTERS);
 
-                        if (t == null)
+                        if (selectedRange == null)
                             return;
 
-                        PuRange = t;
+                        PuRange = selectedRange;
                         PuRange.Select();
                     }
                     catch (Exception ex)
@@ -159,19 +159,19 @@ namespace ZalbeVik.ViewModels.Text
                                                 // taken from the trimmed cellValue. Replacing from
                                                 // the last match back to the first means each
                                                 // Replace sees the match index it expects.
-                                                var t = cellValue.Trim();
-                                                for (var index = t.GetDoubleBlanksCount() - 1; index >= 0; index--)
+                                                var trimmedValue = cellValue.Trim();
+                                                for (var index = trimmedValue.GetDoubleBlanksCount() - 1; index >= 0; index--)
                                                 {
                                                     // Inside the brackets the class is negated, so this
                                                     // matches runs of two or more characters that are
                                                     // none of: not-whitespace, "(", ")", \r, \v or \n.
                                                     // In practice these are runs of spaces or tabs.
-                                                    var item = Regex.Match(cellValue.Trim(), @"[^(\S\r\v\n)]{2,}");
+                                                    var match = Regex.Match(cellValue.Trim(), @"[^(\S\r\v\n)]{2,}");
                                                     for (var i = 0; i < index; i++)
-                                                        item = item.NextMatch();
-                                                    t = t.Remove(item.Index, item.Length).Insert(item.Index, " ");
+                                                        match = match.NextMatch();
+                                                    trimmedValue = trimmedValue.Remove(match.Index, match.Length).Insert(match.Index, " ");
                                                 }
-                                                cell.Value2 = t;
+                                                cell.Value2 = trimmedValue;
                                             }
 
                                             if (IsLineBreaksAndNonPrintingCharacters)
@@ -199,10 +199,10 @@ namespace ZalbeVik.ViewModels.Text
                                                 // This step starts from the current cell text, so
                                                 // the result of an earlier step is kept.
                                                 var current = Convert.ToString(cell.Value2);
-                                                string t;
-                                                if (IsCaseSensitive) t = current.Replace(CustomCharacters, string.Empty);
-                                                else t = Regex.Replace(current, Regex.Escape(CustomCharacters), string.Empty, RegexOptions.IgnoreCase);
-                                                cell.Value2 = t;
+                                                string newValue;
+                                                if (IsCaseSensitive) newValue = current.Replace(CustomCharacters, string.Empty);
+                                                else newValue = Regex.Replace(current, Regex.Escape(CustomCharacters), string.Empty, RegexOptions.IgnoreCase);
+                                                cell.Value2 = newValue;
                                             }
                                         }
                                     }
@@ -237,9 +237,9 @@ namespace ZalbeVik.ViewModels.Text
             _characterRemoveView = characterRemoveView;
             // The current selection seeds the range. With no selection PuRange stays null and OK
             // stays disabled.
-            var t = WorksheetManager.Instance.GetSelectedRange();
-            if (t != null)
-                PuRange = t;
+            var selectedRange = WorksheetManager.Instance.GetSelectedRange();
+            if (selectedRange != null)
+                PuRange = selectedRange;
         }
 
         public ImageSource RangeImage { get; } = ResourcesManager.GetImageSource("format_date_32x32.png");
