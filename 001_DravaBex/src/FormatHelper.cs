@@ -7,17 +7,17 @@ namespace DravaBex
     {
         internal static object AsPercentageValue(this string percentValue)
         {
-            double i;
+            double percentage;
 
             // French culture is tried first, so "1,5" parses as 1.5; in en-US it would become 15
             // because the comma is a group separator.
-            if (Double.TryParse(percentValue, NumberStyles.Number, CultureInfo.CreateSpecificCulture("fr-FR"), out i))
+            if (Double.TryParse(percentValue, NumberStyles.Number, CultureInfo.CreateSpecificCulture("fr-FR"), out percentage))
             {
-                return i;
+                return percentage;
             }
-            else if (Double.TryParse(percentValue, NumberStyles.Number, CultureInfo.CreateSpecificCulture("en-US"), out i))
+            else if (Double.TryParse(percentValue, NumberStyles.Number, CultureInfo.CreateSpecificCulture("en-US"), out percentage))
             {
-                return i;
+                return percentage;
             }
             else
             {
