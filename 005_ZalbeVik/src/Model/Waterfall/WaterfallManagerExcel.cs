@@ -1266,9 +1266,9 @@ namespace ZalbeVik.Model.Waterfall
                 if (officeShape.Name == "POWER_USER_WATER_FALL_CHART_DATA_SHAPE")
                 {
                     var alternativeText = officeShape.AlternativeText;
-                    var puExcelSeriesViewModel2 = new PuCategoryViewModel() { Category = alternativeText.Deserialize<PuSeries>().Category };
+                    var shapeCategory = new PuCategoryViewModel() { Category = alternativeText.Deserialize<PuSeries>().Category };
 
-                    if (puExcelSeriesViewModel2.Category.Id == category.Category.Id)
+                    if (shapeCategory.Category.Id == category.Category.Id)
                     {
                         if (category.Category.IsTotal)
                         {
