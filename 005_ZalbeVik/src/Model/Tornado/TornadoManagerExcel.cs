@@ -704,13 +704,13 @@ namespace ZalbeVik.Model.Tornado
                 // GetTotalWeight returning zero makes the share infinite or NaN. Id is copied from
                 // the series so that the colour and style lookups, which match on Id, find this
                 // label.
-                PuExcelChartSeries userExcelChartSeriesMethod = new PuExcelChartSeries("", weightCell.Value, weightCell.Value / puAddressData.GetTotalWeight())
+                PuExcelChartSeries weightDataSeries = new PuExcelChartSeries("", weightCell.Value, weightCell.Value / puAddressData.GetTotalWeight())
                 {
                     Id = excelWeightSeries.Id
                 };
                 PuSeries weightLabelSeries = new PuSeries(excelWeightSeries, marketSeries[i - 1])
                 {
-                    DataExcelChartSeries = userExcelChartSeriesMethod
+                    DataExcelChartSeries = weightDataSeries
                 };
                 weightLabel.AlternativeText = weightLabelSeries.Serialize();
                 weightLabel.Select(false);
@@ -725,13 +725,13 @@ namespace ZalbeVik.Model.Tornado
                 companyLabel.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
                 companyLabel.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
                 companyLabel.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
-                PuExcelChartSeries userExcelChartSeriesMethod2 = new PuExcelChartSeries("", companyCell.Value, companyCell.Value / puAddressData.GetTotalWeight())
+                PuExcelChartSeries companyDataSeries = new PuExcelChartSeries("", companyCell.Value, companyCell.Value / puAddressData.GetTotalWeight())
                 {
                     Id = excelCompanySeries.Id
                 };
                 PuSeries companyLabelSeries = new PuSeries(excelCompanySeries, marketSeries[i - 1])
                 {
-                    DataExcelChartSeries = userExcelChartSeriesMethod2
+                    DataExcelChartSeries = companyDataSeries
                 };
                 companyLabel.AlternativeText = companyLabelSeries.Serialize();
                 companyLabel.Select(false);
