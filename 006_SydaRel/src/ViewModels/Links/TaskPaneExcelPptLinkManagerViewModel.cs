@@ -290,7 +290,7 @@ namespace SydaRel.ViewModels.Links
                 selectedLinkers = GetLinkerViewModelsToUpdate(selectedLinkers, ExcelPptLinkers);
                 // Only failed results are kept. An empty list means every processed link
                 // succeeded, or the run was cancelled.
-                List<ExcelPptLinkResult> list = (from excelPptLinkResult in _excelPptLinkManagerFactory.Create(selectedLinkers.Select((ExcelPptLinkerViewModel l) => l.Model)).UpdateAll(selectedLinkers.Select((ExcelPptLinkerViewModel l) => l.Model), _linkerFilter, cancellationTokenSource.Token)
+                List<ExcelPptLinkResult> failedResults = (from excelPptLinkResult in _excelPptLinkManagerFactory.Create(selectedLinkers.Select((ExcelPptLinkerViewModel l) => l.Model)).UpdateAll(selectedLinkers.Select((ExcelPptLinkerViewModel l) => l.Model), _linkerFilter, cancellationTokenSource.Token)
                                                  where excelPptLinkResult.IsFailed()
                                                  select excelPptLinkResult).ToList();
                 Initialize();
@@ -301,7 +301,7 @@ namespace SydaRel.ViewModels.Links
                 // then success. The failure notice reopens this pane when clicked. Both count
                 // notices report the number of links that were targeted, not the number actually
                 // updated.
-                if (list.Count > 0)
+                if (failedResults.Count > 0)
                 {
                     _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, Translations.NOTIFICATION_TITLE_AT_LEAST_ONE_LINK_HAS_NOT_BEEN_UPDATED_BECAUSE_SOMETHING_WRONG_HAPPENED_SEE_THE_LINK_MANAGER_FOR_MORE_INFORMATION, NotificationType.Error, delegate
                     {
@@ -593,17 +593,16 @@ namespace SydaRel.ViewModels.Links
         /// </summary>
         public void Initialize()
         {
-            List<ExcelPptLinkerViewModel> list = new List<ExcelPptLinkerViewModel>();
+            List<ExcelPptLinkerViewModel> linkers = new List<ExcelPptLinkerViewModel>();
             foreach (ExcelPptLinkerModel currentModel in _excelPptLinkerModelListBuilder.BuildList(_pptApplication.ActivePresentation))
             {
-                ExcelPptLinkerViewModel item = new ExcelPptLinkerViewModel(currentModel, _excelPptLinkHelper);
-                list.Add(item);
+                linkers.Add(new ExcelPptLinkerViewModel(currentModel, _excelPptLinkHelper));
             }
 
-            HasTextLinks = list.Any((ExcelPptLinkerViewModel e) => e.LinkType == ExcelPptLinkType.Text);
+            HasTextLinks = linkers.Any((ExcelPptLinkerViewModel e) => e.LinkType == ExcelPptLinkType.Text);
             List<ExcelPptLinkerViewModel> selectedLinks = new List<ExcelPptLinkerViewModel>(SelectedLinks);
             SelectedLinks.Clear();
-            FillExcelPptLinkers(list);
+            FillExcelPptLinkers(linkers);
             // The new rows are different objects, so earlier checks are matched by id. Setting
             // IsChecked raises CheckChangedEvent, which puts each matched row back into
             // SelectedLinks. Links that no longer exist simply drop out.
@@ -697,33 +696,33 @@ namespace SydaRel.ViewModels.Links
                 selectedLinkers = GetLinkerViewModelsToUpdate(selectedLinkers, ExcelPptLinkers);
                 // Only text links take part. The progress counter runs over this filtered list,
                 // for example "3 / 8".
-                var list = (from e in selectedLinkers
+                var textLinkers = (from e in selectedLinkers
                             where e.LinkType == ExcelPptLinkType.Text
                             select e).ToList();
-                IExcelPptLinkManager excelPptLinkManager = _excelPptLinkManagerFactory.Create(list.Select((ExcelPptLinkerViewModel l) => l.Model));
+                IExcelPptLinkManager excelPptLinkManager = _excelPptLinkManagerFactory.Create(textLinkers.Select((ExcelPptLinkerViewModel l) => l.Model));
                 // A set is used so each slide number appears only once in the notice, even if
                 // several links on it failed, for example "3, 7".
-                HashSet<int> hashSet = new HashSet<int>();
-                int num = 0;
-                foreach (ExcelPptLinkerViewModel item in list)
+                HashSet<int> failedSlideIndexes = new HashSet<int>();
+                int linkNumber = 0;
+                foreach (ExcelPptLinkerViewModel linker in textLinkers)
                 {
-                    num++;
-                    ProgressManager.Update(string.Format(progressText, num, list.Count));
-                    PptShape shape = excelPptLinkManager.GetShape(item.Model);
+                    linkNumber++;
+                    ProgressManager.Update(string.Format(progressText, linkNumber, textLinkers.Count));
+                    PptShape shape = excelPptLinkManager.GetShape(linker.Model);
                     List<ExcelPptLinker> puTextLinks = ExcelPptLinkShape.Create(shape).GetPuTextLinks();
                     // Shapes with no text links are skipped and are not counted as failures.
                     if (puTextLinks.Count != 0 && !_excelPptLinkHelper.DoToggleTextLinksUnderline(shape, puTextLinks, ShouldHideUnderline))
                     {
-                        hashSet.Add(item.SlideIndex);
+                        failedSlideIndexes.Add(linker.SlideIndex);
                     }
                 }
 
                 // The direction is flipped even when some shapes failed. The failures are reported
                 // separately below.
                 ShouldHideUnderline = !ShouldHideUnderline;
-                if (hashSet.Any())
+                if (failedSlideIndexes.Any())
                 {
-                    string slideIndexes = string.Join(", ", hashSet);
+                    string slideIndexes = string.Join(", ", failedSlideIndexes);
                     _notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, slideIndexes), Translations.NOTIFICATION_TITLE_TEXT_LINK_UNDERLINE_COLOR_COULDN_T_BE_UPDATED_ON_SLIDE_X_TO_HELP_US_IMPROVE_THE_LINK_MANAGER_YOU_CAN_SEND_US_THAT_SLIDE, NotificationType.Error));
                 }
             }
