@@ -637,41 +637,41 @@ namespace SydaRel.ViewModels.Library.Tombstones
         public bool HasTombstoneErrors => TombstoneErrors.Count > 0;
         public ICommand TombstoneErrorsCommand => _tombstoneErrorsCommand ??= RelayCommandFactory.CreateRelayCommand(() =>
         {
-            string str   = String.Empty;
-            var    msg   = string.Format(Translations.AN_ERROR_OCCURRED_WITH_THE_FOLLOWING_IMAGES_COLONX, NewLine);
-            var    msg2  = string.Format(Translations.ERROR_WITH_THE_FOLLOWING_IMAGES_THE_FILE_NAME_ALREADY_EXISTS_FOR_ANOTHER_FILE_COLONX, NewLine);
+            string message = String.Empty;
+            var    downloadErrors = string.Format(Translations.AN_ERROR_OCCURRED_WITH_THE_FOLLOWING_IMAGES_COLONX, NewLine);
+            var    duplicateNameErrors = string.Format(Translations.ERROR_WITH_THE_FOLLOWING_IMAGES_THE_FILE_NAME_ALREADY_EXISTS_FOR_ANOTHER_FILE_COLONX, NewLine);
             foreach (var error in TombstoneErrors.Values)
             {
                 if (error.Type == TombstoneErrorType.ImageDownload)
                 {
-                    msg    += NewLine + error.Message;
+                    downloadErrors += NewLine + error.Message;
                 }
                 if (error.Type == TombstoneErrorType.MultiServerImageDownload)
                 {
-                    msg2   += NewLine + error.Message;
+                    duplicateNameErrors += NewLine + error.Message;
                 }
             }
             // Marks that the download block was written, so a blank line separates it from the
             // duplicate-name block.
-            bool counter = false;
+            bool hasDownloadErrors = false;
             if (TombstoneErrors.Values.Any(te => te.Type == TombstoneErrorType.ImageDownload))
             {
-                str += msg;
-                counter = true;
+                message += downloadErrors;
+                hasDownloadErrors = true;
             }
             if (TombstoneErrors.Values.Any(te => te.Type == TombstoneErrorType.MultiServerImageDownload))
             {
-                if (counter)
+                if (hasDownloadErrors)
                 {
-                    str += NewLine + NewLine;
+                    message += NewLine + NewLine;
                 }
-                str += msg2;
+                message += duplicateNameErrors;
             }
             // The dialog is shown only when at least one error of a known type exists.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(message))
             {
-                str += string.Format(Translations.XXPLEASE_CONTACT_YOUR_ADMINISTRATOR, NewLine);
-                HandyControl.Controls.MessageBox.Show(str, Translations.ERRORS_DURING_TOMBSTONES_LOADING, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.None);
+                message += string.Format(Translations.XXPLEASE_CONTACT_YOUR_ADMINISTRATOR, NewLine);
+                HandyControl.Controls.MessageBox.Show(message, Translations.ERRORS_DURING_TOMBSTONES_LOADING, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.None);
             }
         });
         public ImageSource TombstoneInsertionImage
