@@ -816,11 +816,11 @@ namespace SydaRel.ViewModels.Clean.ReplaceColor
                     }
                 }
 
-                var lineFormat2 = series.Format.Line;
-                if (CanChangeColor(lineFormat2, lineFormat2.ForeColor))
+                var seriesLineFormat = series.Format.Line;
+                if (CanChangeColor(seriesLineFormat, seriesLineFormat.ForeColor))
                 {
-                    var color = PuColor.CreateFromWin32(lineFormat2.ForeColor.RGB, lineFormat2.ForeColor.Brightness,
-                        lineFormat2.ForeColor.TintAndShade);
+                    var color = PuColor.CreateFromWin32(seriesLineFormat.ForeColor.RGB, seriesLineFormat.ForeColor.Brightness,
+                        seriesLineFormat.ForeColor.TintAndShade);
                     TrySetOutlineUsedColors(colors, color, slideIndex, token);
                 }
 
@@ -832,21 +832,21 @@ namespace SydaRel.ViewModels.Clean.ReplaceColor
                     TrySetFillUsedColors(colors, color, slideIndex, token);
                 }
 
-                var fillFormat2 = series.Format.Fill;
-                if (CanChangeColor(fillFormat2, fillFormat2.ForeColor))
+                var seriesFillFormat = series.Format.Fill;
+                if (CanChangeColor(seriesFillFormat, seriesFillFormat.ForeColor))
                 {
-                    var color = PuColor.CreateFromWin32(fillFormat2.ForeColor.RGB, fillFormat2.ForeColor.Brightness,
-                        fillFormat2.ForeColor.TintAndShade);
+                    var color = PuColor.CreateFromWin32(seriesFillFormat.ForeColor.RGB, seriesFillFormat.ForeColor.Brightness,
+                        seriesFillFormat.ForeColor.TintAndShade);
                     TrySetFillUsedColors(colors, color, slideIndex, token);
                 }
 
                 // Both marker colours count as fill usages.
                 if (series.HasMarkers())
                 {
-                    var color = PuColor.CreateFromWin32(series.MarkerForegroundColor);
-                    TrySetFillUsedColors(colors, color, slideIndex, token);
-                    var color2 = PuColor.CreateFromWin32(series.MarkerBackgroundColor);
-                    TrySetFillUsedColors(colors, color2, slideIndex, token);
+                    var markerForegroundColor = PuColor.CreateFromWin32(series.MarkerForegroundColor);
+                    TrySetFillUsedColors(colors, markerForegroundColor, slideIndex, token);
+                    var markerBackgroundColor = PuColor.CreateFromWin32(series.MarkerBackgroundColor);
+                    TrySetFillUsedColors(colors, markerBackgroundColor, slideIndex, token);
                 }
             }
         }
