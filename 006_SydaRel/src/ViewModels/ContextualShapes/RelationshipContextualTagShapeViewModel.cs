@@ -215,16 +215,16 @@ namespace SydaRel.ViewModels.ContextualShapes
         {
             for (int i = _divisionsCount + 1; i <= MAX_DIVISIONS_COUNT; i++)
             {
-                PptShape sp1 = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
-                if (sp1.Visible == MsoTriState.msoTrue)
+                PptShape circle = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
+                if (circle.Visible == MsoTriState.msoTrue)
                 {
-                    _texts[i] = sp1.Text;
+                    _texts[i] = circle.Text;
                 }
-                sp1.Visible = MsoTriState.msoFalse;
-                PptShape sp2 = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{0}", (i)));
-                sp2.Visible = MsoTriState.msoFalse;
-                PptShape sp3 = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_VALUE_{0}", (i)));
-                sp3.Visible = MsoTriState.msoFalse;
+                circle.Visible = MsoTriState.msoFalse;
+                PptShape outerLine = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{0}", (i)));
+                outerLine.Visible = MsoTriState.msoFalse;
+                PptShape innerLine = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_VALUE_{0}", (i)));
+                innerLine.Visible = MsoTriState.msoFalse;
             }
         }
         /// <summary>
@@ -243,19 +243,19 @@ namespace SydaRel.ViewModels.ContextualShapes
                 _canClose = false;
                 for (int i = 1; i <= _divisionsCount; i++)
                 {
-                    PptShape sp = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
-                    sp.FontColor = _puColorText;
-                    sp.FillForeColor = _puColorFill;
-                    sp.LineForeColor = _puColorOutline;
-                    PptShape spO = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{0}", (i)));
-                    spO.LineForeColor = _puColorOutline;
-                    PptShape spI = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_VALUE_{0}", (i)));
-                    spI.LineForeColor = _puColorOutline;
+                    PptShape circle = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_CIRCLES_VALUE_{0}", (i)));
+                    circle.FontColor = _puColorText;
+                    circle.FillForeColor = _puColorFill;
+                    circle.LineForeColor = _puColorOutline;
+                    PptShape outerLine = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_OUTERLINE_VALUE_{0}", (i)));
+                    outerLine.LineForeColor = _puColorOutline;
+                    PptShape innerLine = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_KEY", string.Format("POWER_USER_DIAGRAM_RELATIONSHIP_INNERLINE_VALUE_{0}", (i)));
+                    innerLine.LineForeColor = _puColorOutline;
                 }
-                PptShape spMiddle = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE", "POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE");
-                spMiddle.FontColor = _puColorText;
-                spMiddle.FillForeColor = _puColorFill;
-                spMiddle.LineForeColor = _puColorOutline;
+                PptShape middleCircle = ShapeHelper.GetShape(_shape.GroupItems, "POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE", "POWER_USER_DIAGRAM_RELATIONSHIP_MIDDLE_CIRCLE");
+                middleCircle.FontColor = _puColorText;
+                middleCircle.FillForeColor = _puColorFill;
+                middleCircle.LineForeColor = _puColorOutline;
             }
             finally
             {
