@@ -259,7 +259,7 @@ namespace SydaRel.Views
         private int GetWeekendsToAdd()
         {
             // Partial weeks round up. For example, 10 days gives ceil(10 / 7) = 2 weeks.
-            return System.Convert.ToInt32(Math.Ceiling(System.Convert.ToDouble(((TimeSpan)(dateTimePickerEnd.Value - dateTimePickerStart.Value)).Days) / System.Convert.ToDouble(7)));
+            return System.Convert.ToInt32(Math.Ceiling(System.Convert.ToDouble((dateTimePickerEnd.Value - dateTimePickerStart.Value).Days) / System.Convert.ToDouble(7)));
         }
 
         private int GetMonthsToAdd()

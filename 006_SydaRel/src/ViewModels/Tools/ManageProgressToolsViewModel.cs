@@ -213,10 +213,8 @@ namespace SydaRel.ViewModels.Tools
                 return fillColorCommand ?? (fillColorCommand = RelayCommandFactory.CreateRelayCommand(() =>
                     {
                         var newColor = _colorProvider.SelectColor(true);
-                        // The cast to object forces a reference null check, bypassing any equality
-                        // operator PuColor may define. A cancelled picker leaves the current
-                        // colour unchanged.
-                        if ((object)newColor != null)
+                        // A cancelled picker leaves the current colour unchanged.
+                        if (newColor != null)
                         {
                             FillColor = newColor;
                         }
@@ -232,7 +230,7 @@ namespace SydaRel.ViewModels.Tools
                 return fontColorCommand ?? (fontColorCommand = RelayCommandFactory.CreateRelayCommand(() =>
                     {
                         var newColor = _colorProvider.SelectColor(true);
-                        if ((object)newColor != null)
+                        if (newColor != null)
                         {
                             FontColor = newColor;
                         }

@@ -196,7 +196,7 @@ namespace SydaRel.Views.ChartEditor
             {
                 // An empty Path means the presentation has never been saved to disk, so there is
                 // no file to copy yet. It must first be saved under a name the user picks.
-                if (string.IsNullOrEmpty((string)ConstantsPpt.Instance.Application.ActivePresentation.Path))
+                if (string.IsNullOrEmpty(ConstantsPpt.Instance.Application.ActivePresentation.Path))
                 {
                     var sfd = new System.Windows.Forms.SaveFileDialog { Filter = @"PowerPoint Presentations|*.pptx" };
                     // The dialog result is ignored. Cancelling leaves FileName empty, and the
