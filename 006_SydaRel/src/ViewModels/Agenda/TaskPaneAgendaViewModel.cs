@@ -1293,9 +1293,9 @@ namespace SydaRel.ViewModels.Agenda
         public string AllSectionsHelpLink => HelpLinksHelper.GetCompleteHelpLink("80001022372-agenda#Customizing-Table-of-Content-slides");
         public string CurrentSectionHelpLink => HelpLinksHelper.GetCompleteHelpLink("80001022372-agenda#Customizing-Dividers%C2%A0");
 
-        private void OnAgendaChanged(AgendaMessages obj)
+        private void OnAgendaChanged(AgendaMessages message)
         {
-            if (obj == AgendaMessages.SlideChanged && IsDesignChecked)
+            if (message == AgendaMessages.SlideChanged && IsDesignChecked)
             {
                 LoadSlidePreview();
             };

@@ -77,15 +77,15 @@ namespace SydaRel.ViewModels.ContextualShapes
                 _canClose = false;
                 // A stored tag is preferred; without one the percentage is derived from the ball's
                 // angle adjustment, so 180 degrees gives 50.
-                string a = shape.Tags["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_PERCENTAGE"];
-                if (string.IsNullOrEmpty(a))
+                string percentageText = shape.Tags["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_PERCENTAGE"];
+                if (string.IsNullOrEmpty(percentageText))
                 {
-                    a = (shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL"].Adjustments[2] * 100f / 360f).ToString(CultureInfo.InvariantCulture);
+                    percentageText = (shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_BALL"].Adjustments[2] * 100f / 360f).ToString(CultureInfo.InvariantCulture);
                 }
 
                 // The value is parsed as a decimal and rounded, since a derived angle can produce
                 // a non-integer value such as "33.3333333333333".
-                _percentage = Convert.ToInt32(Convert.ToDouble(a, CultureInfo.InvariantCulture));
+                _percentage = Convert.ToInt32(Convert.ToDouble(percentageText, CultureInfo.InvariantCulture));
 
                 var pptShape = shape.GroupItems["POWER_USER_CONTEXTUAL_SHAPES_HARVEY_OVAL"];
                 // The outline colour of the oval becomes the current colour used to repaint both

@@ -294,7 +294,7 @@ namespace SydaRel.ViewModels.ContextualShapes
         private PptShape UnGroupAndGroup()
         {
             PppSlide parentSlide = TryGetParent();
-            int value = _shape.Id;
+            int oldId = _shape.Id;
             List<int> shapesToRegroup = [.. _shape.Ungroup().Select(s => s.Id)];
             var indices = new List<int>();
             for (int i = 1; i <= parentSlide.Shapes.Count; i++)
@@ -304,11 +304,11 @@ namespace SydaRel.ViewModels.ContextualShapes
                     indices.Add(i);
                 }
             }
-            PptShape rsl = new(parentSlide.Shapes.Range(indices.ToArray()).Group(), _undoService, _colorManager);
-            rsl.Name = "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN";
-            rsl.Tags.Add("POWER_USER_CONTEXTUAL_SHAPES_TAG", "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN");
-            _contextualShapesManagerService.TryUpdateActiveInstance(value, rsl.Id);
-            return rsl;
+            PptShape regroupedShape = new(parentSlide.Shapes.Range(indices.ToArray()).Group(), _undoService, _colorManager);
+            regroupedShape.Name = "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN";
+            regroupedShape.Tags.Add("POWER_USER_CONTEXTUAL_SHAPES_TAG", "POWER_USER_CONTEXTUAL_SHAPES_VALUE_CHAIN");
+            _contextualShapesManagerService.TryUpdateActiveInstance(oldId, regroupedShape.Id);
+            return regroupedShape;
         }
 
         public bool MustClose(PppSelection selection)
@@ -324,12 +324,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// </summary>
         private PppSlide TryGetParent()
         {
-            PppSlide rsl = _shape.Parent as PppSlide;
-            if (rsl == null)
+            PppSlide parentSlide = _shape.Parent as PppSlide;
+            if (parentSlide == null)
             {
-                rsl = _pptApplication.ActiveWindow2.ActiveSlide;
+                parentSlide = _pptApplication.ActiveWindow2.ActiveSlide;
             }
-            return rsl;
+            return parentSlide;
         }
 
         public override void BeforeClose()

@@ -388,21 +388,21 @@ namespace SydaRel.Views.ChartEditor
                         if (numEditSeriesPiesRecolor.Value > 0)
                         {
                             //On gère la recoloration des charts en pie
-                            Series temp = (Series)shape.Chart.SeriesCollection(1);
+                            Series firstSeries = (Series)shape.Chart.SeriesCollection(1);
                             // Pie recolouring only ever looks at series 1. The number entered is a
                             // 1-based point (slice) index, so it must not exceed the point count
                             // of that series; otherwise this chart is skipped.
-                            if (((Points)temp.Points()).Count >= (int)numEditSeriesPiesRecolor.Value)
+                            if (((Points)firstSeries.Points()).Count >= (int)numEditSeriesPiesRecolor.Value)
                             {
                                 if (IsPieChart(shape, 1))
                                 {
-                                    ((Point)temp.Points((int)numEditSeriesPiesRecolor.Value)).Format.Fill.ForeColor.RGB =
+                                    ((Point)firstSeries.Points((int)numEditSeriesPiesRecolor.Value)).Format.Fill.ForeColor.RGB =
                                         Color.FromArgb(panelEditSeriesPiesRecolor.BackColor.B,
                                             panelEditSeriesPiesRecolor.BackColor.G,
                                             panelEditSeriesPiesRecolor.BackColor.R).ToArgb();
                                     if (cboEditSeriesPieLabelPositions.SelectedIndex > 0)
                                     {
-                                        DataLabels pieDataLabels = (DataLabels)temp.DataLabels();
+                                        DataLabels pieDataLabels = (DataLabels)firstSeries.DataLabels();
                                         if (cboEditSeriesPieLabelPositions.SelectedValue.ToString() ==
                                             Translations.CENTER)
                                         {

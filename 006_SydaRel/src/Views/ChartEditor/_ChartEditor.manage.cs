@@ -216,23 +216,23 @@ namespace SydaRel.Views.ChartEditor
                 // names. For example, "Deck" saved on 03/14/2024 09:05:07 gives "Deck - 03-14-2024
                 // 09-05-07".
                 var timeStamp = string.Format("{0} - {1}", Path.GetFileNameWithoutExtension(ConstantsPpt.Instance.Application.ActivePresentation.Name), DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture).Replace("/", "-").Replace(":", "-"));
-                var filePath_ = Path.Combine(ConstantsPpt.Instance.Application.ActivePresentation.Path, timeStamp + Path.GetExtension(ConstantsPpt.Instance.Application.ActivePresentation.FullName));
+                var backupFilePath = Path.Combine(ConstantsPpt.Instance.Application.ActivePresentation.Path, timeStamp + Path.GetExtension(ConstantsPpt.Instance.Application.ActivePresentation.FullName));
                 var i = 0;
 
                 // Two backups made within the same second would collide. A counter is appended
                 // ("Deck - ... - 1", "- 2", ...) until the name is free. The time is read again on
                 // each pass, so it may move on.
-                while (File.Exists(filePath_))
+                while (File.Exists(backupFilePath))
                 {
                     i = i + 1;
                     timeStamp = string.Format("{0} - {1} - {2}", Path.GetFileNameWithoutExtension(ConstantsPpt.Instance.Application.ActivePresentation.Name), DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture).Replace("/", "-").Replace(":", "-"), i);
-                    filePath_ = Path.Combine(ConstantsPpt.Instance.Application.ActivePresentation.Path, timeStamp + Path.GetExtension(ConstantsPpt.Instance.Application.ActivePresentation.FullName));
+                    backupFilePath = Path.Combine(ConstantsPpt.Instance.Application.ActivePresentation.Path, timeStamp + Path.GetExtension(ConstantsPpt.Instance.Application.ActivePresentation.FullName));
                 }
 
                 // Copies the file on disk, not the open document, so unsaved in-memory changes are
                 // not in the backup. File.Copy without overwrite throws if the target appeared
                 // after the existence check.
-                File.Copy(ConstantsPpt.Instance.Application.ActivePresentation.FullName, filePath_);
+                File.Copy(ConstantsPpt.Instance.Application.ActivePresentation.FullName, backupFilePath);
                 isSaved = true;
             }
             return true;
