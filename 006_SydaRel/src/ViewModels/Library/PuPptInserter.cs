@@ -286,7 +286,7 @@ namespace SydaRel.ViewModels.Library
 
 		public override bool InsertChart(PuLibraryItemResource puLibraryItemResource, Assembly assembly)
 		{
-			if (InsertShape(puLibraryItemResource, assembly, new PptChartInsertionPreparation(puLibraryItemResource.ExtensionChartFeatures, ((PuFilePath)puLibraryItemResource).FileNameWithoutExtension), ViewModels.Library.PastePositionMode.CenterOnSlide))
+			if (InsertShape(puLibraryItemResource, assembly, new PptChartInsertionPreparation(puLibraryItemResource.ExtensionChartFeatures, puLibraryItemResource.FileNameWithoutExtension), ViewModels.Library.PastePositionMode.CenterOnSlide))
 			{
 				ApplicationPaths.CleanTempFolder();
 				FeatureUsageHelper.Update("PPT.LIBRARY.CHARTS.INSERT", 1);
@@ -367,14 +367,14 @@ namespace SydaRel.ViewModels.Library
 			// The embedded resource name is built as namespace, content folder and file name plus
 			// ".pptx"; the shape inside that file must carry the same file name for TryFindShape
 			// to find it.
-			string arg = puLibraryItemResource.ExtensionNamespace + "." + puLibraryItemResource.ContentFolderAddIn + ((PuFilePath)puLibraryItemResource).FileNameWithoutExtension + ".pptx";
+			string arg = puLibraryItemResource.ExtensionNamespace + "." + puLibraryItemResource.ContentFolderAddIn + puLibraryItemResource.FileNameWithoutExtension + ".pptx";
 			string unStreamedFileLocation = EmbeddedResourceHelper.UnStreamAsFile(assembly, arg);
 			IPptPresentation iPptPresentation = _presentationHelper.Open(unStreamedFileLocation, base.OfficeVersionManager.SupportsReadOnlyOperations());
 			InteropPresentationReader interopPresentationReader = new InteropPresentationReader(iPptPresentation);
 			Shape shape = null;
 			try
 			{
-				if (!interopPresentationReader.TryFindShape(((PuFilePath)puLibraryItemResource).FileNameWithoutExtension, ref shape))
+				if (!interopPresentationReader.TryFindShape(puLibraryItemResource.FileNameWithoutExtension, ref shape))
 				{
 					_notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION, Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION, NotificationType.Warning));
 					return false;
@@ -484,7 +484,7 @@ namespace SydaRel.ViewModels.Library
 			// Icon insertion stops unless the presentation can be saved first.
 			if (!TrySaveOfficeFile())
 			{
-				LogHelper.Information("The presentation was not saved. We could not insert the shape icon '" + ((PuFilePath)puLibraryItemResource).FileNameWithoutExtension + "'.");
+				LogHelper.Information("The presentation was not saved. We could not insert the shape icon '" + puLibraryItemResource.FileNameWithoutExtension + "'.");
 				return false;
 			}
 			_slideHelper.UnSelectShapes();
@@ -494,10 +494,10 @@ namespace SydaRel.ViewModels.Library
 			Slide iPptSlide = ConstantsPpt.Instance.Application.ActivePresentation.Slides[ConstantsPpt.Instance.Application.ActiveWindow2.ActiveSlide.SlideIndex];
 			if (!TryInsertIcons(puLibraryItemResource, embeddedFilePath, libraryExtension, iPptSlide))
 			{
-				_notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, ((PuFilePath)puLibraryItemResource).FileNameWithoutExtension), Translations.NOTIFICATION_TITLE_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, NotificationType.Warning));
+				_notificationManager.AddNotification(new Notification(string.Format(Translations.NOTIFICATION_TEXT_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, puLibraryItemResource.FileNameWithoutExtension), Translations.NOTIFICATION_TITLE_THE_ICON_X_COULD_NOT_BE_INSERTED_INTO_YOUR_PRESENTATION, NotificationType.Warning));
 				return false;
 			}
-			LogHelper.Information("Inserting shape icon " + ((PuFilePath)puLibraryItemResource).FileNameWithoutExtension);
+			LogHelper.Information("Inserting shape icon " + puLibraryItemResource.FileNameWithoutExtension);
 			FeatureUsageHelper.Update("PPT.LIBRARY.ICONS.EXTENSION.INSERT", 1);
 			return true;
 		}
@@ -588,7 +588,7 @@ namespace SydaRel.ViewModels.Library
 		private Shape GetShapeIcon(IPptPresentation presentation, PuLibraryItemResource shapeIcon)
 		{
 			Shape shape = null;
-			if (new InteropPresentationReader(presentation).TryFindShape(((PuFilePath)shapeIcon).FileNameWithoutExtension, ref shape))
+			if (new InteropPresentationReader(presentation).TryFindShape(shapeIcon.FileNameWithoutExtension, ref shape))
 			{
 				return shape;
 			}
