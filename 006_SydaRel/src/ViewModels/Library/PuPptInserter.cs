@@ -367,8 +367,8 @@ namespace SydaRel.ViewModels.Library
 			// The embedded resource name is built as namespace, content folder and file name plus
 			// ".pptx"; the shape inside that file must carry the same file name for TryFindShape
 			// to find it.
-			string arg = puLibraryItemResource.ExtensionNamespace + "." + puLibraryItemResource.ContentFolderAddIn + puLibraryItemResource.FileNameWithoutExtension + ".pptx";
-			string unStreamedFileLocation = EmbeddedResourceHelper.UnStreamAsFile(assembly, arg);
+			string embeddedFilePath = puLibraryItemResource.ExtensionNamespace + "." + puLibraryItemResource.ContentFolderAddIn + puLibraryItemResource.FileNameWithoutExtension + ".pptx";
+			string unStreamedFileLocation = EmbeddedResourceHelper.UnStreamAsFile(assembly, embeddedFilePath);
 			IPptPresentation iPptPresentation = _presentationHelper.Open(unStreamedFileLocation, base.OfficeVersionManager.SupportsReadOnlyOperations());
 			InteropPresentationReader interopPresentationReader = new InteropPresentationReader(iPptPresentation);
 			Shape shape = null;
