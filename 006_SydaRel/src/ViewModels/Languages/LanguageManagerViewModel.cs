@@ -124,10 +124,10 @@ public class LanguageManagerViewModel : MainViewModel, IOkCancelCommand, IOkComm
             _okCommand ??= RelayCommandFactory.CreateRelayCommand(() =>
             {
                 LogHelper.Information ("Trying to update my languages list");
-                var ppls = CheckedLanguages.Select(l => l.PptLanguage).ToList();
+                var pptLanguages = CheckedLanguages.Select(l => l.PptLanguage).ToList();
                 // The ordered list is saved before the ribbon is invalidated, so the refreshed
                 // controls read the new order.
-                _pptLanguageService.UpdateOrderedLanguages(ppls, _userSettingsPpt);
+                _pptLanguageService.UpdateOrderedLanguages(pptLanguages, _userSettingsPpt);
 
                 _customUiUpdater.InvalidateControlsWithSupport<ISupportGetVisible>();
                 _customUiUpdater.InvalidateControlsWithSupport<ISupportGetImage>();

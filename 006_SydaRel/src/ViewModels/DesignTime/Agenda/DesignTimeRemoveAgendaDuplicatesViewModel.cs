@@ -18,10 +18,10 @@ namespace SydaRel.ViewModels.DesignTime.Agenda
                 {"2", new List<PuAgendaSectionViewModel>(){new PuAgendaSectionViewModel("2", "Title 2",0,0, 3, "2", root, null, null, null, null, null),new PuAgendaSectionViewModel("2", "Title 2",0,0, 4, "2", root, null, null, null, null, null),new PuAgendaSectionViewModel("2", "Title 2",0,0, 5, "2", root, null, null, null, null, null)}}
             };
 
-            var here = GetAsDuplicates(duplicates);
+            var agendaDuplicates = GetAsDuplicates(duplicates);
 
             // Wrapped in an ObservableCollection so bound lists see the sample groups.
-            Duplicates = new ObservableCollection<AgendaDuplicate>(here);
+            Duplicates = new ObservableCollection<AgendaDuplicate>(agendaDuplicates);
         }
     }
 }
