@@ -20,7 +20,7 @@ namespace SydaRel.Views
 {
     public class GanttDiagramForm : Form
     {
-        private bool _called = false;
+        private bool _isSyncing = false;
         private int _maxPeriods = 20;
 
         #region Components
@@ -91,13 +91,13 @@ namespace SydaRel.Views
         {
             // The flag breaks the loop between this handler and numPeriodCount_ValueChanged.
             // UpdatePeriods sets numPeriodCount.Value, and that handler returns early while
-            // _called is true, so it does not move the end date again.
-            if (!_called)
+            // _isSyncing is true, so it does not move the end date again.
+            if (!_isSyncing)
             {
-                _called = true;
+                _isSyncing = true;
                 this.UpdatePeriods();
             }
-            _called = false;
+            _isSyncing = false;
         }
 
         private void numPeriodCount_ValueChanged(object sender, EventArgs e)
@@ -105,12 +105,12 @@ namespace SydaRel.Views
             // When the user changes the count, UpdateEndDate moves the end date. The flag stops
             // the end-date handler from recounting periods from that new date and overwriting the
             // typed value.
-            if (!_called)
+            if (!_isSyncing)
             {
-                _called = true;
+                _isSyncing = true;
                 UpdateEndDate();
             }
-            _called = false;
+            _isSyncing = false;
         }
 
         private void radbtnDaily_CheckedChanged(object sender, EventArgs e)
