@@ -363,7 +363,7 @@ namespace SydaRel.ViewModels.ContextualShapes
 
             // The cell is found by the position key that was set on the triangle before the merge.
             // The key uses two-digit indexes, e.g. row 3, column 2 gives "03_02".
-            PptShape cell = ShapeHelper.GetShape(_activeSlide.Shapes as IPptShapeCollection, "POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_POSITION", GetKey(rowIndex, columnIndex));
+            PptShape cell = ShapeHelper.GetShape(_activeSlide.Shapes, "POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_POSITION", GetKey(rowIndex, columnIndex));
             cell.Name = string.Format("POWER_USER_CONTEXTUAL_SHAPES_PYRAMID_ROW_{0:D2}_COLUMN_{1:D2}", rowIndex, columnIndex);
 
             StylePyramidCell(cell);

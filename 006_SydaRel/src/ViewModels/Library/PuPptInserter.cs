@@ -254,7 +254,7 @@ namespace SydaRel.ViewModels.Library
 			Result<ILibraryShape> libraryShape = _libraryShapeFactory.GetLibraryShape(assembly, puLibraryItemResource);
 			// Insertion counts as successful only when the factory returns a shape and that shape
 			// pastes at its original position; usage is recorded only then.
-			if (!((Result)libraryShape).IsSuccess || !libraryShape.Value.Insert(PastePositionMode.OriginalPosition))
+			if (!libraryShape.IsSuccess || !libraryShape.Value.Insert(PastePositionMode.OriginalPosition))
 			{
 				return false;
 			}

@@ -225,7 +225,7 @@ namespace SydaRel.ViewModels.Links
                 // The field is set directly, not through SetProperty, so the change is always
                 // raised, even when the value is the same.
                 _allLinksChecked = value;
-                ((ObservableObject)this).RaisePropertyChanged("AllLinksChecked");
+                RaisePropertyChanged("AllLinksChecked");
                 // A null value is the "some checked" state. It comes from
                 // SelectedLinksOnCollectionChanged and must leave the individual rows as they are.
                 if (value.HasValue)
@@ -325,7 +325,7 @@ namespace SydaRel.ViewModels.Links
             {
                 // Runs whether the update ended normally or threw, so the progress window never
                 // stays open.
-                ProgressManager.Close((Window)null);
+                ProgressManager.Close(null);
                 originator.RestoreMemento(selectionMemento);
             }
         }
@@ -394,7 +394,7 @@ namespace SydaRel.ViewModels.Links
             }
             finally
             {
-                ProgressManager.Close((Window)null);
+                ProgressManager.Close(null);
                 originator.RestoreMemento(selectionMemento);
             }
         }
@@ -450,7 +450,7 @@ namespace SydaRel.ViewModels.Links
                 }
                 finally
                 {
-                    ProgressManager.Close((Window)null);
+                    ProgressManager.Close(null);
                 }
             }
             catch (Exception ex)
@@ -732,7 +732,7 @@ namespace SydaRel.ViewModels.Links
             }
             finally
             {
-                ProgressManager.Close((Window)null);
+                ProgressManager.Close(null);
             }
         }
 

@@ -14,7 +14,7 @@ namespace SydaRel.ViewModels.Library.Tombstones
         /// and the true flag. The header and index maps start empty, and the final flag is false.
         /// </summary>
         public DefaultTombstonesSettings(IUserSettingsManagerPpt userSettingsPpt)
-            : base(new PuSharedTombstone("", "", "", "", "", "", "", ((ILibraryFolders)OfficeGlobals.Instance).TombstonesFolder, true),
+            : base(new PuSharedTombstone("", "", "", "", "", "", "", OfficeGlobals.Instance.TombstonesFolder, true),
                   new Dictionary<string, Header>(),
                   new Dictionary<int, IEnumerable<string>>(),
                   userSettingsPpt,
