@@ -1063,7 +1063,7 @@ namespace SydaRel.Views
             // The preview is loaded from the folder constant plus the file name; Zoom keeps its
             // aspect ratio inside the box.
             string urlDiagram = Constants.Instance.PREVIEW_DIAGRAMS_FOLDER_ADDIN + imageName;
-            Image image = ((ResourcesManager)Resource.Instance).GetImage(urlDiagram);
+            Image image = Resource.Instance.GetImage(urlDiagram);
 
             pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             pictureBox.Image = image;

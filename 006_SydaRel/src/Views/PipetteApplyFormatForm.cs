@@ -102,7 +102,7 @@ namespace SydaRel.Views
                 }
                 else
                 {
-                    NotificationManager.AddNotification((INotification)new Notification("No shape is currently selected. Please select a shape, or choose 'Apply to slides X to Y'", "No shape currently selected", NotificationType.Warning, 7));
+                    NotificationManager.AddNotification(new Notification("No shape is currently selected. Please select a shape, or choose 'Apply to slides X to Y'", "No shape currently selected", NotificationType.Warning, 7));
                 }
             }
             else
