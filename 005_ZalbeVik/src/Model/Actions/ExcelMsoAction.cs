@@ -6,9 +6,7 @@ using ZalbeVik.Model.Helpers;
 namespace ZalbeVik.Model.Actions
 {
     /// <summary>
-    /// Runs one of Excel's built-in commands, identified by its mso id, through the command bars
-    /// (written here after WordMsoAction and PptMsoAction: the command center creates it and no
-    /// file held it).
+    /// Runs one of Excel's built-in commands, identified by its mso id, through the command bars.
     /// </summary>
     internal class ExcelMsoAction : MsoAction
     {

@@ -161,7 +161,7 @@ namespace ZaltaVan.Model.Library.Maps
             }
         }
 
-        // Written here (no copy holds them): the workbook the map data is edited in.
+        // The workbook the map data is edited in.
         private ExcelApplication _excelApplication;
         private Workbook _mapDataWorkbook;
 
