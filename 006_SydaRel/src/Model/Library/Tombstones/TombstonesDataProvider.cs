@@ -225,10 +225,10 @@ namespace SydaRel.Model.Library.Tombstones
                                 previousPercent = currentPercent;
                             }
 
-                            var v2 = arrayData[i, colIndex];
-                            if (v2 != null)
+                            var cellValue = arrayData[i, colIndex];
+                            if (cellValue != null)
                             {
-                                string oldValue = v2.ToString();
+                                string oldValue = cellValue.ToString();
                                 var text = texts[i, colIndex];
                                 currentFilter.InsertData(oldValue, text);
                             }
@@ -357,8 +357,8 @@ namespace SydaRel.Model.Library.Tombstones
                 {
                     for (var j = 1; j <= colCount; j++)
                     {
-                        var v3 = xlRange.Cells[i, j].Text;
-                        var text = v3.ToString();
+                        var cellText = xlRange.Cells[i, j].Text;
+                        var text = cellText.ToString();
                         texts[i, j] = text;
                     }
                 }
