@@ -15,7 +15,8 @@ namespace SydaRel.Tests
     public class StartRibbonTests
     {
         /// <summary>
-        /// The PowerPoint ribbon the start builds: its buttons ask for the PowerPoint actions, the free
+        /// The PowerPoint ribbon the start builds: its buttons ask for the PowerPoint actions (break all
+        /// links its own, not the insert from an Excel cell), the free
         /// version keeps the shortcuts page and not the cleaner, and a press runs the registered action.
         /// </summary>
         [Fact]
@@ -37,6 +38,7 @@ namespace SydaRel.Tests
 
             Assert.Equal("help.shortcuts", shortcuts.PuAction.Name);
             Assert.Equal("cleaner.open", cleaner.PuAction.Name);
+            Assert.Equal("links.break.all", Assert.IsAssignableFrom<RibbonButton>(ribbon.GetControlBase("btnBreakAllLinks")).PuAction.Name);
             Assert.True(shortcuts.IsFreeVersionCompatible);
             Assert.False(cleaner.IsFreeVersionCompatible);
             shortcuts.ExecuteAction();
