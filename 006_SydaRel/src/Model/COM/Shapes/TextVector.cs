@@ -66,15 +66,16 @@ namespace SydaRel.Model.COM.Shapes
             }
 
             emfShape.Name = shapeWithText.Name;
-            // The source shape is deleted only after the metafile copy exists. A FailNoShape
-            // result after this point leaves neither the text nor a replacement.
-            shapeWithText.Delete();
 
             var cleanShape = CleanShape(emfShape, slide, initialForegroundRgb);
             if (cleanShape == null)
             {
                 return Result.FailNoShape;
             }
+
+            // The source shape is deleted only once its replacement exists, so a FailNoShape
+            // result leaves the text in place.
+            shapeWithText.Delete();
 
             MoveShape(cleanShape, initialTop, initialLeft, initialWidth, initialHeight);
 
