@@ -106,6 +106,23 @@ namespace SydaRel.Tests
             panes.Verify(p => p.ToggleTaskPaneVisibility(TaskPaneEnum.Agenda, true));
         }
 
+        // The breadcrumb's layout placeholder is found on a slide when the formats have no Position to read (the
+        // late-bound read fails): by the placeholder of the same type and content at the same place.
+        [Fact]
+        public void A_placeholder_whose_format_has_no_position_is_matched_by_type_and_place()
+        {
+            PptShape Placeholder(float left) => new PptShape(Mock.Of<Shape>(s => s.Left == left && s.Top == 20 && s.PlaceholderFormat ==
+                Mock.Of<PlaceholderFormat>(f => f.Type == PpPlaceholderType.ppPlaceholderBody && f.ContainedType == MsoShapeType.msoTextBox)), UndoService.NoUndo);
+            var onSlide = new List<PptShape> { Placeholder(10), Placeholder(300) };
+            var placeholders = new Mock<Placeholders>();
+            placeholders.Setup(p => p.GetEnumerator()).Returns(() => onSlide.Select(p => p.InteropShape).GetEnumerator());
+            var slide = Mock.Of<IViewSlide>(v => v.Shapes == new PptShapes(Mock.Of<Shapes>(s => s.Placeholders == placeholders.Object), UndoService.NoUndo));
+
+            var found = new SlideAnalyzerWithInterop().GetPlaceholderShapesWithReference(slide, Placeholder(10));
+
+            Assert.Equal(new[] { 10f }, found.Select(p => p.Left));
+        }
+
         // Plan, the second of two level-0 sections (slides 11 and 12), updated on a new slide: as a divider (with slide
         // numbers) or as a table of contents, numbered in the given style.
         private SlideObject UpdatePlanSlide(AgendaLevelType style, bool tableOfContents, int times)

@@ -58,12 +58,12 @@ namespace SydaRel.Model.COM
             // Position is read late-bound, so formats without it throw and fall into the catch
             // below.
             dynamic myType = originPlaceholderFormat;
-            var position = (int)myType.Position;
 
             foreach (var placeholder in slide.Shapes.Placeholders)
             {
                 try
                 {
+                    var position = (int)myType.Position;
                     dynamic placeholderType = placeholder.PlaceholderFormat;
 
                     if (position == placeholderType.Position)
