@@ -73,5 +73,12 @@ namespace SydaRel.Tests
             _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Error)), Times.Once);
             _ppt.Notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == NotificationType.Success)), Times.Never);
         }
+
+        /// <summary>A chart link whose workbook is gone (its preparation failed on a chart sheet) is a failed link.</summary>
+        [Fact]
+        public void A_preparation_failed_on_a_chart_sheet_is_no_success()
+        {
+            Assert.False(new ExcelPptLinkPrepareUpdateResult(ExcelPptLinkPrepareUpdateResultType.PreUpdateFailedChartSheetDetected, null).IsSuccess());
+        }
     }
 }

@@ -48,6 +48,7 @@ namespace SydaRel.Model.Links
                 case ExcelPptLinkPrepareUpdateResultType.FailedExcelPreviewNotCreated:
                 case ExcelPptLinkPrepareUpdateResultType.UpdateFailedDueToInvalidExcelData:
                 case ExcelPptLinkPrepareUpdateResultType.PreUpdateCancelled:
+                case ExcelPptLinkPrepareUpdateResultType.PreUpdateFailedChartSheetDetected:
                 case ExcelPptLinkPrepareUpdateResultType.PreUpdateFailedProtectedSheet:
                 case ExcelPptLinkPrepareUpdateResultType.FailedExcelGetData:
                 case ExcelPptLinkPrepareUpdateResultType.PreUpdateFailedWorkbookNotSaved:
