@@ -288,11 +288,9 @@ namespace ZalbeVik.Model.Helpers
 
                 if (!shapeName.StartsWith("etiquette -"))
                 {
-                    // Only group items named "etiquette -" or matched by the skips above are
-                    // exempt, so every other sub-shape name must appear in the area dictionary,
-                    // otherwise the indexer throws KeyNotFoundException and the rest of the loop
-                    // is abandoned.
-                    ZaltaVan.Model.Library.Maps.PuMapArea area = areasDict[shapeName];
+                    // A sub-shape named after no area with a value in the data range is skipped,
+                    // so its stored data is left as it is.
+                    if (!areasDict.TryGetValue(shapeName, out ZaltaVan.Model.Library.Maps.PuMapArea area)) continue;
 
                     subShape.AlternativeText = area.Serialize();
                 }
