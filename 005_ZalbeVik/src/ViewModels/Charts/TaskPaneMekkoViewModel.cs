@@ -229,15 +229,15 @@ namespace ZalbeVik.ViewModels.Charts
             // enclosing group, so the field is replaced with the one it returns.
             _shape = settings.Shape;
             _excelChartTitle = settings.ExcelChartTitle;
+            // Series is assigned before OnSeriesSelectionChange, so the CurrentSerieVm raised
+            // there is read from this chart's series.
+            Series = new ObservableCollection<PuSerieViewModel>(settings.Series);
             // The index is stored before OnSeriesSelectionChange, which reloads colours and font
             // for that series.
             _currentSeriesIndex = settings.CurrentSeriesIndex;
             OnSeriesSelectionChange(settings.CurrentSeriesIndex);
             NewHexaColor = settings.NewHexaColor;
             NewHexaColor2 = settings.NewHexaColor2;
-            // Series is assigned after OnSeriesSelectionChange, so any binding to CurrentSerieVm
-            // raised there sees the earlier collection.
-            Series = new ObservableCollection<PuSerieViewModel>(settings.Series);
 
             //3- Mekko Chart elements
             ExcelChartIsBlackBordersChecked = settings.ExcelChartIsBlackBordersChecked;

@@ -225,6 +225,10 @@ namespace ZalbeVik.ViewModels.Charts
 
             _excelChartTitle = settings.ExcelChartTitle;
 
+            // Series is assigned before OnSeriesSelectionChange, so the CurrentSerieVm raised
+            // there is read from this chart's series.
+            Series = new ObservableCollection<PuSerieViewModel>(settings.Series);
+
             _currentSeriesIndex = settings.CurrentSeriesIndex;
             // The series' own colours are loaded here, then overwritten just below by the
             // settings' colours.
@@ -232,10 +236,6 @@ namespace ZalbeVik.ViewModels.Charts
 
             NewHexaColor = settings.NewHexaColor;
             NewHexaColor2 = settings.NewHexaColor2;
-
-            // Series is assigned after OnSeriesSelectionChange has already raised CurrentSerieVm,
-            // so the index must also be valid for this new list.
-            Series = new ObservableCollection<PuSerieViewModel>(settings.Series);
 
             // These setters are live: any value set to true immediately restyles the shapes. The
             // totals and format setters below likewise rewrite label text on every load.
