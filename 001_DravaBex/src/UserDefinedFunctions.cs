@@ -418,7 +418,7 @@ namespace DravaBex
         Range range = UdfHelper.ReferenceToRange(table_array);
         if (range == null) return DEFAULT_ERROR_STRING;
 
-        int retour = 0;
+        double retour = 0;
         bool FirstTime = true;
 
         //find values all the rows correspond to the values in the first column
@@ -436,20 +436,19 @@ namespace DravaBex
             // table_array.
             dynamic resultat_value = cell_inter.get_Offset(0, (column_number - 1)).get_Value(Type.Missing);
             if (resultat_value == null) continue;
-            // Excel delivers numbers as double, and the explicit conversion to int drops the
-            // fraction, so 3.7 becomes 3. Text in the result column throws, and the catch turns
-            // that into the error text.
-            int int_Resultat = (int)resultat_value;
+            // Excel delivers numbers as double, and they are kept as double, so 3.7 stays 3.7.
+            // Text in the result column throws, and the catch turns that into the error text.
+            double num_Resultat = (double)resultat_value;
             // The first match seeds the result instead of 0, so that all-negative results give the
             // true maximum, for example -5 rather than 0.
             if (FirstTime)
             {
-              retour = int_Resultat;
+              retour = num_Resultat;
               FirstTime = false;
             }
             else
             {
-              retour = (int_Resultat > retour) ? int_Resultat : retour;
+              retour = (num_Resultat > retour) ? num_Resultat : retour;
             }
           }
         }
@@ -493,7 +492,7 @@ namespace DravaBex
         Range range = UdfHelper.ReferenceToRange(table_array);
         if (range == null) return DEFAULT_ERROR_STRING;
 
-        int retour = 0;
+        double retour = 0;
         bool FirstTime = true;
 
         //find values all the rows correspond to the values in the first column
@@ -508,16 +507,16 @@ namespace DravaBex
           {
             dynamic resultat_value = cell_inter.get_Offset(0, (column_number - 1)).get_Value(Type.Missing);
             if (resultat_value == null) continue;
-            int int_Resultat = (int)resultat_value;
+            double num_Resultat = (double)resultat_value;
             if (FirstTime)
             {
-              retour = int_Resultat;
+              retour = num_Resultat;
               FirstTime = false;
             }
             else
             {
               // Keeps the current minimum unless the new result is smaller.
-              retour = (int_Resultat > retour) ? retour : int_Resultat;
+              retour = (num_Resultat > retour) ? retour : num_Resultat;
             }
           }
         }
@@ -560,7 +559,7 @@ namespace DravaBex
         Range range = UdfHelper.ReferenceToRange(table_array);
         if (range == null) return DEFAULT_ERROR_STRING;
 
-        int retour = 0;
+        double retour = 0;
         bool FirstTime = true;
 
         //find values all the rows correspond to the values in the first row
@@ -573,19 +572,19 @@ namespace DravaBex
           //if the value correspond to the value to find, then check if this value is greater than the max already found
           if (Convert.ToString((object)cell_inter.get_Value(Type.Missing)) == lookup_value_inter)
           {
-            // row_number 1 returns the key row itself. Values are converted to int as in the
+            // row_number 1 returns the key row itself. Values are converted to double as in the
             // vertical version.
             dynamic resultat_value = cell_inter.get_Offset((row_number - 1), 0).get_Value(Type.Missing);
             if (resultat_value == null) continue;
-            int int_Resultat = (int)resultat_value;
+            double num_Resultat = (double)resultat_value;
             if (FirstTime)
             {
-              retour = int_Resultat;
+              retour = num_Resultat;
               FirstTime = false;
             }
             else
             {
-              retour = (int_Resultat > retour) ? int_Resultat : retour;
+              retour = (num_Resultat > retour) ? num_Resultat : retour;
             }
           }
         }
@@ -603,7 +602,7 @@ namespace DravaBex
     }
 
     /// <summary>
-    /// Horizontal counterpart of Vlookup_Min, with the same seeding and int conversion rules as the
+    /// Horizontal counterpart of Vlookup_Min, with the same seeding and double conversion rules as the
     /// other three lookups.
     /// </summary>
     [ExcelFunction(Name = "Hlookup_Min", Description = "Returns the minimum value of all results that match lookup value.", IsVolatile = true, IsMacroType = true)]
@@ -628,7 +627,7 @@ namespace DravaBex
         Range range = UdfHelper.ReferenceToRange(table_array);
         if (range == null) return DEFAULT_ERROR_STRING;
 
-        int retour = 0;
+        double retour = 0;
         bool FirstTime = true;
 
         //find values all the rows correspond to the values in the first row
@@ -643,15 +642,15 @@ namespace DravaBex
           {
             dynamic resultat_value = cell_inter.get_Offset((row_number - 1), 0).get_Value(Type.Missing);
             if (resultat_value == null) continue;
-            int int_Resultat = (int)resultat_value;
+            double num_Resultat = (double)resultat_value;
             if (FirstTime)
             {
-              retour = int_Resultat;
+              retour = num_Resultat;
               FirstTime = false;
             }
             else
             {
-              retour = (int_Resultat > retour) ? retour : int_Resultat;
+              retour = (num_Resultat > retour) ? retour : num_Resultat;
             }
           }
         }

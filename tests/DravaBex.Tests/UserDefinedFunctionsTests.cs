@@ -22,7 +22,8 @@ namespace DravaBex.Tests
             var data = _book.SheetList.AddSheet("Data");
             Set(data, "A1", "apple", "B1", 10.0, "C1", 1.0, "A2", "pear", "B2", 20.0, "C2", 3.0, "A3", "apple", "B3", 30.0, "C3", "x",
                 "A4", 1.0, "A5", "1", "D1", "=SUM(B1:B3)", "E1", "a  b", "E2", "c", "F1", 100.0, "F2", 120.0, "G1", 3.0, "G2", 4.0,
-                "B7", "apple", "C7", "pear", "D7", "apple", "B8", 5.0, "C8", 6.0, "D8", 7.0);
+                "B7", "apple", "C7", "pear", "D7", "apple", "B8", 5.0, "C8", 6.0, "D8", 7.0,
+                "H1", "plum", "I1", 3.2, "H2", "plum", "I2", 3.9, "H4", "plum", "I4", "plum", "H5", 3.2, "I5", 3.9);
             foreach (var cell in new[] { "B1", "B3", "C3" }) data.Range[cell].Interior.ColorIndex = 6;
             data.Range["A10:B10"].MergeCells = true;
             data.Range["A2"].EntireRow.Hidden = true;
@@ -179,6 +180,16 @@ namespace DravaBex.Tests
         {
             Assert.Equal("7", UserDefinedFunctions.Hlookup_Max("apple", Ref("B7:D8"), 2));
             Assert.Equal("5", UserDefinedFunctions.Hlookup_Min("apple", Ref("B7:D8"), 2));
+        }
+
+        [Fact]
+        public void LookupMaxAndMin_KeepTheFractionOfTheResults()
+        {
+            string max = 3.9.ToString(System.Globalization.CultureInfo.CurrentCulture), min = 3.2.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            Assert.Equal(max, UserDefinedFunctions.Vlookup_Max("plum", Ref("H1:I2"), 2));
+            Assert.Equal(min, UserDefinedFunctions.Vlookup_Min("plum", Ref("H1:I2"), 2));
+            Assert.Equal(max, UserDefinedFunctions.Hlookup_Max("plum", Ref("H4:I5"), 2));
+            Assert.Equal(min, UserDefinedFunctions.Hlookup_Min("plum", Ref("H4:I5"), 2));
         }
 
         // Existence
