@@ -144,6 +144,32 @@ namespace SydaRel.Tests
             Assert.Equal("#C00000", rating.GroupItems[Rating + "CIRCLE_OUTSIDE_3"].FillForeColor.HexaColor);
         }
 
+        /// <summary>
+        /// Opening a rating editor only reads the rating: stars spaced wider than the editor's own
+        /// pitch (width + 5) stay where they are.
+        /// </summary>
+        [Fact]
+        public void Opening_a_rating_editor_leaves_its_stars_where_they_are()
+        {
+            OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();
+            var ppt = new PptSession();
+            const string Rating = "POWER_USER_CONTEXTUAL_SHAPES_RANKING_";
+            foreach (var part in new[] { "STAR_", "HEART_", "CIRCLE_INSIDE_", "CIRCLE_MIDDLE_", "CIRCLE_OUTSIDE_" })
+            {
+                for (var i = 1; i <= 10; i++)
+                {
+                    var shape = ppt.Box(30 * i, 0, 20, 20);
+                    shape.Name = Rating + part + i;
+                    shape.Visible = part == "STAR_" && i <= 3 ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+                }
+            }
+            var rating = new PptShape(ppt.Slide.ShapeList.Range(Enumerable.Range(1, 50).Cast<object>().ToArray()).Group(), UndoService.NoUndo);
+
+            new RatingContextualTagShapeViewModel(Mock.Of<IOfficeColorProvider>(), ppt.Shapes()).Initialize(rating);
+
+            Assert.Equal(60f, rating.GroupItems[Rating + "STAR_2"].Left);
+        }
+
         private static (PptShape, BatteryContextualTagShapeViewModel) Battery(string label)
         {
             OfficeGlobals.Instance.ColorHelper = new OfficeColorHelperPpt();

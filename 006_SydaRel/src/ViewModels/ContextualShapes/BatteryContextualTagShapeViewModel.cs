@@ -60,11 +60,11 @@ internal class BatteryContextualTagShapeViewModel : PptBaseWindowContextualTagSh
 
     protected override void Update()
     {
+        // Re-entry guard: setting shape properties below can call Update again, and the nested
+        // call returns at once. It sits before the try, so that return leaves the flag held.
+        if (!_canClose) return;
         try
         {
-            // Re-entry guard: setting shape properties below can call Update again, and the nested
-            // call returns at once.
-            if (!_canClose) return;
             _canClose = false;
             PuCommon.Model.Logging.LogHelper.Information("Trying to update contextual battery");
             // The charge area is 76% of the battery body. For example, a body 100 pt high gives 76

@@ -118,15 +118,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private void UpdateDivisions()
         {
+            // A false _canClose means another update is already running, so this call is
+            // skipped rather than nested.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // A false _canClose means another update is already running, so this call is
-                // skipped rather than nested.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information("Updating a circular diagram");
 
                 _canClose = false;
@@ -192,13 +191,12 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void UpdateColors()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information("Trying to update circular diagram colors");
 
                 _canClose = false;

@@ -79,14 +79,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // Re-entrancy guard: a nested call during an update, or during Initialize, does
+            // nothing.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Re-entrancy guard: a nested call during an update, or during Initialize, does
-                // nothing.
-                if (!_canClose)
-                {
-                    return;
-                }
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual gauge");

@@ -73,10 +73,10 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            if (!_canClose)
+                return;
             try
             {
-                if (!_canClose)
-                    return;
                 _canClose = false;
 
 

@@ -114,12 +114,12 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private void UpdateDivisions()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual harvey");

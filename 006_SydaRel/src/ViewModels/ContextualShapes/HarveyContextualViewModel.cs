@@ -84,13 +84,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         }
         private void UpdateDivisions()
         {
+            // Skips while an Initialize or another update holds the guard, rather than
+            // re-entering.
+            if (!_canClose)
+                return;
             try
             {
-                // Skips while an Initialize or another update holds the guard, rather than
-                // re-entering.
-                if (!_canClose)
-                    return;
-
                 _canClose = false;
                 
                 LogHelper.Information("Trying to update contextual harvey");

@@ -265,13 +265,13 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // This flag guards against re-entry: InitializeRankings sets RankingFullCount,
+            // whose setter calls Update again, and Initialize sets the properties while the
+            // flag is false so they do not write back to the slide.
+            if (!_canClose)
+                return;
             try
             {
-                // This flag guards against re-entry: InitializeRankings sets RankingFullCount,
-                // whose setter calls Update again, and Initialize sets the properties while the
-                // flag is false so they do not write back to the slide.
-                if (!_canClose)
-                    return;
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual ranking");

@@ -302,16 +302,15 @@ namespace SydaRel.ViewModels.ContextualShapes
 
 		protected override void Update()
 		{
+			// _canClose works as a re-entry guard. Setting RankingFullCount inside
+			// InitializeRankings calls Update again, and this return keeps that nested call
+			// from redrawing the shapes.
+			if (!_canClose)
+			{
+				return;
+			}
 			try
 			{
-				// _canClose works as a re-entry guard. Setting RankingFullCount inside
-				// InitializeRankings calls Update again, and this return keeps that nested call
-				// from redrawing the shapes.
-				if (!_canClose)
-				{
-					return;
-				}
-
 				_canClose = false;
 
 				LogHelper.Information("Trying to update contextual ranking");

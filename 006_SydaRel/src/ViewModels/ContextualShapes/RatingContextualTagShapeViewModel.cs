@@ -277,15 +277,15 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // _canClose works as a re-entry guard. Setters called while the slide is being
+            // read or written reach Update, and it must do nothing then, or it would loop back
+            // into InitializeRatings.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // _canClose works as a re-entry guard. Setters called while the slide is being
-                // read or written reach Update, and it must do nothing then, or it would loop back
-                // into InitializeRatings.
-                if (!_canClose)
-                {
-                    return;
-                }
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual rating");

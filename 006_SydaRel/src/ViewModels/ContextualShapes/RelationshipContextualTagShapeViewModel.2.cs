@@ -114,15 +114,15 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private void UpdateDivisions()
         {
+            // Acts as a guard. It skips the work during Initialize and while another update is
+            // already running. It sits before the try, so only a call that passed it resets the
+            // flag.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Acts as a guard. It skips the work during Initialize and while another update is
-                // already running. The finally block always resets the flag.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information($"Updating a relationship diagram");
                 _canClose = false;
                 // Hides the indices above the new count first. The loops below then only show and
@@ -267,13 +267,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// </summary>
         protected override void UpdateColors()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information($"Updating a relationship diagram colors");
                 _canClose = false;
                 for (int i = 1; i <= _divisionsCount; i++)

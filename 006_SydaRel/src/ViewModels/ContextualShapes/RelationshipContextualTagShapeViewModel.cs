@@ -108,12 +108,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// </summary>
         private void UpdateDivisions()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
                 LogHelper.Information("Updating a relationship diagram");
                 _canClose = false;
                 // Hides everything above the new count first, so shrinking the count leaves no
@@ -233,12 +233,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// </summary>
         protected override void UpdateColors()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
                 LogHelper.Information("Updating a relationship diagram colors");
                 _canClose = false;
                 for (int i = 1; i <= _divisionsCount; i++)

@@ -134,15 +134,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         private void UpdateDivisions()
         {
+            // Guards against re-entry while Initialize or another update is still changing the
+            // shapes.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Guards against re-entry while Initialize or another update is still changing the
-                // shapes.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information("Updating a relationship diagram");
 
                 _canClose = false;
@@ -267,13 +266,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         {
             // Recolours only the visible circles and their lines. Hidden slots keep their old
             // colours until a later update reaches them.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 LogHelper.Information("Updating a relationship diagram colors");
 
                 _canClose = false;

@@ -61,15 +61,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // Guards against re-entry, since setting shape properties can trigger
+            // notifications that call Update again.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Guards against re-entry, since setting shape properties can trigger
-                // notifications that call Update again.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
                 LogHelper.Information("Trying to update contextual sphere");
                 // At 0% the liquid is hidden rather than given zero-angle adjustments.

@@ -57,13 +57,12 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
                 LogHelper.Information("Trying to update contextual thermometer");
                 // The first 10% is shown only by the circles; the column starts growing above

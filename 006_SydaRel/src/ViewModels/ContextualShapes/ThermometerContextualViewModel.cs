@@ -81,13 +81,12 @@ namespace SydaRel.ViewModels.ContextualShapes
         /// <inheritdoc />
         protected override void Update()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
                 LogHelper.Information("Trying to update contextual thermometer");
 

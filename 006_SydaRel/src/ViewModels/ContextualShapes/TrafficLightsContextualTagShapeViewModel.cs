@@ -90,15 +90,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // Re-entry guard: a nested call while _canClose is false (during Initialize or
+            // another Update) does nothing.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Re-entry guard: a nested call while _canClose is false (during Initialize or
-                // another Update) does nothing.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual traffic lights");

@@ -119,15 +119,14 @@ namespace SydaRel.ViewModels.ContextualShapes
 
         protected override void Update()
         {
+            // Guards against re-entry. A change raised while the lamps are being recoloured,
+            // or while Initialize runs, is ignored instead of running a second pass.
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                // Guards against re-entry. A change raised while the lamps are being recoloured,
-                // or while Initialize runs, is ignored instead of running a second pass.
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual traffic lights");

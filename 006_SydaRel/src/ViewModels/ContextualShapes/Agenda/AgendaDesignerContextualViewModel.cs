@@ -368,13 +368,12 @@ namespace SydaRel.ViewModels.ContextualShapes.Agenda
         /// </summary>
         protected override void Update()
         {
+            if (!_canClose)
+            {
+                return;
+            }
             try
             {
-                if (!_canClose)
-                {
-                    return;
-                }
-
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual Agenda designer");

@@ -284,14 +284,13 @@ namespace SydaRel.ViewModels.ContextualShapes.Charts
 
         private void DoUpdate(bool fromInit = false)
         {
+            // Reentrancy guard. Setting series, axes or calculating can raise events that call
+            // back into DoUpdate, and _canClose is restored in finally so an exception does
+            // not leave updates blocked.
+            if (!_canClose)
+                return;
             try
             {
-                // Reentrancy guard. Setting series, axes or calculating can raise events that call
-                // back into DoUpdate, and _canClose is restored in finally so an exception does
-                // not leave updates blocked.
-                if (!_canClose)
-                    return;
-
                 _canClose = false;
 
                 LogHelper.Information("Trying to update contextual Gantt chart");
