@@ -11,8 +11,8 @@ using PuCommon.Model.Logging;
 namespace SydaRel.ViewModels.Templates
 {
     /// <summary>
-    /// Image view model for partner templates. Only PuAffiliate, Image and IsEnabled can be used;
-    /// the other interface members throw.
+    /// Image view model for partner templates. Only PuAffiliate, Image, IsEnabled and Tooltip (the
+    /// partner's name) can be used; the other interface members throw.
     /// </summary>
     public class PuAffiliateImageViewModel : MainViewModel, IPuImageViewModel
     {
@@ -80,6 +80,6 @@ namespace SydaRel.ViewModels.Templates
         {
             get { return true; }
         }
-        public string Tooltip { get { return PuLibraryItemResource.Description; } }
+        public string Tooltip { get { return PuAffiliate.Name; } }
     }
 }
