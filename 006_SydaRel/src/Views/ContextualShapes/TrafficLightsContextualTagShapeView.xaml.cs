@@ -21,13 +21,11 @@ namespace SydaRel.Views.ContextualShapes
 		{
 			_viewModel = viewModel;
 			PptViewModel = _viewModel;
-			// Unlike the other tag-shape views, this view model is initialized before
-			// DoInitialize, so it reads the shape before PerformMigrationIfNeeded runs.
-			_viewModel.Initialize(new PptShape(shape, officeUndoService, officeColorManager));
-
-			// Positions the window and runs the migration after the view model is already
-			// initialized.
+			// Positions the window and runs the migration before the view model is initialized.
 			DoInitialize(shape, screenService);
+			// Initialized after the migration, so the view model reads the shape in its migrated
+			// state.
+			_viewModel.Initialize(new PptShape(shape, officeUndoService, officeColorManager));
 
 			InitializeComponent();
 			DataContext = _viewModel;
