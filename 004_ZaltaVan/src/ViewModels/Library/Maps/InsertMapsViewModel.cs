@@ -322,7 +322,7 @@ namespace ZaltaVan.ViewModels.Library.Maps
 
                 // All images matching both categories, not just the lazily loaded ones, are
                 // filtered by the current search text.
-                return PerformSearch(SearchText, extensionForCategory.AllImages.Where(i => i.PuLibraryItemResource.HasCategories(HorizontalCategory, VerticalCategory)).ToList());
+                return extensionForCategory.AllImages.Where(i => i.PuLibraryItemResource.HasCategories(HorizontalCategory, VerticalCategory) && (!ShouldSearch() || i.PuLibraryItemResource.HasTag(SearchText))).ToList();
             }
 
             throw new NotSupportedException();
@@ -342,7 +342,7 @@ namespace ZaltaVan.ViewModels.Library.Maps
                     var refresh = puExtension.UpdateIsLazyLoaded(GetAllImagesInCategory());
                     if (refresh)
                     {
-                        UpdateImageInCategories(GetImagesInCategory());
+                        UpdateImageInCategories(PerformSearch(SearchText, GetImagesInCategory()));
                     }
                 }
             }
