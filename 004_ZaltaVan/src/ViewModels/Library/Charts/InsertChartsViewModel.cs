@@ -287,7 +287,7 @@ namespace ZaltaVan.ViewModels.Library.Charts
                 // Starts from every image of the extension, not only the lazily loaded ones, then
                 // applies the current search text.
                 var searchedCharts = currentChartsExtension.AllImages.Where(i => i.PuLibraryItemResource.HasCategories(HorizontalCategory, VerticalCategory)).ToList();
-                return PerformSearch(SearchText, searchedCharts);
+                return ShouldSearch() ? searchedCharts.Where(i => i.PuLibraryItemResource.HasTag(SearchText)).ToList() : searchedCharts;
             }
             throw new NotImplementedException();
         }
@@ -303,7 +303,7 @@ namespace ZaltaVan.ViewModels.Library.Charts
                     // loaded.
                     if (currentChartsExtension.UpdateIsLazyLoaded(GetAllImagesInCategory()))
                     {
-                        UpdateImageInCategories(GetImagesInCategory());
+                        UpdateImageInCategories(PerformSearch(SearchText, GetImagesInCategory()));
                     }
                 }
             }
