@@ -1471,27 +1471,27 @@ namespace ZaltaVan.ViewModels.Library.Pictures
 
                 // Extension images are limited to those tagged with the current horizontal and
                 // vertical categories before the search.
-                return PerformSearch(SearchText, extensionPicture.AllImages.Where(i => i.PuLibraryItemResource.HasCategories(HorizontalCategory, VerticalCategory)).ToList());
+                return extensionPicture.AllImages.Where(i => i.PuLibraryItemResource.HasCategories(HorizontalCategory, VerticalCategory) && (!ShouldSearch() || i.PuLibraryItemResource.HasTag(SearchText))).ToList();
             }
 
             if (IsSharedPicturesFolder)
             {
                 InsertSharedPicturesFolder sharedPicturesFolder = GetCurrentSharedPicturesFolder();
 
-                return PerformSearch(SearchText, sharedPicturesFolder.AllImages);
+                return sharedPicturesFolder.AllImages.Where(i => !ShouldSearch() || i.PuLibraryItemResource.HasTag(SearchText)).ToList();
             }
 
             if (IsConfiguredPictures)
             {
                 InsertConfiguredPictures configuredPictures = GetCurrentConfiguredPictures();
 
-                return PerformSearch(SearchText, configuredPictures.AllImages);
+                return configuredPictures.AllImages.Where(i => !ShouldSearch() || i.PuLibraryItemResource.HasTag(SearchText)).ToList();
             }
 
             if (IsSharedPicturesArchive)
             {
                 InsertSharedPicturesArchive sharedPicturesArchive = GetCurrentSharedPicturesArchive();
-                return PerformSearch(SearchText, sharedPicturesArchive.AllImages);
+                return sharedPicturesArchive.AllImages.Where(i => !ShouldSearch() || i.PuLibraryItemResource.HasTag(SearchText)).ToList();
             }
 
             return GetImagesInCategory();
@@ -1540,7 +1540,7 @@ namespace ZaltaVan.ViewModels.Library.Pictures
                 bool isUpdate = currentInsertPicturesImpl.UpdateIsLazyLoaded(allImages);
                 if (isUpdate)
                 {
-                    UpdateImageInCategories(GetImagesInCategory());
+                    UpdateImageInCategories(PerformSearch(SearchText, GetImagesInCategory()));
                 }
             }
             finally
