@@ -273,10 +273,10 @@ namespace ZaltaVan.ViewModels.Library.Maps
             switch (previousComparisonOperator)
             {
                 case RangeOperatorType.StrictlySuperior:
-                    comparisonSymbol = "<";
+                    comparisonSymbol = "<=";
                     break;
                 case RangeOperatorType.SuperiorOrEqual:
-                    comparisonSymbol = "<=";
+                    comparisonSymbol = "<";
                     break;
                 // Only the two operators offered in RangeOperators are handled; any other value
                 // throws.
