@@ -130,13 +130,13 @@ public static UnsplashLibrary GetUnsplashLibraryFromQuery(string searchedText, i
 
         SerializedPuUnsplashResponse response = puUnsplashResponse.Deserialize<SerializedPuUnsplashResponse>();
         INotification notification = notificationManager.TryGetNotification(response.Notification);
-        // A server notification is always shown. It aborts the search only when no library payload
-        // came with it; otherwise the results are still shown.
+        // A server notification is always shown. A reply without a library payload, with or
+        // without a notification, gives an empty library; otherwise the results are still shown.
         if (notification != null)
         {
             notificationManager.AddNotification(notification, true);
-            if (response.SerializedLibrary == null) return new UnsplashLibrary();
         }
+        if (response.SerializedLibrary == null) return new UnsplashLibrary();
         // The library is serialized twice: the outer response carries it as a string that needs a
         // second deserialization.
         SerializedLibraryUnsplash serializedLibrary = response.SerializedLibrary.Deserialize<SerializedLibraryUnsplash>();
