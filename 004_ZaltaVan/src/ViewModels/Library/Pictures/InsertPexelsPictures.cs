@@ -95,12 +95,11 @@ namespace ZaltaVan.ViewModels.Library.Pictures
                 if (notification != null)
                 {
                     notificationManager.AddNotification(notification, true);
-                    // The library is checked for null only when a notification was sent, since
-                    // that is the case where the server sends a message instead of results.
-                    if (puPexelsResponse.SerializedLibrary == null)
-                    {
-                        return new PexelsLibrary();
-                    }                   
+                }
+                // A reply without a library, with or without a message, gives an empty library.
+                if (puPexelsResponse.SerializedLibrary == null)
+                {
+                    return new PexelsLibrary();
                 }
 
                 var library = puPexelsResponse.SerializedLibrary.Deserialize<SerializedLibrary>();
