@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Moq;
+using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using ZaltaVan.Model.Interfaces;
 using Xunit;
+using ZaltaVan.Model.Images;
 using ZaltaVan.Model.Library;
 using ZaltaVan.Model.Library.Pictures;
 using ZaltaVan.Model.UserSettings;
+using ZaltaVan.ViewModels.Library.Images;
 using ZaltaVan.ViewModels.Library.Pictures;
 
 namespace ZaltaVan.Tests
@@ -60,6 +63,24 @@ namespace ZaltaVan.Tests
 
             Assert.Equal("Red", library.Foreground);
             notifications.Verify(n => n.AddNotification(It.Is<INotification>(x => x.Type == ZaltaVan.Model.Enums.NotificationType.Error), true), Times.Once);
+        }
+
+        /// <summary>
+        /// A picture of a library folder that is an unreadable SVG gets the unknown-format thumbnail.
+        /// </summary>
+        [Fact]
+        public void AnUnreadableSvgGetsTheUnknownFormatThumbnail()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            ApplicationPaths.Initialize(folder, folder, Path.Combine(folder, "Log.txt"), Path.Combine(folder, "Log_previous_session.txt"));
+            var svg = Path.Combine(folder, "broken.svg");
+            File.WriteAllText(svg, "<svg");
+            var picture = new LocalImageViewModel(new PuLibraryItemResource("", "", "", svg, "", "broken", null, null, null, null, ""), true, 0, 0, folder);
+
+            picture.LazyLoad();
+
+            Assert.True(picture.IsLazyLoaded);
+            Assert.True(File.Exists(picture.PuLibraryItemResource.PreviewFilePath));
         }
     }
 }

@@ -229,30 +229,31 @@ namespace ZaltaVan.ViewModels.Library.Images
                 return true;
             }
 
-            // SVG files are first rendered to a PNG in the output folder, and that rendering is
-            // what gets loaded below.
-            if (filePath.ToLower().EndsWith(PuConstants.SvgFormat))
-            {
-                var imageSvg = SvgDocument.OpenAsBitmap(filePath);
-                dynamicFilePath = ApplicationPaths.GetAvailableOutputFilePath(PuLibraryItemResource.FileNameWithoutExtension, PuConstants.OfficeImageFormatExtension);
-                // When opening as a bitmap returns null, the document is drawn explicitly instead.
-                if (imageSvg == null)
-                {
-                    using (var bitmapSvg = SvgDocument.Open(filePath).Draw())
-                    {
-                        bitmapSvg.Save(dynamicFilePath, ImageFormat.Png);
-                    }
-                }
-                else
-                {
-                    imageSvg.Save(dynamicFilePath, ImageFormat.Png);
-                }
-            }
-
             try
             {
+                // SVG files are first rendered to a PNG in the output folder, and that rendering is
+                // what gets loaded below.
+                if (filePath.ToLower().EndsWith(PuConstants.SvgFormat))
+                {
+                    var imageSvg = SvgDocument.OpenAsBitmap(filePath);
+                    dynamicFilePath = ApplicationPaths.GetAvailableOutputFilePath(PuLibraryItemResource.FileNameWithoutExtension, PuConstants.OfficeImageFormatExtension);
+                    // When opening as a bitmap returns null, the document is drawn explicitly instead.
+                    if (imageSvg == null)
+                    {
+                        using (var bitmapSvg = SvgDocument.Open(filePath).Draw())
+                        {
+                            bitmapSvg.Save(dynamicFilePath, ImageFormat.Png);
+                        }
+                    }
+                    else
+                    {
+                        imageSvg.Save(dynamicFilePath, ImageFormat.Png);
+                    }
+                }
+
                 // Opened read-only with shared read so files open elsewhere can still be
-                // previewed; any load failure falls back to the unknown-format thumbnail.
+                // previewed; any failure, rendering an SVG included, falls back to the
+                // unknown-format thumbnail.
                 using (var fileStream = new FileStream(dynamicFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 using (var image = Image.FromStream(fileStream, false, false))
                 {
