@@ -329,10 +329,10 @@ namespace ZaltaVan.Model.ExcelCharts
 
             var percentageWithoutUnit = dataLabelText.Split(new[] { " %" }, StringSplitOptions.RemoveEmptyEntries)[0];
 
-            // When a value is present, this split looks for " (", which GetDataShapeText never
-            // writes. Only labels of the form "value (pct %" have an element at index 1.
+            // When a value is present, the percentage follows the " / " that GetDataShapeText
+            // writes between them.
             if (HasDataLabelValue(dataLabelText))
-                percentageWithoutUnit = percentageWithoutUnit.Split(new[] {" ("}, StringSplitOptions.RemoveEmptyEntries)[1];
+                percentageWithoutUnit = percentageWithoutUnit.Split(new[] {" / "}, StringSplitOptions.RemoveEmptyEntries)[1];
 
             return percentageWithoutUnit.ToDouble();
         }
