@@ -693,8 +693,7 @@ namespace ZaltaVan.Model.ExcelCharts
 
         /// <summary>
         /// Bounding box of the selected shapes, grown on every side by the outline shift plus the
-        /// margin. A coordinate of exactly 0 is treated as unset and replaced by the next shape's
-        /// value.
+        /// margin. The first shape sets the starting edges.
         /// </summary>
         protected ShapeDimension GetBackgroundShapeDimension()
         {
@@ -702,20 +701,18 @@ namespace ZaltaVan.Model.ExcelCharts
             float top = 0;
             float right = 0;
             float bottom = 0;
+            bool isFirstShape = true;
 
             foreach (IOfficeShape officeShape in this.GetSelectedShapes())
             {
-                if (NumericExtensions.EqualsTo(left, 0, 0.001F))
+                if (isFirstShape)
+                {
                     left = officeShape.Left;
-
-                if (NumericExtensions.EqualsTo(top, 0, 0.001F))
                     top = officeShape.Top;
-
-                if (NumericExtensions.EqualsTo(right, 0, 0.001F))
                     right = officeShape.Left + officeShape.Width;
-
-                if (NumericExtensions.EqualsTo(bottom, 0, 0.001F))
                     bottom = officeShape.Top + officeShape.Height;
+                    isFirstShape = false;
+                }
 
                 left = Math.Min(left, officeShape.Left);
                 top = Math.Min(top, officeShape.Top);
