@@ -453,7 +453,7 @@ namespace ZaltaVan.Model.ExcelCharts
         }
 
         /// <summary>
-        /// Value alone: "12.5". Both: "12.5 / 30 % %". Percentage alone: "30 %". The parsers above
+        /// Value alone: "12.5". Both: "12.5 / 30 %". Percentage alone: "30 %". The parsers above
         /// depend on the " / " and " %" markers.
         /// </summary>
         public static string GetDataShapeText(double value, bool showValue, bool showThousandSeparator, int decimalsCount, double percentageValue, bool showPercentage, int percentageDecimalsCount)
@@ -470,7 +470,7 @@ namespace ZaltaVan.Model.ExcelCharts
                 string percentage = GetPercentageValue(percentageValue, percentageDecimalsCount);
 
                 if (!string.IsNullOrEmpty(result))
-                    result += " / " + percentage + " %";
+                    result += " / " + percentage;
                 else
                     result += percentage;
             }
