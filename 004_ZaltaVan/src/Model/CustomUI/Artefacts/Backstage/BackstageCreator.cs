@@ -57,9 +57,9 @@ namespace ZaltaVan.Model.CustomUI.Artefacts.Backstage
                 InsertBeforeMso = backstageGroupButton.InsertBeforeMso
             });
 
-            // Each lookup builds a new primary item, so adding the button here does not change the
-            // one stored in the table.
-            BackstagePrimaryItem control = GetControlBase<BackstagePrimaryItem>(BackstageConstantsIds.PrimaryItemMasterSlides);
+            // A new primary item for each group: the one stored in the table is shared by every
+            // lookup, so adding the button to it would add it once more on each call.
+            BackstagePrimaryItem control = InitializeProperties(new BackstagePrimaryItem());
 
             control.AddChildren(backstageGroupButton.BackstageButton);
             iControlContainer.AddChildren(control);
