@@ -1,11 +1,17 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Dml = DocumentFormat.OpenXml.Drawing;
+using Xdr = DocumentFormat.OpenXml.Drawing.Spreadsheet;
 using Moq;
 using PuOfficeComWrapper.Office;
 using Xunit;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Helpers;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.Library.Maps;
+using ZaltaVan.Model.OpenXml.Excel.Maps;
 
 namespace ZaltaVan.Tests
 {
@@ -47,6 +53,27 @@ namespace ZaltaVan.Tests
 
             Assert.Equal(new[] { "#FF0000", "#00FF00", "#0000FF", ColorHelper.MAP_GRAY_HEXA },
                 areas.Select(a => a.FillForeColor.HexaColor).ToArray());
+        }
+
+        /// <summary>One map inserter writes a workbook for the map each time it is asked.</summary>
+        [Fact]
+        public void A_map_inserter_writes_a_workbook_on_each_insert()
+        {
+            var map = new Xdr.GroupShape(new Xdr.GroupShapeProperties(new Dml.TransformGroup(new Dml.Offset { X = 0, Y = 0 }, new Dml.Extents { Cx = 100, Cy = 100 })),
+                new Xdr.Shape(new Xdr.NonVisualShapeProperties(new Xdr.NonVisualDrawingProperties { Id = 2, Name = "France" })));
+            var inserter = new OpenXmlExcelMapInserter(Mock.Of<IVersionManager>(), map);
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            try
+            {
+                inserter.InsertMapToExcelSpreadsheet(Path.Combine(folder, "first.xlsx"), "World");
+                inserter.InsertMapToExcelSpreadsheet(Path.Combine(folder, "second.xlsx"), "World");
+
+                Assert.True(File.Exists(Path.Combine(folder, "second.xlsx")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -418,9 +418,9 @@ namespace ZaltaVan.Model.OpenXml.Excel.Maps
             // The id is incremented after use, so the title below receives the next value.
             groupShape.Append(CreateNonVisualGroupShapeProperties(nonVisualDrawingPropertiesId++, mapsGroup));
             groupShape.Append(CreateGroupShapeProperties(mapGroupTransform));
-            // The map group shape instance itself is moved under the new group, so the inserter's
-            // shape ends up owned by this drawing.
-            groupShape.Append(mapGroupShape);
+            // A copy of the map group shape goes under the new group, so the inserter's shape
+            // stays free for the next insert.
+            groupShape.Append(mapGroupShape.CloneNode(true));
             groupShape.Append(CreateTitleShape(mapName, mapGroupTransform, nonVisualDrawingPropertiesId));
 
             oneCellAnchor.Append(new ClientData());
