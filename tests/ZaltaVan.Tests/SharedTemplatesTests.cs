@@ -4,6 +4,7 @@ using System.IO;
 using PuCommon.Model.IO;
 using Xunit;
 using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Office;
 using ZaltaVan.Model.SharedLibraries;
 using ZaltaVan.Model.SharedLibraries.Services;
 using ZaltaVan.ViewModels.Images;
@@ -37,6 +38,26 @@ namespace ZaltaVan.Tests
                 var offline = Assert.Single(SharedPptTemplateLibrariesProvider.CreateOfflineLibrariesProvider().SharedLibraries);
 
                 Assert.Equal((online.Name, online.LocalPath), (offline.Name, offline.LocalPath));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>A data sheet kept in the tombstones folder itself is listed offline with no owner or team.</summary>
+        [Fact]
+        public void TombstoneInTheTombstonesFolderItselfHasNoOwnerOrTeam()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            ApplicationPaths.Initialize(folder, folder, Path.Combine(folder, "log.txt"), Path.Combine(folder, "old-log.txt"));
+            try
+            {
+                File.WriteAllText(Path.Combine(OfficeGlobals.Instance.TombstonesFolder, "Deals_2024-01-02 03_04_05.xlsm"), "data");
+
+                var tombstone = Assert.Single(SharedTombstoneLibrariesProvider.CreateOfflineLibrariesProvider(true).SharedLibraries).ExcelTombstone;
+
+                Assert.Equal(("", "", "Deals"), (tombstone.CompanyName, tombstone.TeamName, tombstone.Name));
             }
             finally
             {

@@ -62,10 +62,11 @@ namespace ZaltaVan.Model.SharedLibraries.Services
                             continue;
                         }
 
-                        string folder = grandParent.Name;
-                        // Root-level .xlsm files sit one level up from subfolder entries, so their
-                        // derived folder and owner follow that shallower path.
-                        var username = Directory.GetParent(grandParent.FullName)?.Name;
+                        // Root-level .xlsm files sit in the tombstones root itself, above any
+                        // owner or folder, so both stay empty for them.
+                        bool isRootTombstone = Path.GetExtension(tombstone) == Resources.XlsmExtension;
+                        string folder = isRootTombstone ? string.Empty : grandParent.Name;
+                        var username = isRootTombstone ? string.Empty : Directory.GetParent(grandParent.FullName)?.Name;
 
                         if (username == null)
                         {
