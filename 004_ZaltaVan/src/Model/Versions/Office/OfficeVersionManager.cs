@@ -69,12 +69,7 @@ namespace ZaltaVan.Model.Versions.Office
             }
 
             // Prefix checks compare text, not numbers: "16.0.4" also matches "16.0.42…" builds, so
-            // it must stay before the longer prefixes it would shadow.
-            if (version.StartsWith("16.0.4"))
-            {
-                return OfficeVersionType.O_365_2103;
-            }
-
+            // it must come after the longer prefixes it would shadow.
             if (version.StartsWith("16.0.426"))
             {
                 return OfficeVersionType.O_365_2009;
@@ -88,6 +83,11 @@ namespace ZaltaVan.Model.Versions.Office
             if (version.StartsWith("16.0.42"))
             {
                 return OfficeVersionType.Office365;
+            }
+
+            if (version.StartsWith("16.0.4"))
+            {
+                return OfficeVersionType.O_365_2103;
             }
 
             // Any other 16.0 build falls back to the oldest supported release.
