@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -84,6 +85,16 @@ namespace ZaltaVan.Tests
             Assert.Equal(new[] { noPath }, service.DownloadsDictionary[DownloadContext.Other][DownloadDetail.DownloadFailedNoServerPath]);
             Assert.Single(service.DownloadsDictionary[DownloadContext.Other]);
             File.Delete(Path.Combine(folder, "present.txt"));
+        }
+
+        /// <summary>A sharing link of a team site names that site, as the site lookup through Graph asks for it.</summary>
+        [Fact]
+        public void ASharingLinkNamesItsSite()
+        {
+            var sitePath = typeof(DownloadFilesService).Assembly.GetType("ZaltaVan.Model.Download.SharepointGraphFilesDownload")
+                .GetMethod("GetSiteRelativePath", BindingFlags.NonPublic | BindingFlags.Static);
+
+            Assert.Equal("/sites/team1", sitePath.Invoke(null, new object[] { new Uri("https://contoso.sharepoint.com/:x:/s/team1/EaBc?e=x1").AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries) }));
         }
     }
 }

@@ -123,8 +123,9 @@ namespace ZaltaVan.Model.Download
 
         /// <summary>
         /// "sites" or "teams" followed by a name yields "/sites/name" or "/teams/name". A first
-        /// segment that starts and ends with ':' followed by "s" or "g" and a name yields
-        /// ":/s/name" or ":/g/name". Any other shape, or too few segments, yields an empty string.
+        /// segment that starts and ends with ':' followed by "s" and a name yields the site
+        /// "/sites/name"; followed by "g" and a name it yields ":/g/name". Any other shape, or too
+        /// few segments, yields an empty string.
         /// </summary>
         private static string GetSiteRelativePath(string[] segments)
         {
@@ -141,7 +142,7 @@ namespace ZaltaVan.Model.Download
                     {
                         if (segments[1].Equals("s", StringComparison.OrdinalIgnoreCase))
                         {
-                            return $":/s/{segments[2]}";
+                            return $"/sites/{segments[2]}";
                         }
                         else if (segments[1].Equals("g", StringComparison.OrdinalIgnoreCase))
                         {
