@@ -995,28 +995,20 @@ namespace ZalbeVik.Model.Charts
             float top = 0;
             float right = 0;
             float bottom = 0;
+            bool isFirstShape = true;
             var shapes = ZalbeVik.Model.Helpers.ConstantsExcel.Instance.Application.ActiveWindow.Selection.ShapeRange as ShapeRange;
             if (shapes != null)
             {
                 foreach (Shape officeShape in shapes)
                 {
-                    // A zero value is treated as not yet set, so a shape with an edge at exactly 0
-                    // causes the next shape to overwrite that edge.
-                    if (left.AreEquals(0))
+                    // The first shape sets the starting edges.
+                    if (isFirstShape)
                     {
                         left = officeShape.Left;
-                    }
-                    if (top.AreEquals(0))
-                    {
                         top = officeShape.Top;
-                    }
-                    if (right.AreEquals(0))
-                    {
                         right = officeShape.Left + officeShape.Width;
-                    }
-                    if (bottom.AreEquals(0))
-                    {
                         bottom = officeShape.Top + officeShape.Height;
+                        isFirstShape = false;
                     }
                     left = Math.Min(left, officeShape.Left);
                     top = Math.Min(top, officeShape.Top);
