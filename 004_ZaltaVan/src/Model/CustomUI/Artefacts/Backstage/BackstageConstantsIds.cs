@@ -11,6 +11,10 @@ namespace ZaltaVan.Model.CustomUI.Artefacts.Backstage
         public const string FirstColumn = "firstColumn";
         public const string SecondColumn = "secondColumn";
         public const string PrimaryItem = "primaryItem";
+        public const string PlaceTabHome = "PlaceTabHome";
+        public const string FirstColumnMasterSlides = "firstColumnMasterSlides";
+        public const string PrimaryItemMasterSlides = "primaryItemMasterSlides";
+        public const string GroupBtnMasterSlides = "GroupBtnMasterSlides";
         public const string BackstageUserSettings = "BACKSTAGE_USER_SETTINGS";
     }
 }
