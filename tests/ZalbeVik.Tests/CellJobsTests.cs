@@ -33,6 +33,22 @@ namespace ZalbeVik.Tests
         }
 
         [Fact]
+        public void UpperCaseChangesTextAndLeavesNumbersAndDatesAsNumbers()
+        {
+            _excel["A1"].Value2 = "north";
+            _excel["A2"].Value2 = 100.0;
+            _excel["A3"].Value2 = 45292.0;
+            _excel["A3"].NumberFormat = "dd/mm/yyyy";
+            _excel.Excel.InputBoxAnswers.Enqueue("A1:A3");
+
+            ActionsExcel.UpperCase();
+
+            Assert.Equal("NORTH", _excel.Value("A1"));
+            Assert.Equal(100.0, _excel.Value("A2"));
+            Assert.Equal(45292.0, _excel.Value("A3"));
+        }
+
+        [Fact]
         public void SwapExchangesTheTwoSelectedRangesAndSelectsBoth()
         {
             _excel["A1"].Value2 = 1.0;

@@ -1058,8 +1058,11 @@ namespace ZalbeVik.Model
                     string str1 = puRange.Worksheet.Cells[rowIndex, colIndex].Formula;
                     // A cell that already holds a formula is wrapped by its formula text, and one
                     // that already starts with the same case function is skipped. Plain text is
-                    // passed as a string literal parameter instead.
+                    // passed as a string literal parameter instead; other constants (numbers,
+                    // dates, booleans, errors) and empty cells are left as they are.
                     bool flag = str1.StartsWith("=");
+                    if (!flag && !(puRange.Worksheet.Cells[rowIndex, colIndex].Value2 is string))
+                        continue;
                     if (flag)
                     {
                         if (str1.StartsWith("=" + formulaName + "("))

@@ -1078,9 +1078,10 @@ namespace ZalbeVik.Model
         }
 
         /// <summary>
-        /// Each cell is rewritten as a case formula. Cells that already start with the same
-        /// function are skipped so it is not wrapped twice; any other formula has its leading "="
-        /// removed and is wrapped whole, while plain text is passed as a text argument.
+        /// Each text or formula cell is rewritten as a case formula. Cells that already start with
+        /// the same function are skipped so it is not wrapped twice; any other formula has its leading
+        /// "=" removed and is wrapped whole, while plain text is passed as a text argument. Numbers,
+        /// dates, booleans, errors and empty cells are left as they are.
         /// </summary>
         private static void UpdateCaseWithFormula(PuRange puRange, string formulaName)
         {
@@ -1090,6 +1091,8 @@ namespace ZalbeVik.Model
                 {
                     string value = (puRange.Worksheet.Cells[j, i]).Formula;
                     bool isFormula = value.StartsWith("=");
+                    if (!isFormula && !(puRange.Worksheet.Cells[j, i].Value2 is string))
+                        continue;
                     if (isFormula)
                     {
                         if (value.StartsWith($"={formulaName}("))

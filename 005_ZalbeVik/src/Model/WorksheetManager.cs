@@ -1213,9 +1213,14 @@ namespace ZalbeVik.Model
                     var cell = (Range)puRange.Worksheet.Cells[row, col];
                     var value = ((string)cell.Formula);
                     // Formula text is read rather than the value, so a constant's text and a
-                    // formula are both handled. Constants are wrapped as a string parameter,
-                    // formulas as an address-style parameter with the leading "=" removed.
+                    // formula are both handled. Text constants are wrapped as a string parameter,
+                    // formulas as an address-style parameter with the leading "=" removed. Other
+                    // constants (numbers, dates, booleans, errors) and empty cells are left as they are.
                     var isFormula = value.StartsWith("=");
+                    if (!isFormula && !(cell.Value2 is string))
+                    {
+                        continue;
+                    }
                     if (isFormula)
                     {
                         var equalStr = "=" + formulaName + "(";
@@ -1249,7 +1254,7 @@ namespace ZalbeVik.Model
                     cell.SetFormula(newValue);
                     if (isFormula == false)
                     {
-                        // Constants get the case function written as a formula, and assigning
+                        // Text constants get the case function written as a formula, and assigning
                         // Value2 to itself replaces the formula with its computed text. Formulas
                         // keep the wrapper.
                         cell.Value2 = cell.Value2;//Refresh value
