@@ -167,10 +167,10 @@ namespace ZalbeVik.Model
                         flag = firstSelectedCell.Font.Color == cell.Font.Color;
                         break;
                     case SelectType.Bold:
-                        flag = (bool)cell.Font.Bold;
+                        flag = (cell.Font.Bold as bool?) == true;
                         break;
                     case SelectType.Italic:
-                        flag = (bool)cell.Font.Italic;
+                        flag = (cell.Font.Italic as bool?) == true;
                         break;
                     case SelectType.Underline:
                         // The value -4142 is compared against Font.Underline, and any other value

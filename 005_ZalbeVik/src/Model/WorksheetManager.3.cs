@@ -184,12 +184,12 @@ namespace ZalbeVik.Model
                         break;
                     case SelectType.Bold:
                         // Bold, italic and merged checks look only at the scanned cell, not at the
-                        // reference cell. The casts to bool expect a single cell, which holds here
-                        // because the loop reads one cell at a time.
-                        meetCondition = (bool)usedRangeCell.Font.Bold;
+                        // reference cell. A cell with mixed formatting reads null for bold or
+                        // italic and counts as neither.
+                        meetCondition = (usedRangeCell.Font.Bold as bool?) == true;
                         break;
                     case SelectType.Italic:
-                        meetCondition = (bool)usedRangeCell.Font.Italic;
+                        meetCondition = (usedRangeCell.Font.Italic as bool?) == true;
                         break;
                     case SelectType.Underline:
                         meetCondition = (int)usedRangeCell.Font.Underline != (int)XlUnderlineStyle.xlUnderlineStyleNone;

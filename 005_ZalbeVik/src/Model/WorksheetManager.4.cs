@@ -173,10 +173,10 @@ namespace ZalbeVik.Model
                         selectRow = selectedCell.Font.Color == currentRow.Font.Color;
                         break;
                     case SelectType.Bold:
-                        selectRow = currentRow.Font.Bold;
+                        selectRow = (currentRow.Font.Bold as bool?) == true;
                         break;
                     case SelectType.Italic:
-                        selectRow = currentRow.Font.Italic;
+                        selectRow = (currentRow.Font.Italic as bool?) == true;
                         break;
                     case SelectType.Underline:
                         selectRow = (int)currentRow.Font.Underline != (int)XlUnderlineStyle.xlUnderlineStyleNone;

@@ -167,12 +167,12 @@ namespace ZalbeVik.Model
                         convertResult = firstSelectedRange.Font.Color.Equals(worksheetCell.Font.Color);
                         break;
                     case SelectType.Bold:
-                        // Font.Bold returns null for a cell with mixed formatting. The cast to
-                        // bool assumes a uniform cell.
-                        convertResult = (bool)worksheetCell.Font.Bold;
+                        // Font.Bold returns null for a cell with mixed formatting; such a cell
+                        // counts as not bold.
+                        convertResult = (worksheetCell.Font.Bold as bool?) == true;
                         break;
                     case SelectType.Italic:
-                        convertResult = (bool)worksheetCell.Font.Italic;
+                        convertResult = (worksheetCell.Font.Italic as bool?) == true;
                         break;
                     case SelectType.Underline:
                         convertResult = Convert.ToInt32(worksheetCell.Font.Underline) != (int)XlUnderlineStyle.xlUnderlineStyleNone;
