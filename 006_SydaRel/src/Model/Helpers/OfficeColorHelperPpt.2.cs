@@ -149,6 +149,8 @@ namespace SydaRel.Model.Helpers
         {
             try
             {
+                colorFormat.RGB = puColor.Rgb;
+
                 if (puColor.HexaColor == ThemeColorAccent1.HexaColor)
                 {
                     colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorAccent1;
@@ -189,8 +191,6 @@ namespace SydaRel.Model.Helpers
                 {
                     colorFormat.ObjectThemeColor = MsoThemeColorIndex.msoThemeColorLight2;
                 }
-
-                colorFormat.RGB = puColor.Rgb;
             }
             catch (Exception)
             {
