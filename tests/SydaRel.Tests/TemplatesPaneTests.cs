@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Moq;
+using PuCommon.Model.Logging;
 using PuOfficeComWrapper.Ppt;
+using SydaRel.Model.COM;
+using SydaRel.Model.Export;
 using SydaRel.Model.Inserter;
 using SydaRel.Model.UserSettings;
 using SydaRel.ViewModels.Library.Templates;
@@ -69,6 +73,38 @@ namespace SydaRel.Tests
             pane.Initialize();
 
             Assert.Equal(new[] { InsertMyTemplates.ConfiguredTemplateCategoryName, "Brand deck", "Board", "Configure libraries" }, pane.HorizontalCategories.Select(c => c.Name));
+        }
+
+        /// <summary>
+        /// Template pictures made through PowerPoint: exporting a list of a deck's slides reports each
+        /// picture written once, in order.
+        /// </summary>
+        [Fact]
+        public void Exporting_slides_through_PowerPoint_reports_each_picture_once()
+        {
+            var ppt = new PptSession();
+            ppt.Start();
+            ppt.PowerPoint.Active.SlideList.AddSlide("Plan");
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            var deck = Path.Combine(folder, "Deck.pptx");
+            ppt.PowerPoint.Active.SaveCopyAs(deck);
+            var pictures = new[] { Path.Combine(folder, "1.png"), Path.Combine(folder, "2.png") };
+            var reported = new List<string>();
+
+            try
+            {
+                using (var exporter = new SlideExporterWithInterop(deck, new PresentationHelper(ppt.Provider, ppt.SlideHelper(), Mock.Of<ILogService<PresentationHelper>>())))
+                {
+                    exporter.FileExportedEventHandler += (_, e) => reported.Add(e.ExportedImageFilePath);
+                    exporter.Export(new[] { new SlideExportDescription(1, pictures[0]), new SlideExportDescription(2, pictures[1]) }, out _);
+                }
+
+                Assert.Equal(pictures, reported);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -75,10 +75,6 @@ namespace SydaRel.Model.COM
                 {
                     return status;
                 }
-
-                // The single-slide Export already raised this event, so each successful file is
-                // reported twice.
-                FileExportedEventHandler?.Invoke(this, new ImageExportedEventArgs(desc.ImageFilePath));
             }
 
             return OfficeDocumentOpenStatus.Success;
