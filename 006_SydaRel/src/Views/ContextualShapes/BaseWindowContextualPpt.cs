@@ -13,6 +13,9 @@ namespace SydaRel.Views.ContextualShapes
     {
         protected BaseWindowContextualPpt(IPuServiceProvider serviceProvider) : base(serviceProvider)
         {
+            var application = ConstantsPpt.Instance.Application;
+            application.WindowSelectionChange += ApplicationOnWindowSelectionChange;
+            Closed += (_, _) => application.WindowSelectionChange -= ApplicationOnWindowSelectionChange;
         }
 
         /// <summary>

@@ -11,6 +11,9 @@ namespace SydaRel.Views.ContextualShapes
 	{
 		protected PptBaseWindowContextual(IMessenger messenger) : base(messenger)
 		{
+			var application = ConstantsPpt.Instance.Application;
+			application.WindowSelectionChange += PptApplicationOnWindowSelectionChange;
+			Closed += (_, _) => application.WindowSelectionChange -= PptApplicationOnWindowSelectionChange;
 		}
 
 		protected abstract bool MustClose(Selection selection);
