@@ -67,6 +67,13 @@ namespace SydaRel.Tests
             Assert.Contains("task pane hidden:", output);
         }
 
+        /// <summary>The library pane opens at its stored full width (the setting's 385), not that width added to the default.</summary>
+        [Fact]
+        public void LibraryPaneOpensAtItsStoredWidth()
+        {
+            Assert.Matches("task pane shown: \"Library[^\"]*\" \\(PptMainTaskPaneUserControl, 385 x", RunPowerPointHost("BtnShowOrHideCatalogue"));
+        }
+
         /// <summary>The tab explorer is premium: with the licence server refusing, its press stops at the gate.</summary>
         [Fact]
         public void TabExplorerPressStopsAtTheLicenceGate()
