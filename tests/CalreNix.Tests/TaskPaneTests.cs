@@ -33,6 +33,13 @@ namespace CalreNix.Tests
             Assert.Contains("task pane hidden: \"Library", output);
         }
 
+        /// <summary>The library toggle reads the pane an insert button showed as pressed, so its press hides it.</summary>
+        [Fact]
+        public void LibraryToggleHidesThePaneAnInsertButtonShowed()
+        {
+            Assert.Contains("task pane hidden: \"Library", RunWordHost("btnInsertIcons BtnShowOrHideCatalogue"));
+        }
+
         /// <summary>The library pane opens at its stored full width (the setting's 350), not that width added to the default.</summary>
         [Fact]
         public void LibraryToggleShowsThePaneAtItsStoredWidth()

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
+using ZaltaVan.Model.Interfaces;
 using ZaltaVan.Model.TaskPane;
 
 namespace CalreNix.ViewModels.TaskPane
@@ -26,9 +27,9 @@ namespace CalreNix.ViewModels.TaskPane
 
         #endregion
         /// <summary>
-        /// Null when the active Office object is not a Word Document.
+        /// Null when the active Office object is not a Word document (the add-in's document wrapper).
         /// </summary>
-        public Document Document => ActiveOfficeObject as Document;
+        public IDocumentWord Document => ActiveOfficeObject as IDocumentWord;
 
     }
 }
