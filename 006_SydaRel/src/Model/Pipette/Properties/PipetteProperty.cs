@@ -14,7 +14,7 @@ namespace SydaRel.Model.Pipette.Properties
         internal PipetteProperty(PipetteFunctionalGroup pipetteFunctionalGroup)
             => FunctionalGroup = pipetteFunctionalGroup;
 
-        public T Value
+        public virtual T Value
         {
             get => _value;
             set
@@ -27,5 +27,10 @@ namespace SydaRel.Model.Pipette.Properties
         }
 
         public bool Updated { get; private set; }
+
+        /// <summary>
+        /// Marks the property as set; the subclasses' own setters call it.
+        /// </summary>
+        protected void OnValueChanged() => Updated = true;
     }
 }
