@@ -22,8 +22,8 @@ namespace SydaRel.ViewModels.ContextualShapes
         {
         }
 
-        public abstract void Initialize(Shape shape);
-        public abstract void PerformMigrationIfNeeded(Shape shape);
+        public abstract override void Initialize(Shape shape);
+        public abstract override void PerformMigrationIfNeeded(Shape shape);
 
         /// <summary>
         /// Returns -1 when shape is null. For a shape without text, and for values that parse to
@@ -104,8 +104,8 @@ namespace SydaRel.ViewModels.ContextualShapes
             }
         }
 
-        protected abstract bool IsContextualShape(Shape shape);
-        protected abstract string ContextualShapeTag { get; }
+        protected abstract override bool IsContextualShape(Shape shape);
+        protected abstract override string ContextualShapeTag { get; }
 
         /// <summary>
         /// True only when the selection is a single group that is not yet tagged and that some
