@@ -6,8 +6,10 @@ using System.Collections.Generic;
 using ZaltaVan.Model;
 using ZaltaVan.Model.Images;
 using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
 
 using ZaltaVan.ViewModels.Common;
+using ZaltaVan.ViewModels.Images;
 
 
 
@@ -29,7 +31,7 @@ namespace ZaltaVan.ViewModels.Library.Icons
             }
         }
 
-        public override List<PuCategoryViewModel> TryGetVerticalCategories(PuCategoryViewModel horizontalCategory)
+        public override List<PuCategoryViewModel> TryGetVerticalCategories()
         {
             return new List<PuCategoryViewModel>();
         }
@@ -40,8 +42,8 @@ namespace ZaltaVan.ViewModels.Library.Icons
         }
 
         /// <summary>
-        /// Images is null here, not an empty list, so callers must check for null.
+        /// AllImages is null here, not an empty list, so callers must check for null.
         /// </summary>
-        public override List<IPuImageViewModel> Images { get; } = null;
+        public override List<PuImageBaseViewModel> AllImages { get; set; } = null;
     }
 }
